@@ -448,7 +448,7 @@ public sealed class AccountingJournalForm : XtraForm
             rowKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
             itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
             status = BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]);
-            difference = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988109)]);
+            difference = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988109)]);
             transDate = dtpDate.DateTime;
 
             // Rows carrying this status are taken as new and are inserted. Rows whose counted
@@ -467,11 +467,11 @@ public sealed class AccountingJournalForm : XtraForm
                     query.AddValue(StringTable.GetString2(-1716729436), itemCode);
                     query.AddValue(StringTable.GetString2(-1716708561), BeepPlayer.ToText(row[StringTable.GetString2(-1716708561)]));
                     query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]));
-                    query.AddValue(StringTable.GetString2(-1716988077), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988077)]));
-                    query.AddValue(StringTable.GetString2(-1717532153), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717532153)]));
+                    query.AddValue(StringTable.GetString2(-1716988077), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988077)]));
+                    query.AddValue(StringTable.GetString2(-1717532153), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717532153)]));
                     query.AddValue(StringTable.GetString2(-1716988109), difference);
-                    query.AddValue(StringTable.GetString2(-1716729315), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]));
-                    query.AddValue(StringTable.GetString2(-1716713094), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716713094)]));
+                    query.AddValue(StringTable.GetString2(-1716729315), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]));
+                    query.AddValue(StringTable.GetString2(-1716713094), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716713094)]));
                     query.AddValue(StringTable.GetString2(-1716777794), lkpAccount.EditValue);
                     query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
                     query.AddValue(StringTable.GetString2(-1716760410), txtUser.EditValue);
@@ -539,7 +539,7 @@ public sealed class AccountingJournalForm : XtraForm
             {
                 // The loaded difference is kept in the copy column. When the sign flips or drops to
                 // zero, the stored postings for the old direction are removed in the same batch.
-                decimal loadedDifference = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717529097)]);
+                decimal loadedDifference = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717529097)]);
                 if (BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
                 {
                     if (loadedDifference > decimal.Zero && difference <= decimal.Zero)
@@ -557,11 +557,11 @@ public sealed class AccountingJournalForm : XtraForm
                 query.AddValue(StringTable.GetString2(-1716756087), transDate);
                 query.AddValue(StringTable.GetString2(-1716708561), BeepPlayer.ToText(row[StringTable.GetString2(-1716708561)]));
                 query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]));
-                query.AddValue(StringTable.GetString2(-1716988077), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988077)]));
-                query.AddValue(StringTable.GetString2(-1717532153), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717532153)]));
+                query.AddValue(StringTable.GetString2(-1716988077), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988077)]));
+                query.AddValue(StringTable.GetString2(-1717532153), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717532153)]));
                 query.AddValue(StringTable.GetString2(-1716988109), difference);
-                query.AddValue(StringTable.GetString2(-1716729315), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]));
-                query.AddValue(StringTable.GetString2(-1716713094), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716713094)]));
+                query.AddValue(StringTable.GetString2(-1716729315), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]));
+                query.AddValue(StringTable.GetString2(-1716713094), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716713094)]));
                 query.AddValue(StringTable.GetString2(-1716777794), lkpAccount.EditValue);
                 query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
                 query.AddValue(StringTable.GetString2(-1716759777), txtUser.EditValue);
@@ -792,7 +792,7 @@ public sealed class AccountingJournalForm : XtraForm
                     {
                         // Incoming postings carry the selected warehouse and the rate of the
                         // detail row.
-                        priceCalculator.PostIncomingStock(linkCode, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), rowKey, documentNumber, profileKey, Convert.ToString(cboWarehouse.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                        priceCalculator.PostIncomingStock(linkCode, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), rowKey, documentNumber, profileKey, Convert.ToString(cboWarehouse.EditValue), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
                     }
                 }
             }
@@ -1075,34 +1075,34 @@ public sealed class AccountingJournalForm : XtraForm
                 newRow[StringTable.GetString2(-1716764765)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716764765)]);
                 newRow[StringTable.GetString2(-1716708561)] = cboWarehouse.Text;
                 newRow[StringTable.GetString2(-1716729196)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
-                newRow[StringTable.GetString2(-1716729315)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716726311)]);
-                newRow[StringTable.GetString2(-1717532139)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716844100)]);
-                newRow[StringTable.GetString2(-1717219705)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716737810)]);
-                newRow[StringTable.GetString2(-1717219689)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716737838)]);
+                newRow[StringTable.GetString2(-1716729315)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716726311)]);
+                newRow[StringTable.GetString2(-1717532139)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716844100)]);
+                newRow[StringTable.GetString2(-1717219705)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716737810)]);
+                newRow[StringTable.GetString2(-1717219689)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716737838)]);
 
                 // A null stored adjustment marks an item with no saved record. Counted is seeded
                 // from the system quantity and the row gets the new-row status. Saved rows keep
                 // their stored figures and get the loaded status.
                 if (row[StringTable.GetString2(-1716988094)] == DBNull.Value)
                 {
-                    newRow[StringTable.GetString2(-1716988077)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988077)]);
-                    newRow[StringTable.GetString2(-1717532153)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988077)]);
-                    newRow[StringTable.GetString2(-1716988109)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988077)]) - BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717532153)]);
-                    newRow[StringTable.GetString2(-1717529097)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988077)]) - BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717532153)]);
+                    newRow[StringTable.GetString2(-1716988077)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988077)]);
+                    newRow[StringTable.GetString2(-1717532153)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988077)]);
+                    newRow[StringTable.GetString2(-1716988109)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988077)]) - BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717532153)]);
+                    newRow[StringTable.GetString2(-1717529097)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988077)]) - BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717532153)]);
                     newRow[StringTable.GetString2(-1716988094)] = 0;
                     newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734726);
-                    difference = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988077)]) - BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717532153)]);
+                    difference = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988077)]) - BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717532153)]);
                     newRow[StringTable.GetString2(-1716777468)] = dayStart;
                 }
                 else
                 {
-                    newRow[StringTable.GetString2(-1716988077)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988077)]);
-                    newRow[StringTable.GetString2(-1717532153)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717532153)]);
-                    newRow[StringTable.GetString2(-1716988109)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988109)]);
-                    newRow[StringTable.GetString2(-1717529097)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988109)]);
-                    newRow[StringTable.GetString2(-1716988094)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988094)]);
+                    newRow[StringTable.GetString2(-1716988077)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988077)]);
+                    newRow[StringTable.GetString2(-1717532153)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717532153)]);
+                    newRow[StringTable.GetString2(-1716988109)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988109)]);
+                    newRow[StringTable.GetString2(-1717529097)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988109)]);
+                    newRow[StringTable.GetString2(-1716988094)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988094)]);
                     newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
-                    difference = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988109)]);
+                    difference = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988109)]);
                     newRow[StringTable.GetString2(-1716777468)] = BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716777468)]);
                 }
 
@@ -1212,7 +1212,7 @@ public sealed class AccountingJournalForm : XtraForm
                     incomingRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                     incomingRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(result.Rows[incomingIndex][StringTable.GetString2(-1716729436)]);
                     incomingRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(result.Rows[incomingIndex][StringTable.GetString2(-1717147871)]);
-                    incomingRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(result.Rows[incomingIndex][StringTable.GetString2(-1716729579)]);
+                    incomingRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(result.Rows[incomingIndex][StringTable.GetString2(-1716729579)]);
                     incomingTable.Rows.Add(incomingRow);
                 }
             }

@@ -100,9 +100,9 @@ internal sealed class AlertMonitor {
             return Result;
         }
         foreach (DataRow dr in dt_check.Rows) {
-            Decimal limit_hours = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716604609)]);
+            Decimal limit_hours = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716604609)]);
             // The first row whose value is at or below its limit is enough to raise the alert.
-            if (BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716596443)]) <= limit_hours) {
+            if (BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716596443)]) <= limit_hours) {
                 Result = true;
                 return Result;
             } 

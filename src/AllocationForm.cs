@@ -224,7 +224,7 @@ public sealed class AllocationForm : XtraForm
         {
             if (row[columnMaChungTu].ToString().Equals(maChungTu))
             {
-            result = BeepPlayer.ToDecimal2(row[columnName]);
+            result = BeepPlayer.ToDecimal(row[columnName]);
             break;
             }
         }
@@ -344,7 +344,7 @@ public sealed class AllocationForm : XtraForm
                     reader1[IdColumn] = id;
                     reader1[PaymentDueDateColumn] = BeepPlayer.ToDateValue(row[PaymentDueDateColumn]);
                     reader1[CurrencyColumn] = BeepPlayer.ToText(row[CurrencyColumn]);
-                    reader1[OrigAmountColumn] = BeepPlayer.ToDecimal2(row[OrigAmountColumn]);
+                    reader1[OrigAmountColumn] = BeepPlayer.ToDecimal(row[OrigAmountColumn]);
                     reader1[PaymentNowColumn] = amount;
                     dataTable.Rows.Add(reader1);
                 }
@@ -356,7 +356,7 @@ public sealed class AllocationForm : XtraForm
                     newRow1[IdColumn] = id;
                     newRow1[PaymentDueDateColumn] = BeepPlayer.ToDateValue(row[PaymentDueDateColumn]);
                     newRow1[CurrencyColumn] = BeepPlayer.ToText(row[CurrencyColumn]);
-                    newRow1[OrigAmountColumn] = BeepPlayer.ToDecimal2(row[OrigAmountColumn]);
+                    newRow1[OrigAmountColumn] = BeepPlayer.ToDecimal(row[OrigAmountColumn]);
                     newRow1[PaymentNowColumn] = amount;
                     dataTable.Rows.Add(newRow1);
                 }
@@ -393,7 +393,7 @@ public sealed class AllocationForm : XtraForm
 
         foreach (DataRow row in dataTable.Rows)
         {
-            result = result + BeepPlayer.ToDecimal2(row[PaymentNowColumn]);
+            result = result + BeepPlayer.ToDecimal(row[PaymentNowColumn]);
         }
         this.txtPaymentAmount.EditValue = result;
 
@@ -448,7 +448,7 @@ public sealed class AllocationForm : XtraForm
         foreach (DataRow row in gridData.Rows)
         {
 
-            paymentAmount = BeepPlayer.ToDecimal2(row[PaymentNowColumn]);
+            paymentAmount = BeepPlayer.ToDecimal(row[PaymentNowColumn]);
 
             // Only rows with a positive paid amount are returned to the caller; zero or negative
             // entries are dropped.
@@ -458,7 +458,7 @@ public sealed class AllocationForm : XtraForm
                 newRow1[IdColumn] = BeepPlayer.ToText(row[IdColumn]);
                 newRow1[PaymentDueDateColumn] = BeepPlayer.ToDateValue(row[PaymentDueDateColumn]);
                 newRow1[CurrencyColumn] = BeepPlayer.ToText(row[CurrencyColumn]);
-                newRow1[OrigAmountColumn] = BeepPlayer.ToDecimal2(row[OrigAmountColumn]);
+                newRow1[OrigAmountColumn] = BeepPlayer.ToDecimal(row[OrigAmountColumn]);
                 newRow1[PaymentNowColumn] = paymentAmount;
                 resultDataSource.Rows.Add(newRow1);
             }
@@ -498,7 +498,7 @@ public sealed class AllocationForm : XtraForm
         foreach (DataRow row in reader.Rows)
         {
             id = BeepPlayer.ToText(row[IdColumn]);
-            amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717071624)]);
+            amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717071624)]);
             // Each stored allocation is reversed by posting its amount negated, e.g. 250 becomes
             // -250, before the stored rows themselves are deleted.
             transactionRepository.InsertRecord(id, transactionType, amount * decimal.MinusOne, decimal.Zero);

@@ -35,7 +35,7 @@ internal class AmountCache {
         dicTotalAmount.Clear();
         foreach (DataRow dr in dtSales.Rows) {
             // Add throws on a repeated key, which GROUP BY MediaCd keeps from happening.
-            dicTotalAmount.Add(BeepPlayer.ToText(dr["MediaCd"]), BeepPlayer.ToDecimal2(dr["TotalAmount"]));
+            dicTotalAmount.Add(BeepPlayer.ToText(dr["MediaCd"]), BeepPlayer.ToDecimal(dr["TotalAmount"]));
         }
     }
 

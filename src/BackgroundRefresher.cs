@@ -127,7 +127,7 @@ internal sealed class BackgroundRefresher
         // If several rows come back, only the last row's value is returned; no rows gives zero.
         foreach (DataRow dr in hashTable.Rows)
         {
-            value = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716939451)]);
+            value = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716939451)]);
         }
         return value;
     }

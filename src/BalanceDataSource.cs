@@ -68,9 +68,9 @@ internal sealed class BalanceDataSource
         {
             status = BeepPlayer.ToText(row[StringTable.GetString2(-1716553848)]);
 
-            amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716916362)]);
+            amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716916362)]);
 
-            paid = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]);
+            paid = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553826)]);
 
             if (status.Equals(StringTable.GetString2(-1716946377)))
             {

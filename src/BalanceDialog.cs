@@ -108,7 +108,7 @@ public sealed class BalanceDialog : DevExpress.XtraEditors.XtraForm {
         }
         // If several rows come back, the last one wins. An empty table keeps the default of 0.
         foreach (System.Data.DataRow row in table.Rows) {
-            remain = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716965055)]);
+            remain = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716965055)]);
         }
         return remain;
     }
@@ -152,9 +152,9 @@ public sealed class BalanceDialog : DevExpress.XtraEditors.XtraForm {
             return total;
         }
         foreach (System.Data.DataRow row in table.Rows) {
-            decimal amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716844100)]);
-            decimal deducted = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778523)]);
-            decimal added = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778519)]);
+            decimal amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716844100)]);
+            decimal deducted = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778523)]);
+            decimal added = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778519)]);
             // Only the last row's values survive: each row overwrites total instead of adding to
             // it. For amount 500, deducted 40, added 15 the result is 475.
             total = amount - deducted + added;
@@ -190,9 +190,9 @@ public sealed class BalanceDialog : DevExpress.XtraEditors.XtraForm {
             return total;
         }
         foreach (System.Data.DataRow row in table.Rows) {
-            decimal amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716844100)]);
-            decimal extra = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778523)]);
-            decimal loss = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778519)]);
+            decimal amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716844100)]);
+            decimal extra = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778523)]);
+            decimal loss = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778519)]);
             // The signs are the reverse of GetSecondaryTotal: the second column is added and the
             // third subtracted. For amount 500, extra 40, loss 15 the result is 525.
             total = amount + extra - loss;
@@ -244,7 +244,7 @@ public sealed class BalanceDialog : DevExpress.XtraEditors.XtraForm {
         foreach (System.Data.DataRow row in table.Rows) {
             // Unlike the two totals, this sums every returned row, so an empty result leaves the
             // difference at 0.
-            difference += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716844088)]);
+            difference += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716844088)]);
         }
         return difference;
     }

@@ -199,7 +199,7 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
             // Only the last returned row's amount is kept in ttlsqamt.
             foreach (DataRow prdDataRow in dt.Rows)
             {
-                ttlsqamt = BeepPlayer.ToDecimal2(prdDataRow[StringTable.GetString2(-1716775270)]);
+                ttlsqamt = BeepPlayer.ToDecimal(prdDataRow[StringTable.GetString2(-1716775270)]);
             }
             strSQL = StringTable.GetString2(-1716523703);
             dbMySql.Prepare(strSQL);
@@ -215,7 +215,7 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
             // Only the last returned row's amount is kept in ttlaramt.
             foreach (DataRow aprDataRow in dt.Rows)
             {
-                ttlaramt = BeepPlayer.ToDecimal2(aprDataRow[StringTable.GetString2(-1716775270)]);
+                ttlaramt = BeepPlayer.ToDecimal(aprDataRow[StringTable.GetString2(-1716775270)]);
             }
             // The balance from the start of the year and the balance up to today are added. For
             // example, 150.00 + (-150.00) = 0, so no record is posted for that account.

@@ -136,7 +136,7 @@ public sealed partial class BeepPlayer
 
     /// <summary>A value as a decimal: numbers as they are, true as 1 and false as 0, text read in the current
     /// culture; null, DBNull, empty or unreadable values give 0.</summary>
-    public static decimal ToDecimal2(object value)
+    public static decimal ToDecimal(object value)
     {
         if (IsEmptyValue(value))
             return 0m;
@@ -182,8 +182,8 @@ public sealed partial class BeepPlayer
         }
     }
 
-    /// <summary>A value as a double (see <see cref="ToDecimal2"/>).</summary>
-    public static double ToDouble(object value) { return (double)ToDecimal2(value); }
+    /// <summary>A value as a double (see <see cref="ToDecimal"/>).</summary>
+    public static double ToDouble(object value) { return (double)ToDecimal(value); }
 
     /// <summary>A value as an int: whole numbers as they are, fractions cut off; null, DBNull, empty,
     /// unreadable or out-of-range values give 0.</summary>
@@ -199,7 +199,7 @@ public sealed partial class BeepPlayer
     /// <summary>A value as a long (see <see cref="ToInt"/>).</summary>
     public static long ToLong(object value)
     {
-        decimal number = ToDecimal2(value);
+        decimal number = ToDecimal(value);
         if (number > long.MaxValue || number < long.MinValue)
             return 0L;
         return (long)decimal.Truncate(number);
@@ -207,7 +207,7 @@ public sealed partial class BeepPlayer
 
 
     /// <summary>A value as a byte; values outside 0..255 give 0.</summary>
-    public static byte cByte(object value)
+    public static byte ToByte(object value)
     {
         long number = ToLong(value);
         return number < byte.MinValue || number > byte.MaxValue ? (byte)0 : (byte)number;
@@ -244,7 +244,7 @@ public sealed partial class BeepPlayer
             if (bool.TryParse(s.Trim(), out parsed))
                 return parsed;
         }
-        return ToDecimal2(value) != 0m;
+        return ToDecimal(value) != 0m;
     }
 
     /// <summary>A value as a bool (see <see cref="ToBool"/>), or null when it is null, DBNull or empty.</summary>

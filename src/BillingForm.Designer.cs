@@ -404,23 +404,23 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in table.Rows)
         {
-            gross += BeepPlayer.ToDecimal2 (row[StringTable.GetString2(-1716738430)]);
-            discountAmount += BeepPlayer.ToDecimal2 (row[StringTable.GetString2(-1716760397)]);
-            taxAmount += BeepPlayer.ToDecimal2 (row[StringTable.GetString2(-1717063421)]);
+            gross += BeepPlayer.ToDecimal (row[StringTable.GetString2(-1716738430)]);
+            discountAmount += BeepPlayer.ToDecimal (row[StringTable.GetString2(-1716760397)]);
+            taxAmount += BeepPlayer.ToDecimal (row[StringTable.GetString2(-1717063421)]);
 
 
             if (BeepPlayer.ToText (row[StringTable.GetString2(-1716776633)]).Equals (StringTable.GetString2 (-1716777903)))
             {
-                flaggedCharge += System.Math.Round (BeepPlayer.ToDecimal2 (row[StringTable.GetString2(-1716543027)]), Settings2.DecimalPlaces);
+                flaggedCharge += System.Math.Round (BeepPlayer.ToDecimal (row[StringTable.GetString2(-1716543027)]), Settings2.DecimalPlaces);
             }
 
-            chargeTotal += System.Math.Round (BeepPlayer.ToDecimal2 (row[StringTable.GetString2(-1716543027)]), Settings2.DecimalPlaces);
+            chargeTotal += System.Math.Round (BeepPlayer.ToDecimal (row[StringTable.GetString2(-1716543027)]), Settings2.DecimalPlaces);
 
-            decimal days = BeepPlayer.ToDecimal2 (row[StringTable.GetString2(-1717063421)]);
+            decimal days = BeepPlayer.ToDecimal (row[StringTable.GetString2(-1717063421)]);
 
             if (!BeepPlayer.ToText (row[StringTable.GetString2(-1717063451)]).Trim ().Equals (string.Empty) && days > 0)
             {
-                eligibleSum += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                eligibleSum += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
             }
 
             rowCount++;

@@ -56,7 +56,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 // owns the serial rows that share its key.
                 serialCount = CountMatchingRows(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]));
 
-                ratio = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063462)]);
+                ratio = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063462)]);
 
 
                 // Convert.ToInt32 rounds the ratio to the nearest whole number, with halves going
@@ -199,7 +199,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         }
         foreach (System.Data.DataRow row in table.Rows)
         {
-            amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
+            amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716989882)]);
             accountNo = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
             // For this document type the account from the row is ignored and resolved from the
             // default group instead.
@@ -219,7 +219,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     // a tax of 10.005 gives 100.00 at 2 places, because 10.005 rounds away from
                     // zero to 10.01 and 110.00 − 10.01 = 99.99; the final rounding then keeps
                     // 99.99.
-                    decimal tax = System.Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716543027)]), Settings2.DecimalPlaces, System.MidpointRounding.AwayFromZero);
+                    decimal tax = System.Math.Round(BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716543027)]), Settings2.DecimalPlaces, System.MidpointRounding.AwayFromZero);
                     if (Settings2.TitleKey.Equals(StringTable.GetString2(-1716777903)))
                     {
                         amount -= tax;
@@ -292,7 +292,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // The key is read from the code box on every row. A row handled after a change to that
             // box would use the new key.
             key = codeEdit.Text.Trim();
-            price = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716729579)]);
+            price = BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716729579)]);
             if (BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
             {
                 // New rows get the document code as a prefix to their own serial, so the stored
@@ -371,14 +371,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             customerLookup.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716760423)]);
             customerCodeText.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717060397)]);
             paymentTerms.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716735679)]);
-            rateEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716760370)]);
+            rateEdit.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1716760370)]);
             lotEdit.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716756119)]);
-            grossEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716746545)]);
-            baseAmount.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060435)]);
-            amountInput.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717077305)]);
-            totalEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716697616)]);
-            discountEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060469)]);
-            shippingEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060453)]);
+            grossEdit.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1716746545)]);
+            baseAmount.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1717060435)]);
+            amountInput.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1717077305)]);
+            totalEdit.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1716697616)]);
+            discountEdit.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1717060469)]);
+            shippingEdit.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1717060453)]);
 
             addressLine1 = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717060486)]);
             addressLine2 = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717060521)]);
@@ -388,9 +388,9 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             phone = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716985832)]);
             email = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717060591)]);
             taxNumber = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717077321)]);
-            roundingEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717090903)]);
-            balanceEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060595)]);
-            balanceText.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716985780)]);
+            roundingEdit.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1717090903)]);
+            balanceEdit.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1717060595)]);
+            balanceText.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1716985780)]);
             extraText.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717059588)]);
 
             // A non-null boolean column takes priority and is stored as "true" or "false" in lower
@@ -409,18 +409,18 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             generatedCode = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716816801)]);
             statusCombo.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716553848)]);
             taxCode = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716606390)]);
-            discountRate.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716816828)]);
-            taxAmount = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716816828)]);
-            marginEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717143864)]);
+            discountRate.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1716816828)]);
+            taxAmount = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1716816828)]);
+            marginEdit.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1717143864)]);
 
             // The stored value is kept as the original, and the customer's current balance is
             // added to it. For example, a stored 500 and a balance of 200 give a creditLimit of
             // 700.
-            creditLimit = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717143864)]);
+            creditLimit = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1717143864)]);
             savedAdjustment = creditLimit;
             manualOverride = calculator.GetCustomerBalance(customerCodeText.Text);
             creditLimit = manualOverride + creditLimit;
-            originalBalance = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060595)]);
+            originalBalance = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1717060595)]);
             if (!generatedCode.Trim().Equals(string.Empty))
             {
                 generateButton.Enabled = false;
@@ -456,8 +456,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             ApplyModeButtons();
 
-            decimal paidAmount = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716985796)]);
-            decimal returnedAmount = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716985814)]);
+            decimal paidAmount = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1716985796)]);
+            decimal returnedAmount = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1716985814)]);
             // Once anything has been paid or returned, or a customer code is set, the customer,
             // terms and rate are locked and closing is disabled.
             if (paidAmount + returnedAmount > decimal.Zero || customerCodeText.Text.Trim().Equals(string.Empty) == false)
@@ -529,17 +529,17 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 newRow[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(table.Rows[index][StringTable.GetString2(-1716760493)]);
                 newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
                 newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716748054)]);
-                newRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760397)]);
+                newRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716760397)]);
                 newRow[StringTable.GetString2(-1717063436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716553761)]);
-                newRow[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063421)]);
+                newRow[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1717063421)]);
                 newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729448)]);
-                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
-                newRow[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716684197)]);
-                newRow[StringTable.GetString2(-1716697675)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697675)]);
-                newRow[StringTable.GetString2(-1716697740)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697740)]);
-                newRow[StringTable.GetString2(-1716697805)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697805)]);
-                newRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]);
-                newRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
+                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716729579)]);
+                newRow[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716684197)]);
+                newRow[StringTable.GetString2(-1716697675)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697675)]);
+                newRow[StringTable.GetString2(-1716697740)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697740)]);
+                newRow[StringTable.GetString2(-1716697805)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697805)]);
+                newRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716738430)]);
+                newRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697616)]);
                 newRow[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717063451)]);
                 newRow[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717079434)]);
                 newRow[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729209)]);
@@ -547,14 +547,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 newRow[StringTable.GetString2(-1717063465)] = StringTable.GetString2(-1716767579);
                 // Tax is recalculated from the stored amounts and tax code, not read from the
                 // database.
-                newRow[StringTable.GetString2(-1716543027)] = calculator.CalculateTax(BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]));
+                newRow[StringTable.GetString2(-1716543027)] = calculator.CalculateTax(BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]));
                 newRow[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDbValue(table.Rows[index][StringTable.GetString2(-1716553971)]);
                 newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716605652)]);
                 newRow[StringTable.GetString2(-1716554711)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]);
 
-                newRow[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
+                newRow[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697616)]);
 
-                ratio = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063462)]);
+                ratio = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1717063462)]);
                 // A missing or non-positive ratio is looked up for the item and unit. If that also
                 // gives zero or less, it falls back to 1, so the quantity check in ValidateRows
                 // never multiplies by zero.
@@ -612,7 +612,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
                 newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717147871)]);
-                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
+                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716729579)]);
                 miscTable.Rows.Add(newRow);
             }
         }
@@ -640,15 +640,15 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             netAmount = default(decimal);
             customerLookup.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716760423)]);
             paymentTerms.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716735679)]);
-            rateEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716760370)]);
+            rateEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716760370)]);
             categoryCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717064595)]);
             lotEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716756119)]);
-            grossEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716746545)]);
-            baseAmount.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060435)]);
-            amountInput.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717077305)]);
-            totalEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716697616)]);
-            discountEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
-            shippingEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060453)]);
+            grossEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716746545)]);
+            baseAmount.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717060435)]);
+            amountInput.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717077305)]);
+            totalEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716697616)]);
+            discountEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717060469)]);
+            shippingEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717060453)]);
             string displayType;
             if (BeepPlayer.ToNullableBool(table.Rows[0][StringTable.GetString2(-1717090874)]).HasValue)
             {
@@ -660,7 +660,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 calculationMode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717090896)]);
             }
             statusCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716553848)]);
-            discountRate.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716816828)]);
+            discountRate.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716816828)]);
             taxCode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716606390)]);
             // The email is overwritten only when the source gives a non-empty value.
             if (!string.IsNullOrEmpty(BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717077361)])))
@@ -670,8 +670,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             // The box shows the first column minus the second. For example, 1000 and 250 show 750,
             // and creditLimit and its original copy both take that value.
-            globalDiscount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717143864)]);
-            netAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717143880)]);
+            globalDiscount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717143864)]);
+            netAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717143880)]);
             marginEdit.EditValue = (globalDiscount) - (netAmount);
             creditLimit = (System.Convert.ToDecimal(marginEdit.EditValue));
             savedAdjustment = creditLimit;
@@ -712,9 +712,9 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 string serial = StringTable.GetString2(-1716780676) + infoEdit.Text + itemCode + StringTable.GetString2(-1716780676) + ((index + 1).ToString());
                 newRow = dataTable.NewRow();
 
-                price = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
-                qty = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717074034)]);
-                discount = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716684197)]);
+                price = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716729579)]);
+                qty = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1717074034)]);
+                discount = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716684197)]);
 
                 newRow[StringTable.GetString2(-1716777419)] = serial;
                 newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734726);
@@ -736,14 +736,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 // away-from-zero rounding used when posting.
                 newRow[StringTable.GetString2(-1716738430)] = System.Math.Round((((price) - (discount) / new decimal(100) * (price)) * (qty)), Settings2.DecimalPlaces);
 
-                newRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
+                newRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697616)]);
                 newRow[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)]);
                 newRow[StringTable.GetString2(-1717063465)] = StringTable.GetString2(-1716767579);
                 newRow[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717079434)]);
                 newRow[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729209)]);
                 newRow[StringTable.GetString2(-1716764765)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716764765)]);
-                newRow[StringTable.GetString2(-1716543027)] = calculator.CalculateTax(System.Math.Round((((price) - (discount) / new decimal(100) * (price)) * (qty)), Settings2.DecimalPlaces), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]));
-                newRow[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063462)]);
+                newRow[StringTable.GetString2(-1716543027)] = calculator.CalculateTax(System.Math.Round((((price) - (discount) / new decimal(100) * (price)) * (qty)), Settings2.DecimalPlaces), BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]));
+                newRow[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1717063462)]);
                 newRow[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDbValue(table.Rows[index][StringTable.GetString2(-1716553971)]);
                 newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716605652)]);
                 newRow[StringTable.GetString2(-1716554711)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]);

@@ -39,7 +39,7 @@ public sealed partial class BillingForm : XtraForm
             // Line amount is (price minus discount percent of price) times quantity, rounded like
             // the price. For example, price 20.00, discount 10 and quantity 3 gives (20 - 2) * 3 =
             // 54.00.
-            row[StringTable.GetString2(-1716738430)] = Math.Round((price - (BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]) / new decimal(100) * price)) * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
+            row[StringTable.GetString2(-1716738430)] = Math.Round((price - (BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716684197)]) / new decimal(100) * price)) * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
             // Every repriced row that is not newly added gets the changed status value, even when
             // the price did not change.
             if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
@@ -74,7 +74,7 @@ public sealed partial class BillingForm : XtraForm
             // commission and unit are cleared to zero and empty.
             if (this.statusCombo.Text.Equals(StringTable.GetString2(-1716946377)))
             {
-                amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
                 commission = 0M;
                 if (defaultStatus.Equals(StringTable.GetString2(-1716777903)))
                 {
@@ -266,7 +266,7 @@ public sealed partial class BillingForm : XtraForm
                 {
                     // Only the balance from the last returned row is kept. A zero balance, or a
                     // failed query, adds no adjustment.
-                    balance = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717143864)]);
+                    balance = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717143864)]);
                 }
                 if (balance != 0M)
                 {
@@ -348,8 +348,8 @@ public sealed partial class BillingForm : XtraForm
                         code = BeepPlayer.ToText(row[StringTable.GetString2(-1717075694)]);
                         string from = BeepPlayer.ToText(row[StringTable.GetString2(-1716801753)]);
                         string salManId = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
-                        decimal cost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717075708)]);
-                        decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
+                        decimal cost = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717075708)]);
+                        decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
                         this.calculator.AddInboundReversal(code, from, salManId, cost, quantity, 0M, ref tablelist);
                     }
                     else if (this.defaultGroup.Equals(LocaleAliasTable.AliasGroup05Primary) || this.defaultGroup.Equals(LocaleAliasTable.AliasGroup05Secondary))
@@ -357,31 +357,31 @@ public sealed partial class BillingForm : XtraForm
                         code = BeepPlayer.ToText(row[StringTable.GetString2(-1717075694)]);
                         string target = BeepPlayer.ToText(row[StringTable.GetString2(-1716801753)]);
                         string batchCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
-                        decimal cost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717075708)]);
-                        decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
+                        decimal cost = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717075708)]);
+                        decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
                         this.calculator.AddOutboundReversal(code, target, batchCode, cost, quantity, 0M, ref tablelist);
                     }
                     if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
                     {
                         code = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
                         // Quantity is negated so the stock movement undoes the original one.
-                        this.calculator.AddStockMovement(code, this.ledgerAccount, BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]) * -1, BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]),
+                        this.calculator.AddStockMovement(code, this.ledgerAccount, BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]) * -1, BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]),
                             BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]), false, ref tablelist);
                     }
                     else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Extended)
                     {
                         string salManId2 = BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]);
-                        decimal discountRate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]);
-                        decimal grossAmount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
+                        decimal discountRate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553826)]);
+                        decimal grossAmount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]);
                         // Net amount is gross less the discount computed by the calculator. For
                         // example, gross 100 with a discount of 5 gives 95.
                         decimal netAmount = grossAmount - this.calculator.ComputeDiscount(grossAmount, discountRate, salManId2);
-                        decimal costPrice = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553792)]);
+                        decimal costPrice = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553792)]);
                         string from = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
                         string batchCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716840845)]);
                         string unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
                         code = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
-                        decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
+                        decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
                         this.calculator.AddCostEntry(from, plutype, batchCode, code, quantity, unitCode, netAmount, costPrice, ref tablelist);
                     }
                 }

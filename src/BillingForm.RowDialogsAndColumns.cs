@@ -60,16 +60,16 @@ public sealed partial class BillingForm : XtraForm
             name = Convert.ToString(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716777419)));
             displayName = Convert.ToString(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716748054)));
             selectedType = Convert.ToString(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729448)));
-            quantity = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716760397)));
-            rateOne = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716684197)));
-            rateTwo = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697675)));
-            rateThree = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697740)));
-            rateFour = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697805)));
-            unitPrice = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729579)));
-            total = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716738430)));
-            reserve = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717063462)));
+            quantity = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716760397)));
+            rateOne = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716684197)));
+            rateTwo = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697675)));
+            rateThree = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697740)));
+            rateFour = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697805)));
+            unitPrice = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729579)));
+            total = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716738430)));
+            reserve = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717063462)));
             rateCode = Convert.ToString(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716554711)));
-            adjustment = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697616)));
+            adjustment = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697616)));
         }
         catch (Exception)
         {
@@ -357,11 +357,11 @@ public sealed partial class BillingForm : XtraForm
         decimal rateFour;
         foreach (DataRow row in dataTable.Rows)
         {
-            unitPrice = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
-            quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
-            rateTwo = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697675)]);
-            rateThree = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697740)]);
-            rateFour = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697805)]);
+            unitPrice = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]);
+            quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
+            rateTwo = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697675)]);
+            rateThree = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697740)]);
+            rateFour = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697805)]);
             // The net amount is rounded to Settings2.DecimalPlaces before it is stored. Example:
             // with 2 places, 10.005 becomes 10.00 by banker's rounding, because Math.Round on a
             // decimal rounds halves to even by default.

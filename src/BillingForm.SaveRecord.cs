@@ -395,26 +395,26 @@ using System.Windows.Forms;
 					// unique across bills, and the same key is used as the cost posting key.
 					itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
 					unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-					decimal itemQuantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+					decimal itemQuantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
 					string rowType = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
 					string rowFlag = BeepPlayer.ToText(row[StringTable.GetString2(-1717063465)]);
 					detailKey = code + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
-					unitCost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063462)]);
+					unitCost = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063462)]);
 					insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, detailQuery);
 					insertQuery.AddValue(StringTable.GetString2(-1716777419), detailKey);
 					insertQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
 					insertQuery.AddValue(StringTable.GetString2(-1716777434), code);
 					insertQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-					insertQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-					insertQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
+					insertQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
+					insertQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063421)]));
 					insertQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-					insertQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
-					insertQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
-					insertQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697675)]));
-					insertQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697740)]));
-					insertQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697805)]));
-					insertQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
-					insertQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
+					insertQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]));
+					insertQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716684197)]));
+					insertQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697675)]));
+					insertQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697740)]));
+					insertQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697805)]));
+					insertQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]));
+					insertQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697616)]));
 					insertQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 					insertQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]));
 					insertQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
@@ -433,11 +433,11 @@ using System.Windows.Forms;
 					// The net unit price is the list price less the discount worked out from the
 					// price, the line amount and the discount code. For example, a price of 100
 					// with a discount of 15 gives a net of 85.
-					netPrice = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]) - calculator.GetDiscount(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)]));
-					charge1 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553792)]);
-					charge2 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716904632)]);
-					charge3 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716904648)]);
-					charge4 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716904664)]);
+					netPrice = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]) - calculator.GetDiscount(BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)]));
+					charge1 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553792)]);
+					charge2 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716904632)]);
+					charge3 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716904648)]);
+					charge4 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716904664)]);
 					baseValue = Convert.ToDecimal(baseAmount.EditValue);
 					postingKey = detailKey;
 					// OnDemand posts the item cost with the line cost and moves stock at once.
@@ -445,22 +445,22 @@ using System.Windows.Forms;
 					// other setting posts neither.
 					if (Settings2.PostingMethod == Settings2.ConfigMode.OnDemand)
 					{
-						calculator.PostItemCost(postingKey, code, postingDate, defaultGroup, categoryCombo.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), netPrice, charge1, charge2, charge3, charge4, baseValue, unitCost, ref insertQuery);
+						calculator.PostItemCost(postingKey, code, postingDate, defaultGroup, categoryCombo.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), netPrice, charge1, charge2, charge3, charge4, baseValue, unitCost, ref insertQuery);
 						calculator.PostStock(itemCode, categoryCombo.Text, unitCode, itemQuantity, unitCost, rowType, false, ref insertQuery);
 					}
 					else if (Settings2.PostingMethod == Settings2.ConfigMode.Advance)
 					{
-						calculator.PostItemCost(postingKey, code, postingDate, defaultGroup, categoryCombo.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), netPrice, charge1, charge2, charge3, charge4, baseValue, ref insertQuery);
+						calculator.PostItemCost(postingKey, code, postingDate, defaultGroup, categoryCombo.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), netPrice, charge1, charge2, charge3, charge4, baseValue, ref insertQuery);
 					}
 					// The supplier item posting depends on the group. For a new line the old
 					// quantity is zero and the new quantity is the line quantity.
 					if (defaultGroup.Equals(LocaleAliasTable.AliasGroup02Primary) || defaultGroup.Equals(LocaleAliasTable.AliasGroup02Secondary))
 					{
-						calculator.PostSupplierItem(BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]), customerCodeText.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]), decimal.Zero, BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), ref insertQuery);
+						calculator.PostSupplierItem(BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]), customerCodeText.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063421)]), decimal.Zero, BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), ref insertQuery);
 					}
 					else if (defaultGroup.Equals(LocaleAliasTable.AliasGroup05Primary) || defaultGroup.Equals(LocaleAliasTable.AliasGroup05Secondary))
 					{
-						calculator.PostSupplierItemAlt(BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]), customerCodeText.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]), decimal.Zero, BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), ref insertQuery);
+						calculator.PostSupplierItemAlt(BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]), customerCodeText.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063421)]), decimal.Zero, BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), ref insertQuery);
 					}
 					// Only lines carrying this flag push their prices back to the item. The stock
 					// flag comes from the stock pricing setting.
@@ -471,7 +471,7 @@ using System.Windows.Forms;
 						{
 							stockFlag = true;
 						}
-						calculator.UpdatePrices(itemCode, unitCode, BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697675)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697740)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697805)]), Convert.ToString(paymentTerms.EditValue), Convert.ToDecimal(rateEdit.EditValue), stockFlag, ref insertQuery);
+						calculator.UpdatePrices(itemCode, unitCode, BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716684197)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697675)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697740)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697805)]), Convert.ToString(paymentTerms.EditValue), Convert.ToDecimal(rateEdit.EditValue), stockFlag, ref insertQuery);
 					}
 					processed++;
 					if (!skipRefresh)
@@ -802,32 +802,32 @@ using System.Windows.Forms;
 						if (BeepPlayer.FindRowIndex(rows, StringTable.GetString2(-1716777419), removedKey) == -1)
 						{
 							removedRow = BeepPlayer.FindRow(existingRows, StringTable.GetString2(-1716777419), removedKey);
-							removedQuantity = BeepPlayer.ToDecimal2(removedRow[StringTable.GetString2(-1716760397)]);
+							removedQuantity = BeepPlayer.ToDecimal(removedRow[StringTable.GetString2(-1716760397)]);
 							string removedType = BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716776633)]);
 							if (defaultGroup.Equals(LocaleAliasTable.AliasGroup02Primary) || defaultGroup.Equals(LocaleAliasTable.AliasGroup02Secondary))
 							{
-								calculator.PostSupplierItem(BeepPlayer.ToText(removedRow[StringTable.GetString2(-1717063451)]), customerCodeText.Text, BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(removedRow[StringTable.GetString2(-1717063421)]), removedQuantity, decimal.Zero, ref updateQuery);
+								calculator.PostSupplierItem(BeepPlayer.ToText(removedRow[StringTable.GetString2(-1717063451)]), customerCodeText.Text, BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(removedRow[StringTable.GetString2(-1717063421)]), removedQuantity, decimal.Zero, ref updateQuery);
 							}
 							else if (defaultGroup.Equals(LocaleAliasTable.AliasGroup05Primary) || defaultGroup.Equals(LocaleAliasTable.AliasGroup05Secondary))
 							{
-								calculator.PostSupplierItemAlt(BeepPlayer.ToText(removedRow[StringTable.GetString2(-1717063451)]), customerCodeText.Text, BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(removedRow[StringTable.GetString2(-1717063421)]), removedQuantity, decimal.Zero, ref updateQuery);
+								calculator.PostSupplierItemAlt(BeepPlayer.ToText(removedRow[StringTable.GetString2(-1717063451)]), customerCodeText.Text, BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(removedRow[StringTable.GetString2(-1717063421)]), removedQuantity, decimal.Zero, ref updateQuery);
 							}
 							calculator.RemoveItemCost(BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716777419)]), defaultGroup, ref updateQuery);
 							if (Settings2.PostingMethod == Settings2.ConfigMode.OnDemand)
 							{
-								calculator.PostStock(BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716729436)]), ledgerAccount, BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716729448)]), decimal.MinusOne * BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1717022916)]), removedType, false, ref updateQuery);
+								calculator.PostStock(BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716729436)]), ledgerAccount, BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716729448)]), decimal.MinusOne * BeepPlayer.ToDecimal(storedRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToDecimal(storedRow[StringTable.GetString2(-1717022916)]), removedType, false, ref updateQuery);
 								calculator.ReversePosting(removedKey, code, defaultGroup, PriceCalculator2.PostingKind.Removal, ref updateQuery);
 							}
 							else if (Settings2.PostingMethod == Settings2.ConfigMode.Advance)
 							{
-								decimal removedNet = BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1716729315)]) - calculator.GetDiscount(BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1716553826)]), BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716606390)]));
-								decimal removedCharge1 = BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1716553792)]);
-								decimal removedCharge2 = BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1716904632)]);
-								decimal removedCharge3 = BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1716904648)]);
-								decimal removedCharge4 = BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1716904664)]);
+								decimal removedNet = BeepPlayer.ToDecimal(storedRow[StringTable.GetString2(-1716729315)]) - calculator.GetDiscount(BeepPlayer.ToDecimal(storedRow[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal(storedRow[StringTable.GetString2(-1716553826)]), BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716606390)]));
+								decimal removedCharge1 = BeepPlayer.ToDecimal(storedRow[StringTable.GetString2(-1716553792)]);
+								decimal removedCharge2 = BeepPlayer.ToDecimal(storedRow[StringTable.GetString2(-1716904632)]);
+								decimal removedCharge3 = BeepPlayer.ToDecimal(storedRow[StringTable.GetString2(-1716904648)]);
+								decimal removedCharge4 = BeepPlayer.ToDecimal(storedRow[StringTable.GetString2(-1716904664)]);
 								string removedAccount = BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716729196)]);
 								string removedGroup = BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716729135)]);
-								decimal removedValue = BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1716778572)]);
+								decimal removedValue = BeepPlayer.ToDecimal(storedRow[StringTable.GetString2(-1716778572)]);
 								calculator.ReverseItemCost(removedKey, code, ledgerAccount, removedGroup, removedValue, removedAccount, removedNet, removedCharge1, removedCharge2, removedCharge3, removedCharge4, ref updateQuery);
 							}
 							updateQuery.BeginStatement(QueryBuilder2.QueryMode.Delete, detailQuery);
@@ -858,27 +858,27 @@ using System.Windows.Forms;
 							newItem = BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716729436)]);
 							oldUnit = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729448)]);
 							newUnit = BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716729448)]);
-							oldQuantity = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716760397)]);
-							newQuantity = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716760397)]);
+							oldQuantity = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716760397)]);
+							newQuantity = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716760397)]);
 							string changedType = BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716776633)]);
 							string changedFlag = BeepPlayer.ToText(gridRow[StringTable.GetString2(-1717063465)]);
-							decimal oldCost = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1717022916)]);
-							rowCost = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1717022916)]);
+							decimal oldCost = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1717022916)]);
+							rowCost = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1717022916)]);
 							updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, detailQuery);
 							updateQuery.AddValue(StringTable.GetString2(-1716777419), rowKey);
 							updateQuery.AddValue(StringTable.GetString2(-1716777434), code);
 							updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(gridRow[StringTable.GetString2(-1716760493)]));
 							updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716729436)]));
-							updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716760397)]));
-							updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1717063421)]));
+							updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716760397)]));
+							updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1717063421)]));
 							updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716729448)]));
-							updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716729579)]));
-							updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716684197)]));
-							updateQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716697675)]));
-							updateQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716697740)]));
-							updateQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716697805)]));
-							updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716738430)]));
-							updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716697616)]));
+							updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716729579)]));
+							updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716684197)]));
+							updateQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716697675)]));
+							updateQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716697740)]));
+							updateQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716697805)]));
+							updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716738430)]));
+							updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716697616)]));
 							updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 							updateQuery.AddValue(StringTable.GetString2(-1717063451), supplierCode);
 							updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1717079434)]));
@@ -895,16 +895,16 @@ using System.Windows.Forms;
 							}
 							updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), rowKey, string.Empty);
 							updateQuery.AddToBatch();
-							decimal changedNet = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716729579)]) - calculator.GetDiscount(BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716554711)]));
-							decimal changedCharge1 = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716553792)]);
-							decimal changedCharge2 = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716904632)]);
-							decimal changedCharge3 = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716904648)]);
-							decimal changedCharge4 = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716904664)]);
+							decimal changedNet = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716729579)]) - calculator.GetDiscount(BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716554711)]));
+							decimal changedCharge1 = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716553792)]);
+							decimal changedCharge2 = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716904632)]);
+							decimal changedCharge3 = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716904648)]);
+							decimal changedCharge4 = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716904664)]);
 							decimal changedBase = Convert.ToDecimal(baseAmount.EditValue);
 							string changedPostingKey = BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716732746)]);
 							if (Settings2.PostingMethod == Settings2.ConfigMode.OnDemand)
 							{
-								calculator.RepostItemCost(changedPostingKey, code, postingDate, defaultGroup, categoryCombo.Text, BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716729448)]), changedNet, changedCharge1, changedCharge2, changedCharge3, changedCharge4, changedBase, rowCost, ref updateQuery);
+								calculator.RepostItemCost(changedPostingKey, code, postingDate, defaultGroup, categoryCombo.Text, BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716729448)]), changedNet, changedCharge1, changedCharge2, changedCharge3, changedCharge4, changedBase, rowCost, ref updateQuery);
 								// The stock call takes the old item out at the old cost under the
 								// old category and puts the new quantity in under the current
 								// category.
@@ -914,16 +914,16 @@ using System.Windows.Forms;
 							{
 								// The old net price uses the old price and amount but the grid
 								// row's discount code.
-								decimal oldNet = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716729579)]) - calculator.GetDiscount(BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716554711)]));
-								decimal oldCharge1 = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716553792)]);
-								decimal oldCharge2 = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716904632)]);
-								decimal oldCharge3 = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716904648)]);
-								decimal oldCharge4 = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716904664)]);
-								decimal newNet = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716729579)]) - calculator.GetDiscount(BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716554711)]));
-								decimal newCharge1 = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716553792)]);
-								decimal newCharge2 = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716904632)]);
-								decimal newCharge3 = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716904648)]);
-								decimal newCharge4 = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716904664)]);
+								decimal oldNet = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716729579)]) - calculator.GetDiscount(BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716554711)]));
+								decimal oldCharge1 = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716553792)]);
+								decimal oldCharge2 = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716904632)]);
+								decimal oldCharge3 = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716904648)]);
+								decimal oldCharge4 = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716904664)]);
+								decimal newNet = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716729579)]) - calculator.GetDiscount(BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716554711)]));
+								decimal newCharge1 = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716553792)]);
+								decimal newCharge2 = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716904632)]);
+								decimal newCharge3 = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716904648)]);
+								decimal newCharge4 = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716904664)]);
 								calculator.ChangeItemCost(rowKey, code, newItem, ledgerAccount, oldQuantity, oldUnit, oldNet, oldCharge1, oldCharge2, oldCharge3, oldCharge4, categoryCombo.Text, newQuantity, newUnit, newNet, newCharge1, newCharge2, newCharge3, newCharge4, ref updateQuery);
 							}
 							if (defaultGroup.Equals(LocaleAliasTable.AliasGroup02Primary) || defaultGroup.Equals(LocaleAliasTable.AliasGroup02Secondary))
@@ -943,33 +943,33 @@ using System.Windows.Forms;
 								{
 									changedStockFlag = true;
 								}
-								calculator.UpdatePrices(newItem, newUnit, BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716684197)]), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716697675)]), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716697740)]), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716697805)]), Convert.ToString(paymentTerms.EditValue), Convert.ToDecimal(rateEdit.EditValue), changedStockFlag, ref updateQuery);
+								calculator.UpdatePrices(newItem, newUnit, BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716684197)]), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716697675)]), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716697740)]), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716697805)]), Convert.ToString(paymentTerms.EditValue), Convert.ToDecimal(rateEdit.EditValue), changedStockFlag, ref updateQuery);
 							}
 						}
 						else if (BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
 						{
 							addedItem = BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716729436)]);
 							addedUnit = BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716729448)]);
-							decimal addedQuantity = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716760397)]);
+							decimal addedQuantity = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716760397)]);
 							string addedType = BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716776633)]);
 							string addedFlag = BeepPlayer.ToText(gridRow[StringTable.GetString2(-1717063465)]);
 							addedKey = code + BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716777419)]);
-							newRowCost = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1717063462)]);
+							newRowCost = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1717063462)]);
 							updateQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, detailQuery);
 							updateQuery.AddValue(StringTable.GetString2(-1716777419), addedKey);
 							updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(gridRow[StringTable.GetString2(-1716760493)]));
 							updateQuery.AddValue(StringTable.GetString2(-1716777434), code);
 							updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716729436)]));
-							updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716760397)]));
-							updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1717063421)]));
+							updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716760397)]));
+							updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1717063421)]));
 							updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716729448)]));
-							updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716729579)]));
-							updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716684197)]));
-							updateQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716697675)]));
-							updateQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716697740)]));
-							updateQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716697805)]));
-							updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716738430)]));
-							updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716697616)]));
+							updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716729579)]));
+							updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716684197)]));
+							updateQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716697675)]));
+							updateQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716697740)]));
+							updateQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716697805)]));
+							updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716738430)]));
+							updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716697616)]));
 							updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 							updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1717063451)]));
 							updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1717079434)]));
@@ -985,21 +985,21 @@ using System.Windows.Forms;
 								updateQuery.AddValue(StringTable.GetString2(-1716606390), null);
 							}
 							updateQuery.AddToBatch();
-							addedNetPrice = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716729579)]) - calculator.GetDiscount(BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716554711)]));
-							addedCharge1 = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716553792)]);
-							addedCharge2 = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716904632)]);
-							addedCharge3 = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716904648)]);
-							addedCharge4 = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716904664)]);
+							addedNetPrice = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716729579)]) - calculator.GetDiscount(BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716554711)]));
+							addedCharge1 = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716553792)]);
+							addedCharge2 = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716904632)]);
+							addedCharge3 = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716904648)]);
+							addedCharge4 = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716904664)]);
 							addedBase = Convert.ToDecimal(baseAmount.EditValue);
 							addedPostingKey = addedKey;
 							if (Settings2.PostingMethod == Settings2.ConfigMode.OnDemand)
 							{
-								calculator.PostItemCost(addedPostingKey, code, postingDate, defaultGroup, categoryCombo.Text, BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716729448)]), addedNetPrice, addedCharge1, addedCharge2, addedCharge3, addedCharge4, addedBase, newRowCost, ref updateQuery);
+								calculator.PostItemCost(addedPostingKey, code, postingDate, defaultGroup, categoryCombo.Text, BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716729448)]), addedNetPrice, addedCharge1, addedCharge2, addedCharge3, addedCharge4, addedBase, newRowCost, ref updateQuery);
 								calculator.PostStock(addedItem, categoryCombo.Text, addedUnit, addedQuantity, newRowCost, addedType, false, ref updateQuery);
 							}
 							else if (Settings2.PostingMethod == Settings2.ConfigMode.Advance)
 							{
-								calculator.PostItemCost(addedPostingKey, code, postingDate, defaultGroup, categoryCombo.Text, BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716729448)]), addedNetPrice, addedCharge1, addedCharge2, addedCharge3, addedCharge4, addedBase, ref updateQuery);
+								calculator.PostItemCost(addedPostingKey, code, postingDate, defaultGroup, categoryCombo.Text, BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716729448)]), addedNetPrice, addedCharge1, addedCharge2, addedCharge3, addedCharge4, addedBase, ref updateQuery);
 							}
 							if (addedFlag.Equals(StringTable.GetString2(-1716767659)))
 							{
@@ -1008,7 +1008,7 @@ using System.Windows.Forms;
 								{
 									addedStockFlag = true;
 								}
-								calculator.UpdatePrices(addedItem, addedUnit, BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716684197)]), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716697675)]), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716697740)]), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716697805)]), Convert.ToString(paymentTerms.EditValue), Convert.ToDecimal(rateEdit.EditValue), addedStockFlag, ref updateQuery);
+								calculator.UpdatePrices(addedItem, addedUnit, BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716684197)]), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716697675)]), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716697740)]), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716697805)]), Convert.ToString(paymentTerms.EditValue), Convert.ToDecimal(rateEdit.EditValue), addedStockFlag, ref updateQuery);
 							}
 						}
 						else if (BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717126356)))
@@ -1016,23 +1016,23 @@ using System.Windows.Forms;
 							DataRow keptRow = BeepPlayer.FindRow(existingRows, StringTable.GetString2(-1716777419), rowKey);
 							string keptItem = BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716729436)]);
 							string keptUnit = BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716729448)]);
-							decimal keptQuantity = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716760397)]);
+							decimal keptQuantity = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716760397)]);
 							string keptKey = BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716777419)]);
-							keptCost = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1717022916)]);
+							keptCost = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1717022916)]);
 							// A stored cost of zero or below is filled from the grid. A cost
 							// already set is never overwritten here.
-							if (BeepPlayer.ToDecimal2(keptRow[StringTable.GetString2(-1717022916)]) <= decimal.Zero)
+							if (BeepPlayer.ToDecimal(keptRow[StringTable.GetString2(-1717022916)]) <= decimal.Zero)
 							{
 								updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, detailQuery);
 								updateQuery.AddValue(StringTable.GetString2(-1717022916), keptCost);
 								updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), rowKey, string.Empty);
 								updateQuery.AddToBatch();
 							}
-							decimal keptNet = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716729579)]) - calculator.GetDiscount(BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716554711)]));
-							decimal keptCharge1 = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716553792)]);
-							decimal keptCharge2 = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716904632)]);
-							decimal keptCharge3 = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716904648)]);
-							decimal keptCharge4 = BeepPlayer.ToDecimal2(gridRow[StringTable.GetString2(-1716904664)]);
+							decimal keptNet = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716729579)]) - calculator.GetDiscount(BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(gridRow[StringTable.GetString2(-1716554711)]));
+							decimal keptCharge1 = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716553792)]);
+							decimal keptCharge2 = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716904632)]);
+							decimal keptCharge3 = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716904648)]);
+							decimal keptCharge4 = BeepPlayer.ToDecimal(gridRow[StringTable.GetString2(-1716904664)]);
 							decimal keptBase = Convert.ToDecimal(baseAmount.EditValue);
 							calculator.PostItemCost(keptKey, code, postingDate, defaultGroup, categoryCombo.Text, keptItem, keptQuantity, keptUnit, keptNet, keptCharge1, keptCharge2, keptCharge3, keptCharge4, keptBase, keptCost, ref updateQuery);
 						}

@@ -190,7 +190,7 @@ public sealed partial class BillingForm2 : XtraForm {
 			CommissionCalculator.RateEntry entry = default(CommissionCalculator.RateEntry);
 			entry.ProductCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
 			entry.GroupCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
-			entry.Price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
+			entry.Price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
 			rateEntries.Add(entry);
 		}
 		if (editMode == BeepPlayer.EditMode.New) {
@@ -313,30 +313,30 @@ public sealed partial class BillingForm2 : XtraForm {
 			foreach (DataRow lineRow in lines.Rows) {
 				string itemCode = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]);
 				string unitCode = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]);
-				decimal quantity = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]);
+				decimal quantity = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]);
 				string lineBranch = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716776633)]);
 				string lineType = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716606064)]);
-				decimal lineRate = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717022916)]);
+				decimal lineRate = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1717022916)]);
 				string lineKey = code + BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716777419)]);
 				insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, pendingTitle);
 				insertQuery.AddValue(StringTable.GetString2(-1716777419), lineKey);
 				insertQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(lineRow[StringTable.GetString2(-1716760493)]));
 				insertQuery.AddValue(StringTable.GetString2(-1716777434), code);
 				insertQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]));
-				insertQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]));
-				insertQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717063421)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]));
+				insertQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1717063421)]));
 				insertQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]));
-				insertQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]));
-				insertQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716684197)]));
-				insertQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716738430)]));
-				insertQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716684197)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716738430)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716697616)]));
 				insertQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 				insertQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717063451)]));
 				insertQuery.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]));
 				insertQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717079434)]));
 				insertQuery.AddValue(StringTable.GetString2(-1717022916), lineRate);
 				insertQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]));
-				insertQuery.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
+				insertQuery.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1717126622)]));
 				insertQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(lineRow[StringTable.GetString2(-1716553971)]));
 				insertQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716605652)]));
 				if (!string.IsNullOrEmpty(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]))) {
@@ -345,18 +345,18 @@ public sealed partial class BillingForm2 : XtraForm {
 					insertQuery.AddValue(StringTable.GetString2(-1716606390), null);
 				}
 				insertQuery.AddToBatch();
-				decimal netCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]) - calculator.CalculateTax(BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
-				decimal lineCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716553792)]);
+				decimal netCost = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]) - calculator.CalculateTax(BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
+				decimal lineCost = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716553792)]);
 				decimal baseValue = Convert.ToDecimal(baseEdit.EditValue);
 				if (Settings2.PostingMode == Settings2.ConfigMode.Perpetual) {
 					if (lineType.Equals(StringTable.GetString2(-1716767579))) {
-						calculator.PostEntry(lineKey, code, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), currentCode, lineBranch, paymentComboBox.EditValue.ToString(), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), lineRate, ref insertQuery);
+						calculator.PostEntry(lineKey, code, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), currentCode, lineBranch, paymentComboBox.EditValue.ToString(), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), lineRate, ref insertQuery);
 					}
 					calculator.PostEntry(itemCode, paymentComboBox.Text, unitCode, quantity, lineRate, lineBranch, false, ref insertQuery);
-					calculator.PostEntry(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), lineRate, ref insertQuery);
+					calculator.PostEntry(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), lineRate, ref insertQuery);
 				} else if (Settings2.PostingMode == Settings2.ConfigMode.Periodic) {
 					string batchCode = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]);
-					calculator.PostEntry(lineKey, code, batchCode, docDate, currentCode, paymentComboBox.Text, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), netCost, lineCost, baseValue, ref insertQuery);
+					calculator.PostEntry(lineKey, code, batchCode, docDate, currentCode, paymentComboBox.Text, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), netCost, lineCost, baseValue, ref insertQuery);
 				}
 				processed++;
 				if (!isReadOnly) {
@@ -590,15 +590,15 @@ public sealed partial class BillingForm2 : XtraForm {
 						DataRow matchedRow = BeepPlayer.FindRow(savedLines, StringTable.GetString2(-1716777419), savedKey);
 						PostSummaryEntries(BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716777419)]), ref updateQuery);
 						if (Settings2.PostingMode == Settings2.ConfigMode.Perpetual) {
-							calculator.PostEntry(BeepPlayer.ToText(savedRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(matchedRow[StringTable.GetString2(-1716760397)]) * decimal.MinusOne, BeepPlayer.ToText(matchedRow[StringTable.GetString2(-1716729448)]), BeepPlayer.ToDecimal2(matchedRow[StringTable.GetString2(-1717022916)]), ref updateQuery);
-							calculator.PostEntry(BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729436)]), baseCurrency, BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729448)]), decimal.MinusOne * BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717022916)]), savedBranch, false, ref updateQuery);
+							calculator.PostEntry(BeepPlayer.ToText(savedRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(matchedRow[StringTable.GetString2(-1716760397)]) * decimal.MinusOne, BeepPlayer.ToText(matchedRow[StringTable.GetString2(-1716729448)]), BeepPlayer.ToDecimal(matchedRow[StringTable.GetString2(-1717022916)]), ref updateQuery);
+							calculator.PostEntry(BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729436)]), baseCurrency, BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729448)]), decimal.MinusOne * BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1717022916)]), savedBranch, false, ref updateQuery);
 							calculator.PostEntry(savedKey, BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(savedRow[StringTable.GetString2(-1717148736)]), BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729436)]), ref updateQuery);
 						} else if (Settings2.PostingMode == Settings2.ConfigMode.Periodic) {
-							decimal savedNetCost = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716729315)]) - calculator.CalculateTax(BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716553826)]), BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716606390)]));
-							decimal savedCost = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716553792)]);
+							decimal savedNetCost = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716729315)]) - calculator.CalculateTax(BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716553826)]), BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716606390)]));
+							decimal savedCost = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716553792)]);
 							string savedGroup = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729196)]);
 							string savedUnit = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729135)]);
-							decimal savedPrice = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716778572)]);
+							decimal savedPrice = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716778572)]);
 							string savedAccount = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1717071077)]);
 							calculator.PostEntry(savedAccount, savedKey, code, baseCurrency, savedUnit, savedPrice, savedGroup, savedNetCost, savedCost, ref updateQuery);
 						}
@@ -618,31 +618,31 @@ public sealed partial class BillingForm2 : XtraForm {
 						string newItem = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]);
 						string oldUnit = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729448)]);
 						string newUnit = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]);
-						decimal oldQuantity = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716760397)]);
-						decimal newQuantity = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]);
+						decimal oldQuantity = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716760397)]);
+						decimal newQuantity = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]);
 						string lineBranch = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716776633)]);
 						string lineType = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716606064)]);
-						decimal oldRate = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1717022916)]);
-						decimal newRate = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717022916)]);
+						decimal oldRate = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1717022916)]);
+						decimal newRate = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1717022916)]);
 						updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, pendingTitle);
 						updateQuery.AddValue(StringTable.GetString2(-1716777419), lineKey);
 						updateQuery.AddValue(StringTable.GetString2(-1716777434), code);
 						updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(lineRow[StringTable.GetString2(-1716760493)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]));
-						updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717063421)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1717063421)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716684197)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716738430)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716684197)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716738430)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716697616)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 						updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717063451)]));
 						updateQuery.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]));
 						updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717079434)]));
 						updateQuery.AddValue(StringTable.GetString2(-1717022916), newRate);
 						updateQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]));
-						updateQuery.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1717126622)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(lineRow[StringTable.GetString2(-1716553971)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716605652)]));
 						if (!string.IsNullOrEmpty(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]))) {
@@ -654,46 +654,46 @@ public sealed partial class BillingForm2 : XtraForm {
 						updateQuery.AddToBatch();
 						if (Settings2.PostingMode == Settings2.ConfigMode.Perpetual) {
 							if (lineType.Equals(StringTable.GetString2(-1716767579))) {
-								calculator.PostEntry(lineKey, code, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), currentCode, lineBranch, paymentComboBox.EditValue.ToString(), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), newRate, ref updateQuery);
+								calculator.PostEntry(lineKey, code, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), currentCode, lineBranch, paymentComboBox.EditValue.ToString(), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), newRate, ref updateQuery);
 							}
 							calculator.PostEntry(oldItem, baseCurrency, oldUnit, decimal.MinusOne * oldQuantity, oldRate, paymentComboBox.Text, newUnit, newQuantity, newRate, lineBranch, false, ref updateQuery);
 							calculator.PostEntry(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, oldItem, oldQuantity * decimal.MinusOne, oldUnit, oldRate, ref updateQuery);
 							calculator.PostEntry(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, newItem, newQuantity, newUnit, newRate, ref updateQuery);
 						} else if (Settings2.PostingMode == Settings2.ConfigMode.Periodic) {
-							decimal oldNetCost = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716729579)]) - calculator.CalculateTax(BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
-							decimal oldCost = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716553792)]);
-							decimal newNetCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]) - calculator.CalculateTax(BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
-							decimal newCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716553792)]);
+							decimal oldNetCost = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716729579)]) - calculator.CalculateTax(BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
+							decimal oldCost = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716553792)]);
+							decimal newNetCost = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]) - calculator.CalculateTax(BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
+							decimal newCost = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716553792)]);
 							string warehouse = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]);
 							calculator.PostEntry(lineKey, code, warehouse, newItem, baseCurrency, oldQuantity, oldUnit, oldNetCost, oldCost, paymentComboBox.Text, newQuantity, newUnit, newNetCost, newCost, ref updateQuery);
 						}
 					} else if (BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726))) {
 						string addedItem = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]);
 						string addedUnit = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]);
-						decimal addedQuantity = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]);
+						decimal addedQuantity = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]);
 						string addedBranch = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716776633)]);
 						string addedType = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716606064)]);
-						decimal addedRate = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717022916)]);
+						decimal addedRate = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1717022916)]);
 						string addedKey = code + BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716777419)]);
 						updateQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, pendingTitle);
 						updateQuery.AddValue(StringTable.GetString2(-1716777419), addedKey);
 						updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(lineRow[StringTable.GetString2(-1716760493)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716777434), code);
 						updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]));
-						updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717063421)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1717063421)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716684197)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716738430)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716684197)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716738430)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716697616)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 						updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717063451)]));
 						updateQuery.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]));
 						updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717079434)]));
 						updateQuery.AddValue(StringTable.GetString2(-1717022916), addedRate);
 						updateQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]));
-						updateQuery.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1717126622)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(lineRow[StringTable.GetString2(-1716553971)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716605652)]));
 						if (!string.IsNullOrEmpty(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]))) {
@@ -704,31 +704,31 @@ public sealed partial class BillingForm2 : XtraForm {
 						updateQuery.AddToBatch();
 						if (Settings2.PostingMode == Settings2.ConfigMode.Perpetual) {
 							if (addedType.Equals(StringTable.GetString2(-1716767579))) {
-								calculator.PostEntry(addedKey, code, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), currentCode, addedBranch, paymentComboBox.EditValue.ToString(), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), addedRate, ref updateQuery);
+								calculator.PostEntry(addedKey, code, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), currentCode, addedBranch, paymentComboBox.EditValue.ToString(), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), addedRate, ref updateQuery);
 							}
-							calculator.PostEntry(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), addedRate, ref updateQuery);
+							calculator.PostEntry(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), addedRate, ref updateQuery);
 							calculator.PostEntry(addedItem, paymentComboBox.Text, addedUnit, addedQuantity, addedRate, addedBranch, false, ref updateQuery);
 						} else if (Settings2.PostingMode == Settings2.ConfigMode.Periodic) {
-							decimal addedNetCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]) - calculator.CalculateTax(BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
-							decimal addedCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716553792)]);
+							decimal addedNetCost = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]) - calculator.CalculateTax(BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
+							decimal addedCost = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716553792)]);
 							decimal addedBaseValue = Convert.ToDecimal(baseEdit.EditValue);
 							string addedCostKey = addedKey;
-							calculator.PostEntry(addedCostKey, code, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]), docDate, currentCode, paymentComboBox.Text, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), addedNetCost, addedCost, addedBaseValue, ref updateQuery);
+							calculator.PostEntry(addedCostKey, code, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]), docDate, currentCode, paymentComboBox.Text, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), addedNetCost, addedCost, addedBaseValue, ref updateQuery);
 						}
 					} else if (BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717126356))) {
 						string otherBranch = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716776633)]);
 						string otherType = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716606064)]);
-						decimal otherRate = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717022916)]);
+						decimal otherRate = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1717022916)]);
 						if (Settings2.PostingMode == Settings2.ConfigMode.Perpetual) {
 							if (otherType.Equals(StringTable.GetString2(-1716767579))) {
-								calculator.PostEntry(lineKey, code, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), currentCode, otherBranch, paymentComboBox.EditValue.ToString(), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), otherRate, ref updateQuery);
+								calculator.PostEntry(lineKey, code, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), currentCode, otherBranch, paymentComboBox.EditValue.ToString(), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), otherRate, ref updateQuery);
 							}
-							calculator.PostEntry(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), otherRate, ref updateQuery);
+							calculator.PostEntry(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), balanceEdit2.Text, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), otherRate, ref updateQuery);
 						} else if (Settings2.PostingMode == Settings2.ConfigMode.Periodic) {
-							decimal otherNetCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]) - calculator.CalculateTax(BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
-							decimal otherCost = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716553792)]);
+							decimal otherNetCost = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]) - calculator.CalculateTax(BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
+							decimal otherCost = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716553792)]);
 							decimal otherBaseValue = Convert.ToDecimal(baseEdit.EditValue);
-							calculator.PostEntry(lineKey, code, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]), docDate, currentCode, paymentComboBox.Text, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), otherNetCost, otherCost, otherBaseValue, ref updateQuery);
+							calculator.PostEntry(lineKey, code, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]), docDate, currentCode, paymentComboBox.Text, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), otherNetCost, otherCost, otherBaseValue, ref updateQuery);
 						}
 					} else {
 						DataRow keptRow = BeepPlayer.FindRow(savedLines, StringTable.GetString2(-1716777419), lineKey);
@@ -736,11 +736,11 @@ public sealed partial class BillingForm2 : XtraForm {
 						string keptOldItem = BeepPlayer.ToText(keptRow[StringTable.GetString2(-1716729436)]);
 						string keptOldUnit = BeepPlayer.ToText(keptRow[StringTable.GetString2(-1716729448)]);
 						string keptNewUnit = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]);
-						decimal keptOldQuantity = BeepPlayer.ToDecimal2(keptRow[StringTable.GetString2(-1716760397)]);
-						decimal keptNewQuantity = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]);
+						decimal keptOldQuantity = BeepPlayer.ToDecimal(keptRow[StringTable.GetString2(-1716760397)]);
+						decimal keptNewQuantity = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]);
 						string keptBranch = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716776633)]);
-						decimal keptOldRate = BeepPlayer.ToDecimal2(keptRow[StringTable.GetString2(-1717022916)]);
-						decimal keptRate = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717022916)]);
+						decimal keptOldRate = BeepPlayer.ToDecimal(keptRow[StringTable.GetString2(-1717022916)]);
+						decimal keptRate = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1717022916)]);
 						updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, pendingTitle);
 						updateQuery.AddValue(StringTable.GetString2(-1716777419), lineKey);
 						updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(lineRow[StringTable.GetString2(-1716760493)]));
@@ -751,7 +751,7 @@ public sealed partial class BillingForm2 : XtraForm {
 						}
 						if (!lastDate.Equals(dateEdit.DateTime) || !currentGroup.Equals(searchEdit.Text)) {
 							if (keptType.Equals(StringTable.GetString2(-1716767579)) && Settings2.PostingMode == Settings2.ConfigMode.Perpetual) {
-								calculator.PostEntry(lineKey, code, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), currentCode, keptBranch, paymentComboBox.EditValue.ToString(), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), keptRate, ref updateQuery);
+								calculator.PostEntry(lineKey, code, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]), currentCode, keptBranch, paymentComboBox.EditValue.ToString(), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), keptRate, ref updateQuery);
 							}
 						}
 					}

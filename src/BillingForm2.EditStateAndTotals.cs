@@ -249,7 +249,7 @@ public sealed partial class BillingForm2 : XtraForm
 				// A sub-type other than 1 or 2 adds nothing for the row.
 				if (this.firstSubType == 1)
 				{
-					this.firstAmount += this.firstBase / 100m * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+					this.firstAmount += this.firstBase / 100m * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
 				}
 				else if (this.firstSubType == 2)
 				{
@@ -261,7 +261,7 @@ public sealed partial class BillingForm2 : XtraForm
 			{
 				if (this.paymentRowIndex == 1)
 				{
-					this.secondAmount += this.secondBase / 100m * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+					this.secondAmount += this.secondBase / 100m * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
 				}
 				else if (this.paymentRowIndex == 2)
 				{
@@ -272,7 +272,7 @@ public sealed partial class BillingForm2 : XtraForm
 			{
 				if (this.adjustmentRowCount == 1)
 				{
-					this.discountAmount += this.paidAmount / 100m * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+					this.discountAmount += this.paidAmount / 100m * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
 				}
 				else if (this.adjustmentRowCount == 2)
 				{
@@ -283,7 +283,7 @@ public sealed partial class BillingForm2 : XtraForm
 			{
 				if (this.adjustmentRowIndex == 1)
 				{
-					this.fourthAmount += this.balanceAmount / 100m * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+					this.fourthAmount += this.balanceAmount / 100m * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
 				}
 				else if (this.adjustmentRowIndex == 2)
 				{
@@ -292,19 +292,19 @@ public sealed partial class BillingForm2 : XtraForm
 			}
 			if (this.detailRowCount == 3)
 			{
-				this.firstAmount += this.ComputeAmount(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+				this.firstAmount += this.ComputeAmount(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]));
 			}
 			if (this.detailRowIndex == 3)
 			{
-				this.secondAmount += this.ComputeAmount(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+				this.secondAmount += this.ComputeAmount(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]));
 			}
 			if (this.itemRowCount == 3)
 			{
-				this.discountAmount += this.ComputeAmount(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+				this.discountAmount += this.ComputeAmount(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]));
 			}
 			if (this.fourthType == 3)
 			{
-				this.fourthAmount += this.ComputeAmount(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+				this.fourthAmount += this.ComputeAmount(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]));
 			}
 		}
 
@@ -358,12 +358,12 @@ public sealed partial class BillingForm2 : XtraForm
 
 		foreach (DataRow row in table.Rows)
 		{
-			totalAmount += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
-			this.creditLimit += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
-			this.availableCredit += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]);
-			totalPaid += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126622)]);
-			decimal rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]);
-			decimal lineAmount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+			totalAmount += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
+			this.creditLimit += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
+			this.availableCredit += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063421)]);
+			totalPaid += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717126622)]);
+			decimal rate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697616)]);
+			decimal lineAmount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
 			decimal baseRate = Convert.ToDecimal(this.baseEdit.EditValue);
 			// Each line is reduced by the base rate before pricing, and the reduction is rounded
 			// on its own. With a rate of 10 and a line of 99.99, the line becomes 99.99 - 10.00 =

@@ -374,7 +374,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         decimal tong = 0;
         foreach (System.Data.DataRow row in detailTable2.Rows) {
             if (BeepPlayer.ToText(row[StringTable.GetString2(-1717117305)]).Equals(ma)) {
-                tong += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                tong += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
             }
         }
         return tong;

@@ -275,7 +275,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm
         // the result is 0.
         foreach (DataRow row in table.Rows)
         {
-            rate = BeepPlayer.ToDecimal2(row["bzp"]);
+            rate = BeepPlayer.ToDecimal(row["bzp"]);
         }
         // The amount is rate times quantity: a rate of 2.5 with 4 gives 10.
         return rate * kcs;

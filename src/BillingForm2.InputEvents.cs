@@ -860,15 +860,15 @@ public sealed partial class BillingForm2 : XtraForm
             row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(source.Rows[index][StringTable.GetString2(-1716748054)]);
             // These two columns start at zero instead of taking values from the source row.
             row[StringTable.GetString2(-1716760397)] = 0;
-            row[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal2(source.Rows[index][StringTable.GetString2(-1717063421)]);
+            row[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal(source.Rows[index][StringTable.GetString2(-1717063421)]);
             row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(source.Rows[index][StringTable.GetString2(-1716729448)]);
-            row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(source.Rows[index][StringTable.GetString2(-1716729579)]);
-            row[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(source.Rows[index][StringTable.GetString2(-1716684197)]);
-            row[StringTable.GetString2(-1716697675)] = BeepPlayer.ToDecimal2(source.Rows[index][StringTable.GetString2(-1716697675)]);
-            row[StringTable.GetString2(-1716697740)] = BeepPlayer.ToDecimal2(source.Rows[index][StringTable.GetString2(-1716697740)]);
-            row[StringTable.GetString2(-1716697805)] = BeepPlayer.ToDecimal2(source.Rows[index][StringTable.GetString2(-1716697805)]);
+            row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(source.Rows[index][StringTable.GetString2(-1716729579)]);
+            row[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal(source.Rows[index][StringTable.GetString2(-1716684197)]);
+            row[StringTable.GetString2(-1716697675)] = BeepPlayer.ToDecimal(source.Rows[index][StringTable.GetString2(-1716697675)]);
+            row[StringTable.GetString2(-1716697740)] = BeepPlayer.ToDecimal(source.Rows[index][StringTable.GetString2(-1716697740)]);
+            row[StringTable.GetString2(-1716697805)] = BeepPlayer.ToDecimal(source.Rows[index][StringTable.GetString2(-1716697805)]);
             row[StringTable.GetString2(-1716738430)] = 0;
-            row[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(source.Rows[index][StringTable.GetString2(-1716697616)]);
+            row[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal(source.Rows[index][StringTable.GetString2(-1716697616)]);
             row[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(source.Rows[index][StringTable.GetString2(-1717063451)]);
             // This column is filled from a different source column than its own name, and the same
             // column is checked for duplicates above, so both places must change together.
@@ -909,12 +909,12 @@ public sealed partial class BillingForm2 : XtraForm
                 row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(source.Rows[index][StringTable.GetString2(-1716729436)]);
                 row[StringTable.GetString2(-1716603617)] = itemCode;
                 row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(source.Rows[index][StringTable.GetString2(-1716748054)]);
-                row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(source.Rows[index][StringTable.GetString2(-1716760397)]);
+                row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(source.Rows[index][StringTable.GetString2(-1716760397)]);
                 row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(source.Rows[index][StringTable.GetString2(-1716729448)]);
-                row[StringTable.GetString2(-1717565932)] = BeepPlayer.ToDecimal2(source.Rows[index][StringTable.GetString2(-1717565932)]);
+                row[StringTable.GetString2(-1717565932)] = BeepPlayer.ToDecimal(source.Rows[index][StringTable.GetString2(-1717565932)]);
                 row[StringTable.GetString2(-1717565948)] = BeepPlayer.ToText(source.Rows[index][StringTable.GetString2(-1717565948)]);
-                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(source.Rows[index][StringTable.GetString2(-1716729579)]);
-                row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(source.Rows[index][StringTable.GetString2(-1716738430)]);
+                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(source.Rows[index][StringTable.GetString2(-1716729579)]);
+                row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(source.Rows[index][StringTable.GetString2(-1716738430)]);
                 detailTable2.Rows.Add(row);
             }
         }

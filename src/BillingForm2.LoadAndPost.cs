@@ -57,7 +57,7 @@ public sealed partial class BillingForm2 : XtraForm
             return;
         }
         foreach (DataRow row in rows.Rows) {
-            rowAmount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
+            rowAmount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716989882)]);
             account = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
             // For these two kinds the row amount read above is not posted; the calculator computes
             // the figure from the code, status, header amount and account instead.
@@ -91,7 +91,7 @@ public sealed partial class BillingForm2 : XtraForm
                         rowAmount -= Math.Round(cut, Settings2.DecimalPlaces);
                     }
                     if (kind.Equals(StringTable.GetString2(-1716988324)) || kind.Equals(StringTable.GetString2(-1716988399))) {
-                        rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]);
+                        rate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553826)]);
                         rateType = BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]);
                         // The deduction is computed from the amount after the base cut, then
                         // subtracted only when the rate is positive.
@@ -187,7 +187,7 @@ public sealed partial class BillingForm2 : XtraForm
         }
         foreach (DataRow row in rows.Rows) {
             account = BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]);
-            amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126622)]);
+            amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717126622)]);
             balanceService.UpdateBalance(account, closedTitle, amount * decimal.MinusOne, decimal.Zero, ref query);
             balanceService.UpdatePeriodBalance(account, closedTitle, amount * decimal.MinusOne, decimal.Zero, ref query);
         }
@@ -223,7 +223,7 @@ public sealed partial class BillingForm2 : XtraForm
         LookupService.DistributeAmountsWithFlag((DataTable)gridControl.DataSource, ref paymentTable, paymentTable, Convert.ToDecimal(baseEdit.EditValue), Convert.ToDecimal(discountEdit.EditValue), database, modeCombo.EditValue.ToString(), fixedPrice, false);
         foreach (DataRow row in paymentTable.Rows) {
             account = BeepPlayer.ToText(row[StringTable.GetString2(-1717164534)]);
-            amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717165573)]);
+            amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717165573)]);
             // The stored value is read before this share is added; the update writes stored plus
             // new, so calling this twice for the same document doubles the total.
             bool exists = TryGetFirstValue(documentNo, account, ref existing);
@@ -268,7 +268,7 @@ public sealed partial class BillingForm2 : XtraForm
             string lineCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
             int expected = BeepPlayer.ToInt(row[StringTable.GetString2(-1716760397)]);
             string itemName = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
-            decimal factor = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063462)]);
+            decimal factor = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063462)]);
             // The factor is converted to an int, which rounds to the nearest even integer, so a
             // factor of 2.5 scales by 2.
             expected *= Convert.ToInt32(factor);
@@ -390,7 +390,7 @@ public sealed partial class BillingForm2 : XtraForm
                     query.AddToBatch();
                 }
             }
-            calculator.PostLine(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineCode, BeepPlayer.ToText(row[StringTable.GetString2(-1717148736)]), code, currentCode, Convert.ToString(paymentComboBox.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+            calculator.PostLine(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineCode, BeepPlayer.ToText(row[StringTable.GetString2(-1717148736)]), code, currentCode, Convert.ToString(paymentComboBox.EditValue), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
             if (Settings2.DetailPostingMode == 0) {
                 calculator.PostLineDetail(lineCode, code, BeepPlayer.ToText(row[StringTable.GetString2(-1717148736)]), currentCode, paymentComboBox.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineKey, ref query);
             }
@@ -415,7 +415,7 @@ public sealed partial class BillingForm2 : XtraForm
         }
         if (rows.Rows.Count > 0) {
             found = true;
-            value = BeepPlayer.ToDecimal2(rows.Rows[0][StringTable.GetString2(-1717071624)]);
+            value = BeepPlayer.ToDecimal(rows.Rows[0][StringTable.GetString2(-1717071624)]);
         }
         return found;
     }
@@ -423,7 +423,7 @@ public sealed partial class BillingForm2 : XtraForm
     private decimal SumAmounts() {
         decimal total = 0;
         foreach (DataRow row in paymentTable.Rows) {
-            total += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717165573)]);
+            total += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717165573)]);
         }
         return total;
     }
@@ -468,18 +468,18 @@ public sealed partial class BillingForm2 : XtraForm
         thirdLabel = BeepPlayer.ToText(header[StringTable.GetString2(-1717567451)]);
         fourthLabel = BeepPlayer.ToText(header[StringTable.GetString2(-1717567468)]);
         statusComboBox.EditValue = BeepPlayer.ToText(header[StringTable.GetString2(-1716777607)]);
-        amountEdit.EditValue = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1716760370)]);
+        amountEdit.EditValue = BeepPlayer.ToDecimal(header[StringTable.GetString2(-1716760370)]);
         quantityEdit.EditValue = BeepPlayer.ToText(header[StringTable.GetString2(-1716756119)]);
-        balanceEdit.EditValue = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1716746545)]);
-        baseEdit.EditValue = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1717077305)]);
+        balanceEdit.EditValue = BeepPlayer.ToDecimal(header[StringTable.GetString2(-1716746545)]);
+        baseEdit.EditValue = BeepPlayer.ToDecimal(header[StringTable.GetString2(-1717077305)]);
         modeCombo.EditValue = BeepPlayer.ToText(header[StringTable.GetString2(-1716553848)]);
-        extraEdit.EditValue = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1716697616)]);
-        grossEdit.EditValue = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1717060469)]);
-        adjustmentEdit.EditValue = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1717060453)]);
-        firstAmount = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1717566712)]);
-        secondAmount = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1717566726)]);
-        discountAmount = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1717566740)]);
-        fourthAmount = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1717566754)]);
+        extraEdit.EditValue = BeepPlayer.ToDecimal(header[StringTable.GetString2(-1716697616)]);
+        grossEdit.EditValue = BeepPlayer.ToDecimal(header[StringTable.GetString2(-1717060469)]);
+        adjustmentEdit.EditValue = BeepPlayer.ToDecimal(header[StringTable.GetString2(-1717060453)]);
+        firstAmount = BeepPlayer.ToDecimal(header[StringTable.GetString2(-1717566712)]);
+        secondAmount = BeepPlayer.ToDecimal(header[StringTable.GetString2(-1717566726)]);
+        discountAmount = BeepPlayer.ToDecimal(header[StringTable.GetString2(-1717566740)]);
+        fourthAmount = BeepPlayer.ToDecimal(header[StringTable.GetString2(-1717566754)]);
         deductionAccount = BeepPlayer.ToText(header[StringTable.GetString2(-1717060486)]);
         extraAccount = BeepPlayer.ToText(header[StringTable.GetString2(-1717060521)]);
         adjustmentAccount = BeepPlayer.ToText(header[StringTable.GetString2(-1717060537)]);
@@ -496,13 +496,13 @@ public sealed partial class BillingForm2 : XtraForm
         } else {
             lastMessage = BeepPlayer.ToText(header[StringTable.GetString2(-1717090896)]);
         }
-        changeEdit.EditValue = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1717090903)]);
-        barcodeEdit.EditValue = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1717060595)]);
-        paidEdit.EditValue = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1716985780)]);
+        changeEdit.EditValue = BeepPlayer.ToDecimal(header[StringTable.GetString2(-1717090903)]);
+        barcodeEdit.EditValue = BeepPlayer.ToDecimal(header[StringTable.GetString2(-1717060595)]);
+        paidEdit.EditValue = BeepPlayer.ToDecimal(header[StringTable.GetString2(-1716985780)]);
         fixedPrice = BeepPlayer.ToText(header[StringTable.GetString2(-1716606390)]);
-        discountEdit.EditValue = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1716816828)]);
+        discountEdit.EditValue = BeepPlayer.ToDecimal(header[StringTable.GetString2(-1716816828)]);
         // Discount and pending amount are both read from the same header column.
-        pendingAmount = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1716816828)]);
+        pendingAmount = BeepPlayer.ToDecimal(header[StringTable.GetString2(-1716816828)]);
         balanceEdit2.EditValue = BeepPlayer.ToText(header[StringTable.GetString2(-1717071077)]);
         // The previous customer and date are saved so later changes can be compared against the
         // loaded values.
@@ -559,13 +559,13 @@ public sealed partial class BillingForm2 : XtraForm
                 row[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(src[StringTable.GetString2(-1716760493)]);
                 row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(src[StringTable.GetString2(-1716729436)]);
                 row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(src[StringTable.GetString2(-1716748054)]);
-                row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1716760397)]);
-                row[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1717063421)]);
+                row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(src[StringTable.GetString2(-1716760397)]);
+                row[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal(src[StringTable.GetString2(-1717063421)]);
                 row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(src[StringTable.GetString2(-1716729448)]);
-                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1716729579)]);
-                row[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1716684197)]);
-                row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1716738430)]);
-                row[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1716697616)]);
+                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(src[StringTable.GetString2(-1716729579)]);
+                row[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal(src[StringTable.GetString2(-1716684197)]);
+                row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(src[StringTable.GetString2(-1716738430)]);
+                row[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal(src[StringTable.GetString2(-1716697616)]);
                 row[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(src[StringTable.GetString2(-1717063451)]);
                 row[StringTable.GetString2(-1717148736)] = BeepPlayer.ToText(src[StringTable.GetString2(-1717148736)]);
                 row[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(src[StringTable.GetString2(-1717079434)]);
@@ -582,15 +582,15 @@ public sealed partial class BillingForm2 : XtraForm
                 row[StringTable.GetString2(-1716559870)] = rate;
                 row[StringTable.GetString2(-1716559853)] = rateType;
                 row[StringTable.GetString2(-1716704870)] = price;
-                row[StringTable.GetString2(-1717126622)] = BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1717126622)]);
+                row[StringTable.GetString2(-1717126622)] = BeepPlayer.ToDecimal(src[StringTable.GetString2(-1717126622)]);
                 // Both columns are filled from the same source value, so they start out equal.
-                row[StringTable.GetString2(-1717126639)] = BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1717126622)]);
-                row[StringTable.GetString2(-1716543027)] = calculator.ComputeDeduction(BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(src[StringTable.GetString2(-1716606390)]));
-                row[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1717063462)]);
+                row[StringTable.GetString2(-1717126639)] = BeepPlayer.ToDecimal(src[StringTable.GetString2(-1717126622)]);
+                row[StringTable.GetString2(-1716543027)] = calculator.ComputeDeduction(BeepPlayer.ToDecimal(src[StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal(src[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(src[StringTable.GetString2(-1716606390)]));
+                row[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal(src[StringTable.GetString2(-1717063462)]);
                 row[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDateValue(src[StringTable.GetString2(-1716553971)]);
                 row[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(src[StringTable.GetString2(-1716605652)]);
                 row[StringTable.GetString2(-1716554711)] = BeepPlayer.ToText(src[StringTable.GetString2(-1716606390)]);
-                row[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal2(src[StringTable.GetString2(-1716697616)]);
+                row[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal(src[StringTable.GetString2(-1716697616)]);
                 lineTable.Rows.Add(row);
                 if (lineNumber > lineCounter) {
                     lineCounter = lineNumber;
@@ -616,9 +616,9 @@ public sealed partial class BillingForm2 : XtraForm
             return;
         }
         DataRow row = table.Rows[0];
-        rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
+        rate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
         rateType = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
-        price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
+        price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]);
     }
     #endregion
 }

@@ -49,7 +49,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1716729436)]);
                 row[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1717147871)]);
-                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(result.Rows[i][StringTable.GetString2(-1716729579)]);
+                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(result.Rows[i][StringTable.GetString2(-1716729579)]);
                 itemsTable.Rows.Add(row);
             }
         }
@@ -74,12 +74,12 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
                 row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1716729436)]);
                 row[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1716603617)]);
                 row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1716748054)]);
-                row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(result.Rows[i][StringTable.GetString2(-1716760397)]);
+                row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(result.Rows[i][StringTable.GetString2(-1716760397)]);
                 row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1716729448)]);
-                row[StringTable.GetString2(-1717565932)] = BeepPlayer.ToDecimal2(result.Rows[i][StringTable.GetString2(-1717565932)]);
+                row[StringTable.GetString2(-1717565932)] = BeepPlayer.ToDecimal(result.Rows[i][StringTable.GetString2(-1717565932)]);
                 row[StringTable.GetString2(-1717565948)] = BeepPlayer.ToText(result.Rows[i][StringTable.GetString2(-1717565948)]);
-                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(result.Rows[i][StringTable.GetString2(-1716729579)]);
-                row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(result.Rows[i][StringTable.GetString2(-1716738430)]);
+                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(result.Rows[i][StringTable.GetString2(-1716729579)]);
+                row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(result.Rows[i][StringTable.GetString2(-1716738430)]);
                 detailTable2.Rows.Add(row);
             }
         }
@@ -101,9 +101,9 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         foreach (System.Data.DataRow source in result.Rows) {
             payment = paymentTable.NewRow();
             payment[StringTable.GetString2(-1717164534)] = BeepPlayer.ToText(source[StringTable.GetString2(-1717164534)]);
-            payment[StringTable.GetString2(-1717165573)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1717071624)]);
-            payment[StringTable.GetString2(-1717165591)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1717071624)]);
-            totalAmount += BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1717071624)]);
+            payment[StringTable.GetString2(-1717165573)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1717071624)]);
+            payment[StringTable.GetString2(-1717165591)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1717071624)]);
+            totalAmount += BeepPlayer.ToDecimal(source[StringTable.GetString2(-1717071624)]);
             paymentTable.Rows.Add(payment);
         }
     }
@@ -124,7 +124,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             row.BeginEdit();
             itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
             unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-            quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+            quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
             // customerLookUp.EditValue must be set here; ToString on a null value throws.
             price = calculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, statusComboBox.Text, System.Convert.ToDecimal(amountEdit.EditValue));
             // The price is rounded before it is stored and before the total is computed, so the
@@ -135,7 +135,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             // percentage of the price. Division and multiplication bind before the subtraction.
             // For example, a price of 50.00, a discount of 10 and a quantity of 3 give (50 -
             // 10/100*50) * 3 = 135.00, rounded to the configured decimal places.
-            row[StringTable.GetString2(-1716738430)] = System.Math.Round((price - BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]) / 100m * price) * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
+            row[StringTable.GetString2(-1716738430)] = System.Math.Round((price - BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716684197)]) / 100m * price) * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
             // Every repriced row is marked with this status, whatever it was before.
             row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
             row.EndEdit();
@@ -172,7 +172,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             // Commission is computed only in this mode. The other two branches clear the rate,
             // commission and unit identically.
             if (modeCombo.Text.Equals(StringTable.GetString2(-1716946377))) {
-                lineTotal = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                lineTotal = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
                 commission = default(decimal);
                 // A line without a category takes its rate from the default status: per item, the
                 // fixed values, the currency shown, or the configured minimum. A categorised line
@@ -343,7 +343,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         }
         foreach (System.Data.DataRow payment in payments.Rows) {
             accountCode = BeepPlayer.ToText(payment[StringTable.GetString2(-1717164534)]);
-            amount = BeepPlayer.ToDecimal2(payment[StringTable.GetString2(-1717071624)]);
+            amount = BeepPlayer.ToDecimal(payment[StringTable.GetString2(-1717071624)]);
             // Each payment is reversed by posting its amount negated. For example, a payment of
             // 120.00 is posted as -120.00 against the same account, in both the summary and the
             // detail balance.
@@ -381,17 +381,17 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
                 calculator.ReverseEntry(lineAccount, documentCode, BeepPlayer.ToText(line[StringTable.GetString2(-1717131932)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]), ref query);
                 // Stock is reversed by passing the line quantity negated. For example, a line of 4
                 // units becomes -4.
-                calculator.QueueLineStock(BeepPlayer.ToText(line[StringTable.GetString2(-1717148736)]), BeepPlayer.ToText(line[StringTable.GetString2(-1717071077)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]) * decimal.MinusOne, BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]), ref query);
+                calculator.QueueLineStock(BeepPlayer.ToText(line[StringTable.GetString2(-1717148736)]), BeepPlayer.ToText(line[StringTable.GetString2(-1717071077)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]) * decimal.MinusOne, BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717022916)]), ref query);
                 // The line amount is negated here as well, so the stock and value postings stay
                 // symmetric.
-                calculator.QueueStockMovement(BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]), baseCurrency, BeepPlayer.ToText(line[StringTable.GetString2(-1716729196)]), decimal.MinusOne * BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716776633)]), false, ref query);
+                calculator.QueueStockMovement(BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]), baseCurrency, BeepPlayer.ToText(line[StringTable.GetString2(-1716729196)]), decimal.MinusOne * BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716776633)]), false, ref query);
             } else if (Settings2.aiok == Settings2.ConfigMode.Extended) {
                 // The net amount is the line amount minus what the calculator derives from it with
                 // the second value and the unit. For example, an amount of 200 and a derived
                 // deduction of 20 give 180.
-                decimal netAmount = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729315)]) - calculator.ApplyRate(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716553826)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716606390)]));
+                decimal netAmount = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729315)]) - calculator.ApplyRate(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716553826)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716606390)]));
                 string warehouse = BeepPlayer.ToText(line[StringTable.GetString2(-1717071077)]);
-                calculator.QueueAccountStock(warehouse, lineAccount, documentCode, currencyDisplayEdit.Text, BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729196)]), netAmount, BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716553792)]), ref query);
+                calculator.QueueAccountStock(warehouse, lineAccount, documentCode, currencyDisplayEdit.Text, BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716778572)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729196)]), netAmount, BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716553792)]), ref query);
             }
         }
     }
@@ -406,7 +406,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             string itemCode = BeepPlayer.ToText(source[StringTable.GetString2(-1716603617)]);
             unit = BeepPlayer.ToText(source[StringTable.GetString2(-1716729448)]);
             string customer = customerLookUp.EditValue.ToString();
-            quantity = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716760397)]);
+            quantity = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716760397)]);
             decimal amount = System.Convert.ToDecimal(amountEdit.EditValue);
             price = calculator.GetPrice(itemCode, customer, unit, quantity, statusComboBox.Text, amount);
             // The total here is quantity times price with no discount and no rounding. Rows built
@@ -482,7 +482,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             return;
         }
         System.Data.DataRow existing = matches[0];
-        decimal current = BeepPlayer.ToDecimal2(existing[StringTable.GetString2(-1717126426)]);
+        decimal current = BeepPlayer.ToDecimal(existing[StringTable.GetString2(-1717126426)]);
         existing[StringTable.GetString2(-1717126426)] = current + amount;
     }
 

@@ -364,7 +364,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 		{
 			if (BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717117305)]).Equals(key))
 			{
-				total += BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716738430)]);
+				total += BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716738430)]);
 			}
 		}
 		return total;

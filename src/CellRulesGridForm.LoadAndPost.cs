@@ -55,7 +55,7 @@ public sealed partial class CellRulesGridForm : XtraForm
             expected = BeepPlayer.ToInt(row[StringTable.GetString2(-1716760397)]);
             itemName = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
             BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-            factor = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063462)]);
+            factor = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063462)]);
             // The factor is converted to int before multiplying. Convert.ToInt32 rounds half to
             // even, so a factor of 2.5 gives 2 and 3.5 gives 4. For example, a quantity of 3 with
             // a factor of 2.5 expects 6 linked rows, not 7.5. A factor below 1, such as 0.4,
@@ -218,8 +218,8 @@ public sealed partial class CellRulesGridForm : XtraForm
             accountCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
             altAccountCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717519108)]);
             itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
-            quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716709291)]);
-            price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716709309)]);
+            quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716709291)]);
+            price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716709309)]);
             unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716709326)]);
             flag = BeepPlayer.ToText(row[StringTable.GetString2(-1716596438)]);
             lineKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716553858)]);
@@ -404,7 +404,7 @@ public sealed partial class CellRulesGridForm : XtraForm
                 }
                 if (Settings2.aiok == Settings2.ConfigMode.asd)
                 {
-                    amountCalculator.QueueGroupPrice(groupCode, targetCode, documentNo, dateEdit.DateTime, formId, typeComboBox.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                    amountCalculator.QueueGroupPrice(groupCode, targetCode, documentNo, dateEdit.DateTime, formId, typeComboBox.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
                 }
                 // For forced rows, the group's existing record is deleted before the new postings
                 // are queued, so the group is not duplicated.
@@ -416,7 +416,7 @@ public sealed partial class CellRulesGridForm : XtraForm
                     query.AddToBatch();
                 }
                 amountCalculator.QueueItemLink(groupCode, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), targetCode, null, null, documentNo, formId, StringTable.GetString2(-1716767603), ref query);
-                amountCalculator.QueueSerialPrice(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), targetCode, documentNo, formId, Convert.ToString(categoryCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                amountCalculator.QueueSerialPrice(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), targetCode, documentNo, formId, Convert.ToString(categoryCombo.EditValue), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
                 if (status.Equals(StringTable.GetString2(-1717131138)))
                 {
                     amountCalculator.RemoveSerialEntry(targetCode, BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), documentNo, ref query);
@@ -521,9 +521,9 @@ public sealed partial class CellRulesGridForm : XtraForm
                 newRow[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(table.Rows[index][StringTable.GetString2(-1716760493)]);
                 newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
                 newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716748054)]);
-                newRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760397)]);
+                newRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716760397)]);
                 newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729448)]);
-                newRow[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063462)]);
+                newRow[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1717063462)]);
                 newRow[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717079434)]);
                 newRow[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729209)]);
                 newRow[StringTable.GetString2(-1716764765)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716764765)]);
@@ -563,7 +563,7 @@ public sealed partial class CellRulesGridForm : XtraForm
                 newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
                 newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717147871)]);
                 newRow[StringTable.GetString2(-1717070241)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717070241)]);
-                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
+                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716729579)]);
                 pendingTable.Rows.Add(newRow);
             }
         }
@@ -590,7 +590,7 @@ public sealed partial class CellRulesGridForm : XtraForm
                 newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
                 newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717147871)]);
-                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
+                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716729579)]);
                 summaryTable.Rows.Add(newRow);
             }
         }
@@ -772,14 +772,14 @@ public sealed partial class CellRulesGridForm : XtraForm
         {
             itemName = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
             unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-            quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+            quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
             kind = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
             lineKind = BeepPlayer.ToText(row[StringTable.GetString2(-1717519514)]);
             price = default(decimal);
             // Rows of the secondary kind keep a price of 0. Only the other kinds read a price.
             if (!lineKind.Equals(LocaleAliasTable.AliasGroup01Secondary))
             {
-                price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+                price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
             }
             if (lineKind.Equals(LocaleAliasTable.AliasGroup01Primary))
             {

@@ -368,14 +368,14 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 {
                     string accountCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
                     string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-                    decimal amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+                    decimal amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
                     string lineSection = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
                     string postFlag = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
                     // Line keys are the document code followed by the grid row key. For example,
                     // code "R01" and row key "3" give "R013", which keeps keys unique across
                     // documents.
                     string lineKey = TEME + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
-                    decimal rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+                    decimal rate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
 
                     // The same builder is re-targeted for each line, so every line insert stays
                     // inside the batch begun above.
@@ -384,7 +384,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     insertQuery.AddValue(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToDouble(row[StringTable.GetString2(-1716760493)]));
                     insertQuery.AddValue(StringTable.GetString2(-1716777434), (object)TEME);
                     insertQuery.AddValue(StringTable.GetString2(-1716729436), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                    insertQuery.AddValue(StringTable.GetString2(-1716760397), (object)BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716760397), (object)BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
                     insertQuery.AddValue(StringTable.GetString2(-1716729448), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
                     insertQuery.AddValue(StringTable.GetString2(-1716776118), (object)DateTime.Now);
                     insertQuery.AddValue(StringTable.GetString2(-1717022916), (object)rate);
@@ -802,9 +802,9 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     {
                         string oldAccount = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729436)]);
                         string oldItem = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729448)]);
-                        decimal oldAmount = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716760397)]);
+                        decimal oldAmount = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716760397)]);
                         string oldSection = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716776633)]);
-                        decimal oldRate = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717022916)]);
+                        decimal oldRate = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1717022916)]);
 
                         // Each section reverses through its own sequence of calls. The
                         // summary-table branches reverse by posting minus the old amount.
@@ -886,19 +886,19 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         string newAccount = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
                         string oldItem = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729448)]);
                         string newItem = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-                        decimal oldAmount = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716760397)]);
-                        decimal newAmount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+                        decimal oldAmount = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716760397)]);
+                        decimal newAmount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
                         string lineSection = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
                         string postFlag = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
-                        decimal oldRate = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717022916)]);
-                        decimal newRate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+                        decimal oldRate = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1717022916)]);
+                        decimal newRate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
 
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, detailTable);
                         updateQuery.AddValue(StringTable.GetString2(-1716777419), (object)lineKey);
                         updateQuery.AddValue(StringTable.GetString2(-1716777434), (object)TEME);
                         updateQuery.AddValue(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToDouble(row[StringTable.GetString2(-1716760493)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716729436), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716760397), (object)BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716760397), (object)BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716729448), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716776118), (object)DateTime.Now);
                         updateQuery.AddValue(StringTable.GetString2(-1717022916), (object)newRate);
@@ -971,10 +971,10 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     {
                         string accountCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
                         string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-                        decimal amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+                        decimal amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
                         string lineSection = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
                         string postFlag = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
-                        decimal rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+                        decimal rate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
                         string newLineKey = TEME + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
 
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, detailTable);
@@ -982,7 +982,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         updateQuery.AddValue(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToDouble(row[StringTable.GetString2(-1716760493)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716777434), (object)TEME);
                         updateQuery.AddValue(StringTable.GetString2(-1716729436), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716760397), (object)BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716760397), (object)BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716729448), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716776118), (object)DateTime.Now);
                         updateQuery.AddValue(StringTable.GetString2(-1717022916), (object)rate);
@@ -1041,12 +1041,12 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     {
                         string accountCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
                         string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-                        decimal amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+                        decimal amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
                         string lineSection = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
                         string postFlag = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
                         // This branch reads the rate from a different column than the other
                         // branches.
-                        decimal rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063462)]);
+                        decimal rate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063462)]);
                         string rowKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
 
                         if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
@@ -1072,7 +1072,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     {
                         string lineSection = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
                         string postFlag = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
-                        decimal rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+                        decimal rate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
 
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, detailTable);
                         updateQuery.AddValue(StringTable.GetString2(-1716777419), (object)lineKey);
@@ -1086,7 +1086,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         {
                             if (postFlag.Equals(StringTable.GetString2(-1716767579)) && Settings2.PostingMode == Settings2.ConfigMode.General && !isBatchMode)
                             {
-                                amountCalculator.PostEntry(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), TEME, docDate, formId, lineSection, typeComboBox.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), rate, ref updateQuery);
+                                amountCalculator.PostEntry(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), TEME, docDate, formId, lineSection, typeComboBox.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), rate, ref updateQuery);
                             }
                         }
                     }

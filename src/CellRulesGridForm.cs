@@ -586,7 +586,7 @@ public sealed partial class CellRulesGridForm : XtraForm {
 
     /// <summary>
     /// Sums the amount column over all rows of the bound table. For example, rows of 10.50 and 4.25
-    /// give 14.75. A non-numeric cell is converted by ToDecimal2.
+    /// give 14.75. A non-numeric cell is converted by ToDecimal.
     /// </summary>
     private void RecalculateTotal() {
         DataTable lDT = (DataTable) gridControl.DataSource;
@@ -599,7 +599,7 @@ public sealed partial class CellRulesGridForm : XtraForm {
         }
 
         foreach (DataRow lDR in lDT.Rows) {
-            totalAmount += BeepPlayer.ToDecimal2(lDR[StringTable.GetString2(-1716760397)]);
+            totalAmount += BeepPlayer.ToDecimal(lDR[StringTable.GetString2(-1716760397)]);
         }
 
         totalEdit.EditValue = totalAmount;

@@ -25,12 +25,12 @@ internal sealed class CommissionCalculator
 		{
 			DataRow dataRow = dataTable.Rows[0];
 			CommissionCalculator.CalcMode = BeepPlayer.ToInt(dataRow[StringTable.GetString2(-1716549456)]);
-			CommissionCalculator.UnitSize = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716549468)]);
+			CommissionCalculator.UnitSize = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716549468)]);
 			CommissionCalculator.PeriodStart = BeepPlayer.ToDateTime(dataRow[StringTable.GetString2(-1716549485)]);
 			CommissionCalculator.PeriodEnd = BeepPlayer.ToDateTime(dataRow[StringTable.GetString2(-1716549501)]);
 			CommissionCalculator.ThresholdDate = BeepPlayer.ToDateTime(dataRow[StringTable.GetString2(-1716549519)]);
 			CommissionCalculator.ReferenceDate = BeepPlayer.ToDateTime(dataRow[StringTable.GetString2(-1716549521)]);
-			CommissionCalculator.Multiplier = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716549541)]);
+			CommissionCalculator.Multiplier = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716549541)]);
 			CommissionCalculator.DaysOffset = BeepPlayer.ToInt(dataRow[StringTable.GetString2(-1716549559)]);
 			CommissionCalculator.TemplateMode1 = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716549593)]);
 			CommissionCalculator.TemplateMode2 = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716549590)]);
@@ -68,7 +68,7 @@ internal sealed class CommissionCalculator
 		decimal result = decimal.Zero;
 		if (dataTable != null && dataTable.Rows.Count > 0)
 		{
-			result = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1716550808)]);
+			result = BeepPlayer.ToDecimal(dataTable.Rows[0][StringTable.GetString2(-1716550808)]);
 		}
 		return result;
 	}
@@ -281,7 +281,7 @@ internal sealed class CommissionCalculator
 		foreach (object obj in dataTable.Rows)
 		{
 			DataRow dataRow = (DataRow)obj;
-			result = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717135572)]);
+			result = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717135572)]);
 		}
 		dataTable = null;
 		return result;

@@ -203,7 +203,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             // group; an empty table or no match gives zero.
             if (BeepPlayer.ToText(row[StringTable.GetString2(-1717117305)]).Equals(group))
             {
-                total += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                total += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
             }
         }
         return total;
@@ -289,8 +289,8 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         {
             string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
             string unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-            decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
-            decimal price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
+            decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
+            decimal price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]);
             string rateCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]);
             decimal lineDiscount = decimal.Zero;
             decimal lineExtraOne = decimal.Zero;

@@ -80,12 +80,12 @@ public sealed partial class CommissionForm : XtraForm
                 query.AddValue(StringTable.GetString2(-1716776633), this.documentType);
                 query.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row2[StringTable.GetString2(-1716729436)]));
                 query.AddValue(StringTable.GetString2(-1716603617), BeepPlayer.ToText(row2[StringTable.GetString2(-1716603617)]));
-                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row2[StringTable.GetString2(-1716760397)]));
+                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(row2[StringTable.GetString2(-1716760397)]));
                 query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row2[StringTable.GetString2(-1716729448)]));
-                query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row2[StringTable.GetString2(-1716729579)]));
+                query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(row2[StringTable.GetString2(-1716729579)]));
                 query.AddValue(StringTable.GetString2(-1717565932), num);
                 query.AddValue(StringTable.GetString2(-1717565948), filesname);
-                query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row2[StringTable.GetString2(-1716738430)]));
+                query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(row2[StringTable.GetString2(-1716738430)]));
                 query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                 // The destination column differs from the source column name; FillLinesTable reads
                 // it back in the opposite direction.
@@ -106,12 +106,12 @@ public sealed partial class CommissionForm : XtraForm
                 query.AddValue(StringTable.GetString2(-1716776633), this.documentType);
                 query.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row2[StringTable.GetString2(-1716729436)]));
                 query.AddValue(StringTable.GetString2(-1716603617), BeepPlayer.ToText(row2[StringTable.GetString2(-1716603617)]));
-                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row2[StringTable.GetString2(-1716760397)]));
+                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(row2[StringTable.GetString2(-1716760397)]));
                 query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row2[StringTable.GetString2(-1716729448)]));
-                query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row2[StringTable.GetString2(-1716729579)]));
+                query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(row2[StringTable.GetString2(-1716729579)]));
                 query.AddValue(StringTable.GetString2(-1717565932), num);
                 query.AddValue(StringTable.GetString2(-1717565948), filesname);
-                query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row2[StringTable.GetString2(-1716738430)]));
+                query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(row2[StringTable.GetString2(-1716738430)]));
                 query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                 query.AddValue(StringTable.GetString2(-1717561969), BeepPlayer.ToText(row2[StringTable.GetString2(-1716757834)]));
                 query.AddToBatch();
@@ -153,14 +153,14 @@ public sealed partial class CommissionForm : XtraForm
             this.customerLookup.EditValue = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1717054115)]);
             this.dateBox.EditValue = BeepPlayer.ToDateValue(dataTable.Rows[0][StringTable.GetString2(-1717073225)]);
             this.unitCombo.EditValue = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716777607)]);
-            this.quantityEdit.EditValue = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1716760370)]);
+            this.quantityEdit.EditValue = BeepPlayer.ToDecimal(dataTable.Rows[0][StringTable.GetString2(-1716760370)]);
             this.notesEditor.EditValue = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716756119)]);
-            this.discountEdit2.EditValue = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1716746545)]);
-            this.discountEditor.EditValue = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1717077305)]);
-            this.commissionEdit.EditValue = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1716697616)]);
-            this.grossEdit.EditValue = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1717060469)]);
+            this.discountEdit2.EditValue = BeepPlayer.ToDecimal(dataTable.Rows[0][StringTable.GetString2(-1716746545)]);
+            this.discountEditor.EditValue = BeepPlayer.ToDecimal(dataTable.Rows[0][StringTable.GetString2(-1717077305)]);
+            this.commissionEdit.EditValue = BeepPlayer.ToDecimal(dataTable.Rows[0][StringTable.GetString2(-1716697616)]);
+            this.grossEdit.EditValue = BeepPlayer.ToDecimal(dataTable.Rows[0][StringTable.GetString2(-1717060469)]);
             this.periodEditor.EditValue = DataValidationHelpers.MapCodeToType(BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716757834)]));
-            this.commissionEditor.EditValue = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1717060453)]);
+            this.commissionEditor.EditValue = BeepPlayer.ToDecimal(dataTable.Rows[0][StringTable.GetString2(-1717060453)]);
             // A stored boolean wins and is kept as lowercase text; otherwise the text column is
             // used as it stands.
             if (BeepPlayer.ToNullableBool(dataTable.Rows[0][StringTable.GetString2(-1717090874)]).HasValue)
@@ -171,19 +171,19 @@ public sealed partial class CommissionForm : XtraForm
             {
                 this.displayMode = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1717090896)]);
             }
-            this.otherEdit.EditValue = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1717143864)]);
+            this.otherEdit.EditValue = BeepPlayer.ToDecimal(dataTable.Rows[0][StringTable.GetString2(-1717143864)]);
             this.methodCombo.EditValue = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716553848)]);
             this.customerId = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1717054115)]);
             this.docNote = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1717567434)]);
             this.docTerms = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1717567451)]);
             this.docContact = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1717567468)]);
-            this.firstTotal = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1717566712)]);
-            this.discountAmount = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1717566726)]);
-            this.minimumQuantity = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1717566740)]);
-            this.fourthTotal = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1717566754)]);
+            this.firstTotal = BeepPlayer.ToDecimal(dataTable.Rows[0][StringTable.GetString2(-1717566712)]);
+            this.discountAmount = BeepPlayer.ToDecimal(dataTable.Rows[0][StringTable.GetString2(-1717566726)]);
+            this.minimumQuantity = BeepPlayer.ToDecimal(dataTable.Rows[0][StringTable.GetString2(-1717566740)]);
+            this.fourthTotal = BeepPlayer.ToDecimal(dataTable.Rows[0][StringTable.GetString2(-1717566754)]);
             this.defaultUnit = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716606390)]);
-            this.amountBox.EditValue = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1716816828)]);
-            this.currentBalance = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1716816828)]);
+            this.amountBox.EditValue = BeepPlayer.ToDecimal(dataTable.Rows[0][StringTable.GetString2(-1716816828)]);
+            this.currentBalance = BeepPlayer.ToDecimal(dataTable.Rows[0][StringTable.GetString2(-1716816828)]);
             this.codePrefix = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1717077321)]);
             this.codeSuffix = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1717091143)]);
             // codeFormat is overwritten only when the column is non-empty, so an empty value keeps
@@ -199,7 +199,7 @@ public sealed partial class CommissionForm : XtraForm
             // depend on them.
             this.LoadRatesAndRecalculate();
             this.FillItemsTable(documentId);
-            decimal d = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1717044237)]);
+            decimal d = BeepPlayer.ToDecimal(dataTable.Rows[0][StringTable.GetString2(-1717044237)]);
             // A locked header opened in Edit mode gets read-only inputs and disabled add, save and
             // delete buttons.
             if ((this.currentMode == BeepPlayer.EditMode.Edit) && (d > 0M))
@@ -254,26 +254,26 @@ public sealed partial class CommissionForm : XtraForm
                 row[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(dataTable.Rows[i][StringTable.GetString2(-1716760493)]);
                 row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716729436)]);
                 row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716748054)]);
-                row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716760397)]);
-                row[StringTable.GetString2(-1717043663)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1717043663)]);
+                row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716760397)]);
+                row[StringTable.GetString2(-1717043663)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1717043663)]);
                 // Both columns are filled from the same source column, so they start out equal.
-                row[StringTable.GetString2(-1717043679)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1717043663)]);
+                row[StringTable.GetString2(-1717043679)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1717043663)]);
                 row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716729448)]);
-                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716729579)]);
-                row[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716684197)]);
-                row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716738430)]);
-                row[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716697616)]);
+                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716729579)]);
+                row[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716684197)]);
+                row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716738430)]);
+                row[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716697616)]);
                 row[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1717079434)]);
                 row[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716729209)]);
                 row[StringTable.GetString2(-1716764765)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716764765)]);
-                row[StringTable.GetString2(-1716543027)] = this.priceCalculator.ComputeCommission(BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716606390)]));
+                row[StringTable.GetString2(-1716543027)] = this.priceCalculator.ComputeCommission(BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716606390)]));
                 row[StringTable.GetString2(-1716606088)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716606088)]);
                 row[StringTable.GetString2(-1716606126)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716554703)]);
                 row[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDateValue(dataTable.Rows[i][StringTable.GetString2(-1716553971)]);
                 row[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716605652)]);
                 row[StringTable.GetString2(-1716554711)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716606390)]);
-                row[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716697616)]);
-                decimal num3 = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1717063462)]);
+                row[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716697616)]);
+                decimal num3 = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1717063462)]);
                 // A factor of zero or less falls back to the calculator's unit factor and then to
                 // 1, so the stored factor is always positive.
                 if (num3 <= 0M)
@@ -328,12 +328,12 @@ public sealed partial class CommissionForm : XtraForm
                 row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716729436)]);
                 row[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716603617)]);
                 row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716748054)]);
-                row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716760397)]);
+                row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716760397)]);
                 row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716729448)]);
-                row[StringTable.GetString2(-1717565932)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1717565932)]);
+                row[StringTable.GetString2(-1717565932)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1717565932)]);
                 row[StringTable.GetString2(-1717565948)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1717565948)]);
-                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716729579)]);
-                row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716738430)]);
+                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716729579)]);
+                row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716738430)]);
                 row[StringTable.GetString2(-1716757834)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1717561969)]);
                 this.dataTable.Rows.Add(row);
             }
@@ -371,7 +371,7 @@ public sealed partial class CommissionForm : XtraForm
                 row.BeginEdit();
                 devTypes = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
                 str3 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-                num2 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+                num2 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
                 str2 = BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]);
                 // For the two group 27 document types no new price is calculated, so num stays 0
                 // and each row's price and total are written as 0.
@@ -392,7 +392,7 @@ public sealed partial class CommissionForm : XtraForm
                 row[StringTable.GetString2(-1716729579)] = num;
                 // Line total = (price - discount% of price) × quantity, rounded. Example: price
                 // 10, discount 15, quantity 3 gives (10 - 1.5) × 3 = 25.5.
-                row[StringTable.GetString2(-1716738430)] = Math.Round((num - ((BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]) / 100M) * num)) * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
+                row[StringTable.GetString2(-1716738430)] = Math.Round((num - ((BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716684197)]) / 100M) * num)) * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
                 // Each row not marked for insert is marked with the status value that
                 // WriteLineRecords turns into an UPDATE.
                 if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
@@ -431,7 +431,7 @@ public sealed partial class CommissionForm : XtraForm
                 // amount and code to zero or empty.
                 if (this.methodCombo.Text.Equals(StringTable.GetString2(-1716946377)))
                 {
-                    num3 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                    num3 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
                     num4 = 0M;
                     // The rate source depends on actionType: a per-item default, the form's
                     // baseAmount and defaultUnit, a per-customer rate, or otherwise the global
@@ -503,7 +503,7 @@ public sealed partial class CommissionForm : XtraForm
             string str3 = BeepPlayer.ToText(row[StringTable.GetString2(-1716603617)]);
             printer_name = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
             string customerCode = this.customerLookUp.EditValue.ToString();
-            decimal ex_rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+            decimal ex_rate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
             decimal each_price = Convert.ToDecimal(this.quantityEdit.EditValue);
             // Per-record price uses the same calculator as RecalculateLines, without the optional
             // extra argument.
@@ -560,7 +560,7 @@ public sealed partial class CommissionForm : XtraForm
             DataTable dataTable = this.dataService.SelectTable(StringTable.GetString2(-1716714882), StringTable.GetString2(-1716777434), this.customerName);
             if (dataTable != null)
             {
-                num = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1717044237)]);
+                num = BeepPlayer.ToDecimal(dataTable.Rows[0][StringTable.GetString2(-1717044237)]);
             }
             // A positive value in the header's lock field blocks the delete outright; the same
             // field makes LoadDocument switch an edit-mode form to read-only controls.

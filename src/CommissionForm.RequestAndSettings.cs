@@ -141,14 +141,14 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             category = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716608689)]);
             brand = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716608706)]);
             family = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716607824)]);
-            editQuantity = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716903374)]);
-            editPrice = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717563611)]);
+            editQuantity = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716903374)]);
+            editPrice = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717563611)]);
             contractNumber = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716903418)]);
             // Both handles are read from the same stored field, so after loading they start equal.
             editRowHandle = BeepPlayer.ToInt(table.Rows[0][StringTable.GetString2(-1716903347)]);
             editColumnHandle = BeepPlayer.ToInt(table.Rows[0][StringTable.GetString2(-1716903347)]);
             editLabel = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716903386)]);
-            editDiscount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716713094)]);
+            editDiscount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716713094)]);
             isActive = BeepPlayer.ToBool(table.Rows[0][StringTable.GetString2(-1716903384)]);
 
             editCurrency = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716608641)]);
@@ -183,7 +183,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         // total is 0.
         foreach (System.Data.DataRow row in result.Rows)
         {
-            rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716612595)]);
+            rate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716612595)]);
         }
         return rate * quantity;
     }

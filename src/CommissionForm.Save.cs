@@ -296,7 +296,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             // Progress runs from 20 to 80 across the rows.
             foreach (DataRow row in dtDetail.Rows)
             {
-                decimal lineValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063462)]);
+                decimal lineValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063462)]);
                 string newLineCode = inputCode + BeepPlayer.ToText(row[lineKey]);
                 objDataInsert.BeginStatement(QueryBuilder2.QueryMode.Insert, auditMessageKey);
                 objDataInsert.AddValue(lineKey, newLineCode);
@@ -511,7 +511,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                     {
                         // In edit mode the line value comes from this column. The add branch reads
                         // it from a different column.
-                        decimal lineValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+                        decimal lineValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
                         objDataUpdate.BeginStatement(QueryBuilder2.QueryMode.Update, auditMessageKey);
                         objDataUpdate.AddValue(lineKey, lineCode);
                         objDataUpdate.AddValue(documentKey, inputCode);
@@ -522,7 +522,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                     }
                     else if (rowState.Equals(StringTable.GetString2(-1716734726)))
                     {
-                        decimal lineValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+                        decimal lineValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
                         string newLineCode = inputCode + BeepPlayer.ToText(row[lineKey]);
                         objDataUpdate.BeginStatement(QueryBuilder2.QueryMode.Insert, auditMessageKey);
                         objDataUpdate.AddValue(lineKey, newLineCode);
@@ -598,13 +598,13 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
     private void SetLineValues(QueryBuilder2 query, DataRow row, decimal lineValue)
     {
         query.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-        query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-        query.AddValue(StringTable.GetString2(-1717043663), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717043663)]));
+        query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
+        query.AddValue(StringTable.GetString2(-1717043663), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717043663)]));
         query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-        query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
-        query.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
-        query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
-        query.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
+        query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]));
+        query.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716684197)]));
+        query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]));
+        query.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697616)]));
         query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
         query.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
         query.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]));

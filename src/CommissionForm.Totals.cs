@@ -179,7 +179,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 			{
 				if (firstValueType == 1)
 				{
-					firstTotal += firstRate / new decimal(100) * BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716738430)]);
+					firstTotal += firstRate / new decimal(100) * BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716738430)]);
 				}
 				else if (firstValueType == 2)
 				{
@@ -190,7 +190,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 			{
 				if (discountColumnIndex == 1)
 				{
-					discountAmount += netTotal / new decimal(100) * BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716738430)]);
+					discountAmount += netTotal / new decimal(100) * BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716738430)]);
 				}
 				else if (discountColumnIndex == 2)
 				{
@@ -201,7 +201,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 			{
 				if (lineCount == 1)
 				{
-					minimumQuantity += paidTotal / new decimal(100) * BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716738430)]);
+					minimumQuantity += paidTotal / new decimal(100) * BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716738430)]);
 				}
 				else if (lineCount == 2)
 				{
@@ -212,7 +212,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 			{
 				if (fourthValueType == 1)
 				{
-					fourthTotal += balanceTotal / new decimal(100) * BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716738430)]);
+					fourthTotal += balanceTotal / new decimal(100) * BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716738430)]);
 				}
 				else if (fourthValueType == 2)
 				{
@@ -221,19 +221,19 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 			}
 			if (firstColumnIndex == 3)
 			{
-				firstTotal += CalculateUnitTotal(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]));
+				firstTotal += CalculateUnitTotal(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716778572)]));
 			}
 			if (quantityColumnIndex == 3)
 			{
-				discountAmount += CalculateUnitTotal(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]));
+				discountAmount += CalculateUnitTotal(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716778572)]));
 			}
 			if (priceColumnIndex == 3)
 			{
-				minimumQuantity += CalculateUnitTotal(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]));
+				minimumQuantity += CalculateUnitTotal(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716778572)]));
 			}
 			if (amountColumnIndex == 3)
 			{
-				fourthTotal += CalculateUnitTotal(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]));
+				fourthTotal += CalculateUnitTotal(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716778572)]));
 			}
 		}
 		// A charge whose identifying field is empty always ends at zero, whatever mode produced
@@ -276,11 +276,11 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 		footerTotal = 0m;
 		foreach (DataRow dataRow in dataTable.Rows)
 		{
-			itemTotal += BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716738430)]);
-			headerTotal += BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716760397)]);
-			footerTotal += BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717043663)]);
-			lineRate = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716697616)]);
-			lineAmount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716738430)]);
+			itemTotal += BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716738430)]);
+			headerTotal += BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716760397)]);
+			footerTotal += BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717043663)]);
+			lineRate = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716697616)]);
+			lineAmount = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716738430)]);
 			discountPercent = Convert.ToDecimal(discountEditor.EditValue);
 			// The discount is rounded per line before it is subtracted, so the sum of the
 			// discounted lines can differ by cents from applying the discount to the total.

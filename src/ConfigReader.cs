@@ -39,7 +39,7 @@ internal sealed class ConfigReader {
         // With several rows, only the last row's amount counts. With no rows, the amount stays
         // zero and the result is false.
         foreach (System.Data.DataRow row in table.Rows) {
-            amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
+            amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
         }
         if (amount > decimal.Zero) {
             result = true;
@@ -602,8 +602,8 @@ internal sealed class ConfigReader {
         foreach (System.Data.DataRow row in sourceSession.QueryTable(sql).Rows) {
             string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
             string group = BeepPlayer.ToText(row[StringTable.GetString2(-1716604273)]);
-            decimal lowerBound = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716604314)]);
-            decimal upperBound = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716604302)]);
+            decimal lowerBound = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716604314)]);
+            decimal upperBound = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716604302)]);
             string unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
             string query = StringTable.GetString2(-1717078685);
             System.Data.DataTable existing = null;
@@ -847,9 +847,9 @@ internal sealed class ConfigReader {
             itemCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]);
             unit = BeepPlayer.ToText(line[StringTable.GetString2(-1716729196)]);
             location = BeepPlayer.ToText(line[StringTable.GetString2(-1716708561)]);
-            quantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716988109)]);
-            BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716988094)]);
-            BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716988077)]);
+            quantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716988109)]);
+            BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716988094)]);
+            BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716988077)]);
             type = BeepPlayer.ToText(line[StringTable.GetString2(-1716755260)]);
             // For a new record, the full quantity posts with a factor of 1. The posted flag is
             // false here, unlike the typed lines.
@@ -885,10 +885,10 @@ internal sealed class ConfigReader {
         foreach (System.Data.DataRow line in lines.Rows) {
             lineCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716773040)]);
             itemCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]);
-            quantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]);
+            quantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716778572)]);
             unit = BeepPlayer.ToText(line[StringTable.GetString2(-1716729196)]);
             location = BeepPlayer.ToText(line[StringTable.GetString2(-1716907271)]);
-            conversion = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
+            conversion = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717022916)]);
             // The same fallback chain applies here: the line factor first, then the item default,
             // then 1.
             if (conversion <= decimal.Zero) {
@@ -1204,11 +1204,11 @@ internal sealed class ConfigReader {
             documentNo = BeepPlayer.ToText(line[StringTable.GetString2(-1716732746)]);
             lineNo = BeepPlayer.ToInt(line[StringTable.GetString2(-1716705036)]);
             itemCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]);
-            quantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]);
+            quantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716778572)]);
             unit = BeepPlayer.ToText(line[StringTable.GetString2(-1716729196)]);
             _ = (System.DateTime)BeepPlayer.ToDateValue(line[StringTable.GetString2(-1716591486)]);
             BeepPlayer.ToText(line[StringTable.GetString2(-1717079434)]);
-            conversion = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
+            conversion = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717022916)]);
             // A new line is inserted and posted only when the record is not blocked. Blocked
             // records are left untouched in both branches.
             if (queryBuilder.CountRows(StringTable.GetString2(-1716732746), documentNo, tableName) == 0) {
@@ -1266,12 +1266,12 @@ internal sealed class ConfigReader {
             // A row whose document number is not found in the source lines is treated as removed.
             if (BeepPlayer.FindRowIndex(sourceLines, StringTable.GetString2(-1716777419), documentNo) == -1) {
                 System.Data.DataRow match = BeepPlayer.FindRow(existing, StringTable.GetString2(-1716777419), documentNo);
-                BeepPlayer.ToDecimal2(match[StringTable.GetString2(-1716760397)]);
+                BeepPlayer.ToDecimal(match[StringTable.GetString2(-1716760397)]);
                 string matchLocation = BeepPlayer.ToText(match[StringTable.GetString2(-1716840845)]);
                 string matchType = BeepPlayer.ToText(match[StringTable.GetString2(-1716755260)]);
                 itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
                 unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-                decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+                decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
                 decimal conversion = priceCalculator.ConvertToBaseUnits(itemCode, unit, decimal.One, ref builder);
                 builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711309));
                 builder.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), (object)documentNo, StringTable.GetString2(-1716711917));
@@ -1340,8 +1340,8 @@ internal sealed class ConfigReader {
         foreach (System.Data.DataRow line in lines.Rows) {
             lineDocument = BeepPlayer.ToText(line[StringTable.GetString2(-1716732746)]);
             itemCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]);
-            quantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716709291)]);
-            price = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716709309)]);
+            quantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716709291)]);
+            price = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716709309)]);
             unit = BeepPlayer.ToText(line[StringTable.GetString2(-1716709326)]);
             lineLocation = BeepPlayer.ToText(line[StringTable.GetString2(-1716708561)]);
             lineType = BeepPlayer.ToText(line[StringTable.GetString2(-1716755260)]);
@@ -1423,7 +1423,7 @@ internal sealed class ConfigReader {
             if (headerStatus == 0 && headers != null) {
                 foreach (System.Data.DataRow header in headers.Rows) {
                     account = BeepPlayer.ToText(header[StringTable.GetString2(-1716741342)]);
-                    amount = BeepPlayer.ToDecimal2(header[StringTable.GetString2(-1716713094)]);
+                    amount = BeepPlayer.ToDecimal(header[StringTable.GetString2(-1716713094)]);
                     date = BeepPlayer.ToDateTime(header[StringTable.GetString2(-1716777468)]);
                     // With this setting on, the header account is replaced by the account bound to
                     // the record's location.
@@ -1494,17 +1494,17 @@ internal sealed class ConfigReader {
                     lineType = BeepPlayer.ToText(line[StringTable.GetString2(-1716755260)]);
                     lineLocation = BeepPlayer.ToText(line[StringTable.GetString2(-1716708561)]);
                     itemCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]);
-                    quantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]);
+                    quantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716778572)]);
                     unit = BeepPlayer.ToText(line[StringTable.GetString2(-1716729196)]);
                     lineReference = BeepPlayer.ToText(line[StringTable.GetString2(-1717077290)]);
                     linkedDocument = BeepPlayer.ToText(line[StringTable.GetString2(-1717131932)]);
                     // The net price is the raw line price minus whatever the price calculator
                     // derives from that price, a second line value and a text code. It is computed
                     // once per line but only passed on in the alternate configuration branch.
-                    decimal netPrice = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]) - priceCalculator.ApplyRate(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716606390)]));
-                    decimal discount = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716553792)]);
-                    decimal tax = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717077305)]);
-                    conversion = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
+                    decimal netPrice = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]) - priceCalculator.ApplyRate(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716606390)]));
+                    decimal discount = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716553792)]);
+                    decimal tax = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717077305)]);
+                    conversion = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717022916)]);
                     // A zero or negative conversion factor in the line is replaced by the item's
                     // default factor for its unit. If that is also not positive, 1 is used, so
                     // later multiplications never zero out a quantity.
@@ -1529,7 +1529,7 @@ internal sealed class ConfigReader {
                     } else if (Settings2.aiok == Settings2.ConfigMode.Alternate) {
                         if (lineType.Equals(StringTable.GetString2(-1717118469)) || lineType.Equals(StringTable.GetString2(-1717118469))) {
                             string partner = BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]);
-                            priceCalculator.QueuePartnerLine(lineDocument, code, partner, lineDate, lineType, lineLocation, BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), netPrice, discount, tax, ref builder);
+                            priceCalculator.QueuePartnerLine(lineDocument, code, partner, lineDate, lineType, lineLocation, BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), netPrice, discount, tax, ref builder);
                         } else {
                             priceCalculator.QueueUnitQuantity(lineDocument, code, lineLocation, lineReference, itemCode, quantity, unit, ref builder);
                         }
@@ -1547,7 +1547,7 @@ internal sealed class ConfigReader {
             date = BeepPlayer.ToDateTime(record[StringTable.GetString2(-1716777468)]);
             location = BeepPlayer.ToText(record[StringTable.GetString2(-1716708561)]);
             currencyCode = BeepPlayer.ToText(record[StringTable.GetString2(-1716553848)]);
-            currencyRate = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716553826)]);
+            currencyRate = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716553826)]);
             account1 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077321)]);
             account2 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077341)]);
             account3 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077357)]);
@@ -1576,7 +1576,7 @@ internal sealed class ConfigReader {
             }
             extraAmount = default(decimal);
             try {
-                extraAmount = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716903942)]);
+                extraAmount = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716903942)]);
             } catch (System.Exception) {
             }
             extraType = string.Empty;
@@ -1602,25 +1602,25 @@ internal sealed class ConfigReader {
             } else {
                 paymentAccount = BeepPlayer.ToText(record[StringTable.GetString2(-1717090896)]);
             }
-            amount1 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1717143864)]);
-            amount2 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716553826)]);
-            amount3 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716904770)]);
-            amount4 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716904767)]);
-            amount5 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1717090903)]);
+            amount1 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1717143864)]);
+            amount2 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716553826)]);
+            amount3 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716904770)]);
+            amount4 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716904767)]);
+            amount5 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1717090903)]);
             excess = default(decimal);
-            amount6 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1717011160)]);
-            amount7 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716904855)]);
-            amount8 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716904888)]);
-            amount9 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716904935)]);
-            amount10 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716916345)]);
-            amount11 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716904919)]);
-            fee1 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1717090918)]);
-            fee2 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1717090932)]);
-            fee3 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1717090946)]);
-            fee4 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1717090976)]);
+            amount6 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1717011160)]);
+            amount7 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716904855)]);
+            amount8 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716904888)]);
+            amount9 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716904935)]);
+            amount10 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716916345)]);
+            amount11 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716904919)]);
+            fee1 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1717090918)]);
+            fee2 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1717090932)]);
+            fee3 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1717090946)]);
+            fee4 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1717090976)]);
             amount12 = default(decimal);
             try {
-                amount12 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716904786)]);
+                amount12 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716904786)]);
             } catch (System.Exception) {
             }
             string secondNote;
@@ -1737,7 +1737,7 @@ internal sealed class ConfigReader {
             binder = new LookupBinder();
             binder.aduq(code, ref builder);
             System.DateTime date = BeepPlayer.ToDateTime(record[StringTable.GetString2(-1716777468)]);
-            amount = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1717143864)]);
+            amount = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1717143864)]);
             string account = BeepPlayer.ToText(record[StringTable.GetString2(-1717077321)]);
             string defaultAccount = binder.aosd(StringTable.GetString2(-1716750914));
             paymentAccount = StringTable.GetString2(-1716766411);
@@ -1752,7 +1752,7 @@ internal sealed class ConfigReader {
             string location = BeepPlayer.ToText(record[StringTable.GetString2(-1716708561)]);
             string currency = BeepPlayer.ToText(record[StringTable.GetString2(-1716777607)]);
             // The rate column is read as a decimal for posting, so a fractional rate is kept.
-            decimal rateValue = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716778545)]);
+            decimal rateValue = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716778545)]);
             // Zero and negative amounts post nothing for the record.
             if (amount > decimal.Zero) {
                 int lineNo = 0;
@@ -1795,10 +1795,10 @@ internal sealed class ConfigReader {
                     string lineType = BeepPlayer.ToText(line[StringTable.GetString2(-1716755260)]);
                     lineLocation = BeepPlayer.ToText(line[StringTable.GetString2(-1716708561)]);
                     itemCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]);
-                    quantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]);
+                    quantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716778572)]);
                     unit = BeepPlayer.ToText(line[StringTable.GetString2(-1716729196)]);
                     lineReference = BeepPlayer.ToText(line[StringTable.GetString2(-1717077290)]);
-                    decimal conversion = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
+                    decimal conversion = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717022916)]);
                     if (Settings2.aiok == Settings2.ConfigMode.Standard) {
                         priceCalculator.QueueLineStock(lineDocument, code, lineDate, lineType, lineReference, lineLocation, itemCode, quantity, unit, conversion, ref builder);
                     } else if (Settings2.aiok == Settings2.ConfigMode.Alternate) {
@@ -1813,7 +1813,7 @@ internal sealed class ConfigReader {
             date = BeepPlayer.ToDateTime(record[StringTable.GetString2(-1716777468)]);
             location = BeepPlayer.ToText(record[StringTable.GetString2(-1716708561)]);
             currencyCode = BeepPlayer.ToText(record[StringTable.GetString2(-1716553848)]);
-            currencyRate = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716553826)]);
+            currencyRate = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716553826)]);
             account1 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077321)]);
             account2 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077341)]);
             account3 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077357)]);
@@ -1830,17 +1830,17 @@ internal sealed class ConfigReader {
             } else {
                 paymentAccount = BeepPlayer.ToText(record[StringTable.GetString2(-1717090896)]);
             }
-            amount1 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1717143864)]);
-            amount2 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716553826)]);
-            amount3 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716904770)]);
-            amount4 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716904767)]);
-            amount5 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1717090903)]);
+            amount1 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1717143864)]);
+            amount2 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716553826)]);
+            amount3 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716904770)]);
+            amount4 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716904767)]);
+            amount5 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1717090903)]);
             excess = default(decimal);
-            amount6 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1717011160)]);
-            amount7 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716904855)]);
-            amount8 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716904888)]);
-            amount9 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716904935)]);
-            amount10 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716916345)]);
+            amount6 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1717011160)]);
+            amount7 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716904855)]);
+            amount8 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716904888)]);
+            amount9 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716904935)]);
+            amount10 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716916345)]);
             // As in the sales path, the test and the subtraction both use the reduced amount10.
             // For example, with amount5 = 400, amount10 = 500, amount1 = 100 and amount9 = 50,
             // the excess is 400 - 350 = 50, so the account6 line carries 350.
@@ -1892,11 +1892,11 @@ internal sealed class ConfigReader {
                     itemCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]);
                     unit = BeepPlayer.ToText(line[StringTable.GetString2(-1716729196)]);
                     BeepPlayer.ToText(line[StringTable.GetString2(-1716732746)]);
-                    quantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716988109)]);
-                    oldQuantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716988094)]);
-                    newQuantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716988077)]);
-                    price = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729315)]);
-                    BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716713094)]);
+                    quantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716988109)]);
+                    oldQuantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716988094)]);
+                    newQuantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716988077)]);
+                    price = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729315)]);
+                    BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716713094)]);
                     note = BeepPlayer.ToText(line[StringTable.GetString2(-1717090771)]);
                     conversion = decimal.One;
                     description = StringTable.GetString2(-1716988141) + itemCode + StringTable.GetString2(-1716988156) + lineCode;
@@ -1986,21 +1986,21 @@ internal sealed class ConfigReader {
                     lineType = BeepPlayer.ToText(line[StringTable.GetString2(-1716755260)]);
                     lineLocation = BeepPlayer.ToText(line[StringTable.GetString2(-1716708561)]);
                     itemCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]);
-                    quantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]);
+                    quantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716778572)]);
                     unit = BeepPlayer.ToText(line[StringTable.GetString2(-1716729196)]);
                     string lineReference = BeepPlayer.ToText(line[StringTable.GetString2(-1717077290)]);
                     // A null text code is passed here, unlike the sales path, which passes the
                     // line's code.
-                    decimal netPrice = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]) - priceCalculator.ApplyRate(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]), (string)null);
-                    decimal discount = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716553792)]);
-                    decimal tax = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717077305)]);
-                    conversion = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
+                    decimal netPrice = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]) - priceCalculator.ApplyRate(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697616)]), (string)null);
+                    decimal discount = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716553792)]);
+                    decimal tax = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717077305)]);
+                    conversion = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717022916)]);
                     if (Settings2.aiok == Settings2.ConfigMode.Standard) {
                         priceCalculator.QueueLinkedLine(lineDocument, code, linkedDocument, lineType, lineReference, lineLocation, itemCode, quantity, unit, conversion, ref builder);
                         priceCalculator.QueueLineStock(linkedDocument, string.Empty, itemCode, quantity, unit, conversion, ref builder);
                     } else if (Settings2.aiok == Settings2.ConfigMode.Alternate) {
                         string partner = BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]);
-                        priceCalculator.QueuePartnerLine(lineDocument, code, partner, lineDate, lineType, lineLocation, BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), netPrice, discount, tax, ref builder);
+                        priceCalculator.QueuePartnerLine(lineDocument, code, partner, lineDate, lineType, lineLocation, BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), netPrice, discount, tax, ref builder);
                     }
                 }
             }
@@ -2011,7 +2011,7 @@ internal sealed class ConfigReader {
             date = BeepPlayer.ToDateTime(record[StringTable.GetString2(-1716777468)]);
             location = BeepPlayer.ToText(record[StringTable.GetString2(-1716708561)]);
             currencyCode = BeepPlayer.ToText(record[StringTable.GetString2(-1716553848)]);
-            currencyRate = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716553826)]);
+            currencyRate = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716553826)]);
             BeepPlayer.ToText(record[StringTable.GetString2(-1717077321)]);
             account2 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077341)]);
             account3 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077357)]);
@@ -2028,16 +2028,16 @@ internal sealed class ConfigReader {
             } else {
                 paymentAccount = BeepPlayer.ToText(record[StringTable.GetString2(-1717090896)]);
             }
-            BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1717143864)]);
-            amount2 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716553826)]);
-            amount3 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716904770)]);
-            amount4 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716904767)]);
-            amount5 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1717090903)]);
-            amount6 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1717011160)]);
-            BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716904855)]);
-            BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716904888)]);
-            amount9 = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716904935)]);
-            BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716916345)]);
+            BeepPlayer.ToDecimal(record[StringTable.GetString2(-1717143864)]);
+            amount2 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716553826)]);
+            amount3 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716904770)]);
+            amount4 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716904767)]);
+            amount5 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1717090903)]);
+            amount6 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1717011160)]);
+            BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716904855)]);
+            BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716904888)]);
+            amount9 = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716904935)]);
+            BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716916345)]);
             // Returns use the Alt line builder with the sides as in the two sales types that also
             // use it.
             AddAccountLinesAlt(ref builder, code, reference, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767675), date, location, currencyCode, currencyRate, defaultLabel, ref lineNo);
@@ -2098,7 +2098,7 @@ internal sealed class ConfigReader {
             return;
         }
         foreach (System.Data.DataRow row in rows.Rows) {
-            amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
+            amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716989882)]);
             account = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
             // For these two kinds, the amount comes from the price calculator rather than the row.
             // The column value is ignored.
@@ -2119,7 +2119,7 @@ internal sealed class ConfigReader {
                 // configured decimals. When a positive rate is present, the calculated rounding
                 // difference is subtracted.
                 if (kind.Equals(StringTable.GetString2(-1716988324)) && currencyCode.Equals(StringTable.GetString2(-1716946377))) {
-                    rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]);
+                    rate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553826)]);
                     currencyText = BeepPlayer.ToText(row[StringTable.GetString2(-1717088920)]);
                     rounding = priceCalculator.ApplyRate(amount, rate, currencyText);
                     amount = System.Math.Round(amount, Settings2.DecimalPlaces);
@@ -2187,7 +2187,7 @@ internal sealed class ConfigReader {
             return;
         }
         foreach (System.Data.DataRow row in rows.Rows) {
-            amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
+            amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716989882)]);
             // Amounts are rounded half away from zero before posting and summing, so the balancing
             // total matches the posted lines exactly.
             amount = System.Math.Round(amount, Settings2.DecimalPlaces, System.MidpointRounding.AwayFromZero);
@@ -2268,7 +2268,7 @@ internal sealed class ConfigReader {
             return;
         }
         foreach (System.Data.DataRow row in rows.Rows) {
-            amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
+            amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716989882)]);
             account = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
             if (kind.Equals(StringTable.GetString2(-1716753187)) || kind.Equals(StringTable.GetString2(-1716777189))) {
                 // This differs from AddAccountLines only in the calculator method used for
@@ -2283,7 +2283,7 @@ internal sealed class ConfigReader {
                 }
             } else if (amount > decimal.Zero) {
                 if (kind.Equals(StringTable.GetString2(-1716988324)) && currencyCode.Equals(StringTable.GetString2(-1716946377))) {
-                    rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]);
+                    rate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553826)]);
                     currencyText = BeepPlayer.ToText(row[StringTable.GetString2(-1717088920)]);
                     rounding = priceCalculator.ApplyRate(amount, rate, currencyText);
                     amount = System.Math.Round(amount, Settings2.DecimalPlaces);
@@ -2324,8 +2324,8 @@ internal sealed class ConfigReader {
             debitAccount = BeepPlayer.ToText(record[StringTable.GetString2(-1716984798)]);
             creditAccount = BeepPlayer.ToText(record[StringTable.GetString2(-1716984814)]);
             description = BeepPlayer.ToText(record[StringTable.GetString2(-1716984757)]);
-            debit = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716984828)]);
-            credit = BeepPlayer.ToDecimal2(record[StringTable.GetString2(-1716983821)]);
+            debit = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716984828)]);
+            credit = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716983821)]);
             binder.aduq(code, ref builder);
             lines = null;
             sql = StringTable.GetString2(-1717089207);
@@ -2334,8 +2334,8 @@ internal sealed class ConfigReader {
             if (sourceSession.Fill(out lines, out error) == 0) {
                 foreach (System.Data.DataRow line in lines.Rows) {
                     account = BeepPlayer.ToText(line[StringTable.GetString2(-1716985202)]);
-                    lineDebit = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716985814)]);
-                    lineCredit = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716985796)]);
+                    lineDebit = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716985814)]);
+                    lineCredit = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716985796)]);
                     statusText = repository.GetStatusText(account, ref builder);
                     repository.BuildCloseCommand(account, ref builder);
                     repository.BuildArchiveCommand(account, ref builder);

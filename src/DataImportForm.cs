@@ -868,8 +868,8 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             {
                 code = BeepPlayer.ToText(row[StringTable.GetString2(-1716708609)]);
                 name = BeepPlayer.ToText(row[StringTable.GetString2(-1716550796)]);
-                rate1 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553792)]);
-                rate2 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716550791)]);
+                rate1 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553792)]);
+                rate2 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716550791)]);
             }
             catch (Exception ex)
             {
@@ -1395,10 +1395,10 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                 BeepPlayer.ToText(row[StringTable.GetString2(-1716607868)]);
                 detail12 = BeepPlayer.ToText(row[StringTable.GetString2(-1716543353)]);
                 detail13 = BeepPlayer.ToText(row[StringTable.GetString2(-1716778506)]);
-                amount1 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717005533)]);
-                amount2 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716965259)]);
-                amount3 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716965278)]);
-                amount4 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716965293)]);
+                amount1 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717005533)]);
+                amount2 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716965259)]);
+                amount3 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716965278)]);
+                amount4 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716965293)]);
             }
             catch (Exception ex)
             {
@@ -1518,7 +1518,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                 itemType = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
                 flagValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716596438)]);
                 itemOption = BeepPlayer.ToText(row[StringTable.GetString2(-1716996279)]);
-                itemNumber = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716604609)]);
+                itemNumber = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716604609)]);
                 itemKind = BeepPlayer.ToText(row[StringTable.GetString2(-1716584458)]);
                 // The value of this column is read only so a missing column fails the row; it is
                 // not stored.
@@ -1529,9 +1529,9 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                 itemName = itemName.Trim();
                 brandCode = brandCode.Trim();
                 groupCode = groupCode.Trim();
-                costPrice = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716726311)]);
-                BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716979844)]);
-                salePrice = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716575992)]);
+                costPrice = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716726311)]);
+                BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716979844)]);
+                salePrice = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716575992)]);
                 originCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716606093)]);
                 supplierCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716707013)]);
                 itemNote = BeepPlayer.ToText(row[StringTable.GetString2(-1716778506)]);
@@ -1703,8 +1703,8 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                 barcode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729163)]);
                 unitType = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
                 groupCode = groupCode.Trim();
-                unitRate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716604477)]);
-                price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716726311)]);
+                unitRate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716604477)]);
+                price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716726311)]);
             }
             catch (Exception ex)
             {
@@ -1803,13 +1803,13 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                 groupCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
                 priceKind = BeepPlayer.ToText(row[StringTable.GetString2(-1716604273)]);
                 groupCode = groupCode.Trim();
-                value1 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716604302)]);
-                salePrice = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716704870)]);
-                value2 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716604314)]);
+                value1 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716604302)]);
+                salePrice = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716704870)]);
+                value2 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716604314)]);
                 // The source markup value is read but discarded, so a missing column still fails
                 // the row read here while the stored value is the one recomputed below.
-                BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716591469)]);
-                costPrice = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716726311)]);
+                BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716591469)]);
+                costPrice = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716726311)]);
             }
             catch (Exception ex)
             {
@@ -1897,11 +1897,11 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                 BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
                 itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
                 levelCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716962874)]);
-                quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
-                level1 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716574885)]);
-                level2 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716574912)]);
-                level3 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716574923)]);
-                level4 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716574918)]);
+                quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
+                level1 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716574885)]);
+                level2 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716574912)]);
+                level3 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716574923)]);
+                level4 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716574918)]);
             }
             catch (Exception ex)
             {
@@ -1988,9 +1988,9 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                 itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
                 componentCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716963310)]);
                 groupCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
-                quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
-                price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
-                amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716713094)]);
+                quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
+                price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]);
+                amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716713094)]);
             }
             catch (Exception ex)
             {
@@ -2104,7 +2104,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                 documentNo = BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]);
                 documentDate = BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716777468)]);
                 dueDate = BeepPlayer.ToDateValue(row[StringTable.GetString2(-1717011107)]);
-                amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553809)]);
+                amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553809)]);
                 partnerCode = partnerCode.Trim();
                 documentNo = documentNo.Trim();
             }
@@ -2208,9 +2208,9 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             {
                 itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
                 unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716778585)]);
-                quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
+                quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
                 groupCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
-                price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
+                price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]);
                 itemType = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
                 detailFlag = BeepPlayer.ToText(row[StringTable.GetString2(-1716596438)]);
                 itemCode = itemCode.Trim();
@@ -2347,7 +2347,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                 // document numbers can have gaps.
                 lineNumber++;
                 partnerCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716707029)]);
-                amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717026145)]);
+                amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717026145)]);
                 // The document number is a fixed prefix plus the running count. For example, the
                 // third row read gets the prefix followed by 3, whatever its source key.
                 documentNo = StringTable.GetString2(-1717026114) + lineNumber.ToString();

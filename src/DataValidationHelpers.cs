@@ -899,7 +899,7 @@ internal sealed class DataValidationHelpers {
         string text = string.Empty;
         foreach (DataRow vRow in pTable.Rows) {
             if (vRow[keyColumn].ToString().ToUpper().Equals(pKey.ToUpper())) {
-                amount = BeepPlayer.ToDecimal2(vRow[StringTable.GetString2(-1716760397)]);
+                amount = BeepPlayer.ToDecimal(vRow[StringTable.GetString2(-1716760397)]);
                 text = BeepPlayer.ToText(vRow[StringTable.GetString2(-1716729448)]);
             }
         }

@@ -375,7 +375,7 @@ public sealed class DatabaseInstallForm : XtraForm
         // Only the last row's count is kept.
         foreach (DataRow dr in dt.Rows)
         {
-            count = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717002159)]);
+            count = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717002159)]);
         }
 
         if (count > decimal.Zero)

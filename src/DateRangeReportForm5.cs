@@ -256,11 +256,11 @@ public sealed class DateRangeReportForm5 : DevExpress.XtraEditors.XtraForm
         dtTable.Columns.Add(StringTable.GetString2(-1716844088), typeof(decimal));
         foreach (DataRow row in dtTable.Rows)
         {
-            // Each quantity is converted through ToDecimal2 before the arithmetic, so the sum is
+            // Each quantity is converted through ToDecimal before the arithmetic, so the sum is
             // done in decimal.
-            decimal saldoAwal = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716844100)]);
-            decimal qtyMasuk = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778523)]);
-            decimal qtyKeluar = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778519)]);
+            decimal saldoAwal = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716844100)]);
+            decimal qtyMasuk = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778523)]);
+            decimal qtyKeluar = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778519)]);
             decimal saldoAkhir = saldoAwal + qtyMasuk - qtyKeluar;
             row[StringTable.GetString2(-1716844088)] = saldoAkhir;
         }

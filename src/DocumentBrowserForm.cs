@@ -1142,17 +1142,17 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
       {
         // Standalone mode passes the amount negated. Server mode passes it unchanged, together
         // with QtyMin and the refund value.
-        priceCalculator.ReverseStock(BeepPlayer.ToText(ir["GoodsID"]), BeepPlayer.ToText(ir["PurchaseOrderDate"]), BeepPlayer.ToText(ir[StringTable.GetString2(-1716729196)]), -1 * BeepPlayer.ToDecimal2(ir["Amount"]), BeepPlayer.ToDecimal2(ir["RefundAmount"]), BeepPlayer.ToText(ir["TableCommit"]), false, ref query);
+        priceCalculator.ReverseStock(BeepPlayer.ToText(ir["GoodsID"]), BeepPlayer.ToText(ir["PurchaseOrderDate"]), BeepPlayer.ToText(ir[StringTable.GetString2(-1716729196)]), -1 * BeepPlayer.ToDecimal(ir["Amount"]), BeepPlayer.ToDecimal(ir["RefundAmount"]), BeepPlayer.ToText(ir["TableCommit"]), false, ref query);
       }
       else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Server)
       {
-        decimal decQtyMin = BeepPlayer.ToDecimal2(ir["QtyMin"]);
-        decimal decRefund = BeepPlayer.ToDecimal2(ir[StringTable.GetString2(-1716553792)]);
+        decimal decQtyMin = BeepPlayer.ToDecimal(ir["QtyMin"]);
+        decimal decRefund = BeepPlayer.ToDecimal(ir[StringTable.GetString2(-1716553792)]);
         string sOrderSuffix = BeepPlayer.ToText(ir["OrderSuffix"]);
         string sOrderDate = BeepPlayer.ToText(ir["PurchaseOrderDate"]);
         string sCommit = BeepPlayer.ToText(ir[StringTable.GetString2(-1716729196)]);
         string sGoodsID = BeepPlayer.ToText(ir["GoodsID"]);
-        decimal decAmount = BeepPlayer.ToDecimal2(ir["Amount"]);
+        decimal decAmount = BeepPlayer.ToDecimal(ir["Amount"]);
 
         priceCalculator.ReverseStockServer(sOrderSuffix, orderNbr, sOrderDate, sGoodsID, decAmount, sCommit, decQtyMin, decRefund, ref query);
       }
@@ -1183,8 +1183,8 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
     {
       string s = BeepPlayer.ToText(ir["GoodsID"]);
 
-      decimal decim1 = BeepPlayer.ToDecimal2(ir["Amount"]);
-      decimal decim2 = BeepPlayer.ToDecimal2(ir["RefundAmount"]);
+      decimal decim1 = BeepPlayer.ToDecimal(ir["Amount"]);
+      decimal decim2 = BeepPlayer.ToDecimal(ir["RefundAmount"]);
 
       // In standalone mode the serial reversal is queued before the stock reversal for each row.
       if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standalone)
@@ -1194,7 +1194,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
       }
       else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Server)
       {
-        priceCalculator.ReverseUnitStock(BeepPlayer.ToText(ir["OrderSuffix"]), BeepPlayer.ToText(ir["OrderNbr"]), BeepPlayer.ToText(ir["PurchaseDate"]), BeepPlayer.ToText(ir["GoodsID"]), BeepPlayer.ToDecimal2(ir["Amount"]), BeepPlayer.ToText(ir[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(ir["UnitConvertion"]), ref query);
+        priceCalculator.ReverseUnitStock(BeepPlayer.ToText(ir["OrderSuffix"]), BeepPlayer.ToText(ir["OrderNbr"]), BeepPlayer.ToText(ir["PurchaseDate"]), BeepPlayer.ToText(ir["GoodsID"]), BeepPlayer.ToDecimal(ir["Amount"]), BeepPlayer.ToText(ir[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(ir["UnitConvertion"]), ref query);
       }
 
     }

@@ -304,8 +304,8 @@ public sealed class DocumentEditForm : XtraForm
 		for (int i = 0; i < rows.Count; i++)
 		{
 			System.Data.DataRow dataRow = rows[i];
-			total += BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716738430)]);
-			this.totalQuantity += BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716760397)]);
+			total += BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716738430)]);
+			this.totalQuantity += BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716760397)]);
 		}
 		total = System.Math.Round(total, Settings2.RetryLimit1);
 		this.totalEdit.EditValue = total;
@@ -367,11 +367,11 @@ public sealed class DocumentEditForm : XtraForm
 			// values rather than later grid edits, so the reversal undoes exactly what was posted.
 			string lineCode = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716777419)]);
 			string itemCode = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729436)]);
-			decimal quantity = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716760397)]);
+			decimal quantity = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716760397)]);
 			string category = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716776633)]);
 			string warehouse = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716708561)]);
 			string unit = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729448)]);
-			decimal conversion = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717022916)]);
+			decimal conversion = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717022916)]);
 			this.priceCalculator.RevertLine(documentCode, itemCode, lineCode, this.documentType, ref query);
 			query.BeginStatement(QueryBuilder2.QueryMode.Delete, this.lineTable);
 			query.AddCondition(StringTable.GetString2(-1716553858), StringTable.GetString2(-1716768230), lineCode, string.Empty);
@@ -385,11 +385,11 @@ public sealed class DocumentEditForm : XtraForm
 			}
 			else if (Settings2.PostingMethod == Settings2.ConfigMode.Average)
 			{
-				decimal entryPrice = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716729315)]);
+				decimal entryPrice = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716729315)]);
 				decimal entryDiscount = default(decimal);
 				string entryUnit = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]);
 				string entryItem = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]);
-				decimal entryQuantity = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]);
+				decimal entryQuantity = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716778572)]);
 				this.priceCalculator.RemoveAverageEntry(lineCode, documentCode, warehouse, entryItem, entryQuantity, entryUnit, entryPrice, entryDiscount, ref query);
 			}
 		}
@@ -399,7 +399,7 @@ public sealed class DocumentEditForm : XtraForm
 			System.Data.DataRow dataRow2 = rows2[j];
 			string lineCode = BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716777419)]);
 			string state = BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716737392)]);
-			decimal price = System.Math.Round(BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1716729579)]), Settings2.DecimalPlaces);
+			decimal price = System.Math.Round(BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1716729579)]), Settings2.DecimalPlaces);
 			// Modified lines: the row is updated and stock is moved from the old warehouse, unit,
 			// quantity and conversion to the new ones in one call, so a warehouse change and a
 			// quantity change are both handled.
@@ -410,11 +410,11 @@ public sealed class DocumentEditForm : XtraForm
 				string unit = BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729448)]);
 				string oldWarehouse = BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1717494770)]);
 				string warehouse = BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716708561)]);
-				decimal oldQuantity = BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1717493762)]);
-				decimal quantity = BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1716760397)]);
+				decimal oldQuantity = BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1717493762)]);
+				decimal quantity = BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1716760397)]);
 				string category = BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716776633)]);
-				decimal oldConversion = BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1717493934)]);
-				decimal conversion = BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1717022916)]);
+				decimal oldConversion = BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1717493934)]);
+				decimal conversion = BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1717022916)]);
 				query.BeginStatement(QueryBuilder2.QueryMode.Update, this.lineTable);
 				query.AddValue(StringTable.GetString2(-1716777434), documentCode);
 				query.AddValue(StringTable.GetString2(-1716776633), this.documentType);
@@ -422,10 +422,10 @@ public sealed class DocumentEditForm : XtraForm
 				query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(dataRow2[StringTable.GetString2(-1716760493)]));
 				query.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729436)]));
 				query.AddValue(StringTable.GetString2(-1716708561), BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716708561)]));
-				query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1716760397)]));
+				query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1716760397)]));
 				query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729448)]));
-				query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1716729579)]));
-				query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1716738430)]));
+				query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1716729579)]));
+				query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1716738430)]));
 				query.AddValue(StringTable.GetString2(-1717022902), System.DateTime.Now);
 				query.AddValue(StringTable.GetString2(-1717022916), conversion);
 				query.AddCondition(StringTable.GetString2(-1716553858), StringTable.GetString2(-1716768230), lineCode, string.Empty);
@@ -439,15 +439,15 @@ public sealed class DocumentEditForm : XtraForm
 					decimal entryPrice = default(decimal);
 					decimal promotionPrice = default(decimal);
 					string previousLine = BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716732746)]);
-					this.priceCalculator.UpdateBatchEntry(previousLine, documentCode, periodStart, this.documentType, warehouse, BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729448)]), price, entryPrice, promotionPrice, conversion, ref query);
+					this.priceCalculator.UpdateBatchEntry(previousLine, documentCode, periodStart, this.documentType, warehouse, BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729448)]), price, entryPrice, promotionPrice, conversion, ref query);
 				}
 				else if (Settings2.PostingMethod == Settings2.ConfigMode.Average)
 				{
 					// Old and new price are read from the same column, so the average entry is
 					// updated at the current price on both sides.
-					decimal oldPrice = BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1716729579)]);
+					decimal oldPrice = BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1716729579)]);
 					decimal oldDiscount = default(decimal);
-					decimal newPrice = BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1716729579)]);
+					decimal newPrice = BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1716729579)]);
 					decimal newDiscount = default(decimal);
 					this.priceCalculator.UpdateAverageEntry(lineCode, documentCode, itemCode, oldWarehouse, oldQuantity, oldUnit, oldPrice, oldDiscount, warehouse, quantity, unit, newPrice, newDiscount, ref query);
 				}
@@ -457,10 +457,10 @@ public sealed class DocumentEditForm : XtraForm
 			{
 				string itemCode = BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729436)]);
 				string unit = BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729448)]);
-				decimal quantity = BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1716760397)]);
+				decimal quantity = BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1716760397)]);
 				string category = BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716776633)]);
 				string warehouse = BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716708561)]);
-				decimal conversion = BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1717022916)]);
+				decimal conversion = BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1717022916)]);
 				query.BeginStatement(QueryBuilder2.QueryMode.Insert, this.lineTable);
 				query.AddValue(StringTable.GetString2(-1716553858), lineCode);
 				query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(dataRow2[StringTable.GetString2(-1716760493)]));
@@ -469,10 +469,10 @@ public sealed class DocumentEditForm : XtraForm
 				query.AddValue(StringTable.GetString2(-1716756087), periodStart);
 				query.AddValue(StringTable.GetString2(-1716729135), BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729436)]));
 				query.AddValue(StringTable.GetString2(-1716708561), BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716708561)]));
-				query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1716760397)]));
+				query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1716760397)]));
 				query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729448)]));
-				query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1716729579)]));
-				query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1716738430)]));
+				query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1716729579)]));
+				query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1716738430)]));
 				query.AddValue(StringTable.GetString2(-1717022916), conversion);
 				query.AddValue(StringTable.GetString2(-1717022902), System.DateTime.Now);
 				query.AddToBatch();
@@ -482,18 +482,18 @@ public sealed class DocumentEditForm : XtraForm
 				if (Settings2.PostingMethod == Settings2.ConfigMode.Fifo)
 				{
 					this.priceCalculator.UpdateStock(itemCode, warehouse, unit, quantity, conversion, category, false, ref query);
-					this.priceCalculator.AddBatchEntry(entryCode, documentCode, periodStart, this.documentType, warehouse, BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729448)]), price, entryPrice, promotionPrice, conversion, ref query);
+					this.priceCalculator.AddBatchEntry(entryCode, documentCode, periodStart, this.documentType, warehouse, BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729448)]), price, entryPrice, promotionPrice, conversion, ref query);
 				}
 				else if (Settings2.PostingMethod == Settings2.ConfigMode.Average)
 				{
-					this.priceCalculator.AddAverageEntry(entryCode, documentCode, periodStart, this.documentType, warehouse, BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729448)]), price, entryPrice, promotionPrice, ref query);
+					this.priceCalculator.AddAverageEntry(entryCode, documentCode, periodStart, this.documentType, warehouse, BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729448)]), price, entryPrice, promotionPrice, ref query);
 				}
 			}
 			else if (state.Equals(StringTable.GetString2(-1717126356)))
 			{
 				string warehouse = BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716708561)]);
-				decimal conversion = BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1717063462)]);
-				if (BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1717493824)]) <= decimal.Zero)
+				decimal conversion = BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1717063462)]);
+				if (BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1717493824)]) <= decimal.Zero)
 				{
 					query.BeginStatement(QueryBuilder2.QueryMode.Update, this.lineTable);
 					query.AddValue(StringTable.GetString2(-1717022916), conversion);
@@ -505,7 +505,7 @@ public sealed class DocumentEditForm : XtraForm
 					decimal entryPrice = default(decimal);
 					decimal promotionPrice = default(decimal);
 					string entryCode = lineCode;
-					this.priceCalculator.AddBatchEntry(entryCode, documentCode, periodStart, this.documentType, warehouse, BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729448)]), price, entryPrice, promotionPrice, conversion, ref query);
+					this.priceCalculator.AddBatchEntry(entryCode, documentCode, periodStart, this.documentType, warehouse, BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729448)]), price, entryPrice, promotionPrice, conversion, ref query);
 				}
 			}
 		}
@@ -583,9 +583,9 @@ public sealed class DocumentEditForm : XtraForm
 			System.Data.DataRow dataRow = rows[i];
 			dataRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
 			dataRow[StringTable.GetString2(-1717494770)] = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716708561)]);
-			dataRow[StringTable.GetString2(-1717493762)] = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716760397)]);
+			dataRow[StringTable.GetString2(-1717493762)] = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716760397)]);
 			dataRow[StringTable.GetString2(-1717493778)] = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729448)]);
-			dataRow[StringTable.GetString2(-1717493934)] = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717063462)]);
+			dataRow[StringTable.GetString2(-1717493934)] = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717063462)]);
 		}
 	}
 	/// <summary>
@@ -666,7 +666,7 @@ public sealed class DocumentEditForm : XtraForm
 				int quantity = BeepPlayer.ToInt(dataRow[StringTable.GetString2(-1716760397)]);
 				string itemCode = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729436)]);
 				int serialCount = this.CountSerials(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716777419)]));
-				decimal conversion = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717063462)]);
+				decimal conversion = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717063462)]);
 				if (quantity * System.Convert.ToInt32(conversion) != serialCount)
 				{
 					line = StringTable.GetString2(-1716988913) + itemCode + StringTable.GetString2(-1716771662) + BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716748054)]);
@@ -809,7 +809,7 @@ public sealed class DocumentEditForm : XtraForm
 			string itemCode = BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716729436)]);
 			string state = BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1716737392)]);
 			serialNumber = BeepPlayer.ToText(dataRow2[StringTable.GetString2(-1717147871)]);
-			decimal price = BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1716729315)]);
+			decimal price = BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1716729315)]);
 			string warehouse = string.Empty;
 			string lineState;
 			this.FindLineInfo(lineCode, out warehouse, out lineState);
@@ -911,17 +911,17 @@ public sealed class DocumentEditForm : XtraForm
 				dataRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716748054)]);
 				dataRow[StringTable.GetString2(-1716708561)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716708561)]);
 				dataRow[StringTable.GetString2(-1717494770)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716708561)]);
-				dataRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716760397)]);
-				dataRow[StringTable.GetString2(-1717493762)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716760397)]);
-				dataRow[StringTable.GetString2(-1717493824)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1717022916)]);
+				dataRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716760397)]);
+				dataRow[StringTable.GetString2(-1717493762)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716760397)]);
+				dataRow[StringTable.GetString2(-1717493824)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1717022916)]);
 				dataRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716729448)]);
 				dataRow[StringTable.GetString2(-1717493778)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716729448)]);
-				dataRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716729579)]);
-				dataRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716738430)]);
+				dataRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716729579)]);
+				dataRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716738430)]);
 				// Conversion fallback: use the stored value if it is above zero, otherwise look it
 				// up for the item and unit, and if that is still zero or less use 1, so quantity ×
 				// conversion never becomes zero through a missing factor.
-				decimal num = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1717063462)]);
+				decimal num = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1717063462)]);
 				if (num <= decimal.Zero)
 				{
 					num = this.priceCalculator.GetConversion(BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716729436)]), BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716729448)]), decimal.One);
@@ -935,8 +935,8 @@ public sealed class DocumentEditForm : XtraForm
 				{
 					dataRow[StringTable.GetString2(-1717063462)] = num;
 				}
-				decimal d = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716737810)]);
-				decimal d2 = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716939451)]);
+				decimal d = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716737810)]);
+				decimal d2 = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716939451)]);
 				// The lock column is set by comparing two stored quantities. OnShowingEditor
 				// blocks warehouse editing when it holds the second value.
 				if (d == d2)
@@ -982,7 +982,7 @@ public sealed class DocumentEditForm : XtraForm
 				dataRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
 				dataRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716729436)]);
 				dataRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1717147871)]);
-				dataRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716729579)]);
+				dataRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716729579)]);
 				this.serialTable.Rows.Add(dataRow);
 			}
 		}
@@ -1093,17 +1093,17 @@ public sealed class DocumentEditForm : XtraForm
 			System.Data.DataRow dataRow = rows[i];
 			if (Settings2.PostingMethod == Settings2.ConfigMode.Fifo)
 			{
-				this.priceCalculator.UpdateStock(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716708561)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), decimal.MinusOne * BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717561954)]), false, ref query);
+				this.priceCalculator.UpdateStock(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716708561)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), decimal.MinusOne * BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717561954)]), false, ref query);
 			}
 			else if (Settings2.PostingMethod == Settings2.ConfigMode.Average)
 			{
-				decimal price = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716729315)]);
+				decimal price = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716729315)]);
 				decimal discount = default(decimal);
 				string lineCode = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716553858)]);
 				string warehouse = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716708561)]);
 				string unit = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]);
 				string itemCode = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]);
-				decimal quantity = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]);
+				decimal quantity = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716778572)]);
 				this.priceCalculator.RemoveAverageEntry(lineCode, documentCode, warehouse, itemCode, quantity, unit, price, discount, ref query);
 			}
 		}
@@ -1908,14 +1908,14 @@ public sealed class DocumentEditForm : XtraForm
 				dataRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716748054)]);
 				dataRow[StringTable.GetString2(-1716708561)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716708561)]);
 				dataRow[StringTable.GetString2(-1717494770)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716708561)]);
-				dataRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716760397)]);
-				dataRow[StringTable.GetString2(-1717493762)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716760397)]);
-				dataRow[StringTable.GetString2(-1717493824)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1717022916)]);
+				dataRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716760397)]);
+				dataRow[StringTable.GetString2(-1717493762)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716760397)]);
+				dataRow[StringTable.GetString2(-1717493824)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1717022916)]);
 				dataRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716729448)]);
 				dataRow[StringTable.GetString2(-1717493778)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716729448)]);
-				dataRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716729579)]);
-				dataRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716738430)]);
-				decimal num = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1717063462)]);
+				dataRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716729579)]);
+				dataRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716738430)]);
+				decimal num = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1717063462)]);
 				if (num <= decimal.Zero)
 				{
 					num = this.priceCalculator.GetConversion(BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716729436)]), BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716729448)]), decimal.One);
@@ -1950,7 +1950,7 @@ public sealed class DocumentEditForm : XtraForm
 				dataRow2[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1717131138);
 				dataRow2[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716729436)]);
 				dataRow2[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1717147871)]);
-				dataRow2[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716729579)]);
+				dataRow2[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716729579)]);
 				this.serialTable.Rows.Add(dataRow2);
 			}
 		}

@@ -853,15 +853,15 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
             drNewRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716729436)]);
             drNewRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716748054)]);
             drNewRow[StringTable.GetString2(-1716760397)] = 0;
-            drNewRow[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1717063421)]);
+            drNewRow[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1717063421)]);
             drNewRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716729448)]);
-            drNewRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716729579)]);
-            drNewRow[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716684197)]);
-            drNewRow[StringTable.GetString2(-1716697675)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716697675)]);
-            drNewRow[StringTable.GetString2(-1716697740)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716697740)]);
-            drNewRow[StringTable.GetString2(-1716697805)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716697805)]);
+            drNewRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716729579)]);
+            drNewRow[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716684197)]);
+            drNewRow[StringTable.GetString2(-1716697675)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716697675)]);
+            drNewRow[StringTable.GetString2(-1716697740)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716697740)]);
+            drNewRow[StringTable.GetString2(-1716697805)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716697805)]);
             drNewRow[StringTable.GetString2(-1716738430)] = 0;
-            drNewRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716697616)]);
+            drNewRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716697616)]);
             drNewRow[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(source[StringTable.GetString2(-1717063451)]);
             drNewRow[StringTable.GetString2(-1717148736)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716732746)]);
 
@@ -907,12 +907,12 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
                 drNewRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716729436)]);
                 drNewRow[StringTable.GetString2(-1716603617)] = lineCode;
                 drNewRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716748054)]);
-                drNewRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716760397)]);
+                drNewRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716760397)]);
                 drNewRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716729448)]);
-                drNewRow[StringTable.GetString2(-1717565932)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1717565932)]);
+                drNewRow[StringTable.GetString2(-1717565932)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1717565932)]);
                 drNewRow[StringTable.GetString2(-1717565948)] = BeepPlayer.ToText(source[StringTable.GetString2(-1717565948)]);
-                drNewRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716729579)]);
-                drNewRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716738430)]);
+                drNewRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716729579)]);
+                drNewRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716738430)]);
 
                 detailsTable2.Rows.Add(drNewRow);
             }

@@ -347,7 +347,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                     // Type 1 adds a percentage of each row's value (flag 1) or a fixed amount per
                     // row (flag 2). With 3 rows and base 2, flag 2 adds 6. Any other flag adds
                     // nothing.
-                    chargeOne += chargeOneBase / 100 * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                    chargeOne += chargeOneBase / 100 * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
                 }
                 else if (chargeOneIsPercent == 2)
                 {
@@ -358,7 +358,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             {
                 if (chargeTwoIsPercent == 1)
                 {
-                    chargeTwo += chargeTwoBase / 100 * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                    chargeTwo += chargeTwoBase / 100 * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
                 }
                 else if (chargeTwoIsPercent == 2)
                 {
@@ -369,7 +369,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             {
                 if (archivedCount == 1)
                 {
-                    chargeThree += averageAmount / 100 * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                    chargeThree += averageAmount / 100 * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
                 }
                 else if (archivedCount == 2)
                 {
@@ -380,7 +380,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             {
                 if (chargeFourIsPercent == 1)
                 {
-                    balanceAmount += extraCharge / 100 * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                    balanceAmount += extraCharge / 100 * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
                 }
                 else if (chargeFourIsPercent == 2)
                 {
@@ -394,28 +394,28 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 chargeOne += ComputeAmount(
                     BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]),
                     BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]),
-                    BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+                    BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]));
             }
             if (chargeTwoType == 3)
             {
                 chargeTwo += ComputeAmount(
                     BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]),
                     BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]),
-                    BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+                    BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]));
             }
             if (chargeThreeType == 3)
             {
                 chargeThree += ComputeAmount(
                     BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]),
                     BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]),
-                    BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+                    BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]));
             }
             if (approvedCount == 3)
             {
                 balanceAmount += ComputeAmount(
                     BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]),
                     BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]),
-                    BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+                    BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]));
             }
         }
         // An empty formula forces its amount to zero whatever the type produced.
@@ -466,10 +466,10 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow dr in dt.Rows)
         {
-            total_qty2 += BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]);
-            openingBalance += BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]);
-            closingBalance += BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717063421)]);
-            change_amount2 += BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716543027)]);
+            total_qty2 += BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716738430)]);
+            openingBalance += BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716760397)]);
+            closingBalance += BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717063421)]);
+            change_amount2 += BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716543027)]);
             total_count++;
         }
 

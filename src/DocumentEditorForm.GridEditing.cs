@@ -459,7 +459,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         {
             if (BeepPlayer.ToText(row[StringTable.GetString2(-1717117305)]).Equals(key))
             {
-                total += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                total += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
             }
         }
 

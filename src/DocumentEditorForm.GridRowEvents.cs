@@ -218,7 +218,7 @@ public sealed partial class DocumentEditorForm : XtraForm
 		// and the result is zero.
 		foreach (object row in table.Rows)
 		{
-			rate = BeepPlayer.ToDecimal2(((DataRow)row)[StringTable.GetString2(-1716612595)]);
+			rate = BeepPlayer.ToDecimal(((DataRow)row)[StringTable.GetString2(-1716612595)]);
 		}
 		// For example, a rate of 1.25 and a factor of 8 give 10.
 		return rate * factor;

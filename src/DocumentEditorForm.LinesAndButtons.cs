@@ -62,7 +62,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(result.Rows[index][StringTable.GetString2(-1716729436)]);
                 row[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(result.Rows[index][StringTable.GetString2(-1717147871)]);
-                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(result.Rows[index][StringTable.GetString2(-1716729579)]);
+                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(result.Rows[index][StringTable.GetString2(-1716729579)]);
                 detailsTable.Rows.Add(row);
             }
         }
@@ -90,12 +90,12 @@ public sealed partial class DocumentEditorForm : XtraForm
                 row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716729436)]);
                 row[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716603617)]);
                 row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716748054)]);
-                row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716760397)]);
+                row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716760397)]);
                 row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716729448)]);
-                row[StringTable.GetString2(-1717565932)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1717565932)]);
+                row[StringTable.GetString2(-1717565932)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1717565932)]);
                 row[StringTable.GetString2(-1717565948)] = BeepPlayer.ToText(source[StringTable.GetString2(-1717565948)]);
-                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716729579)]);
-                row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716738430)]);
+                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716729579)]);
+                row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716738430)]);
                 detailsTable2.Rows.Add(row);
             }
         }
@@ -115,9 +115,9 @@ public sealed partial class DocumentEditorForm : XtraForm
         {
             row = summaryTable.NewRow();
             row[StringTable.GetString2(-1717164534)] = BeepPlayer.ToText(source[StringTable.GetString2(-1717164534)]);
-            row[StringTable.GetString2(-1717165573)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1717071624)]);
-            row[StringTable.GetString2(-1717165591)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1717071624)]);
-            totalAmount += BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1717071624)]);
+            row[StringTable.GetString2(-1717165573)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1717071624)]);
+            row[StringTable.GetString2(-1717165591)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1717071624)]);
+            totalAmount += BeepPlayer.ToDecimal(source[StringTable.GetString2(-1717071624)]);
             summaryTable.Rows.Add(row);
         }
     }
@@ -139,7 +139,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             row.BeginEdit();
             itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
             unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-            quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+            quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
             // Price depends on item, customer, unit, quantity, currency and the opening rate, so
             // changing any of these header fields requires running this loop again.
             price = calculator.CalculatePrice(itemCode, customerLookup.EditValue.ToString(), unitCode, quantity, currencyBox.Text, Convert.ToDecimal(openingEdit.EditValue));
@@ -150,7 +150,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             // The discount column is a percentage of the unit price, e.g. price 200 and discount
             // 10 give (200 - 10/100*200) * quantity 3 = 540 before rounding to
             // Settings2.DecimalPlaces.
-            row[StringTable.GetString2(-1716738430)] = Math.Round((price - BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]) / 100m * price) * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
+            row[StringTable.GetString2(-1716738430)] = Math.Round((price - BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716684197)]) / 100m * price) * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
             // Every recalculated row is given the modified marker unless it already carries the
             // new-row marker, so recalculation touches all rows, not only edited ones.
             if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
@@ -195,7 +195,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             // and rate code, so switching modes discards earlier rate results.
             if (modeCombo.Text.Equals(StringTable.GetString2(-1716946377)))
             {
-                amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
                 value = decimal.Zero;
                 // A line with no line code falls back to a rate chosen by defaultStatus; a line
                 // with a code always uses its own line rate.
@@ -395,7 +395,7 @@ public sealed partial class DocumentEditorForm : XtraForm
         foreach (DataRow row in result.Rows)
         {
             itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717164534)]);
-            quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717071624)]);
+            quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717071624)]);
             balanceUpdater.BuildTypedCommand(itemCode, costCenterCode, quantity * decimal.MinusOne, decimal.Zero, ref query);
             balanceUpdater.BuildTypedDetailCommand(itemCode, costCenterCode, quantity * decimal.MinusOne, decimal.Zero, ref query);
         }
@@ -425,15 +425,15 @@ public sealed partial class DocumentEditorForm : XtraForm
             // net price and a production date.
             if (Settings2.PostingMode == Settings2.ConfigMode.Average)
             {
-                calculator.PostStockMovement(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), currencyCode, BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), decimal.MinusOne * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]), false, ref query);
+                calculator.PostStockMovement(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), currencyCode, BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), decimal.MinusOne * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]), false, ref query);
             }
             else if (Settings2.PostingMode == Settings2.ConfigMode.Fifo)
             {
                 // The net price is the unit price minus the discount computed from the discount
                 // value and its type.
-                decimal netPrice = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]) - calculator.ComputeDiscount(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]));
+                decimal netPrice = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]) - calculator.ComputeDiscount(BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553826)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]));
                 string productionDate = BeepPlayer.ToText(row[StringTable.GetString2(-1717071077)]);
-                calculator.PostStockMovementAt(productionDate, locationCode, documentNo, referenceEdit.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), netPrice, BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553792)]), ref query);
+                calculator.PostStockMovementAt(productionDate, locationCode, documentNo, referenceEdit.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), netPrice, BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553792)]), ref query);
             }
         }
         lines = null;
@@ -455,7 +455,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             string sourceCode = BeepPlayer.ToText(source[StringTable.GetString2(-1716603617)]);
             unitCode = BeepPlayer.ToText(source[StringTable.GetString2(-1716729448)]);
             string customerCode = customerLookup.EditValue.ToString();
-            quantity = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716760397)]);
+            quantity = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716760397)]);
             decimal opening = Convert.ToDecimal(openingEdit.EditValue);
             price = calculator.CalculatePrice(sourceCode, customerCode, unitCode, quantity, currencyBox.Text, opening);
             decimal lineTotal = quantity * price;
@@ -537,7 +537,7 @@ public sealed partial class DocumentEditorForm : XtraForm
         else
         {
             DataRow existing = found[0];
-            decimal current = BeepPlayer.ToDecimal2(existing[StringTable.GetString2(-1717126426)]);
+            decimal current = BeepPlayer.ToDecimal(existing[StringTable.GetString2(-1717126426)]);
             existing[StringTable.GetString2(-1717126426)] = current + amount;
         }
     }

@@ -77,7 +77,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         if (query.Fill(ref table) > 0) { return; }
         foreach (System.Data.DataRow row in table.Rows)
         {
-            lineAmount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
+            lineAmount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716989882)]);
             account = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
             if (documentType.Equals(StringTable.GetString2(-1716753187)) || documentType.Equals(StringTable.GetString2(-1716777189)))
             {
@@ -110,7 +110,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                     if (documentType.Equals(StringTable.GetString2(-1716988324))
                         && this.modeCombo.Text.Equals(StringTable.GetString2(-1716946377)))
                     {
-                        discountRate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]);
+                        discountRate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553826)]);
                         discountType = BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]);
                         discountAmount = calculator.ComputeDiscount(lineAmount, discountRate, discountType);
                         // Only the gross line amount is rounded to the configured decimal places.
@@ -207,7 +207,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         foreach (System.Data.DataRow row in table.Rows)
         {
             itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]);
-            amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126622)]);
+            amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717126622)]);
             // Balances are reversed by passing the negated amount, for example 250 becomes -250,
             // rather than by using a separate subtract call.
             this.balanceUpdater.BuildTypedCommand(itemCode, this.costCenterCode, amount * Decimal.MinusOne, 0, ref query);
@@ -244,7 +244,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         foreach (System.Data.DataRow row in table.Rows)
         {
             itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717164534)]);
-            amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717071624)]);
+            amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717071624)]);
             rowDocument = documentKey;
             // A stored item that no longer appears in summaryTable has its balance reversed and
             // its stored row deleted.
@@ -261,7 +261,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         foreach (System.Data.DataRow row in this.summaryTable.Rows)
         {
             itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717164534)]);
-            amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717165573)]);
+            amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717165573)]);
             rowDocument = documentKey;
             // An item with no stored row is added in full. An existing item only moves by the
             // difference, so saving twice never counts the same amount twice. For example, stored
@@ -453,7 +453,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 // A normal row's key is the document number followed by its line number. Deleted
                 // and new rows use the bare line number.
                 lineKey = documentNo + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
-                this.calculator.UpdateLineStatus(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineKey, documentNo, this.amountKey, Convert.ToString(this.typeComboBox.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                this.calculator.UpdateLineStatus(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineKey, documentNo, this.amountKey, Convert.ToString(this.typeComboBox.EditValue), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
             }
             else
                 if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717131138)))
@@ -472,13 +472,13 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                     query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), lineKey, StringTable.GetString2(-1716768566));
                     query.AddToBatch();
                 }
-                this.calculator.UpdateLineStatus(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineKey, documentNo, this.amountKey, Convert.ToString(this.typeComboBox.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                this.calculator.UpdateLineStatus(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineKey, documentNo, this.amountKey, Convert.ToString(this.typeComboBox.EditValue), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
                 this.calculator.RemoveLineStatus(lineKey, BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), documentNo, ref query);
             }
             else
             {//new item
                 lineKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
-                this.calculator.AddLineStatus(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineKey, this.searchText, documentNo, this.amountKey, Convert.ToString(this.typeComboBox.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                this.calculator.AddLineStatus(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineKey, this.searchText, documentNo, this.amountKey, Convert.ToString(this.typeComboBox.EditValue), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
             }
         }
     }
@@ -496,7 +496,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         if (table.Rows.Count > 0)
         {
             found = true;
-            amount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717071624)]);
+            amount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717071624)]);
         }
         return found;
     }
@@ -506,7 +506,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         total = 0;
         foreach (System.Data.DataRow row in this.summaryTable.Rows)
         {
-            total += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717165573)]);
+            total += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717165573)]);
         }
         return total;
     }
@@ -547,19 +547,19 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 this.selectedUnit = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567451)]);
                 this.fourthFormula = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567468)]);
                 this.currencyBox.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777607)]);
-                this.openingEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716760370)]);
+                this.openingEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716760370)]);
                 this.noteEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716756119)]);
-                this.grossAmountEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716746545)]);
-                this.baseEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717077305)]);
+                this.grossAmountEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716746545)]);
+                this.baseEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717077305)]);
                 this.modeCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716553848)]);
-                this.bonusEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716697616)]);
-                this.grossEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
-                this.grossEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
-                this.adjustmentEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060453)]);
-                this.chargeOne = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566712)]);
-                this.chargeTwo = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566726)]);
-                this.chargeThree = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566740)]);
-                this.balanceAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566754)]);
+                this.bonusEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716697616)]);
+                this.grossEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717060469)]);
+                this.grossEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717060469)]);
+                this.adjustmentEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717060453)]);
+                this.chargeOne = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566712)]);
+                this.chargeTwo = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566726)]);
+                this.chargeThree = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566740)]);
+                this.balanceAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566754)]);
                 this.customerCode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060486)]);
                 this.customerName = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060521)]);
                 this.addressLine = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060537)]);
@@ -579,12 +579,12 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 {
                     this.calculationMethod = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717090896)]);
                 }
-                this.paidEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717090903)]);
-                this.creditEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060595)]);
-                this.balanceEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716985780)]);
+                this.paidEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717090903)]);
+                this.creditEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717060595)]);
+                this.balanceEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716985780)]);
                 this.fixedPriceText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716606390)]);
-                this.amountEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716816828)]);
-                this.cashbackAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716816828)]);
+                this.amountEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716816828)]);
+                this.cashbackAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716816828)]);
                 this.codeEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717071077)]);
                 // This reads the lookup value just assigned from the header, so it must stay after
                 // the assignments above.
@@ -649,13 +649,13 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 newRow[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(table.Rows[index][StringTable.GetString2(-1716760493)]);
                 newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
                 newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716748054)]);
-                newRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760397)]);
-                newRow[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063421)]);
+                newRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716760397)]);
+                newRow[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1717063421)]);
                 newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729448)]);
-                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
-                newRow[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716684197)]);
-                newRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]);
-                newRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
+                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716729579)]);
+                newRow[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716684197)]);
+                newRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716738430)]);
+                newRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697616)]);
                 newRow[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717063451)]);
                 newRow[StringTable.GetString2(-1717148736)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717148736)]);
                 newRow[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717079434)]);
@@ -667,16 +667,16 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 newRow[StringTable.GetString2(-1716559870)] = taxAmount;
                 newRow[StringTable.GetString2(-1716559853)] = taxCode;
                 newRow[StringTable.GetString2(-1716704870)] = taxPercent;
-                newRow[StringTable.GetString2(-1717126622)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717126622)]);
+                newRow[StringTable.GetString2(-1717126622)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1717126622)]);
                 // The stored amount is copied a second time so the loaded value stays available
                 // after the line is edited.
-                newRow[StringTable.GetString2(-1717126639)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717126622)]);//original
-                newRow[StringTable.GetString2(-1716543027)] = this.calculator.ComputeDiscount(BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]));
-                newRow[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063462)]);
+                newRow[StringTable.GetString2(-1717126639)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1717126622)]);//original
+                newRow[StringTable.GetString2(-1716543027)] = this.calculator.ComputeDiscount(BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]));
+                newRow[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1717063462)]);
                 newRow[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDbValue(table.Rows[index][StringTable.GetString2(-1716553971)]);
                 newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716605652)]);
                 newRow[StringTable.GetString2(-1716554711)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]);
-                newRow[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
+                newRow[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697616)]);
                 this.gridRows.Rows.Add(newRow);
                 // lineCounter keeps the highest line number loaded, so lines added later get
                 // higher numbers.
@@ -696,9 +696,9 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         // When no row is found, all three ref values stay exactly as the caller passed them.
         if (table == null || table.Rows.Count == 0) { return; }
         System.Data.DataRow row = table.Rows[0];
-        rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
+        rate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
         name = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
-        percent = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
+        percent = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]);
     }
     #endregion
 }

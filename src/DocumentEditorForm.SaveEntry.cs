@@ -333,7 +333,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             var entry = default(CommissionCalculator.RateEntry);
             entry.ItemName = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
             entry.Unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
-            entry.Amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
+            entry.Amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
             rateEntries.Add(entry);
         }
         if (this.formMode == BeepPlayer.EditMode.New)
@@ -502,9 +502,9 @@ public sealed partial class DocumentEditorForm : XtraForm
             {
                 string itemName = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]);
                 string category = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]);
-                decimal quantity = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]);
+                decimal quantity = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]);
                 string lineYear = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716776633)]);
-                decimal lineAmount = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717022916)]);
+                decimal lineAmount = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1717022916)]);
                 // The stored line key is the voucher number followed by the grid row key. For
                 // example, number "V10" and row key "3" give "V103", which keeps line keys unique
                 // across vouchers.
@@ -514,20 +514,20 @@ public sealed partial class DocumentEditorForm : XtraForm
                 query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToDateValue(lineRow[StringTable.GetString2(-1716760493)]));
                 query.AddValue(StringTable.GetString2(-1716777434), number);
                 query.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]));
-                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]));
-                query.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717063421)]));
+                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]));
+                query.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1717063421)]));
                 query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]));
-                query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]));
-                query.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716684197)]));
-                query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716738430)]));
-                query.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]));
+                query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]));
+                query.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716684197)]));
+                query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716738430)]));
+                query.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716697616)]));
                 query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                 query.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717063451)]));
                 query.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]));
                 query.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717079434)]));
                 query.AddValue(StringTable.GetString2(-1717022916), lineAmount);
                 query.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]));
-                query.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
+                query.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1717126622)]));
                 query.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(lineRow[StringTable.GetString2(-1716553971)]));
                 query.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716605652)]));
                 if (!string.IsNullOrEmpty(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)])))
@@ -542,8 +542,8 @@ public sealed partial class DocumentEditorForm : XtraForm
                 // Net quantity is the line's quantity column minus what the calculator reports as
                 // reserved for that quantity, bonus and reference. For example, 10 with 2 reserved
                 // gives 8.
-                decimal netQuantity = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]) - this.calculator.GetReservedQuantity(BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
-                decimal enteredAmount = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716553792)]);
+                decimal netQuantity = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]) - this.calculator.GetReservedQuantity(BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
+                decimal enteredAmount = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716553792)]);
                 decimal baseAmount = Convert.ToDecimal(this.baseEdit.EditValue);
                 string batchLineKey = lineKey;
                 // Standard configuration posts a ledger line and a stock movement. Batch
@@ -552,7 +552,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
                 {
                     this.calculator.PostLine(lineKey, number, entryTime, this.fiscalYear, this.typeComboBox.EditValue.ToString(),
-                        BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]),
+                        BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]),
                         BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), netQuantity, enteredAmount, baseAmount,
                         lineAmount, ref query);
                     this.calculator.PostStock(itemName, this.typeComboBox.Text, category, quantity, lineAmount, lineYear, false, ref query);
@@ -561,7 +561,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 {
                     string batchNumber = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]);
                     this.calculator.PostBatchLine(batchLineKey, number, batchNumber, entryTime, this.fiscalYear, this.typeComboBox.Text, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729135)]),
-                        BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), netQuantity, enteredAmount, baseAmount, ref query);
+                        BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), netQuantity, enteredAmount, baseAmount, ref query);
                 }
                 processedCount++;
                 if (!this.isClosing)
@@ -890,7 +890,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                         this.PostSupplierBalances(BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716777419)]), ref query);
                         if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
                         {
-                            this.calculator.PostStock(BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729436)]), this.currencyCode, BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729448)]), -1m * BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717022916)]), savedYear, false, ref query);
+                            this.calculator.PostStock(BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729436)]), this.currencyCode, BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729448)]), -1m * BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1717022916)]), savedYear, false, ref query);
                             this.calculator.RemoveLine(savedKey, number, this.amountKey, PriceCalculator2.PostingKind.Remove, ref query);
                         }
                         else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Batch)
@@ -898,11 +898,11 @@ public sealed partial class DocumentEditorForm : XtraForm
                             // In Batch configuration the reversal takes its quantities from the
                             // stored row's own columns, including reserved quantities based on its
                             // bonus and reference.
-                            decimal removedQuantity = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716729315)]) - this.calculator.GetReservedQuantity(BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716553826)]), BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716606390)]));
-                            decimal removedEntered = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716553792)]);
+                            decimal removedQuantity = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716729315)]) - this.calculator.GetReservedQuantity(BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716553826)]), BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716606390)]));
+                            decimal removedEntered = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716553792)]);
                             string removedUnit = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729196)]);
                             string removedItem = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729135)]);
-                            decimal removedAmount = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716778572)]);
+                            decimal removedAmount = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716778572)]);
                             string removedCode = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1717071077)]);
                             this.calculator.RemoveBatchLine(removedCode, savedKey, number, this.currencyCode, removedItem, removedAmount, removedUnit, removedQuantity, removedEntered, ref query);
                         }
@@ -930,30 +930,30 @@ public sealed partial class DocumentEditorForm : XtraForm
                         string newItemName = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]);
                         string oldCategory = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729448)]);
                         string newCategory = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]);
-                        decimal oldQuantity = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716760397)]);
-                        decimal newQuantity = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]);
+                        decimal oldQuantity = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716760397)]);
+                        decimal newQuantity = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]);
                         string lineYear = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716776633)]);
-                        decimal newAmount = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717022916)]);
-                        decimal oldAmount = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717022916)]);
+                        decimal newAmount = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1717022916)]);
+                        decimal oldAmount = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1717022916)]);
                         query.BeginStatement(QueryBuilder2.QueryMode.Update, this.primaryLedgerCode);
                         query.AddValue(StringTable.GetString2(-1716777419), lineKey);
                         query.AddValue(StringTable.GetString2(-1716777434), number);
                         query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToDateValue(lineRow[StringTable.GetString2(-1716760493)]));
                         query.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]));
-                        query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]));
-                        query.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717063421)]));
+                        query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]));
+                        query.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1717063421)]));
                         query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]));
-                        query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]));
-                        query.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716684197)]));
-                        query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716738430)]));
-                        query.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]));
+                        query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]));
+                        query.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716684197)]));
+                        query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716738430)]));
+                        query.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716697616)]));
                         query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                         query.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717063451)]));
                         query.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]));
                         query.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717079434)]));
                         query.AddValue(StringTable.GetString2(-1717022916), newAmount);
                         query.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]));
-                        query.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
+                        query.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1717126622)]));
                         query.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(lineRow[StringTable.GetString2(-1716553971)]));
                         query.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716605652)]));
                         if (!string.IsNullOrEmpty(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)])))
@@ -966,13 +966,13 @@ public sealed partial class DocumentEditorForm : XtraForm
                         }
                         query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineKey, string.Empty);
                         query.AddToBatch();
-                        decimal netQuantity = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]) - this.calculator.GetReservedQuantity(BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
-                        decimal enteredAmount = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716553792)]);
+                        decimal netQuantity = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]) - this.calculator.GetReservedQuantity(BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
+                        decimal enteredAmount = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716553792)]);
                         decimal baseAmount = Convert.ToDecimal(this.baseEdit.EditValue);
                         if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
                         {
                             this.calculator.UpdateLine(lineKey, number, entryTime, this.fiscalYear, this.typeComboBox.EditValue.ToString(),
-                                BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]),
+                                BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]),
                                 BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), netQuantity, enteredAmount, baseAmount, newAmount, ref query);
                             // The stock move takes out the old quantity and amount under the
                             // previous type and puts in the new values under the current type, in
@@ -984,10 +984,10 @@ public sealed partial class DocumentEditorForm : XtraForm
                             // In Batch configuration the old net quantity is computed from the
                             // stored row, but the reserved part uses the reference from the grid
                             // row.
-                            decimal oldNetQuantity = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716729579)]) - this.calculator.GetReservedQuantity(BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
-                            decimal oldEntered = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716553792)]);
-                            decimal newNetQuantity = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]) - this.calculator.GetReservedQuantity(BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
-                            decimal newEntered = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716553792)]);
+                            decimal oldNetQuantity = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716729579)]) - this.calculator.GetReservedQuantity(BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
+                            decimal oldEntered = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716553792)]);
+                            decimal newNetQuantity = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]) - this.calculator.GetReservedQuantity(BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
+                            decimal newEntered = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716553792)]);
                             string lineCode = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]);
                             this.calculator.UpdateBatchLine(lineKey, number, lineCode, newItemName, this.currencyCode, oldQuantity, oldCategory, oldNetQuantity, oldEntered, this.typeComboBox.Text, newQuantity, newCategory, newNetQuantity, newEntered, ref query);
                         }
@@ -996,9 +996,9 @@ public sealed partial class DocumentEditorForm : XtraForm
                     {
                         string itemName = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]);
                         string category = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]);
-                        decimal quantity = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]);
+                        decimal quantity = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]);
                         string lineYear = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716776633)]);
-                        decimal lineAmount = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717022916)]);
+                        decimal lineAmount = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1717022916)]);
                         // New rows added during an edit get the same key form as on a new voucher:
                         // the number followed by the row key.
                         string newLineKey = number + BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716777419)]);
@@ -1007,20 +1007,20 @@ public sealed partial class DocumentEditorForm : XtraForm
                         query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToDateValue(lineRow[StringTable.GetString2(-1716760493)]));
                         query.AddValue(StringTable.GetString2(-1716777434), number);
                         query.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]));
-                        query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]));
-                        query.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717063421)]));
+                        query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]));
+                        query.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1717063421)]));
                         query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]));
-                        query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]));
-                        query.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716684197)]));
-                        query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716738430)]));
-                        query.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]));
+                        query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]));
+                        query.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716684197)]));
+                        query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716738430)]));
+                        query.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716697616)]));
                         query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                         query.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717063451)]));
                         query.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]));
                         query.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717079434)]));
                         query.AddValue(StringTable.GetString2(-1717022916), lineAmount);
                         query.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]));
-                        query.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717126622)]));
+                        query.AddValue(StringTable.GetString2(-1717126622), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1717126622)]));
                         query.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(lineRow[StringTable.GetString2(-1716553971)]));
                         query.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716605652)]));
                         if (!string.IsNullOrEmpty(BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)])))
@@ -1032,13 +1032,13 @@ public sealed partial class DocumentEditorForm : XtraForm
                             query.AddValue(StringTable.GetString2(-1716606390), null);
                         }
                         query.AddToBatch();
-                        decimal netQuantity = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]) - this.calculator.GetReservedQuantity(BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
-                        decimal enteredAmount = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716553792)]);
+                        decimal netQuantity = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]) - this.calculator.GetReservedQuantity(BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
+                        decimal enteredAmount = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716553792)]);
                         decimal baseAmount = Convert.ToDecimal(this.baseEdit.EditValue);
                         if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
                         {
                             this.calculator.PostLine(newLineKey, number, entryTime, this.fiscalYear, this.typeComboBox.EditValue.ToString(),
-                                BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]),
+                                BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]),
                                 BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), netQuantity, enteredAmount, baseAmount, lineAmount, ref query);
                             this.calculator.PostStock(itemName, this.typeComboBox.Text, category, quantity, lineAmount, lineYear, false, ref query);
                         }
@@ -1046,27 +1046,27 @@ public sealed partial class DocumentEditorForm : XtraForm
                         {
                             string batchLineKey = newLineKey;
                             this.calculator.PostBatchLine(batchLineKey, number, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]), entryTime, this.fiscalYear, this.typeComboBox.Text, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729135)]),
-                                BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), netQuantity, enteredAmount, baseAmount, ref query);
+                                BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), netQuantity, enteredAmount, baseAmount, ref query);
                         }
                     }
                     else if (BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717126356)))
                     {
-                        decimal lineAmount = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717022916)]);
+                        decimal lineAmount = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1717022916)]);
                         if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
                         {
                             this.calculator.PostLine(lineKey, number, entryTime, this.fiscalYear, this.typeComboBox.EditValue.ToString(),
-                                BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]),
-                                BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]),
-                                BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716553792)]), Convert.ToDecimal(this.baseEdit.EditValue), lineAmount, ref query);
+                                BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]),
+                                BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]),
+                                BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716553792)]), Convert.ToDecimal(this.baseEdit.EditValue), lineAmount, ref query);
                         }
                         else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Batch)
                         {
-                            decimal netQuantity = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]) - this.calculator.GetReservedQuantity(BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
-                            decimal enteredAmount = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716553792)]);
+                            decimal netQuantity = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]) - this.calculator.GetReservedQuantity(BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716554711)]));
+                            decimal enteredAmount = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716553792)]);
                             decimal baseAmount = Convert.ToDecimal(this.baseEdit.EditValue);
                             string lineCode = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717148736)]);
                             this.calculator.PostBatchLine(lineKey, number, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1717126374)]), entryTime, this.fiscalYear, this.typeComboBox.Text, BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729135)]),
-                                BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), netQuantity, enteredAmount, baseAmount, ref query);
+                                BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), netQuantity, enteredAmount, baseAmount, ref query);
                         }
                     }
                     else
@@ -1080,11 +1080,11 @@ public sealed partial class DocumentEditorForm : XtraForm
                         string oldItemName = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729436)]);
                         string oldCategory = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729448)]);
                         string newCategory = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]);
-                        decimal oldQuantity = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716760397)]);
-                        decimal newQuantity = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]);
+                        decimal oldQuantity = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716760397)]);
+                        decimal newQuantity = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]);
                         string lineYear = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716776633)]);
-                        decimal newAmount = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1717022916)]);
-                        decimal oldAmount = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717022916)]);
+                        decimal newAmount = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1717022916)]);
+                        decimal oldAmount = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1717022916)]);
                         query.BeginStatement(QueryBuilder2.QueryMode.Update, this.primaryLedgerCode);
                         query.AddValue(StringTable.GetString2(-1716777419), lineKey);
                         query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToDateValue(lineRow[StringTable.GetString2(-1716760493)]));
@@ -1099,9 +1099,9 @@ public sealed partial class DocumentEditorForm : XtraForm
                             if (lineKind.Equals(StringTable.GetString2(-1716767579)) && Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
                             {
                                 this.calculator.UpdateLine(lineKey, number, entryTime, this.fiscalYear, this.typeComboBox.EditValue.ToString(),
-                                    BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716760397)]),
-                                    BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716729579)]),
-                                    BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716553792)]), Convert.ToDecimal(this.baseEdit.EditValue), newAmount, ref query);
+                                    BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716760397)]),
+                                    BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729448)]), BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716729579)]),
+                                    BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716553792)]), Convert.ToDecimal(this.baseEdit.EditValue), newAmount, ref query);
                             }
                         }
                     }

@@ -812,12 +812,12 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
             slkTargetAccount.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716760354)]);
             dtDate.EditValue = BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716756087)]);
             cmbCurrency.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]);
-            txtRate.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760370)]);
-            txtAmount.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+            txtRate.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760370)]);
+            txtAmount.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
             memoNote.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716756119)]);
             _sourceAccount = BeepPlayer.ToText(row[StringTable.GetString2(-1716777794)]);
             _targetAccount = BeepPlayer.ToText(row[StringTable.GetString2(-1716760354)]);
-            _originalAmount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+            _originalAmount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
             _savedSourceAccount = BeepPlayer.ToText(row[StringTable.GetString2(-1716777794)]);
             LoadDetail(number);
             _editMode = BeepPlayer.EditMode.View;
@@ -839,7 +839,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
             DataRow row = table.Rows[0];
             txtTargetNumber.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
             slkTargetAccount.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716777794)]);
-            txtTargetRate.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760370)]);
+            txtTargetRate.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760370)]);
             cmbTargetCurrency.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]);
         }
     }

@@ -216,7 +216,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
     decimal excise = 0;
     // * Set data From DataTable
     foreach (System.Data.DataRow row in table.Rows) {
-      excise = BeepPlayer.ToDecimal2(row["Excise"]);
+      excise = BeepPlayer.ToDecimal(row["Excise"]);
     }
     // * Return aExcise Amont
     return excise * quantity;

@@ -294,7 +294,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         {
             if (BeepPlayer.ToText(row[StringTable.GetString2(-1717117305)]).Equals(code))
             {
-                total += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                total += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
             }
         }
         return total;

@@ -777,8 +777,8 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             {
                 code = BeepPlayer.ToText(row1[StringTable.GetString2(-1716729436)]);
                 unit = BeepPlayer.ToText(row1[StringTable.GetString2(-1716729448)]);
-                quantity = BeepPlayer.ToDecimal2(row1[StringTable.GetString2(-1716760397)]);
-                price = BeepPlayer.ToDecimal2(row1[StringTable.GetString2(-1716729579)]);
+                quantity = BeepPlayer.ToDecimal(row1[StringTable.GetString2(-1716760397)]);
+                price = BeepPlayer.ToDecimal(row1[StringTable.GetString2(-1716729579)]);
                 priceGroup = BeepPlayer.ToText(row1[StringTable.GetString2(-1716606088)]);
                 amount1 = 0M;
                 amount2 = 0M;
@@ -876,8 +876,8 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             {
                 unit = BeepPlayer.ToText(row2[StringTable.GetString2(-1716729448)]);
                 code = BeepPlayer.ToText(row2[StringTable.GetString2(-1716729436)]);
-                quantity = BeepPlayer.ToDecimal2(row2[StringTable.GetString2(-1716760397)]);
-                price = BeepPlayer.ToDecimal2(row2[StringTable.GetString2(-1716729579)]);
+                quantity = BeepPlayer.ToDecimal(row2[StringTable.GetString2(-1716760397)]);
+                price = BeepPlayer.ToDecimal(row2[StringTable.GetString2(-1716729579)]);
                 priceGroup = BeepPlayer.ToText(row2[StringTable.GetString2(-1716606088)]);
                 this.rateCalculator.GetItemInfo(code, unit, out info3, out info4, out info1, out info2);
                 if (this.isBulkMode)

@@ -37,12 +37,12 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				row[@"AmountCurrency"] = BeepPlayer.ToText(ldt_getlist.Rows[i][@"AmountCurrency"]);
 				row[@"sobookmiddle"] = BeepPlayer.ToText(ldt_getlist.Rows[i][@"sobookmiddle"]);
 				row[@"ExchangeRate"] = BeepPlayer.ToText(ldt_getlist.Rows[i][@"ExchangeRate"]);
-				row[@"freerate"] = BeepPlayer.ToDecimal2(ldt_getlist.Rows[i][@"freerate"]);
+				row[@"freerate"] = BeepPlayer.ToDecimal(ldt_getlist.Rows[i][@"freerate"]);
 				row[@"soBOOKNAME"] = BeepPlayer.ToText(ldt_getlist.Rows[i][@"soBOOKNAME"]);
-				row[@"cost_rate"] = BeepPlayer.ToDecimal2(ldt_getlist.Rows[i][@"cost_rate"]);
+				row[@"cost_rate"] = BeepPlayer.ToDecimal(ldt_getlist.Rows[i][@"cost_rate"]);
 				row[@"cost_gchecode"] = BeepPlayer.ToText(ldt_getlist.Rows[i][@"cost_gchecode"]);
-				row[@"cost_amount"] = BeepPlayer.ToDecimal2(ldt_getlist.Rows[i][@"cost_amount"]);
-				row[@"cost_amount_foreigh"] = BeepPlayer.ToDecimal2(ldt_getlist.Rows[i][@"cost_amount_foreigh"]);
+				row[@"cost_amount"] = BeepPlayer.ToDecimal(ldt_getlist.Rows[i][@"cost_amount"]);
+				row[@"cost_amount_foreigh"] = BeepPlayer.ToDecimal(ldt_getlist.Rows[i][@"cost_amount_foreigh"]);
 				row[@"remark"] = BeepPlayer.ToText(ldt_getlist.Rows[i][@"remark"]);
 
 				headerTable.Rows.Add(row);
@@ -86,12 +86,12 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				row[@"AmountCurrency"] = BeepPlayer.ToText(ldt_adcsv.Rows[i][@"AmountCurrency"]);
 				row[@"sobookmiddle"] = BeepPlayer.ToText(ldt_adcsv.Rows[i][@"sobookmiddle"]);
 				row[@"ExchangeRate"] = BeepPlayer.ToText(ldt_adcsv.Rows[i][@"ExchangeRate"]);
-				row[@"freerate"] = BeepPlayer.ToDecimal2(ldt_adcsv.Rows[i][@"freerate"]);
+				row[@"freerate"] = BeepPlayer.ToDecimal(ldt_adcsv.Rows[i][@"freerate"]);
 				row[@"soBOOKNAME"] = BeepPlayer.ToText(ldt_adcsv.Rows[i][@"soBOOKNAME"]);
-				row[@"cost_rate"] = BeepPlayer.ToDecimal2(ldt_adcsv.Rows[i][@"cost_rate"]);
+				row[@"cost_rate"] = BeepPlayer.ToDecimal(ldt_adcsv.Rows[i][@"cost_rate"]);
 				row[@"cost_gchecode"] = BeepPlayer.ToText(ldt_adcsv.Rows[i][@"cost_gchecode"]);
-				row[@"cost_amount"] = BeepPlayer.ToDecimal2(ldt_adcsv.Rows[i][@"cost_amount"]);
-				row[@"cost_amount_foreigh"] = BeepPlayer.ToDecimal2(ldt_adcsv.Rows[i][@"cost_amount_foreigh"]);
+				row[@"cost_amount"] = BeepPlayer.ToDecimal(ldt_adcsv.Rows[i][@"cost_amount"]);
+				row[@"cost_amount_foreigh"] = BeepPlayer.ToDecimal(ldt_adcsv.Rows[i][@"cost_amount_foreigh"]);
 				row[@"remark"] = BeepPlayer.ToText(ldt_adcsv.Rows[i][@"remark"]);
 
 				headerTable.Rows.Add(row);
@@ -134,7 +134,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
 			ls_book_id = BeepPlayer.ToText(objDr[@"AmountCurrency"]);
 			ls_cost_gchecode = BeepPlayer.ToText(objDr[@"soBOOKNAME"]);
-			lt_sobookmiddle = BeepPlayer.ToDecimal2(objDr[@"freerate"]);
+			lt_sobookmiddle = BeepPlayer.ToDecimal(objDr[@"freerate"]);
 
 
 			ls_producttingjia_item_id = BeepPlayer.ToText(objDr[@"producttingjia_item_id"]);
@@ -157,7 +157,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			// The foreign cost is the rounded amount less producttingjia_rate percent of it, times
 			// freerate, rounded again. For example, 200 at 10 percent with freerate 1.5 gives (200
 			// - 20) * 1.5 = 270.
-			objDr[@"cost_amount_foreigh"] = System.Math.Round(((ldc_producttingjia_rate - ((BeepPlayer.ToDecimal2(objDr[@"producttingjia_rate"]) / 100) * ldc_producttingjia_rate)) * BeepPlayer.ToDecimal2(objDr[@"freerate"])), Settings2.DecimalPlaces);
+			objDr[@"cost_amount_foreigh"] = System.Math.Round(((ldc_producttingjia_rate - ((BeepPlayer.ToDecimal(objDr[@"producttingjia_rate"]) / 100) * ldc_producttingjia_rate)) * BeepPlayer.ToDecimal(objDr[@"freerate"])), Settings2.DecimalPlaces);
 
 			objDr["producttingjia_yn"] = "N";
 
@@ -208,7 +208,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
 			if (actionCombo.Text.Equals(@"浮动"))
 			{
-				ldc_foreign = BeepPlayer.ToDecimal2(objDr["cost_amount_foreigh"]);
+				ldc_foreign = BeepPlayer.ToDecimal(objDr["cost_amount_foreigh"]);
 				ldc_middle = decimal.Zero;
 
 				// Under the floating action, costMethod picks where the rate and its coder come
@@ -399,7 +399,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 					// Only the last row's cash_amount is kept. A zero amount queues no reversal.
 					foreach (DataRow objDr in ldt_getlist.Rows)
 					{
-						ldc_cash_in_foreign = BeepPlayer.ToDecimal2(objDr["cash_amount"]);
+						ldc_cash_in_foreign = BeepPlayer.ToDecimal(objDr["cash_amount"]);
 					}
 					if (ldc_cash_in_foreign != decimal.Zero) //原幣金額
 					{
@@ -489,7 +489,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
 		foreach (DataRow objDr in ldt_getlist.Rows)
 		{
-			rateCalculator.QueueCostAmount(BeepPlayer.ToText(objDr["cost_gchecode"]), BeepPlayer.ToText(objDr["sobookmiddle"]), BeepPlayer.ToText(objDr["rateCoder"]), BeepPlayer.ToDecimal2(objDr["producttingjia_ex_rate"]), BeepPlayer.ToDecimal2(objDr["cost_amount"]), decimal.Zero, ref auf_assister);
+			rateCalculator.QueueCostAmount(BeepPlayer.ToText(objDr["cost_gchecode"]), BeepPlayer.ToText(objDr["sobookmiddle"]), BeepPlayer.ToText(objDr["rateCoder"]), BeepPlayer.ToDecimal(objDr["producttingjia_ex_rate"]), BeepPlayer.ToDecimal(objDr["cost_amount"]), decimal.Zero, ref auf_assister);
 
 			// The extra per-row steps apply only to the two alias-group branches, and their shape
 			// depends on the configuration mode.
@@ -498,11 +498,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				if (Settings2.aiok == Settings2.ConfigMode.Standard)
 				{
 					rateCalculator.RemovePosting(BeepPlayer.ToText(objDr["gchecode"]), as_book_id, BeepPlayer.ToText(objDr["rateCoder"]), ref auf_assister);
-					rateCalculator.QueueStockMovement(BeepPlayer.ToText(objDr["rateCoder"]), lastKey, BeepPlayer.ToText(objDr["ratePrice_id"]), BeepPlayer.ToDecimal2(objDr["cost_amount"]), BeepPlayer.ToDecimal2(objDr["cost_amount_foreigh"]), BeepPlayer.ToText(objDr["gchecode"]), false, ref auf_assister);
+					rateCalculator.QueueStockMovement(BeepPlayer.ToText(objDr["rateCoder"]), lastKey, BeepPlayer.ToText(objDr["ratePrice_id"]), BeepPlayer.ToDecimal(objDr["cost_amount"]), BeepPlayer.ToDecimal(objDr["cost_amount_foreigh"]), BeepPlayer.ToText(objDr["gchecode"]), false, ref auf_assister);
 				}
 				else if (Settings2.aiok == Settings2.ConfigMode.Extended)
 				{
-					rateCalculator.QueueLineCost(BeepPlayer.ToText(objDr["gchecode"]), BeepPlayer.ToText(objDr["pc_gchecode"]), BeepPlayer.ToText(objDr["unvat_detail"]), BeepPlayer.ToText(objDr["rateCoder"]), BeepPlayer.ToDecimal2(objDr["cost_amount"]), BeepPlayer.ToText(objDr["ratePrice_id"]), BeepPlayer.ToDecimal2(objDr["UnitPrice"]), ref auf_assister);
+					rateCalculator.QueueLineCost(BeepPlayer.ToText(objDr["gchecode"]), BeepPlayer.ToText(objDr["pc_gchecode"]), BeepPlayer.ToText(objDr["unvat_detail"]), BeepPlayer.ToText(objDr["rateCoder"]), BeepPlayer.ToDecimal(objDr["cost_amount"]), BeepPlayer.ToText(objDr["ratePrice_id"]), BeepPlayer.ToDecimal(objDr["UnitPrice"]), ref auf_assister);
 				}
 			}
 		}
@@ -524,7 +524,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
 			ls_cost_gchecode = BeepPlayer.ToText(ldr_temp["soBOOKNAME"]);
 			string ls_book_id = accountLookUp.EditValue.ToString();
-			ldc_foreigh = BeepPlayer.ToDecimal2(ldr_temp["freerate"]);
+			ldc_foreigh = BeepPlayer.ToDecimal(ldr_temp["freerate"]);
 			decimal ldc_amount = Convert.ToDecimal(quantityEdit.EditValue);
 
 			ldc_producttingjia_rate = rateCalculator.GetPrice(ls_gchecode, ls_book_id, ls_cost_gchecode, ldc_foreigh, ((string)paymentTypeEdit.Text), ldc_amount);

@@ -68,18 +68,18 @@ public sealed partial class EditorForm2 : XtraForm {
             shipCountry = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567468)]);
             batchEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060397)]);
             paymentTypeEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777607)]);
-            quantityEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716760370)]);
+            quantityEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716760370)]);
             commentMemo2.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716756119)]);
-            baseEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716746545)]);
-            discountPercent.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717077305)]);
-            balanceEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716697616)]);
-            grandTotal.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
+            baseEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716746545)]);
+            discountPercent.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717077305)]);
+            balanceEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716697616)]);
+            grandTotal.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717060469)]);
             actionCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716553848)]);
-            extraFee.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060453)]);
-            chargeOneAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566712)]);
-            chargeTwoAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566726)]);
-            chargeThreeAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566740)]);
-            balanceAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566754)]);
+            extraFee.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717060453)]);
+            chargeOneAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566712)]);
+            chargeTwoAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566726)]);
+            chargeThreeAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566740)]);
+            balanceAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566754)]);
             customField1 = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060486)]);
             customField2 = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060521)]);
             customField3 = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060537)]);
@@ -93,9 +93,9 @@ public sealed partial class EditorForm2 : XtraForm {
             projectCode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566497)]);
             departmentCode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566526)]);
             nameText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566543)]);
-            cashReceived.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717090903)]);
-            cardReceived.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060595)]);
-            balanceEdit2.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716985780)]);
+            cashReceived.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717090903)]);
+            cardReceived.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717060595)]);
+            balanceEdit2.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716985780)]);
             contactEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717059588)]);
             // When the boolean column holds a value, it takes precedence over the text column.
             // bool.ToString() gives "True" or "False", so lowering it yields "true" or "false" as
@@ -106,9 +106,9 @@ public sealed partial class EditorForm2 : XtraForm {
             } else {
                 filterExpression = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717090896)]);
             }
-            extraAmountOne = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566569)]);
-            discountAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566568)]);
-            adjustmentAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566580)]);
+            extraAmountOne = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566569)]);
+            discountAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566568)]);
+            adjustmentAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566580)]);
             // The net amount is the sum of cash, card and the second balance, plus the three extra
             // amounts read just above. It reads the editors' values, so those three editors must
             // be set before this line runs.
@@ -121,15 +121,15 @@ public sealed partial class EditorForm2 : XtraForm {
             categoryGroup = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566692)]);
             helpText = accountLookUp.EditValue.ToString();
             calcBasis = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716606390)]);
-            paidAmountEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716816828)]);
-            totalPackages = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716816828)]);
+            paidAmountEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716816828)]);
+            totalPackages = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716816828)]);
             noteEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716816801)]);
             codeValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716816801)]);
             batchId = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566784)]);
             lookupHintLabel.Text = StringTable.GetString2(-1717567023) + batchId;
             contactText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717077321)]);
-            creditEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717143864)]);
-            availableBalance = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717143864)]);
+            creditEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717143864)]);
+            availableBalance = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717143864)]);
             // The threshold keeps the stored credit alone. The carry-over for the batch is added
             // only to availableBalance below. For example, a stored value of 500 with a carry-over
             // of 50 leaves the threshold at 500 and the balance at 550.
@@ -138,12 +138,12 @@ public sealed partial class EditorForm2 : XtraForm {
             // this record's value.
             carryOverAmount = rateCalculator.GetCarryOver(batchEdit.Text);
             availableBalance = carryOverAmount + availableBalance;
-            originalAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060595)]);
-            advanceAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716985780)]);
+            originalAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717060595)]);
+            advanceAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716985780)]);
             codeEdit2.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716524861)]);
-            computedPriceEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717565142)]);
+            computedPriceEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717565142)]);
             description = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716903977)]);
-            lastAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716903942)]);
+            lastAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716903942)]);
             fileName = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717077493)]);
             noteTypeCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717554691)]);
             reportName = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717554691)]);
@@ -172,8 +172,8 @@ public sealed partial class EditorForm2 : XtraForm {
             }
             UpdateLookupControls();
             savedSubcategory = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716902398)]);
-            decimal totalValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
-            decimal cashValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717090903)]);
+            decimal totalValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717060469)]);
+            decimal cashValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717090903)]);
             // The overpaid editors show only when cash exceeds the grand total. For example, a
             // total of 100 with cash of 120 shows 20. Otherwise they are hidden and reset to zero
             // so no stale amount remains.
@@ -200,8 +200,8 @@ public sealed partial class EditorForm2 : XtraForm {
             // below therefore override whatever ApplyEditMode enables.
             editMode = BeepPlayer.EditMode.Edit;
             ApplyEditMode();
-            decimal paidOne = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716985796)]);
-            decimal paidTwo = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716985814)]);
+            decimal paidOne = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716985796)]);
+            decimal paidTwo = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716985814)]);
             // Once the two paid amounts sum above zero, the account, command box, payment type,
             // quantity, add-item and hold controls are locked for this record.
             if (paidOne + paidTwo > 0) {
@@ -262,25 +262,25 @@ public sealed partial class EditorForm2 : XtraForm {
                 }
                 row[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606064)]);
                 row[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716776633)]);
-                row[StringTable.GetString2(-1716760493)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760493)]);
+                row[StringTable.GetString2(-1716760493)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716760493)]);
                 row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
                 row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716748054)]);
-                row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760397)]);
-                row[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063421)]);
-                row[StringTable.GetString2(-1717565867)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717565867)]);
+                row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716760397)]);
+                row[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1717063421)]);
+                row[StringTable.GetString2(-1717565867)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1717565867)]);
                 // This column is filled from the same source quantity column as the line above, so
                 // the two start equal.
-                row[StringTable.GetString2(-1717565887)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760397)]);
-                row[StringTable.GetString2(-1717063436)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716553761)]);
+                row[StringTable.GetString2(-1717565887)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716760397)]);
+                row[StringTable.GetString2(-1717063436)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716553761)]);
                 row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729448)]);
-                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
-                row[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716684197)]);
-                row[StringTable.GetString2(-1716697675)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697675)]);
-                row[StringTable.GetString2(-1716697740)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697740)]);
-                row[StringTable.GetString2(-1716697805)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697805)]);
-                row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]);
-                row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]);
-                row[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
+                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716729579)]);
+                row[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716684197)]);
+                row[StringTable.GetString2(-1716697675)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697675)]);
+                row[StringTable.GetString2(-1716697740)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697740)]);
+                row[StringTable.GetString2(-1716697805)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697805)]);
+                row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716738430)]);
+                row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716738430)]);
+                row[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697616)]);
                 row[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717063451)]);
                 row[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717079434)]);
                 row[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729209)]);
@@ -289,16 +289,16 @@ public sealed partial class EditorForm2 : XtraForm {
                 // The line tax is recomputed from the stored line amount, rate and calculation
                 // basis rather than read back. A change in ComputeLineTax therefore changes tax
                 // shown for documents that were already saved.
-                row[StringTable.GetString2(-1716543027)] = rateCalculator.ComputeLineTax(BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]));
+                row[StringTable.GetString2(-1716543027)] = rateCalculator.ComputeLineTax(BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]));
                 row[StringTable.GetString2(-1716606088)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606088)]);
                 row[StringTable.GetString2(-1716606126)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716554703)]);
                 row[StringTable.GetString2(-1716604656)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716604656)]);
-                row[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063462)]);
+                row[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1717063462)]);
                 row[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDateValue(table.Rows[index][StringTable.GetString2(-1716553971)]);
                 row[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716605652)]);
                 row[StringTable.GetString2(-1716554711)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]);
-                row[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
-                row[StringTable.GetString2(-1717565903)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717565903)]);
+                row[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697616)]);
+                row[StringTable.GetString2(-1717565903)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1717565903)]);
                 itemsTable.Rows.Add(row);
                 if (rowNumber > itemRowIndex) {
                     itemRowIndex = rowNumber;
@@ -333,7 +333,7 @@ public sealed partial class EditorForm2 : XtraForm {
                 row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
                 row[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717147871)]);
                 row[StringTable.GetString2(-1717070241)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717070241)]);
-                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
+                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716729579)]);
                 detailRows.Rows.Add(row);
             }
         }
@@ -359,7 +359,7 @@ public sealed partial class EditorForm2 : XtraForm {
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
                 row[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717147871)]);
-                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
+                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716729579)]);
                 targetTable.Rows.Add(row);
             }
         }
@@ -391,13 +391,13 @@ public sealed partial class EditorForm2 : XtraForm {
             orderText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567468)]);
             customerLookup.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717054115)]);
             paymentTypeEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777607)]);
-            quantityEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716760370)]);
+            quantityEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716760370)]);
             currencyCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717064595)]);
             commentMemo2.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716756119)]);
-            baseEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716746545)]);
-            discountPercent.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717077305)]);
-            balanceEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716697616)]);
-            grandTotal.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
+            baseEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716746545)]);
+            discountPercent.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717077305)]);
+            balanceEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716697616)]);
+            grandTotal.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717060469)]);
             if (BeepPlayer.ToNullableBool(table.Rows[0][StringTable.GetString2(-1717090874)]).HasValue) {
                 string flagValue = BeepPlayer.ToBool(table.Rows[0][StringTable.GetString2(-1717090874)]).ToString();
                 filterExpression = flagValue.ToLower();
@@ -408,21 +408,21 @@ public sealed partial class EditorForm2 : XtraForm {
             phoneText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567434)]);
             emailText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567451)]);
             shipCountry = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567468)]);
-            extraFee.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060453)]);
-            chargeOneAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566712)]);
-            chargeTwoAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566726)]);
-            chargeThreeAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566740)]);
-            balanceAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566754)]);
+            extraFee.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717060453)]);
+            chargeOneAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566712)]);
+            chargeTwoAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566726)]);
+            chargeThreeAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566740)]);
+            balanceAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566754)]);
             actionCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716553848)]);
             calcBasis = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716606390)]);
-            paidAmountEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716816828)]);
+            paidAmountEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716816828)]);
             // The label is overwritten only when the source supplies a non-empty value, so an
             // existing label survives a blank one.
             if (!string.IsNullOrEmpty(BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717077361)]))) {
                 filterLabel = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717077361)]);
             }
-            creditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717143864)]);
-            usedValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717143880)]);
+            creditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717143864)]);
+            usedValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717143880)]);
             // The credit shown is the credit limit minus what is already used. For example, 500
             // less 120 shows 380. Both availableBalance and the threshold start from that
             // remainder, with no carry-over added here.
@@ -460,9 +460,9 @@ public sealed partial class EditorForm2 : XtraForm {
                 // The index is advanced before building the key. Continuing from the highest
                 // loaded number keeps generated keys from reusing a number.
                 itemRowIndex++;
-                price = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
-                quantity = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717074034)]);
-                discount = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716684197)]);
+                price = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716729579)]);
+                quantity = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1717074034)]);
+                discount = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716684197)]);
                 // The key joins the reference, the current tick count and the row index with the
                 // same separator. Rows built within the same tick still differ by index.
                 string rowKey = StringTable.GetString2(-1716780676) + referenceEdit.Text + StringTable.GetString2(-1716780676) + System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + itemRowIndex.ToString();
@@ -471,7 +471,7 @@ public sealed partial class EditorForm2 : XtraForm {
                 row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734726);
                 row[StringTable.GetString2(-1716606064)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606064)]);
                 row[StringTable.GetString2(-1716776633)] = itemName;
-                row[StringTable.GetString2(-1716760493)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760493)]);
+                row[StringTable.GetString2(-1716760493)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716760493)]);
                 row[StringTable.GetString2(-1716729436)] = itemCode;
                 row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716748054)]);
                 // The source quantity seeds three quantity columns, and the fourth starts at zero.
@@ -489,7 +489,7 @@ public sealed partial class EditorForm2 : XtraForm {
                 // configured decimal places. For example, a price of 200 with a 10 percent
                 // discount and a quantity of 3 gives (200 - 20) * 3 = 540.
                 row[StringTable.GetString2(-1716738430)] = System.Math.Round((price - discount / 100 * price) * quantity, Settings2.DecimalPlaces);
-                row[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
+                row[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697616)]);
                 // The source row's own key is kept in this column, so a generated line can be
                 // traced to the line it came from.
                 row[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716777419)]);
@@ -498,11 +498,11 @@ public sealed partial class EditorForm2 : XtraForm {
                 row[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729209)]);
                 // Tax is computed on the same rounded amount stored above, so the tax and the line
                 // amount agree. If the rounding rule changes here, it must change at both places.
-                row[StringTable.GetString2(-1716543027)] = rateCalculator.ComputeLineTax(System.Math.Round((price - discount / 100 * price) * quantity, Settings2.DecimalPlaces), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]));
+                row[StringTable.GetString2(-1716543027)] = rateCalculator.ComputeLineTax(System.Math.Round((price - discount / 100 * price) * quantity, Settings2.DecimalPlaces), BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]));
                 row[StringTable.GetString2(-1716606088)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606088)]);
                 row[StringTable.GetString2(-1716606126)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716554703)]);
                 row[StringTable.GetString2(-1716604656)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716604656)]);
-                row[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063462)]);
+                row[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1717063462)]);
                 row[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDateValue(table.Rows[index][StringTable.GetString2(-1716553971)]);
                 row[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716605652)]);
                 // The line's calculation basis is copied from the same column that ComputeLineTax

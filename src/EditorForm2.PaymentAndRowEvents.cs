@@ -285,18 +285,18 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
             actionCode = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716776633)).ToString();
             itemName = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716748054)).ToString();
             itemType = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729448)).ToString();
-            quantity = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716760397)));
-            rateOne = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716684197)));
-            rateTwo = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697675)));
-            rateThree = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697740)));
-            rateFour = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697805)));
-            unitPrice = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729579)));
-            total = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716738430)));
+            quantity = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716760397)));
+            rateOne = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716684197)));
+            rateTwo = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697675)));
+            rateThree = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697740)));
+            rateFour = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697805)));
+            unitPrice = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729579)));
+            total = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716738430)));
             customSelection = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716606088)).ToString();
-            reserve = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717063462)));
-            adjustment = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697616)));
+            reserve = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717063462)));
+            adjustment = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697616)));
             rateCode = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716554711)).ToString();
-            extraCharge = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717565903)));
+            extraCharge = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717565903)));
         } catch (Exception) {
         }
 

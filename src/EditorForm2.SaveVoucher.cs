@@ -265,7 +265,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             CommissionCalculator.RateEntry entry = default(CommissionCalculator.RateEntry);
             entry.ItemCode = BeepPlayer.ToText(detailRow[itemColumn]);
             entry.Category = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729196)]);
-            entry.Amount = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716778572)]);
+            entry.Amount = BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716778572)]);
             rateEntries.Add(entry);
         }
 
@@ -429,13 +429,13 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             {
                 string itemCode = BeepPlayer.ToText(row[itemColumn]);
                 string storeCode = BeepPlayer.ToText(row[storeColumn]);
-                decimal quantity = BeepPlayer.ToDecimal2(row[quantityColumn]);
+                decimal quantity = BeepPlayer.ToDecimal(row[quantityColumn]);
                 string branch = BeepPlayer.ToText(row[branchColumn]);
                 string tracking = BeepPlayer.ToText(row[trackingColumn]);
                 // New detail keys are the voucher code followed by the row's own key. Saved rows
                 // keep the key they already have.
                 string detailId = voucherCode + BeepPlayer.ToText(row[detailColumn]);
-                decimal cost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063462)]);
+                decimal cost = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063462)]);
                 string basis = BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)]);
 
                 insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, defaultTitle);
@@ -444,16 +444,16 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 insertQuery.AddValue(codeColumn, voucherCode);
                 insertQuery.AddValue(itemColumn, itemCode);
                 insertQuery.AddValue(quantityColumn, quantity);
-                insertQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
-                insertQuery.AddValue(StringTable.GetString2(-1717565867), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565867)]));
+                insertQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063421)]));
+                insertQuery.AddValue(StringTable.GetString2(-1717565867), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717565867)]));
                 insertQuery.AddValue(storeColumn, storeCode);
-                insertQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
-                insertQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
-                insertQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697675)]));
-                insertQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697740)]));
-                insertQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697805)]));
-                insertQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
-                insertQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716684197)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697675)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697740)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697805)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697616)]));
                 insertQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                 insertQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]));
                 insertQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
@@ -462,11 +462,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 insertQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(row[StringTable.GetString2(-1716553971)]));
                 insertQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
                 insertQuery.AddValue(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(basis) ? null : basis);
-                insertQuery.AddValue(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565903)]));
+                insertQuery.AddValue(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717565903)]));
                 insertQuery.AddToBatch();
 
                 rateCalculator.UpdateStock(BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]), batchEdit.Text, itemCode,
-                    BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]), decimal.Zero, quantity, ref insertQuery);
+                    BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063421)]), decimal.Zero, quantity, ref insertQuery);
 
                 if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
                 {
@@ -890,11 +890,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                         continue;
 
                     DataRow oldRow = BeepPlayer.FindRow(savedDetails, detailColumn, savedKey);
-                    decimal oldQuantity = BeepPlayer.ToDecimal2(oldRow[quantityColumn]);
+                    decimal oldQuantity = BeepPlayer.ToDecimal(oldRow[quantityColumn]);
 
                     // Old quantity becomes zero, undoing this row's effect on the batch stock.
                     rateCalculator.UpdateStock(BeepPlayer.ToText(oldRow[StringTable.GetString2(-1717063451)]), batchEdit.Text, BeepPlayer.ToText(savedRow[itemColumn]),
-                        BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1717063421)]), oldQuantity, decimal.Zero, ref updateQuery);
+                        BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1717063421)]), oldQuantity, decimal.Zero, ref updateQuery);
 
                     if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
                     {
@@ -902,13 +902,13 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                         // uses lastKey, the value in force when the row was saved, not the current
                         // currency.
                         rateCalculator.AdjustInventory(BeepPlayer.ToText(savedRow[itemColumn]), lastKey, BeepPlayer.ToText(savedRow[storeColumn]),
-                            BeepPlayer.ToDecimal2(savedRow[quantityColumn]), BeepPlayer.ToDecimal2(savedRow[valueColumn]), savedBranch, false, ref updateQuery);
+                            BeepPlayer.ToDecimal(savedRow[quantityColumn]), BeepPlayer.ToDecimal(savedRow[valueColumn]), savedBranch, false, ref updateQuery);
                         rateCalculator.RemoveSerialEntry(savedKey, BeepPlayer.ToText(savedRow[codeColumn]), BeepPlayer.ToText(savedRow[itemColumn]), ref updateQuery);
                     }
                     else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Transfer)
                     {
                         rateCalculator.ReverseTransfer(savedKey, voucherCode, lastKey, BeepPlayer.ToText(oldRow[itemColumn]), oldQuantity,
-                            BeepPlayer.ToText(oldRow[storeColumn]), BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1717219901)]), ref updateQuery);
+                            BeepPlayer.ToText(oldRow[storeColumn]), BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1717219901)]), ref updateQuery);
                     }
 
                     // The row is deleted only after its stock and serial effects have been queued
@@ -946,12 +946,12 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                         string newItem = BeepPlayer.ToText(row[itemColumn]);
                         string oldStore = BeepPlayer.ToText(oldRow[storeColumn]);
                         string newStore = BeepPlayer.ToText(row[storeColumn]);
-                        decimal oldQuantity = BeepPlayer.ToDecimal2(oldRow[quantityColumn]);
-                        decimal newQuantity = BeepPlayer.ToDecimal2(row[quantityColumn]);
-                        decimal oldCost = BeepPlayer.ToDecimal2(oldRow[valueColumn]);
+                        decimal oldQuantity = BeepPlayer.ToDecimal(oldRow[quantityColumn]);
+                        decimal newQuantity = BeepPlayer.ToDecimal(row[quantityColumn]);
+                        decimal oldCost = BeepPlayer.ToDecimal(oldRow[valueColumn]);
                         string branch = BeepPlayer.ToText(row[branchColumn]);
                         string tracking = BeepPlayer.ToText(row[trackingColumn]);
-                        decimal newCost = BeepPlayer.ToDecimal2(row[valueColumn]);
+                        decimal newCost = BeepPlayer.ToDecimal(row[valueColumn]);
                         string basis = BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)]);
 
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, defaultTitle);
@@ -960,16 +960,16 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                         updateQuery.AddValue(rowNoColumn, BeepPlayer.ToDouble(row[rowNoColumn]));
                         updateQuery.AddValue(itemColumn, newItem);
                         updateQuery.AddValue(quantityColumn, newQuantity);
-                        updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1717565867), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565867)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063421)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717565867), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717565867)]));
                         updateQuery.AddValue(storeColumn, newStore);
-                        updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697675)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697740)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697805)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716684197)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697675)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697740)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697805)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697616)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                         updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]));
                         updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
@@ -978,14 +978,14 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                         updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(row[StringTable.GetString2(-1716553971)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(basis) ? null : basis);
-                        updateQuery.AddValue(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565903)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717565903)]));
                         updateQuery.AddCondition(detailColumn, equalsOperator, detailKey, string.Empty);
                         updateQuery.AddToBatch();
 
                         // Batch stock is updated from the old quantity to the new one, keyed on
                         // the old item.
                         rateCalculator.UpdateStock(BeepPlayer.ToText(oldRow[StringTable.GetString2(-1717063451)]), batchEdit.Text, oldItem,
-                            BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]), oldQuantity, newQuantity, ref updateQuery);
+                            BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063421)]), oldQuantity, newQuantity, ref updateQuery);
 
                         // During an edit, inventory and serial movements are redone only for the
                         // aliased branches. A new save moves stock for every branch.
@@ -1007,7 +1007,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                                 }
                                 else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Transfer)
                                 {
-                                    decimal transferRate = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1717219901)]);
+                                    decimal transferRate = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1717219901)]);
                                     rateCalculator.RetransferStock(detailKey, voucherCode, newItem, branch, lastKey, oldQuantity, oldStore, transferRate,
                                         currencyCombo.EditValue.ToString(), newQuantity, newStore, ref updateQuery);
                                 }
@@ -1023,13 +1023,13 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                         rowsModified = true;
                         string itemCode = BeepPlayer.ToText(row[itemColumn]);
                         string storeCode = BeepPlayer.ToText(row[storeColumn]);
-                        decimal quantity = BeepPlayer.ToDecimal2(row[quantityColumn]);
+                        decimal quantity = BeepPlayer.ToDecimal(row[quantityColumn]);
                         string branch = BeepPlayer.ToText(row[branchColumn]);
                         string tracking = BeepPlayer.ToText(row[trackingColumn]);
                         // Rows added during an edit get the same voucher-code prefix as rows from
                         // a new save.
                         string detailId = voucherCode + BeepPlayer.ToText(row[detailColumn]);
-                        decimal cost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063462)]);
+                        decimal cost = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063462)]);
                         string basis = BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)]);
 
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, defaultTitle);
@@ -1038,16 +1038,16 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                         updateQuery.AddValue(codeColumn, voucherCode);
                         updateQuery.AddValue(itemColumn, itemCode);
                         updateQuery.AddValue(quantityColumn, quantity);
-                        updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1717565867), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565867)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063421)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717565867), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717565867)]));
                         updateQuery.AddValue(storeColumn, storeCode);
-                        updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697675)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697740)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697805)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716684197)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697675)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697740)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697805)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697616)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                         updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]));
@@ -1056,7 +1056,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                         updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(row[StringTable.GetString2(-1716553971)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716606390), string.IsNullOrEmpty(basis) ? null : basis);
-                        updateQuery.AddValue(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565903)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717565903)]));
                         updateQuery.AddToBatch();
 
                         if (aliasBranch)
@@ -1085,8 +1085,8 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                         if (aliasBranch && tracking.Equals(serialTracking))
                         {
                             rateCalculator.AddSerialEntry(detailKey, voucherCode, entryTime, branchCode2, BeepPlayer.ToText(row[branchColumn]),
-                                currencyCombo.EditValue.ToString(), BeepPlayer.ToText(row[itemColumn]), BeepPlayer.ToDecimal2(row[quantityColumn]),
-                                BeepPlayer.ToText(row[storeColumn]), BeepPlayer.ToDecimal2(row[valueColumn]), ref updateQuery);
+                                currencyCombo.EditValue.ToString(), BeepPlayer.ToText(row[itemColumn]), BeepPlayer.ToDecimal(row[quantityColumn]),
+                                BeepPlayer.ToText(row[storeColumn]), BeepPlayer.ToDecimal(row[valueColumn]), ref updateQuery);
                         }
                     }
                     else
@@ -1095,12 +1095,12 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                         string oldItem = BeepPlayer.ToText(oldRow[itemColumn]);
                         string oldStore = BeepPlayer.ToText(oldRow[storeColumn]);
                         string newStore = BeepPlayer.ToText(row[storeColumn]);
-                        decimal oldQuantity = BeepPlayer.ToDecimal2(oldRow[quantityColumn]);
-                        decimal newQuantity = BeepPlayer.ToDecimal2(row[quantityColumn]);
+                        decimal oldQuantity = BeepPlayer.ToDecimal(oldRow[quantityColumn]);
+                        decimal newQuantity = BeepPlayer.ToDecimal(row[quantityColumn]);
                         string branch = BeepPlayer.ToText(row[branchColumn]);
                         string tracking = BeepPlayer.ToText(row[trackingColumn]);
-                        decimal oldCost = BeepPlayer.ToDecimal2(oldRow[valueColumn]);
-                        decimal newCost = BeepPlayer.ToDecimal2(row[valueColumn]);
+                        decimal oldCost = BeepPlayer.ToDecimal(oldRow[valueColumn]);
+                        decimal newCost = BeepPlayer.ToDecimal(row[valueColumn]);
 
                         // An unchanged row only has its row number rewritten, so renumbering after
                         // deletions is kept.

@@ -31,11 +31,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in table.Rows)
         {
-            subtotal += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
-            averageAmount += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
-            previousAmount += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]);
-            decimal rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]);
-            decimal lineAmount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+            subtotal += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
+            averageAmount += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
+            previousAmount += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063421)]);
+            decimal rate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697616)]);
+            decimal lineAmount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
             // The discount percent is re-read for every row. Each line is reduced by its own
             // rounded discount before the charge is calculated, so these rounded pieces can differ
             // from discounting the subtotal once.
@@ -54,16 +54,16 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             {
                 // The flagged and excluded sums use the undiscounted line amount, not lineAmount
                 // after the discount.
-                flaggedAmount += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                flaggedAmount += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
             }
             if (BeepPlayer.ToText(row[StringTable.GetString2(-1716604656)]).Equals(StringTable.GetString2(-1717558776)))
             {
-                excludedAmount += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                excludedAmount += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
             }
-            decimal linePrevious = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]);
+            decimal linePrevious = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063421)]);
             if (!BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]).Trim().Equals(string.Empty) && linePrevious > decimal.Zero)
             {
-                creditableSum += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                creditableSum += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
             }
             lineCount++;
         }

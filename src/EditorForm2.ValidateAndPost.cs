@@ -42,7 +42,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             Is_Tax = BeepPlayer.ToInt(dr[StringTable.GetString2(-1716760397)]);
             Reference = BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]);
             BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]);
-            Qty = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717063462)]);
+            Qty = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717063462)]);
             // Is_Tax is overwritten by the per-row value times the whole-number quantity, and
             // Convert.ToInt32 rounds a fractional Qty to the nearest even integer (2.5 becomes 2),
             // so the figure compared against the detail count is affected by that rounding.
@@ -190,7 +190,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 if ((int)Settings2.aiok == 0)
                 {
                     rateCalculator.QueueItemPrice(lastIdFaktur, str, salesPerson, documentDate.DateTime, branchCode2,
-                        currencyCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                        currencyCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
                     rateCalculator.QueueItemLink(lastIdFaktur, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), str, Reference, null, salesPerson, branchCode2,
                         StringTable.GetString2(-1716767603), ref query);
                 }
@@ -213,7 +213,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 if ((int)Settings2.aiok == 0)
                 {
                     rateCalculator.QueueItemPrice(lastIdFaktur, str, salesPerson, documentDate.DateTime, branchCode2,
-                        currencyCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                        currencyCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
                     rateCalculator.QueueItemLink(lastIdFaktur, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), str, Reference, null, salesPerson, branchCode2,
                         StringTable.GetString2(-1716767603), ref query);
                 }
@@ -342,7 +342,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         }
         foreach (DataRow row in table.Rows)
         {
-            Qty = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
+            Qty = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716989882)]);
             Name = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
             if (tipe.Equals(StringTable.GetString2(-1716753187)) || tipe.Equals(StringTable.GetString2(-1716777189)))
             {
@@ -390,7 +390,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                     }
                     if (tipe.Equals(StringTable.GetString2(-1716988324)) || tipe.Equals(StringTable.GetString2(-1716988399)))
                     {
-                        Disc_3 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]);
+                        Disc_3 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553826)]);
                         Disc_2Temp = BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]);
                         Disc_4Temp = rateCalculator.ApplyRate(Qty, Disc_3, Disc_2Temp);
                         Qty = Math.Round(Qty, Settings2.DecimalPlaces);
@@ -623,13 +623,13 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             ownerEmail = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716608689)]);
             balanceText = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716608706)]);
             creditText = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716607824)]);
-            baseAmount = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1716903374)]);
-            maximumAmount = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1717563611)]);
+            baseAmount = BeepPlayer.ToDecimal(dataTable.Rows[0][StringTable.GetString2(-1716903374)]);
+            maximumAmount = BeepPlayer.ToDecimal(dataTable.Rows[0][StringTable.GetString2(-1717563611)]);
             currencyCode2 = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716903418)]);
             savedPriority = BeepPlayer.ToInt(dataTable.Rows[0][StringTable.GetString2(-1716903347)]);
             selectedColumn = BeepPlayer.ToInt(dataTable.Rows[0][StringTable.GetString2(-1716903347)]);
             lastError = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716903386)]);
-            savedNetPrice = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1716713094)]);
+            savedNetPrice = BeepPlayer.ToDecimal(dataTable.Rows[0][StringTable.GetString2(-1716713094)]);
             isClosed = BeepPlayer.ToBool(dataTable.Rows[0][StringTable.GetString2(-1716903384)]);
             customerEmail = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716608641)]);
             customerAddress = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716608664)]);

@@ -907,12 +907,12 @@ public sealed partial class EditorForm2
                 if (chargeOnePercent == 1)
                 {
                     // Percent Item - Befor Discount
-                    chargeOneAmount = chargeOneAmount + (chargeOneRate / 100 * (BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)])));
+                    chargeOneAmount = chargeOneAmount + (chargeOneRate / 100 * (BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)])));
                 }
                 else if (chargeOnePercent == 2)
                 {
                     // Percent Item - Befor Discount + Each line
-                    chargeOneAmount = chargeOneAmount + (chargeOneRate * (BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)])));
+                    chargeOneAmount = chargeOneAmount + (chargeOneRate * (BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)])));
                 }
             }
 
@@ -921,12 +921,12 @@ public sealed partial class EditorForm2
                 if (chargeTwoPercent == 1)
                 {
                     // Percent Item - Befor Discount
-                    chargeTwoAmount = chargeTwoAmount + (chargeTwoRate / 100 * (BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)])));
+                    chargeTwoAmount = chargeTwoAmount + (chargeTwoRate / 100 * (BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)])));
                 }
                 else if (chargeTwoPercent == 2)
                 {
                     // Percent Item - Befor Discount + Each line
-                    chargeTwoAmount = chargeTwoAmount + (chargeTwoRate * (BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)])));
+                    chargeTwoAmount = chargeTwoAmount + (chargeTwoRate * (BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)])));
                 }
             }
 
@@ -935,12 +935,12 @@ public sealed partial class EditorForm2
                 if (chargeThreePercent == 1)
                 {
                     // Percent Item - Befor Discount
-                    chargeThreeAmount = chargeThreeAmount + (chargeThreeRate / 100 * (BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)])));
+                    chargeThreeAmount = chargeThreeAmount + (chargeThreeRate / 100 * (BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)])));
                 }
                 else if (chargeThreePercent == 2)
                 {
                     // Percent Item - Befor Discount + Each line
-                    chargeThreeAmount = chargeThreeAmount + (chargeThreeRate * (BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)])));
+                    chargeThreeAmount = chargeThreeAmount + (chargeThreeRate * (BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)])));
                 }
             }
 
@@ -949,12 +949,12 @@ public sealed partial class EditorForm2
                 if (chargeFourPercent == 1)
                 {
                     // Percent Item - Befor Discount
-                    balanceAmount = balanceAmount + (chargeFourRate / 100 * (BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)])));
+                    balanceAmount = balanceAmount + (chargeFourRate / 100 * (BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)])));
                 }
                 else if (chargeFourPercent == 2)
                 {
                     // Percent Item - Befor Discount + Each line
-                    balanceAmount = balanceAmount + (chargeFourRate * (BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)])));
+                    balanceAmount = balanceAmount + (chargeFourRate * (BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)])));
                 }
             }
 
@@ -962,22 +962,22 @@ public sealed partial class EditorForm2
             // one decimal column of that row.
             if (chargeOneType == 3)
             {
-                chargeOneAmount = chargeOneAmount + (ComputeRate(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)])));
+                chargeOneAmount = chargeOneAmount + (ComputeRate(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)])));
             }
 
             if (chargeTwoType == 3)
             {
-                chargeTwoAmount = chargeTwoAmount + (ComputeRate(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)])));
+                chargeTwoAmount = chargeTwoAmount + (ComputeRate(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)])));
             }
 
             if (chargeThreeType == 3)
             {
-                chargeThreeAmount = chargeThreeAmount + (ComputeRate(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)])));
+                chargeThreeAmount = chargeThreeAmount + (ComputeRate(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)])));
             }
 
             if (chargeFourType == 3)
             {
-                balanceAmount = balanceAmount + (ComputeRate(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)])));
+                balanceAmount = balanceAmount + (ComputeRate(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)])));
             }
         }
 

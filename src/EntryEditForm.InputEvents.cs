@@ -572,7 +572,7 @@ public sealed partial class EntryEditForm : XtraForm
                 // quantity, so the row amount is built from the rounded price. With 2 places,
                 // 3.456 becomes 3.46, and a quantity of 2 gives 6.92.
                 price = Math.Round(price, Settings2.DecimalPlaces);
-                quantity = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716604609)]);
+                quantity = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716604609)]);
                 decimal exchange = calculator.GetRate(itemId, note, decimal.One);
                 // Only this action fills in a discount and tax code, by calc mode; the other two
                 // actions always leave the discount at zero. The Compute results are not stored;
@@ -717,16 +717,16 @@ public sealed partial class EntryEditForm : XtraForm
             code = BeepPlayer.ToText(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716777419)));
             name = BeepPlayer.ToText(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716748054)));
             note = BeepPlayer.ToText(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716729448)));
-            _Quantity = BeepPlayer.ToDecimal2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716760397)));
-            _VATValue = BeepPlayer.ToDecimal2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716684197)));
+            _Quantity = BeepPlayer.ToDecimal(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716760397)));
+            _VATValue = BeepPlayer.ToDecimal(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716684197)));
             _rateTwo = default(decimal);
             _rateThree = default(decimal);
             _rateFour = default(decimal);
-            _Price = BeepPlayer.ToDecimal2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716729579)));
-            _Amount = BeepPlayer.ToDecimal2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716738430)));
-            _exchange = BeepPlayer.ToDecimal2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1717063462)));
-            _Discount = BeepPlayer.ToDecimal2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716697616)));
-            _ReturnQty = BeepPlayer.ToDecimal2(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1717043663)));
+            _Price = BeepPlayer.ToDecimal(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716729579)));
+            _Amount = BeepPlayer.ToDecimal(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716738430)));
+            _exchange = BeepPlayer.ToDecimal(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1717063462)));
+            _Discount = BeepPlayer.ToDecimal(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716697616)));
+            _ReturnQty = BeepPlayer.ToDecimal(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1717043663)));
             _VatCode = BeepPlayer.ToText(entryGridView.GetRowCellValue(_id, StringTable.GetString2(-1716554711)));
         }
         catch (Exception)
@@ -862,8 +862,8 @@ public sealed partial class EntryEditForm : XtraForm
         totalAmo = default(decimal);
         foreach (DataRow row in itemTable.Rows)
         {
-            price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
-            totalAmo = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]) * (price - masterDiscount / 100 * price);
+            price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]);
+            totalAmo = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]) * (price - masterDiscount / 100 * price);
             row[StringTable.GetString2(-1716553792)] = masterDiscount;
             row[StringTable.GetString2(-1716738430)] = Math.Round(totalAmo, Settings2.DecimalPlaces);
             // Rows not already carrying the new marker value are given the other marker, so newly

@@ -44,15 +44,15 @@ public sealed partial class EntryEditForm : XtraForm
             categoryLookUp.EditValue = BeepPlayer.ToText(table.Rows[0]["cust_code"]);
             dateBox.EditValue = BeepPlayer.ToDateValue(table.Rows[0]["ict_comp_date"]);
             categoryBox.EditValue = BeepPlayer.ToText(table.Rows[0]["ict_yn"]);
-            rateEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0]["vat_rate"]);
+            rateEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0]["vat_rate"]);
             descriptionMemo.EditValue = BeepPlayer.ToText(table.Rows[0]["ict_memo"]);
-            baseEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0]["sply_amt"]);
-            baseAmountInput.EditValue = BeepPlayer.ToDecimal2(table.Rows[0]["tax_amt"]);
-            adjustmentEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0]["tot_amt"]);
-            discountAmount.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716697616)]);
-            insuranceEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0]["app_rate"]);
-            amountDue.EditValue = BeepPlayer.ToDecimal2(table.Rows[0]["wash_amt"]);
-            amountBox.EditValue = BeepPlayer.ToDecimal2(table.Rows[0]["cash_rcv_amt"]);
+            baseEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0]["sply_amt"]);
+            baseAmountInput.EditValue = BeepPlayer.ToDecimal(table.Rows[0]["tax_amt"]);
+            adjustmentEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0]["tot_amt"]);
+            discountAmount.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716697616)]);
+            insuranceEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0]["app_rate"]);
+            amountDue.EditValue = BeepPlayer.ToDecimal(table.Rows[0]["wash_amt"]);
+            amountBox.EditValue = BeepPlayer.ToDecimal(table.Rows[0]["cash_rcv_amt"]);
 
             // With no numeric adjustment stored, the kind text becomes the price mode. Otherwise
             // the number itself, as lowercase text, is used.
@@ -71,8 +71,8 @@ public sealed partial class EntryEditForm : XtraForm
             defaultCurrency = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716606390)]);
             defaultTax = BeepPlayer.ToText(table.Rows[0]["BILL_NO"]);
             defaultRate = BeepPlayer.ToText(table.Rows[0]["tax_mind_no"]);
-            balanceEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0]["OP_AMT"]);
-            balance = BeepPlayer.ToDecimal2(table.Rows[0]["OP_AMT"]);
+            balanceEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0]["OP_AMT"]);
+            balance = BeepPlayer.ToDecimal(table.Rows[0]["OP_AMT"]);
             // defaultShipping is only overwritten when the stored number is non-empty, so an
             // earlier value survives a blank one.
             if (!String.IsNullOrEmpty(BeepPlayer.ToText(table.Rows[0]["cs_fa_No"])))
@@ -84,7 +84,7 @@ public sealed partial class EntryEditForm : XtraForm
             // from the grid once the rows are in.
             LoadEntryItems(entryNo);
 
-            decimal paidAmount = BeepPlayer.ToDecimal2(table.Rows[0]["tot_pay_amt"]);
+            decimal paidAmount = BeepPlayer.ToDecimal(table.Rows[0]["tot_pay_amt"]);
 
             // This check runs while editMode still holds the caller's mode, before it is switched
             // to Loaded below. Any paid amount above zero locks the customer, code, surcharge and
@@ -147,27 +147,27 @@ public sealed partial class EntryEditForm : XtraForm
                 newRow[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(table.Rows[index][StringTable.GetString2(-1716760493)]);
                 newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
                 newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716748054)]);
-                newRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760397)]);
-                newRow[StringTable.GetString2(-1717043663)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717043663)]);
+                newRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716760397)]);
+                newRow[StringTable.GetString2(-1717043663)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1717043663)]);
                 // This column is filled from the same source column as the one above, so both
                 // start equal.
-                newRow[StringTable.GetString2(-1717043679)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717043663)]);
+                newRow[StringTable.GetString2(-1717043679)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1717043663)]);
                 newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729448)]);
-                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
-                newRow["vat_rate"] = BeepPlayer.ToDecimal2(table.Rows[index]["vat_rate"]);
-                newRow["tax_amt"] = BeepPlayer.ToDecimal2(table.Rows[index]["tax_amt"]);
-                newRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
+                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716729579)]);
+                newRow["vat_rate"] = BeepPlayer.ToDecimal(table.Rows[index]["vat_rate"]);
+                newRow["tax_amt"] = BeepPlayer.ToDecimal(table.Rows[index]["tax_amt"]);
+                newRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697616)]);
                 newRow["prdt_cd"] = BeepPlayer.ToText(table.Rows[index]["prdt_cd"]);
                 newRow["prdt_nm"] = BeepPlayer.ToText(table.Rows[index]["prdt_nm"]);
                 newRow["sale_prc_app"] = BeepPlayer.ToText(table.Rows[index]["sale_prc_app"]);
                 // The row amount is derived from the stored tax amount, rate and rate code, not
                 // read back directly.
-                newRow[StringTable.GetString2(-1716543027)] = calculator.CalculateAmount(BeepPlayer.ToDecimal2(table.Rows[index]["tax_amt"]), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]));
+                newRow[StringTable.GetString2(-1716543027)] = calculator.CalculateAmount(BeepPlayer.ToDecimal(table.Rows[index]["tax_amt"]), BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]));
                 newRow[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDateValue(table.Rows[index][StringTable.GetString2(-1716553971)]);
                 newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716605652)]);
                 newRow[StringTable.GetString2(-1716554711)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]);
-                newRow[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
-                decimal amount = BeepPlayer.ToDecimal2(table.Rows[index]["tot_amt"]);
+                newRow[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697616)]);
+                decimal amount = BeepPlayer.ToDecimal(table.Rows[index]["tot_amt"]);
 
                 // A stored total of zero or less falls back to the unit rate for quantity 1. If
                 // that is also zero or less, it becomes 1. For example, stored 0 with rate 0 gives
@@ -249,7 +249,7 @@ public sealed partial class EntryEditForm : XtraForm
             // The price minus its vat_rate percent, times the quantity column, rounded to the
             // configured places. For example, price 10000 at vat_rate 10 with quantity 3 gives
             // (10000 - 1000) * 3 = 27000.
-            row["tax_amt"] = Math.Round((price - (BeepPlayer.ToDecimal2(row["vat_rate"]) / 100 * price)) * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
+            row["tax_amt"] = Math.Round((price - (BeepPlayer.ToDecimal(row["vat_rate"]) / 100 * price)) * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
             // Every repriced row is marked "Y", including rows loaded as "N".
             row["추가"] = "Y";
             row.EndEdit();
@@ -287,7 +287,7 @@ public sealed partial class EntryEditForm : XtraForm
 
             if (actionComboBox.Text.Equals("옵션요금(국비)"))
             {
-                taxAmount = BeepPlayer.ToDecimal2(row["tax_amt"]);
+                taxAmount = BeepPlayer.ToDecimal(row["tax_amt"]);
                 amount = 0;
                 // calcMode picks the rate source: the item's own rate for "%", the form's base
                 // rate and default currency for "원", the customer name for "협의", and the
@@ -380,7 +380,7 @@ public sealed partial class EntryEditForm : XtraForm
 
                 if (paymentTable != null)
                 {
-                    paidAmount = BeepPlayer.ToDecimal2(paymentTable.Rows[0]["tot_pay_amt"]);
+                    paidAmount = BeepPlayer.ToDecimal(paymentTable.Rows[0]["tot_pay_amt"]);
                 }
             }
 

@@ -294,7 +294,7 @@ public sealed partial class EntryEditForm : XtraForm
                 // A100 and grid key 3, the stored key is A1003. Line keys therefore depend on the
                 // header code.
                 lineRef = document + BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
-                lineAmount = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717063462)]);
+                lineAmount = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717063462)]);
                 insertBuilder.BeginStatement(QueryBuilder2.QueryMode.Insert, defaultName);
                 insertBuilder.AddValue(StringTable.GetString2(-1716777419), lineRef);
                 // The builder is reused for each line. BeginStatement starts a new statement, so
@@ -302,13 +302,13 @@ public sealed partial class EntryEditForm : XtraForm
                 insertBuilder.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(dr[StringTable.GetString2(-1716760493)]));
                 insertBuilder.AddValue(StringTable.GetString2(-1716777434), document);
                 insertBuilder.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]));
-                insertBuilder.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
-                insertBuilder.AddValue(StringTable.GetString2(-1717043663), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717043663)]));
+                insertBuilder.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716760397)]));
+                insertBuilder.AddValue(StringTable.GetString2(-1717043663), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717043663)]));
                 insertBuilder.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
-                insertBuilder.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
-                insertBuilder.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716684197)]));
-                insertBuilder.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
-                insertBuilder.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716697616)]));
+                insertBuilder.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716729579)]));
+                insertBuilder.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716684197)]));
+                insertBuilder.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716738430)]));
+                insertBuilder.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716697616)]));
                 insertBuilder.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(dr[StringTable.GetString2(-1717079434)]));
                 insertBuilder.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
                 insertBuilder.AddValue(StringTable.GetString2(-1717022916), lineAmount);
@@ -536,19 +536,19 @@ public sealed partial class EntryEditForm : XtraForm
                     // ordering field.
                     if (BeepPlayer.ToText(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734730)))
                     {
-                        lineAmount = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717063462)]);
+                        lineAmount = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717063462)]);
                         updateBuilder.BeginStatement(QueryBuilder2.QueryMode.Update, defaultName);
                         updateBuilder.AddValue(StringTable.GetString2(-1716777419), lineKey);
                         updateBuilder.AddValue(StringTable.GetString2(-1716777434), document);
                         updateBuilder.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(dr[StringTable.GetString2(-1716760493)]));
                         updateBuilder.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]));
-                        updateBuilder.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
-                        updateBuilder.AddValue(StringTable.GetString2(-1717043663), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717043663)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716760397)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1717043663), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717043663)]));
                         updateBuilder.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
-                        updateBuilder.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
-                        updateBuilder.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716684197)]));
-                        updateBuilder.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
-                        updateBuilder.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716697616)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716729579)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716684197)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716738430)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716697616)]));
                         updateBuilder.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
                         updateBuilder.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(dr[StringTable.GetString2(-1717079434)]));
                         updateBuilder.AddValue(StringTable.GetString2(-1717022916), lineAmount);
@@ -570,7 +570,7 @@ public sealed partial class EntryEditForm : XtraForm
                     }
                     else if (BeepPlayer.ToText(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                     {
-                        lineAmount = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717063462)]);
+                        lineAmount = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717063462)]);
                         // New lines added while editing follow the same key rule as on insert:
                         // document code plus grid key.
                         lineRef = document + BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
@@ -579,13 +579,13 @@ public sealed partial class EntryEditForm : XtraForm
                         updateBuilder.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(dr[StringTable.GetString2(-1716760493)]));
                         updateBuilder.AddValue(StringTable.GetString2(-1716777434), document);
                         updateBuilder.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]));
-                        updateBuilder.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
-                        updateBuilder.AddValue(StringTable.GetString2(-1717043663), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717043663)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716760397)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1717043663), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717043663)]));
                         updateBuilder.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
-                        updateBuilder.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
-                        updateBuilder.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716684197)]));
-                        updateBuilder.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
-                        updateBuilder.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716697616)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716729579)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716684197)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716738430)]));
+                        updateBuilder.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716697616)]));
                         updateBuilder.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(dr[StringTable.GetString2(-1717079434)]));
                         updateBuilder.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
                         updateBuilder.AddValue(StringTable.GetString2(-1717022916), lineAmount);

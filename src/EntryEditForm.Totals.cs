@@ -43,11 +43,11 @@ public sealed partial class EntryEditForm : XtraForm
 		this.total = 0m;
 		foreach (DataRow dataRow in dataTable.Rows)
 		{
-			sumAmount += BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716738430)]);
-			this.subtotal += BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716760397)]);
-			this.total += BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717043663)]);
-			price = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716697616)]);
-			amount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716738430)]);
+			sumAmount += BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716738430)]);
+			this.subtotal += BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716760397)]);
+			this.total += BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717043663)]);
+			price = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716697616)]);
+			amount = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716738430)]);
 			itemDiscount = this.calculator.ApplyRate(amount, price, BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716554711)]));
 			discountTotal += itemDiscount;
 		}

@@ -143,10 +143,10 @@ public sealed class EntryEditForm2 : XtraForm
             this.secondCategoryCombo.EditValue = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729209)]);
             this.dateFromEdit.DateTime = BeepPlayer.ToDateTime(dataRow[StringTable.GetString2(-1716598710)]);
             this.dateToEdit.DateTime = BeepPlayer.ToDateTime(dataRow[StringTable.GetString2(-1716598724)]);
-            this.value1Edit.EditValue = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716574885)]);
-            this.value2Edit.EditValue = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716574912)]);
-            this.value3Edit.EditValue = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716574923)]);
-            this.value4Edit.EditValue = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716574918)]);
+            this.value1Edit.EditValue = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716574885)]);
+            this.value2Edit.EditValue = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716574912)]);
+            this.value3Edit.EditValue = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716574923)]);
+            this.value4Edit.EditValue = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716574918)]);
             this.activeCheck.Checked = BeepPlayer.ToBool(dataRow[StringTable.GetString2(-1716598449)]);
             this.numberLabel.Text = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716708699)]);
         }

@@ -1476,9 +1476,9 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             currency = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777607)]);
             lookupService.GetCurrencyRate(currency);
 
-            payment = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985814)]);
-            discount = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985796)]);
-            balance = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047318)]);
+            payment = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716985814)]);
+            discount = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716985796)]);
+            balance = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717047318)]);
 
             lookupService.GetCurrencySymbol(currency);
 
@@ -1731,8 +1731,8 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
             foreach (System.Data.DataRow dr1 in dt.Rows)
             {
-                payment = BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1716985814)]);
-                discount = BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1716985796)]);
+                payment = BeepPlayer.ToDecimal(dr1[StringTable.GetString2(-1716985814)]);
+                discount = BeepPlayer.ToDecimal(dr1[StringTable.GetString2(-1716985796)]);
                 docRef = BeepPlayer.ToText(dr1[StringTable.GetString2(-1717164493)]);
                 owner = BeepPlayer.ToText(dr1[StringTable.GetString2(-1716776633)]);
                 // The stored detail id is the document number followed by the grid row id. This
@@ -1749,10 +1749,10 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                     objstep.AddValue(StringTable.GetString2(-1717164493), docRef);
                     objstep.AddValue(StringTable.GetString2(-1716776633), owner);
                     objstep.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(dr1[StringTable.GetString2(-1716777607)]));
-                    objstep.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1717047304)]));
-                    objstep.AddValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1716985780)]));
+                    objstep.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal(dr1[StringTable.GetString2(-1717047304)]));
+                    objstep.AddValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal(dr1[StringTable.GetString2(-1716985780)]));
                     objstep.AddValue(StringTable.GetString2(-1716985796), discount);
-                    objstep.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1717047318)]));
+                    objstep.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal(dr1[StringTable.GetString2(-1717047318)]));
                     objstep.AddValue(StringTable.GetString2(-1716985814), payment);
                     objstep.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
                     objstep.AddToBatch();
@@ -1973,8 +1973,8 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                     {
                         BeepPlayer.FindRow(oldRows, StringTable.GetString2(-1716777419), entryId);
 
-                        payment = BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1716985814)]);
-                        discount = BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1716985796)]);
+                        payment = BeepPlayer.ToDecimal(dr1[StringTable.GetString2(-1716985814)]);
+                        discount = BeepPlayer.ToDecimal(dr1[StringTable.GetString2(-1716985796)]);
                         docRef = BeepPlayer.ToText(dr1[StringTable.GetString2(-1717164493)]);
                         owner = BeepPlayer.ToText(dr1[StringTable.GetString2(-1716776633)]);
 
@@ -2012,11 +2012,11 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                         updateStep.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.ToText(dr[StringTable.GetString2(-1717164493)]));
                         updateStep.AddValue(StringTable.GetString2(-1716776633), BeepPlayer.ToText(dr[StringTable.GetString2(-1716776633)]));
                         updateStep.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777607)]));
-                        updateStep.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047304)]));
-                        updateStep.AddValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985780)]));
-                        updateStep.AddValue(StringTable.GetString2(-1716985796), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985796)]));
-                        updateStep.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047318)]));
-                        updateStep.AddValue(StringTable.GetString2(-1716985814), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985814)]));
+                        updateStep.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717047304)]));
+                        updateStep.AddValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716985780)]));
+                        updateStep.AddValue(StringTable.GetString2(-1716985796), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716985796)]));
+                        updateStep.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717047318)]));
+                        updateStep.AddValue(StringTable.GetString2(-1716985814), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716985814)]));
                         updateStep.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
                         updateStep.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), entryId, string.Empty);
                         updateStep.AddToBatch();
@@ -2024,21 +2024,21 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                         DataRow oldRow;
                         oldRow = BeepPlayer.FindRow(oldRows, StringTable.GetString2(-1716777419), entryId);
 
-                        payment = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716985814)]);
-                        discount = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716985796)]);
+                        payment = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716985814)]);
+                        discount = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716985796)]);
                         docRef = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1717164493)]);
                         owner = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716776633)]);
 
                         // Only the difference is posted to the document balance. For example, an
                         // old payment of 100 and a new one of 150 post +50, and a drop to 80 posts
                         // -20.
-                        payment = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985814)]) - payment;
-                        discount = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985796)]) - discount;
+                        payment = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716985814)]) - payment;
+                        discount = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716985796)]) - discount;
 
                         transactionRepository.BuildInsertCommand(docRef, owner, discount, payment, ref updateStep);
 
-                        payment = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985814)]);
-                        discount = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985796)]);
+                        payment = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716985814)]);
+                        discount = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716985796)]);
                         string reference = BeepPlayer.ToText(dr[StringTable.GetString2(-1716722494)]);
                         string remark = StringTable.GetString2(-1716985249) + docRef + StringTable.GetString2(-1716771662) + teDescription.Text;
 
@@ -2046,8 +2046,8 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                     }
                     else if (BeepPlayer.ToText(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                     {
-                        payment = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985814)]);
-                        discount = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985796)]);
+                        payment = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716985814)]);
+                        discount = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716985796)]);
                         docRef = BeepPlayer.ToText(dr[StringTable.GetString2(-1717164493)]);
                         owner = BeepPlayer.ToText(dr[StringTable.GetString2(-1716776633)]);
                         string newEntryId = trandesc + BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
@@ -2060,11 +2060,11 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                             updateStep.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.ToText(dr[StringTable.GetString2(-1717164493)]));
                             updateStep.AddValue(StringTable.GetString2(-1716776633), BeepPlayer.ToText(dr[StringTable.GetString2(-1716776633)]));
                             updateStep.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777607)]));
-                            updateStep.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047304)]));
-                            updateStep.AddValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985780)]));
-                            updateStep.AddValue(StringTable.GetString2(-1716985796), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985796)]));
-                            updateStep.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047318)]));
-                            updateStep.AddValue(StringTable.GetString2(-1716985814), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985814)]));
+                            updateStep.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717047304)]));
+                            updateStep.AddValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716985780)]));
+                            updateStep.AddValue(StringTable.GetString2(-1716985796), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716985796)]));
+                            updateStep.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717047318)]));
+                            updateStep.AddValue(StringTable.GetString2(-1716985814), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716985814)]));
                             updateStep.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
                             updateStep.AddToBatch();
 
@@ -2078,8 +2078,8 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                     }
                     else
                     {
-                        payment = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985814)]);
-                        discount = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985796)]);
+                        payment = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716985814)]);
+                        discount = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716985796)]);
                         docRef = BeepPlayer.ToText(dr[StringTable.GetString2(-1717164493)]);
                         if (currentDocNo.Equals(trandesc) == false)
                         {
@@ -2189,10 +2189,10 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             string docRef = BeepPlayer.ToText(dr1[StringTable.GetString2(-1716985202)]);
             string reference = BeepPlayer.ToText(dr1[StringTable.GetString2(-1716722494)]);
             string rowMode = BeepPlayer.ToText(dr1[StringTable.GetString2(-1716984757)]);
-            decimal amount = BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1717011142)]);
+            decimal amount = BeepPlayer.ToDecimal(dr1[StringTable.GetString2(-1717011142)]);
             account = BeepPlayer.ToText(dr1[StringTable.GetString2(-1716984798)]);
             mode = BeepPlayer.ToText(dr1[StringTable.GetString2(-1717049238)]);
-            accountAmount = BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1716984828)]);
+            accountAmount = BeepPlayer.ToDecimal(dr1[StringTable.GetString2(-1716984828)]);
             branch = BeepPlayer.ToText(dr1[StringTable.GetString2(-1716708561)]);
             clearDate = BeepPlayer.ToDateOr(dr1[StringTable.GetString2(-1717047604)], teTransactionDate.DateTime);
 
@@ -2233,17 +2233,17 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             teTransactionDate.EditValue = BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716756087)]);
             lueCustomer.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716760423)]);
             teCurrency.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]);
-            teExchangeRate.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760370)]);
-            teTotalSum.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717047555)]);
+            teExchangeRate.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760370)]);
+            teTotalSum.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717047555)]);
             // originalAmount is the stored total. The credit-limit delta and the cheque amount
             // check compare against it.
-            originalAmount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717047555)]);
+            originalAmount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717047555)]);
             cbxTranMode.EditValue = DataValidationHelpers.MapDisplayToCodeHashed(BeepPlayer.ToText(row[StringTable.GetString2(-1717047588)]));
             teChequeNo.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716689427)]);
             teDescription.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716756119)]);
             ceHasSign.Checked = BeepPlayer.ToBool(row[StringTable.GetString2(-1716983825)]);
             lueAccount.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716984798)]);
-            teExchangeRate.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760370)]);
+            teExchangeRate.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760370)]);
             classCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716984814)]);
             currentDocNo = docNo;
             LoadDetails(docNo, false);
@@ -2298,10 +2298,10 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                 row[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716776633)]);
                 row[StringTable.GetString2(-1716777607)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716777607)]);
                 row[StringTable.GetString2(-1716722494)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716722494)]);
-                row[StringTable.GetString2(-1717047304)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1717047304)]);
-                row[StringTable.GetString2(-1716985780)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716985780)]);
-                row[StringTable.GetString2(-1716985796)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716985796)]);
-                row[StringTable.GetString2(-1717047318)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1717047318)]);
+                row[StringTable.GetString2(-1717047304)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1717047304)]);
+                row[StringTable.GetString2(-1716985780)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716985780)]);
+                row[StringTable.GetString2(-1716985796)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716985796)]);
+                row[StringTable.GetString2(-1717047318)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1717047318)]);
                 // With asEdited, rows are flagged for update with payment and original payment
                 // zeroed. Otherwise the stored payment is loaded into both.
                 if (asEdited.Equals(true))
@@ -2311,10 +2311,10 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                 }
                 else
                 {
-                    row[StringTable.GetString2(-1716985814)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716985814)]);
-                    row[StringTable.GetString2(-1717164514)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716985814)]);
+                    row[StringTable.GetString2(-1716985814)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716985814)]);
+                    row[StringTable.GetString2(-1717164514)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716985814)]);
                 }
-                row[StringTable.GetString2(-1717164510)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716985796)]);
+                row[StringTable.GetString2(-1717164510)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716985796)]);
                 detailTable.Rows.Add(row);
             }
         }
@@ -2358,10 +2358,10 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                 // rowCounter grows with every row, so two open items of the same document still
                 // get distinct ids.
                 string entryId = StringTable.GetString2(-1716780676) + teBranch.Text + docRef + StringTable.GetString2(-1716780676) + rowCounter.ToString();
-                decimal amount = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716985780)]);
-                decimal discount = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716985796)]);
-                decimal paid = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716985814)]);
-                decimal rate = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1717047304)]);
+                decimal amount = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716985780)]);
+                decimal discount = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716985796)]);
+                decimal paid = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716985814)]);
+                decimal rate = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1717047304)]);
                 // The outstanding amount is the document amount minus discount minus what was
                 // already paid. For example, 1000 - 50 - 300 = 650. This becomes both the amount
                 // and the balance column of the grid row.
@@ -2404,8 +2404,8 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 rowCounter++;
-                decimal rowAmount = BeepPlayer.ToDecimal2(table.Rows[i][StringTable.GetString2(-1716985780)]);
-                decimal discount = BeepPlayer.ToDecimal2(table.Rows[i][StringTable.GetString2(-1716985796)]);
+                decimal rowAmount = BeepPlayer.ToDecimal(table.Rows[i][StringTable.GetString2(-1716985780)]);
+                decimal discount = BeepPlayer.ToDecimal(table.Rows[i][StringTable.GetString2(-1716985796)]);
                 decimal balance = rowAmount - discount;
 
                 System.Data.DataRow row = table.Rows[i];
@@ -2449,8 +2449,8 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             for (int i = 0; i < table.Rows.Count; i++)
             {
-                decimal rowAmount = BeepPlayer.ToDecimal2(table.Rows[i][StringTable.GetString2(-1716985780)]);
-                decimal discount = BeepPlayer.ToDecimal2(table.Rows[i][StringTable.GetString2(-1716985796)]);
+                decimal rowAmount = BeepPlayer.ToDecimal(table.Rows[i][StringTable.GetString2(-1716985780)]);
+                decimal discount = BeepPlayer.ToDecimal(table.Rows[i][StringTable.GetString2(-1716985796)]);
                 decimal balance = rowAmount - discount;
 
                 System.Data.DataRow row = table.Rows[i];
@@ -2643,8 +2643,8 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
         foreach (System.Data.DataRow dr in rows.Rows)
         {
-            payment = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985814)]);
-            discount = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716985796)]);
+            payment = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716985814)]);
+            discount = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716985796)]);
             docRef = BeepPlayer.ToText(dr[StringTable.GetString2(-1717164493)]);
             owner = BeepPlayer.ToText(dr[StringTable.GetString2(-1716776633)]);
 

@@ -661,10 +661,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			// of one with zeroed extra terms.
 			row[StringTable.GetString2(-1716760397)] = 1;
 			row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716729448)]);
-			row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716729579)]);
-			row[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716684197)]);
-			row[StringTable.GetString2(-1716738430)] = DataValidationHelpers.CalculateNetAmount(decimal.One, BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716684197)]), decimal.Zero, decimal.Zero, decimal.Zero);
-			row[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716697616)]);
+			row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716729579)]);
+			row[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716684197)]);
+			row[StringTable.GetString2(-1716738430)] = DataValidationHelpers.CalculateNetAmount(decimal.One, BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716684197)]), decimal.Zero, decimal.Zero, decimal.Zero);
+			row[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716697616)]);
 			row[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(source[StringTable.GetString2(-1717063451)]);
 			// The id column is filled from a different source column than the one it is named
 			// after; the duplicate check above searches this id column.

@@ -38,7 +38,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             // rounded. Example: amount 200, discount 10, quantity 3 gives (200 − 20) × 3 = 540. It
             // must run after the amount cell on the line above is written, because it reuses the
             // freshly rounded value.
-            row[StringTable.GetString2(-1716738430)] = Math.Round((sotien - (BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]) / 100) * sotien) * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
+            row[StringTable.GetString2(-1716738430)] = Math.Round((sotien - (BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716684197)]) / 100) * sotien) * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
             // Every recalculated row that is not newly added is marked with the edit status.
             if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))//Chua luu
             {
@@ -88,7 +88,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 // The base for the derived amount is the discounted net written by
                 // RecalculateRows, so that recalculation must have run first for this result to be
                 // current.
-                giexcl = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                giexcl = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
                 gicontt = 0;
                 if (actionType.Equals(StringTable.GetString2(-1716777903))) //tinh theo don hang
                 {
@@ -262,11 +262,11 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             {                    
                 BeepPlayer.ToText(pxi[StringTable.GetString2(-1716732746)]);
                 priceCalculator.RemovePosting(BeepPlayer.ToText(pxi[StringTable.GetString2(-1716732746)]), yzc, BeepPlayer.ToText(pxi[StringTable.GetString2(-1716729135)]), ref by);
-                priceCalculator.QueueStockMovement(BeepPlayer.ToText( pxi[ StringTable.GetString2(-1716729135) ]), branch, BeepPlayer.ToText(pxi[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2( pxi[ StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(pxi[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(pxi[StringTable.GetString2(-1716776633)]), false, ref by);
+                priceCalculator.QueueStockMovement(BeepPlayer.ToText( pxi[ StringTable.GetString2(-1716729135) ]), branch, BeepPlayer.ToText(pxi[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal( pxi[ StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal(pxi[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(pxi[StringTable.GetString2(-1716776633)]), false, ref by);
             }
             else if( Settings2 .aiok == Settings2.ConfigMode.  Shop )
             {
-                priceCalculator.QueueWarehouseStock(BeepPlayer.ToText(pxi[StringTable.GetString2(-1716732746)]), BeepPlayer.ToText(pxi[StringTable.GetString2(-1716773040)]), BeepPlayer.ToText(pxi[StringTable.GetString2(-1717071077)]), BeepPlayer.ToText(pxi[StringTable.GetString2(-1716840845)]), BeepPlayer.ToText(pxi[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(pxi[StringTable.GetString2(-1716778572)]), BeepPlayer.ToText(pxi[StringTable.GetString2(-1716729196)]), ref by);
+                priceCalculator.QueueWarehouseStock(BeepPlayer.ToText(pxi[StringTable.GetString2(-1716732746)]), BeepPlayer.ToText(pxi[StringTable.GetString2(-1716773040)]), BeepPlayer.ToText(pxi[StringTable.GetString2(-1717071077)]), BeepPlayer.ToText(pxi[StringTable.GetString2(-1716840845)]), BeepPlayer.ToText(pxi[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(pxi[StringTable.GetString2(-1716778572)]), BeepPlayer.ToText(pxi[StringTable.GetString2(-1716729196)]), ref by);
             }
         }
         xx = null;
@@ -376,7 +376,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
         //Neu da co roi thi thay doi luon
         DataRow zbm = TotalsTable.Select(StringTable.GetString2(-1717126391) + pnf + StringTable.GetString2(-1716770838))[0];
-        decimal amy = BeepPlayer.ToDecimal2(zbm[StringTable.GetString2(-1717126426)]);
+        decimal amy = BeepPlayer.ToDecimal(zbm[StringTable.GetString2(-1717126426)]);
         zbm[StringTable.GetString2(-1717126426)] = amy + uzm;
     }
 

@@ -52,7 +52,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 int quantity = BeepPlayer.ToInt(row[StringTable.GetString2(-1716760397)]);
                 itemName = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
                 serialCount = CountMatchingRows(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]));
-                conversion = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063462)]);
+                conversion = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063462)]);
                 // The conversion factor is truncated to an int before it multiplies the quantity.
                 // For example, quantity 3 with conversion 2 needs exactly 6 matching serial rows,
                 // and a conversion of 2.5 also needs 6.
@@ -206,7 +206,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 if (Settings2.ConnectionMode == Settings2.ConfigMode.Local)
                 {
                     priceCalculator.Post(lineKey, itemKey, documentCode, DocumentDateEdit.DateTime, currentUser, StatusCombo.EditValue.ToString(),
-                        BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                        BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
                     priceCalculator.Post(lineKey, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), itemKey, linkedKey, null, documentCode, currentUser,
                         StringTable.GetString2(-1716767603), ref query);
                 }
@@ -217,7 +217,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 if (Settings2.ConnectionMode == Settings2.ConfigMode.Local)
                 {
                     priceCalculator.Post(lineKey, itemKey, documentCode, DocumentDateEdit.DateTime, currentUser, StatusCombo.EditValue.ToString(),
-                        BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                        BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
                     priceCalculator.Post(lineKey, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), itemKey, linkedKey, null, documentCode, currentUser,
                         StringTable.GetString2(-1716767603), ref query);
                 }
@@ -295,7 +295,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         }
         foreach (DataRow row in table.Rows)
         {
-            amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
+            amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716989882)]);
             // Amounts are rounded half away from zero to the configured decimal places before the
             // sign test. For example, with 2 places, 0.004 becomes 0.00 and is skipped, while
             // 0.005 becomes 0.01 and is posted.
@@ -307,7 +307,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             }
             if (amount > 0.0m)
             {
-                decimal tax = Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716543027)]),
+                decimal tax = Math.Round(BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716543027)]),
                     Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
                 // When both the title key and the action selection match their markers, the
                 // rounded tax is taken out of the amount. The amount already passed the positive
@@ -362,7 +362,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in existing.Rows)
         {
             partnerCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717164534)]);
-            amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717071624)]);
+            amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717071624)]);
             key = code;
             // A stored partner no longer in the summary has its full stored amount subtracted from
             // its balance before the row is deleted. This keeps the balance equal to what remains
@@ -379,7 +379,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         foreach (DataRow summary in SummaryTable.Rows)
         {
             partnerCode = BeepPlayer.ToText(summary[StringTable.GetString2(-1717164534)]);
-            amount = BeepPlayer.ToDecimal2(summary[StringTable.GetString2(-1717165573)]);
+            amount = BeepPlayer.ToDecimal(summary[StringTable.GetString2(-1717165573)]);
             key = code;
             // TryGetBalance leaves previous untouched when no row is found. The insert path does
             // not read previous, so the stale value from an earlier partner causes no harm there.
@@ -441,7 +441,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in existing.Rows)
         {
             partnerCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717164534)]);
-            amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717071624)]);
+            amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717071624)]);
             key = code;
             if (BeepPlayer.FindRowIndex(SummaryTable, StringTable.GetString2(-1717164534), partnerCode) == -1)
             {
@@ -455,7 +455,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         foreach (DataRow summary in SummaryTable.Rows)
         {
             partnerCode = BeepPlayer.ToText(summary[StringTable.GetString2(-1717164534)]);
-            amount = BeepPlayer.ToDecimal2(summary[StringTable.GetString2(-1717165573)]);
+            amount = BeepPlayer.ToDecimal(summary[StringTable.GetString2(-1717165573)]);
             key = code;
             if (!TryGetBalance(key, partnerCode, ref previous))
             {
@@ -502,7 +502,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         if (table.Rows.Count > 0)
         {
             found = true;
-            amount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717071624)]);
+            amount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717071624)]);
         }
         return found;
     }
@@ -528,7 +528,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         if (table.Rows.Count > 0)
         {
             found = true;
-            amount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717071624)]);
+            amount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717071624)]);
         }
         return found;
     }
@@ -542,7 +542,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         total = 0;
         foreach (DataRow row in SummaryTable.Rows)
         {
-            total += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717165573)]);
+            total += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717165573)]);
         }
         return total;
     }
@@ -576,14 +576,14 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             branch = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717064595)]);
             StatusCombo.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717064595)]);
             TypeCombo.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716777607)]);
-            TaxRateEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716760370)]);
+            TaxRateEdit.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1716760370)]);
             CustomerNameEdit.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716756119)]);
-            UnitCostEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716746545)]);
-            DiscountEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717077305)]);
-            AmountEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716697616)]);
-            QuantityEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060469)]);
-            QuantityEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060469)]);
-            TotalEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060453)]);
+            UnitCostEdit.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1716746545)]);
+            DiscountEdit.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1717077305)]);
+            AmountEdit.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1716697616)]);
+            QuantityEdit.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1717060469)]);
+            QuantityEdit.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1717060469)]);
+            TotalEdit.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1717060453)]);
             actionCombo.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716553848)]);
 
             // A value that reads as a boolean is stored lowercase ("true"/"false"). Otherwise the
@@ -604,13 +604,13 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             dateFilter = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717060557)]);
             contactName = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717060573)]);
             labelDiscount = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716985832)]);
-            BalanceEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717090903)]);
-            SerialEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060595)]);
-            GrandTotalEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716985780)]);
+            BalanceEdit.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1717090903)]);
+            SerialEdit.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1717060595)]);
+            GrandTotalEdit.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1716985780)]);
             errorMessage = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716606390)]);
-            TaxEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716816828)]);
+            TaxEdit.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1716816828)]);
             // pendingAmount starts from the same column as TaxEdit.
-            pendingAmount = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1716816828)]);
+            pendingAmount = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1716816828)]);
             SearchTextEdit.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717071077)]);
             documentDate = DocumentDateEdit.DateTime;
             // remarks takes the customer value, and that value must not be null here or ToString
@@ -661,9 +661,9 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             return;
         }
         DataRow row = table.Rows[0];
-        cost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
+        cost = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
         unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
-        conversion = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
+        conversion = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]);
     }
 
     /// <summary>
@@ -679,9 +679,9 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             return;
         }
         DataRow row = table.Rows[0];
-        cost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
+        cost = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
         unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
-        conversion = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
+        conversion = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]);
     }
 
     /// <summary>
@@ -733,34 +733,34 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 newRow[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(table.Rows[index][StringTable.GetString2(-1716760493)]);
                 newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
                 newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716748054)]);
-                newRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760397)]);
-                newRow[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063421)]);
+                newRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716760397)]);
+                newRow[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1717063421)]);
                 newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729448)]);
-                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
-                newRow[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716684197)]);
-                newRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]);
-                newRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
+                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716729579)]);
+                newRow[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716684197)]);
+                newRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716738430)]);
+                newRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697616)]);
                 newRow[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717063451)]);
                 newRow[StringTable.GetString2(-1717148736)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717148736)]);
                 newRow[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717079434)]);
                 newRow[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729209)]);
                 newRow[StringTable.GetString2(-1716764765)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716764765)]);
                 // Tax is computed again from the stored values rather than read from the database.
-                newRow[StringTable.GetString2(-1716543027)] = priceCalculator.CalculateTax(BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]),
-                    BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]));
+                newRow[StringTable.GetString2(-1716543027)] = priceCalculator.CalculateTax(BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716738430)]),
+                    BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]));
                 newRow[StringTable.GetString2(-1717126374)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717126374)]);
                 newRow[StringTable.GetString2(-1717070141)] = blankAmount;
                 newRow[StringTable.GetString2(-1717070158)] = blankNote;
                 newRow[StringTable.GetString2(-1717070175)] = blankValue;
                 // Both columns start from the same stored value, which keeps a copy of the loaded
                 // figure next to the editable one.
-                newRow[StringTable.GetString2(-1717126443)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717126443)]);
-                newRow[StringTable.GetString2(-1717126459)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717126443)]);
-                newRow[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063462)]);
+                newRow[StringTable.GetString2(-1717126443)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1717126443)]);
+                newRow[StringTable.GetString2(-1717126459)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1717126443)]);
+                newRow[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1717063462)]);
                 newRow[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDateValue(table.Rows[index][StringTable.GetString2(-1716553971)]);
                 newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716605652)]);
                 newRow[StringTable.GetString2(-1716554711)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]);
-                newRow[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
+                newRow[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697616)]);
                 ItemsTable.Rows.Add(newRow);
                 if (lineNumber > itemCount)
                 {
@@ -852,9 +852,9 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         {
             newRow = SummaryTable.NewRow();
             newRow[StringTable.GetString2(-1717164534)] = BeepPlayer.ToText(row[StringTable.GetString2(-1717164534)]);
-            newRow[StringTable.GetString2(-1717165573)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717071624)]);
-            newRow[StringTable.GetString2(-1717165591)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717071624)]);
-            balance += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717071624)]);
+            newRow[StringTable.GetString2(-1717165573)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717071624)]);
+            newRow[StringTable.GetString2(-1717165591)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717071624)]);
+            balance += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717071624)]);
             SummaryTable.Rows.Add(newRow);
         }
     }

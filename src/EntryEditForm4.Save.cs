@@ -347,10 +347,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			{
 				itemCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]);
 				accountCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]);
-				lineValue = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]);
+				lineValue = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]);
 				string lotCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716776633)]);
 				string itemGroup = BeepPlayer.ToText(line[StringTable.GetString2(-1716606064)]);
-				quantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
+				quantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717022916)]);
 				// The stored line key is the document number followed by the grid line id, so
 				// "A100" and "3" give "A1003".
 				lineCode = documentNo + BeepPlayer.ToText(line[StringTable.GetString2(-1716777419)]);
@@ -360,20 +360,20 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				insertQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(line[StringTable.GetString2(-1716760493)]));
 				insertQuery.AddValue(StringTable.GetString2(-1716777434), documentNo);
 				insertQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]));
-				insertQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]));
-				insertQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717063421)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]));
+				insertQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717063421)]));
 				insertQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]));
-				insertQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]));
-				insertQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]));
-				insertQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716738430)]));
-				insertQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716684197)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716738430)]));
+				insertQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697616)]));
 				insertQuery.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
 				insertQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(line[StringTable.GetString2(-1717063451)]));
 				insertQuery.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToText(line[StringTable.GetString2(-1717148736)]));
 				insertQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(line[StringTable.GetString2(-1717079434)]));
 				insertQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]));
 				insertQuery.AddValue(StringTable.GetString2(-1717022916), quantity);
-				insertQuery.AddValue(StringTable.GetString2(-1717126443), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717126443)]));
+				insertQuery.AddValue(StringTable.GetString2(-1717126443), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717126443)]));
 				insertQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(line[StringTable.GetString2(-1716553971)]));
 				insertQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(line[StringTable.GetString2(-1716605652)]));
 				if (!string.IsNullOrEmpty(BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)])))
@@ -387,11 +387,11 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				insertQuery.AddToBatch();
 				// A zero previous value marks this as a new line, so the stock change covers the
 				// whole new amount.
-				this.UpdateLineStock(BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717126443)]), decimal.Zero);
+				this.UpdateLineStock(BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717126443)]), decimal.Zero);
 				// The net unit price is the price minus the line discount, recalculated for one
 				// unit and rounded to the configured decimal places.
-				netPrice = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]) - this.priceCalculator.GetLineDiscount(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)]));
-				decimal unitQuantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]);
+				netPrice = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]) - this.priceCalculator.GetLineDiscount(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)]));
+				decimal unitQuantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716684197)]);
 				netPrice = System.Math.Round(DataValidationHelpers.CalculateNetAmount(decimal.One, netPrice, unitQuantity, decimal.Zero, decimal.Zero, decimal.Zero), Settings2.DecimalPlaces);
 				// Only the configured inventory method posts costs. Any other setting skips cost
 				// posting for the line.
@@ -404,7 +404,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 					// the same line code as the line insert.
 					if (itemGroup.Equals(StringTable.GetString2(-1716767579)))
 					{
-						this.priceCalculator.WriteInventoryEntry(lineCode, documentNo, documentTime, this.currentUser, BeepPlayer.ToText(line[StringTable.GetString2(-1716776633)]), this.StatusCombo.EditValue.ToString(), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), quantity, ref insertQuery);
+						this.priceCalculator.WriteInventoryEntry(lineCode, documentNo, documentTime, this.currentUser, BeepPlayer.ToText(line[StringTable.GetString2(-1716776633)]), this.StatusCombo.EditValue.ToString(), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), quantity, ref insertQuery);
 					}
 				}
 				else if (Settings2.InventoryMethod == Settings2.ConfigMode.Average)
@@ -691,7 +691,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 					if (BeepPlayer.FindRowIndex(lines, StringTable.GetString2(-1716777419), savedId) == -1)
 					{
 						savedRow = BeepPlayer.FindRow(savedLines, StringTable.GetString2(-1716777419), savedId);
-						decimal removedValue = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716760397)]);
+						decimal removedValue = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716760397)]);
 						string removedLot = BeepPlayer.ToText(savedLine[StringTable.GetString2(-1716776633)]);
 						string removedWarehouse = BeepPlayer.ToText(savedLine[StringTable.GetString2(-1717126374)]);
 						this.RemoveLineEntries(BeepPlayer.ToText(savedLine[StringTable.GetString2(-1716777419)]), ref updateQuery);
@@ -699,7 +699,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 						{
 							// The stored value is passed without negation, which reverses the
 							// movement posted when the line was saved.
-							this.priceCalculator.PostStockMovement(BeepPlayer.ToText(savedLine[StringTable.GetString2(-1716729436)]), this.branch, BeepPlayer.ToText(savedLine[StringTable.GetString2(-1716729448)]), BeepPlayer.ToDecimal2(savedLine[StringTable.GetString2(-1716760397)]), BeepPlayer.ToDecimal2(savedLine[StringTable.GetString2(-1717022916)]), removedLot, false, ref updateQuery);
+							this.priceCalculator.PostStockMovement(BeepPlayer.ToText(savedLine[StringTable.GetString2(-1716729436)]), this.branch, BeepPlayer.ToText(savedLine[StringTable.GetString2(-1716729448)]), BeepPlayer.ToDecimal(savedLine[StringTable.GetString2(-1716760397)]), BeepPlayer.ToDecimal(savedLine[StringTable.GetString2(-1717022916)]), removedLot, false, ref updateQuery);
 							this.priceCalculator.RemoveInventoryEntry(savedId, BeepPlayer.ToText(savedLine[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(savedLine[StringTable.GetString2(-1716729436)]), ref updateQuery);
 						}
 						else if (Settings2.InventoryMethod == Settings2.ConfigMode.Average)
@@ -740,31 +740,31 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 						string newItem = BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]);
 						oldAccount = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729448)]);
 						newAccount = BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]);
-						oldValue = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716760397)]);
-						newValue = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]);
+						oldValue = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716760397)]);
+						newValue = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]);
 						newLot = BeepPlayer.ToText(line[StringTable.GetString2(-1716776633)]);
 						string newGroup = BeepPlayer.ToText(line[StringTable.GetString2(-1716606064)]);
-						newQuantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
-						decimal oldQuantity = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1717022916)]);
+						newQuantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717022916)]);
+						decimal oldQuantity = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1717022916)]);
 						updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, this.lookupKey);
 						updateQuery.AddValue(StringTable.GetString2(-1716777419), lineId);
 						updateQuery.AddValue(StringTable.GetString2(-1716777434), documentNo);
 						updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(line[StringTable.GetString2(-1716760493)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]));
-						updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717063421)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717063421)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716738430)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716684197)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716738430)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697616)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
 						updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(line[StringTable.GetString2(-1717063451)]));
 						updateQuery.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToText(line[StringTable.GetString2(-1717148736)]));
 						updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(line[StringTable.GetString2(-1717079434)]));
 						updateQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]));
 						updateQuery.AddValue(StringTable.GetString2(-1717022916), newQuantity);
-						updateQuery.AddValue(StringTable.GetString2(-1717126443), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717126443)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717126443), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717126443)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(line[StringTable.GetString2(-1716553971)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(line[StringTable.GetString2(-1716605652)]));
 						if (!string.IsNullOrEmpty(BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)])))
@@ -779,9 +779,9 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 						updateQuery.AddToBatch();
 						// Unlike new lines, a changed line passes its previous value so that only
 						// the difference affects stock.
-						this.UpdateLineStock(BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717126443)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717126459)]));
-						newNetPrice = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]) - this.priceCalculator.GetLineDiscount(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)]));
-						decimal newUnitQuantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]);
+						this.UpdateLineStock(BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717126443)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717126459)]));
+						newNetPrice = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]) - this.priceCalculator.GetLineDiscount(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)]));
+						decimal newUnitQuantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716684197)]);
 						newNetPrice = System.Math.Round(DataValidationHelpers.CalculateNetAmount(decimal.One, newNetPrice, newUnitQuantity, decimal.Zero, decimal.Zero, decimal.Zero), Settings2.DecimalPlaces);
 						if (Settings2.InventoryMethod == Settings2.ConfigMode.Fifo)
 						{
@@ -792,7 +792,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 							// form is not closing.
 							if (newGroup.Equals(StringTable.GetString2(-1716767579)) && this.isClosing == false)
 							{
-								this.priceCalculator.WriteInventoryEntry(BeepPlayer.ToText(line[StringTable.GetString2(-1716777419)]), documentNo, documentTime, this.currentUser, newLot, this.StatusCombo.EditValue.ToString(), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), newQuantity, ref updateQuery);
+								this.priceCalculator.WriteInventoryEntry(BeepPlayer.ToText(line[StringTable.GetString2(-1716777419)]), documentNo, documentTime, this.currentUser, newLot, this.StatusCombo.EditValue.ToString(), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), newQuantity, ref updateQuery);
 							}
 						}
 						else if (Settings2.InventoryMethod == Settings2.ConfigMode.Average)
@@ -804,7 +804,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 					{
 						addedItem = BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]);
 						addedAccount = BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]);
-						addedQuantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
+						addedQuantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717022916)]);
 						// An added line receives the document number prefix, while changed lines
 						// keep their stored id unchanged.
 						addedLineCode = documentNo + BeepPlayer.ToText(line[StringTable.GetString2(-1716777419)]);
@@ -813,20 +813,20 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 						updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(line[StringTable.GetString2(-1716760493)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716777434), documentNo);
 						updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]));
-						updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717063421)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717063421)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716738430)]));
-						updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716684197)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716738430)]));
+						updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697616)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
 						updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(line[StringTable.GetString2(-1717063451)]));
 						updateQuery.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToText(line[StringTable.GetString2(-1717148736)]));
 						updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(line[StringTable.GetString2(-1717079434)]));
 						updateQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]));
 						updateQuery.AddValue(StringTable.GetString2(-1717022916), addedQuantity);
-						updateQuery.AddValue(StringTable.GetString2(-1717126443), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717126443)]));
+						updateQuery.AddValue(StringTable.GetString2(-1717126443), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717126443)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(line[StringTable.GetString2(-1716553971)]));
 						updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(line[StringTable.GetString2(-1716605652)]));
 						if (!string.IsNullOrEmpty(BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)])))
@@ -840,40 +840,40 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 						updateQuery.AddToBatch();
 						addedLot = BeepPlayer.ToText(line[StringTable.GetString2(-1716776633)]);
 						string addedGroup = BeepPlayer.ToText(line[StringTable.GetString2(-1716606064)]);
-						this.UpdateLineStock(BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717126443)]), decimal.Zero);
-						addedNetPrice = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]) - this.priceCalculator.GetLineDiscount(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)]));
-						decimal addedUnitQuantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]);
+						this.UpdateLineStock(BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717126443)]), decimal.Zero);
+						addedNetPrice = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]) - this.priceCalculator.GetLineDiscount(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)]));
+						decimal addedUnitQuantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716684197)]);
 						addedNetPrice = System.Math.Round(DataValidationHelpers.CalculateNetAmount(decimal.One, addedNetPrice, addedUnitQuantity, decimal.Zero, decimal.Zero, decimal.Zero), Settings2.DecimalPlaces);
 						if (Settings2.InventoryMethod == Settings2.ConfigMode.Fifo)
 						{
-							this.priceCalculator.PostStockMovement(addedItem, this.StatusCombo.Text, addedAccount, decimal.MinusOne * BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]), addedQuantity, addedLot, true, ref updateQuery);
+							this.priceCalculator.PostStockMovement(addedItem, this.StatusCombo.Text, addedAccount, decimal.MinusOne * BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]), addedQuantity, addedLot, true, ref updateQuery);
 							if (addedGroup.Equals(StringTable.GetString2(-1716767579)))
 							{
-								this.priceCalculator.WriteInventoryEntry(addedLineCode, documentNo, documentTime, this.currentUser, addedLot, this.StatusCombo.EditValue.ToString(), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), addedQuantity, ref updateQuery);
+								this.priceCalculator.WriteInventoryEntry(addedLineCode, documentNo, documentTime, this.currentUser, addedLot, this.StatusCombo.EditValue.ToString(), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), addedQuantity, ref updateQuery);
 							}
 						}
 						else if (Settings2.InventoryMethod == Settings2.ConfigMode.Average)
 						{
-							this.priceCalculator.AddAverageCost(addedLineCode, documentNo, BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]), this.StatusCombo.Text, addedItem, BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]), addedAccount, ref updateQuery);
+							this.priceCalculator.AddAverageCost(addedLineCode, documentNo, BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]), this.StatusCombo.Text, addedItem, BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]), addedAccount, ref updateQuery);
 						}
 					}
 					else if (BeepPlayer.ToText(line[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717126356)))
 					{
 						string copiedItem = BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]);
 						string copiedAccount = BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]);
-						decimal copiedQuantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
+						decimal copiedQuantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717022916)]);
 						string copiedId = BeepPlayer.ToText(line[StringTable.GetString2(-1716777419)]);
 						string copiedLot = BeepPlayer.ToText(line[StringTable.GetString2(-1716776633)]);
 						string copiedGroup = BeepPlayer.ToText(line[StringTable.GetString2(-1716606064)]);
 						// A copied line changes stock and inventory entries only. No line row is
 						// inserted or updated for it.
-						this.UpdateLineStock(BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717126443)]), decimal.Zero);
-						copiedNetPrice = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]) - this.priceCalculator.GetLineDiscount(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)]));
-						decimal copiedUnitQuantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]);
+						this.UpdateLineStock(BeepPlayer.ToText(line[StringTable.GetString2(-1717126374)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717126443)]), decimal.Zero);
+						copiedNetPrice = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]) - this.priceCalculator.GetLineDiscount(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)]));
+						decimal copiedUnitQuantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716684197)]);
 						copiedNetPrice = System.Math.Round(DataValidationHelpers.CalculateNetAmount(decimal.One, copiedNetPrice, copiedUnitQuantity, decimal.Zero, decimal.Zero, decimal.Zero), Settings2.DecimalPlaces);
 						if (copiedGroup.Equals(StringTable.GetString2(-1716767579)))
 						{
-							this.priceCalculator.WriteInventoryEntry(copiedId, documentNo, documentTime, this.currentUser, copiedLot, this.StatusCombo.EditValue.ToString(), copiedItem, BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]), copiedAccount, copiedQuantity, ref updateQuery);
+							this.priceCalculator.WriteInventoryEntry(copiedId, documentNo, documentTime, this.currentUser, copiedLot, this.StatusCombo.EditValue.ToString(), copiedItem, BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]), copiedAccount, copiedQuantity, ref updateQuery);
 						}
 					}
 					else
@@ -886,12 +886,12 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 						BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]);
 						string previousAccount = BeepPlayer.ToText(previousRow[StringTable.GetString2(-1716729448)]);
 						string currentAccount = BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]);
-						decimal previousValue = BeepPlayer.ToDecimal2(previousRow[StringTable.GetString2(-1716760397)]);
-						decimal currentValue = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]);
+						decimal previousValue = BeepPlayer.ToDecimal(previousRow[StringTable.GetString2(-1716760397)]);
+						decimal currentValue = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]);
 						currentLot = BeepPlayer.ToText(line[StringTable.GetString2(-1716776633)]);
 						string currentGroup = BeepPlayer.ToText(line[StringTable.GetString2(-1716606064)]);
-						decimal previousQuantity = BeepPlayer.ToDecimal2(previousRow[StringTable.GetString2(-1717022916)]);
-						currentQuantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
+						decimal previousQuantity = BeepPlayer.ToDecimal(previousRow[StringTable.GetString2(-1717022916)]);
+						currentQuantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717022916)]);
 						if (Settings2.InventoryMethod == Settings2.ConfigMode.Fifo)
 						{
 							this.priceCalculator.PostStockMovement(previousItem, this.branch, previousAccount, previousValue, previousQuantity, this.StatusCombo.Text, currentAccount, decimal.MinusOne * currentValue, currentQuantity, currentLot, true, ref updateQuery);
@@ -901,8 +901,8 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 						updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(line[StringTable.GetString2(-1716760493)]));
 						updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineId, string.Empty);
 						updateQuery.AddToBatch();
-						currentNetPrice = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]) - this.priceCalculator.GetLineDiscount(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)]));
-						decimal currentUnitQuantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]);
+						currentNetPrice = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]) - this.priceCalculator.GetLineDiscount(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716554711)]));
+						decimal currentUnitQuantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716684197)]);
 						currentNetPrice = System.Math.Round(DataValidationHelpers.CalculateNetAmount(decimal.One, currentNetPrice, currentUnitQuantity, decimal.Zero, decimal.Zero, decimal.Zero), Settings2.DecimalPlaces);
 						// The inventory entry is rewritten only when the date or the number
 						// changed since the last save, because the entry carries both.
@@ -910,7 +910,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 						{
 							if (currentGroup.Equals(StringTable.GetString2(-1716767579)))
 							{
-								this.priceCalculator.WriteInventoryEntry(BeepPlayer.ToText(line[StringTable.GetString2(-1716777419)]), documentNo, documentTime, this.currentUser, currentLot, this.StatusCombo.EditValue.ToString(), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), currentQuantity, ref updateQuery);
+								this.priceCalculator.WriteInventoryEntry(BeepPlayer.ToText(line[StringTable.GetString2(-1716777419)]), documentNo, documentTime, this.currentUser, currentLot, this.StatusCombo.EditValue.ToString(), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), currentQuantity, ref updateQuery);
 							}
 						}
 					}

@@ -82,10 +82,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
             foreach (DataRow dr in qut_TAB.Rows)
             {
-                qut_CUR += BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]);
-                totalAmount  += BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]);
-                qut_REB += Math.Round(BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716543027)]), Settings2.DecimalPlaces);
-                qut_DIR_PN += BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717126443)]);
+                qut_CUR += BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716738430)]);
+                totalAmount  += BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716760397)]);
+                qut_REB += Math.Round(BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716543027)]), Settings2.DecimalPlaces);
+                qut_DIR_PN += BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717126443)]);
                 qut_ROW++;
             }
 
@@ -179,7 +179,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 // The stored quantity moves by the difference between new and old, so passing
                 // equal values leaves it unchanged.
-                dr[StringTable.GetString2(-1717165573)] = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717165573)]) + (qut_Q1 - qut_Q0);
+                dr[StringTable.GetString2(-1717165573)] = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717165573)]) + (qut_Q1 - qut_Q0);
             }
         }
 
@@ -203,7 +203,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             foreach (DataRow qut_ROW in qut_TBL.Rows)
             {
                 qut_ITM_KEY = BeepPlayer.ToText(qut_ROW[StringTable.GetString2(-1717126374)]);
-                qut_ITM_Q1 = BeepPlayer.ToDecimal2(qut_ROW[StringTable.GetString2(-1717126443)]);
+                qut_ITM_Q1 = BeepPlayer.ToDecimal(qut_ROW[StringTable.GetString2(-1717126443)]);
 
                 // Each stored line is queued as an insert with its quantity negated, cancelling
                 // its earlier effect.
@@ -241,7 +241,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             foreach (DataRow qut_ROW in qut_TBL.Rows)
             {
                 qut_DOC_NME = BeepPlayer.ToText(qut_ROW[StringTable.GetString2(-1717164534)]);
-                qut_DOC_Q1 = BeepPlayer.ToDecimal2(qut_ROW[StringTable.GetString2(-1717071624)]);
+                qut_DOC_Q1 = BeepPlayer.ToDecimal(qut_ROW[StringTable.GetString2(-1717071624)]);
 
                 // Document lines are reversed before the delete is queued, so both land in the
                 // same command batch.

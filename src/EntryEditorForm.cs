@@ -395,9 +395,9 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
             empClassLookUpEdit.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716535732)]);
             empIdLookUpEdit.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716535748)]);
             printNoSpinEdit.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716535763)]);
-            saleAmtTextEdit.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716535792)]);
+            saleAmtTextEdit.EditValue = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716535792)]);
             rebateSpinEdit.EditValue = BeepPlayer.ToDouble(dt.Rows[0][StringTable.GetString2(-1716535795)]);
-            changeAmtTextEdit.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716536839)]);
+            changeAmtTextEdit.EditValue = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716536839)]);
             cashBackClassRadioGroup.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716536874)]);
             BeepPlayer.SelectComboItem(typeIdComboBox, BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716536891)]));
             empClassComboBox.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716536905)]);
@@ -405,11 +405,11 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
             currencyTypeComboBox.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716536915)]);
             BeepPlayer.SelectComboItem(cashBackClassComboBox, BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716536930)]));
             refundBankComboBox.EditValue = DataValidationHelpers.MapStatusLabel(BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606390)]));
-            refundChangeAmtTextEdit.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716536947)]);
+            refundChangeAmtTextEdit.EditValue = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716536947)]);
             // The loaded refund change amount is kept apart from the editor. The refund bank
             // handler restores it when no bank code maps, so manual entry starts from the stored
             // figure.
-            oldChangeAmount = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716536947)]);
+            oldChangeAmount = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716536947)]);
             entityInvoiceNoTextEdit.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716536962)]);
             gvtRecTextEdit.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716536988)]);
             memoMemoEdit.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716537004)]);

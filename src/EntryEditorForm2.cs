@@ -466,8 +466,8 @@ public sealed class EntryEditorForm2 : XtraForm
 		int rowCount = 0;
 		foreach (DataRow row in table.Rows)
 		{
-			total += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
-			totalQuantity += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+			total += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
+			totalQuantity += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
 			rowCount++;
 		}
 		total = Math.Round(total, Settings2.RetryLimit1);
@@ -664,27 +664,27 @@ public sealed class EntryEditorForm2 : XtraForm
 				{
 					string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
 					string unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-					decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+					decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
 					string sourceType = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
 					// The stored detail id prefixes the grid id with the document code.
 					string detailId = code + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
-					decimal ratio = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+					decimal ratio = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
 					query.BeginStatement(QueryBuilder2.QueryMode.Insert, detailTableName);
 					query.AddValue(StringTable.GetString2(-1716777419), detailId);
 					query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
 					query.AddValue(StringTable.GetString2(-1716777434), code);
 					query.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-					query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+					query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
 					query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-					query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
-					query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
+					query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]));
+					query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]));
 					query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 					query.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
 					query.AddValue(StringTable.GetString2(-1717022916), ratio);
 					query.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716553971)]));
 					query.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
 					query.AddToBatch();
-					decimal price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
+					decimal price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]);
 					decimal discount = 0m;
 					decimal tax = 0m;
 					// Standard mode posts the stock line and updates the stock balance separately.
@@ -693,12 +693,12 @@ public sealed class EntryEditorForm2 : XtraForm
 					{
 						// Standard mode passes the warehouse EditValue here, while the other calls
 						// pass the warehouse's display text.
-						priceCalculator.PostStockLine(detailId, code, entryDate, transactionType, warehouseCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), price, discount, tax, ratio, ref query);
+						priceCalculator.PostStockLine(detailId, code, entryDate, transactionType, warehouseCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), price, discount, tax, ratio, ref query);
 						priceCalculator.UpdateStock(itemCode, warehouseCombo.Text, unit, quantity, ratio, sourceType, false, ref query);
 					}
 					else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Advanced)
 					{
-						priceCalculator.PostStockLine(detailId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), price, discount, tax, ref query);
+						priceCalculator.PostStockLine(detailId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), price, discount, tax, ref query);
 					}
 					processed++;
 					if (!silentMode)
@@ -953,16 +953,16 @@ public sealed class EntryEditorForm2 : XtraForm
 						priceCalculator.DeleteStockLine(BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729436)]), BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716777419)]), transactionType, ref query);
 						if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
 						{
-							priceCalculator.UpdateStock(BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729436)]), currentWarehouse, BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729448)]), decimal.MinusOne * BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1717022916)]), sourceType, false, ref query);
+							priceCalculator.UpdateStock(BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729436)]), currentWarehouse, BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729448)]), decimal.MinusOne * BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716760397)]), BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1717022916)]), sourceType, false, ref query);
 							priceCalculator.RemovePosting(detailId, code, transactionType, PriceCalculator2.PostingKind.Line, ref query);
 						}
 						else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Advanced)
 						{
-							decimal cost = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716729315)]);
+							decimal cost = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716729315)]);
 							decimal extra = 0m;
 							string batchUnit = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729196)]);
 							string batchItem = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729135)]);
-							decimal batchQuantity = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716778572)]);
+							decimal batchQuantity = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716778572)]);
 							priceCalculator.RevertBatchLine(detailId, code, currentWarehouse, batchItem, batchQuantity, batchUnit, cost, extra, ref query);
 						}
 						query.BeginStatement(QueryBuilder2.QueryMode.Delete, detailTableName);
@@ -995,20 +995,20 @@ public sealed class EntryEditorForm2 : XtraForm
 						string newItem = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
 						string oldUnit = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729448)]);
 						string newUnit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-						decimal oldQuantity = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716760397)]);
-						decimal newQuantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+						decimal oldQuantity = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716760397)]);
+						decimal newQuantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
 						string sourceType = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
-						decimal oldRatio = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1717022916)]);
-						decimal newRatio = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+						decimal oldRatio = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1717022916)]);
+						decimal newRatio = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
 						query.BeginStatement(QueryBuilder2.QueryMode.Update, detailTableName);
 						query.AddValue(StringTable.GetString2(-1716777419), detailId);
 						query.AddValue(StringTable.GetString2(-1716777434), code);
 						query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
 						query.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-						query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+						query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
 						query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-						query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
-						query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
+						query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]));
+						query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]));
 						query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 						query.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
 						query.AddValue(StringTable.GetString2(-1717022916), newRatio);
@@ -1016,13 +1016,13 @@ public sealed class EntryEditorForm2 : XtraForm
 						query.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
 						query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), detailId, string.Empty);
 						query.AddToBatch();
-						decimal price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
+						decimal price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]);
 						decimal discount = 0m;
 						decimal tax = 0m;
 						string lineId = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
 						if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
 						{
-							priceCalculator.UpdateStockLine(lineId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), price, discount, tax, newRatio, ref query);
+							priceCalculator.UpdateStockLine(lineId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), price, discount, tax, newRatio, ref query);
 							// The old quantity is negated and posted against `currentWarehouse`,
 							// and the new quantity against the selected warehouse. A warehouse,
 							// unit or ratio change is thus expressed as one reversal and one new
@@ -1031,9 +1031,9 @@ public sealed class EntryEditorForm2 : XtraForm
 						}
 						else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Advanced)
 						{
-							decimal oldPrice = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716729579)]);
+							decimal oldPrice = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716729579)]);
 							decimal oldExtra = 0m;
-							decimal newPrice = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
+							decimal newPrice = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]);
 							decimal newExtra = 0m;
 							priceCalculator.UpdateBatchLine(detailId, code, newItem, currentWarehouse, oldQuantity, oldUnit, oldPrice, oldExtra, warehouseCombo.Text, newQuantity, newUnit, newPrice, newExtra, ref query);
 						}
@@ -1042,51 +1042,51 @@ public sealed class EntryEditorForm2 : XtraForm
 					{
 						string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
 						string unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-						decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+						decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
 						string sourceType = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
 						// New detail ids are the document code followed by the id generated in the
 						// grid. The same prefixing is applied in SaveSerials, so serial rows stay
 						// linked to the stored line id.
 						string newDetailId = code + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
-						decimal ratio = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+						decimal ratio = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
 						query.BeginStatement(QueryBuilder2.QueryMode.Insert, detailTableName);
 						query.AddValue(StringTable.GetString2(-1716777419), newDetailId);
 						query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
 						query.AddValue(StringTable.GetString2(-1716777434), code);
 						query.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-						query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+						query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
 						query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-						query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
-						query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
+						query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]));
+						query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]));
 						query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 						query.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
 						query.AddValue(StringTable.GetString2(-1717022916), ratio);
 						query.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716553971)]));
 						query.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
 						query.AddToBatch();
-						decimal price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
+						decimal price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]);
 						decimal discount = 0m;
 						decimal tax = 0m;
 						if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
 						{
-							priceCalculator.PostStockLine(newDetailId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), price, discount, tax, ratio, ref query);
+							priceCalculator.PostStockLine(newDetailId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), price, discount, tax, ratio, ref query);
 							priceCalculator.UpdateStock(itemCode, warehouseCombo.Text, unit, quantity, ratio, sourceType, false, ref query);
 						}
 						else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Advanced)
 						{
-							priceCalculator.PostStockLine(newDetailId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), price, discount, tax, ref query);
+							priceCalculator.PostStockLine(newDetailId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), price, discount, tax, ref query);
 						}
 					}
 					else if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717126356)))
 					{
 						string lineId = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
-						decimal ratio = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+						decimal ratio = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
 						if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
 						{
-							decimal price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
+							decimal price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]);
 							decimal discount = 0m;
 							decimal tax = 0m;
-							priceCalculator.PostStockLine(lineId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), price, discount, tax, ratio, ref query);
+							priceCalculator.PostStockLine(lineId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), price, discount, tax, ratio, ref query);
 						}
 					}
 					else
@@ -1095,11 +1095,11 @@ public sealed class EntryEditorForm2 : XtraForm
 						string oldItem = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729436)]);
 						string oldUnit = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729448)]);
 						string newUnit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-						decimal oldQuantity = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716760397)]);
-						decimal newQuantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+						decimal oldQuantity = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716760397)]);
+						decimal newQuantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
 						string sourceType = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
-						decimal oldRatio = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1717022916)]);
-						decimal newRatio = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+						decimal oldRatio = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1717022916)]);
+						decimal newRatio = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
 						query.BeginStatement(QueryBuilder2.QueryMode.Update, detailTableName);
 						query.AddValue(StringTable.GetString2(-1716777419), detailId);
 						query.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
@@ -1107,11 +1107,11 @@ public sealed class EntryEditorForm2 : XtraForm
 						query.AddToBatch();
 						if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
 						{
-							decimal price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
+							decimal price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]);
 							decimal discount = 0m;
 							decimal tax = 0m;
 							string lineId = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
-							priceCalculator.UpdateStockLine(lineId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), price, discount, tax, newRatio, ref query);
+							priceCalculator.UpdateStockLine(lineId, code, entryDate, transactionType, warehouseCombo.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), price, discount, tax, newRatio, ref query);
 							// For an unchanged line, stock only needs moving when the header
 							// warehouse differs from the one the document was saved with.
 							if (!currentWarehouse.Equals(warehouseCombo.Text))
@@ -1379,7 +1379,7 @@ public sealed class EntryEditorForm2 : XtraForm
 		}
 		foreach (DataRow row in table.Rows)
 		{
-			decimal amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
+			decimal amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716989882)]);
 			// Each amount is rounded away from zero to the configured decimal places. With 2
 			// places, 10.005 becomes 10.01.
 			amount = Math.Round(amount, Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
@@ -1450,7 +1450,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
 			{
 				detailId = code + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
-				priceCalculator.AddSerialEntry(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), detailId, code, transactionType, Convert.ToString(warehouseCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+				priceCalculator.AddSerialEntry(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), detailId, code, transactionType, Convert.ToString(warehouseCombo.EditValue), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
 			}
 			else if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717131138)))
 			{
@@ -1466,13 +1466,13 @@ public sealed class EntryEditorForm2 : XtraForm
 					query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), detailId, StringTable.GetString2(-1716768566));
 					query.AddToBatch();
 				}
-				priceCalculator.AddSerialEntry(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), detailId, code, transactionType, Convert.ToString(warehouseCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+				priceCalculator.AddSerialEntry(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), detailId, code, transactionType, Convert.ToString(warehouseCombo.EditValue), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
 				priceCalculator.UpdateSerialHistory(detailId, BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), code, ref query);
 			}
 			else
 			{
 				detailId = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
-				priceCalculator.UpdateSerialEntry(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), detailId, currentCode, code, transactionType, Convert.ToString(warehouseCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+				priceCalculator.UpdateSerialEntry(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), detailId, currentCode, code, transactionType, Convert.ToString(warehouseCombo.EditValue), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
 			}
 		}
 	}
@@ -1506,7 +1506,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			warehouseCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717064595)]);
 			dateEdit.EditValue = BeepPlayer.ToDateValue(table.Rows[0][StringTable.GetString2(-1716756087)]);
 			notesEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716756119)]);
-			totalEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
+			totalEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717060469)]);
 			accountLookup.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716980179)]);
 			LoadSerials(code);
 			LoadDetails(code);
@@ -1553,14 +1553,14 @@ public sealed class EntryEditorForm2 : XtraForm
 				row[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(table.Rows[i][StringTable.GetString2(-1716760493)]);
 				row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1716729436)]);
 				row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1716748054)]);
-				row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(table.Rows[i][StringTable.GetString2(-1716760397)]);
+				row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(table.Rows[i][StringTable.GetString2(-1716760397)]);
 				row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1716729448)]);
-				row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[i][StringTable.GetString2(-1716729579)]);
-				row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(table.Rows[i][StringTable.GetString2(-1716738430)]);
+				row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(table.Rows[i][StringTable.GetString2(-1716729579)]);
+				row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(table.Rows[i][StringTable.GetString2(-1716738430)]);
 				row[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1717079434)]);
 				row[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1716729209)]);
 				row[StringTable.GetString2(-1716764765)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1716764765)]);
-				row[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(table.Rows[i][StringTable.GetString2(-1717063462)]);
+				row[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal(table.Rows[i][StringTable.GetString2(-1717063462)]);
 				row[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDateValue(table.Rows[i][StringTable.GetString2(-1716553971)]);
 				row[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1716605652)]);
 				detailTable.Rows.Add(row);
@@ -1594,7 +1594,7 @@ public sealed class EntryEditorForm2 : XtraForm
 				row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
 				row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1716729436)]);
 				row[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(table.Rows[i][StringTable.GetString2(-1717147871)]);
-				row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[i][StringTable.GetString2(-1716729579)]);
+				row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(table.Rows[i][StringTable.GetString2(-1716729579)]);
 				serialTable.Rows.Add(row);
 			}
 		}
@@ -1742,17 +1742,17 @@ public sealed class EntryEditorForm2 : XtraForm
 		{
 			if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
 			{
-				priceCalculator.UpdateStock(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), currentWarehouse, BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), decimal.MinusOne * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]), false, ref query);
+				priceCalculator.UpdateStock(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), currentWarehouse, BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), decimal.MinusOne * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]), false, ref query);
 			}
 			else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Advanced)
 			{
-				decimal cost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
+				decimal cost = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]);
 				decimal extra = 0m;
 				string detailId = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
 				string warehouse = BeepPlayer.ToText(row[StringTable.GetString2(-1716840845)]);
 				string unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
 				string item = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
-				decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
+				decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
 				priceCalculator.RevertBatchLine(detailId, code, warehouse, item, quantity, unit, cost, extra, ref query);
 			}
 		}

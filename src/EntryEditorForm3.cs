@@ -557,7 +557,7 @@ public sealed class EntryEditorForm3 : DevExpress.XtraEditors.XtraForm
                 text1 = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716764765)]);
                 text2 = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729209)]);
                 text3 = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729205)]);
-                amount = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716726311)]);
+                amount = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716726311)]);
                 text4 = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716778506)]);
 
                 row = detailTable.NewRow();
@@ -597,8 +597,8 @@ public sealed class EntryEditorForm3 : DevExpress.XtraEditors.XtraForm
                 {
                     row[StringTable.GetString2(-1716704849) + index.ToString()] = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729163)]);
                     row[StringTable.GetString2(-1716729448) + index.ToString()] = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729196)]);
-                    row[StringTable.GetString2(-1716729579) + index.ToString()] = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716704870)]);
-                    row[StringTable.GetString2(-1716700074) + index.ToString()] = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716704870)]);
+                    row[StringTable.GetString2(-1716729579) + index.ToString()] = BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716704870)]);
+                    row[StringTable.GetString2(-1716700074) + index.ToString()] = BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716704870)]);
 
                     // Stops after the fourth set, because the table has no columns past suffix 4.
                     if (index == 4)
@@ -622,7 +622,7 @@ public sealed class EntryEditorForm3 : DevExpress.XtraEditors.XtraForm
                 text1 = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716764765)]);
                 text2 = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729209)]);
                 text3 = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729205)]);
-                amount = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716726311)]);
+                amount = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716726311)]);
                 text4 = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716778506)]);
                 unit = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729196)]);
 
@@ -641,8 +641,8 @@ public sealed class EntryEditorForm3 : DevExpress.XtraEditors.XtraForm
                 itemRow[StringTable.GetString2(-1716729535)] = amount;
                 // The price column and the first numbered price column both take the same source
                 // field; the other numbered prices are zero in this mode.
-                itemRow[StringTable.GetString2(-1716729541)] = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716729819)]);
-                itemRow[StringTable.GetString2(-1716729819)] = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716729819)]);
+                itemRow[StringTable.GetString2(-1716729541)] = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716729819)]);
+                itemRow[StringTable.GetString2(-1716729819)] = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716729819)]);
                 itemRow[StringTable.GetString2(-1716729816)] = 0;
                 itemRow[StringTable.GetString2(-1716729829)] = 0;
                 itemRow[StringTable.GetString2(-1716729842)] = 0;
@@ -662,7 +662,7 @@ public sealed class EntryEditorForm3 : DevExpress.XtraEditors.XtraForm
                 text2 = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729209)]);
                 text3 = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729205)]);
                 unit = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729196)]);
-                amount = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716726311)]);
+                amount = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716726311)]);
                 text4 = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716778506)]);
 
                 otherRow = detailTable.NewRow();
@@ -680,18 +680,18 @@ public sealed class EntryEditorForm3 : DevExpress.XtraEditors.XtraForm
                 otherRow[StringTable.GetString2(-1716729535)] = amount;
                 // Here all four numbered price columns and their companion columns are filled from
                 // the row, unlike in the other two modes.
-                otherRow[StringTable.GetString2(-1716729541)] = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716729819)]);
-                otherRow[StringTable.GetString2(-1716729753)] = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716729816)]);
-                otherRow[StringTable.GetString2(-1716729775)] = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716729829)]);
-                otherRow[StringTable.GetString2(-1716729781)] = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716729842)]);
-                otherRow[StringTable.GetString2(-1716729819)] = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716729819)]);
-                otherRow[StringTable.GetString2(-1716729816)] = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716729816)]);
-                otherRow[StringTable.GetString2(-1716729829)] = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716729829)]);
-                otherRow[StringTable.GetString2(-1716729842)] = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716729842)]);
-                otherRow[StringTable.GetString2(-1716728847)] = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716700095)]);
-                otherRow[StringTable.GetString2(-1716728861)] = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716700106)]);
-                otherRow[StringTable.GetString2(-1716728875)] = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716700101)]);
-                otherRow[StringTable.GetString2(-1716728889)] = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716700128)]);
+                otherRow[StringTable.GetString2(-1716729541)] = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716729819)]);
+                otherRow[StringTable.GetString2(-1716729753)] = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716729816)]);
+                otherRow[StringTable.GetString2(-1716729775)] = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716729829)]);
+                otherRow[StringTable.GetString2(-1716729781)] = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716729842)]);
+                otherRow[StringTable.GetString2(-1716729819)] = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716729819)]);
+                otherRow[StringTable.GetString2(-1716729816)] = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716729816)]);
+                otherRow[StringTable.GetString2(-1716729829)] = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716729829)]);
+                otherRow[StringTable.GetString2(-1716729842)] = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716729842)]);
+                otherRow[StringTable.GetString2(-1716728847)] = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716700095)]);
+                otherRow[StringTable.GetString2(-1716728861)] = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716700106)]);
+                otherRow[StringTable.GetString2(-1716728875)] = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716700101)]);
+                otherRow[StringTable.GetString2(-1716728889)] = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716700128)]);
                 otherRow[StringTable.GetString2(-1716756119)] = text4;
                 otherRow[StringTable.GetString2(-1716760397)] = spbQty.Value;
                 detailTable.Rows.Add(otherRow);

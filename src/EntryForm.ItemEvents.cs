@@ -92,10 +92,10 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                     query.AddValue(idField, rowId);
                     query.AddValue(headerField, nameEdit.Text.Trim());
                     query.AddValue(itemCodeField, BeepPlayer.ToText(r[itemCodeField]));
-                    query.AddValue(quantityField, BeepPlayer.ToDecimal2(r[quantityField]));
+                    query.AddValue(quantityField, BeepPlayer.ToDecimal(r[quantityField]));
                     query.AddValue(unitField, BeepPlayer.ToText(r[unitField]));
-                    query.AddValue(priceField, BeepPlayer.ToDecimal2(r[priceField]));
-                    query.AddValue(totalField, BeepPlayer.ToDecimal2(r[totalField]));
+                    query.AddValue(priceField, BeepPlayer.ToDecimal(r[priceField]));
+                    query.AddValue(totalField, BeepPlayer.ToDecimal(r[totalField]));
                     query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                     query.AddValue(StringTable.GetString2(-1716757834), type);
                     query.AddToBatch();
@@ -111,10 +111,10 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                     query.AddValue(headerField, nameEdit.Text.Trim());
                     query.AddValue(idField, newId);
                     query.AddValue(itemCodeField, BeepPlayer.ToText(r[itemCodeField]));
-                    query.AddValue(quantityField, BeepPlayer.ToDecimal2(r[quantityField]));
+                    query.AddValue(quantityField, BeepPlayer.ToDecimal(r[quantityField]));
                     query.AddValue(unitField, BeepPlayer.ToText(r[unitField]));
-                    query.AddValue(priceField, BeepPlayer.ToDecimal2(r[priceField]));
-                    query.AddValue(totalField, BeepPlayer.ToDecimal2(r[totalField]));
+                    query.AddValue(priceField, BeepPlayer.ToDecimal(r[priceField]));
+                    query.AddValue(totalField, BeepPlayer.ToDecimal(r[totalField]));
                     query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                     query.AddValue(StringTable.GetString2(-1716757834), type);
                     query.AddCondition(idField, whereOperator, rowId, string.Empty);
@@ -145,15 +145,15 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             // any one of them changes the header totals.
             foreach (DataRow r in firstTable.Rows)
             {
-                total += BeepPlayer.ToDecimal2(r[totalField]);
+                total += BeepPlayer.ToDecimal(r[totalField]);
             }
             foreach (DataRow r in secondTable.Rows)
             {
-                total += BeepPlayer.ToDecimal2(r[totalField]);
+                total += BeepPlayer.ToDecimal(r[totalField]);
             }
             foreach (DataRow r in tertiaryItemsTable.Rows)
             {
-                total += BeepPlayer.ToDecimal2(r[totalField]);
+                total += BeepPlayer.ToDecimal(r[totalField]);
             }
             totalTextEdit.EditValue = total;
             secondTotalEdit.EditValue = total;

@@ -340,8 +340,8 @@ public sealed partial class EntryForm : XtraForm
                 oldNumber = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
                 entryType = BeepPlayer.ToText(row[StringTable.GetString2(-1716604273)]);
                 transDate = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
-                decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716604302)]);
-                decimal amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716604314)]);
+                decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716604302)]);
+                decimal amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716604314)]);
                 // Each entry type builds its new number from the active scope, the new code and
                 // the transaction date. Depending on type, the quantity or the amount is added as
                 // well.

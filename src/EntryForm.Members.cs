@@ -276,7 +276,7 @@ public sealed partial class EntryForm
             this.branchLinkLookUp.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716606352)]);
             this.groupLookUp.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716606374)]);
             this.unitComboBox.Text = DataValidationHelpers.MapStatusLabel(BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]));
-            this.ratioEdit.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606408)]);
+            this.ratioEdit.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606408)]);
             this.shortCodeEdit.Text = BeepPlayer.ToText(row[StringTable.GetString2(-1716606442)]);
             this.statusComboBox.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716606464)]);
             this.pictureEdit.Image = BeepPlayer.ToImage(row[StringTable.GetString2(-1716633506)]);
@@ -289,8 +289,8 @@ public sealed partial class EntryForm
             this.LoadHeaderFields();
             this.LoadEditFields();
             this.ReloadSummary();
-            this.amountEdit.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716603402)]);
-            this.quantityEdit.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716603421)]);
+            this.amountEdit.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716603402)]);
+            this.quantityEdit.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716603421)]);
             // Once a stored record is loaded, its type can no longer be changed.
             this.modeRadioGroup.Enabled = false;
         }

@@ -550,11 +550,11 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 query.AddValue(StringTable.GetString2(-1716777419), oldKey);
                 query.AddValue(StringTable.GetString2(-1716729436), nameEdit.Text.Trim());
                 query.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToText(row[StringTable.GetString2(-1716606720)]));
-                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-                query.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606735)]));
-                query.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606746)]));
-                query.AddValue(StringTable.GetString2(-1716606741), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606741)]));
-                query.AddValue(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606768)]));
+                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
+                query.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606735)]));
+                query.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606746)]));
+                query.AddValue(StringTable.GetString2(-1716606741), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606741)]));
+                query.AddValue(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606768)]));
 
                 query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 
@@ -574,11 +574,11 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 query.AddValue(StringTable.GetString2(-1716729436), nameEdit.Text.Trim());
 
                 query.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToText(row[StringTable.GetString2(-1716606720)]));
-                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-                query.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606735)]));
-                query.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606746)]));
-                query.AddValue(StringTable.GetString2(-1716606741), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606741)]));
-                query.AddValue(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606768)]));
+                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
+                query.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606735)]));
+                query.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606746)]));
+                query.AddValue(StringTable.GetString2(-1716606741), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606741)]));
+                query.AddValue(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606768)]));
                 query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 
                 query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), oldKey, string.Empty);

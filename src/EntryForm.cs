@@ -105,11 +105,11 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 dr[StringTable.GetString2(-1716737392)]=deleteflg;
                 dr[StringTable.GetString2(-1716729436)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716729436)]);
                 dr[StringTable.GetString2(-1716606720)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716606720)]);
-                dr[StringTable.GetString2(-1716760397)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716760397)]);
-                dr[StringTable.GetString2(-1716606735)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716606735)]);
-                dr[StringTable.GetString2(-1716606746)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716606746)]);
-                dr[StringTable.GetString2(-1716606741)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716606741)]);
-                dr[StringTable.GetString2(-1716606768)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716606768)]);
+                dr[StringTable.GetString2(-1716760397)]=BeepPlayer.ToDecimal(dt.Rows[cnt][StringTable.GetString2(-1716760397)]);
+                dr[StringTable.GetString2(-1716606735)]=BeepPlayer.ToDecimal(dt.Rows[cnt][StringTable.GetString2(-1716606735)]);
+                dr[StringTable.GetString2(-1716606746)]=BeepPlayer.ToDecimal(dt.Rows[cnt][StringTable.GetString2(-1716606746)]);
+                dr[StringTable.GetString2(-1716606741)]=BeepPlayer.ToDecimal(dt.Rows[cnt][StringTable.GetString2(-1716606741)]);
+                dr[StringTable.GetString2(-1716606768)]=BeepPlayer.ToDecimal(dt.Rows[cnt][StringTable.GetString2(-1716606768)]);
                 
                 itemTable.Rows.Add(dr);
                 if(j>maxRowSequence)
@@ -163,17 +163,17 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                if(calctype.Equals(StringTable.GetString2(-1716767715)))
                {
                     codeEdit.EditValue=BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]);
-                    amountEdit.EditValue=BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]);
+                    amountEdit.EditValue=BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606611)]);
                }
                 else if(calctype.Equals(StringTable.GetString2(-1716767699)))
                 {
                     codeEdit.EditValue=BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]);
-                    amountEdit.EditValue=BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]);
+                    amountEdit.EditValue=BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606611)]);
                 }
                 else if(calctype.Equals(StringTable.GetString2(-1716767611)))
                 {
                     codeEdit.EditValue=BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]);
-                    amountEdit.EditValue=BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]);
+                    amountEdit.EditValue=BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606611)]);
                 }
             } 
         }
@@ -278,10 +278,10 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 dr[StringTable.GetString2(-1716729436)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716729436)]);
                 dr[StringTable.GetString2(-1716603617)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716603617)]);
                 dr[StringTable.GetString2(-1716748054)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716748054)]);
-                dr[StringTable.GetString2(-1716760397)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716760397)]);
+                dr[StringTable.GetString2(-1716760397)]=BeepPlayer.ToDecimal(dt.Rows[cnt][StringTable.GetString2(-1716760397)]);
                 dr[StringTable.GetString2(-1716729448)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716729448)]);
-                dr[StringTable.GetString2(-1716729579)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716729579)]);
-                dr[StringTable.GetString2(-1716738430)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716738430)]);
+                dr[StringTable.GetString2(-1716729579)]=BeepPlayer.ToDecimal(dt.Rows[cnt][StringTable.GetString2(-1716729579)]);
+                dr[StringTable.GetString2(-1716738430)]=BeepPlayer.ToDecimal(dt.Rows[cnt][StringTable.GetString2(-1716738430)]);
                 firstTable.Rows.Add(dr);
                 
                 // maxItemSequence is shared by all three item tables, so it holds the highest
@@ -312,10 +312,10 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 dr[StringTable.GetString2(-1716729436)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716729436)]);
                 dr[StringTable.GetString2(-1716603617)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716603617)]);
                 dr[StringTable.GetString2(-1716748054)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716748054)]);
-                dr[StringTable.GetString2(-1716760397)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716760397)]);
+                dr[StringTable.GetString2(-1716760397)]=BeepPlayer.ToDecimal(dt.Rows[cnt][StringTable.GetString2(-1716760397)]);
                 dr[StringTable.GetString2(-1716729448)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716729448)]);
-                dr[StringTable.GetString2(-1716729579)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716729579)]);
-                dr[StringTable.GetString2(-1716738430)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716738430)]);
+                dr[StringTable.GetString2(-1716729579)]=BeepPlayer.ToDecimal(dt.Rows[cnt][StringTable.GetString2(-1716729579)]);
+                dr[StringTable.GetString2(-1716738430)]=BeepPlayer.ToDecimal(dt.Rows[cnt][StringTable.GetString2(-1716738430)]);
                 secondTable.Rows.Add(dr);
                 
                 if(j>maxItemSequence)
@@ -342,10 +342,10 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 dr[StringTable.GetString2(-1716729436)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716729436)]);
                 dr[StringTable.GetString2(-1716603617)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716603617)]);
                 dr[StringTable.GetString2(-1716748054)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716748054)]);
-                dr[StringTable.GetString2(-1716760397)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716760397)]);
+                dr[StringTable.GetString2(-1716760397)]=BeepPlayer.ToDecimal(dt.Rows[cnt][StringTable.GetString2(-1716760397)]);
                 dr[StringTable.GetString2(-1716729448)]=BeepPlayer.ToText(dt.Rows[cnt][StringTable.GetString2(-1716729448)]);
-                dr[StringTable.GetString2(-1716729579)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716729579)]);
-                dr[StringTable.GetString2(-1716738430)]=BeepPlayer.ToDecimal2(dt.Rows[cnt][StringTable.GetString2(-1716738430)]);
+                dr[StringTable.GetString2(-1716729579)]=BeepPlayer.ToDecimal(dt.Rows[cnt][StringTable.GetString2(-1716729579)]);
+                dr[StringTable.GetString2(-1716738430)]=BeepPlayer.ToDecimal(dt.Rows[cnt][StringTable.GetString2(-1716738430)]);
                 tertiaryItemsTable.Rows.Add(dr);
                 
                 if(j>maxItemSequence)
@@ -390,7 +390,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 originalType=BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]);
                if(calctype.Equals(StringTable.GetString2(-1716767723)))
                {
-                   discountPercentEdit.EditValue=BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606806)]);
+                   discountPercentEdit.EditValue=BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606806)]);
                    codeEdit.EditValue=BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]);
                    referenceEdit.EditValue=BeepPlayer.ToText(dr[StringTable.GetString2(-1716729418)]);
                }
@@ -400,8 +400,8 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                     discountEdit.EditValue=BeepPlayer.ToInt(dr[StringTable.GetString2(-1716606794)]);
                     referenceEdit.EditValue=BeepPlayer.ToText(dr[StringTable.GetString2(-1716729418)]);
                     optionTextEdit2.EditValue=BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
-                    discountPercentEdit.EditValue=BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606806)]);
-                    taxEdit.EditValue=BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606823)]);
+                    discountPercentEdit.EditValue=BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606806)]);
+                    taxEdit.EditValue=BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606823)]);
                     // In New mode optionTextEdit is left empty instead of showing the flag.
                     if(editMode==BeepPlayer.EditMode.New)
                     {

@@ -476,8 +476,8 @@ public sealed class EntryForm2 : XtraForm
 
         foreach (DataRow row in table.Rows)
         {
-            debitTotal += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778523)]);
-            creditTotal += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778519)]);
+            debitTotal += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778523)]);
+            creditTotal += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778519)]);
         }
 
         debitTotalEdit.EditValue = Math.Round(debitTotal, Settings2.DecimalPlaces);
@@ -618,8 +618,8 @@ public sealed class EntryForm2 : XtraForm
             foreach (DataRow row in rows.Rows)
             {
                 string flag = string.Empty;
-                decimal debit = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778523)]);
-                decimal credit = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778519)]);
+                decimal debit = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778523)]);
+                decimal credit = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778519)]);
 
                 debit = Math.Round(debit, Settings2.DecimalPlaces);
                 credit = Math.Round(credit, Settings2.DecimalPlaces);
@@ -653,8 +653,8 @@ public sealed class EntryForm2 : XtraForm
                 query.AddValue(StringTable.GetString2(-1716778523), debit);
                 query.AddValue(StringTable.GetString2(-1716778519), credit);
                 query.AddValue(StringTable.GetString2(-1716778532), flag);
-                query.AddValue(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778545)]));
-                query.AddValue(StringTable.GetString2(-1716778572), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+                query.AddValue(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778545)]));
+                query.AddValue(StringTable.GetString2(-1716778572), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]));
                 query.AddValue(StringTable.GetString2(-1716777702), BeepPlayer.ToBool(row[StringTable.GetString2(-1716737405)]));
 
                 string remark = BeepPlayer.ToText(row[StringTable.GetString2(-1716737419)]);
@@ -810,8 +810,8 @@ public sealed class EntryForm2 : XtraForm
                     string rowKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                     string flag = string.Empty;
 
-                    decimal debit = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778523)]);
-                    decimal credit = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778519)]);
+                    decimal debit = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778523)]);
+                    decimal credit = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778519)]);
 
                     debit = Math.Round(debit, Settings2.DecimalPlaces);
                     credit = Math.Round(credit, Settings2.DecimalPlaces);
@@ -844,8 +844,8 @@ public sealed class EntryForm2 : XtraForm
                         query.AddValue(StringTable.GetString2(-1716778523), debit);
                         query.AddValue(StringTable.GetString2(-1716778519), credit);
                         query.AddValue(StringTable.GetString2(-1716778532), flag);
-                        query.AddValue(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778545)]));
-                        query.AddValue(StringTable.GetString2(-1716778572), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+                        query.AddValue(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778545)]));
+                        query.AddValue(StringTable.GetString2(-1716778572), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]));
                         query.AddValue(StringTable.GetString2(-1716778585), scopeEdit.EditValue);
                         query.AddValue(StringTable.GetString2(-1716777702), BeepPlayer.ToBool(row[StringTable.GetString2(-1716737405)]));
 
@@ -884,8 +884,8 @@ public sealed class EntryForm2 : XtraForm
                         query.AddValue(StringTable.GetString2(-1716778523), debit);
                         query.AddValue(StringTable.GetString2(-1716778519), credit);
                         query.AddValue(StringTable.GetString2(-1716778532), flag);
-                        query.AddValue(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778545)]));
-                        query.AddValue(StringTable.GetString2(-1716778572), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+                        query.AddValue(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778545)]));
+                        query.AddValue(StringTable.GetString2(-1716778572), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]));
                         query.AddValue(StringTable.GetString2(-1716777702), BeepPlayer.ToBool(row[StringTable.GetString2(-1716737405)]));
 
                         string remark = BeepPlayer.ToText(row[StringTable.GetString2(-1716737419)]);
@@ -1005,7 +1005,7 @@ public sealed class EntryForm2 : XtraForm
                 DataRow source = result.Rows[i];
                 row = itemsTable.NewRow();
 
-                rate = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716778545)]);
+                rate = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716778545)]);
                 // The line number is derived from the row key and is used only to raise
                 // lastLineNumber, so keys created for new rows later do not repeat it.
                 lineNumber = Convert.ToInt32(BeepPlayer.ExtractDigits(BeepPlayer.ToText(source[StringTable.GetString2(-1716777419)])));
@@ -1018,10 +1018,10 @@ public sealed class EntryForm2 : XtraForm
                 row[StringTable.GetString2(-1716777794)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716777794)]);
                 row[StringTable.GetString2(-1716777095)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716777095)]);
                 row[StringTable.GetString2(-1716777607)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716777607)]);
-                row[StringTable.GetString2(-1716778523)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716778523)]);
-                row[StringTable.GetString2(-1716778519)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716778519)]);
+                row[StringTable.GetString2(-1716778523)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716778523)]);
+                row[StringTable.GetString2(-1716778519)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716778519)]);
                 row[StringTable.GetString2(-1716778545)] = rate;
-                row[StringTable.GetString2(-1716778572)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716778572)]);
+                row[StringTable.GetString2(-1716778572)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716778572)]);
                 row[StringTable.GetString2(-1716778506)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716778506)]);
 
                 // The remark-required flag is kept only for one entry type. For every other type

@@ -353,7 +353,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 }
             }
 
-            // The new line number is one past the value BeepPlayer.aoyj returns for the table, and
+            // The new line number is one past the value BeepPlayer.GetRowCount returns for the table, and
             // it also picks the grid row to focus below as lineNumber - 1.
             lineNumber = BeepPlayer.GetRowCount(this.gridTable);
             lineNumber++;
@@ -481,7 +481,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
             if (hasSpecialRow)
             {
-                // After inserting in the middle, BeepPlayer.aoyk is called on the table, so rows
+                // After inserting in the middle, BeepPlayer.RenumberRows is called on the table, so rows
                 // after the insert point may get renumbered.
                 this.gridTable.Rows.InsertAt(newRow, insertIndex);
                 BeepPlayer.RenumberRows(this.gridTable);
@@ -508,7 +508,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            // BeepPlayer.aiox's result is treated as one-based here: any value other than -1 is
+            // BeepPlayer.FindMatchingRow's result is treated as one-based here: any value other than -1 is
             // read back as row existingIndex - 1, so a zero-based result would merge into the
             // wrong line or fail on the first row.
             DataRow existingRow = this.gridTable.Rows[existingIndex - 1];
@@ -523,7 +523,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 qty = Convert.ToDecimal(this.codeEdit3.EditValue);
             }
 
-            chargeRate = BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716697616)]);
+            chargeRate = BeepPlayer.ToDecimal(existingRow[StringTable.GetString2(-1716697616)]);
 
             if (unitType.Equals(StringTable.GetString2(-1716767659)))
             {
@@ -537,7 +537,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 existingRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
             }
 
-            existingPromoValue = BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1717538304)]);
+            existingPromoValue = BeepPlayer.ToDecimal(existingRow[StringTable.GetString2(-1717538304)]);
             existingPromoCode = BeepPlayer.ToText(existingRow[StringTable.GetString2(-1717535248)]);
             existingPromoName = BeepPlayer.ToText(existingRow[StringTable.GetString2(-1717535264)]);
             existingPromoFlag = BeepPlayer.ToBool(existingRow[StringTable.GetString2(-1716558952)]);
@@ -545,7 +545,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             // The stock or limit check runs on the merged quantity, the new quantity plus what the
             // line already holds, so a merge is refused when the total would fail even if the
             // added amount alone would pass.
-            if (!this.priceCalculator.CheckStock(itemCode, qty + BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]), unitCode, this.statusCombo.Text, itemType, this.formMode, decimal.One))
+            if (!this.priceCalculator.CheckStock(itemCode, qty + BeepPlayer.ToDecimal(existingRow[StringTable.GetString2(-1716760397)]), unitCode, this.statusCombo.Text, itemType, this.formMode, decimal.One))
             {
                 return;
             }
@@ -553,7 +553,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             // From here on combinedQty drives pricing and the promotion lookup, so quantity breaks
             // apply to the whole line; with 3 on the line and 2 scanned, the price is looked up
             // for 5.
-            decimal combinedQty = qty + BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]);
+            decimal combinedQty = qty + BeepPlayer.ToDecimal(existingRow[StringTable.GetString2(-1716760397)]);
 
             this.accountService.LoadRateRows(itemCode, unitCode, GetEffectiveDate(), combinedQty, ref promoValue, ref promoCode, ref promoName, ref promoFlag, ref promoExtra, ref rateStatus, ref rateRows);
 
@@ -606,7 +606,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                                 {
                                     promoCode = candidateCode;
                                     promoName = candidateName;
-                                    promoValue = BeepPlayer.ToDecimal2(rateRow[StringTable.GetString2(-1716558900)]);
+                                    promoValue = BeepPlayer.ToDecimal(rateRow[StringTable.GetString2(-1716558900)]);
                                     promoFlag = candidateFlag;
                                     break;
                                 }
@@ -703,7 +703,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
             // The line quantity is read and written back as old plus new; it is read again below
             // for the line total, so this write must come before the net amount is computed.
-            existingRow[StringTable.GetString2(-1716760397)] = qty + BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]);
+            existingRow[StringTable.GetString2(-1716760397)] = qty + BeepPlayer.ToDecimal(existingRow[StringTable.GetString2(-1716760397)]);
             existingRow[StringTable.GetString2(-1716729448)] = unitCode;
             existingRow[StringTable.GetString2(-1716729579)] = price;
             existingRow[StringTable.GetString2(-1716606088)] = selectedOption;
@@ -716,13 +716,13 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
             // Discounts and charge type come from the existing line, not from a fresh lookup, so
             // merging keeps whatever discounts the line already carried.
-            discount1 = BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716684197)]);
-            discount2 = BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716697675)]);
-            discount3 = BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716697740)]);
-            discount4 = BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716697805)]);
+            discount1 = BeepPlayer.ToDecimal(existingRow[StringTable.GetString2(-1716684197)]);
+            discount2 = BeepPlayer.ToDecimal(existingRow[StringTable.GetString2(-1716697675)]);
+            discount3 = BeepPlayer.ToDecimal(existingRow[StringTable.GetString2(-1716697740)]);
+            discount4 = BeepPlayer.ToDecimal(existingRow[StringTable.GetString2(-1716697805)]);
             chargeType = BeepPlayer.ToText(existingRow[StringTable.GetString2(-1716554711)]);
 
-            decimal lineTotal = DataValidationHelpers.CalculateNetAmount(BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]), price, discount1, discount2, discount3, discount4);
+            decimal lineTotal = DataValidationHelpers.CalculateNetAmount(BeepPlayer.ToDecimal(existingRow[StringTable.GetString2(-1716760397)]), price, discount1, discount2, discount3, discount4);
             chargeAmount = this.priceCalculator.ApplyRate(lineTotal, chargeRate, chargeType);
 
             existingRow[StringTable.GetString2(-1716738430)] = lineTotal;

@@ -816,7 +816,7 @@ public sealed partial class EntryForm3 : XtraForm
             {
                 if (this.visibleRows == 1)
                 {
-                    this.baseAmountOne += this.subtotalAmount / new decimal(100) * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                    this.baseAmountOne += this.subtotalAmount / new decimal(100) * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
                 }
                 else if (this.visibleRows == 2)
                 {
@@ -827,7 +827,7 @@ public sealed partial class EntryForm3 : XtraForm
             {
                 if (this.hiddenRows == 1)
                 {
-                    this.baseAmountTwo += this.depositAmount / new decimal(100) * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                    this.baseAmountTwo += this.depositAmount / new decimal(100) * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
                 }
                 else if (this.hiddenRows == 2)
                 {
@@ -838,7 +838,7 @@ public sealed partial class EntryForm3 : XtraForm
             {
                 if (this.lineCount == 1)
                 {
-                    this.baseAmountThree += this.refundAmount / new decimal(100) * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                    this.baseAmountThree += this.refundAmount / new decimal(100) * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
                 }
                 else if (this.lineCount == 2)
                 {
@@ -849,7 +849,7 @@ public sealed partial class EntryForm3 : XtraForm
             {
                 if (this.errorCount == 1)
                 {
-                    this.balanceDue += this.adjustmentAmount / new decimal(100) * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                    this.balanceDue += this.adjustmentAmount / new decimal(100) * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
                 }
                 else if (this.errorCount == 2)
                 {
@@ -860,19 +860,19 @@ public sealed partial class EntryForm3 : XtraForm
             // numeric column from that row.
             if (this.pageNumber == 3)
             {
-                this.baseAmountOne += this.GetUnitValue(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+                this.baseAmountOne += this.GetUnitValue(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]));
             }
             if (this.pageSize == 3)
             {
-                this.baseAmountTwo += this.GetUnitValue(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+                this.baseAmountTwo += this.GetUnitValue(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]));
             }
             if (this.pageCount == 3)
             {
-                this.baseAmountThree += this.GetUnitValue(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+                this.baseAmountThree += this.GetUnitValue(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]));
             }
             if (this.rowsPerPage == 3)
             {
-                this.balanceDue += this.GetUnitValue(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]));
+                this.balanceDue += this.GetUnitValue(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]));
             }
         }
         // A slot with an empty key gets no discount, whatever its mode computed. This runs last so

@@ -311,7 +311,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                                 {
                                     newCode = candidateCode;
                                     newUnit = candidateUnit;
-                                    newPrice = BeepPlayer.ToDecimal2(rateRow[StringTable.GetString2(-1716558900)]);
+                                    newPrice = BeepPlayer.ToDecimal(rateRow[StringTable.GetString2(-1716558900)]);
                                     newFlag = candidateFlag;
                                     break;
                                 }
@@ -402,7 +402,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         {
             if (BeepPlayer.ToText(row[StringTable.GetString2(-1717117305)]).Equals(code))
             {
-                total = total + BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                total = total + BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
             }
         }
         return total;

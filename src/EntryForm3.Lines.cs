@@ -463,7 +463,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                     {
                         // Only rows for this item that are not flagged count toward the total. If
                         // none count, the existing line is removed below instead of merged.
-                        available += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717538304)]);
+                        available += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717538304)]);
                     }
                 }
                 // FindRowIndex is treated as one-based here: -1 means no match and 1 maps to
@@ -484,7 +484,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 }
                 // Stock is checked against the incoming quantity plus the quantity already on the
                 // line, so a merge cannot pass a check that the combined line would fail.
-                if (!priceCalculator.CheckStock(itemCode, quantity + BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]), unitCode, statusCombo.Text, extraCode, formMode, priceIn))
+                if (!priceCalculator.CheckStock(itemCode, quantity + BeepPlayer.ToDecimal(existingRow[StringTable.GetString2(-1716760397)]), unitCode, statusCombo.Text, extraCode, formMode, priceIn))
                     return;
                 price = priceCalculator.GetItemPrice(itemCode, customerLookUp.EditValue.ToString(), unitCode, quantity, categoryCombo.Text, System.Convert.ToDecimal(rateEdit.EditValue));
                 price = System.Math.Round(price, Settings2.DecimalPlaces);
@@ -683,7 +683,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                         {
                             // Unlike AddOrMergeLine, this sums only the flagged rows for the item,
                             // so the two merge paths can total different rows.
-                            available += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717538304)]);
+                            available += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717538304)]);
                         }
                     }
                 }
@@ -699,7 +699,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 {
                     existingRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734730);
                 }
-                if (!priceCalculator.CheckStock(itemCode, quantity + BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]), unitCode, statusCombo.Text, extraCode, formMode, priceIn))
+                if (!priceCalculator.CheckStock(itemCode, quantity + BeepPlayer.ToDecimal(existingRow[StringTable.GetString2(-1716760397)]), unitCode, statusCombo.Text, extraCode, formMode, priceIn))
                     return;
                 price = priceOverride;
                 price = System.Math.Round(price, Settings2.DecimalPlaces);
@@ -771,7 +771,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 bool flagged = BeepPlayer.ToBool(row[StringTable.GetString2(-1716558952)]);
                 if (rowItemCode.Equals(itemCode) && !flagged)
                 {
-                    available += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717538304)]);
+                    available += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717538304)]);
                 }
             }
             {

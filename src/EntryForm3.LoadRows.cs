@@ -51,26 +51,26 @@ public sealed partial class EntryForm3 : XtraForm
                 ndr[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716776633)]);
                 ndr[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(dt.Rows[i][StringTable.GetString2(-1716760493)]);
                 ndr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
-                ndr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
+                ndr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716760397)]);
                 // The same source quantity is written into two grid columns, so a later edit can
                 // be compared against the loaded value.
-                ndr[StringTable.GetString2(-1717565887)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
+                ndr[StringTable.GetString2(-1717565887)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716760397)]);
                 ndr[StringTable.GetString2(-1717063436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716553761)]);
-                ndr[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1717063421)]);
+                ndr[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1717063421)]);
                 ndr[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729448)]);
-                ndr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716729579)]);
-                ndr[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716684197)]);
-                ndr[StringTable.GetString2(-1716697675)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716697675)]);
-                ndr[StringTable.GetString2(-1716697740)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716697740)]);
-                ndr[StringTable.GetString2(-1716697805)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716697805)]);
-                ndr[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716738430)]);
-                ndr[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716697616)]);
+                ndr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716729579)]);
+                ndr[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716684197)]);
+                ndr[StringTable.GetString2(-1716697675)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716697675)]);
+                ndr[StringTable.GetString2(-1716697740)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716697740)]);
+                ndr[StringTable.GetString2(-1716697805)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716697805)]);
+                ndr[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716738430)]);
+                ndr[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716697616)]);
                 ndr[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717063451)]);
                 ndr[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717079434)]);
                 ndr[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729209)]);
                 ndr[StringTable.GetString2(-1716764765)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716764765)]);
                 ndr[StringTable.GetString2(-1716606077)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716606077)]);
-                ndr[StringTable.GetString2(-1716543027)] = priceCalculator.ApplyRate(BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716606390)]));
+                ndr[StringTable.GetString2(-1716543027)] = priceCalculator.ApplyRate(BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716606390)]));
                 ndr[StringTable.GetString2(-1716606088)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716606088)]);
                 ndr[StringTable.GetString2(-1716606126)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716554703)]);
                 ndr[StringTable.GetString2(-1716604656)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716604656)]);
@@ -93,12 +93,12 @@ public sealed partial class EntryForm3 : XtraForm
                 {
                     ndr[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716748054)]);
                 }
-                ndr[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1717063462)]);
+                ndr[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1717063462)]);
                 ndr[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDateValue(dt.Rows[i][StringTable.GetString2(-1716553971)]);
                 ndr[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716605652)]);
                 ndr[StringTable.GetString2(-1716554711)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716606390)]);
-                ndr[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716697616)]);
-                ndr[StringTable.GetString2(-1717565903)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1717565903)]);
+                ndr[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716697616)]);
+                ndr[StringTable.GetString2(-1717565903)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1717565903)]);
                 gridTable.Rows.Add(ndr);
                 // entryCounter only ever grows, so it ends as the highest sequence number among
                 // the loaded rows and is never lowered by them.
@@ -137,7 +137,7 @@ public sealed partial class EntryForm3 : XtraForm
                 ndr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
                 ndr[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717147871)]);
                 ndr[StringTable.GetString2(-1717070241)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717070241)]);
-                ndr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716729579)]);
+                ndr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716729579)]);
                 componentTable.Rows.Add(ndr);
             }
         }
@@ -167,7 +167,7 @@ public sealed partial class EntryForm3 : XtraForm
                 ndr[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 ndr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
                 ndr[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717147871)]);
-                ndr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716729579)]);
+                ndr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716729579)]);
                 alternateTable.Rows.Add(ndr);
             }
         }
@@ -198,24 +198,24 @@ public sealed partial class EntryForm3 : XtraForm
             detailKeyFour = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1717567468)]);
             locationLookup.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1717054115)]);
             categoryCombo.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716777607)]);
-            rateEdit.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716760370)]);
+            rateEdit.EditValue = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716760370)]);
             statusCombo.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1717064595)]);
             descriptionEdit2.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716756119)]);
-            baseEdit.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716746545)]);
-            percentEdit.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1717077305)]);
-            notesField.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716697616)]);
-            amountEdit2.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1717060469)]);
+            baseEdit.EditValue = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716746545)]);
+            percentEdit.EditValue = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1717077305)]);
+            notesField.EditValue = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716697616)]);
+            amountEdit2.EditValue = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1717060469)]);
             modeCombo.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716553848)]);
-            amountEdit.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716816828)]);
+            amountEdit.EditValue = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716816828)]);
             detailCode = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1717054115)]);
             detailGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1717567434)]);
             detailRegion = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1717567451)]);
             detailZone = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1717567468)]);
-            extraEdit.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1717060453)]);
-            baseAmountOne = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1717566712)]);
-            baseAmountTwo = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1717566726)]);
-            baseAmountThree = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1717566740)]);
-            balanceDue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1717566754)]);
+            extraEdit.EditValue = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1717060453)]);
+            baseAmountOne = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1717566712)]);
+            baseAmountTwo = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1717566726)]);
+            baseAmountThree = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1717566740)]);
+            balanceDue = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1717566754)]);
         }
     }
 
@@ -244,12 +244,12 @@ public sealed partial class EntryForm3 : XtraForm
                 ndr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
                 ndr[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716603617)]);
                 ndr[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716748054)]);
-                ndr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
+                ndr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716760397)]);
                 ndr[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729448)]);
-                ndr[StringTable.GetString2(-1717565932)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1717565932)]);
+                ndr[StringTable.GetString2(-1717565932)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1717565932)]);
                 ndr[StringTable.GetString2(-1717565948)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717565948)]);
-                ndr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716729579)]);
-                ndr[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716738430)]);
+                ndr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716729579)]);
+                ndr[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716738430)]);
                 auditTable.Rows.Add(ndr);
             }
         }
@@ -292,7 +292,7 @@ public sealed partial class EntryForm3 : XtraForm
             dr.BeginEdit();
             sBietduoc = BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]);
             sNcc = BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]);
-            slsd2 = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]);
+            slsd2 = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716760397)]);
             sThau = BeepPlayer.ToText(dr[StringTable.GetString2(-1716606088)]);
             // An empty value in this column selects the overload without the extra argument, so a
             // blank and a filled value can price the same line differently.
@@ -313,7 +313,7 @@ public sealed partial class EntryForm3 : XtraForm
             // Line amount is (price minus pct% of price) times quantity, rounded: e.g. price 200,
             // pct 10, quantity 3 gives (200 - 20) * 3 = 540. Division binds before subtraction, so
             // the percentage comes off the unit price before the quantity is applied.
-            dr[StringTable.GetString2(-1716738430)] = System.Math.Round((ttienthu - BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716684197)]) / 100m * ttienthu) * BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
+            dr[StringTable.GetString2(-1716738430)] = System.Math.Round((ttienthu - BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716684197)]) / 100m * ttienthu) * BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
             // Every repriced row that is not newly added gets the changed state marker, so each one
             // counts as changed when the document is saved.
             if (!BeepPlayer.ToText(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
@@ -366,7 +366,7 @@ public sealed partial class EntryForm3 : XtraForm
             // only the last one also clears the column set to 0 below.
             if (modeCombo.Text.Equals(StringTable.GetString2(-1716946377)))
             {
-                tthanhtien = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]);
+                tthanhtien = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716738430)]);
                 // calculationBasis picks where the rate comes from: a per-item lookup, the
                 // form-level basePrice and fallbackText, the code field, or the Settings2
                 // defaults. Each branch then feeds that rate into the same amount calculation.
@@ -596,7 +596,7 @@ public sealed partial class EntryForm3 : XtraForm
             string sBd = BeepPlayer.ToText(dr[StringTable.GetString2(-1716603617)]);
             sNcc = BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]);
             string sKhach = customerLookUp.EditValue.ToString();
-            dSlthem = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]);
+            dSlthem = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716760397)]);
             decimal dTyle = System.Convert.ToDecimal(rateEdit.EditValue);
             // Each line is repriced here with the current customer, category and rate instead of
             // keeping a stored price; the amount is the quantity times that price, and neither is
@@ -654,11 +654,11 @@ public sealed partial class EntryForm3 : XtraForm
             if (Settings2.aiok == Settings2.ConfigMode.Local)
             {
                 priceCalculator.RemovePosting(BeepPlayer.ToText(dr[StringTable.GetString2(-1716732746)]), param, BeepPlayer.ToText(dr[StringTable.GetString2(-1716729135)]), ref objSQLSelect);
-                priceCalculator.QueueStockMovement(BeepPlayer.ToText(dr[StringTable.GetString2(-1716729135)]), lineReference, BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(dr[StringTable.GetString2(-1716776633)]), false, ref objSQLSelect);
+                priceCalculator.QueueStockMovement(BeepPlayer.ToText(dr[StringTable.GetString2(-1716729135)]), lineReference, BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(dr[StringTable.GetString2(-1716776633)]), false, ref objSQLSelect);
             }
             else if (Settings2.aiok == Settings2.ConfigMode.Server)
             {
-                priceCalculator.QueueLineCost(BeepPlayer.ToText(dr[StringTable.GetString2(-1716732746)]), BeepPlayer.ToText(dr[StringTable.GetString2(-1716773040)]), BeepPlayer.ToText(dr[StringTable.GetString2(-1716907271)]), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778572)]), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717219901)]), ref objSQLSelect);
+                priceCalculator.QueueLineCost(BeepPlayer.ToText(dr[StringTable.GetString2(-1716732746)]), BeepPlayer.ToText(dr[StringTable.GetString2(-1716773040)]), BeepPlayer.ToText(dr[StringTable.GetString2(-1716907271)]), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716778572)]), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717219901)]), ref objSQLSelect);
             }
         }
 

@@ -50,7 +50,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
             required = BeepPlayer.ToInt(row[StringTable.GetString2(-1716760397)]);
             itemName = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
-            quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063462)]);
+            quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063462)]);
             // Convert.ToInt32 rounds a fractional quantity to the nearest even integer, so 2.5
             // becomes 2 and 3.5 becomes 4. The required count then follows that rounding, not the
             // raw quantity. A quantity beyond int range throws OverflowException.
@@ -211,7 +211,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 // second Post call below runs in every posting mode.
                 if (Settings2.PostingMode == Settings2.PostingKind.Automatic)
                 {
-                    priceCalculator.Post(lineId, entryCode, documentNumber, dateEdit.DateTime, defaultOwner, statusCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                    priceCalculator.Post(lineId, entryCode, documentNumber, dateEdit.DateTime, defaultOwner, statusCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
                 }
                 priceCalculator.Post(lineId, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), entryCode, BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]), null, documentNumber, defaultOwner, StringTable.GetString2(-1716767603), ref query);
             }
@@ -227,7 +227,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 entryCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                 if (Settings2.PostingMode == Settings2.PostingKind.Automatic)
                 {
-                    priceCalculator.Post(lineId, entryCode, documentNumber, dateEdit.DateTime, defaultOwner, statusCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                    priceCalculator.Post(lineId, entryCode, documentNumber, dateEdit.DateTime, defaultOwner, statusCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
                 }
                 priceCalculator.Post(lineId, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), entryCode, BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]), null, documentNumber, defaultOwner, StringTable.GetString2(-1716767603), ref query);
             }
@@ -306,7 +306,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         }
         foreach (DataRow row in table.Rows)
         {
-            amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
+            amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716989882)]);
             account = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
             if (entryType.Equals(StringTable.GetString2(-1716753187)) || entryType.Equals(StringTable.GetString2(-1716777189)))
             {
@@ -347,7 +347,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                     }
                     if (entryType.Equals(StringTable.GetString2(-1716988324)) || entryType.Equals(StringTable.GetString2(-1716988399)))
                     {
-                        taxRate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]);
+                        taxRate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553826)]);
                         taxType = BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]);
                         // Tax is computed on the discounted amount before rounding. The amount is
                         // rounded, and the tax is taken off only when the rate is positive. For
@@ -625,8 +625,8 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             pendingSort = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716608689)]);
             pendingRank = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716608706)]);
             pendingScore = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716607824)]);
-            savedBaseAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716903374)]);
-            creditLimit = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717563611)]);
+            savedBaseAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716903374)]);
+            creditLimit = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717563611)]);
             pendingLabel = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716903418)]);
             // lastRowIndex and lastColumnIndex are read from the same column on purpose, so
             // SaveContactInfo can fall back to the loaded value.
@@ -634,7 +634,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             pendingSeal = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717557611)]);
             lastColumnIndex = BeepPlayer.ToInt(table.Rows[0][StringTable.GetString2(-1716903347)]);
             pendingMessage = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716903386)]);
-            minimumCharge = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716713094)]);
+            minimumCharge = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716713094)]);
             isReadOnly = BeepPlayer.ToBool(table.Rows[0][StringTable.GetString2(-1716903384)]);
             pendingSummary = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716608641)]);
             pendingCaption = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716608664)]);
@@ -699,19 +699,19 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             detailRegion = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567451)]);
             detailZone = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567468)]);
             categoryCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777607)]);
-            rateEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716760370)]);
+            rateEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716760370)]);
             descriptionEdit2.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716756119)]);
-            baseEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716746545)]);
-            percentEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717077305)]);
+            baseEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716746545)]);
+            percentEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717077305)]);
             modeCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716553848)]);
-            notesField.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716697616)]);
-            amountEdit2.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
-            amountEdit2.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
-            extraEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060453)]);
-            baseAmountOne = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566712)]);
-            baseAmountTwo = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566726)]);
-            baseAmountThree = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566740)]);
-            balanceDue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566754)]);
+            notesField.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716697616)]);
+            amountEdit2.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717060469)]);
+            amountEdit2.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717060469)]);
+            extraEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717060453)]);
+            baseAmountOne = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566712)]);
+            baseAmountTwo = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566726)]);
+            baseAmountThree = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566740)]);
+            balanceDue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566754)]);
             groupFilter = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060486)]);
             pendingReference = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060521)]);
             pendingTaxNumber = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060537)]);
@@ -725,13 +725,13 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             accountCode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566526)]);
             paymentTerms = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060591)]);
             exportFolder = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566543)]);
-            componentAmount1 = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717090903)]);
-            componentAmount2 = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060595)]);
-            componentAmount3 = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716985780)]);
-            componentAmount4 = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566569)]);
-            componentAmount5 = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566568)]);
-            componentAmount6 = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566580)]);
-            costAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716985780)]);
+            componentAmount1 = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717090903)]);
+            componentAmount2 = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717060595)]);
+            componentAmount3 = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716985780)]);
+            componentAmount4 = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566569)]);
+            componentAmount5 = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566568)]);
+            componentAmount6 = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566580)]);
+            costAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716985780)]);
             // roundingAmount is the sum of the six component amounts. Note that costAmount reads
             // the same column as componentAmount3.
             roundingAmount = componentAmount1 + componentAmount2 + componentAmount3 + componentAmount4 + componentAmount5 + componentAmount6;
@@ -754,15 +754,15 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 cancelPrompt = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717090896)]);
             }
             fallbackText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716606390)]);
-            amountEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716816828)]);
-            netPrice = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716816828)]);
+            amountEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716816828)]);
+            netPrice = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716816828)]);
             pendingReference2 = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566784)]);
             ModeCaptionEdit.Text = StringTable.GetString2(-1717567023) + pendingReference2;
-            memoField.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717565142)]);
+            memoField.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717565142)]);
             lastCustomer = customerLookUp.EditValue.ToString();
             codeEdit5.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716524861)]);
             memo = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716903977)]);
-            standardCost = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716903942)]);
+            standardCost = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716903942)]);
             remarkText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717077493)]);
             noteCombo.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717554691)]);
             noteText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717554691)]);
@@ -788,8 +788,8 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             // the selection handler run.
             formMode = BeepPlayer.EditMode.View;
             RecalculateTotals();
-            decimal paidAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716985796)]);
-            returnedAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716985814)]);
+            decimal paidAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716985796)]);
+            returnedAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716985814)]);
             // Once any amount has been paid or returned, the customer, code, category and rate
             // fields become read-only and the add and export buttons are disabled, so the
             // document's key values cannot change under its payments.

@@ -84,8 +84,8 @@ public sealed partial class EntryForm3 : XtraForm
                 DataRow dataRow1 = dataTable.Rows[i];
                 str = BeepPlayer.ToText(dataRow1["MA_CHUNGLOAI"]);
                 str1 = BeepPlayer.ToText(dataRow1["MA_HH"]);
-                quantity = BeepPlayer.ToDecimal2(dataRow1[StringTable.GetString2(-1716760397)]);
-                price = BeepPlayer.ToDecimal2(dataRow1["SL_GIA"]);
+                quantity = BeepPlayer.ToDecimal(dataRow1[StringTable.GetString2(-1716760397)]);
+                price = BeepPlayer.ToDecimal(dataRow1["SL_GIA"]);
                 priceList = BeepPlayer.ToText(dataRow1[StringTable.GetString2(-1716606088)]);
                 priceMode = BeepPlayer.ToText(dataRow1[StringTable.GetString2(-1717538288)]);
                 // Reset per row so one row's ratio and amounts never carry into the next when
@@ -214,8 +214,8 @@ public sealed partial class EntryForm3 : XtraForm
                 DataRow dataRow1 = dataTable.Rows[i];
                 str = BeepPlayer.ToText(dataRow1["MA_CHUNGLOAI"]);
                 str1 = BeepPlayer.ToText(dataRow1["MA_HH"]);
-                quantity = BeepPlayer.ToDecimal2(dataRow1[StringTable.GetString2(-1716760397)]);
-                price = BeepPlayer.ToDecimal2(dataRow1["SL_GIA"]);
+                quantity = BeepPlayer.ToDecimal(dataRow1[StringTable.GetString2(-1716760397)]);
+                price = BeepPlayer.ToDecimal(dataRow1["SL_GIA"]);
                 priceList = BeepPlayer.ToText(dataRow1[StringTable.GetString2(-1716606088)]);
                 priceMode = BeepPlayer.ToText(dataRow1[StringTable.GetString2(-1717538288)]);
                 saleRatio = new decimal(0);

@@ -29,7 +29,7 @@ public sealed partial class EntryForm3 : XtraForm
 				bool flag = BeepPlayer.ToBool(dataRow2[StringTable.GetString2(-1716558952)]);
 				if (text.Equals(itemCode) && flag)
 				{
-					num += BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1717538304)]);
+					num += BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1717538304)]);
 				}
 			}
 			// The row taken is the one before the index FindRowIndex returned, so that index is
@@ -300,7 +300,7 @@ public sealed partial class EntryForm3 : XtraForm
 		// result is zero whatever the quantity.
 		foreach (DataRow dataRow in dataTable.Rows)
 		{
-			num = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716612595)]);
+			num = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716612595)]);
 		}
 		// The unit value is scaled by quantity, for example 2.5 per unit times 4 gives 10.
 		return num * quantity;

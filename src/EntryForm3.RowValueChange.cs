@@ -434,7 +434,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                                     {
                                         promoCode = rowPromoCode;
                                         promoUnit = rowPromoUnit;
-                                        promoQty = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716558900)]);
+                                        promoQty = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716558900)]);
                                         promoHasPrice = rowPromoHasPrice;
                                         break;
                                     }

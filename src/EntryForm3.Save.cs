@@ -352,37 +352,37 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             {
                 itemCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]);
                 itemName = BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]);
-                quantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]);
+                quantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]);
                 owner = BeepPlayer.ToText(line[StringTable.GetString2(-1716776633)]);
                 postFlag = BeepPlayer.ToText(line[StringTable.GetString2(-1716606064)]);
                 // The stored line key is the document number followed by the grid's line value, so
                 // keys stay unique across documents. For example, document D100 with line value 3
                 // gives D100 followed by 3.
                 lineNumber = documentNumber + BeepPlayer.ToText(line[StringTable.GetString2(-1716777419)]);
-                unitCost = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
+                unitCost = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717022916)]);
 
                 insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, cancelText);
                 insertQuery.AddValue(StringTable.GetString2(-1716777419), lineNumber);
                 insertQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(line[StringTable.GetString2(-1716760493)]));
                 insertQuery.AddValue(StringTable.GetString2(-1716777434), documentNumber);
                 insertQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]));
-                insertQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]));
-                insertQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717063421)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]));
+                insertQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717063421)]));
                 insertQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]));
-                insertQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]));
-                insertQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]));
-                insertQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697675)]));
-                insertQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697740)]));
-                insertQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697805)]));
-                insertQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716738430)]));
-                insertQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716684197)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697675)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697740)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697805)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716738430)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697616)]));
                 insertQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 
                 insertQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(line[StringTable.GetString2(-1717063451)]));
                 insertQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(line[StringTable.GetString2(-1717079434)]));
                 insertQuery.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(line[StringTable.GetString2(-1716606088)]));
                 insertQuery.AddValue(StringTable.GetString2(-1717538288), BeepPlayer.ToText(line[StringTable.GetString2(-1717538288)]));
-                insertQuery.AddValue(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717538304)]));
+                insertQuery.AddValue(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717538304)]));
                 insertQuery.AddValue(StringTable.GetString2(-1717535248), BeepPlayer.ToText(line[StringTable.GetString2(-1717535248)]));
                 insertQuery.AddValue(StringTable.GetString2(-1716558952), BeepPlayer.ToDateValue(line[StringTable.GetString2(-1716558952)]));
                 insertQuery.AddValue(StringTable.GetString2(-1717535264), BeepPlayer.ToText(line[StringTable.GetString2(-1717535264)]));
@@ -410,7 +410,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                     // value, and only in Primary mode.
                     if (postFlag.Equals(StringTable.GetString2(-1716767579)))
                     {
-                        priceCalculator.PostMovement(lineNumber, documentNumber, documentTime, emptyMarker, owner, statusCombo.EditValue.ToString(), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), unitCost, ref insertQuery);
+                        priceCalculator.PostMovement(lineNumber, documentNumber, documentTime, emptyMarker, owner, statusCombo.EditValue.ToString(), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), unitCost, ref insertQuery);
                     }
                 }
                 else if (Settings2.InventoryMode == Settings2.ConfigMode.Secondary)
@@ -890,13 +890,13 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                     if (BeepPlayer.FindRowIndex(lines, StringTable.GetString2(-1716777419), lineNumber) == -1)
                     {
                         savedRow = BeepPlayer.FindRow(savedLines, StringTable.GetString2(-1716777419), lineNumber);
-                        quantity = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716760397)]);
+                        quantity = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716760397)]);
                         if (Settings2.InventoryMode == Settings2.ConfigMode.Primary)
                         {
                             // Here the stored quantity is passed without negation, the opposite
                             // sign of the posting made when a line is added, so the earlier
                             // movement is undone. It is posted against the previous status text.
-                            priceCalculator.PostMovement(BeepPlayer.ToText(savedLine[StringTable.GetString2(-1716729436)]), lineReference, BeepPlayer.ToText(savedLine[StringTable.GetString2(-1716729448)]), BeepPlayer.ToDecimal2(savedLine[StringTable.GetString2(-1716760397)]), BeepPlayer.ToDecimal2(savedLine[StringTable.GetString2(-1717022916)]), owner, false, ref updateQuery);
+                            priceCalculator.PostMovement(BeepPlayer.ToText(savedLine[StringTable.GetString2(-1716729436)]), lineReference, BeepPlayer.ToText(savedLine[StringTable.GetString2(-1716729448)]), BeepPlayer.ToDecimal(savedLine[StringTable.GetString2(-1716760397)]), BeepPlayer.ToDecimal(savedLine[StringTable.GetString2(-1717022916)]), owner, false, ref updateQuery);
 
                             priceCalculator.PostMovement(lineNumber, BeepPlayer.ToText(savedLine[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(savedLine[StringTable.GetString2(-1716729436)]), ref updateQuery);
                         }
@@ -904,7 +904,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                         {
                             oldCode = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729436)]);
                             oldName = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729448)]);
-                            savedCost = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717219901)]);
+                            savedCost = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1717219901)]);
 
                             priceCalculator.PostMovement(lineNumber, documentNumber, lineReference, oldCode, quantity, oldName, savedCost, ref updateQuery);
                         }
@@ -944,34 +944,34 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                         newCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]);
                         oldName = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729448)]);
                         newName = BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]);
-                        oldQuantity = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716760397)]);
-                        newQuantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]);
+                        oldQuantity = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716760397)]);
+                        newQuantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]);
                         owner = BeepPlayer.ToText(line[StringTable.GetString2(-1716776633)]);
                         postFlag = BeepPlayer.ToText(line[StringTable.GetString2(-1716606064)]);
-                        oldCost = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717022916)]);
-                        newCost = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
+                        oldCost = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1717022916)]);
+                        newCost = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717022916)]);
 
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, cancelText);
                         updateQuery.AddValue(StringTable.GetString2(-1716777419), lineKey);
                         updateQuery.AddValue(StringTable.GetString2(-1716777434), documentNumber);
                         updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(line[StringTable.GetString2(-1716760493)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717063421)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717063421)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697675)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697740)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697805)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716738430)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716684197)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697675)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697740)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697805)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716738430)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697616)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                         updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(line[StringTable.GetString2(-1717063451)]));
                         updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(line[StringTable.GetString2(-1717079434)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(line[StringTable.GetString2(-1716606088)]));
                         updateQuery.AddValue(StringTable.GetString2(-1717538288), BeepPlayer.ToText(line[StringTable.GetString2(-1717538288)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717538304)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717538304)]));
                         updateQuery.AddValue(StringTable.GetString2(-1717535248), BeepPlayer.ToText(line[StringTable.GetString2(-1717535248)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716558952), BeepPlayer.ToDateValue(line[StringTable.GetString2(-1716558952)]));
                         updateQuery.AddValue(StringTable.GetString2(-1717535264), BeepPlayer.ToText(line[StringTable.GetString2(-1717535264)]));
@@ -996,12 +996,12 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                             priceCalculator.PostMovement(oldCode, lineReference, oldName, oldQuantity, oldCost, statusCombo.Text, newName, decimal.MinusOne * newQuantity, newCost, owner, true, ref updateQuery);
                             if (postFlag.Equals(StringTable.GetString2(-1716767579)))
                             {
-                                priceCalculator.PostMovement(BeepPlayer.ToText(line[StringTable.GetString2(-1716777419)]), documentNumber, documentTime, emptyMarker, owner, statusCombo.EditValue.ToString(), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), newCost, ref updateQuery);
+                                priceCalculator.PostMovement(BeepPlayer.ToText(line[StringTable.GetString2(-1716777419)]), documentNumber, documentTime, emptyMarker, owner, statusCombo.EditValue.ToString(), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), newCost, ref updateQuery);
                             }
                         }
                         else if (Settings2.InventoryMode == Settings2.ConfigMode.Secondary)
                         {
-                            savedCost = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717219901)]);
+                            savedCost = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1717219901)]);
                             priceCalculator.PostMovement(lineKey, documentNumber, newCode, owner, lineReference, oldQuantity, oldName, savedCost, statusCombo.EditValue.ToString(), newQuantity, newName, ref updateQuery);
                         }
                     }
@@ -1009,35 +1009,35 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                     {
                         itemCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]);
                         itemName = BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]);
-                        quantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]);
+                        quantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]);
                         owner = BeepPlayer.ToText(line[StringTable.GetString2(-1716776633)]);
                         postFlag = BeepPlayer.ToText(line[StringTable.GetString2(-1716606064)]);
                         // New rows in edit mode get the same key form as in a new document: the
                         // document number followed by the grid line value.
                         lineNumber = documentNumber + BeepPlayer.ToText(line[StringTable.GetString2(-1716777419)]);
-                        unitCost = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
+                        unitCost = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717022916)]);
 
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, cancelText);
                         updateQuery.AddValue(StringTable.GetString2(-1716777419), lineNumber);
                         updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(line[StringTable.GetString2(-1716760493)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716777434), documentNumber);
                         updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717063421)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717063421)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729579)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716684197)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697675)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697740)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697805)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716738430)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716697616)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716684197)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697675)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697740)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697805)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716738430)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697616)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                         updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(line[StringTable.GetString2(-1717063451)]));
                         updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(line[StringTable.GetString2(-1717079434)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(line[StringTable.GetString2(-1716606088)]));
                         updateQuery.AddValue(StringTable.GetString2(-1717538288), BeepPlayer.ToText(line[StringTable.GetString2(-1717538288)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717538304)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717538304)]));
                         updateQuery.AddValue(StringTable.GetString2(-1717535248), BeepPlayer.ToText(line[StringTable.GetString2(-1717535248)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716558952), BeepPlayer.ToDateValue(line[StringTable.GetString2(-1716558952)]));
                         updateQuery.AddValue(StringTable.GetString2(-1717535264), BeepPlayer.ToText(line[StringTable.GetString2(-1717535264)]));
@@ -1059,7 +1059,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                             priceCalculator.PostMovement(itemCode, statusCombo.Text, itemName, decimal.MinusOne * quantity, unitCost, owner, true, ref updateQuery);
                             if (postFlag.Equals(StringTable.GetString2(-1716767579)))
                             {
-                                priceCalculator.PostMovement(lineNumber, documentNumber, documentTime, emptyMarker, owner, statusCombo.EditValue.ToString(), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), unitCost, ref updateQuery);
+                                priceCalculator.PostMovement(lineNumber, documentNumber, documentTime, emptyMarker, owner, statusCombo.EditValue.ToString(), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), unitCost, ref updateQuery);
                             }
                         }
                         else if (Settings2.InventoryMode == Settings2.ConfigMode.Secondary)
@@ -1074,11 +1074,11 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                         savedRow = BeepPlayer.FindRow(savedLines, StringTable.GetString2(-1716777419), lineKey);
                         itemCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]);
                         itemName = BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]);
-                        quantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]);
+                        quantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]);
                         owner = BeepPlayer.ToText(line[StringTable.GetString2(-1716776633)]);
                         postFlag = BeepPlayer.ToText(line[StringTable.GetString2(-1716606064)]);
                         lineNumber = BeepPlayer.ToText(line[StringTable.GetString2(-1716777419)]);
-                        unitCost = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717022916)]);
+                        unitCost = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1717022916)]);
                         if (postFlag.Equals(StringTable.GetString2(-1716767579)))
                         {
                             priceCalculator.PostMovement(lineNumber, documentNumber, documentTime, defaultOwner, owner, statusCombo.EditValue.ToString(), itemCode, quantity, itemName, unitCost, ref updateQuery);
@@ -1093,12 +1093,12 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                         oldCode = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729436)]);
                         oldName = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729448)]);
                         newName = BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]);
-                        oldQuantity = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716760397)]);
-                        newQuantity = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]);
+                        oldQuantity = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716760397)]);
+                        newQuantity = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]);
                         owner = BeepPlayer.ToText(line[StringTable.GetString2(-1716776633)]);
                         postFlag = BeepPlayer.ToText(line[StringTable.GetString2(-1716606064)]);
-                        oldCost = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717022916)]);
-                        newCost = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717022916)]);
+                        oldCost = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1717022916)]);
+                        newCost = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717022916)]);
 
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, cancelText);
                         updateQuery.AddValue(StringTable.GetString2(-1716777419), lineKey);
@@ -1113,7 +1113,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
                         if (postFlag.Equals(StringTable.GetString2(-1716767579)) && Settings2.InventoryMode == Settings2.ConfigMode.Primary)
                         {
-                            priceCalculator.PostMovement(BeepPlayer.ToText(line[StringTable.GetString2(-1716777419)]), documentNumber, documentTime, emptyMarker, owner, statusCombo.EditValue.ToString(), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), newCost, ref updateQuery);
+                            priceCalculator.PostMovement(BeepPlayer.ToText(line[StringTable.GetString2(-1716777419)]), documentNumber, documentTime, emptyMarker, owner, statusCombo.EditValue.ToString(), BeepPlayer.ToText(line[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(line[StringTable.GetString2(-1716729448)]), newCost, ref updateQuery);
                         }
                     }
                     processed++;

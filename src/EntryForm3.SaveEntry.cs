@@ -334,7 +334,7 @@ using System.Windows.Forms;
                 var entry = new CommissionCalculator.RateEntry();
                 entry.ItemCode = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729436)]);
                 entry.GroupCode = BeepPlayer.ToText(lineRow[StringTable.GetString2(-1716729196)]);
-                entry.Amount = BeepPlayer.ToDecimal2(lineRow[StringTable.GetString2(-1716778572)]);
+                entry.Amount = BeepPlayer.ToDecimal(lineRow[StringTable.GetString2(-1716778572)]);
                 rateEntries.Add(entry);
             }
             if (formMode == BeepPlayer.EditMode.New)
@@ -537,34 +537,34 @@ using System.Windows.Forms;
                 {
                     string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
                     string unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-                    decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+                    decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
                     string ownerCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
                     string trackingType = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
                     // Line keys are the document number followed by the grid's line key. The same
                     // form is used again when a new line is added during an edit.
                     string lineId = documentNo + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
-                    decimal unitCost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+                    decimal unitCost = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
                     insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, cancelText);
                     insertQuery.AddValue(StringTable.GetString2(-1716777419), lineId);
                     insertQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
                     insertQuery.AddValue(StringTable.GetString2(-1716777434), documentNo);
                     insertQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                    insertQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-                    insertQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063421)]));
                     insertQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-                    insertQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
-                    insertQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
-                    insertQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697675)]));
-                    insertQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697740)]));
-                    insertQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697805)]));
-                    insertQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
-                    insertQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716684197)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697675)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697740)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697805)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697616)]));
                     insertQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                     insertQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]));
                     insertQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
                     insertQuery.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]));
                     insertQuery.AddValue(StringTable.GetString2(-1717538288), BeepPlayer.ToText(row[StringTable.GetString2(-1717538288)]));
-                    insertQuery.AddValue(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717538304)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717538304)]));
                     insertQuery.AddValue(StringTable.GetString2(-1717535248), BeepPlayer.ToText(row[StringTable.GetString2(-1717535248)]));
                     insertQuery.AddValue(StringTable.GetString2(-1716558952), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716558952)]));
                     insertQuery.AddValue(StringTable.GetString2(-1717535264), BeepPlayer.ToText(row[StringTable.GetString2(-1717535264)]));
@@ -579,7 +579,7 @@ using System.Windows.Forms;
                     {
                         insertQuery.AddValue(StringTable.GetString2(-1716606390), null);
                     }
-                    insertQuery.AddValue(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565903)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717565903)]));
                     insertQuery.AddToBatch();
                     // In the default stock mode, each line moves stock out, with a negative
                     // quantity, and writes a serial entry when its tracking type matches. In
@@ -590,7 +590,7 @@ using System.Windows.Forms;
                         priceCalculator.AppendStockMovement(itemCode, statusCombo.Text, unitCode, -quantity, unitCost, ownerCode, true, ref insertQuery);
                         if (trackingType.Equals(StringTable.GetString2(-1716767579)))
                         {
-                            priceCalculator.AppendSerialEntry(lineId, documentNo, documentTime, defaultOwner, ownerCode, statusCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), unitCost, ref insertQuery);
+                            priceCalculator.AppendSerialEntry(lineId, documentNo, documentTime, defaultOwner, ownerCode, statusCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), unitCost, ref insertQuery);
                         }
                     }
                     else if (Settings2.StockMode == Settings2.ConfigMode.Costing)
@@ -1084,17 +1084,17 @@ using System.Windows.Forms;
                             continue;
                         }
                         DataRow savedRow = BeepPlayer.FindRow(savedLines, StringTable.GetString2(-1716777419), lineId);
-                        decimal savedQuantity = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716760397)]);
+                        decimal savedQuantity = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716760397)]);
                         if (Settings2.StockMode == Settings2.ConfigMode.Default)
                         {
-                            priceCalculator.AppendStockMovement(BeepPlayer.ToText(savedLine[StringTable.GetString2(-1716729436)]), lineReference, BeepPlayer.ToText(savedLine[StringTable.GetString2(-1716729448)]), BeepPlayer.ToDecimal2(savedLine[StringTable.GetString2(-1716760397)]), BeepPlayer.ToDecimal2(savedLine[StringTable.GetString2(-1717022916)]), ownerCode, false, ref updateQuery);
+                            priceCalculator.AppendStockMovement(BeepPlayer.ToText(savedLine[StringTable.GetString2(-1716729436)]), lineReference, BeepPlayer.ToText(savedLine[StringTable.GetString2(-1716729448)]), BeepPlayer.ToDecimal(savedLine[StringTable.GetString2(-1716760397)]), BeepPlayer.ToDecimal(savedLine[StringTable.GetString2(-1717022916)]), ownerCode, false, ref updateQuery);
                             priceCalculator.RemoveSerialEntry(lineId, BeepPlayer.ToText(savedLine[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(savedLine[StringTable.GetString2(-1716729436)]), ref updateQuery);
                         }
                         else if (Settings2.StockMode == Settings2.ConfigMode.Costing)
                         {
                             string savedCode = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729436)]);
                             string savedUnit = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729448)]);
-                            decimal savedCost = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717219901)]);
+                            decimal savedCost = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1717219901)]);
                             priceCalculator.AppendCostEntry(lineId, documentNo, lineReference, savedCode, savedQuantity, savedUnit, savedCost, ref updateQuery);
                         }
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Delete, cancelText);
@@ -1126,33 +1126,33 @@ using System.Windows.Forms;
                             string newCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
                             string oldUnit = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729448)]);
                             string newUnit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-                            decimal oldQuantity = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716760397)]);
-                            decimal newQuantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
-                            decimal oldCost = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717022916)]);
+                            decimal oldQuantity = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716760397)]);
+                            decimal newQuantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
+                            decimal oldCost = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1717022916)]);
                             string ownerCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
                             string trackingType = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
-                            decimal newCost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+                            decimal newCost = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
                             updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, cancelText);
                             updateQuery.AddValue(StringTable.GetString2(-1716777419), lineId);
                             updateQuery.AddValue(StringTable.GetString2(-1716777434), documentNo);
                             updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
                             updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                            updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-                            updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063421)]));
                             updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-                            updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
-                            updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
-                            updateQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697675)]));
-                            updateQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697740)]));
-                            updateQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697805)]));
-                            updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
-                            updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716684197)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697675)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697740)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697805)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697616)]));
                             updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                             updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]));
                             updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
                             updateQuery.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]));
                             updateQuery.AddValue(StringTable.GetString2(-1717538288), BeepPlayer.ToText(row[StringTable.GetString2(-1717538288)]));
-                            updateQuery.AddValue(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717538304)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717538304)]));
                             updateQuery.AddValue(StringTable.GetString2(-1717535248), BeepPlayer.ToText(row[StringTable.GetString2(-1717535248)]));
                             updateQuery.AddValue(StringTable.GetString2(-1716558952), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716558952)]));
                             updateQuery.AddValue(StringTable.GetString2(-1717535264), BeepPlayer.ToText(row[StringTable.GetString2(-1717535264)]));
@@ -1167,7 +1167,7 @@ using System.Windows.Forms;
                             {
                                 updateQuery.AddValue(StringTable.GetString2(-1716606390), null);
                             }
-                            updateQuery.AddValue(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565903)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717565903)]));
 
                             updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineId, string.Empty);
 
@@ -1182,12 +1182,12 @@ using System.Windows.Forms;
                                     priceCalculator.AppendStockMovement(oldCode, lineReference, oldUnit, oldQuantity, oldCost, statusCombo.Text, newUnit, -newQuantity, newCost, ownerCode, true, ref updateQuery);
                                     if (trackingType.Equals(StringTable.GetString2(-1716767579)))
                                     {
-                                        priceCalculator.AppendSerialEntry(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), documentNo, documentTime, defaultOwner, ownerCode, statusCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), newCost, ref updateQuery);
+                                        priceCalculator.AppendSerialEntry(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), documentNo, documentTime, defaultOwner, ownerCode, statusCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), newCost, ref updateQuery);
                                     }
                                 }
                                 else if (Settings2.StockMode == Settings2.ConfigMode.Costing)
                                 {
-                                    decimal savedCost = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717219901)]);
+                                    decimal savedCost = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1717219901)]);
                                     priceCalculator.AppendCostEntry(lineId, documentNo, newCode, ownerCode, lineReference, oldQuantity, oldUnit, savedCost, statusCombo.EditValue.ToString(), newQuantity, newUnit, ref updateQuery);
                                 }
                                 needsStockCheck = true;
@@ -1198,32 +1198,32 @@ using System.Windows.Forms;
                         {
                             string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
                             string unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-                            decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+                            decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
                             string ownerCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
                             string trackingType = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
                             string newLineId = documentNo + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
-                            decimal unitCost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+                            decimal unitCost = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
                             updateQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, cancelText);
                             updateQuery.AddValue(StringTable.GetString2(-1716777419), newLineId);
                             updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
                             updateQuery.AddValue(StringTable.GetString2(-1716777434), documentNo);
                             updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                            updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-                            updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063421)]));
                             updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-                            updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
-                            updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
-                            updateQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697675)]));
-                            updateQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697740)]));
-                            updateQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697805)]));
-                            updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
-                            updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716684197)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697675)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697740)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697805)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697616)]));
                             updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                             updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]));
                             updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
                             updateQuery.AddValue(StringTable.GetString2(-1716606088), BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]));
                             updateQuery.AddValue(StringTable.GetString2(-1717538288), BeepPlayer.ToText(row[StringTable.GetString2(-1717538288)]));
-                            updateQuery.AddValue(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717538304)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1717538304), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717538304)]));
                             updateQuery.AddValue(StringTable.GetString2(-1717535248), BeepPlayer.ToText(row[StringTable.GetString2(-1717535248)]));
                             updateQuery.AddValue(StringTable.GetString2(-1716558952), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1716558952)]));
                             updateQuery.AddValue(StringTable.GetString2(-1717535264), BeepPlayer.ToText(row[StringTable.GetString2(-1717535264)]));
@@ -1239,7 +1239,7 @@ using System.Windows.Forms;
                             {
                                 updateQuery.AddValue(StringTable.GetString2(-1716606390), null);
                             }
-                            updateQuery.AddValue(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717565903)]));
+                            updateQuery.AddValue(StringTable.GetString2(-1717565903), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717565903)]));
 
                             updateQuery.AddToBatch();
                             if (Settings2.StockMode == Settings2.ConfigMode.Default)
@@ -1247,7 +1247,7 @@ using System.Windows.Forms;
                                 priceCalculator.AppendStockMovement(itemCode, statusCombo.Text, unitCode, -quantity, unitCost, ownerCode, true, ref updateQuery);
                                 if (trackingType.Equals(StringTable.GetString2(-1716767579)))
                                 {
-                                    priceCalculator.AppendSerialEntry(newLineId, documentNo, documentTime, defaultOwner, ownerCode, statusCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), unitCost, ref updateQuery);
+                                    priceCalculator.AppendSerialEntry(newLineId, documentNo, documentTime, defaultOwner, ownerCode, statusCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), unitCost, ref updateQuery);
                                 }
                             }
                             else if (Settings2.StockMode == Settings2.ConfigMode.Costing)
@@ -1262,11 +1262,11 @@ using System.Windows.Forms;
                             needsStockCheck = true;
                             string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
                             string unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-                            decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+                            decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
                             string ownerCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
                             string trackingType = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
                             string serialLineId = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
-                            decimal unitCost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+                            decimal unitCost = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
                             if (trackingType.Equals(StringTable.GetString2(-1716767579)))
                             {
                                 priceCalculator.AppendSerialEntry(serialLineId, documentNo, documentTime, defaultOwner, ownerCode, statusCombo.EditValue.ToString(), itemCode, quantity, unitCode, unitCost, ref updateQuery);
@@ -1278,12 +1278,12 @@ using System.Windows.Forms;
                             string oldCode = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729436)]);
                             string oldUnit = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729448)]);
                             string newUnit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-                            decimal oldQuantity = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716760397)]);
-                            decimal newQuantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+                            decimal oldQuantity = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716760397)]);
+                            decimal newQuantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
                             string ownerCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
                             string trackingType = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
-                            decimal oldCost = BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717022916)]);
-                            decimal newCost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+                            decimal oldCost = BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1717022916)]);
+                            decimal newCost = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
                             updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, cancelText);
                             updateQuery.AddValue(StringTable.GetString2(-1716777419), lineId);
                             updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
@@ -1306,7 +1306,7 @@ using System.Windows.Forms;
                             {
                                 if (trackingType.Equals(StringTable.GetString2(-1716767579)) && Settings2.StockMode == Settings2.ConfigMode.Default)
                                 {
-                                    priceCalculator.AppendSerialEntry(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), documentNo, documentTime, defaultOwner, ownerCode, statusCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), newCost, ref updateQuery);
+                                    priceCalculator.AppendSerialEntry(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), documentNo, documentTime, defaultOwner, ownerCode, statusCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), newCost, ref updateQuery);
                                 }
                                 needsStockCheck = true;
                             }

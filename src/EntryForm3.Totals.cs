@@ -52,11 +52,11 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in table.Rows)
         {
-            subtotal += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
-            marginAmount += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
-            profitAmount += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]);
-            decimal rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]);
-            decimal lineAmount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+            subtotal += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
+            marginAmount += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
+            profitAmount += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063421)]);
+            decimal rate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697616)]);
+            decimal lineAmount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
             // The document discount percentage is read again for each row and only reduces the
             // amount used for line tax. The subtotal keeps the undiscounted line amounts.
             decimal discountPercent = Convert.ToDecimal(percentEdit.EditValue);
@@ -73,7 +73,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             lineTotal += lineResult;
             if (BeepPlayer.ToText(row[StringTable.GetString2(-1716604656)]).Equals(StringTable.GetString2(-1717558776)))
             {
-                exemptAmount += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                exemptAmount += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
             }
             rowCount++;
         }

@@ -142,7 +142,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         // If several rows come back, the last one's rate wins; with no rows the result is zero.
         foreach (System.Data.DataRow MyRow in Dt_Flat_Tariff.Rows)
         {
-            Flat_Tariff = BeepPlayer.ToDecimal2(MyRow[StringTable.GetString2(-1716612595)]);
+            Flat_Tariff = BeepPlayer.ToDecimal(MyRow[StringTable.GetString2(-1716612595)]);
         }
         return Flat_Tariff * amount;
     }

@@ -52,22 +52,22 @@ public sealed partial class EntryForm5
             this.billingAddress = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567451)]);
             this.shipAddress = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717567468)]);
             this.typeComboBox.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777607)]);
-            this.rateEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716760370)]);
+            this.rateEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716760370)]);
             this.shippingTextEdit.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716756119)]);
-            this.totalEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716746545)]);
-            this.reasonTextEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716904258)]);
-            this.grossAmountEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716904303)]);
-            this.netAmountEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717077305)]);
+            this.totalEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716746545)]);
+            this.reasonTextEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716904258)]);
+            this.grossAmountEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716904303)]);
+            this.netAmountEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717077305)]);
             this.modeComboBox.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716553848)]);
-            this.discountEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717525032)]);
-            this.deductionEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717525046)]);
-            this.emailTextEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
-            this.emailTextEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060469)]);
-            this.barcodeTextEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060453)]);
-            this.amountFirst = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566712)]);
-            this.amountSecond = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566726)]);
-            this.amountThird = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566740)]);
-            this.amountFourth = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566754)]);
+            this.discountEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717525032)]);
+            this.deductionEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717525046)]);
+            this.emailTextEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717060469)]);
+            this.emailTextEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717060469)]);
+            this.barcodeTextEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717060453)]);
+            this.amountFirst = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566712)]);
+            this.amountSecond = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566726)]);
+            this.amountThird = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566740)]);
+            this.amountFourth = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566754)]);
             this.customerName = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060486)]);
             this.customerCode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717526509)]);
             this.customerPhone = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060521)]);
@@ -81,14 +81,14 @@ public sealed partial class EntryForm5
             this.projectCode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566526)]);
             this.branchName = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717060591)]);
             this.departmentName = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717566477)]);
-            this.materialCost = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717090903)]);
-            this.laborCost = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717060595)]);
-            this.overheadCost = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716985780)]);
-            this.discountRate = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566569)]);
-            this.exchangeRate = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566568)]);
-            this.profitAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717566580)]);
+            this.materialCost = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717090903)]);
+            this.laborCost = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717060595)]);
+            this.overheadCost = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716985780)]);
+            this.discountRate = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566569)]);
+            this.exchangeRate = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566568)]);
+            this.profitAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717566580)]);
             // exchangeRate2 reads the same column as overheadCost.
-            this.exchangeRate2 = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716985780)]);
+            this.exchangeRate2 = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716985780)]);
             // totalAmount is the plain sum of the six amounts read just above, with no sign
             // handling. For example, 10 + 5 + 2 + 0 + 1 + 3 = 21.
             this.totalAmount = this.materialCost + this.laborCost + this.overheadCost + this.discountRate + this.exchangeRate + this.profitAmount;
@@ -114,17 +114,17 @@ public sealed partial class EntryForm5
 
             this.discountCode = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717525129)]);
             this.groupKey = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717525150)]);
-            this.addressTextEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717525061)]
+            this.addressTextEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717525061)]
                 );
-            this.commissionAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717525061)]);
-            this.markupEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717525077)]
+            this.commissionAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717525061)]);
+            this.markupEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717525077)]
                 );
-            this.handlingFee = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717525077)]);
+            this.handlingFee = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717525077)]);
             // This throws if customerLookUp.EditValue is null after the assignment above.
             this.lastError = ((this.customerLookUp.EditValue)).ToString();
             this.batchNo = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717077493)]);
             this.noteText = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716903977)]);
-            this.expenseAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716903942)]);
+            this.expenseAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716903942)]);
 
             // A failed conversion or cast of the time column is swallowed, and entryTime keeps its
             // previous value.
@@ -151,8 +151,8 @@ public sealed partial class EntryForm5
             this.editMode = BeepPlayer.EditMode.Loaded;
             this.ApplyModeButtons();
             decimal firstAmount, secondAmount;
-            firstAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716985796)]);
-            secondAmount = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716985814)]);
+            firstAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716985796)]);
+            secondAmount = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716985814)]);
 
             // A positive sum of these two stored amounts locks the customer, department, type and
             // rate fields and disables adding or removing lines. A zero or negative sum leaves
@@ -227,19 +227,19 @@ public sealed partial class EntryForm5
                 newRow[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(table.Rows[index][StringTable.GetString2(-1716760493)]);
                 newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729436)]);
                 newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716748054)]);
-                newRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760397)]);
+                newRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716760397)]);
                 // This column is seeded from the same quantity column as the one above.
-                newRow[StringTable.GetString2(-1717565887)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716760397)]);
-                newRow[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063421)]);
+                newRow[StringTable.GetString2(-1717565887)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716760397)]);
+                newRow[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1717063421)]);
                 newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729448)]);
-                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
-                newRow[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716684197)]);
-                newRow[StringTable.GetString2(-1716697675)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697675)]);
-                newRow[StringTable.GetString2(-1716697740)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697740)]);
-                newRow[StringTable.GetString2(-1716697805)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697805)]);
-                newRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]);
-                newRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]);
-                newRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
+                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716729579)]);
+                newRow[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716684197)]);
+                newRow[StringTable.GetString2(-1716697675)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697675)]);
+                newRow[StringTable.GetString2(-1716697740)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697740)]);
+                newRow[StringTable.GetString2(-1716697805)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697805)]);
+                newRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716738430)]);
+                newRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716738430)]);
+                newRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697616)]);
                 newRow[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717063451)]);
                 newRow[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717079434)]);
                 newRow[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716729209)]);
@@ -247,12 +247,12 @@ public sealed partial class EntryForm5
                 newRow[StringTable.GetString2(-1716606077)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606077)]);
                 // The stored discount is recomputed from line amount, rate and rate type rather
                 // than read back, so it matches the calculator's current rounding.
-                newRow[StringTable.GetString2(-1716543027)] = this.calculator.ApplyRate(BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]));
-                newRow[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1717063462)]);
+                newRow[StringTable.GetString2(-1716543027)] = this.calculator.ApplyRate(BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716738430)]), BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]));
+                newRow[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1717063462)]);
                 newRow[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDateValue(table.Rows[index][StringTable.GetString2(-1716553971)]);
                 newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716605652)]);
                 newRow[StringTable.GetString2(-1716554711)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716606390)]);
-                newRow[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716697616)]);
+                newRow[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716697616)]);
                 string lineType = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1716757834)]);
                 newRow[StringTable.GetString2(-1716757834)] = lineType;
 
@@ -325,7 +325,7 @@ public sealed partial class EntryForm5
                         newRow[StringTable.GetString2(-1717147871)] =
                             BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717147871)]);
                         newRow[StringTable.GetString2(-1716729579)] =
-                            BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
+                            BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716729579)]);
                         this.calcRows.Rows.Add(newRow);
                     }
                 }
@@ -378,7 +378,7 @@ public sealed partial class EntryForm5
                         newRow[StringTable.GetString2(-1717070241)] =
                             BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717070241)]);
                         newRow[StringTable.GetString2(-1716729579)] =
-                            BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)]);
+                            BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716729579)]);
                         this.detailRows.Rows.Add(newRow);
                     }
                 }
@@ -416,7 +416,7 @@ public sealed partial class EntryForm5
                     ;
                 newRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(table.Rows[index][StringTable.GetString2(-1717147871)])
                     ;
-                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(table.Rows[index][StringTable.GetString2(-1716729579)])
+                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(table.Rows[index][StringTable.GetString2(-1716729579)])
                     ;
                 this.chargeTable.Rows.Add(newRow);
             }
@@ -458,7 +458,7 @@ public sealed partial class EntryForm5
             row.BeginEdit();
             itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
             unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-            quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+            quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
             priceGroup = BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]);
 
             // An empty price group uses the overload without a group. Otherwise the group is
@@ -489,8 +489,8 @@ public sealed partial class EntryForm5
             row[StringTable.GetString2(-1716738430)] =
             Math.Round(
             (price -
-            (BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)])/100*price))*
-            BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
+            (BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716684197)])/100*price))*
+            BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
             // Every repriced line that is not newly added is marked with the changed status.
             if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
             {
@@ -542,7 +542,7 @@ public sealed partial class EntryForm5
 
             if (this.modeComboBox.Text.Equals(StringTable.GetString2(-1716946377)))
             {
-                lineAmount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                lineAmount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
                 discount = 0m;
 
                 // Picks the rate source in this order: the item's own rate, then the form default

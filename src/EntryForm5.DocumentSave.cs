@@ -200,25 +200,25 @@ public sealed partial class EntryForm5
                     // type posts it positive.
                     this.calculator.QueueStockMovement(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), this.previousKey,
                                    BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]),
-                                   -1*BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]),
-                                   BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]),
+                                   -1*BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]),
+                                   BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]),
                                    BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]), false, ref query);
                 }
                 else if (Settings2.aiok == Settings2.ConfigMode.Full)
                 {
                     // Net = line amount minus the calculator's discount on it. For example, 100
                     // with a 10 discount gives 90.
-                    decimal netAmount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]) -
+                    decimal netAmount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]) -
                                       this.calculator.ApplyRate(
-                                          BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]),
-                                          BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]),
+                                          BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]),
+                                          BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553826)]),
                                           BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]));
-                    decimal taxAmount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553792)]);
+                    decimal taxAmount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553792)]);
                     string accountCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
                     string storeCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716907271)]);
                     string unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
                     string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
-                    decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
+                    decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
                     this.calculator.QueueAccountAmount(accountCode, documentId, storeCode, itemCode, quantity, unitCode, netAmount, taxAmount, ref query);
                 }
             }
@@ -230,8 +230,8 @@ public sealed partial class EntryForm5
                                    BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), ref query);
                     this.calculator.QueueStockMovement(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), this.previousKey,
                                    BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]),
-                                   BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]),
-                                   BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]),
+                                   BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]),
+                                   BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]),
                                    BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]), false, ref query);
                 }
                 else if (Settings2.aiok == Settings2.ConfigMode.Full)
@@ -240,9 +240,9 @@ public sealed partial class EntryForm5
                                    BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]),
                                    BeepPlayer.ToText(row[StringTable.GetString2(-1716907271)]),
                                    BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]),
-                                   BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]),
+                                   BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]),
                                    BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]),
-                                   BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717219901)]), ref query);
+                                   BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717219901)]), ref query);
                 }
             }
         }

@@ -573,7 +573,7 @@ public sealed partial class EntryForm5 : XtraForm
 				{
 					if (percentFlagFirst == 1)
 					{
-						amountFirst += baseFirst / 100m * BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716738430)]);
+						amountFirst += baseFirst / 100m * BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716738430)]);
 					}
 					else if (percentFlagFirst == 2)
 					{
@@ -584,7 +584,7 @@ public sealed partial class EntryForm5 : XtraForm
 				{
 					if (filterIndex == 1)
 					{
-						amountSecond += baseSecond / 100m * BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716738430)]);
+						amountSecond += baseSecond / 100m * BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716738430)]);
 					}
 					else if (filterIndex == 2)
 					{
@@ -595,7 +595,7 @@ public sealed partial class EntryForm5 : XtraForm
 				{
 					if (groupLevel == 1)
 					{
-						amountThird += baseThird / 100m * BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716738430)]);
+						amountThird += baseThird / 100m * BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716738430)]);
 					}
 					else if (groupLevel == 2)
 					{
@@ -606,7 +606,7 @@ public sealed partial class EntryForm5 : XtraForm
 				{
 					if (percentFlagFourth == 1)
 					{
-						amountFourth += baseFourth / 100m * BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716738430)]);
+						amountFourth += baseFourth / 100m * BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716738430)]);
 					}
 					else if (percentFlagFourth == 2)
 					{
@@ -615,19 +615,19 @@ public sealed partial class EntryForm5 : XtraForm
 				}
 				if (pageIndex == 3)
 				{
-					amountFirst += LookupRate(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]));
+					amountFirst += LookupRate(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716778572)]));
 				}
 				if (pageCount == 3)
 				{
-					amountSecond += LookupRate(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]));
+					amountSecond += LookupRate(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716778572)]));
 				}
 				if (rowsPerPage == 3)
 				{
-					amountThird += LookupRate(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]));
+					amountThird += LookupRate(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716778572)]));
 				}
 				if (selectedRow == 3)
 				{
-					amountFourth += LookupRate(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]));
+					amountFourth += LookupRate(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716778572)]));
 				}
 			}
 		}
@@ -681,17 +681,17 @@ public sealed partial class EntryForm5 : XtraForm
 		{
 			if (BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716736956)))
 			{
-				num4 += BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716738430)]);
-				grossProfit += BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716760397)]);
-				costBasis -= BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717063421)]);
-				num3 += BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716543027)]);
+				num4 += BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716738430)]);
+				grossProfit += BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716760397)]);
+				costBasis -= BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717063421)]);
+				num3 += BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716543027)]);
 			}
 			else if (BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716757834)]).Equals(StringTable.GetString2(-1716736228)))
 			{
-				num5 += BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716738430)]);
-				marginPercent += BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716760397)]);
-				costBasis += BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717063421)]);
-				num7 += BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716543027)]);
+				num5 += BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716738430)]);
+				marginPercent += BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716760397)]);
+				costBasis += BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717063421)]);
+				num7 += BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716543027)]);
 			}
 			rowCount++;
 		}

@@ -182,7 +182,7 @@ public sealed partial class EntryForm5 : XtraForm {
         Decimal decTotal = 0;
         foreach (DataRow row in itemTable.Rows) {
             if (BeepPlayer.ToText(row[StringTable.GetString2(-1717117305)]).Equals(sKey)) {
-                decTotal += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                decTotal += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
             }
         }
         return decTotal;

@@ -302,7 +302,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
                     // Stock is checked against the merged total of new plus existing quantity, not
                     // the added amount alone. For example, with 3 already on the line and 2 added,
                     // CheckStock receives 5.
-                    if (!calculator.CheckStock(itemCode, quantity + BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]), unitCode, paymentTypeCombo.Text, itemType, editMode, decimal.One)) {
+                    if (!calculator.CheckStock(itemCode, quantity + BeepPlayer.ToDecimal(existingRow[StringTable.GetString2(-1716760397)]), unitCode, paymentTypeCombo.Text, itemType, editMode, decimal.One)) {
                         return ;
                     }
                 }
@@ -318,18 +318,18 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
                 // The adjusted added quantity from ApplyPrice is added to the stored quantity. For
                 // example, 3 plus 2 gives 5. The stored price is replaced by the newly looked-up
                 // price.
-                existingRow[StringTable.GetString2(-1716760397)] = quantity + BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]);
+                existingRow[StringTable.GetString2(-1716760397)] = quantity + BeepPlayer.ToDecimal(existingRow[StringTable.GetString2(-1716760397)]);
                 existingRow[StringTable.GetString2(-1716729448)] = unitCode;
                 existingRow[StringTable.GetString2(-1716729579)] = price;
                 existingRow[StringTable.GetString2(-1716606088)] = attribute3;
                 existingRow[StringTable.GetString2(-1716606126)] = attribute4;
                 // The merged line keeps its existing discounts, and promotions are not applied
                 // again. Its tax columns are not recomputed here.
-                discount1 = BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716684197)]);
-                discount2 = BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716697675)]);
-                discount3 = BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716697740)]);
-                discount4 = BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716697805)]);
-                existingRow[StringTable.GetString2(-1716738430)] = DataValidationHelpers.CalculateNetAmount(BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]), price, discount1, discount2, discount3, discount4);
+                discount1 = BeepPlayer.ToDecimal(existingRow[StringTable.GetString2(-1716684197)]);
+                discount2 = BeepPlayer.ToDecimal(existingRow[StringTable.GetString2(-1716697675)]);
+                discount3 = BeepPlayer.ToDecimal(existingRow[StringTable.GetString2(-1716697740)]);
+                discount4 = BeepPlayer.ToDecimal(existingRow[StringTable.GetString2(-1716697805)]);
+                existingRow[StringTable.GetString2(-1716738430)] = DataValidationHelpers.CalculateNetAmount(BeepPlayer.ToDecimal(existingRow[StringTable.GetString2(-1716760397)]), price, discount1, discount2, discount3, discount4);
             }
             CalculateSummary();
             SendFormattedAmount();

@@ -327,8 +327,8 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 {
                     itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
                     unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-                    quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
-                    price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
+                    quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
+                    price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]);
                     priceGroup = BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]);
                     // In this branch the discount fields are zeroed per row, so each row starts
                     // clean. CalculateRateForDate is the only source of a row's rate and discounts
@@ -378,8 +378,8 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 {
                     itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
                     unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-                    quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
-                    price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
+                    quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
+                    price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]);
                     priceGroup = BeepPlayer.ToText(row[StringTable.GetString2(-1716606088)]);
                     calculator.GetItemInfo(itemCode, unitCode, out detail1, out detail2, out detail3, out detail4);
                     if (priceGroup.Equals(string.Empty))
@@ -491,15 +491,15 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             note = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716776633)).ToString();
             barcode = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716748054)).ToString();
             unitCode = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729448)).ToString();
-            quantity = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716760397)));
-            unitCost = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716684197)));
-            bigDiscountPercent = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697675)));
-            smallDiscountAmount = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697740)));
-            staffDiscountPercent = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697805)));
-            price = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729579)));
-            amount = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716738430)));
-            reserve = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717063462)));
-            adjustment = BeepPlayer.ToDecimal2(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697616)));
+            quantity = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716760397)));
+            unitCost = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716684197)));
+            bigDiscountPercent = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697675)));
+            smallDiscountAmount = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697740)));
+            staffDiscountPercent = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697805)));
+            price = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716729579)));
+            amount = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716738430)));
+            reserve = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717063462)));
+            adjustment = BeepPlayer.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716697616)));
             status = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716757834)).ToString();
             priceGroup = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716606088)).ToString();
             discountNote = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716554711)).ToString();
@@ -781,10 +781,10 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 
                 // The new quantity is added to the existing one, for example 2 + 3 = 5. The line
                 // is then quoted again for 5, so quantity price breaks apply to the merged total.
-                quantity = BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]) + quantity;
+                quantity = BeepPlayer.ToDecimal(existingRow[StringTable.GetString2(-1716760397)]) + quantity;
                 existingRow[StringTable.GetString2(-1716760397)] = quantity;
 
-                price = calculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), unitCode, BeepPlayer.ToDecimal2(existingRow[StringTable.GetString2(-1716760397)]), typeComboBox.Text, System.Convert.ToDecimal(rateEdit.EditValue));
+                price = calculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), unitCode, BeepPlayer.ToDecimal(existingRow[StringTable.GetString2(-1716760397)]), typeComboBox.Text, System.Convert.ToDecimal(rateEdit.EditValue));
                 price = Math.Round(price, Settings2.DecimalPlaces);
                 // The repriced line is sent out with the price formatted to the configured number
                 // of decimal places.

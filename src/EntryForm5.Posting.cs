@@ -350,7 +350,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 				// always runs.
 				if (Settings2.aiok == 0)
 				{
-					calculator.QueueItemPrice(code, lineKey, docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+					calculator.QueueItemPrice(code, lineKey, docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
 				}
 				calculator.QueueItemLink(code, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineKey, lineCode, null, docNo, currencyCode, StringTable.GetString2(-1716767603), ref query);
 			}
@@ -360,7 +360,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 				lineCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]);
 				if (Settings2.aiok == 0)
 				{
-					calculator.QueueItemPrice(code, lineKey, docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+					calculator.QueueItemPrice(code, lineKey, docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
 				}
 				calculator.QueueItemLink(code, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineKey, lineCode, null, docNo, currencyCode, StringTable.GetString2(-1716767603), ref query);
 			}
@@ -423,7 +423,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 			if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
 			{
 				lineKey = docNo + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
-				calculator.QueueEntryQuantity(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineKey, docNo, currencyCode, System.Convert.ToString(paymentTypeCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+				calculator.QueueEntryQuantity(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineKey, docNo, currencyCode, System.Convert.ToString(paymentTypeCombo.EditValue), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
 			}
 			else if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717131138)))
 			{
@@ -442,7 +442,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 					query.AddToBatch();
 				}
 				lineKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
-				calculator.QueueEntryQuantity(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineKey, docNo, currencyCode, System.Convert.ToString(paymentTypeCombo.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+				calculator.QueueEntryQuantity(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineKey, docNo, currencyCode, System.Convert.ToString(paymentTypeCombo.EditValue), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
 			}
 		}
 	}
@@ -483,7 +483,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 		}
 		foreach (DataRow row in table.Rows)
 		{
-			amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
+			amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716989882)]);
 			debitAccount = BeepPlayer.ToText(row[StringTable.GetString2(-1716741342)]);
 			creditAccount = BeepPlayer.ToText(row[StringTable.GetString2(-1716979863)]);
 			// Rounding goes away from zero. For example, 2.345 at two places becomes 2.35, not
@@ -576,7 +576,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 		}
 		foreach (DataRow row in table.Rows)
 		{
-			amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
+			amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716989882)]);
 			amount = Math.Round(amount, Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
 			account = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
 			// For these two kinds the posted amount comes from the calculator, not from the row's

@@ -431,14 +431,14 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             {
                 string _item = BeepPlayer.ToText(_dRow[keyItem]);
                 string _unit = BeepPlayer.ToText(_dRow[keyUnit]);
-                decimal _qty = BeepPlayer.ToDecimal2(_dRow[keyQty]);
+                decimal _qty = BeepPlayer.ToDecimal(_dRow[keyQty]);
                 string _branch = BeepPlayer.ToText(_dRow[keyBranch]);
                 string _flow = BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716606064)]);
                 // The stored line id is the document number followed by the row's id. For example,
                 // a document numbered R100 and row id 2 give R1002. Rows of one document therefore
                 // share the document number as a prefix.
                 string _lineId = _docNo + BeepPlayer.ToText(_dRow[keyLineId]);
-                decimal _cost = BeepPlayer.ToDecimal2(_dRow[keyCost]);
+                decimal _cost = BeepPlayer.ToDecimal(_dRow[keyCost]);
 
                 _insert.BeginStatement(QueryBuilder2.QueryMode.Insert, statusSuffix);
                 _insert.AddValue(keyLineId, _lineId);
@@ -446,15 +446,15 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 _insert.AddValue(keyDocNo, _docNo);
                 _insert.AddValue(keyItem, _item);
                 _insert.AddValue(keyQty, _qty);
-                _insert.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1717063421)]));
+                _insert.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1717063421)]));
                 _insert.AddValue(keyUnit, _unit);
-                _insert.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716729579)]));
-                _insert.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716684197)]));
-                _insert.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697675)]));
-                _insert.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697740)]));
-                _insert.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697805)]));
-                _insert.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716738430)]));
-                _insert.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697616)]));
+                _insert.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716729579)]));
+                _insert.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716684197)]));
+                _insert.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716697675)]));
+                _insert.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716697740)]));
+                _insert.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716697805)]));
+                _insert.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716738430)]));
+                _insert.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716697616)]));
                 _insert.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                 _insert.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1717063451)]));
                 _insert.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1717079434)]));
@@ -472,11 +472,11 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 // matches neither value stores its line but posts no stock.
                 if (_type.Equals(StringTable.GetString2(-1716736956)))
                 {
-                    decimal _price = BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716729579)]);
+                    decimal _price = BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716729579)]);
                     // The net price is the unit price minus the discount that calculator computes
                     // from the rate and code.
-                    decimal _net = _price - calculator.ComputeDiscount(_price, BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697616)]), _discCode);
-                    decimal _extra = BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716553792)]);
+                    decimal _net = _price - calculator.ComputeDiscount(_price, BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716697616)]), _discCode);
+                    decimal _extra = BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716553792)]);
                     decimal _header = Convert.ToDecimal(netAmountEdit.EditValue);
                     if (Settings2.CostingMode == Settings2.ConfigMode.Standard)
                     {
@@ -894,7 +894,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                     if (BeepPlayer.FindRowIndex(_dataTableSource, keyLineId, _lineId) == -1)
                     {
                         DataRow _match = BeepPlayer.FindRow(_oldRows, keyLineId, _lineId);
-                        decimal _matchQty = BeepPlayer.ToDecimal2(_match[keyQty]);
+                        decimal _matchQty = BeepPlayer.ToDecimal(_match[keyQty]);
                         string _type = BeepPlayer.ToText(_oldRow[StringTable.GetString2(-1716757834)]);
                         if (_type.Equals(StringTable.GetString2(-1716736956)))
                         {
@@ -903,17 +903,17 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                             {
                                 // The old quantity is negated, so the movement posted earlier for
                                 // this line is taken back out of the old warehouse.
-                                calculator.PostStock(BeepPlayer.ToText(_oldRow[keyItem]), previousKey, BeepPlayer.ToText(_oldRow[keyUnit]), decimal.MinusOne * BeepPlayer.ToDecimal2(_oldRow[keyQty]), BeepPlayer.ToDecimal2(_oldRow[keyCost]), _branch, false, ref _update);
+                                calculator.PostStock(BeepPlayer.ToText(_oldRow[keyItem]), previousKey, BeepPlayer.ToText(_oldRow[keyUnit]), decimal.MinusOne * BeepPlayer.ToDecimal(_oldRow[keyQty]), BeepPlayer.ToDecimal(_oldRow[keyCost]), _branch, false, ref _update);
                                 calculator.PostStock(_lineId, _docNo, currencyCode, PriceCalculator2.PostingKind.Cancel, ref _update);
                             }
                             else if (Settings2.CostingMode == Settings2.ConfigMode.Advanced)
                             {
-                                decimal _price = BeepPlayer.ToDecimal2(_oldRow[StringTable.GetString2(-1716729315)]);
-                                decimal _net = _price - calculator.ComputeDiscountAlt(_price, BeepPlayer.ToDecimal2(_oldRow[StringTable.GetString2(-1716553826)]), BeepPlayer.ToText(_oldRow[StringTable.GetString2(-1716606390)]));
-                                decimal _extra = BeepPlayer.ToDecimal2(_oldRow[StringTable.GetString2(-1716553792)]);
+                                decimal _price = BeepPlayer.ToDecimal(_oldRow[StringTable.GetString2(-1716729315)]);
+                                decimal _net = _price - calculator.ComputeDiscountAlt(_price, BeepPlayer.ToDecimal(_oldRow[StringTable.GetString2(-1716553826)]), BeepPlayer.ToText(_oldRow[StringTable.GetString2(-1716606390)]));
+                                decimal _extra = BeepPlayer.ToDecimal(_oldRow[StringTable.GetString2(-1716553792)]);
                                 string _refItem = BeepPlayer.ToText(_oldRow[StringTable.GetString2(-1716729196)]);
                                 string _refCode = BeepPlayer.ToText(_oldRow[StringTable.GetString2(-1716729135)]);
-                                decimal _refQty = BeepPlayer.ToDecimal2(_oldRow[StringTable.GetString2(-1716778572)]);
+                                decimal _refQty = BeepPlayer.ToDecimal(_oldRow[StringTable.GetString2(-1716778572)]);
                                 calculator.PostStock(_lineId, _docNo, previousKey, _refCode, _refQty, _refItem, _net, _extra, ref _update);
                             }
                         }
@@ -924,14 +924,14 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                             calculator.ReverseStock(BeepPlayer.ToText(_oldRow[keyDocNo]), BeepPlayer.ToText(_oldRow[keyLineId]), currencyCode, StringTable.GetString2(-1716767659), ref _update);
                             if (Settings2.CostingMode == Settings2.ConfigMode.Standard)
                             {
-                                calculator.PostStock(BeepPlayer.ToText(_oldRow[keyItem]), previousKey, BeepPlayer.ToText(_oldRow[keyUnit]), BeepPlayer.ToDecimal2(_oldRow[keyQty]), BeepPlayer.ToDecimal2(_oldRow[keyCost]), _branch, false, ref _update);
+                                calculator.PostStock(BeepPlayer.ToText(_oldRow[keyItem]), previousKey, BeepPlayer.ToText(_oldRow[keyUnit]), BeepPlayer.ToDecimal(_oldRow[keyQty]), BeepPlayer.ToDecimal(_oldRow[keyCost]), _branch, false, ref _update);
                                 calculator.PostStock(_lineId, BeepPlayer.ToText(_oldRow[keyDocNo]), BeepPlayer.ToText(_oldRow[keyItem]), ref _update);
                             }
                             else if (Settings2.CostingMode == Settings2.ConfigMode.Advanced)
                             {
                                 string _matchItem = BeepPlayer.ToText(_match[keyItem]);
                                 string _matchUnit = BeepPlayer.ToText(_match[keyUnit]);
-                                decimal _matchCost = BeepPlayer.ToDecimal2(_match[StringTable.GetString2(-1717219901)]);
+                                decimal _matchCost = BeepPlayer.ToDecimal(_match[StringTable.GetString2(-1717219901)]);
                                 calculator.PostStock(_lineId, _docNo, previousKey, _matchItem, _matchQty, _matchUnit, _matchCost, ref _update);
                             }
                         }
@@ -971,12 +971,12 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                         string _newItem = BeepPlayer.ToText(_dRow[keyItem]);
                         string _oldUnit = BeepPlayer.ToText(_oldRow[keyUnit]);
                         string _newUnit = BeepPlayer.ToText(_dRow[keyUnit]);
-                        decimal _oldQty = BeepPlayer.ToDecimal2(_oldRow[keyQty]);
-                        decimal _newQty = BeepPlayer.ToDecimal2(_dRow[keyQty]);
+                        decimal _oldQty = BeepPlayer.ToDecimal(_oldRow[keyQty]);
+                        decimal _newQty = BeepPlayer.ToDecimal(_dRow[keyQty]);
                         string _branch = BeepPlayer.ToText(_dRow[keyBranch]);
                         string _flow = BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716606064)]);
-                        decimal _newCost = BeepPlayer.ToDecimal2(_dRow[keyCost]);
-                        decimal _oldCost = BeepPlayer.ToDecimal2(_oldRow[keyCost]);
+                        decimal _newCost = BeepPlayer.ToDecimal(_dRow[keyCost]);
+                        decimal _oldCost = BeepPlayer.ToDecimal(_oldRow[keyCost]);
 
                         _update.BeginStatement(QueryBuilder2.QueryMode.Update, statusSuffix);
                         _update.AddValue(keyLineId, _lineId);
@@ -984,15 +984,15 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                         _update.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(_dRow[StringTable.GetString2(-1716760493)]));
                         _update.AddValue(keyItem, _newItem);
                         _update.AddValue(keyQty, _newQty);
-                        _update.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1717063421)]));
+                        _update.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1717063421)]));
                         _update.AddValue(keyUnit, _newUnit);
-                        _update.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716729579)]));
-                        _update.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716684197)]));
-                        _update.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697675)]));
-                        _update.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697740)]));
-                        _update.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697805)]));
-                        _update.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716738430)]));
-                        _update.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697616)]));
+                        _update.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716729579)]));
+                        _update.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716684197)]));
+                        _update.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716697675)]));
+                        _update.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716697740)]));
+                        _update.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716697805)]));
+                        _update.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716738430)]));
+                        _update.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716697616)]));
                         _update.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                         _update.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1717063451)]));
                         _update.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1717079434)]));
@@ -1009,10 +1009,10 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                         string _type = BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716757834)]);
                         if (_type.Equals(StringTable.GetString2(-1716736956)))
                         {
-                            decimal _price = BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716729579)]);
-                            decimal _disc = BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697616)]);
+                            decimal _price = BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716729579)]);
+                            decimal _disc = BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716697616)]);
                             decimal _net = _price - calculator.ComputeDiscount(_price, _disc, _discCode);
-                            decimal _extra = BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716553792)]);
+                            decimal _extra = BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716553792)]);
                             decimal _header = Convert.ToDecimal(netAmountEdit.EditValue);
                             string _refId = BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716732746)]);
                             if (Settings2.CostingMode == Settings2.ConfigMode.Standard)
@@ -1026,9 +1026,9 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                             }
                             else if (Settings2.CostingMode == Settings2.ConfigMode.Advanced)
                             {
-                                decimal _oldPrice = BeepPlayer.ToDecimal2(_oldRow[StringTable.GetString2(-1716729579)]);
-                                decimal _oldNet = _oldPrice - calculator.ComputeDiscountAlt(_oldPrice, BeepPlayer.ToDecimal2(_oldRow[StringTable.GetString2(-1716697616)]), _discCode);
-                                decimal _oldExtra = BeepPlayer.ToDecimal2(_oldRow[StringTable.GetString2(-1716553792)]);
+                                decimal _oldPrice = BeepPlayer.ToDecimal(_oldRow[StringTable.GetString2(-1716729579)]);
+                                decimal _oldNet = _oldPrice - calculator.ComputeDiscountAlt(_oldPrice, BeepPlayer.ToDecimal(_oldRow[StringTable.GetString2(-1716697616)]), _discCode);
+                                decimal _oldExtra = BeepPlayer.ToDecimal(_oldRow[StringTable.GetString2(-1716553792)]);
                                 decimal _newNet = _price - calculator.ComputeDiscountAlt(_price, _disc, _discCode);
                                 calculator.PostStock(_lineId, _docNo, _newItem, previousKey, _oldQty, _oldUnit, _oldNet, _oldExtra, paymentTypeCombo.Text, _newQty, _newUnit, _newNet, _extra, ref _update);
                             }
@@ -1048,7 +1048,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                             }
                             else if (Settings2.CostingMode == Settings2.ConfigMode.Advanced)
                             {
-                                decimal _oldStockCost = BeepPlayer.ToDecimal2(_oldRow[StringTable.GetString2(-1717219901)]);
+                                decimal _oldStockCost = BeepPlayer.ToDecimal(_oldRow[StringTable.GetString2(-1717219901)]);
                                 calculator.PostStock(_lineId, _docNo, _newItem, _branch, previousKey, _oldQty, _oldUnit, _oldStockCost, paymentTypeCombo.EditValue.ToString(), _newQty, _newUnit, ref _update);
                             }
                         }
@@ -1057,13 +1057,13 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                     {
                         string _item = BeepPlayer.ToText(_dRow[keyItem]);
                         string _unit = BeepPlayer.ToText(_dRow[keyUnit]);
-                        decimal _qty = BeepPlayer.ToDecimal2(_dRow[keyQty]);
+                        decimal _qty = BeepPlayer.ToDecimal(_dRow[keyQty]);
                         string _branch = BeepPlayer.ToText(_dRow[keyBranch]);
                         string _flow = BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716606064)]);
                         // New lines added during an edit get the same kind of id as on insert: the
                         // document number with the row's own id appended.
                         string _newLineId = _docNo + _lineId;
-                        decimal _cost = BeepPlayer.ToDecimal2(_dRow[keyCost]);
+                        decimal _cost = BeepPlayer.ToDecimal(_dRow[keyCost]);
 
                         _update.BeginStatement(QueryBuilder2.QueryMode.Insert, statusSuffix);
                         _update.AddValue(keyLineId, _newLineId);
@@ -1071,15 +1071,15 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                         _update.AddValue(keyDocNo, _docNo);
                         _update.AddValue(keyItem, _item);
                         _update.AddValue(keyQty, _qty);
-                        _update.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1717063421)]));
+                        _update.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1717063421)]));
                         _update.AddValue(keyUnit, _unit);
-                        _update.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716729579)]));
-                        _update.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716684197)]));
-                        _update.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697675)]));
-                        _update.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697740)]));
-                        _update.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697805)]));
-                        _update.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716738430)]));
-                        _update.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697616)]));
+                        _update.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716729579)]));
+                        _update.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716684197)]));
+                        _update.AddValue(StringTable.GetString2(-1716697675), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716697675)]));
+                        _update.AddValue(StringTable.GetString2(-1716697740), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716697740)]));
+                        _update.AddValue(StringTable.GetString2(-1716697805), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716697805)]));
+                        _update.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716738430)]));
+                        _update.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716697616)]));
                         _update.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                         _update.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1717063451)]));
                         _update.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1717079434)]));
@@ -1094,9 +1094,9 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                         string _type = BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716757834)]);
                         if (_type.Equals(StringTable.GetString2(-1716736956)))
                         {
-                            decimal _price = BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716729579)]);
-                            decimal _net = _price - calculator.ComputeDiscount(_price, BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697616)]), _discCode);
-                            decimal _extra = BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716553792)]);
+                            decimal _price = BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716729579)]);
+                            decimal _net = _price - calculator.ComputeDiscount(_price, BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716697616)]), _discCode);
+                            decimal _extra = BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716553792)]);
                             decimal _header = Convert.ToDecimal(netAmountEdit.EditValue);
                             if (Settings2.CostingMode == Settings2.ConfigMode.Standard)
                             {
@@ -1128,19 +1128,19 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                     {
                         string _branch = BeepPlayer.ToText(_dRow[keyBranch]);
                         string _flow = BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716606064)]);
-                        decimal _cost = BeepPlayer.ToDecimal2(_dRow[keyCost]);
+                        decimal _cost = BeepPlayer.ToDecimal(_dRow[keyCost]);
                         string _type = BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716757834)]);
                         if (_type.Equals(StringTable.GetString2(-1716736956)))
                         {
-                            decimal _price = BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716729579)]);
-                            decimal _net = _price - calculator.ComputeDiscount(_price, BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716554711)]));
-                            decimal _extra = BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716553792)]);
+                            decimal _price = BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716729579)]);
+                            decimal _net = _price - calculator.ComputeDiscount(_price, BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716554711)]));
+                            decimal _extra = BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716553792)]);
                             decimal _header = Convert.ToDecimal(netAmountEdit.EditValue);
-                            calculator.PostStock(_lineId, _docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.Text, BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(_dRow[keyQty]), BeepPlayer.ToText(_dRow[keyUnit]), _net, _extra, _header, _cost, ref _update);
+                            calculator.PostStock(_lineId, _docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.Text, BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(_dRow[keyQty]), BeepPlayer.ToText(_dRow[keyUnit]), _net, _extra, _header, _cost, ref _update);
                         }
                         else if (_type.Equals(StringTable.GetString2(-1716736228)) && _flow.Equals(StringTable.GetString2(-1716767579)))
                         {
-                            calculator.PostStock(_lineId, _docNo, documentDate.DateTime, currencyCode, _branch, paymentTypeCombo.EditValue.ToString(), BeepPlayer.ToText(_dRow[keyItem]), BeepPlayer.ToDecimal2(_dRow[keyQty]), BeepPlayer.ToText(_dRow[keyUnit]), _cost, ref _update);
+                            calculator.PostStock(_lineId, _docNo, documentDate.DateTime, currencyCode, _branch, paymentTypeCombo.EditValue.ToString(), BeepPlayer.ToText(_dRow[keyItem]), BeepPlayer.ToDecimal(_dRow[keyQty]), BeepPlayer.ToText(_dRow[keyUnit]), _cost, ref _update);
                         }
                     }
                     else
@@ -1153,12 +1153,12 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                         string _newItem = BeepPlayer.ToText(_dRow[keyItem]);
                         string _oldUnit = BeepPlayer.ToText(_oldRow[keyUnit]);
                         string _newUnit = BeepPlayer.ToText(_dRow[keyUnit]);
-                        decimal _oldQty = BeepPlayer.ToDecimal2(_oldRow[keyQty]);
-                        decimal _newQty = BeepPlayer.ToDecimal2(_dRow[keyQty]);
+                        decimal _oldQty = BeepPlayer.ToDecimal(_oldRow[keyQty]);
+                        decimal _newQty = BeepPlayer.ToDecimal(_dRow[keyQty]);
                         string _branch = BeepPlayer.ToText(_dRow[keyBranch]);
                         string _flow = BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716606064)]);
-                        decimal _oldCost = BeepPlayer.ToDecimal2(_oldRow[keyCost]);
-                        decimal _newCost = BeepPlayer.ToDecimal2(_dRow[keyCost]);
+                        decimal _oldCost = BeepPlayer.ToDecimal(_oldRow[keyCost]);
+                        decimal _newCost = BeepPlayer.ToDecimal(_dRow[keyCost]);
 
                         _update.BeginStatement(QueryBuilder2.QueryMode.Update, statusSuffix);
                         _update.AddValue(keyLineId, _lineId);
@@ -1169,9 +1169,9 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                         string _type = BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716757834)]);
                         if (_type.Equals(StringTable.GetString2(-1716736956)))
                         {
-                            decimal _price = BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716729579)]);
-                            decimal _net = _price - calculator.ComputeDiscount(_price, BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716554711)]));
-                            decimal _extra = BeepPlayer.ToDecimal2(_dRow[StringTable.GetString2(-1716553792)]);
+                            decimal _price = BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716729579)]);
+                            decimal _net = _price - calculator.ComputeDiscount(_price, BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716554711)]));
+                            decimal _extra = BeepPlayer.ToDecimal(_dRow[StringTable.GetString2(-1716553792)]);
                             decimal _header = Convert.ToDecimal(netAmountEdit.EditValue);
                             string _refId = BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716732746)]);
                             if (Settings2.CostingMode == Settings2.ConfigMode.Standard)

@@ -281,11 +281,11 @@ public sealed class ExportForm : XtraForm
 			category = BeepPlayer.ToText(row[StringTable.GetString2(-1716707013)]);
 			info = BeepPlayer.ToText(row[StringTable.GetString2(-1716707029)]);
 			remark = BeepPlayer.ToText(row[StringTable.GetString2(-1716778506)]);
-			price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
+			price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]);
 			// The base price is rounded to the configured number of decimal places before it is
 			// turned into text; for example 12.3456 with 2 places becomes 12.35, which is then
 			// passed through ExpandCharacters.
-			basePrice = Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716726311)]), Settings2.DecimalPlaces);
+			basePrice = Math.Round(BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716726311)]), Settings2.DecimalPlaces);
 			quantity = BeepPlayer.ToInt(row[StringTable.GetString2(-1716778572)]);
 			if (exportToDatabase)
 			{
@@ -432,7 +432,7 @@ public sealed class ExportForm : XtraForm
 					group = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716764765)]);
 					type = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729209)]);
 					brand = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729205)]);
-					basePrice = BeepPlayer.ToDecimal2(priceRow[StringTable.GetString2(-1716726311)]);
+					basePrice = BeepPlayer.ToDecimal(priceRow[StringTable.GetString2(-1716726311)]);
 					remark = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716778506)]);
 					unit = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729196)]);
 					DataRow newRow = detailTable.NewRow();
@@ -448,7 +448,7 @@ public sealed class ExportForm : XtraForm
 					newRow[StringTable.GetString2(-1716729621)] = string.Empty;
 					newRow[StringTable.GetString2(-1716729635)] = string.Empty;
 					newRow[StringTable.GetString2(-1716729535)] = basePrice;
-					newRow[StringTable.GetString2(-1716729819)] = BeepPlayer.ToDecimal2(priceRow[StringTable.GetString2(-1716729819)]);
+					newRow[StringTable.GetString2(-1716729819)] = BeepPlayer.ToDecimal(priceRow[StringTable.GetString2(-1716729819)]);
 					newRow[StringTable.GetString2(-1716729816)] = 0;
 					newRow[StringTable.GetString2(-1716729829)] = 0;
 					newRow[StringTable.GetString2(-1716729842)] = 0;
@@ -479,7 +479,7 @@ public sealed class ExportForm : XtraForm
 					group = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716764765)]);
 					type = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729209)]);
 					brand = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729205)]);
-					basePrice = BeepPlayer.ToDecimal2(priceRow[StringTable.GetString2(-1716726311)]);
+					basePrice = BeepPlayer.ToDecimal(priceRow[StringTable.GetString2(-1716726311)]);
 					remark = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716778506)]);
 					DataRow newRow = detailTable.NewRow();
 					newRow[StringTable.GetString2(-1716729418)] = StringTable.GetString2(-1716704822);
@@ -508,7 +508,7 @@ public sealed class ExportForm : XtraForm
 					{
 						newRow[StringTable.GetString2(-1716704849) + unitIndex.ToString()] = BeepPlayer.ToText(unitRow[StringTable.GetString2(-1716729163)]);
 						newRow[StringTable.GetString2(-1716729448) + unitIndex.ToString()] = BeepPlayer.ToText(unitRow[StringTable.GetString2(-1716729196)]);
-						newRow[StringTable.GetString2(-1716729579) + unitIndex.ToString()] = BeepPlayer.ToDecimal2(unitRow[StringTable.GetString2(-1716704870)]);
+						newRow[StringTable.GetString2(-1716729579) + unitIndex.ToString()] = BeepPlayer.ToDecimal(unitRow[StringTable.GetString2(-1716704870)]);
 						// Only the first four units are kept because the staging table has indexed
 						// columns for four units only; further units are dropped.
 						if (unitIndex == 4)
@@ -531,7 +531,7 @@ public sealed class ExportForm : XtraForm
 					type = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729209)]);
 					brand = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729205)]);
 					unit = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729196)]);
-					basePrice = BeepPlayer.ToDecimal2(priceRow[StringTable.GetString2(-1716726311)]);
+					basePrice = BeepPlayer.ToDecimal(priceRow[StringTable.GetString2(-1716726311)]);
 					remark = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716778506)]);
 					DataRow newRow = detailTable.NewRow();
 					newRow[StringTable.GetString2(-1716729418)] = barcode;
@@ -546,10 +546,10 @@ public sealed class ExportForm : XtraForm
 					newRow[StringTable.GetString2(-1716729621)] = string.Empty;
 					newRow[StringTable.GetString2(-1716729635)] = string.Empty;
 					newRow[StringTable.GetString2(-1716729535)] = basePrice;
-					newRow[StringTable.GetString2(-1716729819)] = BeepPlayer.ToDecimal2(priceRow[StringTable.GetString2(-1716729819)]);
-					newRow[StringTable.GetString2(-1716729816)] = BeepPlayer.ToDecimal2(priceRow[StringTable.GetString2(-1716729816)]);
-					newRow[StringTable.GetString2(-1716729829)] = BeepPlayer.ToDecimal2(priceRow[StringTable.GetString2(-1716729829)]);
-					newRow[StringTable.GetString2(-1716729842)] = BeepPlayer.ToDecimal2(priceRow[StringTable.GetString2(-1716729842)]);
+					newRow[StringTable.GetString2(-1716729819)] = BeepPlayer.ToDecimal(priceRow[StringTable.GetString2(-1716729819)]);
+					newRow[StringTable.GetString2(-1716729816)] = BeepPlayer.ToDecimal(priceRow[StringTable.GetString2(-1716729816)]);
+					newRow[StringTable.GetString2(-1716729829)] = BeepPlayer.ToDecimal(priceRow[StringTable.GetString2(-1716729829)]);
+					newRow[StringTable.GetString2(-1716729842)] = BeepPlayer.ToDecimal(priceRow[StringTable.GetString2(-1716729842)]);
 					newRow[StringTable.GetString2(-1716756119)] = remark;
 					newRow[StringTable.GetString2(-1716760397)] = spinCopies.Value;
 					detailTable.Rows.Add(newRow);
@@ -558,7 +558,7 @@ public sealed class ExportForm : XtraForm
 			else if (priceMode == StringTable.GetString2(-1716767699))
 			{
 				// This mode is the only one that also fills price columns five to eight; other
-				// modes leave them as DBNull, which the read loop converts through ToDecimal2.
+				// modes leave them as DBNull, which the read loop converts through ToDecimal.
 				foreach (DataRow priceRow in priceTable.Rows)
 				{
 					barcode = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729163)]);
@@ -568,7 +568,7 @@ public sealed class ExportForm : XtraForm
 					type = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729209)]);
 					brand = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729205)]);
 					unit = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729196)]);
-					basePrice = BeepPlayer.ToDecimal2(priceRow[StringTable.GetString2(-1716726311)]);
+					basePrice = BeepPlayer.ToDecimal(priceRow[StringTable.GetString2(-1716726311)]);
 					remark = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716778506)]);
 					DataRow newRow = detailTable.NewRow();
 					newRow[StringTable.GetString2(-1716729418)] = barcode;
@@ -583,14 +583,14 @@ public sealed class ExportForm : XtraForm
 					newRow[StringTable.GetString2(-1716729621)] = string.Empty;
 					newRow[StringTable.GetString2(-1716729635)] = string.Empty;
 					newRow[StringTable.GetString2(-1716729535)] = basePrice;
-					newRow[StringTable.GetString2(-1716729819)] = BeepPlayer.ToDecimal2(priceRow[StringTable.GetString2(-1716729819)]);
-					newRow[StringTable.GetString2(-1716729816)] = BeepPlayer.ToDecimal2(priceRow[StringTable.GetString2(-1716729816)]);
-					newRow[StringTable.GetString2(-1716729829)] = BeepPlayer.ToDecimal2(priceRow[StringTable.GetString2(-1716729829)]);
-					newRow[StringTable.GetString2(-1716729842)] = BeepPlayer.ToDecimal2(priceRow[StringTable.GetString2(-1716729842)]);
-					newRow[StringTable.GetString2(-1716728847)] = BeepPlayer.ToDecimal2(priceRow[StringTable.GetString2(-1716728847)]);
-					newRow[StringTable.GetString2(-1716728861)] = BeepPlayer.ToDecimal2(priceRow[StringTable.GetString2(-1716728861)]);
-					newRow[StringTable.GetString2(-1716728875)] = BeepPlayer.ToDecimal2(priceRow[StringTable.GetString2(-1716728875)]);
-					newRow[StringTable.GetString2(-1716728889)] = BeepPlayer.ToDecimal2(priceRow[StringTable.GetString2(-1716728889)]);
+					newRow[StringTable.GetString2(-1716729819)] = BeepPlayer.ToDecimal(priceRow[StringTable.GetString2(-1716729819)]);
+					newRow[StringTable.GetString2(-1716729816)] = BeepPlayer.ToDecimal(priceRow[StringTable.GetString2(-1716729816)]);
+					newRow[StringTable.GetString2(-1716729829)] = BeepPlayer.ToDecimal(priceRow[StringTable.GetString2(-1716729829)]);
+					newRow[StringTable.GetString2(-1716729842)] = BeepPlayer.ToDecimal(priceRow[StringTable.GetString2(-1716729842)]);
+					newRow[StringTable.GetString2(-1716728847)] = BeepPlayer.ToDecimal(priceRow[StringTable.GetString2(-1716728847)]);
+					newRow[StringTable.GetString2(-1716728861)] = BeepPlayer.ToDecimal(priceRow[StringTable.GetString2(-1716728861)]);
+					newRow[StringTable.GetString2(-1716728875)] = BeepPlayer.ToDecimal(priceRow[StringTable.GetString2(-1716728875)]);
+					newRow[StringTable.GetString2(-1716728889)] = BeepPlayer.ToDecimal(priceRow[StringTable.GetString2(-1716728889)]);
 					newRow[StringTable.GetString2(-1716756119)] = remark;
 					newRow[StringTable.GetString2(-1716760397)] = spinCopies.Value;
 					detailTable.Rows.Add(newRow);
@@ -617,11 +617,11 @@ public sealed class ExportForm : XtraForm
 			group = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716757834)]);
 			brand = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729473)]);
 			// Rounded the same way as in the label report before it is converted to text.
-			basePrice = Math.Round(BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716729535)]), Settings2.DecimalPlaces);
-			price1 = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716729819)]);
-			price2 = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716729816)]);
-			price3 = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716729829)]);
-			price4 = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716729842)]);
+			basePrice = Math.Round(BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716729535)]), Settings2.DecimalPlaces);
+			price1 = BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716729819)]);
+			price2 = BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716729816)]);
+			price3 = BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716729829)]);
+			price4 = BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716729842)]);
 			extraText1 = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729609)]);
 			extraText2 = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729607)]);
 			extraText3 = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729621)]);
@@ -630,10 +630,10 @@ public sealed class ExportForm : XtraForm
 			extraText6 = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729671)]);
 			extraText7 = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729709)]);
 			extraText8 = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729715)]);
-			price5 = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716728847)]);
-			price6 = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716728861)]);
-			price7 = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716728875)]);
-			price8 = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716728889)]);
+			price5 = BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716728847)]);
+			price6 = BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716728861)]);
+			price7 = BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716728875)]);
+			price8 = BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716728889)]);
 			if (exportToDatabase)
 			{
 				reportBuilder.InsertSecondaryRecord(barcode, itemCode, itemName, unit, group, type, brand, remark, extraText1, extraText2, extraText3, extraText4, lookupService.ExpandCharacters(Convert.ToString(basePrice)), string.Empty, string.Empty, string.Empty, string.Empty, StringTable.GetString2(-1716729251), price1, price2, price3, price4, extraText5, extraText6, extraText7, extraText8, copies, price5, price6, price7, price8);

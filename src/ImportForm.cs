@@ -510,9 +510,9 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 										rowKey = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716760423)]);
 										itemCode = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716777434)]);
 										rowDate = BeepPlayer.ToDateValue(dataRow[StringTable.GetString2(-1716756087)]);
-										secondaryAmount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716684197)]);
-										rate = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717004169)]);
-										primaryAmount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717004164)]);
+										secondaryAmount = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716684197)]);
+										rate = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717004169)]);
+										primaryAmount = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717004164)]);
 										rowKey = rowKey.Trim();
 										itemCode = itemCode.Trim();
 									}
@@ -571,9 +571,9 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 												// and detailType.
 												for (int k = 0; k < balanceTable.Rows.Count; k++)
 												{
-													decimal total = BeepPlayer.ToDecimal2(balanceTable.Rows[k][StringTable.GetString2(-1716985780)]);
-													usedA = BeepPlayer.ToDecimal2(balanceTable.Rows[k][StringTable.GetString2(-1716985796)]);
-													usedB = BeepPlayer.ToDecimal2(balanceTable.Rows[k][StringTable.GetString2(-1716985814)]);
+													decimal total = BeepPlayer.ToDecimal(balanceTable.Rows[k][StringTable.GetString2(-1716985780)]);
+													usedA = BeepPlayer.ToDecimal(balanceTable.Rows[k][StringTable.GetString2(-1716985796)]);
+													usedB = BeepPlayer.ToDecimal(balanceTable.Rows[k][StringTable.GetString2(-1716985814)]);
 													// Available is total minus both used amounts. For
 													// example, 1000 - 300 - 200 = 500.
 													available = total - usedA - usedB;

@@ -528,8 +528,8 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
         if (iTotInv != iExistencias)
         {
             iCount++;
-            // The movement number joins the code, the current tick count, the name and the aioy
-            // value with a separator. The tick count keeps two calls for the same product apart.
+            // The movement number joins the code, the current tick count, the name and the machine
+            // name with a separator. The tick count keeps two calls for the same product apart.
             sMM_Numero = pCodigo + StringTable.GetString2(-1716780676) + System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + pNombre + StringTable.GetString2(-1716780676) + BeepPlayer.GetMachineName();
 
             Objeto_Registro = new QueryBuilder2();
@@ -685,7 +685,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
         {
             foreach (DataRow row in data.Rows)
             {
-                Cantidad = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
+                Cantidad = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716989882)]);
                 Codigo = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
                 // Only positive quantities get an entry, but every quantity is added to Total, so
                 // negative lines lower the balancing amount.
@@ -721,7 +721,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
             Salida = default(decimal);
             foreach (DataRow row in data.Rows)
             {
-                Cantidad = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
+                Cantidad = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716989882)]);
                 Codigo = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
                 // Only these two origins compute an outgoing quantity from the movement.
                 if (pOrigen.Equals(StringTable.GetString2(-1716753187)) || pOrigen.Equals(StringTable.GetString2(-1716777189)))
@@ -781,7 +781,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in data.Rows)
         {
-            ExistTotal = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988960)]);
+            ExistTotal = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988960)]);
         }
 
         return ExistTotal;

@@ -774,10 +774,10 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 				// Every sale is taken as a single unit. nu feeds the entry movement in the second
 				// branch.
 				nu = 1;
-				impCto = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606806)]);
-				impPVP = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606628)]);
-				cant = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716979812)]);
-				impVta = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606360)]);
+				impCto = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606806)]);
+				impPVP = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606628)]);
+				cant = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716979812)]);
+				impVta = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606360)]);
 				cg = BeepPlayer.ToText(dr[StringTable.GetString2(-1716979827)]);
 				sg = StringTable.GetString2(-1716767579);
 				ct = string.Empty;

@@ -653,7 +653,7 @@ public sealed partial class InvoiceEditForm : XtraForm
 				{
 					rowIndex = 0;
 					entrySequence++;
-					// The new line number is one more than the value aoyj returns for the current
+					// The new line number is one more than the value GetRowCount returns for the current
 					// table.
 					lineNo = BeepPlayer.GetRowCount(itemTable);
 					// The key joins the name, the current ticks and a running sequence number. Two
@@ -673,10 +673,10 @@ public sealed partial class InvoiceEditForm : XtraForm
 					// the user has to enter them.
 					row[StringTable.GetString2(-1716760397)] = 0;
 					row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(details.Rows[rowIndex][StringTable.GetString2(-1716729448)]);
-					row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(details.Rows[rowIndex][StringTable.GetString2(-1716729579)]);
-					row[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(details.Rows[rowIndex][StringTable.GetString2(-1716684197)]);
+					row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(details.Rows[rowIndex][StringTable.GetString2(-1716729579)]);
+					row[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal(details.Rows[rowIndex][StringTable.GetString2(-1716684197)]);
 					row[StringTable.GetString2(-1716738430)] = 0;
-					row[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(details.Rows[rowIndex][StringTable.GetString2(-1716697616)]);
+					row[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal(details.Rows[rowIndex][StringTable.GetString2(-1716697616)]);
 					row[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(details.Rows[rowIndex][StringTable.GetString2(-1717063451)]);
 					row[StringTable.GetString2(-1717148736)] = BeepPlayer.ToText(details.Rows[rowIndex][StringTable.GetString2(-1716732746)]);
 					row[StringTable.GetString2(-1716554711)] = BeepPlayer.ToText(details.Rows[rowIndex][StringTable.GetString2(-1716606390)]);

@@ -234,7 +234,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                         categoryComboBox.EditValue.ToString(),
                         BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]),
                         prdCode,
-                        BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]),
+                        BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716729579)]),
                         ref dbParam);
                 }
 
@@ -262,7 +262,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                         categoryComboBox.EditValue.ToString(),
                         BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]),
                         prdCode,
-                        BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]),
+                        BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716729579)]),
                         ref dbParam);
                 }
             }
@@ -344,7 +344,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow dr in tmpDT.Rows)
         {
-            lineAmount = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716989882)]);
+            lineAmount = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716989882)]);
             // Amounts are rounded half away from zero to the configured number of places. For
             // example, with 2 places, 10.125 becomes 10.13 and -10.125 becomes -10.13.
             lineAmount = Math.Round(lineAmount, Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
@@ -359,7 +359,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // lineIndex.
             if (lineAmount > 0)
             {
-                decimal discount = Math.Round(BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716543027)]), Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
+                decimal discount = Math.Round(BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716543027)]), Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
                 // The discount is taken off only when both the title key and the selected discount
                 // type match. In that case 100.00 with a discount of 5.00 posts as 95.00. The
                 // result is not checked again, so a discount larger than the amount posts a
@@ -435,7 +435,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow dr in adjustedRows.Rows)
         {
             itemKey = BeepPlayer.ToText(dr[StringTable.GetString2(-1717164534)]);
-            amount = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717165573)]);
+            amount = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717165573)]);
             recordId = key;
 
             // The lookup uses the unrounded item key, but existingAmount is updated only when a
@@ -506,7 +506,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow dr in dtStored.Rows)
         {
             itemKey = BeepPlayer.ToText(dr[StringTable.GetString2(-1717164534)]);
-            amount = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717071624)]);
+            amount = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717071624)]);
             recordId = key;
 
             // FindRow returns -1 when the item is not in adjustedRows. Negating the stored amount
@@ -526,7 +526,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             itemKey = BeepPlayer.ToText(dr[StringTable.GetString2(-1717164534)]);
             // Unlike ApplyItemAdjustments, the amount is not rounded here, so the stored amount
             // keeps full precision.
-            amount = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717165573)]);
+            amount = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717165573)]);
             recordId = key;
 
             if (!FindExistingAmount(recordId, itemKey, ref existingAmount))
@@ -575,7 +575,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         if (dt.Rows.Count > 0)
         {
             found = true;
-            amount = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1717071624)]);
+            amount = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1717071624)]);
         }
         return found;
     }
@@ -602,7 +602,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         if (dt.Rows.Count > 0)
         {
             found = true;
-            amount = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1717071624)]);
+            amount = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1717071624)]);
         }
         return found;
     }
@@ -615,7 +615,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         decimal total = 0;
         foreach (DataRow dr in adjustedRows.Rows)
         {
-            total += BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717165573)]);
+            total += BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717165573)]);
         }
         return total;
     }
@@ -654,14 +654,14 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             typeText = BeepPlayer.ToText(row[StringTable.GetString2(-1717064595)]);
             categoryComboBox.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1717064595)]);
             statusCombo.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]);
-            amountEdit2.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760370)]);
+            amountEdit2.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760370)]);
             exactAmountCheck.EditValue = BeepPlayer.ToBool(row[StringTable.GetString2(-1717071060)]);
             barcodeEdit.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716756119)]);
-            grossTotalEdit.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716746545)]);
-            baseAmountEdit.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717077305)]);
-            discountAmountEdit.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]);
-            discountEdit.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717060469)]);
-            extraChargeEdit.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717060453)]);
+            grossTotalEdit.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716746545)]);
+            baseAmountEdit.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717077305)]);
+            discountAmountEdit.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697616)]);
+            discountEdit.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717060469)]);
+            extraChargeEdit.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717060453)]);
             discountTypeComboBox.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716553848)]);
 
             // If the flag column is set, calcMode holds the lowercased form of the bool, either
@@ -682,12 +682,12 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             fourthFilter = BeepPlayer.ToText(row[StringTable.GetString2(-1717060557)]);
             reportTitle = BeepPlayer.ToText(row[StringTable.GetString2(-1717060573)]);
             discountCaption = BeepPlayer.ToText(row[StringTable.GetString2(-1716985832)]);
-            grossEdit.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717090903)]);
-            creditEdit.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717060595)]);
-            changeEdit.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985780)]);
+            grossEdit.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717090903)]);
+            creditEdit.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717060595)]);
+            changeEdit.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716985780)]);
             defaultUnit = BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]);
-            amountEdit.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716816828)]);
-            balance = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716816828)]);
+            amountEdit.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716816828)]);
+            balance = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716816828)]);
             codeEdit2.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1717071077)]);
 
             entryDate = dateEdit.DateTime;
@@ -748,9 +748,9 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         }
 
         DataRow row = dt.Rows[0];
-        price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
+        price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
         unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
-        factor = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
+        factor = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]);
     }
 
     private void LoadSecondaryRowValues(string itemCode, ref decimal price, ref string unit, ref decimal factor)
@@ -769,9 +769,9 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         }
 
         DataRow row = dt.Rows[0];
-        price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
+        price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
         unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
-        factor = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
+        factor = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]);
     }
 
     /// <summary>
@@ -829,27 +829,27 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 newRow[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(source[StringTable.GetString2(-1716760493)]);
                 newRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716729436)]);
                 newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716748054)]);
-                newRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716760397)]);
-                newRow[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1717063421)]);
+                newRow[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716760397)]);
+                newRow[StringTable.GetString2(-1717063421)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1717063421)]);
                 newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716729448)]);
-                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716729579)]);
-                newRow[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716684197)]);
-                newRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716738430)]);
-                newRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716697616)]);
+                newRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716729579)]);
+                newRow[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716684197)]);
+                newRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716738430)]);
+                newRow[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716697616)]);
                 newRow[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(source[StringTable.GetString2(-1717063451)]);
                 newRow[StringTable.GetString2(-1717148736)] = BeepPlayer.ToText(source[StringTable.GetString2(-1717148736)]);
                 newRow[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(source[StringTable.GetString2(-1717079434)]);
                 newRow[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716729209)]);
                 newRow[StringTable.GetString2(-1716764765)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716764765)]);
                 newRow[StringTable.GetString2(-1716543027)] = calculator.CalculateTax(
-                    BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716738430)]),
-                    BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716697616)]),
+                    BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716738430)]),
+                    BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716697616)]),
                     BeepPlayer.ToText(source[StringTable.GetString2(-1716606390)]));
-                newRow[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1717063462)]);
+                newRow[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1717063462)]);
                 newRow[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDateValue(source[StringTable.GetString2(-1716553971)]);
                 newRow[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716605652)]);
                 newRow[StringTable.GetString2(-1716554711)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716606390)]);
-                newRow[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716697616)]);
+                newRow[StringTable.GetString2(-1717063480)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716697616)]);
 
                 // The exact-amount flag chooses which lookup supplies the reference price. The
                 // lookups leave price, unit and factor unchanged when nothing is found, so values
@@ -867,14 +867,14 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 newRow[StringTable.GetString2(-1717070141)] = price;
                 newRow[StringTable.GetString2(-1717070158)] = unit;
                 newRow[StringTable.GetString2(-1717070175)] = factor;
-                newRow[StringTable.GetString2(-1717126443)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1717126443)]);
-                newRow[StringTable.GetString2(-1717126459)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1717126443)]);
+                newRow[StringTable.GetString2(-1717126443)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1717126443)]);
+                newRow[StringTable.GetString2(-1717126459)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1717126443)]);
 
-                decimal storedPrice = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716729579)]);
-                quantity = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716760397)]);
+                decimal storedPrice = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716729579)]);
+                quantity = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716760397)]);
                 unitPrice = calculator.GetUnitPrice(BeepPlayer.ToText(source[StringTable.GetString2(-1716729436)]), unit,
                     BeepPlayer.ToText(source[StringTable.GetString2(-1716729448)]), factor);
-                discountPercent = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716684197)]);
+                discountPercent = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716684197)]);
 
                 lineTotal = 0;
                 originalPrice = unitPrice;

@@ -40,10 +40,10 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             newRow[StringTable.GetString2(-1717164534)] = BeepPlayer.ToText(row[StringTable.GetString2(-1717164534)]);
             // The same source amount fills both columns, so each loaded row starts with both
             // values equal.
-            newRow[StringTable.GetString2(-1717165573)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717071624)]);
-            newRow[StringTable.GetString2(-1717165591)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717071624)]);
+            newRow[StringTable.GetString2(-1717165573)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717071624)]);
+            newRow[StringTable.GetString2(-1717165591)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717071624)]);
 
-            pendingAmount += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717071624)]);
+            pendingAmount += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717071624)]);
             adjustedRows.Rows.Add(newRow);
         }
     }
@@ -85,7 +85,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // For example, a price of 200 with 10 in the percentage column and quantity 3 gives
             // (200 - 10 / 100 * 200) * 3 = 540. The division binds before the subtraction, so the
             // percentage applies to the price, not to the difference.
-            row[StringTable.GetString2(-1716738430)] = Math.Round((price - BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]) / 100 * price) * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
+            row[StringTable.GetString2(-1716738430)] = Math.Round((price - BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716684197)]) / 100 * price) * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
             // Every recalculated row that is not newly added gets the changed state marker.
             if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
             {
@@ -142,7 +142,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             if (discountTypeComboBox.Text.Equals(StringTable.GetString2(-1716946377) ))
             {
                 decimal lineAmount;
-                lineAmount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                lineAmount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
 
                 decimal costAmount;
                 costAmount = 0;
@@ -374,11 +374,11 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 string entryCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
 
                 calculator.RemovePosting(entryCode, recordKey, BeepPlayer.ToText(row[StringTable.GetString2(-1717131932)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), ref batch);
-                calculator.QueueStockMovement(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), typeText, BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]), true, ref batch);
+                calculator.QueueStockMovement(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), typeText, BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]), true, ref batch);
             }
             else if (Settings2.aiok == Settings2.ConfigMode.Linked)
             {
-                calculator.QueueWarehouseStock(BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]), BeepPlayer.ToText(row[StringTable.GetString2(-1717071077)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716840845)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), ref batch);
+                calculator.QueueWarehouseStock(BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]), BeepPlayer.ToText(row[StringTable.GetString2(-1717071077)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716840845)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), ref batch);
             }
         }
         table = null;
@@ -511,7 +511,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // Only the first match is accumulated into. The amounts add up, so deleting two lines
             // with the same code sums both.
             DataRow existing = matches[0];
-            decimal current = BeepPlayer.ToDecimal2(existing[StringTable.GetString2(-1717126426)]);
+            decimal current = BeepPlayer.ToDecimal(existing[StringTable.GetString2(-1717126426)]);
 
             existing[StringTable.GetString2(-1717126426)] = current + amount;
 

@@ -77,10 +77,10 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         LookupService.DistributeAmounts((System.Data.DataTable)detailGrid.DataSource, ref adjustedRows, adjustmentTable, System.Convert.ToDecimal(baseAmountEdit.EditValue), System.Convert.ToDecimal(amountEdit.EditValue), dataAccess, defaultUnit);
         foreach (System.Data.DataRow row in table.Rows)
         {
-            grossTotal += BeepPlayer.ToDecimal2(row["ORDER_DETAILS_PRICE_X"]);
-            taxAmount += BeepPlayer.ToDecimal2(row["ORDER_DETAILS_QUANTITY"]);
-            taxTotal += System.Math.Round(BeepPlayer.ToDecimal2(row["ORDER_DETAILS_TAX_AMOUNT"]), Settings2.DecimalPlaces);
-            freightTotal += BeepPlayer.ToDecimal2(row["ORDER_DETAILS_FREIGHT_VALUE"]);
+            grossTotal += BeepPlayer.ToDecimal(row["ORDER_DETAILS_PRICE_X"]);
+            taxAmount += BeepPlayer.ToDecimal(row["ORDER_DETAILS_QUANTITY"]);
+            taxTotal += System.Math.Round(BeepPlayer.ToDecimal(row["ORDER_DETAILS_TAX_AMOUNT"]), Settings2.DecimalPlaces);
+            freightTotal += BeepPlayer.ToDecimal(row["ORDER_DETAILS_FREIGHT_VALUE"]);
             rowCount++;
         }
         grossTotal = System.Math.Round(grossTotal, Settings2.RetryLimit1);
@@ -198,7 +198,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         {
             // Stock moves by the difference only, e.g. new 5 and old 3 adds 2, and new 1 and old 3
             // subtracts 2.
-            row["ITEMS_STOCK"] = BeepPlayer.ToDecimal2(row["ITEMS_STOCK"]) + (newAmount - oldAmount);
+            row["ITEMS_STOCK"] = BeepPlayer.ToDecimal(row["ITEMS_STOCK"]) + (newAmount - oldAmount);
         }
     }
 
@@ -220,7 +220,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         foreach (System.Data.DataRow row in bomTable.Rows)
         {
             rawItemId = BeepPlayer.ToText(row["itemsbom_raw_items_id"]);
-            quantity = BeepPlayer.ToDecimal2(row["itemsbom_quantity"]);
+            quantity = BeepPlayer.ToDecimal(row["itemsbom_quantity"]);
             // Each raw material is posted with its BOM quantity negated, e.g. a quantity of 3
             // posts -3 against ledgerCode.
             ledgerPoster.BuildInsertCommand(rawItemId, ledgerCode, quantity * decimal.MinusOne, new decimal(0), ref builder);
@@ -252,7 +252,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         foreach (System.Data.DataRow row in detailTable.Rows)
         {
             itemId = BeepPlayer.ToText(row["invoice_details_item_id"]);
-            quantity = BeepPlayer.ToDecimal2(row["invoice_details_qty"]);
+            quantity = BeepPlayer.ToDecimal(row["invoice_details_qty"]);
             // Saved quantities are the positive BOM amounts that were posted negated, so posting
             // them as saved undoes the stock effect of each line, e.g. 4 posts 4.
             ledgerPoster.BuildInsertCommand(itemId, ledgerCode, quantity, new decimal(0), ref builder);

@@ -381,10 +381,10 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             {
                 string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
                 string unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-                decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+                decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
                 string warehouse = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
                 string itemKind = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
-                decimal price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+                decimal price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
                 // The line key is the voucher code followed by the row's own line code. This keeps
                 // line keys unique across vouchers and ties them to the header code.
                 string lineCode = code + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
@@ -395,20 +395,20 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 insertQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
                 insertQuery.AddValue(StringTable.GetString2(-1716777434), code);
                 insertQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                insertQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-                insertQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
+                insertQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063421)]));
                 insertQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-                insertQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
-                insertQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
-                insertQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
-                insertQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716684197)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697616)]));
                 insertQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                 insertQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]));
                 insertQuery.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToText(row[StringTable.GetString2(-1717148736)]));
                 insertQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
                 insertQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]));
                 insertQuery.AddValue(StringTable.GetString2(-1717022916), price);
-                insertQuery.AddValue(StringTable.GetString2(-1717126443), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126443)]));
+                insertQuery.AddValue(StringTable.GetString2(-1717126443), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717126443)]));
                 insertQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(row[StringTable.GetString2(-1716553971)]));
                 insertQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
                 if (!string.IsNullOrEmpty(BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)])))
@@ -426,7 +426,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                     // Without exact amounts, each line's amount goes into the adjustment totals
                     // with an old amount of 0, because the line is new. ApplyItemAdjustments
                     // writes those totals after the loop.
-                    AdjustRowAmounts(BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126443)]), 0);
+                    AdjustRowAmounts(BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717126443)]), 0);
                 }
 
                 if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
@@ -442,7 +442,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                         calculator.PostEntry(lineCode, code, BeepPlayer.ToText(row[StringTable.GetString2(-1717148736)]),
                             companyCode, categoryComboBox.EditValue.ToString(),
                             BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]),
-                            BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]),
+                            BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]),
                             BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]),
                             price, ref insertQuery);
                     }
@@ -810,7 +810,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                         // oldRow and savedRow are the same row found again by key, so its old
                         // quantity, item and unit match savedRow.
                         DataRow oldRow = BeepPlayer.FindRow(savedRows, StringTable.GetString2(-1716777419), lineCode);
-                        decimal oldQuantity = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716760397)]);
+                        decimal oldQuantity = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716760397)]);
                         string warehouse = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716776633)]);
                         string lineType = BeepPlayer.ToText(savedRow[StringTable.GetString2(-1717126374)]);
                         if (exactAmountCheck.Checked == false)
@@ -823,8 +823,8 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                         {
                             calculator.PostEntry(BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729436)]), typeText,
                                 BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716729448)]),
-                                BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1716760397)]),
-                                BeepPlayer.ToDecimal2(savedRow[StringTable.GetString2(-1717022916)]),
+                                BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1716760397)]),
+                                BeepPlayer.ToDecimal(savedRow[StringTable.GetString2(-1717022916)]),
                                 warehouse, true, ref updateQuery);
 
                             calculator.ReverseEntry(lineCode, BeepPlayer.ToText(savedRow[StringTable.GetString2(-1716777434)]),
@@ -871,32 +871,32 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                         string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
                         string oldUnit = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729448)]);
                         string unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-                        decimal oldQuantity = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716760397)]);
-                        decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+                        decimal oldQuantity = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716760397)]);
+                        decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
                         string warehouse = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
                         string itemKind = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
-                        decimal oldPrice = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1717022916)]);
-                        decimal price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+                        decimal oldPrice = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1717022916)]);
+                        decimal price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
 
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, captionKey);
                         updateQuery.AddValue(StringTable.GetString2(-1716777419), lineCode);
                         updateQuery.AddValue(StringTable.GetString2(-1716777434), code);
                         updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063421)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716684197)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697616)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                         updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]));
                         updateQuery.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToText(row[StringTable.GetString2(-1717148736)]));
                         updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
                         updateQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]));
                         updateQuery.AddValue(StringTable.GetString2(-1717022916), price);
-                        updateQuery.AddValue(StringTable.GetString2(-1717126443), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126443)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717126443), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717126443)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(row[StringTable.GetString2(-1716553971)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
                         // Modified lines keep their own row value, as added lines below do.
@@ -916,8 +916,8 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                             // Modified lines pass their previous amount as the third argument, so
                             // only the difference is adjusted. New lines pass 0.
                             AdjustRowAmounts(BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]),
-                                BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126443)]),
-                                BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126459)]));
+                                BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717126443)]),
+                                BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717126459)]));
                         }
 
                         if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
@@ -934,7 +934,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                                 calculator.PostEntry(lineCode, code, BeepPlayer.ToText(row[StringTable.GetString2(-1717148736)]),
                                     companyCode, categoryComboBox.EditValue.ToString(),
                                     BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]),
-                                    BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]),
+                                    BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]),
                                     BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]),
                                     price, ref updateQuery);
                             }
@@ -950,7 +950,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                     {
                         string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
                         string unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-                        decimal price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+                        decimal price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
                         // New lines in an existing voucher get the same code-prefixed key as on
                         // add. Rows that already exist keep their stored key.
                         string newLineCode = code + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
@@ -960,20 +960,20 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                         updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716777434), code);
                         updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063421)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717063421), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063421)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716684197)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716697616)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716684197), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716684197)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716697616), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716697616)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                         updateQuery.AddValue(StringTable.GetString2(-1717063451), BeepPlayer.ToText(row[StringTable.GetString2(-1717063451)]));
                         updateQuery.AddValue(StringTable.GetString2(-1717148736), BeepPlayer.ToText(row[StringTable.GetString2(-1717148736)]));
                         updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
                         updateQuery.AddValue(StringTable.GetString2(-1717126374), BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]));
                         updateQuery.AddValue(StringTable.GetString2(-1717022916), price);
-                        updateQuery.AddValue(StringTable.GetString2(-1717126443), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126443)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1717126443), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717126443)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToBool(row[StringTable.GetString2(-1716553971)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
                         if (!string.IsNullOrEmpty(BeepPlayer.ToText(row[StringTable.GetString2(-1716554711)])))
@@ -991,14 +991,14 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
                         if (exactAmountCheck.Checked == false)
                         {
-                            AdjustRowAmounts(BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126443)]), 0);
+                            AdjustRowAmounts(BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717126443)]), 0);
                         }
 
                         if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
                         {
                             calculator.PostEntry(BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), categoryComboBox.Text,
                                 BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]),
-                                decimal.MinusOne * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]),
+                                decimal.MinusOne * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]),
                                 price, warehouse, true, ref updateQuery);
 
                             if (itemKind.Equals(StringTable.GetString2(-1716767579)))
@@ -1006,7 +1006,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                                 calculator.PostEntry(newLineCode, code, BeepPlayer.ToText(row[StringTable.GetString2(-1717148736)]),
                                     companyCode, categoryComboBox.EditValue.ToString(),
                                     BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]),
-                                    BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]),
+                                    BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]),
                                     BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]),
                                     price, ref updateQuery);
                             }
@@ -1014,19 +1014,19 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                         else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Transfer)
                         {
                             calculator.AddAverageCost(newLineCode, code, BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]),
-                                categoryComboBox.Text, itemCode, BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]),
+                                categoryComboBox.Text, itemCode, BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]),
                                 unit, ref updateQuery);
                         }
                     }
                     else if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1717126356)))
                     {
-                        decimal price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+                        decimal price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
                         string rowCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
                         string itemKind = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
 
                         if (exactAmountCheck.Checked == false)
                         {
-                            AdjustRowAmounts(BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126443)]), 0);
+                            AdjustRowAmounts(BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717126443)]), 0);
                         }
 
                         if (itemKind.Equals(StringTable.GetString2(-1716767579)))
@@ -1034,7 +1034,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                             calculator.PostEntry(rowCode, code, BeepPlayer.ToText(row[StringTable.GetString2(-1717148736)]),
                                 companyCode, categoryComboBox.EditValue.ToString(),
                                 BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]),
-                                BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]),
+                                BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]),
                                 BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]),
                                 price, ref updateQuery);
                         }
@@ -1045,12 +1045,12 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                         string oldItemCode = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729436)]);
                         string oldUnit = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716729448)]);
                         string unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-                        decimal oldQuantity = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716760397)]);
-                        decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+                        decimal oldQuantity = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716760397)]);
+                        decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
                         string warehouse = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
                         string itemKind = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
-                        decimal oldPrice = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1717022916)]);
-                        decimal price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+                        decimal oldPrice = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1717022916)]);
+                        decimal price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
 
                         if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
                         {
@@ -1077,7 +1077,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                                 calculator.PostEntry(lineCode, code, BeepPlayer.ToText(row[StringTable.GetString2(-1717148736)]),
                                     companyCode, categoryComboBox.EditValue.ToString(),
                                     BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]),
-                                    BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]),
+                                    BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]),
                                     BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]),
                                     price, ref updateQuery);
                             }

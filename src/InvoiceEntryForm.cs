@@ -340,7 +340,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		{
 			foreach (DataRow row in rows.Rows)
 			{
-				quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988960)]);
+				quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988960)]);
 			}
 			rows = null;
 		}
@@ -619,7 +619,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		{
 			foreach (DataRow row in rows.Rows)
 			{
-				amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
+				amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716989882)]);
 				// Amounts are rounded away from zero to the configured places before posting. For
 				// example, 2.345 with 2 places becomes 2.35.
 				amount = Math.Round(amount, Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
@@ -662,7 +662,7 @@ public sealed class InvoiceEntryForm : XtraForm
 			decimal computed = 0.0m;
 			foreach (DataRow row in rows.Rows)
 			{
-				amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
+				amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716989882)]);
 				account = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
 				if (kind.Equals(StringTable.GetString2(-1716753187)) || kind.Equals(StringTable.GetString2(-1716777189)))
 				{
@@ -778,7 +778,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		{
 			foreach (DataRow row in rows.Rows)
 			{
-				amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
+				amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716989882)]);
 				amount = Math.Round(amount, Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
 				account = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
 				accountType = BeepPlayer.ToText(row[StringTable.GetString2(-1716629445)]);
@@ -813,7 +813,7 @@ public sealed class InvoiceEntryForm : XtraForm
 			decimal computed = 0.0m;
 			foreach (DataRow row in rows.Rows)
 			{
-				amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
+				amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716989882)]);
 				account = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
 				accountType = BeepPlayer.ToText(row[StringTable.GetString2(-1716629445)]);
 				if (kind.Equals(StringTable.GetString2(-1716753187)) || kind.Equals(StringTable.GetString2(-1716777189)))
@@ -967,7 +967,7 @@ public sealed class InvoiceEntryForm : XtraForm
 			{
 				detailCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
 				string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
-				decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
+				decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]);
 				rowStatus = BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]);
 				if (_fromPending)
 				{
@@ -1016,7 +1016,7 @@ public sealed class InvoiceEntryForm : XtraForm
 					{
 						detailCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
 						string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
-						decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
+						decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]);
 						_priceCalculator.QueueItemPrice(detailCode, entryId, reference, date, _moduleCode, currency, itemCode, quantity, ref query);
 						_priceCalculator.QueueItemLink(detailCode, itemCode, entryId, string.Empty, (string) null, reference, _moduleCode, StringTable.GetString2(-1716767603), ref query);
 					}
@@ -1027,7 +1027,7 @@ public sealed class InvoiceEntryForm : XtraForm
 					{
 						detailCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]);
 						string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
-						decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
+						decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]);
 						rowStatus = BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]);
 						if (rowStatus.Equals(StringTable.GetString2(-1716734726)))
 						{
@@ -1064,7 +1064,7 @@ public sealed class InvoiceEntryForm : XtraForm
 				row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
 				row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716729436)]);
 				row[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1717147871)]);
-				row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(rows.Rows[index][StringTable.GetString2(-1716729579)]);
+				row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(rows.Rows[index][StringTable.GetString2(-1716729579)]);
 				_candidateDetails.Rows.Add(row);
 			}
 		}
@@ -1102,7 +1102,7 @@ public sealed class InvoiceEntryForm : XtraForm
 					row[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734726);
 					row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716729436)]);
 					row[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1717147871)]);
-					row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(rows.Rows[index][StringTable.GetString2(-1716729579)]);
+					row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(rows.Rows[index][StringTable.GetString2(-1716729579)]);
 					_plusDetails.Rows.Add(row);
 				}
 			}
@@ -1130,7 +1130,7 @@ public sealed class InvoiceEntryForm : XtraForm
 						row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716729436)]);
 						row[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1717147871)]);
 						row[StringTable.GetString2(-1717070241)] = string.Empty;
-						row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(rows.Rows[index][StringTable.GetString2(-1716729579)]);
+						row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(rows.Rows[index][StringTable.GetString2(-1716729579)]);
 						_minusDetails.Rows.Add(row);
 					}
 				}
@@ -1726,9 +1726,9 @@ public sealed class InvoiceEntryForm : XtraForm
 		{
 			string sign;
 			string entryId = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
-			decimal difference = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988109)]);
-			decimal actualValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988094)]);
-			decimal systemValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988077)]);
+			decimal difference = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988109)]);
+			decimal actualValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988094)]);
+			decimal systemValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988077)]);
 			string itemType = BeepPlayer.ToText(row[StringTable.GetString2(-1716596438)]);
 			sign = string.Empty;
 			if (actualValue != systemValue)
@@ -1794,21 +1794,21 @@ public sealed class InvoiceEntryForm : XtraForm
 		{
 			entryId = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
 			code = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
-			difference = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988109)]);
-			actualValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988094)]);
-			systemValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988077)]);
+			difference = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988109)]);
+			actualValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988094)]);
+			systemValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988077)]);
 			unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
 			kind = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
 			reference = BeepPlayer.ToText(row[StringTable.GetString2(-1717223206)]);
 			date = BeepPlayer.ToDateTime(row[StringTable.GetString2(-1716777468)]);
-			unitCost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
-			BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716713094)]);
+			unitCost = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]);
+			BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716713094)]);
 			customer = BeepPlayer.ToText(row[StringTable.GetString2(-1716777794)]);
 			currency = BeepPlayer.ToText(row[StringTable.GetString2(-1716708561)]);
 			itemType = BeepPlayer.ToText(row[StringTable.GetString2(-1716596438)]);
 			currencyAccount = _lookupBinder.aduu(currency);
 			note = BeepPlayer.ToText(row[StringTable.GetString2(-1716778506)]);
-			flag = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+			flag = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
 			if (kind.Equals(StringTable.GetString2(-1716777903)) && actualValue != systemValue)
 			{
 				_lookupBinder.aduq(entryId, ref query);

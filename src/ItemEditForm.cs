@@ -177,7 +177,7 @@ public sealed class ItemEditForm : XtraForm
 			codeEdit.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]);
 			nameEdit.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716539432)]);
 			flagCheck.Checked = BeepPlayer.ToBool(row[StringTable.GetString2(-1716629008)]);
-			rateEdit.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760370)]);
+			rateEdit.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760370)]);
 			account4Lookup.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716539466)]);
 			account3Lookup.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716539484)]);
 			account1Lookup.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716539503)]);

@@ -1231,7 +1231,7 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
         foreach (JToken current in jToken)
         {
             empty = BeepPlayer.ToText(current[StringTable.GetString2(-1717477689)]);
-            d = BeepPlayer.ToDecimal2(current[StringTable.GetString2(-1717477687)].ToString());
+            d = BeepPlayer.ToDecimal(current[StringTable.GetString2(-1717477687)].ToString());
             System.Data.DataRow dataRow = dataTable.NewRow();
             dataRow[StringTable.GetString2(-1717477689)] = empty;
             dataRow[StringTable.GetString2(-1716769677)] = d;

@@ -292,7 +292,7 @@ public sealed class ItemEditorForm : XtraForm {
                         continue;
                     }
                     if (((Control)this.paymentTypeLabel).Text.Equals(BeepPlayer.ToText(row["LoaiThanhToan"])) && this.selectedListBox.Items[i].ToString().Equals(BeepPlayer.ToText(row["MaHang"]))) {
-                        psaleJOB = BeepPlayer.ToDecimal2(row["PSaleJOB"]);
+                        psaleJOB = BeepPlayer.ToDecimal(row["PSaleJOB"]);
                     }
                 }
                 maHangCM = saleDiscountItems.NewRow();

@@ -155,7 +155,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
             // This takes the total from the loaded record, the same value totalTextEdit receives
             // further down.
-            pagesSearchEdit.EditValue = BeepPlayer.ToDecimal2(record.Rows[0][StringTable.GetString2(-1716603421)]);
+            pagesSearchEdit.EditValue = BeepPlayer.ToDecimal(record.Rows[0][StringTable.GetString2(-1716603421)]);
             LookUpSeven.EditValue = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606198)]);
 
             LookUpThree.EditValue = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606212)]);
@@ -167,14 +167,14 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             LookUpFour.EditValue = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606331)]);
             LookUpSix.EditValue = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606352)]);
 
-            PrimaryText.EditValue = BeepPlayer.ToDecimal2(record.Rows[0][StringTable.GetString2(-1716606360)]);
+            PrimaryText.EditValue = BeepPlayer.ToDecimal(record.Rows[0][StringTable.GetString2(-1716606360)]);
             PrimaryLookUp.EditValue = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606374)]);
             SecondCombo.Text = DataValidationHelpers.MapStatusLabel(BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606390)]));
 
-            AmountEdit.EditValue = BeepPlayer.ToDecimal2(record.Rows[0][StringTable.GetString2(-1716606408)]);
+            AmountEdit.EditValue = BeepPlayer.ToDecimal(record.Rows[0][StringTable.GetString2(-1716606408)]);
             // defaultAmount keeps the amount as loaded, apart from the editor, so later code can
             // compare the edited value with the stored one.
-            defaultAmount = BeepPlayer.ToDecimal2(record.Rows[0][StringTable.GetString2(-1716606408)]);
+            defaultAmount = BeepPlayer.ToDecimal(record.Rows[0][StringTable.GetString2(-1716606408)]);
 
             approvalTextEdit.Text = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606442)]);
             approvalStatusComboBox.EditValue = BeepPlayer.ToText(record.Rows[0][StringTable.GetString2(-1716606464)]);
@@ -204,9 +204,9 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             // sees them with their previous values.
             ApplyModeVisibility2();
 
-            discountTextEdit.EditValue = BeepPlayer.ToDecimal2(record.Rows[0][StringTable.GetString2(-1716603402)]);
-            totalTextEdit.EditValue = BeepPlayer.ToDecimal2(record.Rows[0][StringTable.GetString2(-1716603421)]);
-            footerCodeEdit.EditValue = BeepPlayer.ToDecimal2(record.Rows[0][StringTable.GetString2(-1716603421)]);
+            discountTextEdit.EditValue = BeepPlayer.ToDecimal(record.Rows[0][StringTable.GetString2(-1716603402)]);
+            totalTextEdit.EditValue = BeepPlayer.ToDecimal(record.Rows[0][StringTable.GetString2(-1716603421)]);
+            footerCodeEdit.EditValue = BeepPlayer.ToDecimal(record.Rows[0][StringTable.GetString2(-1716603421)]);
 
             // The mode choice is locked once a record is loaded. The grids above were built for
             // the stored mode and would not follow a change.
@@ -263,12 +263,12 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
 
 
-                dr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+                dr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
 
-                dr[StringTable.GetString2(-1716606735)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606735)]);
-                dr[StringTable.GetString2(-1716606746)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606746)]);
-                dr[StringTable.GetString2(-1716606741)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606741)]);
-                dr[StringTable.GetString2(-1716606768)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606768)]);
+                dr[StringTable.GetString2(-1716606735)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606735)]);
+                dr[StringTable.GetString2(-1716606746)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606746)]);
+                dr[StringTable.GetString2(-1716606741)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606741)]);
+                dr[StringTable.GetString2(-1716606768)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606768)]);
                 }
 
                 sourceTable.Rows.Add(dr);
@@ -354,7 +354,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
 
 
-                    // This column goes through aoyv rather than ToDecimal2, unlike the decimal
+                    // This column goes through ToInt rather than ToDecimal, unlike the decimal
                     // columns next to it.
                     dr2[StringTable.GetString2(-1716606599)] = BeepPlayer.ToInt(row[StringTable.GetString2(-1716606599)]);
 
@@ -362,12 +362,12 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
 
 
-                    dr2[StringTable.GetString2(-1716606611)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606611)]);
+                    dr2[StringTable.GetString2(-1716606611)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606611)]);
 
 
 
 
-                    dr2[StringTable.GetString2(-1716606628)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606628)]);
+                    dr2[StringTable.GetString2(-1716606628)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606628)]);
 
 
 
@@ -390,12 +390,12 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                     dr3[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
 
 
-                    dr3[StringTable.GetString2(-1716606682)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606682)]);
+                    dr3[StringTable.GetString2(-1716606682)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606682)]);
 
 
 
-                    dr3[StringTable.GetString2(-1716606611)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606611)]);
-                    dr3[StringTable.GetString2(-1716606628)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606628)]);
+                    dr3[StringTable.GetString2(-1716606611)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606611)]);
+                    dr3[StringTable.GetString2(-1716606628)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606628)]);
 
 
 
@@ -414,8 +414,8 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                     dr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
                     dr[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
 
-                    dr[StringTable.GetString2(-1716606611)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606611)]);
-                    dr[StringTable.GetString2(-1716606628)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606628)]);
+                    dr[StringTable.GetString2(-1716606611)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606611)]);
+                    dr[StringTable.GetString2(-1716606628)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606628)]);
 
 
 
@@ -549,10 +549,10 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                     drSql[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(dtSql.Rows[homeType][StringTable.GetString2(-1716603617)]);
                     drSql[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dtSql.Rows[homeType][StringTable.GetString2(-1716748054)]);
 
-                    drSql[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dtSql.Rows[homeType][StringTable.GetString2(-1716760397)]);
+                    drSql[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(dtSql.Rows[homeType][StringTable.GetString2(-1716760397)]);
                     drSql[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dtSql.Rows[homeType][StringTable.GetString2(-1716729448)]);
-                    drSql[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dtSql.Rows[homeType][StringTable.GetString2(-1716729579)]);
-                    drSql[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dtSql.Rows[homeType][StringTable.GetString2(-1716738430)]);
+                    drSql[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(dtSql.Rows[homeType][StringTable.GetString2(-1716729579)]);
+                    drSql[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(dtSql.Rows[homeType][StringTable.GetString2(-1716738430)]);
 
 
                     lookupTable.Rows.Add(drSql);
@@ -588,10 +588,10 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                     dr2[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(dtSql.Rows[jStatus][StringTable.GetString2(-1716603617)]);
                     dr2[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dtSql.Rows[jStatus][StringTable.GetString2(-1716748054)]);
 
-                    dr2[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dtSql.Rows[jStatus][StringTable.GetString2(-1716760397)]);
+                    dr2[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(dtSql.Rows[jStatus][StringTable.GetString2(-1716760397)]);
                     dr2[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dtSql.Rows[jStatus][StringTable.GetString2(-1716729448)]);
-                    dr2[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dtSql.Rows[jStatus][StringTable.GetString2(-1716729579)]);
-                    dr2[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dtSql.Rows[jStatus][StringTable.GetString2(-1716738430)]);
+                    dr2[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(dtSql.Rows[jStatus][StringTable.GetString2(-1716729579)]);
+                    dr2[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(dtSql.Rows[jStatus][StringTable.GetString2(-1716738430)]);
 
 
                     cacheTable.Rows.Add(dr2);
@@ -627,10 +627,10 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                     dr3[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(dtSql.Rows[kStatus][StringTable.GetString2(-1716603617)]);
                     dr3[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dtSql.Rows[kStatus][StringTable.GetString2(-1716748054)]);
 
-                    dr3[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dtSql.Rows[kStatus][StringTable.GetString2(-1716760397)]);
+                    dr3[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(dtSql.Rows[kStatus][StringTable.GetString2(-1716760397)]);
                     dr3[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dtSql.Rows[kStatus][StringTable.GetString2(-1716729448)]);
-                    dr3[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dtSql.Rows[kStatus][StringTable.GetString2(-1716729579)]);
-                    dr3[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dtSql.Rows[kStatus][StringTable.GetString2(-1716738430)]);
+                    dr3[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(dtSql.Rows[kStatus][StringTable.GetString2(-1716729579)]);
+                    dr3[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(dtSql.Rows[kStatus][StringTable.GetString2(-1716738430)]);
 
 
                     detailsTable.Rows.Add(dr3);
@@ -697,12 +697,12 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
                     drSql[StringTable.GetString2(-1716606794)] = BeepPlayer.ToInt(row[StringTable.GetString2(-1716606794)]);
                     drSql[StringTable.GetString2(-1716729418)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716729418)]);
-                    drSql[StringTable.GetString2(-1716606789)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606789)]);
+                    drSql[StringTable.GetString2(-1716606789)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606789)]);
 
 
 
-                    drSql[StringTable.GetString2(-1716606806)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606806)]);
-                    drSql[StringTable.GetString2(-1716606823)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606823)]);
+                    drSql[StringTable.GetString2(-1716606806)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606806)]);
+                    drSql[StringTable.GetString2(-1716606823)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606823)]);
 
                     auditTable.Rows.Add(drSql);
 
@@ -717,9 +717,9 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                     statusCombo.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
                     referenceEdit.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716729418)]);
                     descriptionEdit.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
-                    ReferenceText.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606806)]);
+                    ReferenceText.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606806)]);
                     amountEdit.EditValue = BeepPlayer.ToInt(row[StringTable.GetString2(-1716606794)]);
-                    freightEdit.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606823)]);
+                    freightEdit.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606823)]);
 
 
                     // In ADD mode the id editor is left empty. Otherwise it holds the row-state

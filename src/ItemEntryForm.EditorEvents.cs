@@ -924,7 +924,7 @@ public sealed partial class ItemEntryForm : XtraForm
         xA = statusCombo.Text;
         foreach (DataRow row in dtSource.Rows)
         {
-            num = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606789)]);
+            num = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606789)]);
             nameItem = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
             if (num <= 0M)
             {
@@ -937,7 +937,7 @@ public sealed partial class ItemEntryForm : XtraForm
             if (num2 < num)
             {
                 num2 = num;
-                num5 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606806)]);
+                num5 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606806)]);
             }
         }
         // The unit ratio is the paired value of the row with the largest amount divided by that
@@ -961,7 +961,7 @@ public sealed partial class ItemEntryForm : XtraForm
             nameItem = BeepPlayer.ToText(row2[StringTable.GetString2(-1716729448)]);
             if (!xA.Equals(nameItem))
             {
-                num = BeepPlayer.ToDecimal2(row2[StringTable.GetString2(-1716606789)]);
+                num = BeepPlayer.ToDecimal(row2[StringTable.GetString2(-1716606789)]);
                 num5 = num*num6;
                 string str4 = BeepPlayer.ToText(row2[StringTable.GetString2(-1716737392)]);
                 row2[StringTable.GetString2(-1716606806)] = num5;

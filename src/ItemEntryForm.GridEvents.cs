@@ -207,19 +207,19 @@ public sealed partial class ItemEntryForm : XtraForm
     {
         decimal total = 0;
         // The total is summed across all three tables whatever grid is visible, so rows in hidden
-        // grids still count. A cell that cannot be read as a number goes through the ToDecimal2
+        // grids still count. A cell that cannot be read as a number goes through the ToDecimal
         // helper.
         foreach (DataRow lookupRow in lookupTable.Rows)
         {
-            total += BeepPlayer.ToDecimal2(lookupRow[StringTable.GetString2(-1716738430)]);
+            total += BeepPlayer.ToDecimal(lookupRow[StringTable.GetString2(-1716738430)]);
         }
         foreach (DataRow cacheRow in cacheTable.Rows)
         {
-            total += BeepPlayer.ToDecimal2(cacheRow[StringTable.GetString2(-1716738430)]);
+            total += BeepPlayer.ToDecimal(cacheRow[StringTable.GetString2(-1716738430)]);
         }
         foreach (DataRow detailRow in detailsTable.Rows)
         {
-            total += BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716738430)]);
+            total += BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716738430)]);
         }
         pagesSearchEdit.EditValue = total;
         footerCodeEdit.EditValue = total;

@@ -157,9 +157,9 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 {
                     query.AddValue(StringTable.GetString2(-1716729418), BeepPlayer.ToText(adr[StringTable.GetString2(-1716729418)]));
                 }
-                query.AddValue(StringTable.GetString2(-1716606789), BeepPlayer.ToDecimal2(adr[StringTable.GetString2(-1716606789)]));
-                query.AddValue(StringTable.GetString2(-1716606806), BeepPlayer.ToDecimal2(adr[StringTable.GetString2(-1716606806)]));
-                query.AddValue(StringTable.GetString2(-1716606823), BeepPlayer.ToDecimal2(adr[StringTable.GetString2(-1716606823)]));
+                query.AddValue(StringTable.GetString2(-1716606789), BeepPlayer.ToDecimal(adr[StringTable.GetString2(-1716606789)]));
+                query.AddValue(StringTable.GetString2(-1716606806), BeepPlayer.ToDecimal(adr[StringTable.GetString2(-1716606806)]));
+                query.AddValue(StringTable.GetString2(-1716606823), BeepPlayer.ToDecimal(adr[StringTable.GetString2(-1716606823)]));
                 // Grid rows take this level from the string table, while the main record is always
                 // written with "A".
                 query.AddValue("DispMemberLevel", StringTable.GetString2(-1716767723));
@@ -177,7 +177,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
                 query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(adr[StringTable.GetString2(-1716729448)]));
                 query.AddValue(StringTable.GetString2(-1716606794), BeepPlayer.ToInt(adr[StringTable.GetString2(-1716606794)]));
-                query.AddValue(StringTable.GetString2(-1716606789), BeepPlayer.ToDecimal2(adr[StringTable.GetString2(-1716606789)]));
+                query.AddValue(StringTable.GetString2(-1716606789), BeepPlayer.ToDecimal(adr[StringTable.GetString2(-1716606789)]));
                 if (!BeepPlayer.ToText(adr[StringTable.GetString2(-1716729418)]).Trim().Equals(String.Empty))
                 {
                     query.AddValue(StringTable.GetString2(-1716729418), BeepPlayer.ToText(adr[StringTable.GetString2(-1716729418)]));
@@ -186,8 +186,8 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 {
                     query.AddValue(StringTable.GetString2(-1716729418), DBNull.Value);
                 }
-                query.AddValue(StringTable.GetString2(-1716606806), BeepPlayer.ToDecimal2(adr[StringTable.GetString2(-1716606806)]));
-                query.AddValue(StringTable.GetString2(-1716606823), BeepPlayer.ToDecimal2(adr[StringTable.GetString2(-1716606823)]));
+                query.AddValue(StringTable.GetString2(-1716606806), BeepPlayer.ToDecimal(adr[StringTable.GetString2(-1716606806)]));
+                query.AddValue(StringTable.GetString2(-1716606823), BeepPlayer.ToDecimal(adr[StringTable.GetString2(-1716606823)]));
                 query.AddValue("DispMemberLevel", StringTable.GetString2(-1716767723));
                 query.AddValue("UpdTime", DateTime.Now);
                 query.AddCondition(StringTable.GetString2(-1716777419), "=", BeepPlayer.ToText(adr[StringTable.GetString2(-1716777419)]), String.Empty);
@@ -263,8 +263,8 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 oldCode = BeepPlayer.ToText(dr[StringTable.GetString2(-1716732746)]);
                 flag = BeepPlayer.ToText(dr[StringTable.GetString2(-1716604273)]);
                 groupCode = BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]);
-                decimal memberPrice = BeepPlayer.ToDecimal2(dr["MemberPrice"]);
-                decimal stockPrice = BeepPlayer.ToDecimal2(dr["StockPrice"]);
+                decimal memberPrice = BeepPlayer.ToDecimal(dr["MemberPrice"]);
+                decimal stockPrice = BeepPlayer.ToDecimal(dr["StockPrice"]);
 
                 // Each stored flag has its own key layout. The first layout uses only the group
                 // code, so it stays stable.
@@ -373,10 +373,10 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 query.AddValue(StringTable.GetString2(-1716777419), itemCode);
                 query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
                 query.AddValue(StringTable.GetString2(-1716603617), BeepPlayer.ToText(dr[StringTable.GetString2(-1716603617)]));
-                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
+                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716760397)]));
                 query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
-                query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
-                query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
+                query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716729579)]));
+                query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716738430)]));
                 query.AddValue("UpdTime", DateTime.Now);
                 query.AddValue(StringTable.GetString2(-1716757834), priceKind);
                 query.AddToBatch();
@@ -392,10 +392,10 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 query.AddValue(StringTable.GetString2(-1716777419), newCode);
                 query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
                 query.AddValue(StringTable.GetString2(-1716603617), BeepPlayer.ToText(dr[StringTable.GetString2(-1716603617)]));
-                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
+                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716760397)]));
                 query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
-                query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
-                query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
+                query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716729579)]));
+                query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716738430)]));
                 query.AddValue("UpdTime", DateTime.Now);
                 query.AddValue(StringTable.GetString2(-1716757834), priceKind);
                 query.AddCondition(StringTable.GetString2(-1716777419), "=", itemCode, String.Empty);
@@ -496,8 +496,8 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
                 query.AddValue(StringTable.GetString2(-1716606599), BeepPlayer.ToInt(dr[StringTable.GetString2(-1716606599)]));
                 query.AddValue(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767715));
-                query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
-                query.AddValue(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606628)]));
+                query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606611)]));
+                query.AddValue(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606628)]));
                 query.AddValue("UpdTime", DateTime.Now);
                 query.AddToBatch();
 
@@ -513,8 +513,8 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
                 query.AddValue(StringTable.GetString2(-1716606599), BeepPlayer.ToInt(dr[StringTable.GetString2(-1716606599)]));
                 query.AddValue(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767715));
-                query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
-                query.AddValue(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606628)]));
+                query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606611)]));
+                query.AddValue(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606628)]));
                 query.AddValue("UpdTime", DateTime.Now);
                 query.AddCondition(StringTable.GetString2(-1716777419), "=", itemCode, String.Empty);
                 query.AddToBatch();
@@ -530,33 +530,33 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 this.pendingEdits++;
                 // Unlike the other two grids, this layout ends with a tick count, so its key
                 // changes on every save.
-                itemCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + StringTable.GetString2(-1716604350) + BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606682)]).ToString("0.0000") + "S" + BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]) + "S" + DateTime.Now.Ticks.ToString();
+                itemCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + StringTable.GetString2(-1716604350) + BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606682)]).ToString("0.0000") + "S" + BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]) + "S" + DateTime.Now.Ticks.ToString();
 
                 query.BeginStatement(QueryBuilder2.QueryMode.newItem, StringTable.GetString2(-1716711208));
                 query.AddValue(StringTable.GetString2(-1716777419), itemCode);
                 query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
                 query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
-                query.AddValue(StringTable.GetString2(-1716606682), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606682)]));
+                query.AddValue(StringTable.GetString2(-1716606682), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606682)]));
                 query.AddValue(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767699));
-                query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
-                query.AddValue(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606628)]));
+                query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606611)]));
+                query.AddValue(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606628)]));
                 query.AddValue("UpdTime", DateTime.Now);
                 query.AddToBatch();
 
             }
             else if (rowFlag.Equals("E"))
             {
-                newCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + StringTable.GetString2(-1716604350) + BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606682)]).ToString("0.0000") + "S" + BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]) + "S" + DateTime.Now.Ticks.ToString();
+                newCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + StringTable.GetString2(-1716604350) + BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606682)]).ToString("0.0000") + "S" + BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]) + "S" + DateTime.Now.Ticks.ToString();
                 itemCode = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
 
                 query.BeginStatement(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711208));
                 query.AddValue(StringTable.GetString2(-1716777419), newCode);
                 query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
                 query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
-                query.AddValue(StringTable.GetString2(-1716606682), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606682)]));
+                query.AddValue(StringTable.GetString2(-1716606682), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606682)]));
                 query.AddValue(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767699));
-                query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
-                query.AddValue(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606628)]));
+                query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606611)]));
+                query.AddValue(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606628)]));
                 query.AddValue("UpdTime", DateTime.Now);
                 query.AddCondition(StringTable.GetString2(-1716777419), "=", itemCode, String.Empty);
                 query.AddToBatch();
@@ -577,8 +577,8 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
                 query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
                 query.AddValue(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767611));
-                query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
-                query.AddValue(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606628)]));
+                query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606611)]));
+                query.AddValue(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606628)]));
                 query.AddValue("UpdTime", DateTime.Now);
                 query.AddToBatch();
 
@@ -593,8 +593,8 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 query.AddValue(StringTable.GetString2(-1716729436), this.codeTextEdit.Text.Trim());
                 query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
                 query.AddValue(StringTable.GetString2(-1716603604), StringTable.GetString2(-1716767611));
-                query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606611)]));
-                query.AddValue(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606628)]));
+                query.AddValue(StringTable.GetString2(-1716606611), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606611)]));
+                query.AddValue(StringTable.GetString2(-1716606628), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606628)]));
                 query.AddValue("UpdTime", DateTime.Now);
                 query.AddCondition(StringTable.GetString2(-1716777419), "=", itemCode, String.Empty);
                 query.AddToBatch();

@@ -217,7 +217,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         {
             // A detail row whose value in this column converts to zero or less counts as pending.
             // Any pending row blocks the whole save, and the operator is sent to the grid tab.
-            if (BeepPlayer.ToDecimal2(pendingRow[StringTable.GetString2(-1716604477)]) <= 0)
+            if (BeepPlayer.ToDecimal(pendingRow[StringTable.GetString2(-1716604477)]) <= 0)
             {
                 pendingCount = pendingCount + 1;
                 pendingNames = pendingNames + BeepPlayer.ToText(pendingRow[StringTable.GetString2(-1716729196)]) + StringTable.GetString2(-1716771662);
@@ -665,11 +665,11 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 // rename, new rows follow the new code.
                 query.AddValue(StringTable.GetString2(-1716729436), codeTextEdit.Text.Trim());
                 query.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716606720)]));
-                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716760397)]));
-                query.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716606735)]));
-                query.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716606746)]));
-                query.AddValue(StringTable.GetString2(-1716606741), BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716606741)]));
-                query.AddValue(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716606768)]));
+                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716760397)]));
+                query.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716606735)]));
+                query.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716606746)]));
+                query.AddValue(StringTable.GetString2(-1716606741), BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716606741)]));
+                query.AddValue(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716606768)]));
                 query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                 query.AddToBatch();
             }
@@ -682,11 +682,11 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 query.AddValue(StringTable.GetString2(-1716729436), codeTextEdit.Text.Trim());
                 query.AddValue(StringTable.GetString2(-1716777419), rowKey);
                 query.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716606720)]));
-                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716760397)]));
-                query.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716606735)]));
-                query.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716606746)]));
-                query.AddValue(StringTable.GetString2(-1716606741), BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716606741)]));
-                query.AddValue(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716606768)]));
+                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716760397)]));
+                query.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716606735)]));
+                query.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716606746)]));
+                query.AddValue(StringTable.GetString2(-1716606741), BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716606741)]));
+                query.AddValue(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716606768)]));
                 query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
                 // The condition uses the old key while the values replace the key. Every updated
                 // row therefore gets a new key and the new record code.

@@ -318,10 +318,10 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
             System.DateTime movementDate = BeepPlayer.ToDateTime(sourceRow[StringTable.GetString2(-1716777468)]);
             noteText = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729135)]);
             documentText = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729181)]);
-            firstAmount = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716988077)]);
+            firstAmount = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716988077)]);
 
-            secondAmount = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716988094)]);
-            quantity = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716988109)]);
+            secondAmount = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716988094)]);
+            quantity = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716988109)]);
 
             entityText = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1717223220)]);
             entityIdText = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729196)]);
@@ -343,7 +343,7 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
                     return;
                 }
                 if (lookupTable.Rows.Count > 0) {
-                    totalCost = BeepPlayer.ToDecimal2(lookupTable.Rows[0][StringTable.GetString2(-1716709309)]) * quantity;
+                    totalCost = BeepPlayer.ToDecimal(lookupTable.Rows[0][StringTable.GetString2(-1716709309)]) * quantity;
                 }
             } else {
                 query = StringTable.GetString2(-1717223413);
@@ -357,8 +357,8 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
                     // The total starts from zero for every row.
                     totalCost = 0;
                     for (index = 0; index < lookupTable.Rows.Count; index++) {
-                        unitCost = BeepPlayer.ToDecimal2(lookupTable.Rows[index][StringTable.GetString2(-1716709309)]);
-                        lineCost = BeepPlayer.ToDecimal2(lookupTable.Rows[index][StringTable.GetString2(-1716709291)]) * unitCost;
+                        unitCost = BeepPlayer.ToDecimal(lookupTable.Rows[index][StringTable.GetString2(-1716709309)]);
+                        lineCost = BeepPlayer.ToDecimal(lookupTable.Rows[index][StringTable.GetString2(-1716709291)]) * unitCost;
                         totalCost = totalCost + lineCost;
                     }
                 }
@@ -440,16 +440,16 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
             System.DateTime movementDate = BeepPlayer.ToDateTime(sourceRow[StringTable.GetString2(-1716777468)]);
             noteText = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729135)]);
             documentText = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729181)]);
-            firstAmount = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716988077)]);
+            firstAmount = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716988077)]);
 
 
-            secondAmount = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716988094)]);
-            quantity = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716988109)]);
+            secondAmount = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716988094)]);
+            quantity = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716988109)]);
 
             entityText = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1717223220)]);
             entityIdText = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729196)]);
-            inCost = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716729315)]);
-            outCost = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1717219901)]);
+            inCost = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716729315)]);
+            outCost = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1717219901)]);
 
             extraText1 = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716778506)]);
             extraText2 = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716729163)]);
@@ -552,15 +552,15 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
             System.DateTime movementDate = BeepPlayer.ToDateTime(sourceRow[StringTable.GetString2(-1716777468)]);
 
 
-            quantity = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716988109)]);
+            quantity = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716988109)]);
             // The out and in prices start from the same column. The branch below zeroes the one
             // that does not apply.
-            outPrice = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716709309)]);
-            inPrice = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716709309)]);
+            outPrice = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716709309)]);
+            inPrice = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716709309)]);
             // The out quantity comes from a different column than the one used for the sign test,
             // with its sign flipped. For example, a value of 4 gives an out quantity of -4 and, at
             // a price of 2.5, an out total of -10.
-            negatedQuantity = -BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716709291)]);
+            negatedQuantity = -BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716709291)]);
             // Zero quantities fall into the in branch and give zero totals.
             if (quantity < 0) {
                 outQuantity = negatedQuantity;
@@ -637,9 +637,9 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
             System.DateTime movementDate = BeepPlayer.ToDateTime(sourceRow[StringTable.GetString2(-1716777468)]);
 
 
-            quantity = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716988109)]);
-            outPrice = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1717219901)]);
-            inPrice = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716729315)]);
+            quantity = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716988109)]);
+            outPrice = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1717219901)]);
+            inPrice = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716729315)]);
             if (quantity < 0) {
                 // The out quantity and the out total stay negative. For example, -3 at 2.00 gives
                 // -6.00.

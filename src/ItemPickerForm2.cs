@@ -250,7 +250,7 @@ public sealed partial class ItemPickerForm2 : DevExpress.XtraEditors.XtraForm
                         if (lblArtNr.Text.Equals(BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)])) 
                         	&& lstAvailableItems.Items[iCount].ToString().Equals(BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)])))
                         {
-                            decPrice = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
+                            decPrice = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]);
                         }
                     }
 

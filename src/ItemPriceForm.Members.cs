@@ -170,15 +170,15 @@ public sealed partial class ItemPriceForm
 		decimal total = 0;
 		foreach (DataRow row in historyTable.Rows)
 		{
-			total += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+			total += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
 		}
 		foreach (DataRow row in contactTable.Rows)
 		{
-			total += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+			total += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
 		}
 		foreach (DataRow row in regionTable.Rows)
 		{
-			total += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+			total += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
 		}
 		amountEdit.EditValue = total;
 		searchEditor.EditValue = total;

@@ -238,11 +238,11 @@ public sealed partial class ItemPriceForm : XtraForm
 				this.isRefreshing = false;
 				return;
 			}
-			decimal num = BeepPlayer.ToDecimal2(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716726311)));
-			decimal d = BeepPlayer.ToDecimal2(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609713)));
-			decimal d2 = BeepPlayer.ToDecimal2(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609739)));
-			decimal d3 = BeepPlayer.ToDecimal2(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609733)));
-			decimal d4 = BeepPlayer.ToDecimal2(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609759)));
+			decimal num = BeepPlayer.ToDecimal(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716726311)));
+			decimal d = BeepPlayer.ToDecimal(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609713)));
+			decimal d2 = BeepPlayer.ToDecimal(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609739)));
+			decimal d3 = BeepPlayer.ToDecimal(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609733)));
+			decimal d4 = BeepPlayer.ToDecimal(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609759)));
 			try
 			{
 				// Changing the base recomputes all four level prices from their existing
@@ -276,8 +276,8 @@ public sealed partial class ItemPriceForm : XtraForm
 			{
 				if (text.Equals(StringTable.GetString2(-1716777903)) || text.Equals(StringTable.GetString2(-1716766763)))
 				{
-					decimal num = BeepPlayer.ToDecimal2(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716726311)));
-					decimal d5 = BeepPlayer.ToDecimal2(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609713)));
+					decimal num = BeepPlayer.ToDecimal(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716726311)));
+					decimal d5 = BeepPlayer.ToDecimal(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609713)));
 					decimal value6 = num + d5 / 100m * num;
 					// isSearching is true when the edit started on a price-level column or a
 					// negative price was clamped. In that case this percentage change is an echo
@@ -305,8 +305,8 @@ public sealed partial class ItemPriceForm : XtraForm
 			{
 				if (text.Equals(StringTable.GetString2(-1716777903)) || text.Equals(StringTable.GetString2(-1716766763)))
 				{
-					decimal num = BeepPlayer.ToDecimal2(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716726311)));
-					decimal d6 = BeepPlayer.ToDecimal2(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609739)));
+					decimal num = BeepPlayer.ToDecimal(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716726311)));
+					decimal d6 = BeepPlayer.ToDecimal(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609739)));
 					decimal value7 = num + d6 / 100m * num;
 					if (!this.isSearching)
 					{
@@ -328,8 +328,8 @@ public sealed partial class ItemPriceForm : XtraForm
 			{
 				if (text.Equals(StringTable.GetString2(-1716777903)) || text.Equals(StringTable.GetString2(-1716766763)))
 				{
-					decimal num = BeepPlayer.ToDecimal2(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716726311)));
-					decimal d7 = BeepPlayer.ToDecimal2(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609733)));
+					decimal num = BeepPlayer.ToDecimal(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716726311)));
+					decimal d7 = BeepPlayer.ToDecimal(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609733)));
 					decimal value8 = num + d7 / 100m * num;
 					if (!this.isSearching)
 					{
@@ -351,8 +351,8 @@ public sealed partial class ItemPriceForm : XtraForm
 			{
 				if (text.Equals(StringTable.GetString2(-1716777903)) || text.Equals(StringTable.GetString2(-1716766763)))
 				{
-					decimal num = BeepPlayer.ToDecimal2(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716726311)));
-					decimal d8 = BeepPlayer.ToDecimal2(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609759)));
+					decimal num = BeepPlayer.ToDecimal(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716726311)));
+					decimal d8 = BeepPlayer.ToDecimal(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609759)));
 					decimal value9 = num + d8 / 100m * num;
 					if (!this.isSearching)
 					{
@@ -374,11 +374,11 @@ public sealed partial class ItemPriceForm : XtraForm
 			{
 				if (text.Equals(StringTable.GetString2(-1716777903)) || text.Equals(StringTable.GetString2(-1716766763)))
 				{
-					decimal num = BeepPlayer.ToDecimal2(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716726311)));
+					decimal num = BeepPlayer.ToDecimal(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716726311)));
 					// Reverse of the price formula. A level price of 230 on a base of 200 gives
 					// (230 - 200) / 200 * 100 = 15. When the base is 0, the division throws, the
 					// catch swallows it, and the percentage stays unchanged.
-					decimal value10 = (BeepPlayer.ToDecimal2(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609601))) - num) / num * 100m;
+					decimal value10 = (BeepPlayer.ToDecimal(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609601))) - num) / num * 100m;
 					// isSaved means the edit started on a percentage column, so this price change
 					// is its echo. baseFocused means the base is being edited. In both cases the
 					// percentage must stay as it is.
@@ -405,8 +405,8 @@ public sealed partial class ItemPriceForm : XtraForm
 			{
 				if (text.Equals(StringTable.GetString2(-1716777903)) || text.Equals(StringTable.GetString2(-1716766763)))
 				{
-					decimal num2 = BeepPlayer.ToDecimal2(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716726311)));
-					decimal value11 = (BeepPlayer.ToDecimal2(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609627))) - num2) / num2 * 100m;
+					decimal num2 = BeepPlayer.ToDecimal(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716726311)));
+					decimal value11 = (BeepPlayer.ToDecimal(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609627))) - num2) / num2 * 100m;
 					if (!this.isSaved && !this.baseFocused)
 					{
 						this.historyView.SetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609739), value11);
@@ -428,8 +428,8 @@ public sealed partial class ItemPriceForm : XtraForm
 			{
 				if (text.Equals(StringTable.GetString2(-1716777903)) || text.Equals(StringTable.GetString2(-1716766763)))
 				{
-					decimal num3 = BeepPlayer.ToDecimal2(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716726311)));
-					decimal value12 = (BeepPlayer.ToDecimal2(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609621))) - num3) / num3 * 100m;
+					decimal num3 = BeepPlayer.ToDecimal(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716726311)));
+					decimal value12 = (BeepPlayer.ToDecimal(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609621))) - num3) / num3 * 100m;
 					if (!this.isSaved && !this.baseFocused)
 					{
 						this.historyView.SetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609733), value12);
@@ -451,8 +451,8 @@ public sealed partial class ItemPriceForm : XtraForm
 			{
 				if (text.Equals(StringTable.GetString2(-1716777903)) || text.Equals(StringTable.GetString2(-1716766763)))
 				{
-					decimal num2 = BeepPlayer.ToDecimal2(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716726311)));
-					decimal value13 = (BeepPlayer.ToDecimal2(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609647))) - num2) / num2 * 100m;
+					decimal num2 = BeepPlayer.ToDecimal(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716726311)));
+					decimal value13 = (BeepPlayer.ToDecimal(this.historyView.GetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609647))) - num2) / num2 * 100m;
 					if (!this.isSaved && !this.baseFocused)
 					{
 						this.historyView.SetRowCellValue(by.RowHandle, StringTable.GetString2(-1716609759), value13);

@@ -143,11 +143,11 @@ public sealed partial class ItemPriceForm : XtraForm
                 dr[StringTable.GetString2(-1716737392)] = ba;
                 dr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
                 dr[StringTable.GetString2(-1716606720)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716606720)]);
-                dr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
-                dr[StringTable.GetString2(-1716606735)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716606735)]);
-                dr[StringTable.GetString2(-1716606746)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716606746)]);
-                dr[StringTable.GetString2(-1716606741)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716606741)]);
-                dr[StringTable.GetString2(-1716606768)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716606768)]);
+                dr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716760397)]);
+                dr[StringTable.GetString2(-1716606735)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716606735)]);
+                dr[StringTable.GetString2(-1716606746)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716606746)]);
+                dr[StringTable.GetString2(-1716606741)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716606741)]);
+                dr[StringTable.GetString2(-1716606768)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716606768)]);
                 summaryTable.Rows.Add(dr);
 
                 if (lb > attachmentIndex)
@@ -195,10 +195,10 @@ public sealed partial class ItemPriceForm : XtraForm
                     dr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
                     dr[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716603617)]);
                     dr[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716748054)]);
-                    dr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
+                    dr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716760397)]);
                     dr[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729448)]);
-                    dr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716729579)]);
-                    dr[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716738430)]);
+                    dr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716729579)]);
+                    dr[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716738430)]);
                     historyTable.Rows.Add(dr);
 
                     // detailIndex is shared by all three mode tables, so it holds the largest key
@@ -227,10 +227,10 @@ public sealed partial class ItemPriceForm : XtraForm
                     dr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
                     dr[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716603617)]);
                     dr[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716748054)]);
-                    dr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
+                    dr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716760397)]);
                     dr[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729448)]);
-                    dr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716729579)]);
-                    dr[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716738430)]);
+                    dr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716729579)]);
+                    dr[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716738430)]);
                     contactTable.Rows.Add(dr);
 
                     if (lb > detailIndex)
@@ -256,10 +256,10 @@ public sealed partial class ItemPriceForm : XtraForm
                     dr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
                     dr[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716603617)]);
                     dr[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716748054)]);
-                    dr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
+                    dr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716760397)]);
                     dr[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729448)]);
-                    dr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716729579)]);
-                    dr[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716738430)]);
+                    dr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716729579)]);
+                    dr[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716738430)]);
                     regionTable.Rows.Add(dr);
 
                     if (lb > detailIndex)
@@ -328,11 +328,11 @@ public sealed partial class ItemPriceForm : XtraForm
                 dr[StringTable.GetString2(-1716729196)] = BeepPlayer.ToText(dtr[StringTable.GetString2(-1716729196)]);
                 dr[StringTable.GetString2(-1716612584)] = BeepPlayer.ToInt(dtr[StringTable.GetString2(-1716612584)]);
                 dr[StringTable.GetString2(-1716729163)] = BeepPlayer.ToText(dtr[StringTable.GetString2(-1716729163)]);
-                dr[StringTable.GetString2(-1716604477)] = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716604477)]);
-                dr[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716726311)]);
-                dr[StringTable.GetString2(-1716612595)] = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716612595)]);
-                dr[StringTable.GetString2(-1716609601)] = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716609601)]);
-                dr[StringTable.GetString2(-1716609713)] = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716609713)]);
+                dr[StringTable.GetString2(-1716604477)] = BeepPlayer.ToDecimal(dtr[StringTable.GetString2(-1716604477)]);
+                dr[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal(dtr[StringTable.GetString2(-1716726311)]);
+                dr[StringTable.GetString2(-1716612595)] = BeepPlayer.ToDecimal(dtr[StringTable.GetString2(-1716612595)]);
+                dr[StringTable.GetString2(-1716609601)] = BeepPlayer.ToDecimal(dtr[StringTable.GetString2(-1716609601)]);
+                dr[StringTable.GetString2(-1716609713)] = BeepPlayer.ToDecimal(dtr[StringTable.GetString2(-1716609713)]);
                 // The marker row gets one value in this column and every other row gets another.
                 // The same marker also drives the editor copy at the end of the loop.
                 if (rid.Equals(StringTable.GetString2(-1716767675)))
@@ -354,25 +354,25 @@ public sealed partial class ItemPriceForm : XtraForm
                 // four further ones below.
                 if (modesc.Equals(StringTable.GetString2(-1716767715)) || modesc.Equals(StringTable.GetString2(-1716767699)))
                 {
-                    dr[StringTable.GetString2(-1716609627)] = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716609627)]);
-                    dr[StringTable.GetString2(-1716609621)] = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716609621)]);
-                    dr[StringTable.GetString2(-1716609647)] = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716609647)]);
+                    dr[StringTable.GetString2(-1716609627)] = BeepPlayer.ToDecimal(dtr[StringTable.GetString2(-1716609627)]);
+                    dr[StringTable.GetString2(-1716609621)] = BeepPlayer.ToDecimal(dtr[StringTable.GetString2(-1716609621)]);
+                    dr[StringTable.GetString2(-1716609647)] = BeepPlayer.ToDecimal(dtr[StringTable.GetString2(-1716609647)]);
                     if (formMode != 0)
                     {
                         dr[StringTable.GetString2(-1716609567)] = BeepPlayer.ToText(dtr[StringTable.GetString2(-1716609567)]);
                         dr[StringTable.GetString2(-1716609577)] = BeepPlayer.ToText(dtr[StringTable.GetString2(-1716609577)]);
                         dr[StringTable.GetString2(-1716609571)] = BeepPlayer.ToText(dtr[StringTable.GetString2(-1716609571)]);
                     }
-                    dr[StringTable.GetString2(-1716609739)] = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716609739)]);
-                    dr[StringTable.GetString2(-1716609733)] = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716609733)]);
-                    dr[StringTable.GetString2(-1716609759)] = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716609759)]);
+                    dr[StringTable.GetString2(-1716609739)] = BeepPlayer.ToDecimal(dtr[StringTable.GetString2(-1716609739)]);
+                    dr[StringTable.GetString2(-1716609733)] = BeepPlayer.ToDecimal(dtr[StringTable.GetString2(-1716609733)]);
+                    dr[StringTable.GetString2(-1716609759)] = BeepPlayer.ToDecimal(dtr[StringTable.GetString2(-1716609759)]);
                 }
                 if (modesc.Equals(StringTable.GetString2(-1716767699)))
                 {
-                    dr[StringTable.GetString2(-1716609677)] = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716609677)]);
-                    dr[StringTable.GetString2(-1716609690)] = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716609690)]);
-                    dr[StringTable.GetString2(-1716609687)] = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716609687)]);
-                    dr[StringTable.GetString2(-1716609700)] = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716609700)]);
+                    dr[StringTable.GetString2(-1716609677)] = BeepPlayer.ToDecimal(dtr[StringTable.GetString2(-1716609677)]);
+                    dr[StringTable.GetString2(-1716609690)] = BeepPlayer.ToDecimal(dtr[StringTable.GetString2(-1716609690)]);
+                    dr[StringTable.GetString2(-1716609687)] = BeepPlayer.ToDecimal(dtr[StringTable.GetString2(-1716609687)]);
+                    dr[StringTable.GetString2(-1716609700)] = BeepPlayer.ToDecimal(dtr[StringTable.GetString2(-1716609700)]);
                 }
                 detailTable.Rows.Add(dr);
 
@@ -388,7 +388,7 @@ public sealed partial class ItemPriceForm : XtraForm
                     debitEditor.EditValue = BeepPlayer.ToInt(dtr[StringTable.GetString2(-1716612584)]);
                     referenceEditor.EditValue = BeepPlayer.ToText(dtr[StringTable.GetString2(-1716729163)]);
                     balanceEditor.EditValue = BeepPlayer.ToText(dtr[StringTable.GetString2(-1716732746)]);
-                    firstAmountEdit.EditValue = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716612595)]);
+                    firstAmountEdit.EditValue = BeepPlayer.ToDecimal(dtr[StringTable.GetString2(-1716612595)]);
                     // When formMode is 0 the credit editor is blanked instead of showing the
                     // status value.
                     if (formMode == 0)

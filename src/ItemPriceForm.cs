@@ -608,9 +608,9 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
             this.cityLookup.EditValue = BeepPlayer.ToText(table.Rows[0]["Dst2"]);
             // The cashback and tax percentages go into the percent- and amount-formatted editors
             // as decimals.
-            this.weightEditor.EditValue = BeepPlayer.ToDecimal2(table.Rows[0]["CashBackPersen"]);
+            this.weightEditor.EditValue = BeepPlayer.ToDecimal(table.Rows[0]["CashBackPersen"]);
             this.barcodeLookup.EditValue = BeepPlayer.ToText(table.Rows[0]["SalesmanKode"]);
-            this.limitEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0]["PPNPersen"]);
+            this.limitEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0]["PPNPersen"]);
 
             // The key is taken from the code that was actually loaded, not from the argument
             // passed in.
@@ -631,8 +631,8 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 
             // The stored GrandTotal is assigned after all row loads. Any value those loads put
             // into these two editors is replaced by the saved total.
-            this.amountEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0]["GrandTotal"]);
-            this.searchEditor.EditValue = BeepPlayer.ToDecimal2(table.Rows[0]["GrandTotal"]);
+            this.amountEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0]["GrandTotal"]);
+            this.searchEditor.EditValue = BeepPlayer.ToDecimal(table.Rows[0]["GrandTotal"]);
             // The mode group is locked once an order has loaded. ClearForm unlocks it again.
             this.modeRadioGroup.Enabled = false;
         }

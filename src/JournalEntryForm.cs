@@ -214,7 +214,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
         decimal d = default(decimal);
         foreach (DataRow dataRow in dataTable.Rows)
         {
-            d += BeepPlayer.ToDecimal2(dataRow["JE"]);
+            d += BeepPlayer.ToDecimal(dataRow["JE"]);
         }
         this.amountEdit.EditValue = d;
     }
@@ -275,7 +275,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
             subjectCode = BeepPlayer.ToText(dataRow["KMBM"]);
             itemCode = BeepPlayer.ToText(dataRow["XMBM"]);
             isBalance = BeepPlayer.ToBool(dataRow["YESL"]);
-            amount = BeepPlayer.ToDecimal2(dataRow["JE"]);
+            amount = BeepPlayer.ToDecimal(dataRow["JE"]);
             // ZCYDVR is overwritten by each row's ZTBM. After the first save, the value set in
             // InitializeVoucherType is lost for the rest of the form's life.
             this.ZCYDVR = BeepPlayer.ToText(dataRow["ZTBM"]);
@@ -310,8 +310,8 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
                     string balanceSummary = BeepPlayer.ToText(balanceRow["PZZY"]);
                     string cashFlag = BeepPlayer.ToText(balanceRow["XJBZ"]);
                     string accountSet = BeepPlayer.ToText(balanceRow["ZTBM"]);
-                    decimal debitAmount = BeepPlayer.ToDecimal2(balanceRow["JFJE"]);
-                    decimal creditAmount = BeepPlayer.ToDecimal2(balanceRow["DFJE"]);
+                    decimal debitAmount = BeepPlayer.ToDecimal(balanceRow["JFJE"]);
+                    decimal creditAmount = BeepPlayer.ToDecimal(balanceRow["DFJE"]);
                     string balanceRemark = "余额类型  " + balanceType + " 摘要 " + balanceSummary;
                     // Existing balance lines are queued only when the grid row is marked as a
                     // balance line.

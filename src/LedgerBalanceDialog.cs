@@ -199,7 +199,7 @@ public sealed class LedgerBalanceDialog : XtraForm
         // The opening amount is the sum over every earlier-period row.
         foreach (DataRow drdr_lanjut in DaFT.Rows)
         {
-            awal += BeepPlayer.ToDecimal2(drdr_lanjut[StringTable.GetString2(-1716778572)]);
+            awal += BeepPlayer.ToDecimal(drdr_lanjut[StringTable.GetString2(-1716778572)]);
         }
 
         Query = StringTable.GetString2(-1716736357) +
@@ -233,8 +233,8 @@ public sealed class LedgerBalanceDialog : XtraForm
         foreach (DataRow dr1 in dt.Rows)
         {
             string tgl00 = BeepPlayer.ToText(dr1[StringTable.GetString2(-1716755260)]);
-            decimal jual = BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1716737838)]);
-            decimal bayar = BeepPlayer.ToDecimal2(dr1[StringTable.GetString2(-1716737810)]);
+            decimal jual = BeepPlayer.ToDecimal(dr1[StringTable.GetString2(-1716737838)]);
+            decimal bayar = BeepPlayer.ToDecimal(dr1[StringTable.GetString2(-1716737810)]);
 
             if (bayar > decimal.Zero)
             {

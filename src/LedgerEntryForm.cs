@@ -517,9 +517,9 @@ public sealed class LedgerEntryForm : XtraForm
 			kind = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716776633)]);
 			currency = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716777607)]);
 			rate = this.lookupService.GetCurrencyRate(currency);
-			payment = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716985814)]);
-			discount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716985796)]);
-			remaining = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717047318)]);
+			payment = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716985814)]);
+			discount = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716985796)]);
+			remaining = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717047318)]);
 			// Example: a payment of 100 in a currency whose rate is 15, with a header rate of 3,
 			// adds 100 × 15 / 3 = 500 to the total.
 			total += payment * rate / divisor;
@@ -745,8 +745,8 @@ public sealed class LedgerEntryForm : XtraForm
 			int journalLine = 0;
 			foreach (DataRow dataRow in dataTable.Rows)
 			{
-				payment = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716985814)]);
-				discount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716985796)]);
+				payment = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716985814)]);
+				discount = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716985796)]);
 				document = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717164493)]);
 				kind = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716776633)]);
 				// The stored detail key is the entry number followed by the grid row id, so ids
@@ -761,10 +761,10 @@ public sealed class LedgerEntryForm : XtraForm
 					query.AddValue(StringTable.GetString2(-1717164493), document);
 					query.AddValue(StringTable.GetString2(-1716776633), kind);
 					query.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716777607)]));
-					query.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717047304)]));
-					query.AddValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716985780)]));
+					query.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717047304)]));
+					query.AddValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716985780)]));
 					query.AddValue(StringTable.GetString2(-1716985796), discount);
-					query.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717047318)]));
+					query.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717047318)]));
 					query.AddValue(StringTable.GetString2(-1716985814), payment);
 					query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 					query.AddToBatch();
@@ -964,8 +964,8 @@ public sealed class LedgerEntryForm : XtraForm
 				foreach (DataRow storedRow in storedRows.Rows)
 				{
 					string storedId = BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716777419)]);
-					payment = BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1716985814)]);
-					discount = BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1716985796)]);
+					payment = BeepPlayer.ToDecimal(storedRow[StringTable.GetString2(-1716985814)]);
+					discount = BeepPlayer.ToDecimal(storedRow[StringTable.GetString2(-1716985796)]);
 					document = BeepPlayer.ToText(storedRow[StringTable.GetString2(-1717164493)]);
 					kind = BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716776633)]);
 					bool storedPosted = BeepPlayer.ToBool(storedRow[StringTable.GetString2(-1716983825)]);
@@ -1004,29 +1004,29 @@ public sealed class LedgerEntryForm : XtraForm
 						query2.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.ToText(row[StringTable.GetString2(-1717164493)]));
 						query2.AddValue(StringTable.GetString2(-1716776633), BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]));
 						query2.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
-						query2.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717047304)]));
-						query2.AddValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985780)]));
-						query2.AddValue(StringTable.GetString2(-1716985796), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985796)]));
-						query2.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717047318)]));
-						query2.AddValue(StringTable.GetString2(-1716985814), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985814)]));
+						query2.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717047304)]));
+						query2.AddValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716985780)]));
+						query2.AddValue(StringTable.GetString2(-1716985796), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716985796)]));
+						query2.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717047318)]));
+						query2.AddValue(StringTable.GetString2(-1716985814), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716985814)]));
 						query2.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 						query2.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), rowId, string.Empty);
 						query2.AddToBatch();
 						DataRow oldRow = BeepPlayer.FindRow(storedRows, StringTable.GetString2(-1716777419), rowId);
-						payment = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985814)]);
-						discount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985796)]);
+						payment = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716985814)]);
+						discount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716985796)]);
 						document = BeepPlayer.ToText(row[StringTable.GetString2(-1717164493)]);
 						kind = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
 						string account = BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]);
 						string description = StringTable.GetString2(-1716985249) + document + StringTable.GetString2(-1716771662) + this.memoNotes.Text;
 						this.lookupBinder.PostJournalEntry(number, entryDate, account, discount, payment, description, Convert.ToString(this.txtBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), paymentType, ref query2, ref journalLine2);
-						decimal oldPayment = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716985814)]);
-						decimal oldDiscount = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716985796)]);
+						decimal oldPayment = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716985814)]);
+						decimal oldDiscount = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716985796)]);
 						string oldDocument = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1717164493)]);
 						string oldKind = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716776633)]);
 						bool oldPosted = BeepPlayer.ToBool(oldRow[StringTable.GetString2(-1716983825)]);
-						payment = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985814)]) - oldPayment;
-						discount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985796)]) - oldDiscount;
+						payment = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716985814)]) - oldPayment;
+						discount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716985796)]) - oldDiscount;
 						this.transactionRepository.BuildTypedCommand(document, kind, discount, payment, ref query2);
 						// The detail posting is fully reversed at the old amounts and then
 						// re-applied at the new amounts. Unlike the typed posting, it is not a
@@ -1037,13 +1037,13 @@ public sealed class LedgerEntryForm : XtraForm
 						}
 						if (this.chkPosted.Checked)
 						{
-							this.transactionRepository.BuildTypedDetailCommand(document, kind, BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985796)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985814)]), ref query2);
+							this.transactionRepository.BuildTypedDetailCommand(document, kind, BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716985796)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716985814)]), ref query2);
 						}
 					}
 					else if (BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
 					{
-						payment = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985814)]);
-						discount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985796)]);
+						payment = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716985814)]);
+						discount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716985796)]);
 						document = BeepPlayer.ToText(row[StringTable.GetString2(-1717164493)]);
 						kind = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
 						// New rows get the same number-plus-id key as on insert, and like new
@@ -1057,11 +1057,11 @@ public sealed class LedgerEntryForm : XtraForm
 							query2.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.ToText(row[StringTable.GetString2(-1717164493)]));
 							query2.AddValue(StringTable.GetString2(-1716776633), BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]));
 							query2.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
-							query2.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717047304)]));
-							query2.AddValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985780)]));
-							query2.AddValue(StringTable.GetString2(-1716985796), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985796)]));
-							query2.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717047318)]));
-							query2.AddValue(StringTable.GetString2(-1716985814), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985814)]));
+							query2.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717047304)]));
+							query2.AddValue(StringTable.GetString2(-1716985780), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716985780)]));
+							query2.AddValue(StringTable.GetString2(-1716985796), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716985796)]));
+							query2.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717047318)]));
+							query2.AddValue(StringTable.GetString2(-1716985814), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716985814)]));
 							query2.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
 							query2.AddToBatch();
 							this.transactionRepository.BuildTypedCommand(document, kind, discount, payment, ref query2);
@@ -1080,13 +1080,13 @@ public sealed class LedgerEntryForm : XtraForm
 						// posting is redone, because the posted box may have changed, and the
 						// journal line is re-posted since all were deleted above.
 						DataRow oldRow = BeepPlayer.FindRow(storedRows, StringTable.GetString2(-1716777419), rowId);
-						decimal oldPayment = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716985814)]);
-						decimal oldDiscount = BeepPlayer.ToDecimal2(oldRow[StringTable.GetString2(-1716985796)]);
+						decimal oldPayment = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716985814)]);
+						decimal oldDiscount = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716985796)]);
 						string oldDocument = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1717164493)]);
 						string oldKind = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1716776633)]);
 						bool oldPosted = BeepPlayer.ToBool(oldRow[StringTable.GetString2(-1716983825)]);
-						payment = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985814)]);
-						discount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716985796)]);
+						payment = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716985814)]);
+						discount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716985796)]);
 						document = BeepPlayer.ToText(row[StringTable.GetString2(-1717164493)]);
 						kind = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
 						string account = BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]);
@@ -1191,11 +1191,11 @@ public sealed class LedgerEntryForm : XtraForm
 			string document = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716985202)]);
 			string account = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716722494)]);
 			string paymentType = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716984757)]);
-			decimal amount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717011142)]);
+			decimal amount = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717011142)]);
 			BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716778506)]);
 			headerAccount = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716984798)]);
 			category = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717049238)]);
-			headerAmount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716984828)]);
+			headerAmount = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716984828)]);
 			branch = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716708561)]);
 			entryDate = BeepPlayer.ToDateOr(dataRow[StringTable.GetString2(-1717047604)], this.dateEntry.DateTime);
 			BeepPlayer.ToBool(dataRow[StringTable.GetString2(-1716983825)]);
@@ -1232,17 +1232,17 @@ public sealed class LedgerEntryForm : XtraForm
 			this.dateEntry.EditValue = BeepPlayer.ToDateTime(dataTable.Rows[0][StringTable.GetString2(-1716756087)]);
 			this.lookupPartner.EditValue = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716760423)]);
 			this.txtCurrency.EditValue = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716777607)]);
-			this.txtRate.EditValue = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1716760370)]);
-			this.txtTotal.EditValue = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1717047555)]);
+			this.txtRate.EditValue = BeepPlayer.ToDecimal(dataTable.Rows[0][StringTable.GetString2(-1716760370)]);
+			this.txtTotal.EditValue = BeepPlayer.ToDecimal(dataTable.Rows[0][StringTable.GetString2(-1717047555)]);
 			// The total as loaded, used by the credit check and the frozen-total rule in
 			// SaveEntry.
-			this.originalTotal = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1717047555)]);
+			this.originalTotal = BeepPlayer.ToDecimal(dataTable.Rows[0][StringTable.GetString2(-1717047555)]);
 			this.cboPaymentType.EditValue = DataValidationHelpers.MapDisplayToCodeHashed(BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1717047588)]));
 			this.txtReference.EditValue = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716689427)]);
 			this.memoNotes.EditValue = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716756119)]);
 			this.chkPosted.Checked = BeepPlayer.ToBool(dataTable.Rows[0][StringTable.GetString2(-1716983825)]);
 			this.lookupAccount.EditValue = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1717047572)]);
-			this.txtRate.EditValue = BeepPlayer.ToDecimal2(dataTable.Rows[0][StringTable.GetString2(-1716760370)]);
+			this.txtRate.EditValue = BeepPlayer.ToDecimal(dataTable.Rows[0][StringTable.GetString2(-1716760370)]);
 			this.costCenter = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716984814)]);
 			this.currentNumber = number;
 			// Must come before the mode is set below. Loading recalculates totals, which would
@@ -1296,10 +1296,10 @@ public sealed class LedgerEntryForm : XtraForm
 				dataRow[StringTable.GetString2(-1716776633)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716776633)]);
 				dataRow[StringTable.GetString2(-1716777607)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716777607)]);
 				dataRow[StringTable.GetString2(-1716722494)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716722494)]);
-				dataRow[StringTable.GetString2(-1717047304)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1717047304)]);
-				dataRow[StringTable.GetString2(-1716985780)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716985780)]);
-				dataRow[StringTable.GetString2(-1716985796)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716985796)]);
-				dataRow[StringTable.GetString2(-1717047318)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1717047318)]);
+				dataRow[StringTable.GetString2(-1717047304)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1717047304)]);
+				dataRow[StringTable.GetString2(-1716985780)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716985780)]);
+				dataRow[StringTable.GetString2(-1716985796)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716985796)]);
+				dataRow[StringTable.GetString2(-1717047318)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1717047318)]);
 				if (asModified.Equals(true))
 				{
 					dataRow[StringTable.GetString2(-1716985814)] = 0;
@@ -1307,12 +1307,12 @@ public sealed class LedgerEntryForm : XtraForm
 				}
 				else
 				{
-					dataRow[StringTable.GetString2(-1716985814)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716985814)]);
+					dataRow[StringTable.GetString2(-1716985814)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716985814)]);
 					// The old-payment and old-discount columns keep the stored values beside the
 					// editable ones.
-					dataRow[StringTable.GetString2(-1717164514)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716985814)]);
+					dataRow[StringTable.GetString2(-1717164514)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716985814)]);
 				}
-				dataRow[StringTable.GetString2(-1717164510)] = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716985796)]);
+				dataRow[StringTable.GetString2(-1717164510)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716985796)]);
 				this.detailData.Rows.Add(dataRow);
 			}
 		}
@@ -1357,13 +1357,13 @@ public sealed class LedgerEntryForm : XtraForm
 				// The row id combines branch, document and a running counter, so the same document
 				// listed twice still gets distinct ids.
 				string rowId = StringTable.GetString2(-1716780676) + this.txtBranch.Text + document + StringTable.GetString2(-1716780676) + this.rowCounter.ToString();
-				decimal amount = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716985780)]);
-				decimal discount = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716985796)]);
-				decimal paid = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716985814)]);
+				decimal amount = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716985780)]);
+				decimal discount = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716985796)]);
+				decimal paid = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716985814)]);
 				// The outstanding column shows what is still open, not the document amount.
 				// Example: 1,000 with 50 discount and 300 paid shows 700.
 				decimal remaining = amount - discount - paid;
-				decimal rate = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1717047304)]);
+				decimal rate = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1717047304)]);
 				DataRow dataRow = this.detailData.NewRow();
 				dataRow[StringTable.GetString2(-1716777419)] = rowId;
 				dataRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
@@ -1399,13 +1399,13 @@ public sealed class LedgerEntryForm : XtraForm
 			for (int i = 0; i < dataTable.Rows.Count; i++)
 			{
 				this.rowCounter++;
-				decimal outstanding = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716985780)]);
-				decimal discount = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716985796)]);
+				decimal outstanding = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716985780)]);
+				decimal discount = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716985796)]);
 				decimal paid = 0m;
 				// The open balance is the outstanding column less the row discount. Any payment
 				// already typed is ignored and overwritten.
 				decimal open = outstanding - discount - paid;
-				BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1717047304)]);
+				BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1717047304)]);
 				DataRow dataRow = dataTable.Rows[i];
 				dataRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
 				if (open > left)
@@ -1441,11 +1441,11 @@ public sealed class LedgerEntryForm : XtraForm
 		{
 			for (int i = 0; i < dataTable.Rows.Count; i++)
 			{
-				decimal outstanding = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716985780)]);
-				decimal discount = BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1716985796)]);
+				decimal outstanding = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716985780)]);
+				decimal discount = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716985796)]);
 				decimal paid = 0m;
 				decimal open = outstanding - discount - paid;
-				BeepPlayer.ToDecimal2(dataTable.Rows[i][StringTable.GetString2(-1717047304)]);
+				BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1717047304)]);
 				DataRow dataRow = dataTable.Rows[i];
 				dataRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
 				dataRow[StringTable.GetString2(-1716985814)] = open;
@@ -1587,8 +1587,8 @@ public sealed class LedgerEntryForm : XtraForm
 		}
 		foreach (DataRow dataRow in dataTable.Rows)
 		{
-			decimal payment = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716985814)]);
-			decimal discount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716985796)]);
+			decimal payment = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716985814)]);
+			decimal discount = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716985796)]);
 			string document = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717164493)]);
 			string kind = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716776633)]);
 			bool posted = BeepPlayer.ToBool(dataRow[StringTable.GetString2(-1716983825)]);

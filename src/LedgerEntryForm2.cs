@@ -526,7 +526,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
         foreach (System.Data.DataRow dr in apzr.Rows)
         {
-            dec = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047318)]);
+            dec = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717047318)]);
             amt += dec;
             if (BeepPlayer.ToText(dr[StringTable.GetString2(-1717059584)]).Equals(StringTable.GetString2(-1716777999)))
             {
@@ -794,8 +794,8 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                     ngb.AddValue(StringTable.GetString2(-1717164493), noBukti);
                     ngb.AddValue(StringTable.GetString2(-1716776633), tipe);
                     ngb.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777607)]));
-                    ngb.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047304)]));
-                    ngb.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047318)]));
+                    ngb.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717047304)]));
+                    ngb.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717047318)]));
                     ngb.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
                     ngb.AddValue(StringTable.GetString2(-1716760423), kontrak);
                     ngb.AddToBatch();
@@ -1031,8 +1031,8 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                     zst.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.ToText(dr[StringTable.GetString2(-1717164493)]));
                     zst.AddValue(StringTable.GetString2(-1716776633), tipe);
                     zst.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777607)]));
-                    zst.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047304)]));
-                    zst.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047318)]));
+                    zst.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717047304)]));
+                    zst.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717047318)]));
                     zst.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
                     zst.AddValue(StringTable.GetString2(-1716760423), BeepPlayer.ToText(dr[StringTable.GetString2(-1716760423)]));
                     zst.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), apzt, string.Empty);
@@ -1063,8 +1063,8 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                         zst.AddValue(StringTable.GetString2(-1717164493), BeepPlayer.ToText(dr[StringTable.GetString2(-1717164493)]));
                         zst.AddValue(StringTable.GetString2(-1716776633), tipe);
                         zst.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777607)]));
-                        zst.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047304)]));
-                        zst.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717047318)]));
+                        zst.AddValue(StringTable.GetString2(-1717047304), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717047304)]));
+                        zst.AddValue(StringTable.GetString2(-1717047318), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717047318)]));
                         zst.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
                         zst.AddValue(StringTable.GetString2(-1716760423), BeepPlayer.ToText(dr[StringTable.GetString2(-1716760423)]));
                         zst.AddToBatch();
@@ -1173,7 +1173,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             BeepPlayer.ToText(dr[StringTable.GetString2(-1716778506)]);
             eg = BeepPlayer.ToText(dr[StringTable.GetString2(-1716984798)]);
             BeepPlayer.ToText(dr[StringTable.GetString2(-1716755260)]);
-            dec = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716984828)]);
+            dec = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716984828)]);
             apbd = BeepPlayer.ToText(dr[StringTable.GetString2(-1716708561)]);
             adf = BeepPlayer.ToDateOr(dr[StringTable.GetString2(-1717047604)], deTgl.DateTime);
             BeepPlayer.ToBool(dr[StringTable.GetString2(-1716983825)]);
@@ -1209,8 +1209,8 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             // LoadDetails runs afterwards and replaces that grid content with the stored lines.
             lkKontrak.EditValue = BeepPlayer.ToText(hg.Rows[0][StringTable.GetString2(-1716760423)]);
             txtMataUang.EditValue = BeepPlayer.ToText(hg.Rows[0][StringTable.GetString2(-1716777607)]);
-            txtKurs.EditValue = BeepPlayer.ToDecimal2(hg.Rows[0][StringTable.GetString2(-1716760370)]);
-            txtJumlah.EditValue = BeepPlayer.ToDecimal2(hg.Rows[0][StringTable.GetString2(-1717047555)]);
+            txtKurs.EditValue = BeepPlayer.ToDecimal(hg.Rows[0][StringTable.GetString2(-1716760370)]);
+            txtJumlah.EditValue = BeepPlayer.ToDecimal(hg.Rows[0][StringTable.GetString2(-1717047555)]);
             lkKonsumen.EditValue = BeepPlayer.ToText(hg.Rows[0][StringTable.GetString2(-1717047572)]);
             cbTermin.EditValue = DataValidationHelpers.MapDisplayToCodeHashed(BeepPlayer.ToText(hg.Rows[0][StringTable.GetString2(-1717047588)]));
             txtReferensi.EditValue = BeepPlayer.ToText(hg.Rows[0][StringTable.GetString2(-1716689427)]);
@@ -1267,8 +1267,8 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                 q[StringTable.GetString2(-1716776633)] = DataValidationHelpers.MapLongCodeToText(BeepPlayer.ToText(ak.Rows[i][StringTable.GetString2(-1716776633)]));
                 q[StringTable.GetString2(-1717059584)] = BeepPlayer.ToText(ak.Rows[i][StringTable.GetString2(-1716776633)]);
                 q[StringTable.GetString2(-1716777607)] = BeepPlayer.ToText(ak.Rows[i][StringTable.GetString2(-1716777607)]);
-                q[StringTable.GetString2(-1717047304)] = BeepPlayer.ToDecimal2(ak.Rows[i][StringTable.GetString2(-1717047304)]);
-                q[StringTable.GetString2(-1717047318)] = BeepPlayer.ToDecimal2(ak.Rows[i][StringTable.GetString2(-1717047318)]);
+                q[StringTable.GetString2(-1717047304)] = BeepPlayer.ToDecimal(ak.Rows[i][StringTable.GetString2(-1717047304)]);
+                q[StringTable.GetString2(-1717047318)] = BeepPlayer.ToDecimal(ak.Rows[i][StringTable.GetString2(-1717047318)]);
                 q[StringTable.GetString2(-1716760423)] = BeepPlayer.ToText(ak.Rows[i][StringTable.GetString2(-1716760423)]);
 
                 dt.Rows.Add(q);
@@ -1323,8 +1323,8 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                 // Row key is built as prefix + area + document number + prefix + running counter.
                 // The counter restarts at 1 on every reload, so keys are unique within one load.
                 rowKey = StringTable.GetString2(-1716780676) + txtArea.Text + noBukti + StringTable.GetString2(-1716780676) + dtOrder.ToString();
-                kurs = BeepPlayer.ToDecimal2(hg.Rows[i][StringTable.GetString2(-1717047304)]);
-                sisa = BeepPlayer.ToDecimal2(hg.Rows[i][StringTable.GetString2(-1717054102)]);
+                kurs = BeepPlayer.ToDecimal(hg.Rows[i][StringTable.GetString2(-1717047304)]);
+                sisa = BeepPlayer.ToDecimal(hg.Rows[i][StringTable.GetString2(-1717054102)]);
                 tipe = BeepPlayer.ToText(hg.Rows[i][StringTable.GetString2(-1716776633)]);
 
                 q = dt.NewRow();

@@ -445,8 +445,8 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
             // If the query returns more than one row, the last row's values win.
             foreach (DataRow row in dtBalance.Rows)
             {
-                debit = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717517798)]);
-                credit = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717532153)]);
+                debit = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717517798)]);
+                credit = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717532153)]);
             }
         }
     }
@@ -564,7 +564,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
                     sRowKey = BeepPlayer.ToText(row[FieldKey]);
                     sEntryCode = BeepPlayer.ToText(row[FieldEntryCode]);
                     if (sKey.Equals(sRowKey))
-                        mqh.AddDebitEntry(sEntryCode, BeepPlayer.ToText(row[FieldItemCode]), sKey, sDocumentNumber, msLedgerCode, Convert.ToString(cboStoreCode.EditValue), BeepPlayer.ToDecimal2(row[FieldPrice]), ref query);
+                        mqh.AddDebitEntry(sEntryCode, BeepPlayer.ToText(row[FieldItemCode]), sKey, sDocumentNumber, msLedgerCode, Convert.ToString(cboStoreCode.EditValue), BeepPlayer.ToDecimal(row[FieldPrice]), ref query);
                 }
             }
         }
@@ -641,7 +641,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
                 DataRow newRow = dt_Main.NewRow();
                 string sKey = BeepPlayer.ToText(source[FieldKey]);
                 string sKind = BeepPlayer.ToText(source[FieldKind]);
-                decimal dDifference = BeepPlayer.ToDecimal2(source[FieldDifference]);
+                decimal dDifference = BeepPlayer.ToDecimal(source[FieldDifference]);
 
                 newRow[FieldKey] = sKey;
                 newRow[FieldState] = StateSaved;
@@ -651,11 +651,11 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
                 newRow[FieldItemName] = BeepPlayer.ToText(source[FieldItemName]);
                 newRow[FieldStore] = BeepPlayer.ToText(source[FieldStore]);
                 newRow[FieldUnit] = BeepPlayer.ToText(source[FieldUnit]);
-                newRow[FieldSystemQty] = BeepPlayer.ToDecimal2(source[FieldSystemQty]);
-                newRow[FieldCountedQty] = BeepPlayer.ToDecimal2(source[FieldCountedQty]);
+                newRow[FieldSystemQty] = BeepPlayer.ToDecimal(source[FieldSystemQty]);
+                newRow[FieldCountedQty] = BeepPlayer.ToDecimal(source[FieldCountedQty]);
                 newRow[FieldDifference] = dDifference;
-                newRow[FieldUnitCost] = BeepPlayer.ToDecimal2(source[FieldUnitCost]);
-                newRow[FieldDiffCost] = BeepPlayer.ToDecimal2(source[FieldDiffCost]);
+                newRow[FieldUnitCost] = BeepPlayer.ToDecimal(source[FieldUnitCost]);
+                newRow[FieldDiffCost] = BeepPlayer.ToDecimal(source[FieldDiffCost]);
                 newRow[FieldDate] = BeepPlayer.ToDateValue(source[FieldDate]);
                 // The saved difference keeps the value loaded from the database, so it can be
                 // compared with later edits to FieldDifference.
@@ -740,7 +740,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
                     newRow[FieldState] = StateSaved;
                     newRow[FieldItemCode] = BeepPlayer.ToText(dtEntries.Rows[i][FieldItemCode]);
                     newRow[FieldEntryCode] = BeepPlayer.ToText(dtEntries.Rows[i][FieldEntryCode]);
-                    newRow[FieldPrice] = BeepPlayer.ToDecimal2(dtEntries.Rows[i][FieldPrice]);
+                    newRow[FieldPrice] = BeepPlayer.ToDecimal(dtEntries.Rows[i][FieldPrice]);
                     dt_Debits.Rows.Add(newRow);
                 }
             }
@@ -841,9 +841,9 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
             string sKey = BeepPlayer.ToText(row[FieldKey]);
             string sItemCode = BeepPlayer.ToText(row[FieldItemCode]);
             string sState = BeepPlayer.ToText(row[FieldState]);
-            decimal dDifference = BeepPlayer.ToDecimal2(row[FieldDifference]);
-            decimal dCounted = BeepPlayer.ToDecimal2(row[FieldCountedQty]);
-            decimal dSystemQty = BeepPlayer.ToDecimal2(row[FieldSystemQty]);
+            decimal dDifference = BeepPlayer.ToDecimal(row[FieldDifference]);
+            decimal dCounted = BeepPlayer.ToDecimal(row[FieldCountedQty]);
+            decimal dSystemQty = BeepPlayer.ToDecimal(row[FieldSystemQty]);
             string sDescription = BeepPlayer.ToText(row[FieldDescription]);
             // Each row is saved under the document date, not the date held in the row.
             DateTime dDate = dateDocument.DateTime;
@@ -864,8 +864,8 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
                 query.AddValue(FieldSystemQty, dSystemQty);
                 query.AddValue(FieldCountedQty, dCounted);
                 query.AddValue(FieldDifference, dDifference);
-                query.AddValue(FieldUnitCost, BeepPlayer.ToDecimal2(row[FieldUnitCost]));
-                query.AddValue(FieldDiffCost, BeepPlayer.ToDecimal2(row[FieldDiffCost]));
+                query.AddValue(FieldUnitCost, BeepPlayer.ToDecimal(row[FieldUnitCost]));
+                query.AddValue(FieldDiffCost, BeepPlayer.ToDecimal(row[FieldDiffCost]));
                 query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetWindowsLogin());
                 query.AddValue(StringTable.GetString2(-1716760410), txtUser.EditValue);
                 query.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);

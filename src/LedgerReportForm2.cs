@@ -203,7 +203,7 @@ public sealed partial class LedgerReportForm2 : DevExpress.XtraEditors.XtraForm
 		}
 
 		foreach (DataRow row in dtSaldoAwal.Rows) {
-			saldo += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
+			saldo += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
 		}
 		// The opening balance is kept apart because saldo goes on to carry the running balance.
 		saldoawal = saldo;
@@ -239,8 +239,8 @@ public sealed partial class LedgerReportForm2 : DevExpress.XtraEditors.XtraForm
 		foreach (DataRow row in tb.Rows) {
 			mode = BeepPlayer.ToText(row["Mode"]);
 			keterangan = BeepPlayer.ToText(row["Description"]);
-			debit = BeepPlayer.ToDecimal2(row["Debit"]);
-			kredit = BeepPlayer.ToDecimal2(row["Credit"]);
+			debit = BeepPlayer.ToDecimal(row["Debit"]);
+			kredit = BeepPlayer.ToDecimal(row["Credit"]);
 
 			// A row moves the running balance by its debit when the debit is positive, otherwise
 			// by its credit, so a row never counts both. The debit and credit totals below still

@@ -4015,7 +4015,7 @@ internal sealed partial class LookupBinder
         if (table.Rows.Count > 0)
         {
             // Only the first row is read. When the query returns no rows the balance stays zero.
-            result = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716775270)]);
+            result = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716775270)]);
         }
 
         table = null;

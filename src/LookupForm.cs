@@ -1070,28 +1070,28 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
             // take the first amount from one column and derive the second as a balance.
             if (BeepPlayer.ToText(dr[StringTable.GetString2(-1716584458)]) == StringTable.GetString2(-1716726319) && BeepPlayer.ToText(dr[StringTable.GetString2(-1716594478)]) == StringTable.GetString2(-1716767675))
             {
-                dr[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716594495)]);
-                dr[StringTable.GetString2(-1716704870)] = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716594498)]);
+                dr[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716594495)]);
+                dr[StringTable.GetString2(-1716704870)] = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716594498)]);
             }
             else
             {
-                dr[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716594516)]);
+                dr[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716594516)]);
                 // When the flag is set and the preferred balance column is null, the base amount
                 // stands in for it. When the flag is clear, the balance column is used as is.
                 if (BeepPlayer.ToBool(dr[StringTable.GetString2(-1716594531)]))
                 {
                     if (dr[StringTable.GetString2(-1716594571)] == DBNull.Value)
                     {
-                        balance = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716594516)]);
+                        balance = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716594516)]);
                     }
                     else
                     {
-                        balance = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716594571)]);
+                        balance = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716594571)]);
                     }
                 }
                 else
                 {
-                    balance = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716594571)]);
+                    balance = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716594571)]);
                 }
                 dr[StringTable.GetString2(-1716704870)] = balance;
             }

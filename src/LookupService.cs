@@ -390,10 +390,10 @@ sealed class LookupService
 
             if (applies)
             {
-                rate1 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716598032)]);
-                rate2 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716598046)]);
-                rate3 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716598060)]);
-                rate4 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716598074)]);
+                rate1 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716598032)]);
+                rate2 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716598046)]);
+                rate3 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716598060)]);
+                rate4 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716598074)]);
                 // For this adjust type, rate1 is turned into a percentage of quantity. Example:
                 // rate1 20 with quantity 400 gives 20 / 400 * 100 = 5. A zero quantity throws
                 // DivideByZeroException.
@@ -468,7 +468,7 @@ sealed class LookupService
             applyType = BeepPlayer.ToText(row[StringTable.GetString2(-1716597064)]);
             rowCustomer = BeepPlayer.ToText(row[StringTable.GetString2(-1716559268)]);
             rowGoods = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
-            minQuantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716559285)]);
+            minQuantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716559285)]);
             priceMode = BeepPlayer.ToText(row[StringTable.GetString2(-1716556346)]);
             DateTime beginDate = BeepPlayer.ToDateTime(row[StringTable.GetString2(-1716598710)]);
             DateTime endDate = BeepPlayer.ToDateTime(row[StringTable.GetString2(-1716598724)]);
@@ -483,7 +483,7 @@ sealed class LookupService
             bool isSunday = BeepPlayer.ToBool(row[StringTable.GetString2(-1716597800)]);
             bool multiply = BeepPlayer.ToBool(row[StringTable.GetString2(-1716556318)]);
             bool rowFilter = BeepPlayer.ToBool(row[StringTable.GetString2(-1716556334)]);
-            decimal rowPercentage = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
+            decimal rowPercentage = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]);
 
             // packs is the whole number of minimum quantities that fit in quantity. Example:
             // quantity 25 and minimum 10 give Math.Floor(2.5) = 2. It is computed only for
@@ -546,14 +546,14 @@ sealed class LookupService
                         DataRow newRow = rows.NewRow();
                         newRow[StringTable.GetString2(-1716558863)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716559302)]);
                         newRow[StringTable.GetString2(-1716558881)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716559336)]);
-                        newRow[StringTable.GetString2(-1716558900)] = packs * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716556299)]);
+                        newRow[StringTable.GetString2(-1716558900)] = packs * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716556299)]);
                         newRow[StringTable.GetString2(-1716558919)] = percentage;
                         newRow[StringTable.GetString2(-1716558952)] = isFilter;
                         rows.Rows.Add(newRow);
                     }
                     else
                     {
-                        amount = packs * BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716556299)]);
+                        amount = packs * BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716556299)]);
                         goodsCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716559302)]);
                         applyId = BeepPlayer.ToText(row[StringTable.GetString2(-1716559336)]);
                     }
@@ -566,14 +566,14 @@ sealed class LookupService
                     DataRow newRow = rows.NewRow();
                     newRow[StringTable.GetString2(-1716558863)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716559302)]);
                     newRow[StringTable.GetString2(-1716558881)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716559336)]);
-                    newRow[StringTable.GetString2(-1716558900)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716556299)]);
+                    newRow[StringTable.GetString2(-1716558900)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716556299)]);
                     newRow[StringTable.GetString2(-1716558919)] = percentage;
                     newRow[StringTable.GetString2(-1716558952)] = isFilter;
                     rows.Rows.Add(newRow);
                 }
                 else
                 {
-                    amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716556299)]);
+                    amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716556299)]);
                     goodsCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716559302)]);
                     applyId = BeepPlayer.ToText(row[StringTable.GetString2(-1716559336)]);
                 }
@@ -619,10 +619,10 @@ sealed class LookupService
         {
             result = 0;
             DataRow row = table.Rows[0];
-            amount1 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716574885)]);
-            amount2 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716574912)]);
-            amount3 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716574923)]);
-            amount4 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716574918)]);
+            amount1 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716574885)]);
+            amount2 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716574912)]);
+            amount3 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716574923)]);
+            amount4 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716574918)]);
             note = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
         }
         table = null;
@@ -678,26 +678,26 @@ sealed class LookupService
                 case 1:
                     count1 = BeepPlayer.ToInt(row[StringTable.GetString2(-1717005533)]);
                     kind1 = BeepPlayer.ToInt(row[StringTable.GetString2(-1716965259)]);
-                    if (kind1 == 1) { amount1 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716965278)]); }
-                    else if (kind1 == 2) { amount1 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716965293)]); }
+                    if (kind1 == 1) { amount1 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716965278)]); }
+                    else if (kind1 == 2) { amount1 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716965293)]); }
                     break;
                 case 2:
                     count2 = BeepPlayer.ToInt(row[StringTable.GetString2(-1717005533)]);
                     kind2 = BeepPlayer.ToInt(row[StringTable.GetString2(-1716965259)]);
-                    if (kind2 == 1) { amount2 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716965278)]); }
-                    else if (kind2 == 2) { amount2 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716965293)]); }
+                    if (kind2 == 1) { amount2 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716965278)]); }
+                    else if (kind2 == 2) { amount2 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716965293)]); }
                     break;
                 case 3:
                     count3 = BeepPlayer.ToInt(row[StringTable.GetString2(-1717005533)]);
                     kind3 = BeepPlayer.ToInt(row[StringTable.GetString2(-1716965259)]);
-                    if (kind3 == 1) { amount3 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716965278)]); }
-                    else if (kind3 == 2) { amount3 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716965293)]); }
+                    if (kind3 == 1) { amount3 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716965278)]); }
+                    else if (kind3 == 2) { amount3 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716965293)]); }
                     break;
                 case 4:
                     count4 = BeepPlayer.ToInt(row[StringTable.GetString2(-1717005533)]);
                     kind4 = BeepPlayer.ToInt(row[StringTable.GetString2(-1716965259)]);
-                    if (kind4 == 1) { amount4 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716965278)]); }
-                    else if (kind4 == 2) { amount4 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716965293)]); }
+                    if (kind4 == 1) { amount4 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716965278)]); }
+                    else if (kind4 == 2) { amount4 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716965293)]); }
                     break;
             }
         }
@@ -1874,7 +1874,7 @@ sealed class LookupService
         if (table.Rows.Count > 0)
         {
             result = 0;
-            rate = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716778545)]);
+            rate = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716778545)]);
             if (Settings2.ShowFormality)
             {
                 formality1 = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1717153518)]);
@@ -1965,10 +1965,10 @@ sealed class LookupService
             label = BeepPlayer.ToText(row[StringTable.GetString2(-1716536901)]);
             method = BeepPlayer.ToInt(row[StringTable.GetString2(-1716535763)]);
             // The pack size is read through ToInt here. ReadDocumentInfoAlt and
-            // ReadDocumentInfoExtended read it through ToDecimal2.
+            // ReadDocumentInfoExtended read it through ToDecimal.
             pack = BeepPlayer.ToInt(row[StringTable.GetString2(-1717152812)]);
             relation = BeepPlayer.ToText(row[StringTable.GetString2(-1716536930)]);
-            rateValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716536947)]);
+            rateValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716536947)]);
         }
 
         rawUnit = unit;
@@ -2032,7 +2032,7 @@ sealed class LookupService
             method = BeepPlayer.ToInt(row[StringTable.GetString2(-1716535763)]);
             pack = BeepPlayer.ToInt(row[StringTable.GetString2(-1717152812)]);
             relation = BeepPlayer.ToText(row[StringTable.GetString2(-1716536930)]);
-            rateValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716536947)]);
+            rateValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716536947)]);
             extraNote = BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]);
         }
 
@@ -2098,7 +2098,7 @@ sealed class LookupService
             method = BeepPlayer.ToInt(row[StringTable.GetString2(-1716535763)]);
             pack = BeepPlayer.ToInt(row[StringTable.GetString2(-1717152812)]);
             relation = BeepPlayer.ToText(row[StringTable.GetString2(-1716536930)]);
-            rateValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716536947)]);
+            rateValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716536947)]);
             group = BeepPlayer.ToText(row[StringTable.GetString2(-1716708609)]);
             extraNote = BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]);
         }
@@ -2166,9 +2166,9 @@ sealed class LookupService
             unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716536915)]);
             label = BeepPlayer.ToText(row[StringTable.GetString2(-1716536901)]);
             method = BeepPlayer.ToInt(row[StringTable.GetString2(-1716535763)]);
-            pack = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717152812)]);
+            pack = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717152812)]);
             relation = BeepPlayer.ToText(row[StringTable.GetString2(-1716536930)]);
-            rateValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716536947)]);
+            rateValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716536947)]);
             group = BeepPlayer.ToText(row[StringTable.GetString2(-1716708609)]);
             extra = BeepPlayer.ToText(row[StringTable.GetString2(-1716536874)]);
         }
@@ -2236,9 +2236,9 @@ sealed class LookupService
             unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716536915)]);
             label = BeepPlayer.ToText(row[StringTable.GetString2(-1716536901)]);
             method = BeepPlayer.ToInt(row[StringTable.GetString2(-1716535763)]);
-            pack = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717152812)]);
+            pack = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717152812)]);
             relation = BeepPlayer.ToText(row[StringTable.GetString2(-1716536930)]);
-            rateValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716536947)]);
+            rateValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716536947)]);
             group = BeepPlayer.ToText(row[StringTable.GetString2(-1716708609)]);
             extra = BeepPlayer.ToText(row[StringTable.GetString2(-1716536874)]);
             extraNote = BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]);
@@ -2590,7 +2590,7 @@ sealed class LookupService
         {
             DateTime expireDate;
             string goodsId = BeepPlayer.ToText(item[StringTable.GetString2(-1717164493)]);
-            decimal quantity = BeepPlayer.ToDecimal2(item[StringTable.GetString2(-1716985814)]);
+            decimal quantity = BeepPlayer.ToDecimal(item[StringTable.GetString2(-1716985814)]);
             expireDate = BeepPlayer.ToDateTime(item[StringTable.GetString2(-1716756087)]);
             if (date < expireDate && quantity > decimal.Zero)
             {
@@ -2671,7 +2671,7 @@ sealed class LookupService
             if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
             foreach (DataRow row in table.Rows)
             {
-                limit = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716907288)]);
+                limit = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716907288)]);
                 break;
             }
 
@@ -2684,7 +2684,7 @@ sealed class LookupService
             if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref totals, true) > 0) { return message; }
             foreach (DataRow row in totals.Rows)
             {
-                current = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717133176)]);
+                current = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717133176)]);
                 break;
             }
             // limit and current are reset for each item, so an item with no rows compares zero
@@ -2706,7 +2706,7 @@ sealed class LookupService
         foreach (DataRow item in items.Rows)
         {
             string code = BeepPlayer.ToText(item[StringTable.GetString2(-1716732746)]);
-            BeepPlayer.ToDecimal2(item[StringTable.GetString2(-1716778572)]);
+            BeepPlayer.ToDecimal(item[StringTable.GetString2(-1716778572)]);
             string name = BeepPlayer.ToText(item[StringTable.GetString2(-1716729135)]);
             dataAccess.Prepare(StringTable.GetString2(-1717132296));
             dataAccess.AddParameter(StringTable.GetString2(-1716572510), code);
@@ -2714,7 +2714,7 @@ sealed class LookupService
             if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
             foreach (DataRow row in table.Rows)
             {
-                if (BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553761)]) > decimal.Zero)
+                if (BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553761)]) > decimal.Zero)
                 {
                     message = StringTable.GetString2(-1717133192) + name + StringTable.GetString2(-1717132399);
                     return message;
@@ -2872,7 +2872,7 @@ sealed class LookupService
             if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return message; }
             foreach (DataRow row in table.Rows)
             {
-                if (BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717005549)]) <= decimal.Zero) { message = StringTable.GetString2(-1717127394); break; }
+                if (BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717005549)]) <= decimal.Zero) { message = StringTable.GetString2(-1717127394); break; }
             }
         }
         return message;
@@ -3147,7 +3147,7 @@ sealed class LookupService
         if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         if (table.Rows.Count > 0)
         {
-            result = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1717152812)]);
+            result = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1717152812)]);
         }
 
         return result;
@@ -3193,7 +3193,7 @@ sealed class LookupService
         if (access.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         if (table != null && table.Rows.Count > 0)
         {
-            result = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716553809)]);
+            result = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716553809)]);
         }
         table = null;
         return result;
@@ -3247,7 +3247,7 @@ sealed class LookupService
                     sum = default(decimal);
                     if (found.Length == 0)
                     {
-                        foreach (DataRow normRow in normRows) { sum += BeepPlayer.ToDecimal2(normRow[StringTable.GetString2(-1717126426)]); }
+                        foreach (DataRow normRow in normRows) { sum += BeepPlayer.ToDecimal(normRow[StringTable.GetString2(-1717126426)]); }
                     }
                     newRow = balances.NewRow();
                     newRow[StringTable.GetString2(-1717164534)] = goodsId;
@@ -3266,9 +3266,9 @@ sealed class LookupService
             if (!origin.Equals(StringTable.GetString2(-1717126356)) && !origin.Equals(StringTable.GetString2(-1716734090)))
             {
                 goodsId = BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]);
-                BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126443)]);
-                used = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126459)]);
-                quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717126443)]);
+                used = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717126459)]);
+                quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
                 // net = quantity less lossPercent percent of it. With quantity 200 and lossPercent
                 // 5, net is 200 - 0.05 * 200 = 190.
                 net = quantity - lossPercent / new decimal(100) * quantity;
@@ -3295,13 +3295,13 @@ sealed class LookupService
                     // earlier use against it.
                     if (origin.Equals(StringTable.GetString2(-1716734730)))
                     {
-                        available = BeepPlayer.ToDecimal2(balanceRow[StringTable.GetString2(-1717126426)]) + used;
+                        available = BeepPlayer.ToDecimal(balanceRow[StringTable.GetString2(-1717126426)]) + used;
                     }
                     else
                     {
-                        available = BeepPlayer.ToDecimal2(balanceRow[StringTable.GetString2(-1717126426)]);
+                        available = BeepPlayer.ToDecimal(balanceRow[StringTable.GetString2(-1717126426)]);
                     }
-                    balance = BeepPlayer.ToDecimal2(balanceRow[StringTable.GetString2(-1717165573)]);
+                    balance = BeepPlayer.ToDecimal(balanceRow[StringTable.GetString2(-1717165573)]);
                     // When need exceeds what is left (available - balance), the row gets only what
                     // is left. Example: available 150, balance 0, need 209 gives 150. Otherwise
                     // the row gets the full need, and the balance grows by need minus used.
@@ -3331,7 +3331,7 @@ sealed class LookupService
         if (access.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return result; }
         if (table != null && table.Rows.Count > 0)
         {
-            result = BeepPlayer.ToDecimal2(table.Rows[0][StringTable.GetString2(-1716553809)]);
+            result = BeepPlayer.ToDecimal(table.Rows[0][StringTable.GetString2(-1716553809)]);
         }
         table = null;
         return result;
@@ -3384,7 +3384,7 @@ sealed class LookupService
                     sum = default(decimal);
                     if (found.Length == 0)
                     {
-                        foreach (DataRow normRow in normRows) { sum += BeepPlayer.ToDecimal2(normRow[StringTable.GetString2(-1717126426)]); }
+                        foreach (DataRow normRow in normRows) { sum += BeepPlayer.ToDecimal(normRow[StringTable.GetString2(-1717126426)]); }
                     }
                     newRow = balances.NewRow();
                     newRow[StringTable.GetString2(-1717164534)] = goodsId;
@@ -3403,9 +3403,9 @@ sealed class LookupService
                 // This overload writes to a different allocated column and reads a different used
                 // column from the other overload. Source tables passed in must carry those
                 // columns.
-                BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126622)]);
-                used = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717126639)]);
-                quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717126622)]);
+                used = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717126639)]);
+                quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
                 net = quantity - lossPercent / new decimal(100) * quantity;
                 if (mode == StringTable.GetString2(-1716978267))
                 {
@@ -3423,13 +3423,13 @@ sealed class LookupService
                 {
                     if (origin.Equals(StringTable.GetString2(-1716734730)))
                     {
-                        available = BeepPlayer.ToDecimal2(balanceRow[StringTable.GetString2(-1717126426)]) + used;
+                        available = BeepPlayer.ToDecimal(balanceRow[StringTable.GetString2(-1717126426)]) + used;
                     }
                     else
                     {
-                        available = BeepPlayer.ToDecimal2(balanceRow[StringTable.GetString2(-1717126426)]);
+                        available = BeepPlayer.ToDecimal(balanceRow[StringTable.GetString2(-1717126426)]);
                     }
-                    balance = BeepPlayer.ToDecimal2(balanceRow[StringTable.GetString2(-1717165573)]);
+                    balance = BeepPlayer.ToDecimal(balanceRow[StringTable.GetString2(-1717165573)]);
                     if (need > available - balance)
                     {
                         row[StringTable.GetString2(-1717126622)] = available - balance;

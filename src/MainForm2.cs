@@ -375,8 +375,8 @@ public sealed class MainForm2 : DevExpress.XtraEditors.XtraForm
             text10 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729473)]);
             // Rounded with Math.Round's default to-even rule. With 2 decimal places, 12.345
             // becomes 12.34 and 12.355 becomes 12.36.
-            amount = Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), Settings2.DecimalPlaces);
-            price = Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729535)]), Settings2.DecimalPlaces);
+            amount = Math.Round(BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), Settings2.DecimalPlaces);
+            price = Math.Round(BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729535)]), Settings2.DecimalPlaces);
 
             string firstPrice = String.Empty;
             string secondPrice = String.Empty;
@@ -495,15 +495,15 @@ public sealed class MainForm2 : DevExpress.XtraEditors.XtraForm
             text8 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729473)]);
             // The five prices are rounded to DecimalPlaces. The value and extra columns are passed
             // unrounded.
-            price1 = Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729535)]), Settings2.DecimalPlaces);
-            price2 = Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729541)]), Settings2.DecimalPlaces);
-            price3 = Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729753)]), Settings2.DecimalPlaces);
-            price4 = Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729775)]), Settings2.DecimalPlaces);
-            price5 = Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729781)]), Settings2.DecimalPlaces);
-            value1 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729819)]);
-            value2 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729816)]);
-            value3 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729829)]);
-            value4 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729842)]);
+            price1 = Math.Round(BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729535)]), Settings2.DecimalPlaces);
+            price2 = Math.Round(BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729541)]), Settings2.DecimalPlaces);
+            price3 = Math.Round(BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729753)]), Settings2.DecimalPlaces);
+            price4 = Math.Round(BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729775)]), Settings2.DecimalPlaces);
+            price5 = Math.Round(BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729781)]), Settings2.DecimalPlaces);
+            value1 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729819)]);
+            value2 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729816)]);
+            value3 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729829)]);
+            value4 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729842)]);
             info1 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729609)]);
             info2 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729607)]);
             info3 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729621)]);
@@ -512,10 +512,10 @@ public sealed class MainForm2 : DevExpress.XtraEditors.XtraForm
             info6 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729671)]);
             info7 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729709)]);
             info8 = BeepPlayer.ToText(row[StringTable.GetString2(-1716729715)]);
-            extra1 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716728847)]);
-            extra2 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716728861)]);
-            extra3 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716728875)]);
-            extra4 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716728889)]);
+            extra1 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716728847)]);
+            extra2 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716728861)]);
+            extra3 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716728875)]);
+            extra4 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716728889)]);
 
             string firstPrice = String.Empty;
             string secondPrice = String.Empty;
@@ -1090,7 +1090,7 @@ public sealed class MainForm2 : DevExpress.XtraEditors.XtraForm
     private string FormatPrice(object value)
     {
         return lookupService.ExpandCharacters(
-            Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(value), Settings2.DecimalPlaces)));
+            Convert.ToString(Math.Round(BeepPlayer.ToDecimal(value), Settings2.DecimalPlaces)));
     }
 
     private void codeTextEdit_EditValueChanged(object sender, System.EventArgs e)

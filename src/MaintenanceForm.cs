@@ -175,8 +175,8 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
                 this.cmbalasan.EditValue = BeepPlayer.ToText(dtrowDesc[StringTable.GetString2(-1716543000)]);
                 this.txtbirthday.EditValue = BeepPlayer.ToText(dtrowDesc[StringTable.GetString2(-1716543012)]);
                 this.cmbReeference.Text = DataValidationHelpers.MapStatusLabel(BeepPlayer.ToText(dtrowDesc[StringTable.GetString2(-1716606390)]));
-                this.txtpersen.EditValue = BeepPlayer.ToDecimal2(dtrowDesc[StringTable.GetString2(-1716543027)]);
-                this.DEFAULT_PELANGGAN_PERSEN = BeepPlayer.ToDecimal2(dtrowDesc[StringTable.GetString2(-1716543027)]);
+                this.txtpersen.EditValue = BeepPlayer.ToDecimal(dtrowDesc[StringTable.GetString2(-1716543027)]);
+                this.DEFAULT_PELANGGAN_PERSEN = BeepPlayer.ToDecimal(dtrowDesc[StringTable.GetString2(-1716543027)]);
 
                 this.kodeAsal = this.txtkodepelanggan.Text;
 

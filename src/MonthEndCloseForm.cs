@@ -348,7 +348,7 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
             if (cost == null)
                 row["Valor"] = 0m;
             else
-                row["Valor"] = BeepPlayer.ToDecimal2(cost["Valor"]);
+                row["Valor"] = BeepPlayer.ToDecimal(cost["Valor"]);
 
             personalTable.Rows.Add(row);
         }
@@ -376,7 +376,7 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
             if (cost == null)
                 row["Valor"] = 0m;
             else
-                row["Valor"] = BeepPlayer.ToDecimal2(cost["Valor"]);
+                row["Valor"] = BeepPlayer.ToDecimal(cost["Valor"]);
 
             helperTable.Rows.Add(row);
         }
@@ -404,7 +404,7 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
         {
             var laborType = BeepPlayer.ToText(row["TipoLaboral"]);
             if (code.Equals(laborType))
-                helperValue = BeepPlayer.ToDecimal2(row["Valor"]);
+                helperValue = BeepPlayer.ToDecimal(row["Valor"]);
         }
         // Worked example: staff total 1,000.00 and AYU value 300.00 gives 700.00 for the WD row.
         // If no AYU row exists, helperValue stays 0 and WD receives the whole staff total.
@@ -449,8 +449,8 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
             dataAccess.AddParameter("TipoLaboral", BeepPlayer.ToText(row["TipoLaboral"]));
             dataAccess.AddParameter("pFeRSQL", billingMonth);
             dataAccess.AddParameter("ModoLaboral", BeepPlayer.ToText(row["ModoLaboral"]));
-            dataAccess.AddParameter("CostoHora", BeepPlayer.ToDecimal2(row["CostoHora"]));
-            dataAccess.AddParameter("Valor", BeepPlayer.ToDecimal2(row["Valor"]));
+            dataAccess.AddParameter("CostoHora", BeepPlayer.ToDecimal(row["CostoHora"]));
+            dataAccess.AddParameter("Valor", BeepPlayer.ToDecimal(row["Valor"]));
             dataAccess.AddParameter("pUsuarioID", Bootstrapper.CurrentUser);
             dataAccess.AddParameter("pFechaSystem", DateTime.Now);
             try
@@ -474,8 +474,8 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
             dataAccess.AddParameter("TipoLaboral", BeepPlayer.ToText(row["TipoLaboral"]));
             dataAccess.AddParameter("pFeRSQL", billingMonth);
             dataAccess.AddParameter("ModoLaboral", BeepPlayer.ToText(row["ModoLaboral"]));
-            dataAccess.AddParameter("CostoHora", BeepPlayer.ToDecimal2(row["CostoHora"]));
-            dataAccess.AddParameter("Valor", BeepPlayer.ToDecimal2(row["Valor"]));
+            dataAccess.AddParameter("CostoHora", BeepPlayer.ToDecimal(row["CostoHora"]));
+            dataAccess.AddParameter("Valor", BeepPlayer.ToDecimal(row["Valor"]));
             dataAccess.AddParameter("pUsuarioID", Bootstrapper.CurrentUser);
             dataAccess.AddParameter("pFechaSystem", DateTime.Now);
             try
@@ -534,7 +534,7 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
         expenseValues.Clear();
 
         foreach (DataRow row in result.Rows)
-            expenseValues.Add(BeepPlayer.ToText(row["Codigo"]), BeepPlayer.ToDecimal2(row["valor"]));
+            expenseValues.Add(BeepPlayer.ToText(row["Codigo"]), BeepPlayer.ToDecimal(row["valor"]));
 
         result = null;
 
@@ -557,13 +557,13 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
             var bonusType = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
 
             if (bonusType.Equals("MP"))
-                mpBonuses.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal2(row["Valor"]));
+                mpBonuses.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal(row["Valor"]));
             else if (bonusType.Equals("AMP"))
-                ampBonuses.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal2(row["Valor"]));
+                ampBonuses.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal(row["Valor"]));
             else if (bonusType.Equals("CE"))
-                ceBonuses.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal2(row["Valor"]));
+                ceBonuses.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal(row["Valor"]));
             else if (bonusType.Equals("ACE"))
-                aceBonuses.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal2(row["Valor"]));
+                aceBonuses.Add(BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal(row["Valor"]));
         }
         string key;
         exists = false;
@@ -678,8 +678,8 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in personalTable.Rows)
         {
             amount = 0;
-            rate = BeepPlayer.ToDecimal2(row["CostoHora"]);
-            value = BeepPlayer.ToDecimal2(row["Valor"]);
+            rate = BeepPlayer.ToDecimal(row["CostoHora"]);
+            value = BeepPlayer.ToDecimal(row["Valor"]);
             if (mode.Equals(StringTable.GetString2(-1716776378)) || mode.Equals(string.Empty))
             {
                 // Example: Valor 8 and CostoHora 12.50 give 100.00. Each row is rounded to
@@ -698,8 +698,8 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in helperTable.Rows)
         {
             amount = 0;
-            rate = BeepPlayer.ToDecimal2(row["CostoHora"]);
-            value = BeepPlayer.ToDecimal2(row["Valor"]);
+            rate = BeepPlayer.ToDecimal(row["CostoHora"]);
+            value = BeepPlayer.ToDecimal(row["Valor"]);
             if (mode.Equals(StringTable.GetString2(-1716776378)) || mode.Equals(string.Empty))
                 amount = value * rate;
             else if (mode.Equals("Por Hora") && rate != 0)

@@ -259,9 +259,9 @@ public sealed class MonthlyEntryForm : XtraForm
             DR[StringTable.GetString2(-1716777607)] =
                 BeepPlayer.ToText(drMain[StringTable.GetString2(-1716777607)]);
             DR[StringTable.GetString2(-1716778545)] =
-                BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716778545)]);
+                BeepPlayer.ToDecimal(drMain[StringTable.GetString2(-1716778545)]);
             DR[StringTable.GetString2(-1717011160)] =
-                BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1717011160)]);
+                BeepPlayer.ToDecimal(drMain[StringTable.GetString2(-1717011160)]);
 
             tabMain.Rows.Add(DR);
         }
@@ -305,7 +305,7 @@ public sealed class MonthlyEntryForm : XtraForm
                 for (i = 0; i < dtbGrid.Rows.Count; i++)
                 {
                     strPCode = BeepPlayer.ToText(dtbGrid.Rows[i][StringTable.GetString2(-1716777434)]);
-                    decAmount = BeepPlayer.ToDecimal2(dtbGrid.Rows[i][StringTable.GetString2(-1716985780)]);
+                    decAmount = BeepPlayer.ToDecimal(dtbGrid.Rows[i][StringTable.GetString2(-1716985780)]);
                     if (aknMain.GetAmount(strPCode) > decAmount)
                     {
                         MessageBox.Show(StringTable.GetString2(-1717063041), AppInfo.SysTitle, MessageBoxButtons.OK,
@@ -319,7 +319,7 @@ public sealed class MonthlyEntryForm : XtraForm
                 for (j = 0; j < dtbGrid.Rows.Count; j++)
                 {
                     strPCode = BeepPlayer.ToText(dtbGrid.Rows[j][StringTable.GetString2(-1716777434)]);
-                    decAmount = BeepPlayer.ToDecimal2(dtbGrid.Rows[j][StringTable.GetString2(-1716985780)]);
+                    decAmount = BeepPlayer.ToDecimal(dtbGrid.Rows[j][StringTable.GetString2(-1716985780)]);
                     if (aknMain.GetLimit(strPCode) > decAmount)
                     {
                         MessageBox.Show(StringTable.GetString2(-1717063041), AppInfo.SysTitle, MessageBoxButtons.OK,
@@ -410,9 +410,9 @@ public sealed class MonthlyEntryForm : XtraForm
                 aheMain.AddParameter(StringTable.GetString2(-1716777607),
                                  BeepPlayer.ToText(DR[StringTable.GetString2(-1716777607)]));
                 aheMain.AddParameter(StringTable.GetString2(-1716778545),
-                                 BeepPlayer.ToDecimal2(DR[StringTable.GetString2(-1716778545)]));
+                                 BeepPlayer.ToDecimal(DR[StringTable.GetString2(-1716778545)]));
                 aheMain.AddParameter(StringTable.GetString2(-1717011160),
-                                 BeepPlayer.ToDecimal2(DR[StringTable.GetString2(-1717011160)]));
+                                 BeepPlayer.ToDecimal(DR[StringTable.GetString2(-1717011160)]));
                 aheMain.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
                 aheMain.AddParameter(StringTable.GetString2(-1717011176), dtpPickdate);
                 aheMain.AddParameter(StringTable.GetString2(-1716759777), Bootstrapper.LookupKeyA);
@@ -456,9 +456,9 @@ public sealed class MonthlyEntryForm : XtraForm
                 aheMain.AddParameter(StringTable.GetString2(-1716777607),
                                  BeepPlayer.ToText(DR[StringTable.GetString2(-1716777607)]));
                 aheMain.AddParameter(StringTable.GetString2(-1716778545),
-                                 BeepPlayer.ToDecimal2(DR[StringTable.GetString2(-1716778545)]));
+                                 BeepPlayer.ToDecimal(DR[StringTable.GetString2(-1716778545)]));
                 aheMain.AddParameter(StringTable.GetString2(-1717011160),
-                                 BeepPlayer.ToDecimal2(DR[StringTable.GetString2(-1717011160)]));
+                                 BeepPlayer.ToDecimal(DR[StringTable.GetString2(-1717011160)]));
                 aheMain.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
                 aheMain.AddParameter(StringTable.GetString2(-1717011176), dtpPickdate);
                 aheMain.AddParameter(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);

@@ -313,7 +313,7 @@ public sealed class MonthlyPostingForm : XtraForm {
             if (drBalance == null) {
                 drDebit[StringTable.GetString2(-1716778572)] = 0m;
             } else {
-                drDebit[StringTable.GetString2(-1716778572)] = BeepPlayer.ToDecimal2(drBalance[StringTable.GetString2(-1716778572)]);
+                drDebit[StringTable.GetString2(-1716778572)] = BeepPlayer.ToDecimal(drBalance[StringTable.GetString2(-1716778572)]);
             }
             _dtDebit.Rows.Add(drDebit);
         }
@@ -340,7 +340,7 @@ public sealed class MonthlyPostingForm : XtraForm {
             if (drBalance == null) {
                 drCredit[StringTable.GetString2(-1716778572)] = 0m;
             } else {
-                drCredit[StringTable.GetString2(-1716778572)] = BeepPlayer.ToDecimal2(drBalance[StringTable.GetString2(-1716778572)]);
+                drCredit[StringTable.GetString2(-1716778572)] = BeepPlayer.ToDecimal(drBalance[StringTable.GetString2(-1716778572)]);
             }
             _dtCredit.Rows.Add(drCredit);
         }
@@ -383,8 +383,8 @@ public sealed class MonthlyPostingForm : XtraForm {
             _dbAc.AddParameter(StringTable.GetString2(-1716777794), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777794)]));
             _dbAc.AddParameter(StringTable.GetString2(-1716756087), dtAccDate);
             _dbAc.AddParameter(StringTable.GetString2(-1716777607), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777607)]));
-            _dbAc.AddParameter(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778545)]));
-            _dbAc.AddParameter(StringTable.GetString2(-1716778572), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778572)]));
+            _dbAc.AddParameter(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716778545)]));
+            _dbAc.AddParameter(StringTable.GetString2(-1716778572), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716778572)]));
             _dbAc.AddParameter(StringTable.GetString2(-1716757889), Bootstrapper.CurrentUser);
             _dbAc.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
             try {
@@ -406,8 +406,8 @@ public sealed class MonthlyPostingForm : XtraForm {
             _dbAc.AddParameter(StringTable.GetString2(-1716777794), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777794)]));
             _dbAc.AddParameter(StringTable.GetString2(-1716756087), dtAccDate);
             _dbAc.AddParameter(StringTable.GetString2(-1716777607), BeepPlayer.ToText(dr[StringTable.GetString2(-1716777607)]));
-            _dbAc.AddParameter(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778545)]));
-            _dbAc.AddParameter(StringTable.GetString2(-1716778572), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778572)]));
+            _dbAc.AddParameter(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716778545)]));
+            _dbAc.AddParameter(StringTable.GetString2(-1716778572), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716778572)]));
             _dbAc.AddParameter(StringTable.GetString2(-1716757889), Bootstrapper.CurrentUser);
             _dbAc.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
             try {
@@ -468,7 +468,7 @@ public sealed class MonthlyPostingForm : XtraForm {
         // the query must return each code at most once.
         dicBanknOnBooksDbt.Clear();
         foreach (DataRow dr in dtResult.Rows) {
-            dicBanknOnBooksDbt.Add(BeepPlayer.ToText(dr[StringTable.GetString2(-1716741342)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716741347)]));
+            dicBanknOnBooksDbt.Add(BeepPlayer.ToText(dr[StringTable.GetString2(-1716741342)]), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716741347)]));
         }
 
         dtResult = null;
@@ -489,13 +489,13 @@ public sealed class MonthlyPostingForm : XtraForm {
         foreach (DataRow dr in dtResult.Rows) {
             string strType = BeepPlayer.ToText(dr[StringTable.GetString2(-1716755260)]);
             if (strType.Equals(StringTable.GetString2(-1716740930))) {
-                dicLiabilitiesDbt.Add(BeepPlayer.ToText(dr[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778572)]));
+                dicLiabilitiesDbt.Add(BeepPlayer.ToText(dr[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716778572)]));
             } else if (strType.Equals(StringTable.GetString2(-1716740956))) {
-                dicLiabilitiesCrd.Add(BeepPlayer.ToText(dr[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778572)]));
+                dicLiabilitiesCrd.Add(BeepPlayer.ToText(dr[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716778572)]));
             } else if (strType.Equals(StringTable.GetString2(-1716722511))) {
-                dicFixedAssestDbt.Add(BeepPlayer.ToText(dr[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778572)]));
+                dicFixedAssestDbt.Add(BeepPlayer.ToText(dr[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716778572)]));
             } else if (strType.Equals(StringTable.GetString2(-1716722523))) {
-                dicFixedAssestCrd.Add(BeepPlayer.ToText(dr[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778572)]));
+                dicFixedAssestCrd.Add(BeepPlayer.ToText(dr[StringTable.GetString2(-1716722494)]), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716778572)]));
             }
         }
 
@@ -577,8 +577,8 @@ public sealed class MonthlyPostingForm : XtraForm {
         strOperator = _function.GetCurrencySymbol(Settings2.BaseCurrency);
         foreach (DataRow dr in _dtDebit.Rows) {
             decLineAmt = default(decimal);
-            decQty = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778545)]);
-            decAmt = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778572)]);
+            decQty = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716778545)]);
+            decAmt = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716778572)]);
             // The base currency symbol decides the operation for every line: one symbol or an
             // empty symbol multiplies amount by quantity, and another divides. With any other
             // symbol the line counts as 0. The divide branch would throw on a quantity of 0, but
@@ -599,8 +599,8 @@ public sealed class MonthlyPostingForm : XtraForm {
         decTotal = default(decimal);
         foreach (DataRow dr in _dtCredit.Rows) {
             decLineAmt = default(decimal);
-            decQty = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778545)]);
-            decAmt = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716778572)]);
+            decQty = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716778545)]);
+            decAmt = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716778572)]);
             if (strOperator.Equals(StringTable.GetString2(-1716776378)) || strOperator.Equals(string.Empty)) {
                 decLineAmt = decAmt * decQty;
             } else if (strOperator.Equals(StringTable.GetString2(-1716755293))) {

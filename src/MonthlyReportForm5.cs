@@ -326,12 +326,12 @@ public sealed partial class MonthlyReportForm5 : DevExpress.XtraEditors.XtraForm
 
     foreach (DataRow rowHasilSales in this.dtHasilSales.Rows)
       {
-        // BeepPlayer.ToDecimal2 is used for every quantity, so the filters below compare decimals
+        // BeepPlayer.ToDecimal is used for every quantity, so the filters below compare decimals
         // whatever the column type in the result.
-        decimal qtyTglPreview = BeepPlayer.ToDecimal2(rowHasilSales[StringTable.GetString2(-1716844100)]);
-        decimal qtyKeluar1 = BeepPlayer.ToDecimal2(rowHasilSales[StringTable.GetString2(-1716737810)]);
-        decimal qtyBeli1 = BeepPlayer.ToDecimal2(rowHasilSales[StringTable.GetString2(-1716737838)]);
-        decimal qtyCost2 = BeepPlayer.ToDecimal2(rowHasilSales[StringTable.GetString2(-1716596443)]);
+        decimal qtyTglPreview = BeepPlayer.ToDecimal(rowHasilSales[StringTable.GetString2(-1716844100)]);
+        decimal qtyKeluar1 = BeepPlayer.ToDecimal(rowHasilSales[StringTable.GetString2(-1716737810)]);
+        decimal qtyBeli1 = BeepPlayer.ToDecimal(rowHasilSales[StringTable.GetString2(-1716737838)]);
+        decimal qtyCost2 = BeepPlayer.ToDecimal(rowHasilSales[StringTable.GetString2(-1716596443)]);
 
         // Option 0 keeps rows where the first two quantities sum above zero and the third is zero
         // or less. Option 1 keeps rows where that sum is above zero, the fourth is above zero, and

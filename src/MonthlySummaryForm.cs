@@ -140,7 +140,7 @@ public sealed partial class MonthlySummaryForm : DevExpress.XtraEditors.XtraForm
             foreach (DataRow r in dt.Rows)
             {
                 akuntipe = BeepPlayer.ToText(r["akun"]);
-                nominal = BeepPlayer.ToDecimal2(r["nominal"]);
+                nominal = BeepPlayer.ToDecimal(r["nominal"]);
                 // These are separate ifs rather than else-ifs, so each row is tested against every
                 // group. Both codes of a pair add to the same total.
                 if (akuntipe.Equals("b77") || akuntipe.Equals("000001"))

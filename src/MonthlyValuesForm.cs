@@ -163,7 +163,7 @@ public sealed class MonthlyValuesForm : XtraForm
 				DataRow dataRow2 = BeepPlayer.FindRow(dataTable, StringTable.GetString2(-1716830167), i.ToString());
 				if (dataRow2 != null)
 				{
-					num = BeepPlayer.ToDecimal2(dataRow2["_Tutar"]);
+					num = BeepPlayer.ToDecimal(dataRow2["_Tutar"]);
 				}
 				dataRow = dataTable2.NewRow();
 				dataRow["_Gunx"] = i;

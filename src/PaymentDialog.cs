@@ -309,7 +309,7 @@ public sealed class PaymentDialog : XtraForm
 			{
 				// Each row overwrites total, so the last row's value is the one returned. With no
 				// rows or a null table the result stays zero.
-				total = BeepPlayer.ToDecimal2(table.Rows[i][StringTable.GetString2(-1717439787)]);
+				total = BeepPlayer.ToDecimal(table.Rows[i][StringTable.GetString2(-1717439787)]);
 			}
 		}
 		table = null;

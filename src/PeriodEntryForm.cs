@@ -299,8 +299,8 @@ public sealed class PeriodEntryForm : XtraForm
 			row[StringTable.GetString2(-1717011107)] = BeepPlayer.ToDateValue(source[StringTable.GetString2(-1717011107)]);
 			row[StringTable.GetString2(-1716722494)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716722494)]);
 			row[StringTable.GetString2(-1716777607)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716777607)]);
-			row[StringTable.GetString2(-1716778545)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716778545)]);
-			row[StringTable.GetString2(-1717011160)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1717011160)]);
+			row[StringTable.GetString2(-1716778545)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716778545)]);
+			row[StringTable.GetString2(-1717011160)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1717011160)]);
 			this.itemTable.Rows.Add(row);
 		}
 	}
@@ -332,7 +332,7 @@ public sealed class PeriodEntryForm : XtraForm
 				for (int index = 0; index < gridTable.Rows.Count; index++)
 				{
 					stockCode = BeepPlayer.ToText(gridTable.Rows[index][StringTable.GetString2(-1716777434)]);
-					limit = BeepPlayer.ToDecimal2(gridTable.Rows[index][StringTable.GetString2(-1716985780)]);
+					limit = BeepPlayer.ToDecimal(gridTable.Rows[index][StringTable.GetString2(-1716985780)]);
 					if (this.transactionRepository.GetTotal(stockCode) > limit)
 					{
 						MessageBox.Show(StringTable.GetString2(-1717063041), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -345,7 +345,7 @@ public sealed class PeriodEntryForm : XtraForm
 				for (int index = 0; index < gridTable.Rows.Count; index++)
 				{
 					stockCode = BeepPlayer.ToText(gridTable.Rows[index][StringTable.GetString2(-1716777434)]);
-					limit = BeepPlayer.ToDecimal2(gridTable.Rows[index][StringTable.GetString2(-1716985780)]);
+					limit = BeepPlayer.ToDecimal(gridTable.Rows[index][StringTable.GetString2(-1716985780)]);
 					if (this.transactionRepository.GetBalance(stockCode) > limit)
 					{
 						MessageBox.Show(StringTable.GetString2(-1717063041), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -418,8 +418,8 @@ public sealed class PeriodEntryForm : XtraForm
 				this.database.AddParameter(StringTable.GetString2(-1717011107), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1717011107)]));
 				this.database.AddParameter(StringTable.GetString2(-1716722494), BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]));
 				this.database.AddParameter(StringTable.GetString2(-1716777607), BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
-				this.database.AddParameter(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778545)]));
-				this.database.AddParameter(StringTable.GetString2(-1717011160), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717011160)]));
+				this.database.AddParameter(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778545)]));
+				this.database.AddParameter(StringTable.GetString2(-1717011160), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717011160)]));
 				this.database.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
 				this.database.AddParameter(StringTable.GetString2(-1717011176), this.periodDate);
 				this.database.AddParameter(StringTable.GetString2(-1716759777), Bootstrapper.LookupKeyA);
@@ -452,8 +452,8 @@ public sealed class PeriodEntryForm : XtraForm
 				this.database.AddParameter(StringTable.GetString2(-1717011107), BeepPlayer.ToDateValue(row[StringTable.GetString2(-1717011107)]));
 				this.database.AddParameter(StringTable.GetString2(-1716722494), BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]));
 				this.database.AddParameter(StringTable.GetString2(-1716777607), BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
-				this.database.AddParameter(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778545)]));
-				this.database.AddParameter(StringTable.GetString2(-1717011160), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717011160)]));
+				this.database.AddParameter(StringTable.GetString2(-1716778545), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778545)]));
+				this.database.AddParameter(StringTable.GetString2(-1717011160), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717011160)]));
 				this.database.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
 				this.database.AddParameter(StringTable.GetString2(-1717011176), this.periodDate);
 				this.database.AddParameter(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);

@@ -581,7 +581,7 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
 			}
 			else
 			{
-				num = BeepPlayer.ToDecimal2(dataRow["is_active"]);
+				num = BeepPlayer.ToDecimal(dataRow["is_active"]);
 				this.database.AddParameter("@harip", num);
 				this.database.AddParameter("@is_active", false);
 				this.database.AddParameter("@ket_libur", this.rbKetLibur.EditValue);

@@ -304,8 +304,8 @@ public sealed class PeriodReportForm3 : DevExpress.XtraEditors.XtraForm
         {
             unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716777888)]);
 
-            qtyIn = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716773082)]);
-            qtyOut = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716773079)]);
+            qtyIn = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716773082)]);
+            qtyOut = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716773079)]);
 
             // Under the first unit code the opening balance is in minus out. Under the other two
             // codes it is out minus in. For in 10 and out 4, that gives 6 under the first code and
@@ -340,7 +340,7 @@ public sealed class PeriodReportForm3 : DevExpress.XtraEditors.XtraForm
             openingRow[StringTable.GetString2(-1716778506)] = StringTable.GetString2(-1716774219);                       //Kode Transaksi    
             openingRow[StringTable.GetString2(-1716773042)] = StringTable.GetString2(-1716780676);                       //Type  
             openingRow[StringTable.GetString2(-1716777607)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]);        //No Ref
-            openingRow[StringTable.GetString2(-1716778545)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778545)]);        //QTYSATBSR
+            openingRow[StringTable.GetString2(-1716778545)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778545)]);        //QTYSATBSR
             // In and out are zero on opening rows, so the running pass adds nothing to the balance
             // it seeds from them, except through the unit-based rule in ApplyMovement.
             openingRow[StringTable.GetString2(-1716773082)] = 0;                                           //QTYM  
@@ -385,12 +385,12 @@ public sealed class PeriodReportForm3 : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in table.Rows)
         {
             unitCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716777888)]);
-            qtyIn = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716773082)]);
-            qtyOut = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716773079)]);
+            qtyIn = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716773082)]);
+            qtyOut = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716773079)]);
 
-            qtyEndIn = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778523)]);
-            qtyEndOut = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778519)]);
-            qtyLarge = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778545)]);
+            qtyEndIn = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778523)]);
+            qtyEndOut = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778519)]);
+            qtyLarge = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778545)]);
             itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716777794)]);
             refNo = BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]);
 
@@ -449,11 +449,11 @@ public sealed class PeriodReportForm3 : DevExpress.XtraEditors.XtraForm
         {
             itemCode = BeepPlayer.ToText(rowView[StringTable.GetString2(-1716777794)]);
             unitCode = BeepPlayer.ToText(rowView[StringTable.GetString2(-1716777888)]); 
-            qtyIn = BeepPlayer.ToDecimal2(rowView[StringTable.GetString2(-1716773082)]);                                 //QTYM
-            qtyOut = BeepPlayer.ToDecimal2(rowView[StringTable.GetString2(-1716773079)]);                                //QTYK
-            qtyEndIn = BeepPlayer.ToDecimal2(rowView[StringTable.GetString2(-1716778523)]);                              //QTYAM
-            qtyEndOut = BeepPlayer.ToDecimal2(rowView[StringTable.GetString2(-1716778519)]);                             //QTYAK
-            qtyLarge = BeepPlayer.ToDecimal2(rowView[StringTable.GetString2(-1716778545)]);                              //QTYSATBSR
+            qtyIn = BeepPlayer.ToDecimal(rowView[StringTable.GetString2(-1716773082)]);                                 //QTYM
+            qtyOut = BeepPlayer.ToDecimal(rowView[StringTable.GetString2(-1716773079)]);                                //QTYK
+            qtyEndIn = BeepPlayer.ToDecimal(rowView[StringTable.GetString2(-1716778523)]);                              //QTYAM
+            qtyEndOut = BeepPlayer.ToDecimal(rowView[StringTable.GetString2(-1716778519)]);                             //QTYAK
+            qtyLarge = BeepPlayer.ToDecimal(rowView[StringTable.GetString2(-1716778545)]);                              //QTYSATBSR
 
             itemCode = BeepPlayer.ToText(rowView[StringTable.GetString2(-1716777794)]);                               // KD BARANG
             refNo = BeepPlayer.ToText(rowView[StringTable.GetString2(-1716777607)]);                                  // No Ref
@@ -496,8 +496,8 @@ public sealed class PeriodReportForm3 : DevExpress.XtraEditors.XtraForm
             if (!itemCode.Equals(lastItemCode))
             {
                 lastItemCode = itemCode;
-                qtyBalance = BeepPlayer.ToDecimal2(rowView[StringTable.GetString2(-1716775270)]);
-                balance = BeepPlayer.ToDecimal2(rowView[StringTable.GetString2(-1716773093)]);
+                qtyBalance = BeepPlayer.ToDecimal(rowView[StringTable.GetString2(-1716775270)]);
+                balance = BeepPlayer.ToDecimal(rowView[StringTable.GetString2(-1716773093)]);
             }
 
             // The end-quantity balance and the displayed balance are kept separately. Each one

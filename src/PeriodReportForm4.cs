@@ -351,8 +351,8 @@ public sealed class PeriodReportForm4 : XtraForm
 
                 coa = BeepPlayer.ToText(dr["COA"]);
                 noLap = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777888)]);
-                d = BeepPlayer.ToDecimal2(dr["JumD"]);
-                c = BeepPlayer.ToDecimal2(dr["JumC"]);
+                d = BeepPlayer.ToDecimal(dr["JumD"]);
+                c = BeepPlayer.ToDecimal(dr["JumC"]);
 
                 // The balance is derived from the debit and credit totals, together with the noLap
                 // column of each row.

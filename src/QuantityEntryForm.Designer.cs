@@ -556,13 +556,13 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
     private void UpdateTotals() {
         decimal total = default(decimal);
         foreach (System.Data.DataRow it in this.mainRows.Rows) {
-            total = (total + BeepPlayer.ToDecimal2(it[StringTable.GetString2(-1716738430)]));
+            total = (total + BeepPlayer.ToDecimal(it[StringTable.GetString2(-1716738430)]));
         }
         foreach (System.Data.DataRow it in this.secondRows.Rows) {
-            total = (total + BeepPlayer.ToDecimal2(it[StringTable.GetString2(-1716738430)]));
+            total = (total + BeepPlayer.ToDecimal(it[StringTable.GetString2(-1716738430)]));
         }
         foreach (System.Data.DataRow it in this.thirdRows.Rows) {
-            total = (total + BeepPlayer.ToDecimal2(it[StringTable.GetString2(-1716738430)]));
+            total = (total + BeepPlayer.ToDecimal(it[StringTable.GetString2(-1716738430)]));
         }
         this.totalEdit.EditValue = total;
     }
@@ -1054,7 +1054,7 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
                 quantity = BeepPlayer.ToInt(it[StringTable.GetString2(-1716760397)]);
                 itemCode = BeepPlayer.ToText(it[StringTable.GetString2(-1716603617)]);
                 detailCount = this.CountDetailRows(BeepPlayer.ToText(it[StringTable.GetString2(-1716777419)]));
-                conversion = BeepPlayer.ToDecimal2(it[StringTable.GetString2(-1717063462)]);
+                conversion = BeepPlayer.ToDecimal(it[StringTable.GetString2(-1717063462)]);
                 if ((((quantity * System.Convert.ToInt32(conversion)) * System.Convert.ToInt32(this.quantityMultiplier)) > detailCount)) {
                     message = (message + StringTable.GetString2(-1716988913) + itemCode + StringTable.GetString2(-1716771662) 
                                 + BeepPlayer.ToText(it[StringTable.GetString2(-1716748054)]) + StringTable.GetString2(-1717061262));

@@ -69,6 +69,6 @@ internal sealed partial class QueryBuilder
         DataTable rows = null;
         if (database.Fill(table, ref rows, false) != 0 || rows.Rows.Count == 0)
             return decimal.Zero;
-        return BeepPlayer.ToDecimal2(rows.Rows[0][0]);
+        return BeepPlayer.ToDecimal(rows.Rows[0][0]);
     }
 }

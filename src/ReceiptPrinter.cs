@@ -986,7 +986,7 @@ internal sealed class ReceiptPrinter {
     }
 
     private static decimal ReadDecimal(DataRow row, int columnId) {
-        return BeepPlayer.ToDecimal2(row[StringTable.GetString2(columnId)]);
+        return BeepPlayer.ToDecimal(row[StringTable.GetString2(columnId)]);
     }
 
     /// <summary>

@@ -278,18 +278,18 @@ internal sealed class ReceiptPrinter2
 			line = printBuffer.LeftAlign( text, 40 );
 			printBuffer.AddLine( line, 0 );
 
-			amount = BeepPlayer.ToDecimal2( row[StringTable.GetString2(-1716553792)] );
-			qty2 = BeepPlayer.ToDecimal2( row[StringTable.GetString2(-1716904632)] );
-			qty3 = BeepPlayer.ToDecimal2( row[StringTable.GetString2(-1716904648)] );
-			qty4 = BeepPlayer.ToDecimal2( row[StringTable.GetString2(-1716904664)] );
+			amount = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716553792)] );
+			qty2 = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716904632)] );
+			qty3 = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716904648)] );
+			qty4 = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716904664)] );
 
-			number = BeepPlayer.ToDecimal2( row[StringTable.GetString2(-1716778572)] );
+			number = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716778572)] );
 			text = number.ToString( StringTable.GetString2(-1716767579) );
 
-			number = BeepPlayer.ToDecimal2( row[StringTable.GetString2(-1716729315)] );
+			number = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716729315)] );
 			secondText = number.ToString( StringTable.GetString2(-1716767579) );
 
-			number = BeepPlayer.ToDecimal2( row[StringTable.GetString2(-1716713094)] );
+			number = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716713094)] );
 			thirdText = number.ToString( StringTable.GetString2(-1716767579) );
 
 			if( amount > decimal.Zero )
@@ -330,13 +330,13 @@ internal sealed class ReceiptPrinter2
 
 		// The first total line always prints. The three optional lines print only for positive
 		// amounts, and each one printed is counted.
-		amount = BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716904711)] );
+		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904711)] );
 		text = printBuffer.LeftAlign( StringTable.GetString2(-1716738430), 19 );
 
 		line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 20 );
 		printBuffer.AddLine( line, textSize );
 
-		amount = BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716904767)] );
+		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904767)] );
 		
 		if( amount > decimal.Zero )
 		{
@@ -347,7 +347,7 @@ internal sealed class ReceiptPrinter2
 			adjustmentCount++;
 		}
 
-		amount = BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716553826)] );
+		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716553826)] );
 
 		if( amount > decimal.Zero )
 		{
@@ -359,7 +359,7 @@ internal sealed class ReceiptPrinter2
 			adjustmentCount++;
 		}
 
-		amount = BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716904770)] );
+		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904770)] );
 
 		if( amount > decimal.Zero )
 		{
@@ -375,7 +375,7 @@ internal sealed class ReceiptPrinter2
 		// printed, so a plain sale shows a single total.
 		if( adjustmentCount > 0 )
 		{
-			amount = BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716916345)] );
+			amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716916345)] );
 
 			text = printBuffer.LeftAlign( StringTable.GetString2(-1716904826), 19);
 
@@ -385,7 +385,7 @@ internal sealed class ReceiptPrinter2
 			printBuffer.AddSeparator( 20, ItemList.LineStyle.Underline, textSize );
 		}
 
-		amount = BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716904844)] );
+		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904844)] );
 
 		if( amount > decimal.Zero )
 		{
@@ -394,7 +394,7 @@ internal sealed class ReceiptPrinter2
 			printBuffer.AddLine( line, textSize );
 		}
 
-		amount = BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716904935)] );
+		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904935)] );
 		if( amount > decimal.Zero )
 		{
 			text = printBuffer.LeftAlign( StringTable.GetString2(-1716904952), 19 );
@@ -404,7 +404,7 @@ internal sealed class ReceiptPrinter2
 		}
 
 		// This read discards its result.
-		BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716916345)] );
+		BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716916345)] );
 
 		line = printBuffer.Spaces( lineWidth );
 		printBuffer.AddLine( line, textSize );
@@ -621,18 +621,18 @@ internal sealed class ReceiptPrinter2
 			line = printBuffer.LeftAlign( text, 48 );
 			printBuffer.AddLine( line, 0 );
 
-			amount = BeepPlayer.ToDecimal2( row[StringTable.GetString2(-1716553792)] );
-			qty2 = BeepPlayer.ToDecimal2( row[StringTable.GetString2(-1716904632)] );
-			qty3 = BeepPlayer.ToDecimal2( row[StringTable.GetString2(-1716904648)] );
-			qty4 = BeepPlayer.ToDecimal2( row[StringTable.GetString2(-1716904664)] );
+			amount = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716553792)] );
+			qty2 = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716904632)] );
+			qty3 = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716904648)] );
+			qty4 = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716904664)] );
 
-			number = BeepPlayer.ToDecimal2( row[StringTable.GetString2(-1716778572)] );
+			number = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716778572)] );
 			text = number.ToString( StringTable.GetString2(-1716767579) );
 
-			number = BeepPlayer.ToDecimal2( row[StringTable.GetString2(-1716729315)] );
+			number = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716729315)] );
 			secondText = number.ToString( StringTable.GetString2(-1716767579) );
 
-			number = BeepPlayer.ToDecimal2( row[StringTable.GetString2(-1716713094)] );
+			number = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716713094)] );
 			thirdText = number.ToString( StringTable.GetString2(-1716767579) );
 
 			if( amount > decimal.Zero )
@@ -672,7 +672,7 @@ internal sealed class ReceiptPrinter2
 			textSize = 0;
 		}
 
-		amount = BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716904711)] );
+		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904711)] );
 		// 21-column labels and 26-column right-aligned amounts, with the separator between them,
 		// fill the 48-column line.
 		text = printBuffer.LeftAlign( StringTable.GetString2(-1716738430), 21);
@@ -680,7 +680,7 @@ internal sealed class ReceiptPrinter2
 		line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 26 );
 		printBuffer.AddLine( line, textSize );
 
-		amount = BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716904767)] );
+		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904767)] );
 		if( amount > decimal.Zero )
 		{
 			text = printBuffer.LeftAlign( StringTable.GetString2(-1716684197), 21 );
@@ -690,7 +690,7 @@ internal sealed class ReceiptPrinter2
 			adjustmentCount++;
 		}
 
-		amount = BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716553826)] );
+		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716553826)] );
 
 		if( amount > decimal.Zero )
 		{
@@ -702,7 +702,7 @@ internal sealed class ReceiptPrinter2
 			adjustmentCount++;
 		}
 
-		amount = BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716904770)] );
+		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904770)] );
 
 		if( amount > decimal.Zero )
 		{
@@ -716,7 +716,7 @@ internal sealed class ReceiptPrinter2
 
 		if( adjustmentCount > 0 )
 		{
-			amount = BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716916345)] );
+			amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716916345)] );
 
 			text = printBuffer.LeftAlign( StringTable.GetString2(-1716904826), 21 );
 
@@ -728,7 +728,7 @@ internal sealed class ReceiptPrinter2
 			printBuffer.AddSeparator( 20, ItemList.LineStyle.Underline, textSize );
 		}
 
-		amount = BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716904844)] );
+		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904844)] );
 
 		if( amount > decimal.Zero )
 		{
@@ -737,7 +737,7 @@ internal sealed class ReceiptPrinter2
 			printBuffer.AddLine( line, textSize );
 		}
 
-		amount = BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716904935)] );
+		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904935)] );
 		if( amount > decimal.Zero )
 		{
 			text = printBuffer.LeftAlign( StringTable.GetString2(-1716904952), 21 );
@@ -746,7 +746,7 @@ internal sealed class ReceiptPrinter2
 			printBuffer.AddLine( line, textSize );
 		}
 
-		BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716916345)] );
+		BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716916345)] );
 
 		line = printBuffer.Spaces( lineWidth );
 		printBuffer.AddLine( line, textSize );
@@ -923,20 +923,20 @@ internal sealed class ReceiptPrinter2
 			line = printBuffer.LeftAlign( text, 25 ) + printBuffer.RightAlign( secondText, 7 );
 			printBuffer.AddLine( line, 0 );
 
-			amount = BeepPlayer.ToDecimal2( row[StringTable.GetString2(-1716553792)] );
-			qty2 = BeepPlayer.ToDecimal2( row[StringTable.GetString2(-1716904632)] );
-			qty3 = BeepPlayer.ToDecimal2( row[StringTable.GetString2(-1716904648)] );
-			qty4 = BeepPlayer.ToDecimal2( row[StringTable.GetString2(-1716904664)] );
+			amount = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716553792)] );
+			qty2 = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716904632)] );
+			qty3 = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716904648)] );
+			qty4 = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716904664)] );
 
-			number = BeepPlayer.ToDecimal2( row[StringTable.GetString2(-1716778572)] );
+			number = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716778572)] );
 			// Quantity and price use a different number format from the total to fit the narrower
 			// columns.
 			text = number.ToString( StringTable.GetString2(-1716604344) );
 
-			number = BeepPlayer.ToDecimal2( row[StringTable.GetString2(-1716729315)] );
+			number = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716729315)] );
 			secondText = number.ToString( StringTable.GetString2(-1716604344) );
 
-			number = BeepPlayer.ToDecimal2( row[StringTable.GetString2(-1716713094)] );
+			number = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716713094)] );
 			thirdText = number.ToString( StringTable.GetString2(-1716767579) );
 
 			if( amount > decimal.Zero )
@@ -960,13 +960,13 @@ internal sealed class ReceiptPrinter2
 
 		printBuffer.AddSeparator( lineWidth, ItemList.LineStyle.Dashed, 0 );
 
-		amount = BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716904711)] );
+		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904711)] );
 		text = printBuffer.LeftAlign( StringTable.GetString2(-1716738430), 13 );
 
 		line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 18 );
 		printBuffer.AddLine( line, 0 );
 
-		amount = BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716904767)] );
+		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904767)] );
 		if( amount > decimal.Zero )
 		{
 			text = printBuffer.LeftAlign( StringTable.GetString2(-1716684197), 13 );
@@ -976,7 +976,7 @@ internal sealed class ReceiptPrinter2
 			adjustmentCount++;
 		}
 
-		amount = BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716553826)] );
+		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716553826)] );
 
 		if( amount > decimal.Zero )
 		{
@@ -988,7 +988,7 @@ internal sealed class ReceiptPrinter2
 			adjustmentCount++;
 		}
 
-		amount = BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716904770)] );
+		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904770)] );
 
 		if( amount > decimal.Zero )
 		{
@@ -1002,7 +1002,7 @@ internal sealed class ReceiptPrinter2
 
 		if( adjustmentCount > 0 )
 		{
-			amount = BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716916345)] );
+			amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716916345)] );
 
 			text = printBuffer.LeftAlign( StringTable.GetString2(-1716904826), 13 );
 			line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 18 );
@@ -1012,7 +1012,7 @@ internal sealed class ReceiptPrinter2
 			printBuffer.AddSeparator( 18, ItemList.LineStyle.Underline, 0 );
 		}
 
-		amount = BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716904844)] );
+		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904844)] );
 
 		if( amount > decimal.Zero )
 		{
@@ -1021,7 +1021,7 @@ internal sealed class ReceiptPrinter2
 			printBuffer.AddLine( line, 0 );
 		}
 
-		amount = BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716904935)] );
+		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904935)] );
 		if( amount > decimal.Zero )
 		{
 			text = printBuffer.LeftAlign( StringTable.GetString2(-1716904952), 13 );
@@ -1030,7 +1030,7 @@ internal sealed class ReceiptPrinter2
 			printBuffer.AddLine( line, 0 );
 		}
 
-		BeepPlayer.ToDecimal2( detailTable.Rows[0][StringTable.GetString2(-1716916345)] );
+		BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716916345)] );
 
 		line = printBuffer.Spaces( lineWidth );
 		printBuffer.AddLine( line, 0 );

@@ -507,26 +507,26 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
             #region codemark
             if (BeepPlayer.ToText(row[StringTable.GetString2(-1716584458)]) == StringTable.GetString2(-1716726319) && BeepPlayer.ToText(row[StringTable.GetString2(-1716594478)]) == StringTable.GetString2(-1716767675))
             {
-                row[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716594495)]);
-                row[StringTable.GetString2(-1716704870)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716594498)]);
+                row[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716594495)]);
+                row[StringTable.GetString2(-1716704870)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716594498)]);
             }
             else
             {
-                row[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716594516)]);
+                row[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716594516)]);
                 if (BeepPlayer.ToBool(row[StringTable.GetString2(-1716594531)]))
                 {
                     if (row[StringTable.GetString2(-1716594571)] == System.DBNull.Value)
                     {
-                        val_decimal = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716594516)]);
+                        val_decimal = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716594516)]);
                     }
                     else
                     {
-                        val_decimal = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716594571)]);
+                        val_decimal = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716594571)]);
                     }
                 }
                 else
                 {
-                    val_decimal = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716594571)]);
+                    val_decimal = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716594571)]);
                 }
                 row[StringTable.GetString2(-1716704870)] = val_decimal;
             }

@@ -1003,17 +1003,17 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
                     BeepPlayer.ToText(row[StringTable.GetString2(-1717148736)])
                 , BeepPlayer.ToText(row[StringTable.GetString2(-1717071077)])
                 , BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)])
-                , BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]) * -1
+                , BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]) * -1
                 , BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)])
-                , BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)])
+                , BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)])
                 , ref query);
 
                 priceCalculator.AddPosting(
                     BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]),
                     BeepPlayer.ToText(row[StringTable.GetString2(-1716907271)]),
                     BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]),
-                    BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]) * -1,
-                    BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]),
+                    BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]) * -1,
+                    BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]),
                     BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]),
                     false, ref query);
             }
@@ -1021,15 +1021,15 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
             {
                 // The net value is the base value minus CalculateDeduction applied to that same
                 // base.
-                decimal netValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]) - priceCalculator.CalculateDeduction(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]));
+                decimal netValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]) - priceCalculator.CalculateDeduction(BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553826)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]));
 
-                decimal averageValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553792)]);
+                decimal averageValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553792)]);
 
                 string docName = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
 
                 string bankCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
 
-                decimal amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
+                decimal amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
                 string groupCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717071077)]);
 
                 priceCalculator.AddPosting(
@@ -1065,19 +1065,19 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
             if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Standard)
             {
                 priceCalculator.AddPosting(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716907271)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]),
-                     BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]) * -1, BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]), false, ref query);
+                     BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]) * -1, BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]), false, ref query);
             }
             else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Average)
             {
-                decimal netValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]) - priceCalculator.CalculateDeduction(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]));
+                decimal netValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]) - priceCalculator.CalculateDeduction(BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553826)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]));
                 string groupCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717071077)]);
                 priceCalculator.AddPosting(groupCode, code, index,
                     BeepPlayer.ToText(row[StringTable.GetString2(-1716907271)]),
                     BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]),
-                    BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]),
+                    BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]),
                     BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]),
                     netValue,
-                    BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553792)]),
+                    BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553792)]),
                     ref query);
             }
         }
@@ -1108,7 +1108,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in table.Rows)
         {
             code = BeepPlayer.ToText(row[StringTable.GetString2(-1717164534)]);
-            qty = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717071624)]);
+            qty = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717071624)]);
 
             transactionRepository.BuildTypedCommand(code, stockTable, qty * -1, 0, ref query);
             transactionRepository.BuildTypedDetailCommand(code, stockTable, qty * -1, 0, ref query);

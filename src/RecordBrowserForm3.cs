@@ -819,7 +819,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		{
 			return;
 		}
-		// The aoye calls report progress at 0, 30, 50, 80 and 100. The value 100 is reached only
+		// The SetProgress calls report progress at 0, 30, 50, 80 and 100. The value 100 is reached only
 		// on success.
 		BeepPlayer.SetProgress(30);
 		string error = string.Empty;
@@ -872,35 +872,35 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		{
 			if (this.formKind.Equals(FormKinds.aale))
 			{
-				this.priceCalculator.QueueCostAmount(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717075694)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716801753)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717075708)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]), decimal.Zero, ref query);
+				this.priceCalculator.QueueCostAmount(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717075694)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716801753)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717075708)]), BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716778572)]), decimal.Zero, ref query);
 			}
 			else if (this.formKind.Equals(FormKinds.aalg))
 			{
-				this.priceCalculator.QueueItemValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717075694)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716801753)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717075708)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]), decimal.Zero, ref query);
+				this.priceCalculator.QueueItemValue(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717075694)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716801753)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717075708)]), BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716778572)]), decimal.Zero, ref query);
 			}
 			if (Settings2.aiok == Settings2.ConfigMode.Standard)
 			{
 				// In Standard mode the line amount is passed negated. For example, an amount of 5
 				// is posted as -5.
-				this.priceCalculator.QueueStockMovement(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716840845)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), decimal.MinusOne * BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716776633)]), false, ref query);
+				this.priceCalculator.QueueStockMovement(BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716840845)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]), decimal.MinusOne * BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716776633)]), false, ref query);
 			}
 			else if (Settings2.aiok == Settings2.ConfigMode.Extended)
 			{
 				// In Extended mode, remaining is the row value minus what the calculator returns
 				// for it. For example, 100 minus 30 gives 70.
-				decimal remaining = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716729315)]) - this.priceCalculator.ApplyRate(BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716553826)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716606390)]));
-				decimal rate = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716553792)]);
+				decimal remaining = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716729315)]) - this.priceCalculator.ApplyRate(BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716729315)]), BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716553826)]), BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716606390)]));
+				decimal rate = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716553792)]);
 				string accountCode = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716732746)]);
 				string uniqueCode = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716840845)]);
 				string serialNumber = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729196)]);
 				string lineCode = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729135)]);
-				decimal amount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]);
+				decimal amount = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716778572)]);
 				this.priceCalculator.QueueAccountAmount(accountCode, recordId, uniqueCode, lineCode, amount, serialNumber, remaining, rate, ref query);
 			}
 			// Only the code and amount of the last row are kept. A single balancing entry is
 			// queued for them after the loop, negated, and only when that amount is non-zero.
 			lastCode = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716801753)]);
-			lastAmount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717143864)]);
+			lastAmount = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717143864)]);
 		}
 		if (lastAmount != decimal.Zero)
 		{

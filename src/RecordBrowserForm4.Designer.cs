@@ -725,12 +725,12 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
         foreach (System.Data.DataRow row in table.Rows) {
             lineKey = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
             itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-            quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+            quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
             unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
             lineKind = BeepPlayer.ToText(row[StringTable.GetString2(-1717519514)]);
             warehouse = BeepPlayer.ToText(row[StringTable.GetString2(-1716907271)]);
             batch = BeepPlayer.ToText(row[StringTable.GetString2(-1716840845)]);
-            price = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+            price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
             if (lineKind.Equals(LocaleAliasTable.AliasGroup01Primary)) {
                 if (Settings2.ConfigurationMode == Settings2.ConfigMode.Standalone) {
                     priceCalculator.ProcessStock(BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]), documentCode, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), ref query);

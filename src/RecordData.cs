@@ -22,7 +22,7 @@ public sealed class RecordData
     private decimal GetNumber(string field)
     {
         object value;
-        return values.TryGetValue(field, out value) ? BeepPlayer.ToDecimal2(value) : 0m;
+        return values.TryGetValue(field, out value) ? BeepPlayer.ToDecimal(value) : 0m;
     }
 
     /// <summary>Forgets every value.</summary>

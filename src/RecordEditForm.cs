@@ -202,8 +202,8 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
             txtType.EditValue = BeepPlayer.ToText(lbl.Rows[0][StringTable.GetString2(-1716777607)]);
             txtListmode.EditValue = BeepPlayer.ToInt(lbl.Rows[0][StringTable.GetString2(-1716547433)]);
             txtState.EditValue = BeepPlayer.ToInt(lbl.Rows[0][StringTable.GetString2(-1716547449)]);
-            txtSUB1.EditValue = BeepPlayer.ToDecimal2(lbl.Rows[0][StringTable.GetString2(-1716547468)]);
-            txtSUB2.EditValue = BeepPlayer.ToDecimal2(lbl.Rows[0][StringTable.GetString2(-1716547483)]);
+            txtSUB1.EditValue = BeepPlayer.ToDecimal(lbl.Rows[0][StringTable.GetString2(-1716547468)]);
+            txtSUB2.EditValue = BeepPlayer.ToDecimal(lbl.Rows[0][StringTable.GetString2(-1716547483)]);
             txtStatus.EditValue = BeepPlayer.ToText(lbl.Rows[0][StringTable.GetString2(-1716543001)]);
             // modeForm takes the code as stored, not the one passed in. The update WHERE clause
             // matches on modeForm, so the row is still found after the user edits txtMa.

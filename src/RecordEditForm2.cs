@@ -1500,8 +1500,8 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
         int nr = 0;
         foreach (DataRow dr in dtDatos.Rows)
         {
-            total += BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]);
-            this.totalQuantity += BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]);
+            total += BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716738430)]);
+            this.totalQuantity += BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716760397)]);
             nr++;
         }
         total = System.Math.Round(total, Settings2.RetryLimit1);
@@ -1757,24 +1757,24 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
                 string unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-                decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+                decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
                 string kind = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
                 string lineState = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
                 // The stored line id is the document reference followed by the temporary grid id.
                 // The same prefixing is repeated for new lines in SaveSerials, so both places must
                 // stay in step.
                 string lineId = reference + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
-                decimal factor = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+                decimal factor = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
 
                 insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, this.detailTableName);
                 insertQuery.AddValue(StringTable.GetString2(-1716777419), lineId);
                 insertQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
                 insertQuery.AddValue(StringTable.GetString2(-1716777434), reference);
                 insertQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                insertQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
                 insertQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-                insertQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]));
-                insertQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]));
+                insertQuery.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]));
                 insertQuery.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
                 insertQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
                 insertQuery.AddValue(StringTable.GetString2(-1717022916), factor);
@@ -1794,7 +1794,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                     // Serial lines are handled by SaveSerials instead.
                     if (lineState.Equals(StringTable.GetString2(-1716767579)))
                     {
-                        this.priceCalculator.AddBatchMovement(lineId, reference, documentDate, this.documentType, kind, this.operationCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), factor, ref insertQuery);
+                        this.priceCalculator.AddBatchMovement(lineId, reference, documentDate, this.documentType, kind, this.operationCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), factor, ref insertQuery);
                     }
                 }
                 else if (Settings2.InventoryMode == Settings2.ConfigMode.Kardex)
@@ -2058,18 +2058,18 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                     if (BeepPlayer.FindRowIndex(rows, StringTable.GetString2(-1716777419), lineId) == -1)
                     {
                         DataRow storedRow = BeepPlayer.FindRow(storedRows, StringTable.GetString2(-1716777419), lineId);
-                        decimal storedQuantity = BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1716760397)]);
+                        decimal storedQuantity = BeepPlayer.ToDecimal(storedRow[StringTable.GetString2(-1716760397)]);
 
                         if (Settings2.InventoryMode == Settings2.ConfigMode.Standard)
                         {
-                            this.priceCalculator.UpdateStock(BeepPlayer.ToText(stored[StringTable.GetString2(-1716729436)]), this.originalOperation, BeepPlayer.ToText(stored[StringTable.GetString2(-1716729448)]), BeepPlayer.ToDecimal2(stored[StringTable.GetString2(-1716760397)]), BeepPlayer.ToDecimal2(stored[StringTable.GetString2(-1717022916)]), kind, false, ref updateQuery);
+                            this.priceCalculator.UpdateStock(BeepPlayer.ToText(stored[StringTable.GetString2(-1716729436)]), this.originalOperation, BeepPlayer.ToText(stored[StringTable.GetString2(-1716729448)]), BeepPlayer.ToDecimal(stored[StringTable.GetString2(-1716760397)]), BeepPlayer.ToDecimal(stored[StringTable.GetString2(-1717022916)]), kind, false, ref updateQuery);
                             this.priceCalculator.RemoveBatchMovement(lineId, BeepPlayer.ToText(stored[StringTable.GetString2(-1716777434)]), BeepPlayer.ToText(stored[StringTable.GetString2(-1716729436)]), ref updateQuery);
                         }
                         else if (Settings2.InventoryMode == Settings2.ConfigMode.Kardex)
                         {
                             string storedItem = BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716729436)]);
                             string storedUnit = BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716729448)]);
-                            decimal storedFactor = BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1717219901)]);
+                            decimal storedFactor = BeepPlayer.ToDecimal(storedRow[StringTable.GetString2(-1717219901)]);
                             this.priceCalculator.ReverseKardexMovement(lineId, reference, this.originalOperation, storedItem, storedQuantity, storedUnit, storedFactor, ref updateQuery);
                         }
 
@@ -2105,19 +2105,19 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                         string newItem = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
                         string oldUnit = BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716729448)]);
                         string newUnit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-                        decimal oldQuantity = BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1716760397)]);
-                        decimal newQuantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+                        decimal oldQuantity = BeepPlayer.ToDecimal(storedRow[StringTable.GetString2(-1716760397)]);
+                        decimal newQuantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
                         string kind = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
                         string lineState = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
-                        decimal oldFactor = BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1717022916)]);
-                        decimal newFactor = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+                        decimal oldFactor = BeepPlayer.ToDecimal(storedRow[StringTable.GetString2(-1717022916)]);
+                        decimal newFactor = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
                         //
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, this.detailTableName);
                         updateQuery.AddValue(StringTable.GetString2(-1716777419), lineId);
                         updateQuery.AddValue(StringTable.GetString2(-1716777434), reference);
                         updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
                         updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
@@ -2140,12 +2140,12 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
 
                                 if (lineState.Equals(StringTable.GetString2(-1716767579)))
                                 {
-                                    this.priceCalculator.AddBatchMovement(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), reference, documentDate, this.documentType, kind, this.operationCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), newFactor, ref updateQuery);
+                                    this.priceCalculator.AddBatchMovement(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), reference, documentDate, this.documentType, kind, this.operationCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), newFactor, ref updateQuery);
                                 }
                             }
                             else if (Settings2.InventoryMode == Settings2.ConfigMode.Kardex)
                             {
-                                decimal storedFactor = BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1717219901)]);
+                                decimal storedFactor = BeepPlayer.ToDecimal(storedRow[StringTable.GetString2(-1717219901)]);
                                 this.priceCalculator.UpdateKardexMovement(lineId, reference, newItem, kind, this.originalOperation, oldQuantity, oldUnit, storedFactor, this.operationCombo.EditValue.ToString(), newQuantity, newUnit, ref updateQuery);
                             }
                             saveSerials = true;
@@ -2157,20 +2157,20 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                     {
                         string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
                         string unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-                        decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+                        decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
                         string kind = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
                         string lineState = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
                         // A line added during edit gets the reference prefix just like in New
                         // mode.
                         string newLineId = reference + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
-                        decimal factor = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+                        decimal factor = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
                         //
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, this.detailTableName);
                         updateQuery.AddValue(StringTable.GetString2(-1716777419), newLineId);
                         updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToInt(row[StringTable.GetString2(-1716760493)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716777434), reference);
                         updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
                         updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
@@ -2185,7 +2185,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
 
                             if (lineState.Equals(StringTable.GetString2(-1716767579)))
                             {
-                                this.priceCalculator.AddBatchMovement(newLineId, reference, documentDate, this.documentType, kind, this.operationCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), factor, ref updateQuery);
+                                this.priceCalculator.AddBatchMovement(newLineId, reference, documentDate, this.documentType, kind, this.operationCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), factor, ref updateQuery);
                             }
                         }
                         else if (Settings2.InventoryMode == Settings2.ConfigMode.Kardex)
@@ -2199,11 +2199,11 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                     {
                         string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
                         string unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-                        decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+                        decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
                         string kind = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
                         string lineState = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
                         string rowId = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
-                        decimal factor = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+                        decimal factor = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
 
                         if (Settings2.InventoryMode == Settings2.ConfigMode.Standard && lineState.Equals(StringTable.GetString2(-1716767579)))
                         {
@@ -2222,11 +2222,11 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                         string oldItem = BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716729436)]);
                         string oldUnit = BeepPlayer.ToText(storedRow[StringTable.GetString2(-1716729448)]);
                         string newUnit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
-                        decimal oldQuantity = BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1716760397)]);
-                        decimal newQuantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+                        decimal oldQuantity = BeepPlayer.ToDecimal(storedRow[StringTable.GetString2(-1716760397)]);
+                        decimal newQuantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
                         string kind = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
-                        decimal oldFactor = BeepPlayer.ToDecimal2(storedRow[StringTable.GetString2(-1717022916)]);
-                        decimal newFactor = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]);
+                        decimal oldFactor = BeepPlayer.ToDecimal(storedRow[StringTable.GetString2(-1717022916)]);
+                        decimal newFactor = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
                         //
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, this.detailTableName);
                         updateQuery.AddValue(StringTable.GetString2(-1716777419), lineId);
@@ -2253,7 +2253,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                         {
                             if (lineState.Equals(StringTable.GetString2(-1716767579)) && Settings2.InventoryMode == Settings2.ConfigMode.Standard)
                             {
-                                this.priceCalculator.AddBatchMovement(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), reference, documentDate, this.documentType, kind, this.operationCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), newFactor, ref updateQuery);
+                                this.priceCalculator.AddBatchMovement(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]), reference, documentDate, this.documentType, kind, this.operationCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), newFactor, ref updateQuery);
                             }
 
                             saveSerials = true;
@@ -2415,7 +2415,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
 
             itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
 
-            factor = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717063462)]);
+            factor = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717063462)]);
             quantity = quantity * System.Convert.ToInt32(factor);
             if (BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]).Equals(StringTable.GetString2(-1716767659)))
             {
@@ -2582,7 +2582,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
 
                 if (Settings2.InventoryMode == Settings2.ConfigMode.Standard)
                 {
-                    this.priceCalculator.AddSerialMovement(serialCode, lineId, reference, this.dateEdit.DateTime, this.documentType, this.operationCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                    this.priceCalculator.AddSerialMovement(serialCode, lineId, reference, this.dateEdit.DateTime, this.documentType, this.operationCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
                 }
 
                 this.priceCalculator.RegisterSerial(serialCode, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineId, string.Empty, null, reference, this.documentType, StringTable.GetString2(-1716767603), ref query);
@@ -2599,7 +2599,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
 
                 if (Settings2.InventoryMode == Settings2.ConfigMode.Standard)
                 {
-                    this.priceCalculator.AddSerialMovement(serialCode, lineId, reference, this.dateEdit.DateTime, this.documentType, this.operationCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                    this.priceCalculator.AddSerialMovement(serialCode, lineId, reference, this.dateEdit.DateTime, this.documentType, this.operationCombo.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
                 }
 
                 this.priceCalculator.RegisterSerial(serialCode, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), lineId, string.Empty, null, reference, this.documentType, StringTable.GetString2(-1716767603), ref query);
@@ -2679,7 +2679,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in entries.Rows)
         {
-            amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
+            amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716989882)]);
             amount = System.Math.Round(amount, Settings2.DecimalPlaces, System.MidpointRounding.AwayFromZero);
             account = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
 
@@ -2741,7 +2741,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             this.operationCombo.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1717064565)]);
             this.dateEdit.EditValue = BeepPlayer.ToDateValue(header.Rows[0][StringTable.GetString2(-1716756087)]);
             this.remarksEdit.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716756119)]);
-            this.totalAmountEdit.EditValue = BeepPlayer.ToDecimal2(header.Rows[0][StringTable.GetString2(-1717060469)]);
+            this.totalAmountEdit.EditValue = BeepPlayer.ToDecimal(header.Rows[0][StringTable.GetString2(-1717060469)]);
             this.costCenterLookup.EditValue = BeepPlayer.ToText(header.Rows[0][StringTable.GetString2(-1716980179)]);
 
             // The loaded operation and date become the baseline that Save uses to detect changes
@@ -2818,28 +2818,28 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                 dr[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(details.Rows[i][StringTable.GetString2(-1716760493)]);
                 dr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(details.Rows[i][StringTable.GetString2(-1716729436)]);
                 dr[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(details.Rows[i][StringTable.GetString2(-1716748054)]);
-                dr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(details.Rows[i][StringTable.GetString2(-1716760397)]);
+                dr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(details.Rows[i][StringTable.GetString2(-1716760397)]);
                 // A copy of the stored quantity is kept. OnValidatingEditor passes it to the stock
                 // check so the line's own quantity is not counted twice.
-                dr[StringTable.GetString2(-1717565887)] = BeepPlayer.ToDecimal2(details.Rows[i][StringTable.GetString2(-1716760397)]);
+                dr[StringTable.GetString2(-1717565887)] = BeepPlayer.ToDecimal(details.Rows[i][StringTable.GetString2(-1716760397)]);
                 dr[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(details.Rows[i][StringTable.GetString2(-1716729448)]);
                 if (Settings2.InventoryMode == Settings2.ConfigMode.Standard)
                 {
-                    dr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(details.Rows[i][StringTable.GetString2(-1716729579)]);
-                    dr[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(details.Rows[i][StringTable.GetString2(-1716738430)]);
+                    dr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(details.Rows[i][StringTable.GetString2(-1716729579)]);
+                    dr[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(details.Rows[i][StringTable.GetString2(-1716738430)]);
                 }
                 else if (Settings2.InventoryMode == Settings2.ConfigMode.Kardex)
                 {
                     // The Kardex query carries only a unit cost, so the line total is rebuilt as
                     // cost times quantity. For example, 2.50 × 4 gives 10.00.
-                    dr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(details.Rows[i][StringTable.GetString2(-1717487530)]);
-                    dr[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(details.Rows[i][StringTable.GetString2(-1717487530)]) * BeepPlayer.ToDecimal2(details.Rows[i][StringTable.GetString2(-1716760397)]);
+                    dr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(details.Rows[i][StringTable.GetString2(-1717487530)]);
+                    dr[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(details.Rows[i][StringTable.GetString2(-1717487530)]) * BeepPlayer.ToDecimal(details.Rows[i][StringTable.GetString2(-1716760397)]);
                 }
 
                 dr[StringTable.GetString2(-1717079434)] = BeepPlayer.ToText(details.Rows[i][StringTable.GetString2(-1717079434)]);
                 dr[StringTable.GetString2(-1716729209)] = BeepPlayer.ToText(details.Rows[i][StringTable.GetString2(-1716729209)]);
                 dr[StringTable.GetString2(-1716764765)] = BeepPlayer.ToText(details.Rows[i][StringTable.GetString2(-1716764765)]);
-                dr[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal2(details.Rows[i][StringTable.GetString2(-1717063462)]);
+                dr[StringTable.GetString2(-1717063462)] = BeepPlayer.ToDecimal(details.Rows[i][StringTable.GetString2(-1717063462)]);
                 dr[StringTable.GetString2(-1716553971)] = BeepPlayer.ToDateValue(details.Rows[i][StringTable.GetString2(-1716553971)]);
                 dr[StringTable.GetString2(-1716605652)] = BeepPlayer.ToText(details.Rows[i][StringTable.GetString2(-1716605652)]);
 
@@ -2883,7 +2883,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                 dr[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(serials.Rows[i][StringTable.GetString2(-1717147871)]);
                 dr[StringTable.GetString2(-1717070241)] = BeepPlayer.ToText(serials.Rows[i][StringTable.GetString2(-1717070241)]);
 
-                dr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(serials.Rows[i][StringTable.GetString2(-1716729579)]);
+                dr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(serials.Rows[i][StringTable.GetString2(-1716729579)]);
 
                 this.serialTable.Rows.Add(dr);
             }
@@ -2916,7 +2916,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                 dr[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 dr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(serials.Rows[i][StringTable.GetString2(-1716729436)]);
                 dr[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(serials.Rows[i][StringTable.GetString2(-1717147871)]);
-                dr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(serials.Rows[i][StringTable.GetString2(-1716729579)]);
+                dr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(serials.Rows[i][StringTable.GetString2(-1716729579)]);
 
                 this.availableSerialTable.Rows.Add(dr);
             }
@@ -3066,11 +3066,11 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             if (Settings2.InventoryMode == Settings2.ConfigMode.Standard)
             {
                 this.priceCalculator.RemoveBatchMovement(BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]), number, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), ref query);
-                this.priceCalculator.UpdateStock(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), this.originalOperation, BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]), false, ref query);
+                this.priceCalculator.UpdateStock(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), this.originalOperation, BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]), false, ref query);
             }
             else if (Settings2.InventoryMode == Settings2.ConfigMode.Kardex)
             {
-                this.priceCalculator.ReverseKardexMovement(BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716907271)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717219901)]), ref query);
+                this.priceCalculator.ReverseKardexMovement(BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716907271)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717219901)]), ref query);
             }
         }
 
@@ -3535,7 +3535,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
         {
             if (BeepPlayer.ToText(row[StringTable.GetString2(-1717117305)]).Equals(itemCode))
             {
-                sum += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716738430)]);
+                sum += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716738430)]);
             }
         }
         return sum;

@@ -91,15 +91,15 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             categoryLookup2.EditValue = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606292)]);
             categoryLookup.EditValue = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606331)]);
             brandLookup.EditValue = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606352)]);
-            // ToDecimal2 converts the stored amounts. The same column feeds both amountEdit2 and
+            // ToDecimal converts the stored amounts. The same column feeds both amountEdit2 and
             // amountLimit.
-            amountEdit.EditValue = BeepPlayer.ToDecimal2(detail.Rows[0][StringTable.GetString2(-1716606360)]);
+            amountEdit.EditValue = BeepPlayer.ToDecimal(detail.Rows[0][StringTable.GetString2(-1716606360)]);
             contactLookUp.EditValue = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606374)]);
             linkCombo.Text = DataValidationHelpers.MapStatusLabel(BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606390)]));
-            amountEdit2.EditValue = BeepPlayer.ToDecimal2(detail.Rows[0][StringTable.GetString2(-1716606408)]);
+            amountEdit2.EditValue = BeepPlayer.ToDecimal(detail.Rows[0][StringTable.GetString2(-1716606408)]);
             // amountLimit keeps the loaded value separately from amountEdit2, so later edits to
             // the control do not change it.
-            amountLimit = BeepPlayer.ToDecimal2(detail.Rows[0][StringTable.GetString2(-1716606408)]);
+            amountLimit = BeepPlayer.ToDecimal(detail.Rows[0][StringTable.GetString2(-1716606408)]);
             extraNoteEdit.Text = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606442)]);
             sortCombo.EditValue = BeepPlayer.ToText(detail.Rows[0][StringTable.GetString2(-1716606464)]);
             // currentKey must be set before the grid loaders below, because each of them queries
@@ -121,9 +121,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             RefreshItemRows();
             // Two editors below read the same column, so extraCodeEdit and searchEdit always start
             // equal.
-            altCodeEdit.EditValue = BeepPlayer.ToDecimal2(detail.Rows[0][StringTable.GetString2(-1716603402)]);
-            extraCodeEdit.EditValue = BeepPlayer.ToDecimal2(detail.Rows[0][StringTable.GetString2(-1716603421)]);
-            searchEdit.EditValue = BeepPlayer.ToDecimal2(detail.Rows[0][StringTable.GetString2(-1716603421)]);
+            altCodeEdit.EditValue = BeepPlayer.ToDecimal(detail.Rows[0][StringTable.GetString2(-1716603402)]);
+            extraCodeEdit.EditValue = BeepPlayer.ToDecimal(detail.Rows[0][StringTable.GetString2(-1716603421)]);
+            searchEdit.EditValue = BeepPlayer.ToDecimal(detail.Rows[0][StringTable.GetString2(-1716603421)]);
             // Once an existing item is loaded, its mode can no longer be changed from this group.
             modeRadioGroup.Enabled = false;
         }
@@ -334,11 +334,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 r[StringTable.GetString2(-1716737392)] = state;
                 r[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
                 r[StringTable.GetString2(-1716606720)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716606720)]);
-                r[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
-                r[StringTable.GetString2(-1716606735)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716606735)]);
-                r[StringTable.GetString2(-1716606746)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716606746)]);
-                r[StringTable.GetString2(-1716606741)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716606741)]);
-                r[StringTable.GetString2(-1716606768)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716606768)]);
+                r[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716760397)]);
+                r[StringTable.GetString2(-1716606735)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716606735)]);
+                r[StringTable.GetString2(-1716606746)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716606746)]);
+                r[StringTable.GetString2(-1716606741)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716606741)]);
+                r[StringTable.GetString2(-1716606768)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716606768)]);
                 itemTable.Rows.Add(r);
                 // errorCount only ever grows here. It is never reset, so it keeps the highest row
                 // number seen across reloads, e.g. rows 1, 4, 2 leave it at 4.
@@ -390,10 +390,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     r[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
                     r[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716603617)]);
                     r[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716748054)]);
-                    r[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
+                    r[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716760397)]);
                     r[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729448)]);
-                    r[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716729579)]);
-                    r[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716738430)]);
+                    r[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716729579)]);
+                    r[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716738430)]);
                     groupTable.Rows.Add(r);
                     // lineCount is shared by all three detail grids and only increases, e.g.
                     // maxima of 3, 7 and 5 leave it at 7.
@@ -422,10 +422,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     r[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
                     r[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716603617)]);
                     r[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716748054)]);
-                    r[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
+                    r[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716760397)]);
                     r[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729448)]);
-                    r[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716729579)]);
-                    r[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716738430)]);
+                    r[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716729579)]);
+                    r[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716738430)]);
                     firstTable.Rows.Add(r);
                     if (rowNumber > lineCount)
                     {
@@ -450,10 +450,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     r[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
                     r[StringTable.GetString2(-1716603617)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716603617)]);
                     r[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716748054)]);
-                    r[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
+                    r[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716760397)]);
                     r[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729448)]);
-                    r[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716729579)]);
-                    r[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716738430)]);
+                    r[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716729579)]);
+                    r[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716738430)]);
                     secondTable.Rows.Add(r);
                     if (rowNumber > lineCount)
                     {
@@ -524,13 +524,13 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 r[StringTable.GetString2(-1716740405)] = state;
                 r[StringTable.GetString2(-1716729135)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
                 r[StringTable.GetString2(-1716729196)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
-                r[StringTable.GetString2(-1716612584)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716612584)]);
+                r[StringTable.GetString2(-1716612584)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716612584)]);
                 r[StringTable.GetString2(-1716729163)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716729163)]);
-                r[StringTable.GetString2(-1716604477)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716604477)]);
-                r[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716726311)]);
-                r[StringTable.GetString2(-1716612595)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716612595)]);
-                r[StringTable.GetString2(-1716609601)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609601)]);
-                r[StringTable.GetString2(-1716609713)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609713)]);
+                r[StringTable.GetString2(-1716604477)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716604477)]);
+                r[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716726311)]);
+                r[StringTable.GetString2(-1716612595)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716612595)]);
+                r[StringTable.GetString2(-1716609601)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609601)]);
+                r[StringTable.GetString2(-1716609713)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609713)]);
                 // The flag decides the marker column's text. The same flag below marks the row
                 // whose values fill the header editors.
                 if (flag.Equals(StringTable.GetString2(-1716767675)))
@@ -551,11 +551,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // in the row.
                 if (mode.Equals(StringTable.GetString2(-1716767715)))
                 {
-                    r[StringTable.GetString2(-1716609627)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609627)]);
-                    r[StringTable.GetString2(-1716609621)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609621)]);
-                    r[StringTable.GetString2(-1716609647)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609647)]);
-                    r[StringTable.GetString2(-1716609657)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609657)]);
-                    r[StringTable.GetString2(-1716609651)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609651)]);
+                    r[StringTable.GetString2(-1716609627)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609627)]);
+                    r[StringTable.GetString2(-1716609621)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609621)]);
+                    r[StringTable.GetString2(-1716609647)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609647)]);
+                    r[StringTable.GetString2(-1716609657)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609657)]);
+                    r[StringTable.GetString2(-1716609651)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609651)]);
                     if (formMode != BeepPlayer.EditMode.New)
                     {
                         r[StringTable.GetString2(-1716609567)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716609567)]);
@@ -564,30 +564,30 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                         r[StringTable.GetString2(-1716609597)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716609597)]);
                         r[StringTable.GetString2(-1716609591)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716609591)]);
                     }
-                    r[StringTable.GetString2(-1716609739)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609739)]);
-                    r[StringTable.GetString2(-1716609733)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609733)]);
-                    r[StringTable.GetString2(-1716609759)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609759)]);
-                    r[StringTable.GetString2(-1716609769)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609769)]);
-                    r[StringTable.GetString2(-1716609763)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609763)]);
+                    r[StringTable.GetString2(-1716609739)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609739)]);
+                    r[StringTable.GetString2(-1716609733)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609733)]);
+                    r[StringTable.GetString2(-1716609759)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609759)]);
+                    r[StringTable.GetString2(-1716609769)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609769)]);
+                    r[StringTable.GetString2(-1716609763)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609763)]);
                 }
                 else if (mode.Equals(StringTable.GetString2(-1716767699)))
                 {
-                    r[StringTable.GetString2(-1716609627)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609627)]);
-                    r[StringTable.GetString2(-1716609621)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609621)]);
-                    r[StringTable.GetString2(-1716609647)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609647)]);
+                    r[StringTable.GetString2(-1716609627)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609627)]);
+                    r[StringTable.GetString2(-1716609621)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609621)]);
+                    r[StringTable.GetString2(-1716609647)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609647)]);
                     if (formMode != BeepPlayer.EditMode.New)
                     {
                         r[StringTable.GetString2(-1716609567)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716609567)]);
                         r[StringTable.GetString2(-1716609577)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716609577)]);
                         r[StringTable.GetString2(-1716609571)] = BeepPlayer.ToText(row[StringTable.GetString2(-1716609571)]);
                     }
-                    r[StringTable.GetString2(-1716609739)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609739)]);
-                    r[StringTable.GetString2(-1716609733)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609733)]);
-                    r[StringTable.GetString2(-1716609759)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609759)]);
-                    r[StringTable.GetString2(-1716609677)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609677)]);
-                    r[StringTable.GetString2(-1716609690)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609690)]);
-                    r[StringTable.GetString2(-1716609687)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609687)]);
-                    r[StringTable.GetString2(-1716609700)] = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609700)]);
+                    r[StringTable.GetString2(-1716609739)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609739)]);
+                    r[StringTable.GetString2(-1716609733)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609733)]);
+                    r[StringTable.GetString2(-1716609759)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609759)]);
+                    r[StringTable.GetString2(-1716609677)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609677)]);
+                    r[StringTable.GetString2(-1716609690)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609690)]);
+                    r[StringTable.GetString2(-1716609687)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609687)]);
+                    r[StringTable.GetString2(-1716609700)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609700)]);
                 }
                 gridTable.Rows.Add(r);
                 if (mode.Equals(StringTable.GetString2(-1716767611)) && rowNumber > pageCount)
@@ -601,11 +601,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     // user's choice in mainCombo.
                     originalPrimary = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
                     mainCombo.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
-                    toAmountEdit.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716612584)]);
+                    toAmountEdit.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716612584)]);
                     codeEdit.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716729163)]);
                     lengthEdit.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
-                    factorEdit.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716726311)]);
-                    fromAmountEdit.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716612595)]);
+                    factorEdit.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716726311)]);
+                    fromAmountEdit.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716612595)]);
                     // In New mode depthEdit is blanked. Otherwise it shows the same state text the
                     // rows carry.
                     if (formMode == BeepPlayer.EditMode.New)

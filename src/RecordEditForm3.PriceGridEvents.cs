@@ -123,12 +123,12 @@ public sealed partial class RecordEditForm3 : XtraForm
                 return;
             }
 
-            decimal cost = BeepPlayer.ToDecimal2(itemsGridView.GetRowCellValue(e.RowHandle, costField));
+            decimal cost = BeepPlayer.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, costField));
             string itemType = BeepPlayer.ToText(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716612568)));
             decimal[] percents = new decimal[percentFields.Length];
             for (int i = 0; i < percentFields.Length; i++)
             {
-                percents[i] = BeepPlayer.ToDecimal2(itemsGridView.GetRowCellValue(e.RowHandle, percentFields[i]));
+                percents[i] = BeepPlayer.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, percentFields[i]));
             }
 
             try
@@ -167,8 +167,8 @@ public sealed partial class RecordEditForm3 : XtraForm
             {
                 if (mode.Equals(StringTable.GetString2(-1716777903)) || mode.Equals(StringTable.GetString2(-1716766763)))
                 {
-                    decimal cost = BeepPlayer.ToDecimal2(itemsGridView.GetRowCellValue(e.RowHandle, costField));
-                    decimal percent = BeepPlayer.ToDecimal2(itemsGridView.GetRowCellValue(e.RowHandle, percentFields[percentIndex]));
+                    decimal cost = BeepPlayer.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, costField));
+                    decimal percent = BeepPlayer.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, percentFields[percentIndex]));
                     decimal price = cost + percent / 100m * cost;
                     // allowDelete is set by ValidateFocusedRow when a price column was focused, or
                     // by NormalizeCellValue when a negative price was made positive; in either
@@ -197,8 +197,8 @@ public sealed partial class RecordEditForm3 : XtraForm
             {
                 if (mode.Equals(StringTable.GetString2(-1716777903)) || mode.Equals(StringTable.GetString2(-1716766763)))
                 {
-                    decimal cost = BeepPlayer.ToDecimal2(itemsGridView.GetRowCellValue(e.RowHandle, costField));
-                    decimal price = BeepPlayer.ToDecimal2(itemsGridView.GetRowCellValue(e.RowHandle, priceFields[priceIndex]));
+                    decimal cost = BeepPlayer.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, costField));
+                    decimal price = BeepPlayer.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, priceFields[priceIndex]));
                     if (cost == decimal.Zero)
                     {
                         allowPrint = true;
@@ -356,7 +356,7 @@ public sealed partial class RecordEditForm3 : XtraForm
 
         foreach (DataRow row in table.Rows)
         {
-            quantity = BeepPlayer.ToDecimal2(row[quantityField]);
+            quantity = BeepPlayer.ToDecimal(row[quantityField]);
             code = BeepPlayer.ToText(row[codeField]);
             // Stops at the first row whose quantity is zero or negative and names its code, so the
             // division below never uses zero. An empty table leaves maxQuantity at -1 and gives a
@@ -371,7 +371,7 @@ public sealed partial class RecordEditForm3 : XtraForm
             if (maxQuantity < quantity)
             {
                 maxQuantity = quantity;
-                cost = BeepPlayer.ToDecimal2(row[costField]);
+                cost = BeepPlayer.ToDecimal(row[costField]);
             }
         }
 
@@ -388,7 +388,7 @@ public sealed partial class RecordEditForm3 : XtraForm
         factorEdit.EditValue = factor;
         foreach (DataRow row in table.Rows)
         {
-            quantity = BeepPlayer.ToDecimal2(row[quantityField]);
+            quantity = BeepPlayer.ToDecimal(row[quantityField]);
             decimal rowCost = quantity * factor;
             string status = BeepPlayer.ToText(row[statusField]);
             row[costField] = rowCost;
@@ -399,7 +399,7 @@ public sealed partial class RecordEditForm3 : XtraForm
             {
                 for (int i = 0; i < percentFields.Length; i++)
                 {
-                    decimal percent = BeepPlayer.ToDecimal2(row[percentFields[i]]);
+                    decimal percent = BeepPlayer.ToDecimal(row[percentFields[i]]);
                     row[priceFields[i]] = percent / 100m * rowCost + rowCost;
                 }
             }

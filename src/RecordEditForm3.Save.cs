@@ -183,9 +183,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             strBeginingString = string.Empty;
             foreach (DataRow drEmail in gridTable.Rows)
             {
-                decimal intisBilling = BeepPlayer.ToDecimal2(drEmail[StringTable.GetString2(-1716604477)]);
+                decimal intisBilling = BeepPlayer.ToDecimal(drEmail[StringTable.GetString2(-1716604477)]);
                 string stremail1 = BeepPlayer.ToText(drEmail[StringTable.GetString2(-1716729196)]);
-                // Rows whose flag is zero, negative or not convertible (whatever ToDecimal2
+                // Rows whose flag is zero, negative or not convertible (whatever ToDecimal
                 // returns for them) are collected. Any such row blocks the save.
                 if (intisBilling <= 0)
                 {
@@ -636,11 +636,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 customer.AddValue(StringTable.GetString2(-1716777419), strDetailID);
                 customer.AddValue(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
                 customer.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToText(drMain[StringTable.GetString2(-1716606720)]));
-                customer.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716760397)]));
-                customer.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606735)]));
-                customer.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606746)]));
-                customer.AddValue(StringTable.GetString2(-1716606741),BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606741)]));
-                customer.AddValue(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606768)]));
+                customer.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(drMain[StringTable.GetString2(-1716760397)]));
+                customer.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal(drMain[StringTable.GetString2(-1716606735)]));
+                customer.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal(drMain[StringTable.GetString2(-1716606746)]));
+                customer.AddValue(StringTable.GetString2(-1716606741),BeepPlayer.ToDecimal(drMain[StringTable.GetString2(-1716606741)]));
+                customer.AddValue(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal(drMain[StringTable.GetString2(-1716606768)]));
                 customer.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now); 
                 customer.AddToBatch();
             }
@@ -657,11 +657,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // held in strDetailID.
                 customer.AddValue(StringTable.GetString2(-1716777419), strDetailID1);
                 customer.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToText(drMain[StringTable.GetString2(-1716606720)]));
-                customer.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716760397)]));
-                customer.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606735)]));
-                customer.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606746)]));           
-                customer.AddValue(StringTable.GetString2(-1716606741),BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606741)]));
-                customer.AddValue(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606768)]));
+                customer.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(drMain[StringTable.GetString2(-1716760397)]));
+                customer.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal(drMain[StringTable.GetString2(-1716606735)]));
+                customer.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal(drMain[StringTable.GetString2(-1716606746)]));           
+                customer.AddValue(StringTable.GetString2(-1716606741),BeepPlayer.ToDecimal(drMain[StringTable.GetString2(-1716606741)]));
+                customer.AddValue(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal(drMain[StringTable.GetString2(-1716606768)]));
                 customer.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
                 customer.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), strDetailID, string.Empty);
                 customer.AddToBatch();
@@ -678,11 +678,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 customer.AddValue(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
                 customer.AddValue(StringTable.GetString2(-1716777419), strDetailID2);
                 customer.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToText(drMain[StringTable.GetString2(-1716606720)]));
-                customer.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716760397)]));
-                customer.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606735)]));
-                customer.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606746)]));           
-                customer.AddValue(StringTable.GetString2(-1716606741),BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606741)]));
-                customer.AddValue(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal2(drMain[StringTable.GetString2(-1716606768)]));
+                customer.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(drMain[StringTable.GetString2(-1716760397)]));
+                customer.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal(drMain[StringTable.GetString2(-1716606735)]));
+                customer.AddValue(StringTable.GetString2(-1716606746), BeepPlayer.ToDecimal(drMain[StringTable.GetString2(-1716606746)]));           
+                customer.AddValue(StringTable.GetString2(-1716606741),BeepPlayer.ToDecimal(drMain[StringTable.GetString2(-1716606741)]));
+                customer.AddValue(StringTable.GetString2(-1716606768), BeepPlayer.ToDecimal(drMain[StringTable.GetString2(-1716606768)]));
                 customer.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
                 customer.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), strDetailID, string.Empty);
                 customer.AddToBatch();

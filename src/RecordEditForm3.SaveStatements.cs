@@ -190,9 +190,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         pageCount = 0;
         foreach (DataRow dr in dtTam.Rows)
         {
-            // sl feeds both the quantity field and the flag test further down. ToDecimal2 is used
+            // sl feeds both the quantity field and the flag test further down. ToDecimal is used
             // for that conversion.
-            sl = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716604477)]);
+            sl = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716604477)]);
             state = BeepPlayer.ToText(dr[StringTable.GetString2(-1716740405)]);
             pageCount++;
             // Only rows in one of these two states produce a header statement. Rows in any other
@@ -213,8 +213,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 if (!BeepPlayer.ToText(dr[StringTable.GetString2(-1716729418)]).Trim().Equals(string.Empty))
                     query.AddValue(StringTable.GetString2(-1716729418), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729418)]));
                 query.AddValue(StringTable.GetString2(-1716606789), sl);
-                query.AddValue(StringTable.GetString2(-1716606806), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606806)]));
-                query.AddValue(StringTable.GetString2(-1716606823), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606823)]));
+                query.AddValue(StringTable.GetString2(-1716606806), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606806)]));
+                query.AddValue(StringTable.GetString2(-1716606823), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606823)]));
                 // The first flag value is used only when the quantity is exactly 1 and the row's
                 // column matches the given constant. Every other row gets the second value.
                 if (sl == 1 && BeepPlayer.ToText(dr[StringTable.GetString2(-1716612568)]) == StringTable.GetString2(-1716591450))
@@ -239,8 +239,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     query.AddValue(StringTable.GetString2(-1716729418), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729418)]));
                 else
                     query.AddValue(StringTable.GetString2(-1716729418), DBNull.Value);
-                query.AddValue(StringTable.GetString2(-1716606806), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606806)]));
-                query.AddValue(StringTable.GetString2(-1716606823), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716606823)]));
+                query.AddValue(StringTable.GetString2(-1716606806), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606806)]));
+                query.AddValue(StringTable.GetString2(-1716606823), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716606823)]));
                 if (sl == 1 && BeepPlayer.ToText(dr[StringTable.GetString2(-1716612568)]) == StringTable.GetString2(-1716591450))
                     query.AddValue(StringTable.GetString2(-1716776633), StringTable.GetString2(-1716767675));
                 else
@@ -275,8 +275,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                     query.AddValue(StringTable.GetString2(-1716604273), StringTable.GetString2(-1716767611));
-                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609713)]));
-                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609601)]));
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609713)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609601)]));
                     query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
                     query.AddToBatch();
@@ -295,8 +295,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
                     query.AddValue(StringTable.GetString2(-1716604273), StringTable.GetString2(-1716767611));
-                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609713)]));
-                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609601)]));
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609713)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609601)]));
                     query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
                     query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH, string.Empty);
 
@@ -340,8 +340,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                     query.AddValue(StringTable.GetString2(-1716604302), 1);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609713)]));
-                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609601)]));
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609713)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609601)]));
                     query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
                     query.AddToBatch();
                 }
@@ -354,8 +354,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                     query.AddValue(StringTable.GetString2(-1716604302), 1);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609713)]));
-                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609601)]));
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609713)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609601)]));
                     query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
                     query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH, string.Empty);
@@ -372,8 +372,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                     query.AddValue(StringTable.GetString2(-1716604302), 2);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609739)]));
-                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609627)]));
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609739)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609627)]));
                     query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
                     query.AddToBatch();
                 }
@@ -386,8 +386,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                     query.AddValue(StringTable.GetString2(-1716604302), 2);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609739)]));
-                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609627)]));
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609739)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609627)]));
                     query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
                     query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH2, string.Empty);
@@ -404,8 +404,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                     query.AddValue(StringTable.GetString2(-1716604302), 3);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609733)]));
-                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609621)]));
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609733)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609621)]));
                     query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
                     query.AddToBatch();
                 }
@@ -418,8 +418,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                     query.AddValue(StringTable.GetString2(-1716604302), 3);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609733)]));
-                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609621)]));
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609733)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609621)]));
                     query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
                     query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH3, string.Empty);
@@ -436,8 +436,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                     query.AddValue(StringTable.GetString2(-1716604302), 4);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609759)]));
-                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609647)]));
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609759)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609647)]));
                     query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
                     query.AddToBatch();
                 }
@@ -450,8 +450,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                     query.AddValue(StringTable.GetString2(-1716604302), 4);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609759)]));
-                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609647)]));
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609759)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609647)]));
                     query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
                     query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH4, string.Empty);
@@ -468,8 +468,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                     query.AddValue(StringTable.GetString2(-1716604302), 5);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609769)]));
-                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609657)]));
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609769)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609657)]));
                     query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
                     query.AddToBatch();
                 }
@@ -482,8 +482,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                     query.AddValue(StringTable.GetString2(-1716604302), 5);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609769)]));
-                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609657)]));
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609769)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609657)]));
                     query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
                     query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH5, string.Empty);
@@ -500,8 +500,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                     query.AddValue(StringTable.GetString2(-1716604302), 6);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609763)]));
-                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609651)]));
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609763)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609651)]));
                     query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
                     query.AddToBatch();
                 }
@@ -514,8 +514,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                     query.AddValue(StringTable.GetString2(-1716604302), 6);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609763)]));
-                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609651)]));
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609763)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609651)]));
                     query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
                     query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH6, string.Empty);
@@ -534,12 +534,12 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 maHH3 = BeepPlayer.ToText(dr[StringTable.GetString2(-1716609577)]).Trim();
                 maHH4 = BeepPlayer.ToText(dr[StringTable.GetString2(-1716609571)]).Trim();
 
-                // ToDecimal2 turns the four amounts into decimals. The sign of each decides
+                // ToDecimal turns the four amounts into decimals. The sign of each decides
                 // insert, update or delete below.
-                preBep = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609677)]);
-                postBep = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609690)]);
-                promBep = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609687)]);
-                defaultBep = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609700)]);
+                preBep = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609677)]);
+                postBep = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609690)]);
+                promBep = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609687)]);
+                defaultBep = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609700)]);
 
                 chkYCChe = StringTable.GetString2(-1716767699);
                 // These keys embed the formatted amount and DateTime.Now.Ticks, so a step saved
@@ -562,8 +562,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                         query.AddValue(StringTable.GetString2(-1716604314), preBep);
                         query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
-                        query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609713)]));
-                        query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609601)]));
+                        query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609713)]));
+                        query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609601)]));
                         query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
                         query.AddToBatch();
@@ -586,8 +586,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                     query.AddValue(StringTable.GetString2(-1716604314), preBep);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609713)]));
-                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609601)]));
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609713)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609601)]));
                     query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
                     query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH, string.Empty);
@@ -607,8 +607,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                         query.AddValue(StringTable.GetString2(-1716604314), postBep);
                         query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
-                        query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609739)]));
-                        query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609627)]));
+                        query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609739)]));
+                        query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609627)]));
                         query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
                         query.AddToBatch();
@@ -630,8 +630,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                     query.AddValue(StringTable.GetString2(-1716604314), postBep);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609739)]));
-                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609627)]));
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609739)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609627)]));
                     query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
                     query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH2, string.Empty);
@@ -650,8 +650,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                         query.AddValue(StringTable.GetString2(-1716604314), promBep);
                         query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
-                        query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609733)]));
-                        query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609621)]));
+                        query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609733)]));
+                        query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609621)]));
                         query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
                         query.AddToBatch();
@@ -673,8 +673,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                     query.AddValue(StringTable.GetString2(-1716604314), promBep);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609733)]));
-                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609621)]));
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609733)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609621)]));
                     query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
                     query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH3, string.Empty);
@@ -693,8 +693,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                         query.AddValue(StringTable.GetString2(-1716604314), defaultBep);
                         query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
-                        query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609759)]));
-                        query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609647)]));
+                        query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609759)]));
+                        query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609647)]));
                         query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
                         query.AddToBatch();
@@ -716,8 +716,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                     query.AddValue(StringTable.GetString2(-1716604314), defaultBep);
                     query.AddValue(StringTable.GetString2(-1716604273), chkYCChe);
-                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609759)]));
-                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716609647)]));
+                    query.AddValue(StringTable.GetString2(-1716591469), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609759)]));
+                    query.AddValue(StringTable.GetString2(-1716704870), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716609647)]));
                     query.AddValue(StringTable.GetString2(-1716591486), DateTime.Now);
 
                     query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), maHH4, string.Empty);

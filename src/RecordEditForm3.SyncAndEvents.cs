@@ -48,8 +48,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 originalCode = BeepPlayer.ToText(dr[StringTable.GetString2(-1716732746)]);
                 entryType = BeepPlayer.ToText(dr[StringTable.GetString2(-1716604273)]);
                 reference = BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]);
-                decimal dc = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716604302)]);
-                decimal di = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716604314)]);
+                decimal dc = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716604302)]);
+                decimal di = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716604314)]);
                 // Only three entry types get a rebuilt token. Rows of any other type are skipped
                 // and queue no update.
                 if (entryType.Equals(StringTable.GetString2(-1716767611)))
@@ -201,12 +201,12 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 query.AddValue(StringTable.GetString2(-1716777419), tokenCode);
                 query.AddValue(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
                 query.AddValue(StringTable.GetString2(-1716603617), BeepPlayer.ToText(dr[StringTable.GetString2(-1716603617)]));
-                // Each numeric field goes through ToDecimal2 before it is stored. The stamp column
+                // Each numeric field goes through ToDecimal before it is stored. The stamp column
                 // takes the current time, not a time held on the row.
-                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
+                query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716760397)]));
                 query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
-                query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
-                query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
+                query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716729579)]));
+                query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716738430)]));
                 query.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
                 query.AddValue(StringTable.GetString2(-1716757834), section);
                 query.AddToBatch();
@@ -224,10 +224,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     query.AddValue(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
                     query.AddValue(StringTable.GetString2(-1716777419), newTokenCode);
                     query.AddValue(StringTable.GetString2(-1716603617), BeepPlayer.ToText(dr[StringTable.GetString2(-1716603617)]));
-                    query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716760397)]));
+                    query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716760397)]));
                     query.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]));
-                    query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]));
-                    query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]));
+                    query.AddValue(StringTable.GetString2(-1716729579), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716729579)]));
+                    query.AddValue(StringTable.GetString2(-1716738430), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716738430)]));
                     query.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
                     query.AddValue(StringTable.GetString2(-1716757834), section);
                     query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), tokenCode, string.Empty);
@@ -658,15 +658,15 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         // be null here.
         foreach (DataRow dr in groupTable.Rows)
         {
-            dAmt = dAmt + BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]);
+            dAmt = dAmt + BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716738430)]);
         }
         foreach (DataRow dr in firstTable.Rows)
         {
-            dAmt = dAmt + BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]);
+            dAmt = dAmt + BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716738430)]);
         }
         foreach (DataRow dr in secondTable.Rows)
         {
-            dAmt = dAmt + BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716738430)]);
+            dAmt = dAmt + BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716738430)]);
         }
 
         filterEdit.EditValue = dAmt;

@@ -161,9 +161,9 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             this.txtTransp.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716607878)]);
             this.txtConductor.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716608558)]);
             this.txtPlaca.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716540644)]);
-            this.txtLargo.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716540715)]);
-            this.txtAncho.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716540761)]);
-            this.txtAlto.EditValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716540791)]);
+            this.txtLargo.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716540715)]);
+            this.txtAncho.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716540761)]);
+            this.txtAlto.EditValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716540791)]);
             this.txtObservacion.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716778506)]);
             // tipdoc is replaced by the key read from the row. The Update in acciones filters on
             // this value, not on the constructor argument.

@@ -96,7 +96,7 @@ public sealed class RecordEditForm5 : XtraForm
 
             textKode.EditValue = BeepPlayer.ToText(dr[StringTable.GetString2(-1716708578)]);
             textNama.EditValue = BeepPlayer.ToText(dr[StringTable.GetString2(-1716576025)]);
-            textBapeda.EditValue = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716538679)]);
+            textBapeda.EditValue = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716538679)]);
 
 			// The key is re-read from the loaded row so later updates match the stored value
 			// rather than the argument passed in.

@@ -160,7 +160,7 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
         // An empty table leaves the total at zero.
         foreach (DataRow row in table.Rows)
         {
-            total += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716984828)]);
+            total += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716984828)]);
         }
 
         txtTotal.EditValue = total;
@@ -205,7 +205,7 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
             documentNo = BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]);
             reference = BeepPlayer.ToText(row[StringTable.GetString2(-1716708561)]);
             isPosted = BeepPlayer.ToBool(row[StringTable.GetString2(-1716983825)]);
-            amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716984828)]);
+            amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716984828)]);
             // This replaces the field set in InitializeMode with the row's own value, so the
             // closing entry always uses the account from the current row.
             counterAccount = BeepPlayer.ToText(row[StringTable.GetString2(-1716984798)]);
@@ -240,7 +240,7 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
                 string itemAccount = BeepPlayer.ToText(detail[StringTable.GetString2(-1716778506)]);
                 string detailAccount = BeepPlayer.ToText(detail[StringTable.GetString2(-1716722494)]);
                 string detailReference = BeepPlayer.ToText(detail[StringTable.GetString2(-1716984757)]);
-                decimal detailAmount = BeepPlayer.ToDecimal2(detail[StringTable.GetString2(-1717011142)]);
+                decimal detailAmount = BeepPlayer.ToDecimal(detail[StringTable.GetString2(-1717011142)]);
                 string memo = StringTable.GetString2(-1716985249) + itemCode + StringTable.GetString2(-1716771662) + itemAccount;
 
                 if (recordType.Equals(StringTable.GetString2(-1716947663)))

@@ -331,7 +331,7 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         if (table != null)
         {
             for (int i = 0; i < table.Rows.Count; i++)
-                values[i] = BeepPlayer.ToDecimal2(table.Rows[i][StringTable.GetString2(-1717201015)]);
+                values[i] = BeepPlayer.ToDecimal(table.Rows[i][StringTable.GetString2(-1717201015)]);
         }
         table = null;
         return values;
@@ -388,7 +388,7 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         {
             for (i = 0; i < table.Rows.Count; i++)
             {
-                amount = BeepPlayer.ToDecimal2(table.Rows[i][StringTable.GetString2(-1717200984)]);
+                amount = BeepPlayer.ToDecimal(table.Rows[i][StringTable.GetString2(-1717200984)]);
                 date = (System.DateTime)BeepPlayer.ToDateValue(table.Rows[i][StringTable.GetString2(-1717201911)]);
             }
         }

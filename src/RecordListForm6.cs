@@ -728,8 +728,8 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow loopDataItem in objTable.Rows)
         {
-            vAmount = BeepPlayer.ToDecimal2(loopDataItem[StringTable.GetString2(-1716985814)]);
-            vQuantity = BeepPlayer.ToDecimal2(loopDataItem[StringTable.GetString2(-1716985796)]);
+            vAmount = BeepPlayer.ToDecimal(loopDataItem[StringTable.GetString2(-1716985814)]);
+            vQuantity = BeepPlayer.ToDecimal(loopDataItem[StringTable.GetString2(-1716985796)]);
             itemCode = BeepPlayer.ToText(loopDataItem[StringTable.GetString2(-1717164493)]);
             locationCode = BeepPlayer.ToText(loopDataItem[StringTable.GetString2(-1716776633)]);
             transactionRepository.BuildInsertCommand(itemCode, locationCode, vQuantity * decimal.MinusOne, vAmount * decimal.MinusOne, ref DBC);

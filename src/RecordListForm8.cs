@@ -821,8 +821,8 @@ public sealed class RecordListForm8 : XtraForm
 		this.detailReadSucceeded = true;
 		foreach (DataRow dataRow in table.Rows)
 		{
-			amount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716985814)]);
-			discount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716985796)]);
+			amount = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716985814)]);
+			discount = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716985796)]);
 			typeNo = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717164493)]);
 			accountNo = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716776633)]);
 			bool approved = BeepPlayer.ToBool(dataRow[StringTable.GetString2(-1716983825)]);

@@ -176,14 +176,14 @@ internal sealed class RecordLookup {
                     lbTenDichVu.Text = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
                 }
             }
-            // The fields are copied straight from the row. The aoys and ToDecimal2 calls turn the
+            // The fields are copied straight from the row. The ToText and ToDecimal calls turn the
             // cell objects into a string and a decimal.
             pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
             pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
             // pMaHang and the picture label come from the same column, so both show the same text.
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             pMaDVT = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729209)]);
@@ -406,7 +406,7 @@ internal sealed class RecordLookup {
             pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             pMaDVT = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729209)]);
@@ -472,7 +472,7 @@ internal sealed class RecordLookup {
             pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             pMaDVT = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729209)]);
@@ -547,8 +547,8 @@ internal sealed class RecordLookup {
             pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
-            pGiaPhu = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716603421)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaPhu = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716603421)]);
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             pMaDVT = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729209)]);
@@ -625,14 +625,14 @@ internal sealed class RecordLookup {
             pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             pMaDVT = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729209)]);
             pBarcode = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716764765)]);
             // pGiaSI is read from its own price column on a hit, and from GetReserveAmount on a
             // pick.
-            pGiaSI = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606408)]);
+            pGiaSI = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606408)]);
             result = 0;
         }
         else if (pKind.Equals(String.Empty))
@@ -725,12 +725,12 @@ internal sealed class RecordLookup {
             pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             pMaDVT = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729209)]);
             pBarcode = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716764765)]);
-            pGiaSI = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606408)]);
+            pGiaSI = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606408)]);
             pGhiChu = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606390)]);
             result = 0;
         }
@@ -809,7 +809,7 @@ internal sealed class RecordLookup {
         if (dt.Rows.Count == 1) {
             pID = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729436)]);
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             // pGroup and pStatus come from their own columns on a hit, and from GetSelectedGroup
             // and GetSelectedStatus on a pick.
@@ -867,7 +867,7 @@ internal sealed class RecordLookup {
             pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             result = 0;
@@ -913,7 +913,7 @@ internal sealed class RecordLookup {
             pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             // pReference is filled on a hit but not on a pick, so after a return of 1 it keeps the
@@ -962,7 +962,7 @@ internal sealed class RecordLookup {
             pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             pReference = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716778506)]);
@@ -1030,7 +1030,7 @@ internal sealed class RecordLookup {
             pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             result = 0;
@@ -1127,7 +1127,7 @@ internal sealed class RecordLookup {
             pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             pGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716757834)]);
@@ -1185,7 +1185,7 @@ internal sealed class RecordLookup {
             pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             pGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716757834)]);
@@ -1243,7 +1243,7 @@ internal sealed class RecordLookup {
             pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             pGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716757834)]);
@@ -1310,7 +1310,7 @@ internal sealed class RecordLookup {
             pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             pGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716757834)]);
@@ -1373,14 +1373,14 @@ internal sealed class RecordLookup {
             pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             // pRemark comes from its own column on a hit and from GetSelectedRemark on a pick.
             pRemark = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606126)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             pGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716757834)]);
             pOwner = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729461)]);
-            pGiaSI = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606408)]);
+            pGiaSI = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606408)]);
             result = 0;
         }
         else if (pKind.Equals(String.Empty))
@@ -1461,13 +1461,13 @@ internal sealed class RecordLookup {
             pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pRemark = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606126)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             pGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716757834)]);
             pOwner = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729461)]);
-            pGiaSI = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606408)]);
+            pGiaSI = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606408)]);
             pGhiChu = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606390)]);
             result = 0;
         }
@@ -1558,7 +1558,7 @@ internal sealed class RecordLookup {
             pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             result = 0;
@@ -1619,13 +1619,13 @@ internal sealed class RecordLookup {
             pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pRemark = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606126)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             pGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716757834)]);
             pOwner = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729461)]);
-            pGiaSI = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606408)]);
+            pGiaSI = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606408)]);
             result = 0;
         }
         else
@@ -1687,13 +1687,13 @@ internal sealed class RecordLookup {
             pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pRemark = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606126)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             pGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716757834)]);
             pOwner = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729461)]);
-            pGiaSI = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606408)]);
+            pGiaSI = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606408)]);
             pGhiChu = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606390)]);
             result = 0;
         }
@@ -1758,16 +1758,16 @@ internal sealed class RecordLookup {
             // The empty kind reads the normal price column and the recognised kind reads another
             // one. Any other kind leaves pGiaGoc unchanged but still returns 0.
             if (pKind.Equals(String.Empty)) {
-                pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+                pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             } else if (pKind.Equals(StringTable.GetString2(-1716731928))) {
-                pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716604639)]);
+                pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716604639)]);
             }
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pNote = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606077)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             pGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716757834)]);
             pOwner = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729461)]);
-            pGiaSI = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606408)]);
+            pGiaSI = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606408)]);
             result = 0;
         }
         else if (pKind.Equals(String.Empty))
@@ -1855,9 +1855,9 @@ internal sealed class RecordLookup {
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             if (pKind.Equals(String.Empty)) {
-                pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+                pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             } else if (pKind.Equals(StringTable.GetString2(-1716731928))) {
-                pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716604639)]);
+                pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716604639)]);
             }
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pNote = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606077)]);
@@ -1866,7 +1866,7 @@ internal sealed class RecordLookup {
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             pGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716757834)]);
             pOwner = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729461)]);
-            pGiaSI = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606408)]);
+            pGiaSI = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606408)]);
             result = 0;
         }
         else if (pKind.Equals(String.Empty))
@@ -1955,9 +1955,9 @@ internal sealed class RecordLookup {
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
             if (pKind.Equals(String.Empty)) {
-                pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+                pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             } else if (pKind.Equals(StringTable.GetString2(-1716731928))) {
-                pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716604639)]);
+                pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716604639)]);
             }
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pNote = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606077)]);
@@ -1966,7 +1966,7 @@ internal sealed class RecordLookup {
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             pGroup = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716757834)]);
             pOwner = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729461)]);
-            pGiaSI = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606408)]);
+            pGiaSI = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606408)]);
             pGhiChu = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606390)]);
             result = 0;
         }
@@ -2045,7 +2045,7 @@ internal sealed class RecordLookup {
         if (dt.Rows.Count > 0) {
             pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             result = 0;
@@ -2073,7 +2073,7 @@ internal sealed class RecordLookup {
         if (dt.Rows.Count > 0) {
             pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             pRemark = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606126)]);
@@ -2099,7 +2099,7 @@ internal sealed class RecordLookup {
             pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             pReference = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716778506)]);
@@ -2151,7 +2151,7 @@ internal sealed class RecordLookup {
             pTen = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729418)]);
             pMaHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716748054)]);
             pMaNhomHang = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716729448)]);
-            pGiaGoc = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716606806)]);
+            pGiaGoc = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716606806)]);
             pMaHangNhom = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716606064)]);
             pDonViTinh = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716776633)]);
             pReference = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716778506)]);

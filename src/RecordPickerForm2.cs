@@ -250,7 +250,7 @@ public sealed class RecordPickerForm2 : DevExpress.XtraEditors.XtraForm {
 
         startDate = BeepPlayer.ToDateTime(dataContent3);
         endDate = BeepPlayer.ToDateTime(dataContent4);
-        amount = BeepPlayer.ToDecimal2(dataContent5);
+        amount = BeepPlayer.ToDecimal(dataContent5);
 
         result = 1;
 

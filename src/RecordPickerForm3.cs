@@ -522,13 +522,13 @@ public sealed class RecordPickerForm3 : DevExpress.XtraEditors.XtraForm
                     _journalType = BeepPlayer.ToText(_dt.Rows[0][StringTable.GetString2(-1717567451)]);
                     _shift = BeepPlayer.ToText(_dt.Rows[0][StringTable.GetString2(-1717567468)]);
 
-                    _headerAmount1 = BeepPlayer.ToDecimal2(_dt.Rows[0][StringTable.GetString2(-1717566712)]);
-                    _headerAmount2 = BeepPlayer.ToDecimal2(_dt.Rows[0][StringTable.GetString2(-1717566726)]);
-                    _headerAmount3 = BeepPlayer.ToDecimal2(_dt.Rows[0][StringTable.GetString2(-1717566740)]);
-                    _headerAmount4 = BeepPlayer.ToDecimal2(_dt.Rows[0][StringTable.GetString2(-1717566754)]);
+                    _headerAmount1 = BeepPlayer.ToDecimal(_dt.Rows[0][StringTable.GetString2(-1717566712)]);
+                    _headerAmount2 = BeepPlayer.ToDecimal(_dt.Rows[0][StringTable.GetString2(-1717566726)]);
+                    _headerAmount3 = BeepPlayer.ToDecimal(_dt.Rows[0][StringTable.GetString2(-1717566740)]);
+                    _headerAmount4 = BeepPlayer.ToDecimal(_dt.Rows[0][StringTable.GetString2(-1717566754)]);
                 }
 
-                _deduction = BeepPlayer.ToDecimal2(_dt.Rows[0][StringTable.GetString2(-1717143864)]);
+                _deduction = BeepPlayer.ToDecimal(_dt.Rows[0][StringTable.GetString2(-1717143864)]);
                 // The loaded deduction is kept twice, so the current value can later be compared
                 // with the stored one.
                 _deductionCurrent = _deduction;
@@ -584,22 +584,22 @@ public sealed class RecordPickerForm3 : DevExpress.XtraEditors.XtraForm
                 row[StringTable.GetString2(-1716760493)] = BeepPlayer.ToInt(_dt.Rows[b][StringTable.GetString2(-1716760493)]);
                 row[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(_dt.Rows[b][StringTable.GetString2(-1716729436)]);
                 row[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(_dt.Rows[b][StringTable.GetString2(-1716748054)]);
-                row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(_dt.Rows[b][StringTable.GetString2(-1716760397)]);
-                row[StringTable.GetString2(-1717063436)] = BeepPlayer.ToDecimal2(_dt.Rows[b][StringTable.GetString2(-1717063436)]);
+                row[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(_dt.Rows[b][StringTable.GetString2(-1716760397)]);
+                row[StringTable.GetString2(-1717063436)] = BeepPlayer.ToDecimal(_dt.Rows[b][StringTable.GetString2(-1717063436)]);
                 row[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(_dt.Rows[b][StringTable.GetString2(-1716729448)]);
-                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(_dt.Rows[b][StringTable.GetString2(-1716729579)]);
-                row[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal2(_dt.Rows[b][StringTable.GetString2(-1716684197)]);
+                row[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(_dt.Rows[b][StringTable.GetString2(-1716729579)]);
+                row[StringTable.GetString2(-1716684197)] = BeepPlayer.ToDecimal(_dt.Rows[b][StringTable.GetString2(-1716684197)]);
                 // These three columns are filled only for the first record type. For other types
                 // they stay DBNull in the table.
                 if (_recordType.Equals(StringTable.GetString2(-1716777999)))
                 {
-                    row[StringTable.GetString2(-1716697675)] = BeepPlayer.ToDecimal2(_dt.Rows[b][StringTable.GetString2(-1716697675)]);
-                    row[StringTable.GetString2(-1716697740)] = BeepPlayer.ToDecimal2(_dt.Rows[b][StringTable.GetString2(-1716697740)]);
-                    row[StringTable.GetString2(-1716697805)] = BeepPlayer.ToDecimal2(_dt.Rows[b][StringTable.GetString2(-1716697805)]);
+                    row[StringTable.GetString2(-1716697675)] = BeepPlayer.ToDecimal(_dt.Rows[b][StringTable.GetString2(-1716697675)]);
+                    row[StringTable.GetString2(-1716697740)] = BeepPlayer.ToDecimal(_dt.Rows[b][StringTable.GetString2(-1716697740)]);
+                    row[StringTable.GetString2(-1716697805)] = BeepPlayer.ToDecimal(_dt.Rows[b][StringTable.GetString2(-1716697805)]);
                 }
-                row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(_dt.Rows[b][StringTable.GetString2(-1716738430)]);
-                row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal2(_dt.Rows[b][StringTable.GetString2(-1716738430)]);
-                row[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal2(_dt.Rows[b][StringTable.GetString2(-1716697616)]);
+                row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(_dt.Rows[b][StringTable.GetString2(-1716738430)]);
+                row[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(_dt.Rows[b][StringTable.GetString2(-1716738430)]);
+                row[StringTable.GetString2(-1716697616)] = BeepPlayer.ToDecimal(_dt.Rows[b][StringTable.GetString2(-1716697616)]);
                 row[StringTable.GetString2(-1717063451)] = BeepPlayer.ToText(_dt.Rows[b][StringTable.GetString2(-1717063451)]);
                 _itemTable.Rows.Add(row);
 

@@ -773,23 +773,23 @@ public sealed partial class RecordSearchForm : DevExpress.XtraEditors.XtraForm
             // take the first value from one column, and the quantity is worked out below.
             if (BeepPlayer.ToText(dr[StringTable.GetString2(-1716584458)]) == StringTable.GetString2(-1716726319) && BeepPlayer.ToText(dr[StringTable.GetString2(-1716594478)]) == StringTable.GetString2(-1716767675))
             {
-                dr[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716594495)]);
-                dr[StringTable.GetString2(-1716704870)] = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716594498)]);
+                dr[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716594495)]);
+                dr[StringTable.GetString2(-1716704870)] = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716594498)]);
             }
             else
             {
-                dr[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716594516)]);
+                dr[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716594516)]);
                 // When the flag is set, a null in the preferred column falls back to the first
                 // column's value. When the flag is clear, that column is used as it is.
                 if (BeepPlayer.ToBool(dr[StringTable.GetString2(-1716594531)]))
                 {
                     if (dr[StringTable.GetString2(-1716594571)] == DBNull.Value)
                     {
-                        quantity = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716594516)]);
+                        quantity = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716594516)]);
                     }
-                    else quantity = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716594571)]);
+                    else quantity = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716594571)]);
                 }
-                else quantity = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716594571)]);
+                else quantity = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716594571)]);
                 dr[StringTable.GetString2(-1716704870)] = quantity;
             }
         }

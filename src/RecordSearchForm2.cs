@@ -863,7 +863,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in table.Rows)
         {
             accountCode = BeepPlayer.ToText(row[StringTable.GetString2(-1717164534)]);
-            amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717071624)]);
+            amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717071624)]);
             transactionRepository.BuildInsertCommand(accountCode, documentNo, amount * decimal.MinusOne, decimal.Zero, ref query);
         }
 
@@ -892,12 +892,12 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
                 string entryCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
                 priceCalculator.ReverseEntry(entryCode, code, BeepPlayer.ToText(row[StringTable.GetString2(-1717131932)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), ref query);
                 priceCalculator.ReverseStock(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716840845)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]),
-                    BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]), true, ref query);
+                    BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]), true, ref query);
             }
             else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Secondary)
             {
                 priceCalculator.ReverseLedger(BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]), BeepPlayer.ToText(row[StringTable.GetString2(-1717071077)]),
-                    BeepPlayer.ToText(row[StringTable.GetString2(-1716840845)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]),
+                    BeepPlayer.ToText(row[StringTable.GetString2(-1716840845)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]),
                     BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), ref query);
             }
         }
@@ -923,12 +923,12 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
                 string entryCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
                 priceCalculator.ReverseStock(entryCode, code, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), ref query);
                 priceCalculator.ReverseStock(BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716840845)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]),
-                    BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]), false, ref query);
+                    BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]), false, ref query);
             }
             else if (Settings2.CurrentConfigMode == Settings2.ConfigMode.Secondary)
             {
                 priceCalculator.ReverseLedger(BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]), BeepPlayer.ToText(row[StringTable.GetString2(-1717071077)]),
-                    BeepPlayer.ToText(row[StringTable.GetString2(-1716840845)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]),
+                    BeepPlayer.ToText(row[StringTable.GetString2(-1716840845)]), BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]),
                     BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]), ref query);
             }
         }

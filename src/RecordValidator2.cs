@@ -86,7 +86,7 @@ internal sealed class RecordValidator2 {
         foreach (DataRow row in data.Rows) {
             // Each row overwrites amount, so with several rows only the last one counts. With
             // three rows holding 5, 0 and -2, the result is false.
-            amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
+            amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
         }
         if (amount > decimal.Zero) {
             result = true;

@@ -261,7 +261,7 @@ internal sealed class ReferenceCache
 
       while (aDr.Read())
       {
-         byteValues.Add(BeepPlayer.ToText(aDr.GetValue(0)), BeepPlayer.cByte(aDr.GetValue(1)));
+         byteValues.Add(BeepPlayer.ToText(aDr.GetValue(0)), BeepPlayer.ToByte(aDr.GetValue(1)));
          byteValueNames.Add(BeepPlayer.ToText(aDr.GetValue(0)), BeepPlayer.ToText(aDr.GetValue(2)));
       }
       aDr.Close();
@@ -324,7 +324,7 @@ internal sealed class ReferenceCache
         Dictionary<string, decimal> decimalValues = new Dictionary<string, decimal>();
         while (aDr.Read())
         {
-            decimalValues.Add(BeepPlayer.ToText(aDr.GetValue(0)), BeepPlayer.ToDecimal2(aDr.GetValue(1)));
+            decimalValues.Add(BeepPlayer.ToText(aDr.GetValue(0)), BeepPlayer.ToDecimal(aDr.GetValue(1)));
         }
         aDr.Close();
         DecimalValues = decimalValues;

@@ -41,7 +41,7 @@ internal sealed class ReportBuilder
                     // commission text for the whole report.
                     docDate = BeepPlayer.ToDateTime(table.Rows[0]["Doc Date"]);
 
-                    amount = BeepPlayer.ToDecimal2(table.Rows[0]["Amount"]);
+                    amount = BeepPlayer.ToDecimal(table.Rows[0]["Amount"]);
                     product = BeepPlayer.ToText(table.Rows[0]["Product"]);
                     commissionText = this.commissionCalculator.BuildDisplayText(docDate, amount, product);
                 }

@@ -79,13 +79,13 @@ internal sealed class ReportBuilder3
             decimal price = default(decimal);
             decimal discountPercent = default(decimal);
             decimal adjustment = default(decimal);
-            price = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716729315)]);
-            discountPercent = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716553792)]);
-            adjustment = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716927905)]);
+            price = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716729315)]);
+            discountPercent = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716553792)]);
+            adjustment = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716927905)]);
             // Remaining quantity is the first quantity column minus the second minus the
             // adjustment; for example 100 - 30 - 5 gives 65. It can go negative when more has gone
             // out than came in.
-            quantity = (BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716737838)]) - BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716927921)]) - adjustment);
+            quantity = (BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716737838)]) - BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716927921)]) - adjustment);
             dataRow[StringTable.GetString2(-1716927878)] = quantity;
             // Discounted value is the unit price less the percentage, times the remaining
             // quantity; for example price 200, discount 10 and quantity 65 give (200 - 20) * 65 =
@@ -155,10 +155,10 @@ internal sealed class ReportBuilder3
             decimal price = default(decimal);
             decimal discountPercent = default(decimal);
             decimal adjustment = default(decimal);
-            price = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716729315)]);
-            discountPercent = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716553792)]);
-            adjustment = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716927905)]);
-            quantity = (BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716737838)]) - BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716927921)]) - adjustment);
+            price = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716729315)]);
+            discountPercent = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716553792)]);
+            adjustment = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716927905)]);
+            quantity = (BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716737838)]) - BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716927921)]) - adjustment);
             dataRow[StringTable.GetString2(-1716927878)] = quantity;
             dataRow[StringTable.GetString2(-1716927889)] = (price - discountPercent / 100m * price) * quantity;
         }

@@ -391,7 +391,7 @@ internal sealed class ReportBuilder6
                             // to Settings2.DecimalPlaces before expansion; with two places, 12.345
                             // becomes 12.35 (Math.Round uses banker's rounding, so 12.125 gives
                             // 12.12).
-                            database.BindValue(@"YearSizeType", lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
+                            database.BindValue(@"YearSizeType", lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal(row[column.ColumnName]), Settings2.DecimalPlaces))));
                         }
                         else if (column.ColumnName.Equals(@"YearSizeType")) { }
                         else
@@ -412,7 +412,7 @@ internal sealed class ReportBuilder6
                         if (column.ColumnName.Equals(StringTable.GetString2(-1716726328)))
                         {
                             database.BindValue(column.ColumnName, row[column.ColumnName]);
-                            database.BindValue(@"AreaSizeType", lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
+                            database.BindValue(@"AreaSizeType", lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal(row[column.ColumnName]), Settings2.DecimalPlaces))));
                         }
                         else if (column.ColumnName.Equals(StringTable.GetString2(-1716726311)))
                         {
@@ -437,22 +437,22 @@ internal sealed class ReportBuilder6
                         if (column.ColumnName.Equals(StringTable.GetString2(-1716726328)))
                         {
                             database.BindValue(column.ColumnName, row[column.ColumnName]);
-                            database.BindValue(@"AreaSizeType", lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
+                            database.BindValue(@"AreaSizeType", lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal(row[column.ColumnName]), Settings2.DecimalPlaces))));
                         }
                         else if (column.ColumnName.Equals(StringTable.GetString2(-1716726407)))
                         {
                             database.BindValue(column.ColumnName, row[column.ColumnName]);
-                            database.BindValue(StringTable.GetString2(-1716726341), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
+                            database.BindValue(StringTable.GetString2(-1716726341), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal(row[column.ColumnName]), Settings2.DecimalPlaces))));
                         }
                         else if (column.ColumnName.Equals(StringTable.GetString2(-1716726420)))
                         {
                             database.BindValue(column.ColumnName, row[column.ColumnName]);
-                            database.BindValue(StringTable.GetString2(-1716726379), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
+                            database.BindValue(StringTable.GetString2(-1716726379), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal(row[column.ColumnName]), Settings2.DecimalPlaces))));
                         }
                         else if (column.ColumnName.Equals(StringTable.GetString2(-1716726433)))
                         {
                             database.BindValue(column.ColumnName, row[column.ColumnName]);
-                            database.BindValue(StringTable.GetString2(-1716726385), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
+                            database.BindValue(StringTable.GetString2(-1716726385), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal(row[column.ColumnName]), Settings2.DecimalPlaces))));
                         }
                         else if (column.ColumnName.Equals(StringTable.GetString2(-1716726311)))
                         {
@@ -481,26 +481,26 @@ internal sealed class ReportBuilder6
                         if (column.ColumnName.Equals(StringTable.GetString2(-1716726328)))
                         {
                             database.BindValue(column.ColumnName, row[column.ColumnName]);
-                            database.BindValue(@"AreaSizeType", lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
+                            database.BindValue(@"AreaSizeType", lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal(row[column.ColumnName]), Settings2.DecimalPlaces))));
                         }
                         else if (column.ColumnName.Equals(StringTable.GetString2(-1716726407)))
                         {
                             database.BindValue(column.ColumnName, row[column.ColumnName]);
-                            database.BindValue(StringTable.GetString2(-1716726341), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
+                            database.BindValue(StringTable.GetString2(-1716726341), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal(row[column.ColumnName]), Settings2.DecimalPlaces))));
                         }
                         else if (column.ColumnName.Equals(StringTable.GetString2(-1716726420)))
                         {
                             database.BindValue(column.ColumnName, row[column.ColumnName]);
-                            database.BindValue(StringTable.GetString2(-1716726379), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
+                            database.BindValue(StringTable.GetString2(-1716726379), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal(row[column.ColumnName]), Settings2.DecimalPlaces))));
                         }
                         else if (column.ColumnName.Equals(StringTable.GetString2(-1716726433)))
                         {
                             database.BindValue(column.ColumnName, row[column.ColumnName]);
-                            database.BindValue(StringTable.GetString2(-1716726385), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
+                            database.BindValue(StringTable.GetString2(-1716726385), lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal(row[column.ColumnName]), Settings2.DecimalPlaces))));
                         }
                         else if (column.ColumnName.Equals(StringTable.GetString2(-1716726311)))
                         {
-                            database.BindValue(@"YearSizeType", lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(row[column.ColumnName]), Settings2.DecimalPlaces))));
+                            database.BindValue(@"YearSizeType", lookupService.ExpandCharacters(Convert.ToString(Math.Round(BeepPlayer.ToDecimal(row[column.ColumnName]), Settings2.DecimalPlaces))));
                         }
                         else if (
                                     (column.ColumnName.Equals(@"YearSizeType")) ||

@@ -76,13 +76,13 @@ internal sealed class ReportDataBuilder
             int intI = 0;
 
             string sKey = BeepPlayer.ToText(thisRow[StringTable.GetString2(-1716732746)]);
-            decimal decPRICE = BeepPlayer.ToDecimal2(thisRow[StringTable.GetString2(-1716729315)]);
-            decimal decDISCOUNT = BeepPlayer.ToDecimal2(thisRow[StringTable.GetString2(-1716553792)]);
-            decimal decDeduction = BeepPlayer.ToDecimal2(thisRow[StringTable.GetString2(-1716927905)]);
+            decimal decPRICE = BeepPlayer.ToDecimal(thisRow[StringTable.GetString2(-1716729315)]);
+            decimal decDISCOUNT = BeepPlayer.ToDecimal(thisRow[StringTable.GetString2(-1716553792)]);
+            decimal decDeduction = BeepPlayer.ToDecimal(thisRow[StringTable.GetString2(-1716927905)]);
             // Net quantity is the first quantity column minus the second minus the deduction
             // column, e.g. 10 - 2 - 1 = 7. Any of them may push the result to zero or below.
-            decimal decQuantity = BeepPlayer.ToDecimal2(thisRow[StringTable.GetString2(-1716737838)]) -
-                BeepPlayer.ToDecimal2(thisRow[StringTable.GetString2(-1716927921)]) - decDeduction;
+            decimal decQuantity = BeepPlayer.ToDecimal(thisRow[StringTable.GetString2(-1716737838)]) -
+                BeepPlayer.ToDecimal(thisRow[StringTable.GetString2(-1716927921)]) - decDeduction;
 
             thisRow[StringTable.GetString2(-1716927878)] = decQuantity;
             // The discount is a percentage of the unit price, applied before multiplying by net
@@ -189,12 +189,12 @@ internal sealed class ReportDataBuilder
             int intI = 0;
 
             string sKey = BeepPlayer.ToText(thisRow[StringTable.GetString2(-1716732746)]);
-            decimal decPRICE = BeepPlayer.ToDecimal2(thisRow[StringTable.GetString2(-1716729315)]);
-            decimal decDISCOUNT = BeepPlayer.ToDecimal2(thisRow[StringTable.GetString2(-1716553792)]);
+            decimal decPRICE = BeepPlayer.ToDecimal(thisRow[StringTable.GetString2(-1716729315)]);
+            decimal decDISCOUNT = BeepPlayer.ToDecimal(thisRow[StringTable.GetString2(-1716553792)]);
             // Unlike BuildDataSet, no deduction column is subtracted here, so the same row can
             // give a larger net quantity in this variant.
-            decimal decQuantity = BeepPlayer.ToDecimal2(thisRow[StringTable.GetString2(-1716737838)]) -
-                BeepPlayer.ToDecimal2(thisRow[StringTable.GetString2(-1716927921)]);
+            decimal decQuantity = BeepPlayer.ToDecimal(thisRow[StringTable.GetString2(-1716737838)]) -
+                BeepPlayer.ToDecimal(thisRow[StringTable.GetString2(-1716927921)]);
 
             thisRow[StringTable.GetString2(-1716927878)] = decQuantity;
             thisRow[StringTable.GetString2(-1716927889)] = (decPRICE - decDISCOUNT / 100 * decPRICE) * decQuantity;

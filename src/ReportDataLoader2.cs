@@ -253,7 +253,7 @@ internal sealed class ReportBuilder5
             {
                 DataRow dtr = table.Rows[0];
                 currentDate = BeepPlayer.ToDateTime(dtr[StringTable.GetString2(-1716777468)]);
-                amount = BeepPlayer.ToDecimal2(dtr[StringTable.GetString2(-1716533569)]);
+                amount = BeepPlayer.ToDecimal(dtr[StringTable.GetString2(-1716533569)]);
                 sourceText = BeepPlayer.ToText(dtr[StringTable.GetString2(-1716707029)]);
 
                 displayText = commissionCalculator.BuildDisplayText(currentDate, amount, sourceText);
@@ -347,8 +347,8 @@ internal sealed class ReportBuilder5
             docExtra = BeepPlayer.ToText(row[StringTable.GetString2(-1716607868)]);
             documentKind = BeepPlayer.ToText(row[StringTable.GetString2(-1716902398)]);
             measureMode = BeepPlayer.ToText(row[StringTable.GetString2(-1716553848)]);
-            quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716916362)]);
-            deduction = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]);
+            quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716916362)]);
+            deduction = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553826)]);
 
             if (BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]).Equals(StringTable.GetString2(-1716978267)))
             {
@@ -399,8 +399,8 @@ internal sealed class ReportBuilder5
             if (measureMode.Equals(StringTable.GetString2(-1716946377)))
             {
                 lineCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]);
-                lineQuantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716713094)]);
-                lineDeduction = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553826)]);
+                lineQuantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716713094)]);
+                lineDeduction = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553826)]);
                 decimal lineAmount;
 
                 priceCalculator.ApplyDeduction(lineQuantity, lineDeduction, out lineAmount, lineCode);

@@ -351,16 +351,16 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm {
                             bool includesTax = BeepPlayer.ToText(invoiceRow[StringTable.GetString2(-1716553848)]).Equals(StringTable.GetString2(-1716946377));
                             if (includesTax)
                             {
-                                amountText = Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(invoiceRow[StringTable.GetString2(-1716916362)]) - BeepPlayer.ToDecimal2(invoiceRow[StringTable.GetString2(-1716553826)]), 0));
-                                taxText = Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(invoiceRow[StringTable.GetString2(-1716553826)]), 0));
+                                amountText = Convert.ToString(Math.Round(BeepPlayer.ToDecimal(invoiceRow[StringTable.GetString2(-1716916362)]) - BeepPlayer.ToDecimal(invoiceRow[StringTable.GetString2(-1716553826)]), 0));
+                                taxText = Convert.ToString(Math.Round(BeepPlayer.ToDecimal(invoiceRow[StringTable.GetString2(-1716553826)]), 0));
                             }
                             else
                             {
-                                amountText = Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(invoiceRow[StringTable.GetString2(-1716916362)]), 0));
-                                taxText = Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(invoiceRow[StringTable.GetString2(-1716553826)]), 0));
+                                amountText = Convert.ToString(Math.Round(BeepPlayer.ToDecimal(invoiceRow[StringTable.GetString2(-1716916362)]), 0));
+                                taxText = Convert.ToString(Math.Round(BeepPlayer.ToDecimal(invoiceRow[StringTable.GetString2(-1716553826)]), 0));
                                 // The rate is read here only for invoices that are not
                                 // tax-inclusive. The line rows below use it as a percentage.
-                                taxRate = Math.Round(BeepPlayer.ToDecimal2(invoiceRow[StringTable.GetString2(-1716816828)]), 0);
+                                taxRate = Math.Round(BeepPlayer.ToDecimal(invoiceRow[StringTable.GetString2(-1716816828)]), 0);
                             }
 
                             extraField1 = StringTable.GetString2(-1716772351);
@@ -403,23 +403,23 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm {
                                 {
                                     itemCode = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729135)]);
                                     itemName = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729181)]);
-                                    quantity = Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716729315)]), 0));
-                                    unitPrice = Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716778572)]), 0));
+                                    quantity = Convert.ToString(Math.Round(BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716729315)]), 0));
+                                    unitPrice = Convert.ToString(Math.Round(BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716778572)]), 0));
                                     // The gross amount is quantity times price on the raw values,
                                     // rounded once. It is not the product of the rounded quantity
                                     // and price. For example, quantity 2.5 at price 3 gives
                                     // quantity 2 but gross 8, since Math.Round with no mode rounds
                                     // halves to even: 2.5 becomes 2 and 7.5 becomes 8.
-                                    grossAmount = Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716729315)]) * BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716778572)]), 0));
-                                    discount = Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716816837)]), 0));
+                                    grossAmount = Convert.ToString(Math.Round(BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716729315)]) * BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716778572)]), 0));
+                                    discount = Convert.ToString(Math.Round(BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716816837)]), 0));
 
                                     // This repeats the tax-inclusive test of line 303 against the
                                     // same invoice row, so line rows are split the same way as
                                     // their invoice.
                                     if (BeepPlayer.ToText(invoiceRow[StringTable.GetString2(-1716553848)]).Equals(StringTable.GetString2(-1716946377)))
                                     {
-                                        lineTotal = Math.Round(BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716713094)]));
-                                        decimal lineRate = BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716553826)]);
+                                        lineTotal = Math.Round(BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716713094)]));
+                                        decimal lineRate = BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716553826)]);
                                         vatAmount = _priceCalculator.ApplyRate(lineTotal, lineRate, (string)null);
                                         // The net is taken from the unrounded VAT and the line
                                         // total is a whole number, so net plus VAT always equals
@@ -432,11 +432,11 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm {
                                     }
                                     else
                                     {
-                                        lineAmount = Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716713094)]), 0));
+                                        lineAmount = Convert.ToString(Math.Round(BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716713094)]), 0));
                                         // The VAT is the line amount times the invoice rate as a
                                         // percentage. For example, 200000 at rate 10 gives 20000.
                                         // A rate of 0 gives VAT 0.
-                                        lineVat = Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(detailRow[StringTable.GetString2(-1716713094)]) * (taxRate / 100m), 0));
+                                        lineVat = Convert.ToString(Math.Round(BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716713094)]) * (taxRate / 100m), 0));
                                     }
 
                                     // The first value matches the first value of the detail header

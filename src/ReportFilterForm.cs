@@ -215,12 +215,12 @@ public sealed class ReportFilterForm : XtraForm
         Decimal total = 0;
         foreach (DataRow row in salesTable.Rows)
         {
-            total += BeepPlayer.ToDecimal2(row["amount"]);
+            total += BeepPlayer.ToDecimal(row["amount"]);
         }
         Decimal percent = 0;
         foreach (DataRow row in salesTable.Rows)
         {
-            Decimal amount = BeepPlayer.ToDecimal2(row["amount"]);
+            Decimal amount = BeepPlayer.ToDecimal(row["amount"]);
             try
             {
                 // A zero total skips the division, so nothing is divided by zero.

@@ -289,8 +289,8 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
                         TWAMT = 0;
                         foreach (DataRow dr4 in dtDC4.Rows)
                         {
-                            TWAMT = BeepPlayer.ToDecimal2(dr4["TWAMT"]);
-                            RATE = BeepPlayer.ToDecimal2(dr4["RATE"]);
+                            TWAMT = BeepPlayer.ToDecimal(dr4["TWAMT"]);
+                            RATE = BeepPlayer.ToDecimal(dr4["RATE"]);
 
                             AUTH_GNAME = BeepPlayer.ToText(dr4["AUTH_GNAME"]);
                             authNames.Add(AUTH_GNAME);
@@ -313,19 +313,19 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
             }
 
             dr["INDATE"] = BeepPlayer.ToDateValue(row["INDATE"]);
-            dr["TWAMT"] = BeepPlayer.ToDecimal2(row["TWAMT"]);
-            dr["FORI_AMT"] = BeepPlayer.ToDecimal2(row["FORI_AMT"]);
-            dr["OTHER_AMT"] = BeepPlayer.ToDecimal2(row["OTHER_AMT"]);
-            dr["FYHJ_AMT"] = BeepPlayer.ToDecimal2(row["FYHJ_AMT"]);
-            dr["HSAMT_AMT"] = BeepPlayer.ToDecimal2(row["HSAMT_AMT"]);
+            dr["TWAMT"] = BeepPlayer.ToDecimal(row["TWAMT"]);
+            dr["FORI_AMT"] = BeepPlayer.ToDecimal(row["FORI_AMT"]);
+            dr["OTHER_AMT"] = BeepPlayer.ToDecimal(row["OTHER_AMT"]);
+            dr["FYHJ_AMT"] = BeepPlayer.ToDecimal(row["FYHJ_AMT"]);
+            dr["HSAMT_AMT"] = BeepPlayer.ToDecimal(row["HSAMT_AMT"]);
             dr["ACHSNO"] = BeepPlayer.ToText(row["ACHSNO"]);
             dr["CNAME"] = BeepPlayer.ToText(row["CNAME"]);
             dr["INOTE"] = BeepPlayer.ToText(row["INOTE"]);
             dr["DEMO"] = BeepPlayer.ToText(row["DEMO"]);
             dr["SMARK2"] = BeepPlayer.ToText(row["SMARK2"]);
 
-            dr["SPECREQ1"] = BeepPlayer.ToDecimal2(row["SPECREQ1"]);
-            dr["SPECREQ2"] = BeepPlayer.ToDecimal2(row["SPECREQ2"]);
+            dr["SPECREQ1"] = BeepPlayer.ToDecimal(row["SPECREQ1"]);
+            dr["SPECREQ2"] = BeepPlayer.ToDecimal(row["SPECREQ2"]);
 
             DataSourceXML1.Rows.Add(dr);
         }

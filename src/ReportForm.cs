@@ -194,9 +194,9 @@ public sealed class ReportForm : XtraForm
         table.Columns.Add(StringTable.GetString2(-1716844088), typeof(decimal));
         foreach (DataRow row in table.Rows)
         {
-            decimal first = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716844100)]);
-            decimal second = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778523)]);
-            decimal third = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778519)]);
+            decimal first = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716844100)]);
+            decimal second = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778523)]);
+            decimal third = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778519)]);
             // The derived column is first minus second plus third per row, e.g. 100 - 30 + 5 = 75;
             // it is added before the loop so every row can be written.
             decimal total = first - second + third;

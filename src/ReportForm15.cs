@@ -282,7 +282,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			db.AddParameter(StringTable.GetString2(-1716778545), 1);
 			// Rounding to Settings2.DecimalPlaces, for example 12.3456 with 2 places, stores
 			// 12.35.
-			db.AddParameter(StringTable.GetString2(-1717011160), System.Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553809)]), Settings2.DecimalPlaces));
+			db.AddParameter(StringTable.GetString2(-1717011160), System.Math.Round(BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553809)]), Settings2.DecimalPlaces));
 			db.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
 			db.AddParameter(StringTable.GetString2(-1717011176), closingPeriod);
 			db.AddParameter(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
@@ -351,7 +351,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			db.AddParameter(StringTable.GetString2(-1717011124), 0);
 			db.AddParameter(StringTable.GetString2(-1717011142), 0);
 			db.AddParameter(StringTable.GetString2(-1716778545), 1);
-			db.AddParameter(StringTable.GetString2(-1717011160), System.Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553809)]), Settings2.DecimalPlaces));
+			db.AddParameter(StringTable.GetString2(-1717011160), System.Math.Round(BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553809)]), Settings2.DecimalPlaces));
 			db.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
 			db.AddParameter(StringTable.GetString2(-1717011176), closingPeriod);
 			db.AddParameter(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
@@ -423,7 +423,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			db.AddParameter(StringTable.GetString2(-1717011124), 0);
 			db.AddParameter(StringTable.GetString2(-1717011142), 0);
 			db.AddParameter(StringTable.GetString2(-1716778545), 1);
-			db.AddParameter(StringTable.GetString2(-1717011160), System.Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553809)]), Settings2.DecimalPlaces));
+			db.AddParameter(StringTable.GetString2(-1717011160), System.Math.Round(BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553809)]), Settings2.DecimalPlaces));
 			db.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
 			db.AddParameter(StringTable.GetString2(-1717011176), closingPeriod);
 			db.AddParameter(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
@@ -493,7 +493,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			db.AddParameter(StringTable.GetString2(-1717011124), 0);
 			db.AddParameter(StringTable.GetString2(-1717011142), 0);
 			db.AddParameter(StringTable.GetString2(-1716778545), 1);
-			db.AddParameter(StringTable.GetString2(-1717011160), System.Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716553809)]), Settings2.DecimalPlaces));
+			db.AddParameter(StringTable.GetString2(-1717011160), System.Math.Round(BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716553809)]), Settings2.DecimalPlaces));
 			db.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
 			db.AddParameter(StringTable.GetString2(-1717011176), closingPeriod);
 			db.AddParameter(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
@@ -595,7 +595,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			db.AddParameter(StringTable.GetString2(-1716773040), entryNo);
 			db.AddParameter(StringTable.GetString2(-1716777468), postingTime);
 			db.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1717026130));
-			db.AddParameter(StringTable.GetString2(-1716533569), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717026145)]));
+			db.AddParameter(StringTable.GetString2(-1716533569), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717026145)]));
 			try
 			{
 				db.Execute();
@@ -739,8 +739,8 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			string unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
 			string warehouse = BeepPlayer.ToText(row[StringTable.GetString2(-1716778585)]);
 			string itemType = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
-			decimal quantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716778572)]);
-			decimal cost = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717022865)]);
+			decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
+			decimal cost = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022865)]);
 			cost = System.Math.Round(cost, Settings2.DecimalPlaces);
 			DateTime postingDate = this.GetSelectedPeriod();
 			if (quantity > 0m)
@@ -841,7 +841,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			// The date is read and converted, but the result is not used.
 			BeepPlayer.ToDateTime(row[StringTable.GetString2(-1716777468)]);
 			string openingWarehouse = BeepPlayer.ToText(row[StringTable.GetString2(-1716708561)]);
-			decimal openingValue = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]);
+			decimal openingValue = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]);
 			openingValue = System.Math.Round(openingValue, Settings2.DecimalPlaces);
 			sql = StringTable.GetString2(-1717024265);
 			db.Prepare(sql);
@@ -1744,8 +1744,8 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			string value = string.Empty;
 			accountCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716777794)]);
 			value = BeepPlayer.ToText(row[StringTable.GetString2(-1716777888)]);
-			debit = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717018887)]);
-			credit = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717018900)]);
+			debit = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717018887)]);
+			credit = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717018900)]);
 			// The caller does not apply the debit/credit direction; the value column passes it to
 			// CalculateBalance.
 			balance = LookupBinder.CalculateBalance(value, debit, credit);

@@ -178,7 +178,7 @@ public sealed class ReportForm18 : DevExpress.XtraEditors.XtraForm
                 DataRow row = BeepPlayer.FindRow(result, StringTable.GetString2(-1716829028), i.ToString());
                 if (row != null)
                 {
-                    num2 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716713094)]);
+                    num2 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716713094)]);
                 }
                 DataRow row2 = table.NewRow();
                 row2[StringTable.GetString2(-1716829028)] = i;

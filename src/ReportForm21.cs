@@ -479,7 +479,7 @@ public sealed class ReportForm21 : XtraForm
                         }
                         string customerValue1 = BeepPlayer.ToText(document[StringTable.GetString2(-1716902366)]);
                         string customerValue2 = BeepPlayer.ToText(document[StringTable.GetString2(-1716607881)]);
-                        decimal vatRate = BeepPlayer.ToDecimal2(document[StringTable.GetString2(-1716816828)]);
+                        decimal vatRate = BeepPlayer.ToDecimal(document[StringTable.GetString2(-1716816828)]);
 
                         string vatTotalText = string.Empty;
                         string baseTotalText = string.Empty;
@@ -521,15 +521,15 @@ public sealed class ReportForm21 : XtraForm
                             {
                                 string productCode = BeepPlayer.ToText(line[StringTable.GetString2(-1716729135)]);
                                 string productName = BeepPlayer.ToText(line[StringTable.GetString2(-1716729181)]);
-                                string quantityText = Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729315)]), 0));
-                                string priceText = Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]), 2));
+                                string quantityText = Convert.ToString(Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729315)]), 0));
+                                string priceText = Convert.ToString(Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716778572)]), 2));
                                 // The text export rounds quantity and gross to whole units while
                                 // the price keeps 2 places. For example, 2.5 × 10.10 = 25.25 gives
                                 // a gross of 25. Math.Round on a decimal rounds halves to even.
-                                string grossText = Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729315)]) * BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]), 0));
-                                decimal quantity = Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729315)]), 2);
-                                decimal unitPrice = Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]), 2);
-                                decimal lineAmount = Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716713094)]), 2);
+                                string grossText = Convert.ToString(Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729315)]) * BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716778572)]), 0));
+                                decimal quantity = Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729315)]), 2);
+                                decimal unitPrice = Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716778572)]), 2);
+                                decimal lineAmount = Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716713094)]), 2);
                                 // The quantities are rounded to 2 places first, then the
                                 // difference is rounded to a whole number. For example, 3 × 10.50
                                 // − 30.00 = 1.50 gives 2, and 0.50 gives 0 under
@@ -543,8 +543,8 @@ public sealed class ReportForm21 : XtraForm
                                 // totals written on the document record.
                                 if (BeepPlayer.ToText(document[StringTable.GetString2(-1716553848)]).Equals(StringTable.GetString2(-1716946377)))
                                 {
-                                    decimal amount = Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716713094)]));
-                                    decimal rate = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716553826)]);
+                                    decimal amount = Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716713094)]));
+                                    decimal rate = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716553826)]);
                                     decimal vat = _priceCalculator.CalculateIncludedVat(amount, rate, null);
                                     decimal baseAmount = Math.Round(amount - vat);
                                     // The VAT is floored while the base is rounded. For example, a
@@ -555,11 +555,11 @@ public sealed class ReportForm21 : XtraForm
                                 }
                                 else
                                 {
-                                    baseText = Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716713094)]), 0));
+                                    baseText = Convert.ToString(Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716713094)]), 0));
                                     // The document rate is a percentage. For example, an amount of
                                     // 1234.56 at 7 gives a base of 1235 and a VAT of
                                     // floor(86.4192) = 86.
-                                    vatText = Convert.ToString(Math.Floor(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716713094)]) * (vatRate / 100m)));
+                                    vatText = Convert.ToString(Math.Floor(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716713094)]) * (vatRate / 100m)));
                                 }
 
                                 string lineZero1 = StringTable.GetString2(-1716772351);
@@ -623,19 +623,19 @@ public sealed class ReportForm21 : XtraForm
                 decimal vatAmount;
                 if (calculationType == StringTable.GetString2(-1716946377))
                 {
-                    decimal amount = Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716713094)]));
-                    decimal rate = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716553826)]);
+                    decimal amount = Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716713094)]));
+                    decimal rate = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716553826)]);
                     decimal vat = _priceCalculator.CalculateIncludedVat(amount, rate, null);
                     baseAmount = Math.Round(amount - vat);
                     vatAmount = Math.Floor(vat);
                 }
                 else
                 {
-                    baseAmount = Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716713094)]), 0);
+                    baseAmount = Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716713094)]), 0);
                     // For example, a line of 100.40 at 7 gives a base of 100 and a VAT of
                     // floor(7.028) = 7. The totals are sums of the rounded per-line values, not a
                     // rounding of the sums.
-                    vatAmount = Math.Floor(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716713094)]) * (vatRate / 100m));
+                    vatAmount = Math.Floor(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716713094)]) * (vatRate / 100m));
                 }
                 baseTotal += baseAmount;
                 vatTotal += vatAmount;
@@ -1005,7 +1005,7 @@ public sealed class ReportForm21 : XtraForm
                         writer = CreateXmlWriter(settings, outputName, companyCode);
                     }
 
-                    vatRate = BeepPlayer.ToDecimal2(document[StringTable.GetString2(-1716816828)]);
+                    vatRate = BeepPlayer.ToDecimal(document[StringTable.GetString2(-1716816828)]);
                     vatType = BeepPlayer.ToText(document[StringTable.GetString2(-1716606390)]);
 
                     DateTime docDate = BeepPlayer.ToDateTime(document[StringTable.GetString2(-1716777468)]);
@@ -1166,11 +1166,11 @@ public sealed class ReportForm21 : XtraForm
                             // XML numbers use the invariant culture so the decimal separator is
                             // always a dot whatever the machine locale. Values written without a
                             // culture follow the current locale.
-                            string quantityText = Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729315)]), 2), CultureInfo.InvariantCulture);
-                            string priceText = Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]), 2), CultureInfo.InvariantCulture);
-                            decimal quantity = Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729315)]), 2);
-                            decimal unitPrice = Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]), 2);
-                            decimal lineAmount = Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716713094)]), 2);
+                            string quantityText = Convert.ToString(Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729315)]), 2), CultureInfo.InvariantCulture);
+                            string priceText = Convert.ToString(Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716778572)]), 2), CultureInfo.InvariantCulture);
+                            decimal quantity = Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729315)]), 2);
+                            decimal unitPrice = Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716778572)]), 2);
+                            decimal lineAmount = Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716713094)]), 2);
                             // The discount is the difference between list value and line amount.
                             // For example, 3 × 10.50 − 30.00 = 1.50.
                             string discountText = Convert.ToString(Math.Round(unitPrice * quantity - lineAmount, 2), CultureInfo.InvariantCulture);
@@ -1182,11 +1182,11 @@ public sealed class ReportForm21 : XtraForm
 
                             if (BeepPlayer.ToText(document[StringTable.GetString2(-1716553848)]).Equals(StringTable.GetString2(-1716946377)))
                             {
-                                decimal charge1 = Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716553792)]), 2);
-                                decimal charge2 = Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716904632)]), 2);
-                                decimal charge3 = Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716904648)]), 2);
-                                decimal charge4 = Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716904664)]), 2);
-                                decimal rate = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716553826)]);
+                                decimal charge1 = Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716553792)]), 2);
+                                decimal charge2 = Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716904632)]), 2);
+                                decimal charge3 = Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716904648)]), 2);
+                                decimal charge4 = Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716904664)]), 2);
+                                decimal rate = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716553826)]);
                                 string lineVatType = BeepPlayer.ToText(line[StringTable.GetString2(-1716606390)]);
                                 // The line rate is floored before it is used in any calculation,
                                 // so 7.5 is treated as 7 for both the amount and the text written.
@@ -1232,12 +1232,12 @@ public sealed class ReportForm21 : XtraForm
                             }
                             else
                             {
-                                string amountValue = Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716713094)]), 2), CultureInfo.InvariantCulture);
+                                string amountValue = Convert.ToString(Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716713094)]), 2), CultureInfo.InvariantCulture);
                                 string baseValue = string.Empty;
                                 string vatValue = string.Empty;
                                 if (vatType.Equals(StringTable.GetString2(-1716978267)))
                                 {
-                                    decimal amount = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716713094)]);
+                                    decimal amount = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716713094)]);
                                     decimal adjusted = Math.Round(AmountFactor * amount, 2);
                                     decimal vat = BeepPlayer.RoundMoney(vatRate / 100m * adjusted);
                                     amountValue = Convert.ToString(Math.Round(amount, 2), CultureInfo.InvariantCulture);
@@ -1247,9 +1247,9 @@ public sealed class ReportForm21 : XtraForm
                                 }
                                 else
                                 {
-                                    baseValue = Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716713094)]), 2), CultureInfo.InvariantCulture);
-                                    vatValue = Convert.ToString(BeepPlayer.RoundMoney(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716713094)]) * (vatRate / 100m)), CultureInfo.InvariantCulture);
-                                    baseAmount = Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716713094)]), 2);
+                                    baseValue = Convert.ToString(Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716713094)]), 2), CultureInfo.InvariantCulture);
+                                    vatValue = Convert.ToString(BeepPlayer.RoundMoney(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716713094)]) * (vatRate / 100m)), CultureInfo.InvariantCulture);
+                                    baseAmount = Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716713094)]), 2);
                                 }
                                 amountText = amountValue;
                                 baseText = baseValue;
@@ -1261,7 +1261,7 @@ public sealed class ReportForm21 : XtraForm
 
                             // Only the integer part of the extra rate is used. For example, 7.9
                             // becomes 7, and on a base of 250.00 that gives RoundMoney(17.5).
-                            decimal extraRate = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717554177)]);
+                            decimal extraRate = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717554177)]);
                             extraRate = Math.Floor(extraRate);
                             decimal extraAmount = BeepPlayer.RoundMoney(extraRate / 100m * baseAmount);
                             string extraRateText = Convert.ToString(extraRate);
@@ -1408,7 +1408,7 @@ public sealed class ReportForm21 : XtraForm
                         writer = CreateMonthlyXmlWriter(settings, outputName, companyCode, periodText1, periodText2);
                     }
 
-                    decimal vatRate = BeepPlayer.ToDecimal2(document[StringTable.GetString2(-1716816828)]);
+                    decimal vatRate = BeepPlayer.ToDecimal(document[StringTable.GetString2(-1716816828)]);
                     string vatType = BeepPlayer.ToText(document[StringTable.GetString2(-1716606390)]);
                     // The two dialog values are copied into every record of the export.
                     string primaryValue = _primaryValue;
@@ -1452,8 +1452,8 @@ public sealed class ReportForm21 : XtraForm
                     {
                         foreach (DataRow line in lines.Rows)
                         {
-                            decimal quantity = Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716729315)]), 2);
-                            decimal unitPrice = Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716778572)]), 2);
+                            decimal quantity = Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729315)]), 2);
+                            decimal unitPrice = Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716778572)]), 2);
                             decimal baseAmount = 0;
                             string amountText;
                             string baseText;
@@ -1461,11 +1461,11 @@ public sealed class ReportForm21 : XtraForm
 
                             if (BeepPlayer.ToText(document[StringTable.GetString2(-1716553848)]).Equals(StringTable.GetString2(-1716946377)))
                             {
-                                decimal charge1 = Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716553792)]), 2);
-                                decimal charge2 = Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716904632)]), 2);
-                                decimal charge3 = Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716904648)]), 2);
-                                decimal charge4 = Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716904664)]), 2);
-                                decimal rate = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716553826)]);
+                                decimal charge1 = Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716553792)]), 2);
+                                decimal charge2 = Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716904632)]), 2);
+                                decimal charge3 = Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716904648)]), 2);
+                                decimal charge4 = Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716904664)]), 2);
+                                decimal rate = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716553826)]);
                                 string lineVatType = BeepPlayer.ToText(line[StringTable.GetString2(-1716606390)]);
                                 rate = Math.Floor(rate);
                                 decimal vatBase = 0;
@@ -1495,12 +1495,12 @@ public sealed class ReportForm21 : XtraForm
                             }
                             else
                             {
-                                string amountValue = Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716713094)]), 2), CultureInfo.InvariantCulture);
+                                string amountValue = Convert.ToString(Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716713094)]), 2), CultureInfo.InvariantCulture);
                                 string baseValue = string.Empty;
                                 string vatValue = string.Empty;
                                 if (vatType.Equals(StringTable.GetString2(-1716978267)))
                                 {
-                                    decimal amount = BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716713094)]);
+                                    decimal amount = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716713094)]);
                                     decimal adjusted = Math.Round(AmountFactor * amount, 2);
                                     decimal vat = BeepPlayer.RoundMoney(vatRate / 100m * adjusted);
                                     amountValue = Convert.ToString(Math.Round(amount, 2), CultureInfo.InvariantCulture);
@@ -1510,9 +1510,9 @@ public sealed class ReportForm21 : XtraForm
                                 }
                                 else
                                 {
-                                    baseValue = Convert.ToString(Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716713094)]), 2), CultureInfo.InvariantCulture);
-                                    vatValue = Convert.ToString(BeepPlayer.RoundMoney(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716713094)]) * (vatRate / 100m)), CultureInfo.InvariantCulture);
-                                    baseAmount = Math.Round(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1716713094)]), 2);
+                                    baseValue = Convert.ToString(Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716713094)]), 2), CultureInfo.InvariantCulture);
+                                    vatValue = Convert.ToString(BeepPlayer.RoundMoney(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716713094)]) * (vatRate / 100m)), CultureInfo.InvariantCulture);
+                                    baseAmount = Math.Round(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716713094)]), 2);
                                 }
                                 amountText = amountValue;
                                 baseText = baseValue;
@@ -1521,7 +1521,7 @@ public sealed class ReportForm21 : XtraForm
 
                             // The extra rate is floored before use. For example, a rate of 3.7 on
                             // a base of 1000 gives 3 / 100 * 1000 = 30.
-                            string extraAmountText = Convert.ToString(BeepPlayer.RoundMoney(Math.Floor(BeepPlayer.ToDecimal2(line[StringTable.GetString2(-1717554177)])) / 100m * baseAmount), CultureInfo.InvariantCulture);
+                            string extraAmountText = Convert.ToString(BeepPlayer.RoundMoney(Math.Floor(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717554177)])) / 100m * baseAmount), CultureInfo.InvariantCulture);
 
                             // One record is written per line, repeating the document-level values
                             // on each record, so a document with no lines writes nothing but still

@@ -240,7 +240,7 @@ public sealed class ReportForm24 : DevExpress.XtraEditors.XtraForm
             is_name = BeepPlayer.ToText(MyDR[StringTable.GetString2(-1717005610)]);
             ct_desc = BeepPlayer.ToText(MyDR[StringTable.GetString2(-1716825670)]);
 
-            is_incost = BeepPlayer.ToDecimal2(MyDR[StringTable.GetString2(-1716825703)]);
+            is_incost = BeepPlayer.ToDecimal(MyDR[StringTable.GetString2(-1716825703)]);
 
             // These statements run once per issue line, before the ratio query, so each lookup is
             // scoped to this line's is_det value.
@@ -256,7 +256,7 @@ public sealed class ReportForm24 : DevExpress.XtraEditors.XtraForm
             foreach (DataRow ASHS in dt_test.Rows)
             {
                 // With several rows the last one wins, because each pass overwrites the ratio.
-                re_percent = BeepPlayer.ToDecimal2(ASHS[StringTable.GetString2(-1716840829)]);
+                re_percent = BeepPlayer.ToDecimal(ASHS[StringTable.GetString2(-1716840829)]);
             }
 
             // The quantity is the line's incost divided by the ratio, e.g. 120 / 4 = 30. The ratio

@@ -523,7 +523,7 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
                 row["ItemName"] = BeepPlayer.ToText(dataTable.Rows[j]["ItemName"]);
                 row["ItemGroup"] = BeepPlayer.ToText(dataTable.Rows[j]["ItemGroup"]);
                 row["TransDate"] = BeepPlayer.ToDateValue(dataTable.Rows[j]["TransDate"]);
-                row["QtyResult"] = BeepPlayer.ToDecimal2(dataTable.Rows[j][StringTable.GetString2(-1716553809)]);
+                row["QtyResult"] = BeepPlayer.ToDecimal(dataTable.Rows[j][StringTable.GetString2(-1716553809)]);
                 // Sales quantity and cost are not read from the query here and are exported as
                 // zero.
                 row["TotalSalesQty"] = 0;

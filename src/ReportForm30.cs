@@ -516,7 +516,7 @@ public sealed class ReportForm30 : XtraForm
                 row[StringTable.GetString2(-1716777468)] = BeepPlayer.ToDateTime(source.Rows[i][StringTable.GetString2(-1716777468)]);
                 // The value column is read from a source field whose name differs from the target
                 // column.
-                row[StringTable.GetString2(-1716939451)] = BeepPlayer.ToDecimal2(source.Rows[i][StringTable.GetString2(-1716553809)]);
+                row[StringTable.GetString2(-1716939451)] = BeepPlayer.ToDecimal(source.Rows[i][StringTable.GetString2(-1716553809)]);
                 row[StringTable.GetString2(-1716861199)] = 0;
                 row[StringTable.GetString2(-1716553792)] = 0;
                 _exportTable.Rows.Add(row);

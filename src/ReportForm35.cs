@@ -199,7 +199,7 @@ public sealed class ReportForm35 : XtraForm
             // Each pass overwrites returnValue, so only the last row counts.
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                returnValue = BeepPlayer.ToDecimal2(dt.Rows[i]["total_bayar"]);
+                returnValue = BeepPlayer.ToDecimal(dt.Rows[i]["total_bayar"]);
             }
         }
         dt = null;
@@ -242,9 +242,9 @@ public sealed class ReportForm35 : XtraForm
 
         foreach (DataRow dr in dt.Rows)
         {
-            pv_bayar = BeepPlayer.ToDecimal2(dr["bayar"]);
+            pv_bayar = BeepPlayer.ToDecimal(dr["bayar"]);
             pv_tanggal = BeepPlayer.ToDateTime(dr["tanggal"]);
-            pv_kurang = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717201015)]);
+            pv_kurang = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717201015)]);
 
             // Only the first matching row is used, even if the sale number matches several rows.
             break;//get one row
@@ -373,7 +373,7 @@ public sealed class ReportForm35 : XtraForm
         {
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                returnValue = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1717201015)]);
+                returnValue = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1717201015)]);
             }
         }
         dt = null;
@@ -492,7 +492,7 @@ public sealed class ReportForm35 : XtraForm
         {
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                arrBayar[i] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1717201015)]);
+                arrBayar[i] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1717201015)]);
             }
         }
         dt = null;

@@ -198,17 +198,17 @@ public sealed class ReportForm39 : DevExpress.XtraEditors.XtraForm
 	    int num = 0;
 	    foreach (DataRow dataRow in dataTable.Rows)
 	    {
-		decimal deduction = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907288)]);
-		decimal net = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716916345)]) - deduction;
-		decimal categoryA = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907321)]);
-		decimal categoryB = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907341)]);
-		decimal otherA = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907346)]);
-		decimal otherB = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907387)]);
-		decimal otherC = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907397)]);
-		decimal categoryC = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907434)]);
-		decimal returnA = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907456)]);
-		decimal returnB = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907482)]);
-		decimal returnC = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907493)]);
+		decimal deduction = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907288)]);
+		decimal net = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716916345)]) - deduction;
+		decimal categoryA = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907321)]);
+		decimal categoryB = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907341)]);
+		decimal otherA = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907346)]);
+		decimal otherB = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907387)]);
+		decimal otherC = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907397)]);
+		decimal categoryC = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907434)]);
+		decimal returnA = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907456)]);
+		decimal returnB = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907482)]);
+		decimal returnC = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907493)]);
 		decimal adjustedA = categoryA - returnA;
 		decimal adjustedB = categoryB - returnB;
 		decimal adjustedC = categoryC - returnC;
@@ -271,28 +271,28 @@ public sealed class ReportForm39 : DevExpress.XtraEditors.XtraForm
 	    {
 		// This read order matches the QueryShiftData loop. The adjusted values depend on the
 		// category and return values read on the lines just above.
-		paidTotal = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717178111)]);
-		deduction = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907288)]);
-		gross = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716916345)]);
+		paidTotal = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717178111)]);
+		deduction = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907288)]);
+		gross = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716916345)]);
 		net = gross - deduction;
-		categoryA = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907321)]);
-		otherA = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907346)]);
-		categoryB = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907341)]);
-		otherB = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907387)]);
-		otherC = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907397)]);
-		categoryC = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907434)]);
-		extraA = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716553792)]);
-		extraB = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716553826)]);
-		extraC = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717178114)]);
-		shortfall = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716532781)]);
-		returnA = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907456)]);
-		returnB = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907482)]);
-		returnC = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907493)]);
+		categoryA = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907321)]);
+		otherA = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907346)]);
+		categoryB = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907341)]);
+		otherB = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907387)]);
+		otherC = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907397)]);
+		categoryC = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907434)]);
+		extraA = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716553792)]);
+		extraB = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716553826)]);
+		extraC = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717178114)]);
+		shortfall = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716532781)]);
+		returnA = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907456)]);
+		returnB = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907482)]);
+		returnC = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907493)]);
 		adjustedA = categoryA - returnA;
 		adjustedB = categoryB - returnB;
 		adjustedC = categoryC - returnC;
-		extraD = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717178142)]);
-		extraE = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717178150)]);
+		extraD = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717178142)]);
+		extraE = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717178150)]);
 	    }
 	    // The title is padded to the full line width and enclosed between two single rules.
 	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717178189), num);
@@ -417,28 +417,28 @@ public sealed class ReportForm39 : DevExpress.XtraEditors.XtraForm
 	    this.reportTextBox.Clear();
 	    foreach (DataRow dataRow in this.QueryShiftData().Rows)
 	    {
-		paidTotal = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717178111)]);
-		deduction = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907288)]);
-		gross = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716916345)]);
+		paidTotal = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717178111)]);
+		deduction = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907288)]);
+		gross = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716916345)]);
 		net = gross - deduction;
-		categoryA = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907321)]);
-		otherA = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907346)]);
-		categoryB = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907341)]);
-		otherB = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907387)]);
-		otherC = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907397)]);
-		categoryC = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907434)]);
-		extraA = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716553792)]);
-		extraB = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716553826)]);
-		extraC = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717178114)]);
-		shortfall = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716532781)]);
-		returnA = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907456)]);
-		returnB = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907482)]);
-		returnC = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907493)]);
+		categoryA = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907321)]);
+		otherA = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907346)]);
+		categoryB = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907341)]);
+		otherB = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907387)]);
+		otherC = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907397)]);
+		categoryC = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907434)]);
+		extraA = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716553792)]);
+		extraB = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716553826)]);
+		extraC = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717178114)]);
+		shortfall = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716532781)]);
+		returnA = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907456)]);
+		returnB = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907482)]);
+		returnC = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907493)]);
 		adjustedA = categoryA - returnA;
 		adjustedB = categoryB - returnB;
 		adjustedC = categoryC - returnC;
-		extraD = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717178142)]);
-		extraE = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717178150)]);
+		extraD = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717178142)]);
+		extraE = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717178150)]);
 	    }
 	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717178189), num);
 	    this.printLines.AddSeparator(num, ItemList.LineStyle.Single, 0);
@@ -553,28 +553,28 @@ public sealed class ReportForm39 : DevExpress.XtraEditors.XtraForm
 	    this.reportTextBox.Clear();
 	    foreach (DataRow dataRow in this.QueryShiftData().Rows)
 	    {
-		paidTotal = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717178111)]);
-		deduction = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907288)]);
-		gross = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716916345)]);
+		paidTotal = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717178111)]);
+		deduction = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907288)]);
+		gross = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716916345)]);
 		net = gross - deduction;
-		categoryA = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907321)]);
-		otherA = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907346)]);
-		categoryB = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907341)]);
-		otherB = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907387)]);
-		otherC = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907397)]);
-		categoryC = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907434)]);
-		extraA = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716553792)]);
-		extraB = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716553826)]);
-		extraC = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717178114)]);
-		shortfall = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716532781)]);
-		returnA = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907456)]);
-		returnB = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907482)]);
-		returnC = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716907493)]);
+		categoryA = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907321)]);
+		otherA = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907346)]);
+		categoryB = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907341)]);
+		otherB = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907387)]);
+		otherC = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907397)]);
+		categoryC = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907434)]);
+		extraA = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716553792)]);
+		extraB = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716553826)]);
+		extraC = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717178114)]);
+		shortfall = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716532781)]);
+		returnA = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907456)]);
+		returnB = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907482)]);
+		returnC = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716907493)]);
 		adjustedA = categoryA - returnA;
 		adjustedB = categoryB - returnB;
 		adjustedC = categoryC - returnC;
-		extraD = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717178142)]);
-		extraE = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717178150)]);
+		extraD = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717178142)]);
+		extraE = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717178150)]);
 	    }
 	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717178189), num);
 	    this.printLines.AddSeparator(num, ItemList.LineStyle.Single, 0);

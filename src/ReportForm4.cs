@@ -221,7 +221,7 @@ public sealed class ReportForm4 : DevExpress.XtraEditors.XtraForm
 
         foreach (System.Data.DataRow sourceRow in table.Rows)
         {
-            code = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716707029)]); name = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716836780)]); openingBalance = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716834441)]);
+            code = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716707029)]); name = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716836780)]); openingBalance = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716834441)]);
             accountNames[code] = name;
             // One opening row per account, dated at the start of the range with debit and credit
             // zero; the balance column holds the opening amount the loop below starts from.
@@ -246,7 +246,7 @@ public sealed class ReportForm4 : DevExpress.XtraEditors.XtraForm
         if (database.Fill(StringTable.GetString2(-1716773023), ref table, true) > 0) { return; }
         foreach (System.Data.DataRow sourceRow in table.Rows)
         {
-            code = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716707029)]); debit = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716778523)]); credit = BeepPlayer.ToDecimal2(sourceRow[StringTable.GetString2(-1716778519)]);
+            code = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716707029)]); debit = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716778523)]); credit = BeepPlayer.ToDecimal(sourceRow[StringTable.GetString2(-1716778519)]);
             if (!accountNames.TryGetValue(code, out name)) { name = string.Empty; }
             // The name assigned here is the one read for this row's code in the opening loop.
             movementRow = workTable.NewRow(); movementRow[StringTable.GetString2(-1716707029)] = code; movementRow[StringTable.GetString2(-1716733415)] = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716733415)]); movementRow[StringTable.GetString2(-1716836780)] = name; movementRow[StringTable.GetString2(-1716764777)] = 0; movementRow[StringTable.GetString2(-1716773040)] = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716773040)]); movementRow[StringTable.GetString2(-1716777468)] = BeepPlayer.ToDateValue(sourceRow[StringTable.GetString2(-1716777468)]); movementRow[StringTable.GetString2(-1716778506)] = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716778506)]); movementRow[StringTable.GetString2(-1716778523)] = debit; movementRow[StringTable.GetString2(-1716778519)] = credit; movementRow[StringTable.GetString2(-1716775270)] = 0; movementRow[StringTable.GetString2(-1716836793)] = BeepPlayer.ToText(sourceRow[StringTable.GetString2(-1716836793)]); workTable.Rows.Add(movementRow);
@@ -266,7 +266,7 @@ public sealed class ReportForm4 : DevExpress.XtraEditors.XtraForm
 
                     foreach (System.Data.DataRowView viewRow in sortedView)
                     {
-                        currentCode = BeepPlayer.ToText(viewRow[StringTable.GetString2(-1716707029)]); string rowKind = BeepPlayer.ToText(viewRow[StringTable.GetString2(-1716778506)]); debit = 0; credit = 0; debit = BeepPlayer.ToDecimal2(viewRow[StringTable.GetString2(-1716778523)]); credit = BeepPlayer.ToDecimal2(viewRow[StringTable.GetString2(-1716778519)]);
+                        currentCode = BeepPlayer.ToText(viewRow[StringTable.GetString2(-1716707029)]); string rowKind = BeepPlayer.ToText(viewRow[StringTable.GetString2(-1716778506)]); debit = 0; credit = 0; debit = BeepPlayer.ToDecimal(viewRow[StringTable.GetString2(-1716778523)]); credit = BeepPlayer.ToDecimal(viewRow[StringTable.GetString2(-1716778519)]);
                         
                         // Rows arrive sorted so that each code's rows are contiguous; the balance
                         // resets whenever the code changes, so a running total never carries over
@@ -277,7 +277,7 @@ public sealed class ReportForm4 : DevExpress.XtraEditors.XtraForm
                         // built in the first query; every later row of the same code adds to or
                         // subtracts from it. If the sort did not put the opening row first within
                         // a code, earlier movements would be overwritten.
-                        if (rowKind.Equals(StringTable.GetString2(-1716774219))) { balance = BeepPlayer.ToDecimal2(viewRow[StringTable.GetString2(-1716775270)]); }
+                        if (rowKind.Equals(StringTable.GetString2(-1716774219))) { balance = BeepPlayer.ToDecimal(viewRow[StringTable.GetString2(-1716775270)]); }
                         
                         // Only one side counts per row: a positive debit wins, and a credit is
                         // applied only when the debit is zero or negative. Example: opening 100,

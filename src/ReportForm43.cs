@@ -294,7 +294,7 @@ public sealed partial class ReportForm43
     private static void CopyNumber(DataRow target, DataRow source, int column)
     {
         string name = Str(column);
-        target[name] = BeepPlayer.ToDecimal2(source[name]);
+        target[name] = BeepPlayer.ToDecimal(source[name]);
     }
     private void LoadTable(string query)
     {
@@ -328,7 +328,7 @@ public sealed partial class ReportForm43
         // the scope of the balance.
         foreach (DataRow invoice in invoices.Rows)
         {
-            total += BeepPlayer.ToDecimal2(invoice[Str(-1716559285)]);
+            total += BeepPlayer.ToDecimal(invoice[Str(-1716559285)]);
         }
         sql = Str(-1716802344);
         sql = sql + Str(-1716881150) + LocaleAliasTable.BuildAliasEntry(Str(-1716777999)) + Str(-1716881181);
@@ -354,7 +354,7 @@ public sealed partial class ReportForm43
                 string invoiceKey = BeepPlayer.ToText(invoice[Str(-1716773040)]);
                 if (paymentKey == invoiceKey)
                 {
-                    paid += BeepPlayer.ToDecimal2(payment[Str(-1716801678)]);
+                    paid += BeepPlayer.ToDecimal(payment[Str(-1716801678)]);
                     break;
                 }
             }
@@ -500,8 +500,8 @@ public sealed partial class ReportForm43
                         amount2 = 0;
                         foreach (DataRow line in lines.Rows)
                         {
-                            amount += BeepPlayer.ToDecimal2(line[Str(-1716840864)]);
-                            amount2 += BeepPlayer.ToDecimal2(line[Str(-1716713094)]);
+                            amount += BeepPlayer.ToDecimal(line[Str(-1716840864)]);
+                            amount2 += BeepPlayer.ToDecimal(line[Str(-1716713094)]);
                             codes.Add(BeepPlayer.ToText(line[Str(-1717024382)]));
                         }
                         DataRow detail = details.NewRow();

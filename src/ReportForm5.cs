@@ -1309,7 +1309,7 @@ public sealed partial class ReportForm5 : XtraForm
             strGroupC = BeepPlayer.ToText(row[StringTable.GetString2(-1716729209)]);
             strGroupB = BeepPlayer.ToText(row[StringTable.GetString2(-1716764765)]);
             strUnit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729205)]);
-            dclPrice = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716726311)]);
+            dclPrice = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716726311)]);
             strRemarks = BeepPlayer.ToText(row[StringTable.GetString2(-1716778506)]);
 
             // Unchanged rows are skipped but still count toward progress, so the bar reaches 100
@@ -1325,15 +1325,15 @@ public sealed partial class ReportForm5 : XtraForm
                     string strAttribute4 = BeepPlayer.ToText(row[StringTable.GetString2(-1716609571)]);
                     string strAttribute5 = BeepPlayer.ToText(row[StringTable.GetString2(-1716609597)]);
                     string strAttribute6 = BeepPlayer.ToText(row[StringTable.GetString2(-1716609591)]);
-                    decimal dclLevel1 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609601)]);
-                    decimal dclLevel2 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609627)]);
-                    decimal dclLevel3 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609621)]);
-                    decimal dclLevel4 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609647)]);
-                    decimal dclLevel5 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609657)]);
-                    decimal dclLevel6 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609651)]);
-                    decimal dclQuantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716604477)]);
-                    decimal dclLowerLimit = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716612584)]);
-                    decimal dclUpperLimit = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716612595)]);
+                    decimal dclLevel1 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609601)]);
+                    decimal dclLevel2 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609627)]);
+                    decimal dclLevel3 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609621)]);
+                    decimal dclLevel4 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609647)]);
+                    decimal dclLevel5 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609657)]);
+                    decimal dclLevel6 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609651)]);
+                    decimal dclQuantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716604477)]);
+                    decimal dclLowerLimit = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716612584)]);
+                    decimal dclUpperLimit = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716612595)]);
 
                     strSql = StringTable.GetString2(-1716584583);
                     dataAccess.Prepare(strSql);
@@ -1383,17 +1383,17 @@ public sealed partial class ReportForm5 : XtraForm
                     string strAttribute2 = BeepPlayer.ToText(row[StringTable.GetString2(-1716609567)]);
                     string strAttribute3 = BeepPlayer.ToText(row[StringTable.GetString2(-1716609577)]);
                     string strAttribute4 = BeepPlayer.ToText(row[StringTable.GetString2(-1716609571)]);
-                    decimal dclPrice1 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609677)]);
-                    decimal dclPrice2 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609690)]);
-                    decimal dclPrice3 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609687)]);
-                    decimal dclPrice4 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716609700)]);
-                    decimal dclQty1 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716700095)]);
-                    decimal dclQty2 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716700106)]);
-                    decimal dclQty3 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716700101)]);
-                    decimal dclQty4 = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716700128)]);
-                    decimal dclQuantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716604477)]);
-                    decimal dclLowerLimit = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716612584)]);
-                    decimal dclUpperLimit = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716612595)]);
+                    decimal dclPrice1 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609677)]);
+                    decimal dclPrice2 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609690)]);
+                    decimal dclPrice3 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609687)]);
+                    decimal dclPrice4 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716609700)]);
+                    decimal dclQty1 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716700095)]);
+                    decimal dclQty2 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716700106)]);
+                    decimal dclQty3 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716700101)]);
+                    decimal dclQty4 = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716700128)]);
+                    decimal dclQuantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716604477)]);
+                    decimal dclLowerLimit = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716612584)]);
+                    decimal dclUpperLimit = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716612595)]);
 
                     strSql = StringTable.GetString2(-1716586234);
                     dataAccess.Prepare(strSql);
@@ -1440,10 +1440,10 @@ public sealed partial class ReportForm5 : XtraForm
                 {
                     string strName = BeepPlayer.ToText(row[StringTable.GetString2(-1716729163)]);
                     string strAttribute1 = BeepPlayer.ToText(row[StringTable.GetString2(-1716609541)]);
-                    decimal dclRate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716704870)]);
-                    decimal dclQuantity = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716604477)]);
-                    decimal dclLowerLimit = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716612584)]);
-                    decimal dclUpperLimit = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716612595)]);
+                    decimal dclRate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716704870)]);
+                    decimal dclQuantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716604477)]);
+                    decimal dclLowerLimit = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716612584)]);
+                    decimal dclUpperLimit = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716612595)]);
 
                     strSql = StringTable.GetString2(-1716585547);
                     dataAccess.Prepare(strSql);
@@ -1479,9 +1479,9 @@ public sealed partial class ReportForm5 : XtraForm
                 else if (strRowCategory.Equals(StringTable.GetString2(-1716726319)))
                 {
                     string strName = BeepPlayer.ToText(row[StringTable.GetString2(-1716729163)]);
-                    decimal dclRate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716704870)]);
-                    decimal dclLowerLimit = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716612584)]);
-                    decimal dclUpperLimit = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716612595)]);
+                    decimal dclRate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716704870)]);
+                    decimal dclLowerLimit = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716612584)]);
+                    decimal dclUpperLimit = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716612595)]);
 
                     strSql = StringTable.GetString2(-1716585772);
                     dataAccess.Prepare(strSql);
@@ -1518,10 +1518,10 @@ public sealed partial class ReportForm5 : XtraForm
                 else if (strRowCategory.Equals(StringTable.GetString2(-1716727460)))
                 {
                     string strModeCode = DataValidationHelpers.MapLabelToCodeC(BeepPlayer.ToText(row[StringTable.GetString2(-1716585468)]));
-                    decimal dclAmount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716604609)]);
+                    decimal dclAmount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716604609)]);
                     string strModeValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716584480)]);
                     strReference = BeepPlayer.ToText(row[StringTable.GetString2(-1716707013)]);
-                    decimal dclNoteAmount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716606408)]);
+                    decimal dclNoteAmount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716606408)]);
                     string strNote = BeepPlayer.ToText(row[StringTable.GetString2(-1716606390)]);
                     strShortCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716606442)]);
                     strShortCode = strShortCode.Trim();

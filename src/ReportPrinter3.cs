@@ -262,7 +262,7 @@ internal sealed class ReportPrinter3
             string prefix = BeepPlayer.ToText(row[Str(-1716904221)]) + Str(-1716768566);
             string itemName = BeepPlayer.ToText(row[Str(-1716729181)]);
             string unit = BeepPlayer.ToText(row[Str(-1716729196)]);
-            string price = BeepPlayer.ToDecimal2(row[Str(-1716729315)]).ToString(Str(-1716767579));
+            string price = BeepPlayer.ToDecimal(row[Str(-1716729315)]).ToString(Str(-1716767579));
             if (numbered)
             {
                 text = lines.AlignLeft(number + prefix + itemName, 40);
@@ -272,12 +272,12 @@ internal sealed class ReportPrinter3
                 text = lines.AlignLeft(prefix + itemName, 40);
             }
             lines.AddLine(text, 0);
-            decimal discount1 = BeepPlayer.ToDecimal2(row[Str(-1716553792)]);
-            decimal discount2 = BeepPlayer.ToDecimal2(row[Str(-1716904632)]);
-            decimal discount3 = BeepPlayer.ToDecimal2(row[Str(-1716904648)]);
-            decimal discount4 = BeepPlayer.ToDecimal2(row[Str(-1716904664)]);
-            string quantity = BeepPlayer.ToDecimal2(row[Str(-1716778572)]).ToString(Str(-1716767579));
-            string subtotal = BeepPlayer.ToDecimal2(row[Str(-1716713094)]).ToString(Str(-1716767579));
+            decimal discount1 = BeepPlayer.ToDecimal(row[Str(-1716553792)]);
+            decimal discount2 = BeepPlayer.ToDecimal(row[Str(-1716904632)]);
+            decimal discount3 = BeepPlayer.ToDecimal(row[Str(-1716904648)]);
+            decimal discount4 = BeepPlayer.ToDecimal(row[Str(-1716904664)]);
+            string quantity = BeepPlayer.ToDecimal(row[Str(-1716778572)]).ToString(Str(-1716767579));
+            string subtotal = BeepPlayer.ToDecimal(row[Str(-1716713094)]).ToString(Str(-1716767579));
             // A second line for the discount list is added only when the four discounts sum to
             // more than zero. Otherwise price, quantity, unit and subtotal share one line.
             if (discount1 + discount2 + discount3 + discount4 > decimal.Zero)
@@ -316,21 +316,21 @@ internal sealed class ReportPrinter3
         // above.
         style = printMode == 1 ? 1 : (printMode == 2 || printMode == 3 ? 2 : 0);
 
-        decimal totalQuantity = BeepPlayer.ToDecimal2(head[Str(-1716904237)]);
-        decimal totalItems = BeepPlayer.ToDecimal2(head[Str(-1716904255)]);
-        decimal amount = BeepPlayer.ToDecimal2(head[Str(-1716904258)]);
+        decimal totalQuantity = BeepPlayer.ToDecimal(head[Str(-1716904237)]);
+        decimal totalItems = BeepPlayer.ToDecimal(head[Str(-1716904255)]);
+        decimal amount = BeepPlayer.ToDecimal(head[Str(-1716904258)]);
         text = Str(-1716904288) + lines.AlignLeft(totalQuantity.ToString(Str(-1716604344)), 11) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 20);
         lines.AddLine(text, 0);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904303)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904303)]);
         text = Str(-1716904319) + lines.AlignLeft(totalItems.ToString(Str(-1716604344)), 11) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 20);
         lines.AddLine(text, 0);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904711)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904711)]);
         text = lines.AlignLeft(Str(-1716904334), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716684279)), 20);
         lines.AddLine(text, 0);
         // discountCount records whether either of the two header discounts was printed. The net
         // total line and its double rule appear only when at least one was.
         int discountCount = 0;
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904767)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904767)]);
         // Zero or negative discount amounts are not printed.
         if (amount > decimal.Zero)
         {
@@ -338,7 +338,7 @@ internal sealed class ReportPrinter3
             lines.AddLine(text, style);
             discountCount++;
         }
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904770)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904770)]);
         if (amount > decimal.Zero)
         {
             text = lines.AlignLeft(Str(-1716753152), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 20);
@@ -347,7 +347,7 @@ internal sealed class ReportPrinter3
         }
         if (discountCount > 0)
         {
-            amount = BeepPlayer.ToDecimal2(head[Str(-1716916345)]);
+            amount = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
             text = lines.AlignLeft(Str(-1716904826), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 20);
             lines.AddLine(text, style);
             lines.AddSeparator(20, ItemList.LineStyle.Double, style);
@@ -357,7 +357,7 @@ internal sealed class ReportPrinter3
         // are skipped entirely.
         for (int i = 0; i < PaymentKeys.Length; i++)
         {
-            amount = BeepPlayer.ToDecimal2(head[Str(PaymentKeys[i])]);
+            amount = BeepPlayer.ToDecimal(head[Str(PaymentKeys[i])]);
             if (amount > decimal.Zero)
             {
                 text = lines.AlignLeft(Str(PaymentLabels[i]), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 20);
@@ -365,7 +365,7 @@ internal sealed class ReportPrinter3
                 paid += amount;
             }
         }
-        decimal netTotal = BeepPlayer.ToDecimal2(head[Str(-1716916345)]);
+        decimal netTotal = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
         // Change is paid minus net total, so it comes out negative when the positive payments fall
         // short of the net total. For example, payments of 50 and 20 against a net total of 65
         // give a change of 5.
@@ -375,7 +375,7 @@ internal sealed class ReportPrinter3
         lines.AddLine(text, style);
         text = lines.EmptyLine(width);
         lines.AddLine(text, style);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716903942)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716903942)]);
         string kind = BeepPlayer.ToText(head[Str(-1716903977)]);
         // A deposit line is printed only for a positive amount. If the kind matches neither known
         // value, the label stays empty and only the amount shows.
@@ -410,7 +410,7 @@ internal sealed class ReportPrinter3
         if (CommissionCalculator.CalcMode != 0)
         {
             lines.AddSeparator(width, ItemList.LineStyle.Normal, 0);
-            decimal fee = BeepPlayer.ToDecimal2(head[Str(-1716533569)]);
+            decimal fee = BeepPlayer.ToDecimal(head[Str(-1716533569)]);
             text = commission.BuildDisplayText(date, fee, commissionKey);
             lines.AddLine(text, ItemList.LineStyle.Wrap, textAlign, style);
             lines.AddSeparator(width, ItemList.LineStyle.Normal, style);
@@ -534,7 +534,7 @@ internal sealed class ReportPrinter3
             string prefix = BeepPlayer.ToText(row[Str(-1716904221)]) + Str(-1716768566);
             string itemName = BeepPlayer.ToText(row[Str(-1716729181)]);
             string unit = BeepPlayer.ToText(row[Str(-1716729196)]);
-            string price = BeepPlayer.ToDecimal2(row[Str(-1716729315)]).ToString(Str(-1716767579));
+            string price = BeepPlayer.ToDecimal(row[Str(-1716729315)]).ToString(Str(-1716767579));
             if (numbered)
             {
                 text = lines.AlignLeft(number + prefix + itemName, 48);
@@ -544,12 +544,12 @@ internal sealed class ReportPrinter3
                 text = lines.AlignLeft(prefix + itemName, 48);
             }
             lines.AddLine(text, 0);
-            decimal discount1 = BeepPlayer.ToDecimal2(row[Str(-1716553792)]);
-            decimal discount2 = BeepPlayer.ToDecimal2(row[Str(-1716904632)]);
-            decimal discount3 = BeepPlayer.ToDecimal2(row[Str(-1716904648)]);
-            decimal discount4 = BeepPlayer.ToDecimal2(row[Str(-1716904664)]);
-            string quantity = BeepPlayer.ToDecimal2(row[Str(-1716778572)]).ToString(Str(-1716767579));
-            string subtotal = BeepPlayer.ToDecimal2(row[Str(-1716713094)]).ToString(Str(-1716767579));
+            decimal discount1 = BeepPlayer.ToDecimal(row[Str(-1716553792)]);
+            decimal discount2 = BeepPlayer.ToDecimal(row[Str(-1716904632)]);
+            decimal discount3 = BeepPlayer.ToDecimal(row[Str(-1716904648)]);
+            decimal discount4 = BeepPlayer.ToDecimal(row[Str(-1716904664)]);
+            string quantity = BeepPlayer.ToDecimal(row[Str(-1716778572)]).ToString(Str(-1716767579));
+            string subtotal = BeepPlayer.ToDecimal(row[Str(-1716713094)]).ToString(Str(-1716767579));
             if (discount1 + discount2 + discount3 + discount4 > decimal.Zero)
             {
                 string discounts = FormatDiscounts(discount1, discount2, discount3, discount4, Str(-1716904076));
@@ -583,28 +583,28 @@ internal sealed class ReportPrinter3
         lines.AddSeparator(width, ItemList.LineStyle.Normal, style);
         style = printMode == 1 ? 1 : (printMode == 2 || printMode == 3 ? 2 : 0);
 
-        decimal totalQuantity = BeepPlayer.ToDecimal2(head[Str(-1716904237)]);
-        decimal totalItems = BeepPlayer.ToDecimal2(head[Str(-1716904255)]);
-        decimal amount = BeepPlayer.ToDecimal2(head[Str(-1716904258)]);
+        decimal totalQuantity = BeepPlayer.ToDecimal(head[Str(-1716904237)]);
+        decimal totalItems = BeepPlayer.ToDecimal(head[Str(-1716904255)]);
+        decimal amount = BeepPlayer.ToDecimal(head[Str(-1716904258)]);
         // In this layout the total amounts use the same format as the payment lines, not the one
         // used in the 40-column receipt.
         text = Str(-1716904288) + lines.AlignLeft(totalQuantity.ToString(Str(-1716604344)), 14) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716767579)), 25);
         lines.AddLine(text, 0);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904303)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904303)]);
         text = Str(-1716904319) + lines.AlignLeft(totalItems.ToString(Str(-1716604344)), 14) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716767579)), 25);
         lines.AddLine(text, 0);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904711)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904711)]);
         text = lines.AlignLeft(Str(-1716904334), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
         lines.AddLine(text, 0);
         int discountCount = 0;
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904767)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904767)]);
         if (amount > decimal.Zero)
         {
             text = lines.AlignLeft(Str(-1716684197), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
             lines.AddLine(text, style);
             discountCount++;
         }
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904770)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904770)]);
         if (amount > decimal.Zero)
         {
             text = lines.AlignLeft(Str(-1716753152), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
@@ -613,7 +613,7 @@ internal sealed class ReportPrinter3
         }
         if (discountCount > 0)
         {
-            amount = BeepPlayer.ToDecimal2(head[Str(-1716916345)]);
+            amount = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
             text = lines.AlignLeft(Str(-1716904826), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
             lines.AddLine(text, style);
             lines.AddSeparator(20, ItemList.LineStyle.Double, style);
@@ -621,7 +621,7 @@ internal sealed class ReportPrinter3
         decimal paid = 0M;
         for (int i = 0; i < PaymentKeys.Length; i++)
         {
-            amount = BeepPlayer.ToDecimal2(head[Str(PaymentKeys[i])]);
+            amount = BeepPlayer.ToDecimal(head[Str(PaymentKeys[i])]);
             if (amount > decimal.Zero)
             {
                 text = lines.AlignLeft(Str(PaymentLabels[i]), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
@@ -629,14 +629,14 @@ internal sealed class ReportPrinter3
                 paid += amount;
             }
         }
-        decimal netTotal = BeepPlayer.ToDecimal2(head[Str(-1716916345)]);
+        decimal netTotal = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
         decimal change = paid - netTotal;
         lines.AddSeparator(20, ItemList.LineStyle.Double, style);
         text = lines.AlignLeft(Str(-1716765421), 19) + Str(-1716768230) + lines.AlignRight(change.ToString(Str(-1716767579)), 28);
         lines.AddLine(text, style);
         text = lines.EmptyLine(width);
         lines.AddLine(text, style);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716903942)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716903942)]);
         string kind = BeepPlayer.ToText(head[Str(-1716903977)]);
         if (amount > decimal.Zero)
         {
@@ -666,7 +666,7 @@ internal sealed class ReportPrinter3
         if (CommissionCalculator.CalcMode != 0)
         {
             lines.AddSeparator(width, ItemList.LineStyle.Normal, 0);
-            decimal fee = BeepPlayer.ToDecimal2(head[Str(-1716533569)]);
+            decimal fee = BeepPlayer.ToDecimal(head[Str(-1716533569)]);
             text = commission.BuildDisplayText(date, fee, commissionKey);
             lines.AddLine(text, ItemList.LineStyle.Wrap, textAlign, style);
             lines.AddSeparator(width, ItemList.LineStyle.Normal, style);
@@ -766,8 +766,8 @@ internal sealed class ReportPrinter3
         string commissionKey = BeepPlayer.ToText(head[Str(-1716707029)]);
         // Total quantity and item count are read here, before the item loop. The values printed in
         // the totals do not change with this position.
-        decimal totalQuantity = BeepPlayer.ToDecimal2(head[Str(-1716904237)]);
-        decimal totalItems = BeepPlayer.ToDecimal2(head[Str(-1716904255)]);
+        decimal totalQuantity = BeepPlayer.ToDecimal(head[Str(-1716904237)]);
+        decimal totalItems = BeepPlayer.ToDecimal(head[Str(-1716904255)]);
         if (customerMode == 1 || customerMode == 3)
         {
             value = BeepPlayer.ToText(head[Str(-1716902366)]);
@@ -792,7 +792,7 @@ internal sealed class ReportPrinter3
             string prefix = BeepPlayer.ToText(row[Str(-1716904221)]) + Str(-1716768566);
             string itemName = BeepPlayer.ToText(row[Str(-1716729181)]);
             string unit = BeepPlayer.ToText(row[Str(-1716729196)]);
-            string price = BeepPlayer.ToDecimal2(row[Str(-1716729315)]).ToString(Str(-1716767579));
+            string price = BeepPlayer.ToDecimal(row[Str(-1716729315)]).ToString(Str(-1716767579));
             string itemCode = BeepPlayer.ToText(row[Str(-1716729135)]);
             if (numbered)
             {
@@ -805,12 +805,12 @@ internal sealed class ReportPrinter3
                 text = lines.AlignLeft(prefix + itemCode + Str(-1716777226) + itemName, 40);
             }
             lines.AddLine(text, 0);
-            decimal discount1 = BeepPlayer.ToDecimal2(row[Str(-1716553792)]);
-            decimal discount2 = BeepPlayer.ToDecimal2(row[Str(-1716904632)]);
-            decimal discount3 = BeepPlayer.ToDecimal2(row[Str(-1716904648)]);
-            decimal discount4 = BeepPlayer.ToDecimal2(row[Str(-1716904664)]);
-            string quantity = BeepPlayer.ToDecimal2(row[Str(-1716778572)]).ToString(Str(-1716767579));
-            string subtotal = BeepPlayer.ToDecimal2(row[Str(-1716713094)]).ToString(Str(-1716767579));
+            decimal discount1 = BeepPlayer.ToDecimal(row[Str(-1716553792)]);
+            decimal discount2 = BeepPlayer.ToDecimal(row[Str(-1716904632)]);
+            decimal discount3 = BeepPlayer.ToDecimal(row[Str(-1716904648)]);
+            decimal discount4 = BeepPlayer.ToDecimal(row[Str(-1716904664)]);
+            string quantity = BeepPlayer.ToDecimal(row[Str(-1716778572)]).ToString(Str(-1716767579));
+            string subtotal = BeepPlayer.ToDecimal(row[Str(-1716713094)]).ToString(Str(-1716767579));
             if (discount1 + discount2 + discount3 + discount4 > decimal.Zero)
             {
                 string discounts = FormatDiscounts(discount1, discount2, discount3, discount4, Str(-1716686182));
@@ -842,26 +842,26 @@ internal sealed class ReportPrinter3
         lines.AddSeparator(width, ItemList.LineStyle.Normal, style);
         style = printMode == 1 ? 1 : (printMode == 2 || printMode == 3 ? 2 : 0);
 
-        decimal amount = BeepPlayer.ToDecimal2(head[Str(-1716904258)]);
+        decimal amount = BeepPlayer.ToDecimal(head[Str(-1716904258)]);
         // The totals here use the same format for quantity as the item lines, unlike the receipt
         // layouts. All three total lines carry the section style instead of 0.
         text = Str(-1716904288) + lines.AlignLeft(totalQuantity.ToString(Str(-1716767579)), 12) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 19);
         lines.AddLine(text, style);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904303)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904303)]);
         text = Str(-1716904319) + lines.AlignLeft(totalItems.ToString(Str(-1716767579)), 12) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 19);
         lines.AddLine(text, style);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904711)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904711)]);
         text = lines.AlignLeft(Str(-1716904334), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716684279)), 20);
         lines.AddLine(text, style);
         int discountCount = 0;
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904767)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904767)]);
         if (amount > decimal.Zero)
         {
             text = lines.AlignLeft(Str(-1716684197), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 20);
             lines.AddLine(text, style);
             discountCount++;
         }
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904770)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904770)]);
         if (amount > decimal.Zero)
         {
             text = lines.AlignLeft(Str(-1716753152), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 20);
@@ -870,7 +870,7 @@ internal sealed class ReportPrinter3
         }
         if (discountCount > 0)
         {
-            amount = BeepPlayer.ToDecimal2(head[Str(-1716916345)]);
+            amount = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
             text = lines.AlignLeft(Str(-1716904826), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 20);
             lines.AddLine(text, style);
             lines.AddSeparator(20, ItemList.LineStyle.Double, style);
@@ -878,7 +878,7 @@ internal sealed class ReportPrinter3
         decimal paid = 0M;
         for (int i = 0; i < PaymentKeys.Length; i++)
         {
-            amount = BeepPlayer.ToDecimal2(head[Str(PaymentKeys[i])]);
+            amount = BeepPlayer.ToDecimal(head[Str(PaymentKeys[i])]);
             if (amount > decimal.Zero)
             {
                 text = lines.AlignLeft(Str(PaymentLabels[i]), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 20);
@@ -886,14 +886,14 @@ internal sealed class ReportPrinter3
                 paid += amount;
             }
         }
-        decimal netTotal = BeepPlayer.ToDecimal2(head[Str(-1716916345)]);
+        decimal netTotal = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
         decimal change = paid - netTotal;
         lines.AddSeparator(20, ItemList.LineStyle.Double, style);
         text = lines.AlignLeft(Str(-1716765421), 19) + Str(-1716768230) + lines.AlignRight(change.ToString(Str(-1716767579)), 20);
         lines.AddLine(text, style);
         text = lines.EmptyLine(width);
         lines.AddLine(text, style);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716903942)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716903942)]);
         string kind = BeepPlayer.ToText(head[Str(-1716903977)]);
         if (amount > decimal.Zero)
         {
@@ -923,7 +923,7 @@ internal sealed class ReportPrinter3
         if (CommissionCalculator.CalcMode != 0)
         {
             lines.AddSeparator(width, ItemList.LineStyle.Normal, 0);
-            decimal fee = BeepPlayer.ToDecimal2(head[Str(-1716533569)]);
+            decimal fee = BeepPlayer.ToDecimal(head[Str(-1716533569)]);
             text = commission.BuildDisplayText(date, fee, commissionKey);
             lines.AddLine(text, ItemList.LineStyle.Wrap, textAlign, style);
             lines.AddSeparator(width, ItemList.LineStyle.Normal, style);
@@ -1020,8 +1020,8 @@ internal sealed class ReportPrinter3
         text = lines.AlignLeft(Str(-1716904550) + value, 38) + lines.AlignRight(extra, 10);
         lines.AddLine(text, style);
         string commissionKey = BeepPlayer.ToText(head[Str(-1716707029)]);
-        decimal totalQuantity = BeepPlayer.ToDecimal2(head[Str(-1716904237)]);
-        decimal totalItems = BeepPlayer.ToDecimal2(head[Str(-1716904255)]);
+        decimal totalQuantity = BeepPlayer.ToDecimal(head[Str(-1716904237)]);
+        decimal totalItems = BeepPlayer.ToDecimal(head[Str(-1716904255)]);
         if (customerMode == 1 || customerMode == 3)
         {
             value = BeepPlayer.ToText(head[Str(-1716902366)]);
@@ -1046,7 +1046,7 @@ internal sealed class ReportPrinter3
             string prefix = BeepPlayer.ToText(row[Str(-1716904221)]) + Str(-1716768566);
             string itemName = BeepPlayer.ToText(row[Str(-1716729181)]);
             string unit = BeepPlayer.ToText(row[Str(-1716729196)]);
-            string price = BeepPlayer.ToDecimal2(row[Str(-1716729315)]).ToString(Str(-1716767579));
+            string price = BeepPlayer.ToDecimal(row[Str(-1716729315)]).ToString(Str(-1716767579));
             string itemCode = BeepPlayer.ToText(row[Str(-1716729135)]);
             if (numbered)
             {
@@ -1057,12 +1057,12 @@ internal sealed class ReportPrinter3
                 text = lines.AlignLeft(prefix + itemCode + Str(-1716777226) + itemName, 48);
             }
             lines.AddLine(text, 0);
-            decimal discount1 = BeepPlayer.ToDecimal2(row[Str(-1716553792)]);
-            decimal discount2 = BeepPlayer.ToDecimal2(row[Str(-1716904632)]);
-            decimal discount3 = BeepPlayer.ToDecimal2(row[Str(-1716904648)]);
-            decimal discount4 = BeepPlayer.ToDecimal2(row[Str(-1716904664)]);
-            string quantity = BeepPlayer.ToDecimal2(row[Str(-1716778572)]).ToString(Str(-1716767579));
-            string subtotal = BeepPlayer.ToDecimal2(row[Str(-1716713094)]).ToString(Str(-1716767579));
+            decimal discount1 = BeepPlayer.ToDecimal(row[Str(-1716553792)]);
+            decimal discount2 = BeepPlayer.ToDecimal(row[Str(-1716904632)]);
+            decimal discount3 = BeepPlayer.ToDecimal(row[Str(-1716904648)]);
+            decimal discount4 = BeepPlayer.ToDecimal(row[Str(-1716904664)]);
+            string quantity = BeepPlayer.ToDecimal(row[Str(-1716778572)]).ToString(Str(-1716767579));
+            string subtotal = BeepPlayer.ToDecimal(row[Str(-1716713094)]).ToString(Str(-1716767579));
             if (discount1 + discount2 + discount3 + discount4 > decimal.Zero)
             {
                 string discounts = FormatDiscounts(discount1, discount2, discount3, discount4, Str(-1716904076));
@@ -1096,24 +1096,24 @@ internal sealed class ReportPrinter3
         lines.AddSeparator(width, ItemList.LineStyle.Normal, style);
         style = printMode == 1 ? 1 : (printMode == 2 || printMode == 3 ? 2 : 0);
 
-        decimal amount = BeepPlayer.ToDecimal2(head[Str(-1716904258)]);
+        decimal amount = BeepPlayer.ToDecimal(head[Str(-1716904258)]);
         text = Str(-1716904288) + lines.AlignLeft(totalQuantity.ToString(Str(-1716767579)), 16) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 23);
         lines.AddLine(text, style);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904303)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904303)]);
         text = Str(-1716904319) + lines.AlignLeft(totalItems.ToString(Str(-1716767579)), 16) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 23);
         lines.AddLine(text, style);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904711)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904711)]);
         text = lines.AlignLeft(Str(-1716904334), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716684279)), 28);
         lines.AddLine(text, style);
         int discountCount = 0;
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904767)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904767)]);
         if (amount > decimal.Zero)
         {
             text = lines.AlignLeft(Str(-1716684197), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
             lines.AddLine(text, style);
             discountCount++;
         }
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904770)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904770)]);
         if (amount > decimal.Zero)
         {
             text = lines.AlignLeft(Str(-1716753152), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
@@ -1122,7 +1122,7 @@ internal sealed class ReportPrinter3
         }
         if (discountCount > 0)
         {
-            amount = BeepPlayer.ToDecimal2(head[Str(-1716916345)]);
+            amount = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
             text = lines.AlignLeft(Str(-1716904826), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
             lines.AddLine(text, style);
             lines.AddSeparator(20, ItemList.LineStyle.Double, style);
@@ -1130,7 +1130,7 @@ internal sealed class ReportPrinter3
         decimal paid = 0M;
         for (int i = 0; i < PaymentKeys.Length; i++)
         {
-            amount = BeepPlayer.ToDecimal2(head[Str(PaymentKeys[i])]);
+            amount = BeepPlayer.ToDecimal(head[Str(PaymentKeys[i])]);
             if (amount > decimal.Zero)
             {
                 text = lines.AlignLeft(Str(PaymentLabels[i]), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
@@ -1138,14 +1138,14 @@ internal sealed class ReportPrinter3
                 paid += amount;
             }
         }
-        decimal netTotal = BeepPlayer.ToDecimal2(head[Str(-1716916345)]);
+        decimal netTotal = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
         decimal change = paid - netTotal;
         lines.AddSeparator(20, ItemList.LineStyle.Double, style);
         text = lines.AlignLeft(Str(-1716765421), 19) + Str(-1716768230) + lines.AlignRight(change.ToString(Str(-1716767579)), 28);
         lines.AddLine(text, style);
         text = lines.EmptyLine(width);
         lines.AddLine(text, style);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716903942)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716903942)]);
         string kind = BeepPlayer.ToText(head[Str(-1716903977)]);
         if (amount > decimal.Zero)
         {
@@ -1175,7 +1175,7 @@ internal sealed class ReportPrinter3
         if (CommissionCalculator.CalcMode != 0)
         {
             lines.AddSeparator(width, ItemList.LineStyle.Normal, 0);
-            decimal fee = BeepPlayer.ToDecimal2(head[Str(-1716533569)]);
+            decimal fee = BeepPlayer.ToDecimal(head[Str(-1716533569)]);
             text = commission.BuildDisplayText(date, fee, commissionKey);
             lines.AddLine(text, ItemList.LineStyle.Wrap, textAlign, style);
             lines.AddSeparator(width, ItemList.LineStyle.Normal, style);
@@ -1294,13 +1294,13 @@ internal sealed class ReportPrinter3
         {
             count++;
             string number = count.ToString() + Str(-1716904639);
-            decimal discount1 = BeepPlayer.ToDecimal2(row[Str(-1716553792)]);
-            decimal discount2 = BeepPlayer.ToDecimal2(row[Str(-1716904632)]);
-            decimal discount3 = BeepPlayer.ToDecimal2(row[Str(-1716904648)]);
-            decimal discount4 = BeepPlayer.ToDecimal2(row[Str(-1716904664)]);
-            string quantity = BeepPlayer.ToDecimal2(row[Str(-1716778572)]).ToString(Str(-1716684279));
-            string price = BeepPlayer.ToDecimal2(row[Str(-1716729315)]).ToString(Str(-1716684279));
-            string subtotal = BeepPlayer.ToDecimal2(row[Str(-1716713094)]).ToString(Str(-1716767579));
+            decimal discount1 = BeepPlayer.ToDecimal(row[Str(-1716553792)]);
+            decimal discount2 = BeepPlayer.ToDecimal(row[Str(-1716904632)]);
+            decimal discount3 = BeepPlayer.ToDecimal(row[Str(-1716904648)]);
+            decimal discount4 = BeepPlayer.ToDecimal(row[Str(-1716904664)]);
+            string quantity = BeepPlayer.ToDecimal(row[Str(-1716778572)]).ToString(Str(-1716684279));
+            string price = BeepPlayer.ToDecimal(row[Str(-1716729315)]).ToString(Str(-1716684279));
+            string subtotal = BeepPlayer.ToDecimal(row[Str(-1716713094)]).ToString(Str(-1716767579));
             string unit = BeepPlayer.ToText(row[Str(-1716729196)]);
             string itemName = BeepPlayer.ToText(row[Str(-1716729181)]);
             if (discount1 + discount2 + discount3 + discount4 > decimal.Zero)
@@ -1341,28 +1341,28 @@ internal sealed class ReportPrinter3
         lines.AddSeparator(width, ItemList.LineStyle.Normal, style);
         style = printMode == 1 ? 1 : (printMode == 2 || printMode == 3 ? 2 : 0);
 
-        decimal totalQuantity = BeepPlayer.ToDecimal2(head[Str(-1716904237)]);
-        decimal totalItems = BeepPlayer.ToDecimal2(head[Str(-1716904255)]);
-        decimal amount = BeepPlayer.ToDecimal2(head[Str(-1716904258)]);
+        decimal totalQuantity = BeepPlayer.ToDecimal(head[Str(-1716904237)]);
+        decimal totalItems = BeepPlayer.ToDecimal(head[Str(-1716904255)]);
+        decimal amount = BeepPlayer.ToDecimal(head[Str(-1716904258)]);
         text = Str(-1716904288) + lines.AlignLeft(totalQuantity.ToString(Str(-1716604344)), 15) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716767579)), 24);
         lines.AddLine(text, 0);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904303)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904303)]);
         // Item count here is formatted with the same format as the item amounts, while total
         // quantity uses a different one.
         text = Str(-1716904319) + lines.AlignLeft(totalItems.ToString(Str(-1716684279)), 15) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716767579)), 24);
         lines.AddLine(text, 0);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904711)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904711)]);
         text = lines.AlignLeft(Str(-1716904334), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
         lines.AddLine(text, 0);
         int discountCount = 0;
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904767)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904767)]);
         if (amount > decimal.Zero)
         {
             text = lines.AlignLeft(Str(-1716684197), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
             lines.AddLine(text, style);
             discountCount++;
         }
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904770)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904770)]);
         if (amount > decimal.Zero)
         {
             text = lines.AlignLeft(Str(-1716753152), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
@@ -1371,7 +1371,7 @@ internal sealed class ReportPrinter3
         }
         if (discountCount > 0)
         {
-            amount = BeepPlayer.ToDecimal2(head[Str(-1716916345)]);
+            amount = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
             text = lines.AlignLeft(Str(-1716904826), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
             lines.AddLine(text, style);
             lines.AddSeparator(20, ItemList.LineStyle.Double, style);
@@ -1379,7 +1379,7 @@ internal sealed class ReportPrinter3
         decimal paid = 0M;
         for (int i = 0; i < PaymentKeys.Length; i++)
         {
-            amount = BeepPlayer.ToDecimal2(head[Str(PaymentKeys[i])]);
+            amount = BeepPlayer.ToDecimal(head[Str(PaymentKeys[i])]);
             if (amount > decimal.Zero)
             {
                 text = lines.AlignLeft(Str(PaymentLabels[i]), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
@@ -1387,14 +1387,14 @@ internal sealed class ReportPrinter3
                 paid += amount;
             }
         }
-        decimal netTotal = BeepPlayer.ToDecimal2(head[Str(-1716916345)]);
+        decimal netTotal = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
         decimal change = paid - netTotal;
         lines.AddSeparator(20, ItemList.LineStyle.Double, style);
         text = lines.AlignLeft(Str(-1716765421), 19) + Str(-1716768230) + lines.AlignRight(change.ToString(Str(-1716767579)), 28);
         lines.AddLine(text, style);
         text = lines.EmptyLine(width);
         lines.AddLine(text, style);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716903942)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716903942)]);
         string kind = BeepPlayer.ToText(head[Str(-1716903977)]);
         // In statement and compact layouts the deposit line is label plus amount with no padding.
         // Different labels are used than in the receipt layouts.
@@ -1425,7 +1425,7 @@ internal sealed class ReportPrinter3
         if (CommissionCalculator.CalcMode != 0)
         {
             lines.AddSeparator(width, ItemList.LineStyle.Normal, 0);
-            decimal fee = BeepPlayer.ToDecimal2(head[Str(-1716533569)]);
+            decimal fee = BeepPlayer.ToDecimal(head[Str(-1716533569)]);
             text = commission.BuildDisplayText(date, fee, commissionKey);
             lines.AddLine(text, ItemList.LineStyle.Wrap, textAlign, style);
             lines.AddSeparator(width, ItemList.LineStyle.Normal, style);
@@ -1543,14 +1543,14 @@ internal sealed class ReportPrinter3
         {
             count++;
             string number = count.ToString() + Str(-1716904639);
-            decimal discount1 = BeepPlayer.ToDecimal2(row[Str(-1716553792)]);
-            decimal discount2 = BeepPlayer.ToDecimal2(row[Str(-1716904632)]);
-            decimal discount3 = BeepPlayer.ToDecimal2(row[Str(-1716904648)]);
-            decimal discount4 = BeepPlayer.ToDecimal2(row[Str(-1716904664)]);
+            decimal discount1 = BeepPlayer.ToDecimal(row[Str(-1716553792)]);
+            decimal discount2 = BeepPlayer.ToDecimal(row[Str(-1716904632)]);
+            decimal discount3 = BeepPlayer.ToDecimal(row[Str(-1716904648)]);
+            decimal discount4 = BeepPlayer.ToDecimal(row[Str(-1716904664)]);
             // Quantity and price use the same format as the total quantity line.
-            string quantity = BeepPlayer.ToDecimal2(row[Str(-1716778572)]).ToString(Str(-1716604344));
-            string price = BeepPlayer.ToDecimal2(row[Str(-1716729315)]).ToString(Str(-1716604344));
-            string subtotal = BeepPlayer.ToDecimal2(row[Str(-1716713094)]).ToString(Str(-1716767579));
+            string quantity = BeepPlayer.ToDecimal(row[Str(-1716778572)]).ToString(Str(-1716604344));
+            string price = BeepPlayer.ToDecimal(row[Str(-1716729315)]).ToString(Str(-1716604344));
+            string subtotal = BeepPlayer.ToDecimal(row[Str(-1716713094)]).ToString(Str(-1716767579));
             string unit = BeepPlayer.ToText(row[Str(-1716729196)]);
             string itemName = BeepPlayer.ToText(row[Str(-1716729181)]);
             if (discount1 + discount2 + discount3 + discount4 > decimal.Zero)
@@ -1587,26 +1587,26 @@ internal sealed class ReportPrinter3
         lines.AddSeparator(width, ItemList.LineStyle.Normal, style);
         style = printMode == 1 ? 1 : (printMode == 2 || printMode == 3 ? 2 : 0);
 
-        decimal totalQuantity = BeepPlayer.ToDecimal2(head[Str(-1716904237)]);
-        decimal totalItems = BeepPlayer.ToDecimal2(head[Str(-1716904255)]);
-        decimal amount = BeepPlayer.ToDecimal2(head[Str(-1716904258)]);
+        decimal totalQuantity = BeepPlayer.ToDecimal(head[Str(-1716904237)]);
+        decimal totalItems = BeepPlayer.ToDecimal(head[Str(-1716904255)]);
+        decimal amount = BeepPlayer.ToDecimal(head[Str(-1716904258)]);
         text = Str(-1716904288) + lines.AlignLeft(totalQuantity.ToString(Str(-1716604344)), 11) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 20);
         lines.AddLine(text, 0);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904303)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904303)]);
         text = Str(-1716904319) + lines.AlignLeft(totalItems.ToString(Str(-1716604344)), 11) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 20);
         lines.AddLine(text, 0);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904711)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904711)]);
         text = lines.AlignLeft(Str(-1716904334), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716684279)), 20);
         lines.AddLine(text, 0);
         int discountCount = 0;
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904767)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904767)]);
         if (amount > decimal.Zero)
         {
             text = lines.AlignLeft(Str(-1716684197), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 20);
             lines.AddLine(text, style);
             discountCount++;
         }
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904770)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904770)]);
         if (amount > decimal.Zero)
         {
             text = lines.AlignLeft(Str(-1716753152), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 20);
@@ -1615,7 +1615,7 @@ internal sealed class ReportPrinter3
         }
         if (discountCount > 0)
         {
-            amount = BeepPlayer.ToDecimal2(head[Str(-1716916345)]);
+            amount = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
             text = lines.AlignLeft(Str(-1716904826), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 20);
             lines.AddLine(text, style);
             lines.AddSeparator(20, ItemList.LineStyle.Double, style);
@@ -1623,7 +1623,7 @@ internal sealed class ReportPrinter3
         decimal paid = 0M;
         for (int i = 0; i < PaymentKeys.Length; i++)
         {
-            amount = BeepPlayer.ToDecimal2(head[Str(PaymentKeys[i])]);
+            amount = BeepPlayer.ToDecimal(head[Str(PaymentKeys[i])]);
             if (amount > decimal.Zero)
             {
                 text = lines.AlignLeft(Str(PaymentLabels[i]), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 20);
@@ -1631,14 +1631,14 @@ internal sealed class ReportPrinter3
                 paid += amount;
             }
         }
-        decimal netTotal = BeepPlayer.ToDecimal2(head[Str(-1716916345)]);
+        decimal netTotal = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
         decimal change = paid - netTotal;
         lines.AddSeparator(20, ItemList.LineStyle.Double, style);
         text = lines.AlignLeft(Str(-1716765421), 19) + Str(-1716768230) + lines.AlignRight(change.ToString(Str(-1716767579)), 20);
         lines.AddLine(text, style);
         text = lines.EmptyLine(width);
         lines.AddLine(text, style);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716903942)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716903942)]);
         string kind = BeepPlayer.ToText(head[Str(-1716903977)]);
         if (amount > decimal.Zero)
         {
@@ -1667,7 +1667,7 @@ internal sealed class ReportPrinter3
         if (CommissionCalculator.CalcMode != 0)
         {
             lines.AddSeparator(width, ItemList.LineStyle.Normal, 0);
-            decimal fee = BeepPlayer.ToDecimal2(head[Str(-1716533569)]);
+            decimal fee = BeepPlayer.ToDecimal(head[Str(-1716533569)]);
             text = commission.BuildDisplayText(date, fee, commissionKey);
             lines.AddLine(text, ItemList.LineStyle.Wrap, textAlign, style);
             lines.AddSeparator(width, ItemList.LineStyle.Normal, style);
@@ -1800,16 +1800,16 @@ internal sealed class ReportPrinter3
                 text = lines.AlignLeft(prefix + itemName, 25) + lines.AlignRight(unit, 7);
             }
             lines.AddLine(text, 0);
-            decimal discount1 = BeepPlayer.ToDecimal2(row[Str(-1716553792)]);
-            decimal discount2 = BeepPlayer.ToDecimal2(row[Str(-1716904632)]);
-            decimal discount3 = BeepPlayer.ToDecimal2(row[Str(-1716904648)]);
-            decimal discount4 = BeepPlayer.ToDecimal2(row[Str(-1716904664)]);
+            decimal discount1 = BeepPlayer.ToDecimal(row[Str(-1716553792)]);
+            decimal discount2 = BeepPlayer.ToDecimal(row[Str(-1716904632)]);
+            decimal discount3 = BeepPlayer.ToDecimal(row[Str(-1716904648)]);
+            decimal discount4 = BeepPlayer.ToDecimal(row[Str(-1716904664)]);
             // Quantity and price are read as double here, while the other layouts use decimal.
             double figure = BeepPlayer.ToDouble(row[Str(-1716778572)]);
             string quantity = figure.ToString(Str(-1716604344));
             figure = BeepPlayer.ToDouble(row[Str(-1716729315)]);
             string price = figure.ToString(Str(-1716604344));
-            string subtotal = BeepPlayer.ToDecimal2(row[Str(-1716713094)]).ToString(Str(-1716767579));
+            string subtotal = BeepPlayer.ToDecimal(row[Str(-1716713094)]).ToString(Str(-1716767579));
             if (discount1 + discount2 + discount3 + discount4 > decimal.Zero)
             {
                 string discounts = FormatDiscounts(discount1, discount2, discount3, discount4, Str(-1716904166));
@@ -1838,27 +1838,27 @@ internal sealed class ReportPrinter3
                 lines.AddLine(text, 0);
             }
         }
-        decimal totalQuantity = BeepPlayer.ToDecimal2(head[Str(-1716904237)]);
-        decimal totalItems = BeepPlayer.ToDecimal2(head[Str(-1716904255)]);
+        decimal totalQuantity = BeepPlayer.ToDecimal(head[Str(-1716904237)]);
+        decimal totalItems = BeepPlayer.ToDecimal(head[Str(-1716904255)]);
         lines.AddSeparator(width, ItemList.LineStyle.Normal, 0);
-        decimal amount = BeepPlayer.ToDecimal2(head[Str(-1716904258)]);
+        decimal amount = BeepPlayer.ToDecimal(head[Str(-1716904258)]);
         text = Str(-1716904288) + lines.AlignLeft(totalQuantity.ToString(Str(-1716604344)), 9) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 14);
         lines.AddLine(text, 0);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904303)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904303)]);
         text = Str(-1716904319) + lines.AlignLeft(totalItems.ToString(Str(-1716604344)), 9) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 14);
         lines.AddLine(text, 0);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904711)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904711)]);
         text = lines.AlignLeft(Str(-1716904334), 13) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716684279)), 18);
         lines.AddLine(text, 0);
         int discountCount = 0;
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904767)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904767)]);
         if (amount > decimal.Zero)
         {
             text = lines.AlignLeft(Str(-1716684197), 13) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 18);
             lines.AddLine(text, 0);
             discountCount++;
         }
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904770)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904770)]);
         if (amount > decimal.Zero)
         {
             text = lines.AlignLeft(Str(-1716753152), 13) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 18);
@@ -1867,7 +1867,7 @@ internal sealed class ReportPrinter3
         }
         if (discountCount > 0)
         {
-            amount = BeepPlayer.ToDecimal2(head[Str(-1716916345)]);
+            amount = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
             text = lines.AlignLeft(Str(-1716904826), 13) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 18);
             lines.AddLine(text, 0);
             // The double rule is 18 columns, matching the width of the amount field.
@@ -1876,7 +1876,7 @@ internal sealed class ReportPrinter3
         decimal paid = 0M;
         for (int i = 0; i < PaymentKeys.Length; i++)
         {
-            amount = BeepPlayer.ToDecimal2(head[Str(PaymentKeys[i])]);
+            amount = BeepPlayer.ToDecimal(head[Str(PaymentKeys[i])]);
             if (amount > decimal.Zero)
             {
                 text = lines.AlignLeft(Str(PaymentLabels[i]), 13) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 18);
@@ -1884,14 +1884,14 @@ internal sealed class ReportPrinter3
                 paid += amount;
             }
         }
-        decimal netTotal = BeepPlayer.ToDecimal2(head[Str(-1716916345)]);
+        decimal netTotal = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
         decimal change = paid - netTotal;
         lines.AddSeparator(18, ItemList.LineStyle.Double, 0);
         text = lines.AlignLeft(Str(-1716765421), 13) + Str(-1716768230) + lines.AlignRight(change.ToString(Str(-1716767579)), 18);
         lines.AddLine(text, 0);
         text = lines.EmptyLine(width);
         lines.AddLine(text, 0);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716903942)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716903942)]);
         string kind = BeepPlayer.ToText(head[Str(-1716903977)]);
         if (amount > decimal.Zero)
         {
@@ -1922,7 +1922,7 @@ internal sealed class ReportPrinter3
         if (CommissionCalculator.CalcMode != 0)
         {
             lines.AddSeparator(width, ItemList.LineStyle.Normal, 0);
-            decimal fee = BeepPlayer.ToDecimal2(head[Str(-1716533569)]);
+            decimal fee = BeepPlayer.ToDecimal(head[Str(-1716533569)]);
             text = commission.BuildDisplayText(date, fee, commissionKey);
             lines.AddLine(text, ItemList.LineStyle.Wrap, textAlign, 0);
             lines.AddSeparator(width, ItemList.LineStyle.Normal, 0);
@@ -2017,8 +2017,8 @@ internal sealed class ReportPrinter3
         text = lines.AlignLeft(Str(-1716904130) + value, 24) + lines.AlignRight(extra, 8);
         lines.AddLine(text, 0);
         string commissionKey = BeepPlayer.ToText(head[Str(-1716707029)]);
-        decimal totalQuantity = BeepPlayer.ToDecimal2(head[Str(-1716904237)]);
-        decimal totalItems = BeepPlayer.ToDecimal2(head[Str(-1716904255)]);
+        decimal totalQuantity = BeepPlayer.ToDecimal(head[Str(-1716904237)]);
+        decimal totalItems = BeepPlayer.ToDecimal(head[Str(-1716904255)]);
         int customerMode = lines.ParseOptionCode(Settings2.CodeSlot6);
         if (customerMode == 1 || customerMode == 3)
         {
@@ -2040,15 +2040,15 @@ internal sealed class ReportPrinter3
         {
             count++;
             string number = count.ToString() + Str(-1716771655);
-            decimal discount1 = BeepPlayer.ToDecimal2(row[Str(-1716553792)]);
-            decimal discount2 = BeepPlayer.ToDecimal2(row[Str(-1716904632)]);
-            decimal discount3 = BeepPlayer.ToDecimal2(row[Str(-1716904648)]);
-            decimal discount4 = BeepPlayer.ToDecimal2(row[Str(-1716904664)]);
-            string quantity = BeepPlayer.ToDecimal2(row[Str(-1716778572)]).ToString(Str(-1716604344));
-            string price = BeepPlayer.ToDecimal2(row[Str(-1716729315)]).ToString(Str(-1716604344));
+            decimal discount1 = BeepPlayer.ToDecimal(row[Str(-1716553792)]);
+            decimal discount2 = BeepPlayer.ToDecimal(row[Str(-1716904632)]);
+            decimal discount3 = BeepPlayer.ToDecimal(row[Str(-1716904648)]);
+            decimal discount4 = BeepPlayer.ToDecimal(row[Str(-1716904664)]);
+            string quantity = BeepPlayer.ToDecimal(row[Str(-1716778572)]).ToString(Str(-1716604344));
+            string price = BeepPlayer.ToDecimal(row[Str(-1716729315)]).ToString(Str(-1716604344));
             // In this layout the subtotal and all totals and payments use the same format as the
             // total amounts.
-            string subtotal = BeepPlayer.ToDecimal2(row[Str(-1716713094)]).ToString(Str(-1716684279));
+            string subtotal = BeepPlayer.ToDecimal(row[Str(-1716713094)]).ToString(Str(-1716684279));
             string itemName = BeepPlayer.ToText(row[Str(-1716729181)]);
             if (discount1 + discount2 + discount3 + discount4 > decimal.Zero)
             {
@@ -2079,24 +2079,24 @@ internal sealed class ReportPrinter3
             }
         }
         lines.AddSeparator(width, ItemList.LineStyle.Normal, 0);
-        decimal amount = BeepPlayer.ToDecimal2(head[Str(-1716904258)]);
+        decimal amount = BeepPlayer.ToDecimal(head[Str(-1716904258)]);
         text = Str(-1716904288) + lines.AlignLeft(totalQuantity.ToString(Str(-1716604344)), 9) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 14);
         lines.AddLine(text, 0);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904303)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904303)]);
         text = Str(-1716904319) + lines.AlignLeft(totalItems.ToString(Str(-1716604344)), 9) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 14);
         lines.AddLine(text, 0);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904711)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904711)]);
         text = lines.AlignLeft(Str(-1716904334), 13) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716684279)), 18);
         lines.AddLine(text, 0);
         int discountCount = 0;
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904767)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904767)]);
         if (amount > decimal.Zero)
         {
             text = lines.AlignLeft(Str(-1716684197), 13) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716684279)), 18);
             lines.AddLine(text, 0);
             discountCount++;
         }
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716904770)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716904770)]);
         if (amount > decimal.Zero)
         {
             text = lines.AlignLeft(Str(-1716753152), 13) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716684279)), 18);
@@ -2105,7 +2105,7 @@ internal sealed class ReportPrinter3
         }
         if (discountCount > 0)
         {
-            amount = BeepPlayer.ToDecimal2(head[Str(-1716916345)]);
+            amount = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
             text = lines.AlignLeft(Str(-1716904826), 13) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716684279)), 18);
             lines.AddLine(text, 0);
             lines.AddSeparator(18, ItemList.LineStyle.Double, 0);
@@ -2113,7 +2113,7 @@ internal sealed class ReportPrinter3
         decimal paid = 0M;
         for (int i = 0; i < PaymentKeys.Length; i++)
         {
-            amount = BeepPlayer.ToDecimal2(head[Str(PaymentKeys[i])]);
+            amount = BeepPlayer.ToDecimal(head[Str(PaymentKeys[i])]);
             if (amount > decimal.Zero)
             {
                 text = lines.AlignLeft(Str(PaymentLabels[i]), 13) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716684279)), 18);
@@ -2121,14 +2121,14 @@ internal sealed class ReportPrinter3
                 paid += amount;
             }
         }
-        decimal netTotal = BeepPlayer.ToDecimal2(head[Str(-1716916345)]);
+        decimal netTotal = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
         decimal change = paid - netTotal;
         lines.AddSeparator(18, ItemList.LineStyle.Double, 0);
         text = lines.AlignLeft(Str(-1716765421), 13) + Str(-1716768230) + lines.AlignRight(change.ToString(Str(-1716684279)), 18);
         lines.AddLine(text, 0);
         text = lines.EmptyLine(width);
         lines.AddLine(text, 0);
-        amount = BeepPlayer.ToDecimal2(head[Str(-1716903942)]);
+        amount = BeepPlayer.ToDecimal(head[Str(-1716903942)]);
         string kind = BeepPlayer.ToText(head[Str(-1716903977)]);
         if (amount > decimal.Zero)
         {
@@ -2158,7 +2158,7 @@ internal sealed class ReportPrinter3
         if (CommissionCalculator.CalcMode != 0)
         {
             lines.AddSeparator(width, ItemList.LineStyle.Normal, 0);
-            decimal fee = BeepPlayer.ToDecimal2(head[Str(-1716533569)]);
+            decimal fee = BeepPlayer.ToDecimal(head[Str(-1716533569)]);
             text = commission.BuildDisplayText(date, fee, commissionKey);
             lines.AddLine(text, ItemList.LineStyle.Wrap, textAlign, 0);
             lines.AddSeparator(width, ItemList.LineStyle.Normal, 0);

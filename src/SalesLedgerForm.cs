@@ -139,7 +139,7 @@ public sealed class SalesLedgerForm : XtraForm
         }
         foreach (DataRow row in table.Rows)
         {
-            decimal amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716775270)]);
+            decimal amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716775270)]);
             openingBalance += amount;
         }
         query = StringTable.GetString2(-1717543768);
@@ -153,7 +153,7 @@ public sealed class SalesLedgerForm : XtraForm
         }
         foreach (DataRow row2 in table.Rows)
         {
-            decimal amount = BeepPlayer.ToDecimal2(row2[StringTable.GetString2(-1716775270)]);
+            decimal amount = BeepPlayer.ToDecimal(row2[StringTable.GetString2(-1716775270)]);
             openingBalance += amount;
             // The running balance starts from the opening balance, which includes movements from
             // the year start up to the period start.
@@ -183,13 +183,13 @@ public sealed class SalesLedgerForm : XtraForm
             row4[StringTable.GetString2(-1716773040)] = BeepPlayer.ToText(row1[StringTable.GetString2(-1716773040)]);
             row4[StringTable.GetString2(-1716755260)] = BeepPlayer.ToText(row1[StringTable.GetString2(-1716755260)]);
             row4[StringTable.GetString2(-1716777468)] = BeepPlayer.ToText(row1[StringTable.GetString2(-1716777468)]);
-            row4[StringTable.GetString2(-1716916345)] = BeepPlayer.ToDecimal2(row1[StringTable.GetString2(-1716916345)]);
-            row4[StringTable.GetString2(-1716533569)] = BeepPlayer.ToDecimal2(row1[StringTable.GetString2(-1716533569)]);
+            row4[StringTable.GetString2(-1716916345)] = BeepPlayer.ToDecimal(row1[StringTable.GetString2(-1716916345)]);
+            row4[StringTable.GetString2(-1716533569)] = BeepPlayer.ToDecimal(row1[StringTable.GetString2(-1716533569)]);
             row4[StringTable.GetString2(-1716778506)] = BeepPlayer.ToText(row1[StringTable.GetString2(-1716778506)]);
             this.ledgerTable.Rows.Add(row4);
             // The running total adds each row's balance-column value, not its amount, so the final
             // figure depends on what the query returns in that column.
-            runningBalance += BeepPlayer.ToDecimal2(row1[StringTable.GetString2(-1716533569)]);
+            runningBalance += BeepPlayer.ToDecimal(row1[StringTable.GetString2(-1716533569)]);
         }
         // Remember the selected row so the selection survives rebinding. With nothing selected,
         // GetSelectedRows returns an empty array, indexing it throws, and index stays -1.
@@ -290,7 +290,7 @@ public sealed class SalesLedgerForm : XtraForm
             this.selectedCode = dialog.GetEntryCode();
             this.selectedName = dialog.GetEntryName();
             this.totalEdit.EditValue = dialog.GetBalance();
-            this.balance = BeepPlayer.ToDecimal2(this.totalEdit.EditValue);
+            this.balance = BeepPlayer.ToDecimal(this.totalEdit.EditValue);
             this.LoadLedger();
         }
     }

@@ -265,8 +265,8 @@ public sealed class SalesReportForm : XtraForm
 			// The percent is reset for each row so a value cannot carry over from the previous
 			// row.
 			percent = default(decimal);
-			baseAmount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716880654)]);
-			profitAmount = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716880671)]);
+			baseAmount = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716880654)]);
+			profitAmount = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716880671)]);
 			try
 			{
 				// A zero base yields 100 rather than a division by zero.
@@ -300,8 +300,8 @@ public sealed class SalesReportForm : XtraForm
 		{
 			DataRow dataRow2 = rows2[i];
 			percent = default(decimal);
-			baseAmount = BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1716880654)]);
-			salesAmount = BeepPlayer.ToDecimal2(dataRow2[StringTable.GetString2(-1716713094)]);
+			baseAmount = BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1716880654)]);
+			salesAmount = BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1716713094)]);
 			try
 			{
 				if (salesAmount != decimal.Zero)

@@ -142,7 +142,7 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
         this.itemTable.Columns.Add(StringTable.GetString2(-1716729448));
         this.itemTable.Columns.Add(StringTable.GetString2(-1716598575));
         // The four price columns are typed as decimal, so the grid formats them numerically and
-        // ToDecimal2 results fit without conversion.
+        // ToDecimal results fit without conversion.
         this.itemTable.Columns.Add(StringTable.GetString2(-1716606735), typeof(decimal));
         this.itemTable.Columns.Add(StringTable.GetString2(-1716606746), typeof(decimal));
         this.itemTable.Columns.Add(StringTable.GetString2(-1716606741), typeof(decimal));
@@ -186,7 +186,7 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
         this.lookupService.FillAaplCombo(this.cboCategory);
         this.cboCategory.EditValue = string.Empty;
 
-        // The four price columns are passed to aioz one by one after the grid table is bound.
+        // The four price columns are passed to ApplyStyle one by one after the grid table is bound.
         BeepPlayer.ApplyStyle(this.colOriginalPrice);
         BeepPlayer.ApplyStyle(this.colPriceTop);
         BeepPlayer.ApplyStyle(this.colDiscRate);
@@ -278,10 +278,10 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
                 newRow[StringTable.GetString2(-1716748054)] =BeepPlayer.ToText(detail[StringTable.GetString2(-1716729181)]);
                 newRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(detail[StringTable.GetString2(-1716729196)]);
                 newRow[StringTable.GetString2(-1716598575)] = BeepPlayer.ToText(detail[StringTable.GetString2(-1716598015)]);
-                newRow[StringTable.GetString2(-1716606735)] = BeepPlayer.ToDecimal2(detail[StringTable.GetString2(-1716598032)]);
-                newRow[StringTable.GetString2(-1716606746)] =BeepPlayer.ToDecimal2(detail[StringTable.GetString2(-1716598046)]);
-                newRow[StringTable.GetString2(-1716606741)] = BeepPlayer.ToDecimal2(detail[StringTable.GetString2(-1716598060)]);
-                newRow[StringTable.GetString2(-1716606768)] = BeepPlayer.ToDecimal2(detail[StringTable.GetString2(-1716598074)]);
+                newRow[StringTable.GetString2(-1716606735)] = BeepPlayer.ToDecimal(detail[StringTable.GetString2(-1716598032)]);
+                newRow[StringTable.GetString2(-1716606746)] =BeepPlayer.ToDecimal(detail[StringTable.GetString2(-1716598046)]);
+                newRow[StringTable.GetString2(-1716606741)] = BeepPlayer.ToDecimal(detail[StringTable.GetString2(-1716598060)]);
+                newRow[StringTable.GetString2(-1716606768)] = BeepPlayer.ToDecimal(detail[StringTable.GetString2(-1716598074)]);
                 newRow[StringTable.GetString2(-1716708699)] =BeepPlayer.ToText(detail[StringTable.GetString2(-1716708699)]);
                 newRow[StringTable.GetString2(-1716598588)] = BeepPlayer.ToText(detail[StringTable.GetString2(-1716598072)]);
                 // Rows loaded from the database get a different marker than rows added through the
@@ -356,10 +356,10 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
                     insertBuilder.AddValue(StringTable.GetString2(-1716729135), BeepPlayer.ToText(itemRow[StringTable.GetString2(-1716729436)]));
                     insertBuilder.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(itemRow[StringTable.GetString2(-1716729448)]));
                     insertBuilder.AddValue(StringTable.GetString2(-1716598015), BeepPlayer.ToText(itemRow[StringTable.GetString2(-1716598575)]));
-                    insertBuilder.AddValue(StringTable.GetString2(-1716598032), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606735)]));
-                    insertBuilder.AddValue(StringTable.GetString2(-1716598046), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606746)]));
-                    insertBuilder.AddValue(StringTable.GetString2(-1716598060), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606741)]));
-                    insertBuilder.AddValue(StringTable.GetString2(-1716598074), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606768)]));
+                    insertBuilder.AddValue(StringTable.GetString2(-1716598032), BeepPlayer.ToDecimal(itemRow[StringTable.GetString2(-1716606735)]));
+                    insertBuilder.AddValue(StringTable.GetString2(-1716598046), BeepPlayer.ToDecimal(itemRow[StringTable.GetString2(-1716606746)]));
+                    insertBuilder.AddValue(StringTable.GetString2(-1716598060), BeepPlayer.ToDecimal(itemRow[StringTable.GetString2(-1716606741)]));
+                    insertBuilder.AddValue(StringTable.GetString2(-1716598074), BeepPlayer.ToDecimal(itemRow[StringTable.GetString2(-1716606768)]));
                     insertBuilder.AddValue(StringTable.GetString2(-1716598072), BeepPlayer.ToText(itemRow[StringTable.GetString2(-1716598588)]));
                     insertBuilder.AddToBatch();
                 }
@@ -424,10 +424,10 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
                     modifyBuilder.AddValue(StringTable.GetString2(-1716729135), BeepPlayer.ToText(itemRow[StringTable.GetString2(-1716729436)]));
                     modifyBuilder.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(itemRow[StringTable.GetString2(-1716729448)]));
                     modifyBuilder.AddValue(StringTable.GetString2(-1716598015), BeepPlayer.ToText(itemRow[StringTable.GetString2(-1716598575)]));
-                    modifyBuilder.AddValue(StringTable.GetString2(-1716598032), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606735)]));
-                    modifyBuilder.AddValue(StringTable.GetString2(-1716598046), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606746)]));
-                    modifyBuilder.AddValue(StringTable.GetString2(-1716598060), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606741)]));
-                    modifyBuilder.AddValue(StringTable.GetString2(-1716598074), BeepPlayer.ToDecimal2(itemRow[StringTable.GetString2(-1716606768)]));
+                    modifyBuilder.AddValue(StringTable.GetString2(-1716598032), BeepPlayer.ToDecimal(itemRow[StringTable.GetString2(-1716606735)]));
+                    modifyBuilder.AddValue(StringTable.GetString2(-1716598046), BeepPlayer.ToDecimal(itemRow[StringTable.GetString2(-1716606746)]));
+                    modifyBuilder.AddValue(StringTable.GetString2(-1716598060), BeepPlayer.ToDecimal(itemRow[StringTable.GetString2(-1716606741)]));
+                    modifyBuilder.AddValue(StringTable.GetString2(-1716598074), BeepPlayer.ToDecimal(itemRow[StringTable.GetString2(-1716606768)]));
                     modifyBuilder.AddValue(StringTable.GetString2(-1716598072), BeepPlayer.ToText(itemRow[StringTable.GetString2(-1716598588)]));
                     modifyBuilder.AddToBatch();
                 }
@@ -650,7 +650,7 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
                 string description = BeepPlayer.ToText(item[StringTable.GetString2(-1716729448)]);
 
                 // An item counts as a duplicate when both its code and its description already
-                // appear in the grid. Both values go through aoyi before being placed in the
+                // appear in the grid. Both values go through EscapeFilter before being placed in the
                 // Select filter.
                 if (this.itemTable.Select(StringTable.GetString2(-1716595326) + BeepPlayer.EscapeFilter(itemCode) + StringTable.GetString2(-1716595329) + BeepPlayer.EscapeFilter(description) + StringTable.GetString2(-1716770838)).Length != 0)
                 {
@@ -663,10 +663,10 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
                 newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(item[StringTable.GetString2(-1716748054)]);
                 newRow[StringTable.GetString2(-1716729448)] = description;
                 newRow[StringTable.GetString2(-1716598575)] = BeepPlayer.ToText(item[StringTable.GetString2(-1716598575)]);
-                newRow[StringTable.GetString2(-1716606735)] = BeepPlayer.ToDecimal2(item[StringTable.GetString2(-1716606735)]);
-                newRow[StringTable.GetString2(-1716606746)] = BeepPlayer.ToDecimal2(item[StringTable.GetString2(-1716606746)]);
-                newRow[StringTable.GetString2(-1716606741)] = BeepPlayer.ToDecimal2(item[StringTable.GetString2(-1716606741)]);
-                newRow[StringTable.GetString2(-1716606768)] = BeepPlayer.ToDecimal2(item[StringTable.GetString2(-1716606768)]);
+                newRow[StringTable.GetString2(-1716606735)] = BeepPlayer.ToDecimal(item[StringTable.GetString2(-1716606735)]);
+                newRow[StringTable.GetString2(-1716606746)] = BeepPlayer.ToDecimal(item[StringTable.GetString2(-1716606746)]);
+                newRow[StringTable.GetString2(-1716606741)] = BeepPlayer.ToDecimal(item[StringTable.GetString2(-1716606741)]);
+                newRow[StringTable.GetString2(-1716606768)] = BeepPlayer.ToDecimal(item[StringTable.GetString2(-1716606768)]);
                 newRow[StringTable.GetString2(-1716598588)] = BeepPlayer.ToText(item[StringTable.GetString2(-1716598588)]);
                 // Marks the row as new, so the next save inserts it.
                 newRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734726);

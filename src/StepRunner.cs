@@ -58,9 +58,9 @@ internal sealed class StepRunner
         {
             // The three sums are taken from the current row only, so each row is judged on its
             // own amounts.
-            first = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716737838)]);
-            second = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717161287)]);
-            third = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717161301)]);
+            first = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716737838)]);
+            second = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717161287)]);
+            third = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717161301)]);
             sourceId = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
             if (first > 0 || second > 0 || third > 0)
             {
@@ -119,9 +119,9 @@ internal sealed class StepRunner
             {
                 // The sums are taken from the current row only, so each row, for every code, is
                 // judged on its own amounts.
-                first = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716737838)]);
-                second = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717161287)]);
-                third = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1717161301)]);
+                first = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716737838)]);
+                second = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717161287)]);
+                third = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717161301)]);
                 sourceId = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
                 if (first > 0 || second > 0 || third > 0)
                 {

@@ -519,8 +519,8 @@ public sealed class TradeDocumentForm : XtraForm
         foreach (DataRow row in table.Rows)
         {
             string rowSymbol = lookupService.GetCurrencySymbol(BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
-            decimal value = Math.Round(BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
-            decimal rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760370)]);
+            decimal value = Math.Round(BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]), Settings2.DecimalPlaces);
+            decimal rate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760370)]);
             // First header branch: the amount is divided by the row rate, then multiplied by the
             // header rate. Example: amount 100, row rate 4, header rate 2 gives 100 / 4 = 25, then
             // 25 × 2 = 50. A row rate of zero makes decimal division throw, so row rates must be
@@ -716,8 +716,8 @@ public sealed class TradeDocumentForm : XtraForm
         query.AddValue(StringTable.GetString2(-1716777794), BeepPlayer.ToText(row[StringTable.GetString2(-1716777794)]));
         query.AddValue(StringTable.GetString2(-1716777607), BeepPlayer.ToText(row[StringTable.GetString2(-1716777607)]));
         query.AddValue(StringTable.GetString2(-1716778506), description);
-        query.AddValue(StringTable.GetString2(-1716760370), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760370)]));
-        query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]));
+        query.AddValue(StringTable.GetString2(-1716760370), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760370)]));
+        query.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
         query.AddValue(StringTable.GetString2(-1716777702), BeepPlayer.ToBool(row[StringTable.GetString2(-1716737405)]));
         if (!costCenter.Equals(string.Empty))
         {
@@ -769,7 +769,7 @@ public sealed class TradeDocumentForm : XtraForm
     private void AddDetailJournalLine(ref int lineNo, string number, DateTime postingDate, DataRow row, string description, string costCenter, ref QueryBuilder2 query)
     {
         string account = BeepPlayer.ToText(row[StringTable.GetString2(-1716777794)]);
-        decimal value = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716760397)]);
+        decimal value = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
         if (IsFirstKind())
         {
             AddJournalLine(ref lineNo, number, postingDate, description, account, false, value, costCenter, ref query);
@@ -1072,14 +1072,14 @@ public sealed class TradeDocumentForm : XtraForm
             accountLookup.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716777794)]);
             dateEdit.EditValue = BeepPlayer.ToDateValue(dt.Rows[0][StringTable.GetString2(-1716756087)]);
             currencyCombo.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716777607)]);
-            rateEdit.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716760370)]);
-            amountEdit.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716760397)]);
+            rateEdit.EditValue = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716760370)]);
+            amountEdit.EditValue = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716760397)]);
             descriptionEdit.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716756119)]);
-            totalEdit.EditValue = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716746545)]);
+            totalEdit.EditValue = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716746545)]);
             costCenterLookup.EditValue = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716778594)]);
             // The loaded amount and account are kept apart from the editors. UpdateDocument
             // compares against them for the balance checks.
-            originalAmount = BeepPlayer.ToDecimal2(dt.Rows[0][StringTable.GetString2(-1716760397)]);
+            originalAmount = BeepPlayer.ToDecimal(dt.Rows[0][StringTable.GetString2(-1716760397)]);
             originalAccount = BeepPlayer.ToText(dt.Rows[0][StringTable.GetString2(-1716777794)]);
             LoadDetails(number);
             // Called with nulls to apply the cost center column lock for the first selected row
@@ -1123,8 +1123,8 @@ public sealed class TradeDocumentForm : XtraForm
                 dr[StringTable.GetString2(-1716777095)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777095)]);
                 dr[StringTable.GetString2(-1716777607)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777607)]);
                 dr[StringTable.GetString2(-1716778506)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716778506)]);
-                dr[StringTable.GetString2(-1716760370)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760370)]);
-                dr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716760397)]);
+                dr[StringTable.GetString2(-1716760370)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716760370)]);
+                dr[StringTable.GetString2(-1716760397)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716760397)]);
                 bool chd;
                 dr[StringTable.GetString2(-1716737405)] = bool.TryParse(BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716777702)]), out chd) ? chd : false;
                 dr[StringTable.GetString2(-1716737419)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716778594)]);

@@ -553,10 +553,10 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             accountLookup.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777794)]);
             dateEdit.EditValue = BeepPlayer.ToDateValue(table.Rows[0]["TGL_MS_TR"]);
             currencyCombo.EditValue = BeepPlayer.ToText(table.Rows[0]["KD_TR_MS_TR"]);
-            rateEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0]["PPN_MS_TR"]);
-            amountEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0]["INPUT_AK"]);
+            rateEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0]["PPN_MS_TR"]);
+            amountEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0]["INPUT_AK"]);
             // The stored amount is kept so that a later edit is checked only for its increase.
-            originalAmount = BeepPlayer.ToDecimal2(table.Rows[0]["INPUT_AK"]);
+            originalAmount = BeepPlayer.ToDecimal(table.Rows[0]["INPUT_AK"]);
             notesEdit.EditValue = BeepPlayer.ToText(table.Rows[0]["NOTES_MS_TR"]);
             paymentRefLookup.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716778594)]);
             // The tax row is loaded before the mode changes to Saved, so taxRefEdit is ready for
@@ -582,7 +582,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         {
             taxRefEdit.EditValue = BeepPlayer.ToText(table.Rows[0]["TR_TAX_PARENT_REF"]);
             relatedAccountLookup.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716777794)]);
-            relatedRateEdit.EditValue = BeepPlayer.ToDecimal2(table.Rows[0]["PPN_MS_TR"]);
+            relatedRateEdit.EditValue = BeepPlayer.ToDecimal(table.Rows[0]["PPN_MS_TR"]);
             relatedCurrencyCombo.EditValue = BeepPlayer.ToText(table.Rows[0]["KD_TR_MS_TR"]);
             salesRefLookup.EditValue = BeepPlayer.ToText(table.Rows[0][StringTable.GetString2(-1716778594)]);
         }

@@ -210,7 +210,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
 
         foreach (System.Data.DataRow row in table.Rows)
         {
-            total += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716713094)]);
+            total += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716713094)]);
         }
 
         // The sum is rounded to the configured number of decimal places. With no bound table, the
@@ -256,7 +256,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
                 // The tax amount is written to two columns. VoidTransactionRow reads one as the
                 // tax amount and the other as the amount to post back negated, so both must keep
                 // the same value.
-                decimal taxamount = BeepPlayer.ToDecimal2(dt.Rows[a][StringTable.GetString2(-1716988109)]);
+                decimal taxamount = BeepPlayer.ToDecimal(dt.Rows[a][StringTable.GetString2(-1716988109)]);
                 dr[StringTable.GetString2(-1716777419)] = transactionid;
                 dr[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                 dr[StringTable.GetString2(-1716606064)] = custAccount;
@@ -266,11 +266,11 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
                 dr[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(dt.Rows[a][StringTable.GetString2(-1716748054)]);
                 dr[StringTable.GetString2(-1716708561)] = BeepPlayer.ToText(dt.Rows[a][StringTable.GetString2(-1716708561)]);
                 dr[StringTable.GetString2(-1716729196)] = BeepPlayer.ToText(dt.Rows[a][StringTable.GetString2(-1716729196)]);
-                dr[StringTable.GetString2(-1716988077)] = BeepPlayer.ToDecimal2(dt.Rows[a][StringTable.GetString2(-1716988077)]);
-                dr[StringTable.GetString2(-1716988094)] = BeepPlayer.ToDecimal2(dt.Rows[a][StringTable.GetString2(-1716988094)]);
+                dr[StringTable.GetString2(-1716988077)] = BeepPlayer.ToDecimal(dt.Rows[a][StringTable.GetString2(-1716988077)]);
+                dr[StringTable.GetString2(-1716988094)] = BeepPlayer.ToDecimal(dt.Rows[a][StringTable.GetString2(-1716988094)]);
                 dr[StringTable.GetString2(-1716988109)] = taxamount;
-                dr[StringTable.GetString2(-1716729315)] = BeepPlayer.ToDecimal2(dt.Rows[a][StringTable.GetString2(-1716729315)]);
-                dr[StringTable.GetString2(-1716713094)] = BeepPlayer.ToDecimal2(dt.Rows[a][StringTable.GetString2(-1716713094)]);
+                dr[StringTable.GetString2(-1716729315)] = BeepPlayer.ToDecimal(dt.Rows[a][StringTable.GetString2(-1716729315)]);
+                dr[StringTable.GetString2(-1716713094)] = BeepPlayer.ToDecimal(dt.Rows[a][StringTable.GetString2(-1716713094)]);
                 //create datetime
                 dr[StringTable.GetString2(-1716777468)] = BeepPlayer.ToDateValue(dt.Rows[a][StringTable.GetString2(-1716777468)]);
                 dr[StringTable.GetString2(-1717529097)] = taxamount;
@@ -278,7 +278,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
                 // The reference key is the reference, a separator and the transaction id joined in
                 // that order. It is passed as-is to the posting check in VoidTransactionRow.
                 dr[StringTable.GetString2(-1717489648)] = BeepPlayer.ToText(dt.Rows[a][StringTable.GetString2(-1717223206)]) + StringTable.GetString2(-1717489119) + transactionid;
-                dr[StringTable.GetString2(-1717219901)] = BeepPlayer.ToDecimal2(dt.Rows[a][StringTable.GetString2(-1717219901)]);
+                dr[StringTable.GetString2(-1717219901)] = BeepPlayer.ToDecimal(dt.Rows[a][StringTable.GetString2(-1717219901)]);
                 dr[StringTable.GetString2(-1716757889)] = BeepPlayer.ToText(dt.Rows[a][StringTable.GetString2(-1716757889)]);
                 dr[StringTable.GetString2(-1716778506)] = BeepPlayer.ToText(dt.Rows[a][StringTable.GetString2(-1716778506)]);
                 transactionTable.Rows.Add(dr);

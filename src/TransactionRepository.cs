@@ -557,7 +557,7 @@ sealed internal class TransactionRepository
 		}
 		if (table.Rows.Count > 0)
 		{
-			value = BeepPlayer.ToDecimal2(table.Rows[0]["MaxCredit"]);
+			value = BeepPlayer.ToDecimal(table.Rows[0]["MaxCredit"]);
 		}
 		return value;
 	}
@@ -586,7 +586,7 @@ sealed internal class TransactionRepository
 		}
 		if (table.Rows.Count > 0)
 		{
-			value = BeepPlayer.ToDecimal2(table.Rows[0]["MaxCustomerOrd"]);
+			value = BeepPlayer.ToDecimal(table.Rows[0]["MaxCustomerOrd"]);
 		}
 		return value;
 	}
@@ -615,7 +615,7 @@ sealed internal class TransactionRepository
             }
             if (table.Rows.Count > 0)
             {
-                value = BeepPlayer.ToDecimal2(table.Rows[0]["MaxSalesOrder"]);
+                value = BeepPlayer.ToDecimal(table.Rows[0]["MaxSalesOrder"]);
             }
             return value;
         }
@@ -644,7 +644,7 @@ sealed internal class TransactionRepository
             }
             if (table.Rows.Count > 0)
             {
-                value = BeepPlayer.ToDecimal2(table.Rows[0]["MaxCustomerPickup"]);
+                value = BeepPlayer.ToDecimal(table.Rows[0]["MaxCustomerPickup"]);
             }
             return value;
         }
@@ -673,7 +673,7 @@ sealed internal class TransactionRepository
             }
             if (table.Rows.Count > 0)
             {
-                value = BeepPlayer.ToDecimal2(table.Rows[0]["MaxInv"]);
+                value = BeepPlayer.ToDecimal(table.Rows[0]["MaxInv"]);
             }
             return value;
         }
@@ -711,8 +711,8 @@ sealed internal class TransactionRepository
             }
             foreach (System.Data.DataRow dataRow in table.Rows)
             {
-                maximumItems = BeepPlayer.ToDecimal2(dataRow["MaximumItems"]);
-                creditBalance = BeepPlayer.ToDecimal2(dataRow["CreditBalance"]);
+                maximumItems = BeepPlayer.ToDecimal(dataRow["MaximumItems"]);
+                creditBalance = BeepPlayer.ToDecimal(dataRow["CreditBalance"]);
                 checkCustomerOrders = BeepPlayer.ToBool(dataRow["MaximumCustomerOrder"]);
             }
             if (maximumItems == decimal.Zero && creditBalance == decimal.Zero)
@@ -730,8 +730,8 @@ sealed internal class TransactionRepository
             }
             foreach (System.Data.DataRow dataRow2 in table.Rows)
             {
-                todayTotal += BeepPlayer.ToDecimal2(dataRow2["A"]);
-                todayStock += BeepPlayer.ToDecimal2(dataRow2["A"]);
+                todayTotal += BeepPlayer.ToDecimal(dataRow2["A"]);
+                todayStock += BeepPlayer.ToDecimal(dataRow2["A"]);
             }
             sql = " Select CreditAmt1 + CreditAmt2 +  CreditAmt3 + HCreditAmt4 + UCreditAmt4 A From Invoice Where Credit = 1 AND InvDate <= '" + today + "'  ";
             this.db = new PostgresAccess(SharedState.ConnectionString);
@@ -744,8 +744,8 @@ sealed internal class TransactionRepository
             }
             foreach (System.Data.DataRow dataRow3 in table.Rows)
             {
-                runningTotal += BeepPlayer.ToDecimal2(dataRow3["A"]);
-                runningStock += BeepPlayer.ToDecimal2(dataRow3["A"]);
+                runningTotal += BeepPlayer.ToDecimal(dataRow3["A"]);
+                runningStock += BeepPlayer.ToDecimal(dataRow3["A"]);
             }
             if (checkCustomerOrders)
             {
@@ -761,7 +761,7 @@ sealed internal class TransactionRepository
                 }
                 foreach (object obj in table.Rows)
                 {
-                    orderCount = BeepPlayer.ToDecimal2(((System.Data.DataRow)obj)["A"]);
+                    orderCount = BeepPlayer.ToDecimal(((System.Data.DataRow)obj)["A"]);
                 }
             }
             if (maximumItems > decimal.Zero && todayTotal + runningTotal + orderCount + amount > maximumItems)
@@ -802,7 +802,7 @@ sealed internal class TransactionRepository
 		}
 		foreach (object dataRow in table.Rows)
 		{
-			total = BeepPlayer.ToDecimal2(((System.Data.DataRow)dataRow)["MaximumItems"]);
+			total = BeepPlayer.ToDecimal(((System.Data.DataRow)dataRow)["MaximumItems"]);
 		}
 		return total;
 	}
@@ -893,10 +893,10 @@ sealed internal class TransactionRepository
 		foreach (System.Data.DataRow dataRow in table.Rows)
 		{
 			string bankName = BeepPlayer.ToText(dataRow["BankName"]);
-			decimal ifsCode = BeepPlayer.ToDecimal2(dataRow["ifsCode"]);
-			decimal checkDigit = BeepPlayer.ToDecimal2(dataRow["CheckDit"]);
-			decimal posIfsCode = BeepPlayer.ToDecimal2(dataRow["PosIfsCode"]);
-			decimal hoIfsCode = BeepPlayer.ToDecimal2(dataRow["HOIfsCode"]);
+			decimal ifsCode = BeepPlayer.ToDecimal(dataRow["ifsCode"]);
+			decimal checkDigit = BeepPlayer.ToDecimal(dataRow["CheckDit"]);
+			decimal posIfsCode = BeepPlayer.ToDecimal(dataRow["PosIfsCode"]);
+			decimal hoIfsCode = BeepPlayer.ToDecimal(dataRow["HOIfsCode"]);
 			if (!this.HasIfsCapacity(bankName, paymentType, posIfsCode, hoIfsCode, ifsCode, checkDigit))
 			{
 				message = "Ifs Code Already Exist for Bank : " + bankName;
@@ -912,8 +912,8 @@ sealed internal class TransactionRepository
 		foreach (System.Data.DataRow dataRow in table.Rows)
 		{
 			string bankName = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1717164534)]);
-			decimal requested = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717165573)]);
-			decimal available = BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1717165591)]);
+			decimal requested = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717165573)]);
+			decimal available = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717165591)]);
 			if (!this.HasIfsCapacity(bankName, paymentType, available, decimal.Zero, requested, decimal.Zero))
 			{
 				message = "Ifs Code Already Exist for Bank : " + bankName;
@@ -949,7 +949,7 @@ sealed internal class TransactionRepository
 		existing = default(decimal);
 		foreach (object row in table.Rows)
 		{
-			existing = BeepPlayer.ToDecimal2(((System.Data.DataRow)row)["SUMUsrIfcs"]);
+			existing = BeepPlayer.ToDecimal(((System.Data.DataRow)row)["SUMUsrIfcs"]);
 		}
 		available = existing + (posAmount + hoAmount);
 		decimal requested = ifsAmount + checkAmount;

@@ -352,7 +352,7 @@ public sealed class VoucherEntryForm : XtraForm
 
         foreach (DataRow row in table.Rows)
         {
-            total += BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716713094)]);
+            total += BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716713094)]);
         }
 
         total = Math.Round(total, Settings2.DecimalPlaces);
@@ -484,10 +484,10 @@ public sealed class VoucherEntryForm : XtraForm
             {
                 BeepPlayer.ToText(balanceRow[StringTable.GetString2(-1716596438)]);
 
-                debit = BeepPlayer.ToDecimal2(balanceRow[StringTable.GetString2(-1716844100)]);
-                credit = BeepPlayer.ToDecimal2(balanceRow[StringTable.GetString2(-1716737810)]);
-                balance = BeepPlayer.ToDecimal2(balanceRow[StringTable.GetString2(-1716737838)]);
-                currentBalance = BeepPlayer.ToDecimal2(balanceRow[StringTable.GetString2(-1716988077)]);
+                debit = BeepPlayer.ToDecimal(balanceRow[StringTable.GetString2(-1716844100)]);
+                credit = BeepPlayer.ToDecimal(balanceRow[StringTable.GetString2(-1716737810)]);
+                balance = BeepPlayer.ToDecimal(balanceRow[StringTable.GetString2(-1716737838)]);
+                currentBalance = BeepPlayer.ToDecimal(balanceRow[StringTable.GetString2(-1716988077)]);
             }
 
             result = null;
@@ -563,10 +563,10 @@ public sealed class VoucherEntryForm : XtraForm
             movementNumber = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
             itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
             string state = BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]);
-            difference = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988109)]);
+            difference = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988109)]);
             kind = BeepPlayer.ToText(row[StringTable.GetString2(-1716606064)]);
-            newCount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988094)]);
-            currentCount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716988077)]);
+            newCount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988094)]);
+            currentCount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716988077)]);
             unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
             source = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
             documentDate = dtpBelgeTarihi.DateTime;
@@ -589,8 +589,8 @@ public sealed class VoucherEntryForm : XtraForm
                 query.AddValue(StringTable.GetString2(-1716988077), currentCount);
                 query.AddValue(StringTable.GetString2(-1716988094), newCount);
                 query.AddValue(StringTable.GetString2(-1716988109), difference);
-                query.AddValue(StringTable.GetString2(-1716729315), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729315)]));
-                query.AddValue(StringTable.GetString2(-1716713094), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716713094)]));
+                query.AddValue(StringTable.GetString2(-1716729315), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729315)]));
+                query.AddValue(StringTable.GetString2(-1716713094), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716713094)]));
                 query.AddValue(StringTable.GetString2(-1716777794), cboMusteri.EditValue);
                 query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
                 query.AddValue(StringTable.GetString2(-1716760410), txtUserId.EditValue);
@@ -607,7 +607,7 @@ public sealed class VoucherEntryForm : XtraForm
                 {
                     AddDetailPostings(movementNumber, StringTable.GetString2(-1716736956), ref query);
 
-                    decimal rate = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]);
+                    decimal rate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]);
                     string detailCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
                     priceCalculator.QueueStockCost(detailCode, documentNumber, documentDate, moduleCode, cboIslemTuru.Text, BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]), difference, BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]), rate, 0m, 0m, 1m, ref query);
 
@@ -788,7 +788,7 @@ public sealed class VoucherEntryForm : XtraForm
 
         foreach (DataRow row in rows.Rows)
         {
-            amount = BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716989882)]);
+            amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716989882)]);
             // Amounts are rounded away from zero to the configured decimal places before posting.
             // For example, 10.005 with 2 places becomes 10.01, and 10.004 becomes 10.00.
             amount = Math.Round(amount, Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
@@ -976,7 +976,7 @@ public sealed class VoucherEntryForm : XtraForm
 
                     if (movementNumber.Equals(detailMovementNumber) == true)
                     {
-                        priceCalculator.QueueMovementPrice(detailCode, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), movementNumber, documentNumber, moduleCode, Convert.ToString(cboIslemTuru.EditValue), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                        priceCalculator.QueueMovementPrice(detailCode, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), movementNumber, documentNumber, moduleCode, Convert.ToString(cboIslemTuru.EditValue), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
                     }
                 }
             }
@@ -994,7 +994,7 @@ public sealed class VoucherEntryForm : XtraForm
                     {
                         // Each payable detail queues two calls: one for the detail itself and one
                         // for its link back to this document.
-                        priceCalculator.QueueItemPrice(detailCode, detailMovementNumber, documentNumber, dtpBelgeTarihi.DateTime, moduleCode, cboIslemTuru.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(row[StringTable.GetString2(-1716729579)]), ref query);
+                        priceCalculator.QueueItemPrice(detailCode, detailMovementNumber, documentNumber, dtpBelgeTarihi.DateTime, moduleCode, cboIslemTuru.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
 
                         priceCalculator.QueueItemLink(detailCode, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), detailMovementNumber, BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]), (string)null, documentNumber, moduleCode, StringTable.GetString2(-1716767603), ref query);
                     }
@@ -1098,7 +1098,7 @@ public sealed class VoucherEntryForm : XtraForm
 
                 movementNumber = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716777419)]);
                 kind = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716606064)]);
-                difference = BeepPlayer.ToDecimal2(rows.Rows[index][StringTable.GetString2(-1716988109)]);
+                difference = BeepPlayer.ToDecimal(rows.Rows[index][StringTable.GetString2(-1716988109)]);
 
                 newRow[StringTable.GetString2(-1716777419)] = movementNumber;
                 // Loaded rows get the loaded-state marker. The save loop skips this state, and the
@@ -1110,11 +1110,11 @@ public sealed class VoucherEntryForm : XtraForm
                 newRow[StringTable.GetString2(-1716748054)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716748054)]);
                 newRow[StringTable.GetString2(-1716708561)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716708561)]);
                 newRow[StringTable.GetString2(-1716729196)] = BeepPlayer.ToText(rows.Rows[index][StringTable.GetString2(-1716729196)]);
-                newRow[StringTable.GetString2(-1716988077)] = BeepPlayer.ToDecimal2(rows.Rows[index][StringTable.GetString2(-1716988077)]);
-                newRow[StringTable.GetString2(-1716988094)] = BeepPlayer.ToDecimal2(rows.Rows[index][StringTable.GetString2(-1716988094)]);
+                newRow[StringTable.GetString2(-1716988077)] = BeepPlayer.ToDecimal(rows.Rows[index][StringTable.GetString2(-1716988077)]);
+                newRow[StringTable.GetString2(-1716988094)] = BeepPlayer.ToDecimal(rows.Rows[index][StringTable.GetString2(-1716988094)]);
                 newRow[StringTable.GetString2(-1716988109)] = difference;
-                newRow[StringTable.GetString2(-1716729315)] = BeepPlayer.ToDecimal2(rows.Rows[index][StringTable.GetString2(-1716729315)]);
-                newRow[StringTable.GetString2(-1716713094)] = BeepPlayer.ToDecimal2(rows.Rows[index][StringTable.GetString2(-1716713094)]);
+                newRow[StringTable.GetString2(-1716729315)] = BeepPlayer.ToDecimal(rows.Rows[index][StringTable.GetString2(-1716729315)]);
+                newRow[StringTable.GetString2(-1716713094)] = BeepPlayer.ToDecimal(rows.Rows[index][StringTable.GetString2(-1716713094)]);
                 newRow[StringTable.GetString2(-1716777468)] = BeepPlayer.ToDateValue(rows.Rows[index][StringTable.GetString2(-1716777468)]);
 
                 // The opening difference keeps the value as loaded. Deletion reverses exactly this
@@ -1226,7 +1226,7 @@ public sealed class VoucherEntryForm : XtraForm
                     receivableRow[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                     receivableRow[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(rows.Rows[receivableIndex][StringTable.GetString2(-1716729436)]);
                     receivableRow[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(rows.Rows[receivableIndex][StringTable.GetString2(-1717147871)]);
-                    receivableRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(rows.Rows[receivableIndex][StringTable.GetString2(-1716729579)]);
+                    receivableRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(rows.Rows[receivableIndex][StringTable.GetString2(-1716729579)]);
 
                     receivableTable.Rows.Add(receivableRow);
                 }

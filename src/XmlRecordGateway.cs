@@ -110,7 +110,7 @@ internal sealed  class XmlRecordGateway
         ModMgr.Fill("Result", ref dtState, true);
         foreach (DataRow dr in dtState.Rows)
         {
-            state = BeepPlayer.ToDecimal2(dr["FacRate"]);
+            state = BeepPlayer.ToDecimal(dr["FacRate"]);
         }
 
         return state;
@@ -598,7 +598,7 @@ internal sealed  class XmlRecordGateway
                         string line;
                         string docNo = BeepPlayer.ToText(dr["Ccode"]);
                         prdtCode = BeepPlayer.ToText(dr["Prdtcode"]);
-                        decimal qty = BeepPlayer.ToDecimal2(dr["Qty"]);
+                        decimal qty = BeepPlayer.ToDecimal(dr["Qty"]);
                         string unit = BeepPlayer.ToText(dr["Unit"]);
                         string vchType = LookupOwner(prdtCode);
                         string descrip = LookupText(prdtCode);
@@ -607,11 +607,11 @@ internal sealed  class XmlRecordGateway
                         string itemNo = BeepPlayer.ToText(dr["ItemNo"]);
                         string batch = BeepPlayer.ToText(dr["Batch"]);
                         string location = BeepPlayer.ToText(dr["Location"]);
-                        decimal price = BeepPlayer.ToDecimal2(dr["Price"]);
+                        decimal price = BeepPlayer.ToDecimal(dr["Price"]);
                         int lineNo = BeepPlayer.ToInt(dr["LineNo"]);
-                        decimal discount = BeepPlayer.ToDecimal2(dr["Discount"]);
+                        decimal discount = BeepPlayer.ToDecimal(dr["Discount"]);
                         string remark = BeepPlayer.ToText(dr["Remark"]);
-                        decimal amount = BeepPlayer.ToDecimal2(dr["Amount"]);
+                        decimal amount = BeepPlayer.ToDecimal(dr["Amount"]);
                         DateTime salesDate = BeepPlayer.ToDateTime(dr["SalesDate"]);
                         line = docNo + samePrdt + prdtCode + samePrdt + qty.ToString() + samePrdt + unit + samePrdt + vchType + samePrdt + descrip + samePrdt + myDesk + samePrdt + facRate.ToString() + samePrdt + itemNo + samePrdt + batch + samePrdt + location + samePrdt + price.ToString() + samePrdt + lineNo.ToString() + samePrdt + discount.ToString() + samePrdt + remark + samePrdt + amount.ToString() + samePrdt + salesDate.ToString();
                         XmlKeyHiding = XmlKeyHiding + line + samePr;

@@ -173,7 +173,7 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
 				foreach (System.Data.DataRow rowValues in dataTable.Rows)
 				{
 					text2 = BeepPlayer.ToText(rowValues[StringTable.GetString2(-1716777794)]);
-					d = BeepPlayer.ToDecimal2(rowValues[StringTable.GetString2(-1716538679)]);
+					d = BeepPlayer.ToDecimal(rowValues[StringTable.GetString2(-1716538679)]);
 					if (text2.Equals(StringTable.GetString2(-1716777950)))
 					{
 						text3 = StringTable.GetString2(-1716777370);
@@ -216,7 +216,7 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
 					// The result of this call is not used; the same value is read again when the
 					// row is filled.
 					BeepPlayer.ToText(rowValues2[StringTable.GetString2(-1716777794)]);
-					num2 = BeepPlayer.ToDecimal2(rowValues2[StringTable.GetString2(-1716538679)]);
+					num2 = BeepPlayer.ToDecimal(rowValues2[StringTable.GetString2(-1716538679)]);
 					System.Data.DataRow dataRow2 = this.detailTable.NewRow();
 					dataRow2[StringTable.GetString2(-1716883620)] = BeepPlayer.GetMonthName(i);
 					dataRow2[StringTable.GetString2(-1716777794)] = BeepPlayer.ToText(rowValues2[StringTable.GetString2(-1716777794)]);

@@ -244,7 +244,7 @@ public sealed class YearlyReportForm2 : DevExpress.XtraEditors.XtraForm
 
             if (foundRow != null)
             {
-                amount = BeepPlayer.ToDecimal2(foundRow[StringTable.GetString2(-1716713094)]);
+                amount = BeepPlayer.ToDecimal(foundRow[StringTable.GetString2(-1716713094)]);
             }
 
             newRow = monthTable.NewRow();

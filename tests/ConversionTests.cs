@@ -29,50 +29,50 @@ public class ConversionTests : IDisposable
     [Fact]
     public void DecimalOfNullIsZero()
     {
-        Assert.Equal(0m, BeepPlayer.ToDecimal2(null));
+        Assert.Equal(0m, BeepPlayer.ToDecimal(null));
     }
 
     [Fact]
     public void DecimalOfDbNullIsZero()
     {
-        Assert.Equal(0m, BeepPlayer.ToDecimal2(DBNull.Value));
+        Assert.Equal(0m, BeepPlayer.ToDecimal(DBNull.Value));
     }
 
     [Fact]
     public void DecimalOfBlankTextIsZero()
     {
-        Assert.Equal(0m, BeepPlayer.ToDecimal2("   "));
+        Assert.Equal(0m, BeepPlayer.ToDecimal("   "));
     }
 
     [Fact]
     public void DecimalOfBoolIsOneOrZero()
     {
-        Assert.Equal(1m, BeepPlayer.ToDecimal2(true));
-        Assert.Equal(0m, BeepPlayer.ToDecimal2(false));
+        Assert.Equal(1m, BeepPlayer.ToDecimal(true));
+        Assert.Equal(0m, BeepPlayer.ToDecimal(false));
     }
 
     [Fact]
     public void DecimalOfNumberKeepsItsValue()
     {
-        Assert.Equal(2.5m, BeepPlayer.ToDecimal2(2.5d));
+        Assert.Equal(2.5m, BeepPlayer.ToDecimal(2.5d));
     }
 
     [Fact]
     public void DecimalOfNumericTextIsReadInTheCurrentCulture()
     {
-        Assert.Equal(-1250.75m, BeepPlayer.ToDecimal2(" -1,250.75 "));
+        Assert.Equal(-1250.75m, BeepPlayer.ToDecimal(" -1,250.75 "));
     }
 
     [Fact]
     public void DecimalOfUnreadableTextIsZero()
     {
-        Assert.Equal(0m, BeepPlayer.ToDecimal2("12abc"));
+        Assert.Equal(0m, BeepPlayer.ToDecimal("12abc"));
     }
 
     [Fact]
     public void DecimalOfValueThatCannotConvertIsZero()
     {
-        Assert.Equal(0m, BeepPlayer.ToDecimal2(new DateTime(2024, 1, 31)));
+        Assert.Equal(0m, BeepPlayer.ToDecimal(new DateTime(2024, 1, 31)));
     }
 
     [Fact]
@@ -128,8 +128,8 @@ public class ConversionTests : IDisposable
     [Fact]
     public void ByteOutsideItsRangeIsZero()
     {
-        Assert.Equal((byte)0, BeepPlayer.cByte(256));
-        Assert.Equal((byte)255, BeepPlayer.cByte(255));
+        Assert.Equal((byte)0, BeepPlayer.ToByte(256));
+        Assert.Equal((byte)255, BeepPlayer.ToByte(255));
     }
 
     // ---- text

@@ -441,7 +441,7 @@ namespace calveRen
 
             foreach (DataRow dr in table.Rows)
             {
-                total += BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716713094)]);
+                total += BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716713094)]);
             }
 
             total = Math.Round(total, Settings2.DecimalPlaces);
@@ -521,8 +521,8 @@ namespace calveRen
                 key = BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]);
                 code = BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]);
                 status = BeepPlayer.ToText(dr[StringTable.GetString2(-1716737392)]);
-                difference = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716988109)]);
-                savedDifference = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1717529097)]);
+                difference = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716988109)]);
+                savedDifference = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1717529097)]);
                 kind = BeepPlayer.ToText(dr[StringTable.GetString2(-1716606064)]);
                 unit = BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]);
                 note = BeepPlayer.ToText(dr[StringTable.GetString2(-1716776633)]);
@@ -547,11 +547,11 @@ namespace calveRen
                         query.AddValue(StringTable.GetString2(-1716708561), BeepPlayer.ToText(dr[StringTable.GetString2(-1716708561)]));
                         query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
-                        query.AddValue(StringTable.GetString2(-1716988077), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716988077)]));
-                        query.AddValue(StringTable.GetString2(-1716988094), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716988094)]));
+                        query.AddValue(StringTable.GetString2(-1716988077), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716988077)]));
+                        query.AddValue(StringTable.GetString2(-1716988094), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716988094)]));
                         query.AddValue(StringTable.GetString2(-1716988109), difference);
-                        query.AddValue(StringTable.GetString2(-1716729315), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729315)]));
-                        query.AddValue(StringTable.GetString2(-1716713094), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716713094)]));
+                        query.AddValue(StringTable.GetString2(-1716729315), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716729315)]));
+                        query.AddValue(StringTable.GetString2(-1716713094), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716713094)]));
 
                         query.AddValue(StringTable.GetString2(-1716777794), accountLookUp.EditValue);
                         query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
@@ -567,7 +567,7 @@ namespace calveRen
                         {
                             PostLots(key, StringTable.GetString2(-1716736956), ref query);
 
-                            decimal lotPrice = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]);
+                            decimal lotPrice = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716729579)]);
 
                             decimal extra1 = 0;
                             decimal extra2 = 0;
@@ -578,7 +578,7 @@ namespace calveRen
 
                             priceCalculator.UpdateStock(code, warehouseCombo.Text, unit, difference, 1, note, false, ref query);
 
-                            addedAmount += BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716713094)]);
+                            addedAmount += BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716713094)]);
                         }
                         else if (difference < 0)
                         {
@@ -591,7 +591,7 @@ namespace calveRen
                                 priceCalculator.PostReturn(BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]), documentNo, date, documentType, note, warehouseCombo.Text, BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]), Math.Abs(difference), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]), 1, ref query);
                             }
 
-                            removedAmount += BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716713094)]);
+                            removedAmount += BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716713094)]);
                         }
 
                         processed++;
@@ -609,11 +609,11 @@ namespace calveRen
                         query.AddValue(StringTable.GetString2(-1716708561), BeepPlayer.ToText(dr[StringTable.GetString2(-1716708561)]));
                         query.AddValue(StringTable.GetString2(-1716729196), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729196)]));
 
-                        query.AddValue(StringTable.GetString2(-1716988077), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716988077)]));
-                        query.AddValue(StringTable.GetString2(-1716988094), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716988094)]));
+                        query.AddValue(StringTable.GetString2(-1716988077), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716988077)]));
+                        query.AddValue(StringTable.GetString2(-1716988094), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716988094)]));
                         query.AddValue(StringTable.GetString2(-1716988109), difference);
-                        query.AddValue(StringTable.GetString2(-1716729315), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729315)]));
-                        query.AddValue(StringTable.GetString2(-1716713094), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716713094)]));
+                        query.AddValue(StringTable.GetString2(-1716729315), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716729315)]));
+                        query.AddValue(StringTable.GetString2(-1716713094), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716713094)]));
 
                         query.AddValue(StringTable.GetString2(-1716777794), accountLookUp.EditValue);
                         query.AddValue(StringTable.GetString2(-1716988126), BeepPlayer.GetMachineName());
@@ -628,7 +628,7 @@ namespace calveRen
                         {
                             PostLots(key, StringTable.GetString2(-1716736956), ref query);
 
-                            decimal lotPrice = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]);
+                            decimal lotPrice = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716729579)]);
 
                             decimal extra1 = 0;
                             decimal extra2 = 0;
@@ -642,7 +642,7 @@ namespace calveRen
                             // of 5, the stock moves by -3 and then +5, a net +2.
                             priceCalculator.UpdateStockPair(code, warehouseCombo.Text, unit, (-1) * savedDifference, 1, warehouseCombo.Text, unit, difference, 1, note, false, ref query);
 
-                            addedAmount += BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716713094)]);
+                            addedAmount += BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716713094)]);
                         }
                         else if (difference < 0)
                         {
@@ -657,7 +657,7 @@ namespace calveRen
                                 priceCalculator.PostReturn(BeepPlayer.ToText(dr[StringTable.GetString2(-1716777419)]), documentNo, date, documentType, note, warehouseCombo.Text, BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]), Math.Abs(difference), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729448)]), 1, ref query);
                             }
 
-                            removedAmount += BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716713094)]);
+                            removedAmount += BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716713094)]);
                         }
 
                         processed++;
@@ -819,7 +819,7 @@ namespace calveRen
 
             foreach (DataRow dr in dt.Rows)
             {
-                amount = BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716989882)]);
+                amount = BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716989882)]);
                 // Amounts are rounded before they are summed, with halves rounded away from zero.
                 // With 2 decimal places, 10.005 becomes 10.01.
                 amount = Math.Round(amount, Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
@@ -1008,7 +1008,7 @@ namespace calveRen
                         lot = BeepPlayer.ToText(dr[StringTable.GetString2(-1717147871)]);
                         if (key.Equals(lotKey))
                         {
-                            priceCalculator.PostOutgoingLot(lot, BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]), key, documentNo, documentType, Convert.ToString(warehouseCombo.EditValue), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]), ref query);
+                            priceCalculator.PostOutgoingLot(lot, BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]), key, documentNo, documentType, Convert.ToString(warehouseCombo.EditValue), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716729579)]), ref query);
                         }
                     }
                 }
@@ -1023,7 +1023,7 @@ namespace calveRen
                         lot = BeepPlayer.ToText(dr[StringTable.GetString2(-1717147871)]);
                         if (key.Equals(lotKey))
                         {
-                            priceCalculator.PostIncomingLot(lot, lotKey, documentNo, dateEdit.DateTime, documentType, warehouseCombo.EditValue.ToString(), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal2(dr[StringTable.GetString2(-1716729579)]), ref query);
+                            priceCalculator.PostIncomingLot(lot, lotKey, documentNo, dateEdit.DateTime, documentType, warehouseCombo.EditValue.ToString(), BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(dr[StringTable.GetString2(-1716729579)]), ref query);
 
                             priceCalculator.PostInternalTransfer(lot, BeepPlayer.ToText(dr[StringTable.GetString2(-1716729436)]), lotKey, BeepPlayer.ToText(dr[StringTable.GetString2(-1717118314)]), null, documentNo, documentType, StringTable.GetString2(-1716767603), ref query);
                         }
@@ -1326,19 +1326,19 @@ namespace calveRen
                     dr[StringTable.GetString2(-1716708561)] = warehouseCombo.Text;
 
                     dr[StringTable.GetString2(-1716729196)] = BeepPlayer.ToText(source[StringTable.GetString2(-1716729196)]);
-                    dr[StringTable.GetString2(-1716729315)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716726311)]);
+                    dr[StringTable.GetString2(-1716729315)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716726311)]);
 
-                    dr[StringTable.GetString2(-1717532139)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716844100)]);
-                    dr[StringTable.GetString2(-1717219705)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716737810)]);
-                    dr[StringTable.GetString2(-1717219689)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716737838)]);
+                    dr[StringTable.GetString2(-1717532139)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716844100)]);
+                    dr[StringTable.GetString2(-1717219705)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716737810)]);
+                    dr[StringTable.GetString2(-1717219689)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716737838)]);
 
                     // No stored counted value means the day has not been counted. Counted defaults
                     // to the opening quantity, the difference to 0, and the date to dayStart. The
                     // row gets the status that SaveLedger inserts.
                     if (source[StringTable.GetString2(-1716988094)] == DBNull.Value)
                     {
-                        dr[StringTable.GetString2(-1716988077)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716988077)]);
-                        dr[StringTable.GetString2(-1716988094)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716988077)]);
+                        dr[StringTable.GetString2(-1716988077)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716988077)]);
+                        dr[StringTable.GetString2(-1716988094)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716988077)]);
                         dr[StringTable.GetString2(-1716988109)] = 0;
                         dr[StringTable.GetString2(-1717529097)] = 0;
 
@@ -1350,17 +1350,17 @@ namespace calveRen
                     }
                     else
                     {
-                        dr[StringTable.GetString2(-1716988077)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716988077)]);
-                        dr[StringTable.GetString2(-1716988094)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716988094)]);
-                        dr[StringTable.GetString2(-1716988109)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716988109)]);
+                        dr[StringTable.GetString2(-1716988077)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716988077)]);
+                        dr[StringTable.GetString2(-1716988094)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716988094)]);
+                        dr[StringTable.GetString2(-1716988109)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716988109)]);
                         // The stored difference is kept a second time as the saved difference. An
                         // update reverses it before applying the new one, and a delete reverses it
                         // alone.
-                        dr[StringTable.GetString2(-1717529097)] = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716988109)]);
+                        dr[StringTable.GetString2(-1717529097)] = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716988109)]);
 
                         dr[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
 
-                        difference = BeepPlayer.ToDecimal2(source[StringTable.GetString2(-1716988109)]);
+                        difference = BeepPlayer.ToDecimal(source[StringTable.GetString2(-1716988109)]);
                         dr[StringTable.GetString2(-1716777468)] = BeepPlayer.ToDateValue(source[StringTable.GetString2(-1716777468)]);
                     }
 
@@ -1473,7 +1473,7 @@ namespace calveRen
                         dr[StringTable.GetString2(-1716737392)] = StringTable.GetString2(-1716734090);
                         dr[StringTable.GetString2(-1716729436)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1716729436)]);
                         dr[StringTable.GetString2(-1717147871)] = BeepPlayer.ToText(dt.Rows[i][StringTable.GetString2(-1717147871)]);
-                        dr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal2(dt.Rows[i][StringTable.GetString2(-1716729579)]);
+                        dr[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(dt.Rows[i][StringTable.GetString2(-1716729579)]);
 
                         outgoingLots.Rows.Add(dr);
                     }

@@ -457,7 +457,7 @@ namespace welsaLio
 			// first query returns. No rows gives zero.
 			foreach (DataRow dataRow in openingTable.Rows)
 			{
-				balance += BeepPlayer.ToDecimal2(dataRow[StringTable.GetString2(-1716778572)]);
+				balance += BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716778572)]);
 			}
 			// Copied here because balance keeps changing as the running total below.
 			decimal openingBalance = balance;
@@ -491,8 +491,8 @@ namespace welsaLio
 			foreach (DataRow dataRow3 in this.ledgerTable.Rows)
 			{
 				string voucherType = BeepPlayer.ToText(dataRow3[StringTable.GetString2(-1716755260)]);
-				decimal receipt = BeepPlayer.ToDecimal2(dataRow3[StringTable.GetString2(-1716737810)]);
-				decimal payment = BeepPlayer.ToDecimal2(dataRow3[StringTable.GetString2(-1716737838)]);
+				decimal receipt = BeepPlayer.ToDecimal(dataRow3[StringTable.GetString2(-1716737810)]);
+				decimal payment = BeepPlayer.ToDecimal(dataRow3[StringTable.GetString2(-1716737838)]);
 				// A positive receipt is added and the payment is ignored for that row; otherwise
 				// the payment is subtracted. For example, a balance of 100 with receipt 0 and
 				// payment 30 gives 70. The totals still add both columns.
