@@ -80,7 +80,7 @@ public sealed partial class MainRibbonForm : RibbonForm {
 		// takes the main window from GetInstance.
 		syncUploader = new SyncUploader();
 		syncUploader.StartTimer();
-		// The status text and progress that the windows set (BeepPlayer.SetStatus, ShowProgress ...).
+		// The status text and progress that the windows set (BeepPlayer.SetStatusText, SetProgress ...).
 		BeepPlayer.StatusChanged += OnStatusChanged;
 		Disposed += (s, e) => { BeepPlayer.StatusChanged -= OnStatusChanged; syncUploader.StopTimer(); };
 		CekCultureCurrentDotAndComa();
