@@ -56,7 +56,7 @@ public sealed class CardBrowserForm : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
         seletedIndex = 0;
-        seTimeup.Value = Settings2.RowOffset;
+        seTimeup.Value = Settings2.DatabasePort;
         setHighlight();
 
         if (Settings2.CurrentMode == Settings2.AppMode.Viewer)

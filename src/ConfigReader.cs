@@ -90,7 +90,7 @@ internal sealed class ConfigReader {
         logEntries.Add(entry);
         entry = StringTable.GetString2(-1717083448) + System.Windows.Forms.Application.ProductVersion;
         logEntries.Add(entry);
-        entry = StringTable.GetString2(-1717083485) + Settings2.ColumnThree;
+        entry = StringTable.GetString2(-1717083485) + Settings2.DatabaseName;
         logEntries.Add(entry);
         entry = StringTable.GetString2(-1717083502);
         logEntries.Add(entry);

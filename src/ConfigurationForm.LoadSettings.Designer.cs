@@ -315,8 +315,8 @@ public sealed partial class ConfigurationForm : XtraForm{
         ((BaseEdit)textBox284).EditValue = Settings2.CustomText6;
         if (Settings2.CustomTextFlag) checkBox179.Checked = true; else checkBox179.Checked = false;
         if (!checkBox75.Checked) {
-            ((BaseEdit)comboBox76).EditValue = Settings2.ColumnFour;
-            ((BaseEdit)comboBox71).EditValue = Settings2.ColumnThree;
+            ((BaseEdit)comboBox76).EditValue = Settings2.DatabaseHost;
+            ((BaseEdit)comboBox71).EditValue = Settings2.DatabaseName;
         }
         ConfigureGridColumns();
         try {

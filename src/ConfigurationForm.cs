@@ -765,7 +765,7 @@ public sealed partial class ConfigurationForm : XtraForm
     {
         string lv_errinfo = string.Empty;
         ArrayList al;
-        if ((al = DbConnectionHelper.GetTableList(comboBox76.Text, Settings2.RowOffset, Settings2.ColumnTwo, Settings2.ColumnOne, out lv_errinfo)) == null)
+        if ((al = DbConnectionHelper.GetTableList(comboBox76.Text, Settings2.DatabasePort, Settings2.DatabaseUser, Settings2.DatabasePassword, out lv_errinfo)) == null)
         {
             // Callbacks go out only through Invoke when InvokeRequired is true. Called on the UI
             // thread directly, neither callback runs.

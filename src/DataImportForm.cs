@@ -324,7 +324,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         errorLog = string.Empty;
         string loginId = StringTable.GetString2(-1716966495);
         string loginKey = StringTable.GetString2(-1716966507);
-        sourceConnection = new DbConnectionHelper(cboDatabase.Text.Trim(), loginId, loginKey, cboServer.Text.Trim(), Settings2.RowOffset, false, StringTable.GetString2(-1716966521));
+        sourceConnection = new DbConnectionHelper(cboDatabase.Text.Trim(), loginId, loginKey, cboServer.Text.Trim(), Settings2.DatabasePort, false, StringTable.GetString2(-1716966521));
         // A return of 0 from OpenConnection means connected. Any other value stops the start after
         // a message, leaving the controls enabled.
         if (sourceConnection.OpenConnection(true) == 0)
@@ -2734,7 +2734,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
 
         // cboServer.Text is read from this worker thread. LoadDatabaseListAsync filled it before
         // the thread started.
-        names = DbConnectionHelper.GetSchemaTables(cboServer.Text, Settings2.RowOffset, loginId, loginKey, false, StringTable.GetString2(-1716966521), out errorText);
+        names = DbConnectionHelper.GetSchemaTables(cboServer.Text, Settings2.DatabasePort, loginId, loginKey, false, StringTable.GetString2(-1716966521), out errorText);
         if (names == null)
         {
             if (InvokeRequired)

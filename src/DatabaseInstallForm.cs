@@ -75,9 +75,9 @@ public sealed class DatabaseInstallForm : XtraForm
         LabelControl3.Text = StringTable.GetString2(-1717001075);
         LabelControl1.Text = StringTable.GetString2(-1717031454);
 
-        Edit2.EditValue = Settings2.ColumnFour;
-        Edit1.EditValue = Settings2.ColumnThree;
-        ComboBoxEdit1.EditValue = Settings2.ColumnThree;
+        Edit2.EditValue = Settings2.DatabaseHost;
+        Edit1.EditValue = Settings2.DatabaseName;
+        ComboBoxEdit1.EditValue = Settings2.DatabaseName;
         // The listing reads the server from Edit2, so it starts once the fields are filled.
         StartLoadDatabases();
         marqueeProgressBarControl1.Properties.Stopped = true;
@@ -107,7 +107,7 @@ public sealed class DatabaseInstallForm : XtraForm
         sep = string.Empty;
         // Connects to the database chosen in ComboBoxEdit1, not to the one in
         // SharedState.ConnectionString that tr uses.
-        connection = new DbConnectionHelper(ComboBoxEdit1.EditValue.ToString(), Settings2.ColumnTwo, Settings2.ColumnOne, Settings2.ColumnFour, Settings2.RowOffset);
+        connection = new DbConnectionHelper(ComboBoxEdit1.EditValue.ToString(), Settings2.DatabaseUser, Settings2.DatabasePassword, Settings2.DatabaseHost, Settings2.DatabasePort);
         if (connection.OpenConnection(true) != 0)
         {
             aStr = StringTable.GetString2(-1717000507);
@@ -185,11 +185,11 @@ public sealed class DatabaseInstallForm : XtraForm
         // This environment variable is set only for the restore tool started below. It is reset to
         // empty right after the tool returns, so the value does not stay in this process for later
         // commands.
-        System.Environment.SetEnvironmentVariable(StringTable.GetString2(-1716730357), Settings2.ColumnOne);
+        System.Environment.SetEnvironmentVariable(StringTable.GetString2(-1716730357), Settings2.DatabasePassword);
 
         logfile = Application.StartupPath + StringTable.GetString2(-1716731398);
         sbklogfile = Application.StartupPath + StringTable.GetString2(-1716631196);
-        cmdstr = StringTable.GetString2(-1716731441) + Edit2.Text.Trim() + StringTable.GetString2(-1716731471) + Settings2.RowOffset.ToString() + StringTable.GetString2(-1716731486) + Settings2.ColumnTwo + StringTable.GetString2(-1717001817) + Settings2.RestoreOptions + ComboBoxEdit1.Text.Trim() + StringTable.GetString2(-1716631240) + Edit3.Text.Trim() + StringTable.GetString2(-1716631276);
+        cmdstr = StringTable.GetString2(-1716731441) + Edit2.Text.Trim() + StringTable.GetString2(-1716731471) + Settings2.DatabasePort.ToString() + StringTable.GetString2(-1716731486) + Settings2.DatabaseUser + StringTable.GetString2(-1717001817) + Settings2.RestoreOptions + ComboBoxEdit1.Text.Trim() + StringTable.GetString2(-1716631240) + Edit3.Text.Trim() + StringTable.GetString2(-1716631276);
         BeepPlayer.RunProcess(logfile, sbklogfile, cmdstr, ref errmessage, ref output);
         restoreLog = output;
         // This reset runs only when the tool call returns normally. If RunCommand throws, the
@@ -305,7 +305,7 @@ public sealed class DatabaseInstallForm : XtraForm
     {
         string errorText = string.Empty;
 
-        ArrayList databases = DbConnectionHelper.GetTableList(Edit2.Text, Settings2.RowOffset, Settings2.ColumnTwo, Settings2.ColumnOne, out errorText);
+        ArrayList databases = DbConnectionHelper.GetTableList(Edit2.Text, Settings2.DatabasePort, Settings2.DatabaseUser, Settings2.DatabasePassword, out errorText);
         if (databases == null)
         {
             if (this.InvokeRequired)

@@ -74,7 +74,7 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void InitForm ()
 	{
-		txtDatabase.Text=Settings2.ColumnFour;
+		txtDatabase.Text=Settings2.DatabaseHost;
 		StartLoading();
 
 		memoInfo.Text = StringTable.GetString2(-1716953049);
@@ -117,7 +117,7 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 		context.Owner=this;
 		context.ErrorMessage = string.Empty;
 
-		ArrayList tables = DbConnectionHelper.GetTableList (txtDatabase.Text, Settings2.RowOffset,Settings2.ColumnTwo, Settings2.ColumnOne,out context.ErrorMessage);
+		ArrayList tables = DbConnectionHelper.GetTableList (txtDatabase.Text, Settings2.DatabasePort,Settings2.DatabaseUser, Settings2.DatabasePassword,out context.ErrorMessage);
 		
 		// On a null result tableNames is left as it was, so the list keeps the tables from the
 		// last load.
@@ -165,8 +165,8 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 		// Any result other than 0 from the prompt ends the drop before the table name is checked.
 		if (passwordDialog.ShowPrompt() != 0) { return; }
 
-		// The table named by Settings2.ColumnThree can never be dropped here.
-		if (Settings2.ColumnThree.Equals(tableName))
+		// The table named by Settings2.DatabaseName can never be dropped here.
+		if (Settings2.DatabaseName.Equals(tableName))
 		{
 			//** we dont allow to delete master table.
 			MessageBox.Show(StringTable.GetString2(-1716949513), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK,
@@ -225,7 +225,7 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 		// An empty server box falls back to a fixed server string.
 		if(server.Equals(string.Empty))
 		{ server= StringTable.GetString2(-1716618426); }
-		ConnectionTester tester = new ConnectionTester(server,Settings2.RowOffset);
+		ConnectionTester tester = new ConnectionTester(server,Settings2.DatabasePort);
 		tester.SetReportForPrint(false);
 		int result = tester.ShowAndGetResult();
 		// The table list is reloaded only when the tester returns 1.
@@ -249,7 +249,7 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 
 		// View, edit and export share ProgressForm and differ only in the last argument: 1 views,
 		// 0 edits and 2 exports.
-		ProgressForm progressForm = new ProgressForm(server, Settings2.RowOffset, tableName, 1);
+		ProgressForm progressForm = new ProgressForm(server, Settings2.DatabasePort, tableName, 1);
 		progressForm.reportTag = this.operatorName;
 		progressForm.ShowAndGetResult();
 	}
@@ -263,7 +263,7 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 		string server = txtDatabase.Text.Trim();
 		string tableName = lstTables.Text;
 
-		ProgressForm progressForm = new ProgressForm(server, Settings2.RowOffset, tableName, 0);
+		ProgressForm progressForm = new ProgressForm(server, Settings2.DatabasePort, tableName, 0);
 		progressForm.reportTag = this.operatorName;
 		progressForm.ShowAndGetResult();
 	}
@@ -277,7 +277,7 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 		string server = txtDatabase.Text.Trim();
 		string tableName = lstTables.Text;
 
-		ProgressForm progressForm = new ProgressForm(server, Settings2.RowOffset, tableName, 2);
+		ProgressForm progressForm = new ProgressForm(server, Settings2.DatabasePort, tableName, 2);
 		progressForm.reportTag = this.operatorName;
 		progressForm.ShowAndGetResult();
 	}

@@ -175,8 +175,8 @@ public sealed class ExportForm5 : DevExpress.XtraEditors.XtraForm
 
         // The server and path come from settings, and their boxes are read-only, so the user can
         // only choose the update file.
-        txt_Update_Ftp.EditValue = Settings2.ColumnFour;
-        txt_Update_Path.EditValue = Settings2.ColumnThree;
+        txt_Update_Ftp.EditValue = Settings2.DatabaseHost;
+        txt_Update_Path.EditValue = Settings2.DatabaseName;
 
         prg_progressBar.Properties.Stopped = true;
         btn_Instructions.Visible = false;
@@ -199,7 +199,7 @@ public sealed class ExportForm5 : DevExpress.XtraEditors.XtraForm
             al_set_txt_progress(msg);
 
             // กำหนดค่า Path ของไฟล์อัพเดท XML
-            Environment.SetEnvironmentVariable("POSPATH", Settings2.ColumnOne);
+            Environment.SetEnvironmentVariable("POSPATH", Settings2.DatabasePassword);
 
             // Both files sit next to the executable and are handed to the update call as fixed
             // paths.
@@ -209,8 +209,8 @@ public sealed class ExportForm5 : DevExpress.XtraEditors.XtraForm
             // Pipe-separated key=value list. The update file chosen by the user goes in as upd and
             // the path box is appended to UpdateHost as ush.
             String path = @"ufd=" + txt_Update_Ftp.Text.Trim() +
-                          @"|ufu=" + Settings2.RowOffset.ToString() +
-                          @"|ufp=" + Settings2.ColumnTwo +
+                          @"|ufu=" + Settings2.DatabasePort.ToString() +
+                          @"|ufp=" + Settings2.DatabaseUser +
                           @"|upd=" + txt_Update_Key.Text.Trim() +
                           @"|ush=" + Settings2.UpdateHost + txt_Update_Path.Text.Trim() +
                           StringTable.GetString2(-1716768566);

@@ -14,7 +14,7 @@ internal sealed class ExportRunner
 
     public void Run(String audCondition)
     {
-        ReportEngine.SetConParam(Settings2.ColumnFour, Settings2.ColumnTwo, Settings2.ColumnOne, Settings2.DatabasePrefix + Settings2.ColumnThree, Settings2.RowOffset);
+        ReportEngine.SetConParam(Settings2.DatabaseHost, Settings2.DatabaseUser, Settings2.DatabasePassword, Settings2.DatabasePrefix + Settings2.DatabaseName, Settings2.DatabasePort);
         // Any nonzero result from ConnectDB stops the run before anything is prepared or printed.
         if (ReportEngine.ConnectDB() != 0) return;
 

@@ -65,8 +65,8 @@ public sealed partial class ExportSettingsForm : DevExpress.XtraEditors.XtraForm
         this.cbo_monthly.Enabled = false;
 
         // default setting
-        this.txt_source_path.EditValue = Settings2.ColumnFour;
-        this.txt_target_file.EditValue = Settings2.ColumnThree;
+        this.txt_source_path.EditValue = Settings2.DatabaseHost;
+        this.txt_target_file.EditValue = Settings2.DatabaseName;
         // Setting these checkboxes fires their CheckedChanged handlers. If monthly is stored as
         // true, its handler unchecks daily and weekly, so the form never shows monthly together
         // with either of them.

@@ -54,7 +54,7 @@ public sealed class LoadingDialog : XtraForm
 	{
 		// The dialog is passed as state, so the proxy can report back through SetMessage and
 		// SetBusy.
-		this.proxy.SendWithState(Settings2.ColumnFour, this);
+		this.proxy.SendWithState(Settings2.DatabaseHost, this);
 	}
 
 	private void OnSendClick(object sender, EventArgs e)

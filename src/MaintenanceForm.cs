@@ -352,7 +352,7 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
                     EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, this.txtkodepelanggan.EditValue.ToString(), StringTable.GetString2(-1716542560), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks,
                         BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.LogRemark);
 
-                    MainRibbonForm.GetInstance().NotifyTextChanged(Bootstrapper.LookupKeyA, Settings2.ColumnFour, Settings2.ColumnThree);
+                    MainRibbonForm.GetInstance().NotifyTextChanged(Bootstrapper.LookupKeyA, Settings2.DatabaseHost, Settings2.DatabaseName);
                 }
                 else
                 {

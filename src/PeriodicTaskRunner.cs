@@ -35,7 +35,7 @@ internal sealed class PeriodicTaskRunner
         firstScheduleTime = Settings2.FirstScheduleTime;
         secondScheduleTime = Settings2.SecondScheduleTime;
         bkFilePath = Settings2.DateFormat;
-        strHasBackupNameCounter = Settings2.ColumnThree;
+        strHasBackupNameCounter = Settings2.DatabaseName;
 
         //set nilai awal
 
@@ -123,7 +123,7 @@ internal sealed class PeriodicTaskRunner
             dtNow = dt.ToString(StringTable.GetString2(-1716730282), CultureInfo.CreateSpecificCulture(StringTable.GetString2(-1716730278)));
 
             //reset the value, let the value always be updated whenever the class is created
-            strHasBackupNameCounter = Settings2.ColumnThree;
+            strHasBackupNameCounter = Settings2.DatabaseName;
             bkFilePath = Settings2.DateFormat;
             // A three-character path is cut to two characters, so a root such as a drive plus
             // backslash loses its trailing separator before the separator below is added.
@@ -149,14 +149,14 @@ internal sealed class PeriodicTaskRunner
                         // The variable is set only for the duration of the tool run and cleared
                         // right after, so it is left in place if RunProcess throws.
                         System.Environment.SetEnvironmentVariable(
-                            StringTable.GetString2(-1716730357), Settings2.ColumnOne);
+                            StringTable.GetString2(-1716730357), Settings2.DatabasePassword);
                         bb = Application.StartupPath + StringTable.GetString2(-1716731398);
                         bb2 = Application.StartupPath + StringTable.GetString2(-1716731414);
-                        bbFileName = StringTable.GetString2(-1716731441) + Settings2.ColumnFour
-                                + StringTable.GetString2(-1716731471) + Settings2.RowOffset.ToString()
-                                + StringTable.GetString2(-1716731486) + Settings2.ColumnTwo
+                        bbFileName = StringTable.GetString2(-1716731441) + Settings2.DatabaseHost
+                                + StringTable.GetString2(-1716731471) + Settings2.DatabasePort.ToString()
+                                + StringTable.GetString2(-1716731486) + Settings2.DatabaseUser
                                 + StringTable.GetString2(-1716731490) + bbPath
-                                + StringTable.GetString2(-1716731549) + Settings2.OutputPrefix + Settings2.ColumnThree + StringTable.GetString2(-1716768566);
+                                + StringTable.GetString2(-1716731549) + Settings2.OutputPrefix + Settings2.DatabaseName + StringTable.GetString2(-1716768566);
                         BeepPlayer.RunProcess(bb, bb2, bbFileName, ref err, ref hasil);
 
                         // hasil is null until the first run fills it.
@@ -179,14 +179,14 @@ internal sealed class PeriodicTaskRunner
                         logText.Add(msgBackup);
 
                         System.Environment.SetEnvironmentVariable(
-                            StringTable.GetString2(-1716730357), Settings2.ColumnOne);
+                            StringTable.GetString2(-1716730357), Settings2.DatabasePassword);
                         bb = Application.StartupPath + StringTable.GetString2(-1716731398);
                         bb2 = Application.StartupPath + StringTable.GetString2(-1716731414);
-                        bbFileName = StringTable.GetString2(-1716731441) + Settings2.ColumnFour
-                                + StringTable.GetString2(-1716731471) + Settings2.RowOffset.ToString()
-                                + StringTable.GetString2(-1716731486) + Settings2.ColumnTwo
+                        bbFileName = StringTable.GetString2(-1716731441) + Settings2.DatabaseHost
+                                + StringTable.GetString2(-1716731471) + Settings2.DatabasePort.ToString()
+                                + StringTable.GetString2(-1716731486) + Settings2.DatabaseUser
                                 + StringTable.GetString2(-1716731490) + bbPath
-                                + StringTable.GetString2(-1716731549) + Settings2.OutputPrefix + Settings2.ColumnThree + StringTable.GetString2(-1716768566);
+                                + StringTable.GetString2(-1716731549) + Settings2.OutputPrefix + Settings2.DatabaseName + StringTable.GetString2(-1716768566);
                         BeepPlayer.RunProcess(bb, bb2, bbFileName, ref err, ref hasil);
 
                         backupOutput = hasil;
@@ -220,14 +220,14 @@ internal sealed class PeriodicTaskRunner
                                 logText.Add(msgBackup);
 
                                 System.Environment.SetEnvironmentVariable(
-                                    StringTable.GetString2(-1716730357), Settings2.ColumnOne);
+                                    StringTable.GetString2(-1716730357), Settings2.DatabasePassword);
                                 bb = Application.StartupPath + StringTable.GetString2(-1716731398);
                                 bb2 = Application.StartupPath + StringTable.GetString2(-1716731414);
-                                bbFileName = StringTable.GetString2(-1716731441) + Settings2.ColumnFour
-                                        + StringTable.GetString2(-1716731471) + Settings2.RowOffset.ToString()
-                                        + StringTable.GetString2(-1716731486) + Settings2.ColumnTwo
+                                bbFileName = StringTable.GetString2(-1716731441) + Settings2.DatabaseHost
+                                        + StringTable.GetString2(-1716731471) + Settings2.DatabasePort.ToString()
+                                        + StringTable.GetString2(-1716731486) + Settings2.DatabaseUser
                                         + StringTable.GetString2(-1716731490) + bbPath
-                                        + StringTable.GetString2(-1716731549) + Settings2.OutputPrefix + Settings2.ColumnThree + StringTable.GetString2(-1716768566);
+                                        + StringTable.GetString2(-1716731549) + Settings2.OutputPrefix + Settings2.DatabaseName + StringTable.GetString2(-1716768566);
                                 BeepPlayer.RunProcess(bb, bb2, bbFileName, ref err, ref hasil);
 
                                 backupOutput = hasil;

@@ -61,7 +61,7 @@ public sealed class ProgressForm : DevExpress.XtraEditors.XtraForm
     private int Connect()
     {
         String fullName = Settings2.DatabasePrefix + databaseName;
-        connectionHelper = new DbConnectionHelper(fullName, Settings2.ColumnTwo, Settings2.ColumnOne, this.host, this.port, false);
+        connectionHelper = new DbConnectionHelper(fullName, Settings2.DatabaseUser, Settings2.DatabasePassword, this.host, this.port, false);
         return connectionHelper.OpenConnection(true);
     }
 

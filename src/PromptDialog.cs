@@ -74,7 +74,7 @@ public sealed class PromptDialog : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void btnOk_Click(object sender, EventArgs e)
     {
-        ConnectionTester tester = new ConnectionTester(Settings2.ColumnFour, Settings2.RowOffset);
+        ConnectionTester tester = new ConnectionTester(Settings2.DatabaseHost, Settings2.DatabasePort);
 
         // Message display is turned off for the tester so only this dialog decides what the user
         // sees next.

@@ -7,7 +7,7 @@ internal sealed class ReportExporter {
     /// fails and with a message when no layout file matches the setting.
     /// </summary>
     public void Print(string documentId) {
-        ReportEngine.SetConParam(Settings2.ColumnFour, Settings2.ColumnTwo, Settings2.ColumnOne, Settings2.DatabasePrefix + Settings2.ColumnThree, Settings2.RowOffset);
+        ReportEngine.SetConParam(Settings2.DatabaseHost, Settings2.DatabaseUser, Settings2.DatabasePassword, Settings2.DatabasePrefix + Settings2.DatabaseName, Settings2.DatabasePort);
         // A nonzero result from ConnectDB means failure; nothing else runs and CloseDB is not
         // called.
         if(ReportEngine.ConnectDB() != 0) {

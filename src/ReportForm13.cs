@@ -949,7 +949,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void DesignButton1Click(object sender, System.EventArgs e)
     {
-        ReportEngine.SetConParam(Settings2.ColumnFour, Settings2.ColumnTwo, Settings2.ColumnOne, Settings2.DatabasePrefix + Settings2.ColumnThree, Settings2.RowOffset);
+        ReportEngine.SetConParam(Settings2.DatabaseHost, Settings2.DatabaseUser, Settings2.DatabasePassword, Settings2.DatabasePrefix + Settings2.DatabaseName, Settings2.DatabasePort);
 
         // A non-zero result from ConnectDB means no connection, so nothing else is attempted.
         if (ReportEngine.ConnectDB() != 0) return;
@@ -1062,7 +1062,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
 
     private void DesignButton3Click(object sender, System.EventArgs e)
     {
-        ReportEngine.SetConParam(Settings2.ColumnFour, Settings2.ColumnTwo, Settings2.ColumnOne, Settings2.DatabasePrefix + Settings2.ColumnThree, Settings2.RowOffset);
+        ReportEngine.SetConParam(Settings2.DatabaseHost, Settings2.DatabaseUser, Settings2.DatabasePassword, Settings2.DatabasePrefix + Settings2.DatabaseName, Settings2.DatabasePort);
 
         if (ReportEngine.ConnectDB() != 0) return;
 
@@ -1165,7 +1165,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void DesignButton2Click(object sender, System.EventArgs e)
     {
-        ReportEngine.SetConParam(Settings2.ColumnFour, Settings2.ColumnTwo, Settings2.ColumnOne, Settings2.DatabasePrefix + Settings2.ColumnThree, Settings2.RowOffset);
+        ReportEngine.SetConParam(Settings2.DatabaseHost, Settings2.DatabaseUser, Settings2.DatabasePassword, Settings2.DatabasePrefix + Settings2.DatabaseName, Settings2.DatabasePort);
 
         if (ReportEngine.ConnectDB() != 0) return;
         
@@ -1300,7 +1300,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void DesignButton4Click(object sender, System.EventArgs e)
     {
-        ReportEngine.SetConParam(Settings2.ColumnFour, Settings2.ColumnTwo, Settings2.ColumnOne, Settings2.DatabasePrefix + Settings2.ColumnThree, Settings2.RowOffset);
+        ReportEngine.SetConParam(Settings2.DatabaseHost, Settings2.DatabaseUser, Settings2.DatabasePassword, Settings2.DatabasePrefix + Settings2.DatabaseName, Settings2.DatabasePort);
 
         if (ReportEngine.ConnectDB() != 0) return;
        
@@ -1417,7 +1417,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void DesignButton5Click(object sender, System.EventArgs e)
     {
-        ReportEngine.SetConParam(Settings2.ColumnFour, Settings2.ColumnTwo, Settings2.ColumnOne, Settings2.DatabasePrefix + Settings2.ColumnThree, Settings2.RowOffset);
+        ReportEngine.SetConParam(Settings2.DatabaseHost, Settings2.DatabaseUser, Settings2.DatabasePassword, Settings2.DatabasePrefix + Settings2.DatabaseName, Settings2.DatabasePort);
 
         if (ReportEngine.ConnectDB() != 0) return;
        

@@ -149,8 +149,8 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		this.descriptionLabel.Text = text;
 		this.periodLabel.Text = StringTable.GetString2(-1717014325) + this.GetPeriodStart().ToString(StringTable.GetString2(-1716740722));
 		this.statusLabel.Text = StringTable.GetString2(-1717031454);
-		this.serverTextEdit.EditValue = Settings2.ColumnFour;
-		this.databaseTextEdit.EditValue = Settings2.ColumnThree;
+		this.serverTextEdit.EditValue = Settings2.DatabaseHost;
+		this.databaseTextEdit.EditValue = Settings2.DatabaseName;
 		this.progressBar.Properties.Stopped = true;
 		this.showLogButton.Visible = false;
 	}
@@ -185,10 +185,10 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		this.SetStatus(status);
 		// The environment variable is set only around the backup process, so the child process
 		// inherits it. It is cleared right after, whatever the outcome.
-		System.Environment.SetEnvironmentVariable(StringTable.GetString2(-1716730357), Settings2.ColumnOne);
+		System.Environment.SetEnvironmentVariable(StringTable.GetString2(-1716730357), Settings2.DatabasePassword);
 		string backupTool = Application.StartupPath + StringTable.GetString2(-1716731398);
 		string backupFolder = Application.StartupPath + StringTable.GetString2(-1716731414);
-		string backupArguments = StringTable.GetString2(-1716731441) + this.serverTextEdit.Text.Trim() + StringTable.GetString2(-1716731471) + Settings2.RowOffset.ToString() + StringTable.GetString2(-1716731486) + Settings2.ColumnTwo + StringTable.GetString2(-1716731490) + this.backupFileTextEdit.Text.Trim() + StringTable.GetString2(-1716731549) + Settings2.BackupOptions + this.databaseTextEdit.Text.Trim() + StringTable.GetString2(-1716768566);
+		string backupArguments = StringTable.GetString2(-1716731441) + this.serverTextEdit.Text.Trim() + StringTable.GetString2(-1716731471) + Settings2.DatabasePort.ToString() + StringTable.GetString2(-1716731486) + Settings2.DatabaseUser + StringTable.GetString2(-1716731490) + this.backupFileTextEdit.Text.Trim() + StringTable.GetString2(-1716731549) + Settings2.BackupOptions + this.databaseTextEdit.Text.Trim() + StringTable.GetString2(-1716768566);
 		BeepPlayer.RunProcess(backupTool, backupFolder, backupArguments, ref commandOutput, ref processOutput);
 		System.Environment.SetEnvironmentVariable(StringTable.GetString2(-1716730357), string.Empty);
 		// IndexOf gives -1 when the marker text is absent from the tool output, so the counter

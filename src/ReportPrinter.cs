@@ -19,8 +19,8 @@ internal sealed class ReportPrinter
     public void PrintReport(DateTime startDate, DateTime endDate, string keyValue,
         string firstFilter, string secondFilter, string mode)
     {
-        ReportEngine.SetConParam(Settings2.ColumnFour, Settings2.ColumnTwo, Settings2.ColumnOne,
-            Settings2.ValuePrefix + Settings2.ColumnThree, Settings2.RowOffset);
+        ReportEngine.SetConParam(Settings2.DatabaseHost, Settings2.DatabaseUser, Settings2.DatabasePassword,
+            Settings2.ValuePrefix + Settings2.DatabaseName, Settings2.DatabasePort);
         // A nonzero connect result aborts quietly, with nothing prepared or printed.
         if (ReportEngine.ConnectDB() != 0)
         {

@@ -8,7 +8,7 @@ internal sealed class ReportPrinter2
     public void PrintReport(string text)
     {
         //打印前的检查，--开始
-        ReportEngine.SetConParam(Settings2.ColumnFour, Settings2.ColumnTwo, Settings2.ColumnOne, Settings2.ReportDirectory + Settings2.ColumnThree, Settings2.RowOffset);
+        ReportEngine.SetConParam(Settings2.DatabaseHost, Settings2.DatabaseUser, Settings2.DatabasePassword, Settings2.ReportDirectory + Settings2.DatabaseName, Settings2.DatabasePort);
         // A nonzero result from ConnectDB means the connection failed; nothing is printed and no
         // message is shown here.
         if (ReportEngine.ConnectDB() != 0)

@@ -42,7 +42,7 @@ internal sealed class ReportWriter2
 		noteText1=note1;
 		noteText2=note2;
 		queryText=query;
-		ReportEngine.SetConParam(Settings2.ColumnFour, Settings2.ColumnTwo, Settings2.ColumnOne, Settings2.aigg + Settings2.ColumnThree, Settings2.RowOffset);
+		ReportEngine.SetConParam(Settings2.DatabaseHost, Settings2.DatabaseUser, Settings2.DatabasePassword, Settings2.aigg + Settings2.DatabaseName, Settings2.DatabasePort);
 		// Any result other than 0 from ConnectDB ends the call silently, with no message and
 		// nothing printed.
 		if (ReportEngine.ConnectDB() != 0) { return; }

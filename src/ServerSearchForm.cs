@@ -75,7 +75,7 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 		this.resultCode = 0;
 		// The stored port replaces the designer default of 5444; the spin edit only accepts 5000
 		// to 9999.
-		this.portSpinEdit.Value = Settings2.RowOffset;
+		this.portSpinEdit.Value = Settings2.DatabasePort;
 	}
 
 	public DbConnectionHelper GetConnection()
@@ -106,7 +106,7 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 
 	private int ConnectSelected()
 	{
-		this.connection = new DbConnectionHelper(this.databaseListBox.SelectedValue.ToString(), Settings2.ColumnTwo, Settings2.ColumnOne, this.serverComboBox.Text.Trim(), Convert.ToInt32(this.portSpinEdit.Value));
+		this.connection = new DbConnectionHelper(this.databaseListBox.SelectedValue.ToString(), Settings2.DatabaseUser, Settings2.DatabasePassword, this.serverComboBox.Text.Trim(), Convert.ToInt32(this.portSpinEdit.Value));
 		// The server and database names are stored even when opening the connection fails.
 		int result = this.connection.OpenConnection(true);
 		this.serverName = this.serverComboBox.Text.Trim();
@@ -124,8 +124,8 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 	public int ConnectToServer(string dbserver, string dbname)
 	{
 		int result = -1;
-		// This path uses the port from Settings2.RowOffset, not the spin edit.
-		this.connection = new DbConnectionHelper(dbname, Settings2.ColumnTwo, Settings2.ColumnOne, dbserver, Settings2.RowOffset);
+		// This path uses the port from Settings2.DatabasePort, not the spin edit.
+		this.connection = new DbConnectionHelper(dbname, Settings2.DatabaseUser, Settings2.DatabasePassword, dbserver, Settings2.DatabasePort);
 		if(this.connection.OpenConnection(true) == 0)
 		{
 			// The result is 1 on success and -1 if either the open or the sync check fails, unlike
@@ -226,7 +226,7 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 		state.errorMessage = string.Empty;
 		// A null list means the lookup failed, and errorMessage is then filled through the out
 		// parameter.
-		ArrayList arrayList = DbConnectionHelper.GetTableList(this.serverComboBox.Text, Convert.ToInt32(this.portSpinEdit.Value), Settings2.ColumnTwo, Settings2.ColumnOne, out state.errorMessage);
+		ArrayList arrayList = DbConnectionHelper.GetTableList(this.serverComboBox.Text, Convert.ToInt32(this.portSpinEdit.Value), Settings2.DatabaseUser, Settings2.DatabasePassword, out state.errorMessage);
 		if (arrayList == null)
 		{
 			if (base.InvokeRequired)

@@ -132,15 +132,15 @@ public sealed partial class Settings2
 
     public static bool RemarksFlag = false;
 
-    public static int RowOffset = 0;
+    public static int DatabasePort = 0;
 
-    public static string ColumnOne = string.Empty;
+    public static string DatabasePassword = string.Empty;
 
-    public static string ColumnTwo = string.Empty;
+    public static string DatabaseUser = string.Empty;
 
-    public static string ColumnThree = string.Empty;
+    public static string DatabaseName = string.Empty;
 
-    public static string ColumnFour = string.Empty;
+    public static string DatabaseHost = string.Empty;
 
     public static bool AutoRefresh = true;
 

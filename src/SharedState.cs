@@ -26,13 +26,13 @@ internal static class SharedState
     {
         Dictionary<string, string> database = ReadSection(appInifilePath, "Database");
         // Settings2 keeps the same server, port, user, password and database under the names its readers use.
-        Settings2.ColumnFour = ValueOf(database, "Host");
-        Settings2.RowOffset = Convert.ToInt32(ValueOf(database, "Port", "5432"));
-        Settings2.ColumnTwo = ValueOf(database, "User");
-        Settings2.ColumnOne = ValueOf(database, "Password");
-        Settings2.ColumnThree = ValueOf(database, "Database");
-        DbConnectionHelper session = new DbConnectionHelper(Settings2.ColumnThree, Settings2.ColumnTwo, Settings2.ColumnOne,
-            Settings2.ColumnFour, Settings2.RowOffset, false);
+        Settings2.DatabaseHost = ValueOf(database, "Host");
+        Settings2.DatabasePort = Convert.ToInt32(ValueOf(database, "Port", "5432"));
+        Settings2.DatabaseUser = ValueOf(database, "User");
+        Settings2.DatabasePassword = ValueOf(database, "Password");
+        Settings2.DatabaseName = ValueOf(database, "Database");
+        DbConnectionHelper session = new DbConnectionHelper(Settings2.DatabaseName, Settings2.DatabaseUser, Settings2.DatabasePassword,
+            Settings2.DatabaseHost, Settings2.DatabasePort, false);
         // A failed open is not shown here; the first query reports it on its error path.
         session.OpenConnection(false);
         return session;

@@ -244,7 +244,7 @@ internal sealed partial class UpdateController
         this.logLines.Add(line);
         line = StringTable.GetString2(-1717083448) + Application.ProductVersion;
         this.logLines.Add(line);
-        line = StringTable.GetString2(-1717083485) + Settings2.ColumnThree;
+        line = StringTable.GetString2(-1717083485) + Settings2.DatabaseName;
         this.logLines.Add(line);
         this.pauseEvent = new ManualResetEvent(false);
         this.workerThread = new Thread(new ThreadStart(this.RunWorker));
@@ -417,7 +417,7 @@ internal sealed partial class UpdateController
         fileName = string.Concat(new string[]
         {
             StringTable.GetString2(-1717472836),
-            Settings2.ColumnThree,
+            Settings2.DatabaseName,
             StringTable.GetString2(-1717472862),
             System.DateTime.Now.ToString(StringTable.GetString2(-1717472854)),
             StringTable.GetString2(-1716730168)
@@ -430,22 +430,22 @@ internal sealed partial class UpdateController
         fileName = backupFolder + StringTable.GetString2(-1716767837) + fileName;
         // The environment variable is set only for the duration of the backup process and cleared
         // right after it, so the value does not remain in this process.
-        Environment.SetEnvironmentVariable(StringTable.GetString2(-1716730357), Settings2.ColumnOne);
+        Environment.SetEnvironmentVariable(StringTable.GetString2(-1716730357), Settings2.DatabasePassword);
         programPath = Application.StartupPath + StringTable.GetString2(-1716731398);
         workingPath = Application.StartupPath + StringTable.GetString2(-1716731414);
         arguments = string.Concat(new string[]
         {
             StringTable.GetString2(-1716731441),
-            Settings2.ColumnFour,
+            Settings2.DatabaseHost,
             StringTable.GetString2(-1716731471),
-            Settings2.RowOffset.ToString(),
+            Settings2.DatabasePort.ToString(),
             StringTable.GetString2(-1716731486),
-            Settings2.ColumnTwo,
+            Settings2.DatabaseUser,
             StringTable.GetString2(-1716731490),
             fileName,
             StringTable.GetString2(-1716731549),
             Settings2.NamePrefix,
-            Settings2.ColumnThree,
+            Settings2.DatabaseName,
             StringTable.GetString2(-1716768566)
         });
         BeepPlayer.RunProcess(programPath, workingPath, arguments, ref processMessage, ref processOutput);

@@ -51,8 +51,8 @@ public sealed partial class frmProgramUpdate : DevExpress.XtraEditors.XtraForm
         allowForms = false;
         lblInstruction.Text = StringTable.GetString2(-1717031020);
         lblStatus.Text = StringTable.GetString2(-1717031454);
-        txtAutoFileDir.EditValue = Settings2.ColumnFour;
-        txtAutoLatestVersion.EditValue = Settings2.ColumnThree;
+        txtAutoFileDir.EditValue = Settings2.DatabaseHost;
+        txtAutoLatestVersion.EditValue = Settings2.DatabaseName;
         marqueeProgressBarControl1.Properties.Stopped = true;
         btnLogDetails.Visible = false;
     }
@@ -74,12 +74,12 @@ public sealed partial class frmProgramUpdate : DevExpress.XtraEditors.XtraForm
         updateStatus(currentMessage);
 
         #region Reset Path
-        Environment.SetEnvironmentVariable(StringTable.GetString2(-1716730357), Settings2.ColumnOne);
+        Environment.SetEnvironmentVariable(StringTable.GetString2(-1716730357), Settings2.DatabasePassword);
         
         string localFilePath = Application.StartupPath + StringTable.GetString2(-1716731398);
         string localArgument = Application.StartupPath + StringTable.GetString2(-1716731414);
 
-        string defaultFilePath = StringTable.GetString2(-1716731441) + txtAutoFileDir.Text.Trim() + StringTable.GetString2(-1716731471) + Settings2.RowOffset.ToString() + StringTable.GetString2(-1716731486) + Settings2.ColumnTwo + StringTable.GetString2(-1716731490) + txtAutoFilePath.Text.Trim() + StringTable.GetString2(-1716731549) + Settings2.ConfigurationFileName + txtAutoLatestVersion.Text.Trim() + StringTable.GetString2(-1716768566);
+        string defaultFilePath = StringTable.GetString2(-1716731441) + txtAutoFileDir.Text.Trim() + StringTable.GetString2(-1716731471) + Settings2.DatabasePort.ToString() + StringTable.GetString2(-1716731486) + Settings2.DatabaseUser + StringTable.GetString2(-1716731490) + txtAutoFilePath.Text.Trim() + StringTable.GetString2(-1716731549) + Settings2.ConfigurationFileName + txtAutoLatestVersion.Text.Trim() + StringTable.GetString2(-1716768566);
         BeepPlayer.RunProcess(localFilePath, localArgument, defaultFilePath, ref errmsg, ref processOutput);
         Environment.SetEnvironmentVariable(StringTable.GetString2(-1716730357), string.Empty);
         #endregion

@@ -115,7 +115,7 @@ public class UserAndSettingsStoreTests
     {
         System.Collections.Generic.Dictionary<string, string> database = SharedState.ReadSection(SharedState.appInifilePath, "Database");
         Assert.Equal(new[] { database["Host"], database["Port"], database["User"], database["Password"], database["Database"] },
-            new[] { Settings2.ColumnFour, Settings2.RowOffset.ToString(), Settings2.ColumnTwo, Settings2.ColumnOne, Settings2.ColumnThree });
+            new[] { Settings2.DatabaseHost, Settings2.DatabasePort.ToString(), Settings2.DatabaseUser, Settings2.DatabasePassword, Settings2.DatabaseName });
         using (ModalCloser closer = new ModalCloser())
         using (DatabaseInstallForm form = new DatabaseInstallForm())
         {
