@@ -974,15 +974,15 @@ public sealed class AccountingJournalForm : XtraForm
         DateTime periodStart;
 
         // In the configured start or end year the period begins at a configured month, not at the
-        // selected month. EndDay and StartDay are passed as the month argument, so they must be in
+        // selected month. EndMonth and OpeningMonth are passed as the month argument, so they must be in
         // 1..12 or the DateTime constructor throws.
         if (year == Settings2.EndYear)
         {
-            periodStart = new DateTime(Settings2.EndYear, Settings2.EndDay, 1);
+            periodStart = new DateTime(Settings2.EndYear, Settings2.EndMonth, 1);
         }
         else if (year == Settings2.StartYear)
         {
-            periodStart = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+            periodStart = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         }
         else
         {

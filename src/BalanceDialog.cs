@@ -206,10 +206,10 @@ public sealed class BalanceDialog : DevExpress.XtraEditors.XtraForm {
         today = new System.DateTime(System.DateTime.Today.Year, System.DateTime.Today.Month, System.DateTime.Today.Day);
         todayEnd = new System.DateTime(System.DateTime.Today.Year, System.DateTime.Today.Month, System.DateTime.Today.Day);
         todayEnd = todayEnd.AddDays(1d).AddMilliseconds(-1d);
-        periodStart = new System.DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        periodStart = new System.DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         // The period ends at 23:59:59 of yesterday, so today's movements fall only in the
         // today/todayEnd window. Its start is built from Settings2.StartYear and
-        // Settings2.StartDay, with 1 as the day argument.
+        // Settings2.OpeningMonth, with 1 as the day argument.
         periodEnd = new System.DateTime(today.AddDays(-1d).Year, today.AddDays(-1d).Month, today.AddDays(-1d).Day, 23, 59, 59);
     }
     private decimal GetInventoryDifference() {

@@ -158,9 +158,9 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
         decimal ttlaramt = 0;
         decimal ttlamt = 0;
         string opath = string.Empty;
-        // Built as day 1, using Settings2.StartDay as the month of Settings2.StartYear. A StartDay
+        // Built as day 1, using Settings2.OpeningMonth as the month of Settings2.StartYear. An OpeningMonth
         // outside 1 to 12 throws here.
-        DateTime runnd = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        DateTime runnd = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         strSQL = StringTable.GetString2(-1716526449);
         dbMySql.Prepare(strSQL);
         dt = null;

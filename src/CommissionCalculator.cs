@@ -266,7 +266,7 @@ internal sealed class CommissionCalculator
 	private decimal LoadPeriodAmount()
 	{
 		decimal result = decimal.Zero;
-		DateTime dateTime = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+		DateTime dateTime = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
 		string text = StringTable.GetString2(-1717136241);
 		this.db = new PostgresAccess(SharedState.ConnectionString);
 		this.db.Prepare(text);

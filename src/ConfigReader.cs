@@ -1287,7 +1287,7 @@ internal sealed class ConfigReader {
         string result = StringTable.GetString2(-1717076572);
         // The start date uses the configured year, the configured day value as the month, and day
         // 1.
-        System.DateTime startDate = new System.DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        System.DateTime startDate = new System.DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         postgresAccess.SetTimeout(0);
         postgresAccess.Prepare(StringTable.GetString2(-1716928941));
         postgresAccess.AddParameter(StringTable.GetString2(-1716780076), (object)code);

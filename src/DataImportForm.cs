@@ -2084,10 +2084,10 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         if (state != 0) return state;
 
         double total = totalRows;
-        // The second constructor argument is the month. Settings2.StartDay must therefore lie
+        // The second constructor argument is the month. Settings2.OpeningMonth must therefore lie
         // between 1 and 12, or the constructor throws ArgumentOutOfRangeException before any row
         // is read.
-        DateTime periodStart = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        DateTime periodStart = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         foreach (DataRow row in table.Rows)
         {
             processed++;
@@ -2568,12 +2568,12 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// The second constructor argument is the month, so Settings2.EndDay must be 1–12. The result
+    /// The second constructor argument is the month, so Settings2.EndMonth must be 1–12. The result
     /// is the first day of that month.
     /// </summary>
     private DateTime GetPeriodStart()
     {
-        return new DateTime(Settings2.EndYear, Settings2.EndDay, 1);
+        return new DateTime(Settings2.EndYear, Settings2.EndMonth, 1);
     }
     #endregion
 

@@ -80,10 +80,10 @@ internal sealed class DataValidationHelpers {
     public static bool ValidateDateNotBeforeMonth(DateTime dateCheck, bool showMessage, out string msg) {
         bool bResult = false;
         msg = string.Empty;
-        // Settings2.StartDay is passed as the month argument, so it must be 1 to 12. Any other
+        // Settings2.OpeningMonth is passed as the month argument, so it must be 1 to 12. Any other
         // value makes the DateTime constructor throw ArgumentOutOfRangeException. The comparison
         // includes the time of day, so any moment on the first day of the month passes.
-        DateTime date = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        DateTime date = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         if (dateCheck >= date) {
             bResult = true;
         } else {
@@ -102,7 +102,7 @@ internal sealed class DataValidationHelpers {
     public static bool ValidateDateNotBeforeMonthAlt(DateTime dateCheck, bool showMessage, out string msg) {
         bool bResult = false;
         msg = string.Empty;
-        DateTime date = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        DateTime date = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         if (dateCheck >= date) {
             bResult = true;
         } else {

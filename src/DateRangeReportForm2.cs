@@ -67,7 +67,7 @@ public sealed class DateRangeReportForm2 : XtraForm
         m_dateEnd = m_dateEnd.AddMonths(1).AddMilliseconds(-1);
         cobaCerReaImr.EditValue = m_dateEnd;
         cobaReaImr.EditValue = m_dateBegin;
-        m_minDate = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        m_minDate = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         m_json.LoadTwoLookups(cobaVie, cobaAda, "eks_peralatan");
         String dataGetter = Settings2.GetConnectionString();
         String dataPusher = Application.StartupPath + @"\json.txt";

@@ -159,7 +159,7 @@ public sealed class DocumentEditForm : XtraForm
 	}
 	private System.DateTime GetPeriodStart()
 	{
-		return new System.DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+		return new System.DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
 	}
 	/// <summary>
 	/// Rebuilds the line table. removedLinesTable is copied from it while it is still empty, so

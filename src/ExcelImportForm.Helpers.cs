@@ -109,17 +109,17 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
 
     private string BuildPeriodLabel()
     {
-        return Settings2.StartYear.ToString() + StringTable.GetString2(-1716780676) + Settings2.StartDay.ToString(StringTable.GetString2(-1716720551));
+        return Settings2.StartYear.ToString() + StringTable.GetString2(-1716780676) + Settings2.OpeningMonth.ToString(StringTable.GetString2(-1716720551));
     }
 
     /// <summary>
-    /// StartDay is passed as the month argument, so it must be 1 to 12 or DateTime throws
-    /// ArgumentOutOfRangeException. A StartDay of 3 gives the first day of the third month of
+    /// OpeningMonth is passed as the month argument, so it must be 1 to 12 or DateTime throws
+    /// ArgumentOutOfRangeException. An OpeningMonth of 3 gives the first day of the third month of
     /// StartYear.
     /// </summary>
     private DateTime GetPeriodStart()
     {
-        return new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        return new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
     }
 
     /// <summary>

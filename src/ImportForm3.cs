@@ -763,9 +763,9 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
     {
         decimal ExistTotal;
         System.Data.DataTable data;
-        // DateTime takes year, month and day, so StartDay is used as the month here and must be
+        // DateTime takes year, month and day, so OpeningMonth is used as the month here and must be
         // between 1 and 12, or the constructor throws.
-        DateTime FechaInicio = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        DateTime FechaInicio = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         ExistTotal = decimal.Zero;
 
         Objeto_Datos.Prepare(StringTable.GetString2(-1716989895));

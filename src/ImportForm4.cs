@@ -1091,11 +1091,11 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 		return StringTable.GetString2(-1717036050);
 	}
 	/// <summary>
-	/// Builds the first day of a month. Settings2.EndDay is passed as the month, so a value outside
+	/// Builds the first day of a month. Settings2.EndMonth is passed as the month, so a value outside
 	/// 1 to 12 throws ArgumentOutOfRangeException.
 	/// </summary>
 	DateTime GetMonthStart() {
-		return new DateTime(Settings2.EndYear, Settings2.EndDay, 1);
+		return new DateTime(Settings2.EndYear, Settings2.EndMonth, 1);
 	}
 	/// <summary>
 	/// Cuts the code to at most 5 characters (for example "ABCDEFG" becomes "ABCDE") and upserts it

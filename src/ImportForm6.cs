@@ -235,14 +235,14 @@ public sealed partial class ImportForm6 : XtraForm
 
     private string GetPeriodText()
     {
-        return Settings2.StartYear + StringTable.GetString2(-1716780676) + Settings2.StartDay.ToString(StringTable.GetString2(-1716720551));
+        return Settings2.StartYear + StringTable.GetString2(-1716780676) + Settings2.OpeningMonth.ToString(StringTable.GetString2(-1716720551));
     }
 
     private DateTime GetPeriodStart()
     {
-        // The second DateTime argument is the month, so Settings2.StartDay must be 1 to 12 or this
+        // The second DateTime argument is the month, so Settings2.OpeningMonth must be 1 to 12 or this
         // throws. The day is always the 1st.
-        return new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        return new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
     }
 
     /// <summary>
@@ -464,7 +464,7 @@ public sealed partial class ImportForm6 : XtraForm
             defaultCode = StringTable.GetString2(-1716740930);
             specialCode = StringTable.GetString2(-1716722511);
         }
-        DateTime periodStart = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        DateTime periodStart = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         string sheetName = this.sheetCombo.Text.Trim();
         ISheet sheet = this.workbook.GetSheet(sheetName);
         rowCount = sheet.LastRowNum + 1;

@@ -323,7 +323,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		
 		quantity = 0.0m;
 		// The period runs from the configured start to the entry date.
-		DateTime periodStart = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+		DateTime periodStart = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
 		_db.Prepare(StringTable.GetString2(-1717488595));
 		_db.AddParameter(StringTable.GetString2(-1716724850), code);
 		_db.AddParameter(StringTable.GetString2(-1717024364), cboCurrency.EditValue);

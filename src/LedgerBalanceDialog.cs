@@ -154,7 +154,7 @@ public sealed class LedgerBalanceDialog : XtraForm
         // 23:59:59.999.
         DateTime end = tgl.AddMonths(1);
         end = end.AddMilliseconds(-1);
-        DateTime NOW = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        DateTime NOW = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         // Cutoff for earlier periods is the last day of the previous month at 23:59:59, so 1 March
         // 2024 gives 29 February 2024 23:59:59.
         DateTime bln_skrg = lALU.AddDays(-1);
@@ -164,7 +164,7 @@ public sealed class LedgerBalanceDialog : XtraForm
         DateTime tgl_gabung = new DateTime(Convert.ToInt32(tahun_skg), Convert.ToInt32(bln_skrg_str), Convert.ToInt32(bln_skrg_str1), 23, 59, 59);
         // In the configured start month the cutoff equals the start date, so the earlier-period
         // range begins and ends at the same point.
-        if (tahun == Settings2.StartYear && bulan == Settings2.StartDay)
+        if (tahun == Settings2.StartYear && bulan == Settings2.OpeningMonth)
         {
             tgl_gabung = NOW;
         }

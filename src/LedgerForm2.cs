@@ -429,7 +429,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
 
         // The balance is counted from the first day of the configured start period up to the
         // query's own limit.
-        DateTime startDate = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        DateTime startDate = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         me.Prepare(StringTable.GetString2(-1717517488));
         me.AddParameter(StringTable.GetString2(-1716724850), itemCode);
         me.AddParameter(StringTable.GetString2(-1717024364), cboStoreCode.EditValue);

@@ -125,12 +125,12 @@ public sealed partial class LedgerReportForm2 : DevExpress.XtraEditors.XtraForm
 			itahun = System.Convert.ToInt32(txtTahun.Value);
 			Itahun0 = itahun - 1;
 			Ibulan0 = 12;
-			// The second argument of DateTime is the month, so Settings2.EndDay and
-			// Settings2.StartDay must lie in 1..12 here, or the constructor throws.
+			// The second argument of DateTime is the month, so Settings2.EndMonth and
+			// Settings2.OpeningMonth must lie in 1..12 here, or the constructor throws.
 			if (itahun == Settings2.EndYear) {
-				dtperiodaw1 = new DateTime(Settings2.EndYear, Settings2.EndDay, 1);
+				dtperiodaw1 = new DateTime(Settings2.EndYear, Settings2.EndMonth, 1);
 			} else if (itahun == Settings2.StartYear) {
-				dtperiodaw1 = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+				dtperiodaw1 = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
 			} else {
 				dtperiodaw1 = new DateTime(itahun, ibulan, 1);
 			}
@@ -158,7 +158,7 @@ public sealed partial class LedgerReportForm2 : DevExpress.XtraEditors.XtraForm
 			dtperiodaw2 = dtTemp.AddMilliseconds(-1);
 		}
 
-		MaxDateOpen = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+		MaxDateOpen = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
 
 		dtTemp = dtperiodaw1.AddDays(-1);
 		// The opening balance runs up to the last second of the day before the period. Example: a
@@ -171,7 +171,7 @@ public sealed partial class LedgerReportForm2 : DevExpress.XtraEditors.XtraForm
 			if (txtBulan.Text.Equals("Semua Bulan")) {
 				MaxDateBulan0 = MaxDateOpen;
 			}
-			if (ibulan == Settings2.StartDay) {
+			if (ibulan == Settings2.OpeningMonth) {
 				MaxDateBulan0 = MaxDateOpen;
 			}
 		}

@@ -3483,7 +3483,7 @@ sealed class LookupService
 
     /// <summary>
     /// Checks only when LookupKey11 matches and date falls in an earlier year than now. Without a
-    /// first stored date, it compares against a configured end date built from EndYear and EndDay
+    /// first stored date, it compares against a configured end date built from EndYear and EndMonth
     /// as the month.
     /// </summary>
     public string GetYearWarning(DateTime date)
@@ -3531,7 +3531,7 @@ sealed class LookupService
         }
         else
         {
-            DateTime endDate = new DateTime(Settings2.EndYear, Settings2.EndDay, 1);
+            DateTime endDate = new DateTime(Settings2.EndYear, Settings2.EndMonth, 1);
             if (date < endDate)
             {
                 message = StringTable.GetString2(-1717140352) + yearText + StringTable.GetString2(-1717140297) + yearText + StringTable.GetString2(-1716771655);

@@ -87,9 +87,9 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
         lblPersonalCapacidad.Text = "Laborado por " + Settings2.LaborMode + " (Horas)";
         lblAyudanteCapacidad.Text = "Laborado por " + Settings2.LaborMode + " (Horas)";
 
-        // Settings2.EndDay is passed as the month argument and the day is fixed at 1. The value
+        // Settings2.EndMonth is passed as the month argument and the day is fixed at 1. The value
         // must lie between 1 and 12, or the DateTime constructor throws.
-        billingMonth = new DateTime(Settings2.EndYear, Settings2.EndDay, 1);
+        billingMonth = new DateTime(Settings2.EndYear, Settings2.EndMonth, 1);
 
         lblExplain.Text = "Mes de Facturación: " + billingMonth.ToString("Y") + ".   ";
         lblExplain_1.Text = "Ayudante(s)";
@@ -817,7 +817,7 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
 
     private void btnPagarPer_Click(object sender, EventArgs e)
     {
-        DateTime start = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        DateTime start = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         DatePickerDialog picker = new DatePickerDialog();
         picker.SetStartDate(start);
         // A return of 0 is taken as a confirmed choice. billingMonth changes only then.

@@ -128,7 +128,7 @@ public sealed class MonthlyEntryForm : XtraForm
 
         // This date is the first day of the period whose entries are loaded and saved. It is
         // passed to every query and write on this form.
-        dtpPickdate = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        dtpPickdate = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         lblShowDateRange.Text = StringTable.GetString2(-1716740690) +
                                 dtpPickdate.ToString(StringTable.GetString2(-1716740722));
         lblPerson.Text = StringTable.GetString2(-1716740841);

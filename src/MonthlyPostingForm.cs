@@ -140,9 +140,9 @@ public sealed class MonthlyPostingForm : XtraForm {
         lblTotalDebitAmt.Text = StringTable.GetString2(-1716748069) + Settings2.BaseCurrency + StringTable.GetString2(-1716740680);
         lblTotalCreditAmt.Text = StringTable.GetString2(-1716748069) + Settings2.BaseCurrency + StringTable.GetString2(-1716740680);
 
-        // The initial month is the first day built from Settings2.EndYear and Settings2.EndDay,
-        // with EndDay used as the month argument. A value outside 1 to 12 throws here.
-        dtAccDate = new DateTime(Settings2.EndYear, Settings2.EndDay, 1);
+        // The initial month is the first day built from Settings2.EndYear and Settings2.EndMonth,
+        // with EndMonth used as the month argument. A value outside 1 to 12 throws here.
+        dtAccDate = new DateTime(Settings2.EndYear, Settings2.EndMonth, 1);
         lblDateTime.Text = StringTable.GetString2(-1716740690) + dtAccDate.ToString(StringTable.GetString2(-1716740722)) + StringTable.GetString2(-1716740737);
         lblmsg.Text = StringTable.GetString2(-1716740841);
 
@@ -725,9 +725,9 @@ public sealed class MonthlyPostingForm : XtraForm {
     }
 
     private void btnshowDialog_Click(object sender, EventArgs e) {
-        // The picker starts from the first day built from the start settings, with StartDay used
+        // The picker starts from the first day built from the start settings, with OpeningMonth used
         // as the month argument.
-        DateTime dtStart = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        DateTime dtStart = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         DatePickerDialog _cal = new DatePickerDialog();
         _cal.SetStartDate(dtStart);
         // Only a result of 0 from the picker changes the month and reloads.

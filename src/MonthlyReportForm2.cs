@@ -61,7 +61,7 @@ public sealed class MonthlyReportForm2 : DevExpress.XtraEditors.XtraForm
         _startDateEdit.EditValue = _startDate;
         _endDateEdit.EditValue = _endDate;
         // This is replaced by the real period start on the first __checkDay call.
-        _periodStart = new DateTime(Settings2.EndYear, Settings2.EndDay, 1);
+        _periodStart = new DateTime(Settings2.EndYear, Settings2.EndMonth, 1);
 
         _lookupBinder.BindLookUp(_memberTypeLookUp, StringTable.GetString2(-1716780326), true, false);
         _memberTypeLookUp.EditValue = string.Empty;

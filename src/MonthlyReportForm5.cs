@@ -217,16 +217,16 @@ public sealed partial class MonthlyReportForm5 : DevExpress.XtraEditors.XtraForm
       this.dtHasilSales = null;
       bulan = 1;
       tahun = Convert.ToInt32(this.teTahun.Value);
-      // Here Settings2.EndDay and Settings2.StartDay are passed as the month argument of the
+      // Here Settings2.EndMonth and Settings2.OpeningMonth are passed as the month argument of the
       // DateTime constructor. The year view therefore starts on the first day of that month, not
       // in January. A value outside 1 to 12 throws ArgumentOutOfRangeException.
       if (tahun == Settings2.EndYear)
       {
-        tglAwal = new DateTime(Settings2.EndYear, Settings2.EndDay, 1);
+        tglAwal = new DateTime(Settings2.EndYear, Settings2.EndMonth, 1);
       }
       else if (tahun == Settings2.StartYear)
       {
-        tglAwal = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        tglAwal = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
       }
       else
       {
@@ -251,14 +251,14 @@ public sealed partial class MonthlyReportForm5 : DevExpress.XtraEditors.XtraForm
     this.startDate = tglAwal;
     this.endDate = tglAkhir;
 
-    tglSaldoAwal = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+    tglSaldoAwal = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
     // The cut-off before the period is the previous day at 23:59:59. A start of 2024-03-01 gives
     // 2024-02-29 23:59:59. Milliseconds are dropped here, unlike tglAkhir.
     hariSebelum = tglAwal.AddDays(-1);
     tglSebelum = new DateTime(hariSebelum.Year, hariSebelum.Month, hariSebelum.Day, 23, 59, 59);
 
     // In the start year, tglSebelum collapses to the opening-balance date. This happens for the
-    // whole-year choice, and for a month whose number equals Settings2.StartDay.
+    // whole-year choice, and for a month whose number equals Settings2.OpeningMonth.
     if (tahun == Settings2.StartYear)
     {
       if (this.cbBulan.Text.Equals(StringTable.GetString2(-1716732049)))
@@ -266,7 +266,7 @@ public sealed partial class MonthlyReportForm5 : DevExpress.XtraEditors.XtraForm
         tglSebelum = tglSaldoAwal;
       }
       // bulan is 1 in the whole-year branch, so this test can also hold there.
-      if (bulan == Settings2.StartDay)
+      if (bulan == Settings2.OpeningMonth)
       {
         tglSebelum = tglSaldoAwal;
       }

@@ -186,10 +186,10 @@ public sealed class PeriodEntryForm : XtraForm
 		BeepPlayer.FormatQuantity(this.colQty);
 		BeepPlayer.FormatDateEdit(this.repoDate);
 
-		// The second argument of this constructor is the month, so StartDay must be 1 to 12; a
+		// The second argument of this constructor is the month, so OpeningMonth must be 1 to 12; a
 		// value of 3 gives the first day of the third month of StartYear. Every query, insert,
 		// update and clear on this form is keyed to this one date.
-		this.periodDate = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+		this.periodDate = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
 		this.lblPeriod.Text = StringTable.GetString2(-1716740690) + this.periodDate.ToString(StringTable.GetString2(-1716740722));
 
 		this.lblStatus.Text = StringTable.GetString2(-1716740841);

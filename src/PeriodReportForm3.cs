@@ -98,7 +98,7 @@ public sealed class PeriodReportForm3 : DevExpress.XtraEditors.XtraForm
 
         // This is only a starting value. UpdatePeriod overwrites it with the month start before
         // any query runs.
-        openingStartDate = new DateTime(Settings2.EndYear, Settings2.EndDay, 1);
+        openingStartDate = new DateTime(Settings2.EndYear, Settings2.EndMonth, 1);
 
         if (Settings2.Mode == Settings2.AppMode.Standalone || Settings2.Mode == 0)
         {

@@ -457,7 +457,7 @@ public sealed class PeriodReportForm4 : XtraForm
                 sqlOp.ExecuteTransaction();
                 // The in-memory settings change only after the update commits. If the update
                 // fails, they keep their old values.
-                Settings2.EndDay = tglskr.Month;
+                Settings2.EndMonth = tglskr.Month;
                 Settings2.EndYear = tglskr.Year;
             }
             catch (Exception ex)

@@ -16,7 +16,7 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// savedDate and updatedDate both start as the first day of the stored
-    /// Settings2.StartYear/StartDay month; selectedDate is set only when UpdateInvoices runs.
+    /// Settings2.StartYear/OpeningMonth month; selectedDate is set only when UpdateInvoices runs.
     /// </summary>
     private DateTime savedDate;
     private DateTime selectedDate;
@@ -80,15 +80,15 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
         BeepPlayer.FillMonths(dayCombo);
 
         periodYearSpin.Value = Settings2.EndYear;
-        dayCombo.EditValue = BeepPlayer.GetMonthName(Settings2.EndDay);
+        dayCombo.EditValue = BeepPlayer.GetMonthName(Settings2.EndMonth);
         quarterCombo.EditValue = BeepPlayer.GetMonthName(Settings2.StartMonth);
-        monthCombo.EditValue = BeepPlayer.GetMonthName(Settings2.StartDay);
+        monthCombo.EditValue = BeepPlayer.GetMonthName(Settings2.OpeningMonth);
 
         yearSE.Value = Settings2.StartYear;
 
-        // The DateTime constructor throws if Settings2.StartDay is outside 1 to 12.
-        savedDate = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
-        updatedDate = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        // The DateTime constructor throws if Settings2.OpeningMonth is outside 1 to 12.
+        savedDate = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
+        updatedDate = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         // This must run after periodYearSpin and quarterCombo hold the stored values, because it
         // reads both.
         ShowQuarterRange();
@@ -122,7 +122,7 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
 
         Settings2.EndYear = Convert.ToInt32(periodYearSpin.Value);
         Settings2.StartMonth = BeepPlayer.GetMonthNumber(quarterCombo.Text);
-        Settings2.EndDay = BeepPlayer.GetMonthNumber(dayCombo.Text);
+        Settings2.EndMonth = BeepPlayer.GetMonthNumber(dayCombo.Text);
 
         // The phase and table go in first, then the key pair, then the fields, and Execute
         // sends them all together.
@@ -132,7 +132,7 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
         // gets written.
         dbAccess.AddParameter("FacInv_Day", Settings2.EndYear);
         dbAccess.AddParameter("FacInv_YearMonth", Settings2.StartMonth);
-        dbAccess.AddParameter("FacInv_YearMonthQ", Settings2.EndDay);
+        dbAccess.AddParameter("FacInv_YearMonthQ", Settings2.EndMonth);
 
         try
         {
@@ -184,12 +184,12 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
         int cols = 0;
         string storProcName = string.Empty;
 
-        Settings2.StartDay = BeepPlayer.GetMonthNumber(monthCombo.Text);
+        Settings2.OpeningMonth = BeepPlayer.GetMonthNumber(monthCombo.Text);
         Settings2.StartYear = Convert.ToInt32(yearSE.Value);
 
         dbAccess.Prepare(PostgresAccess.ConnectionPhase.Update, "LogInInfo");
         dbAccess.AddParameter(StringTable.GetString2(-1716700888), StringTable.GetString2(-1716690926));
-        dbAccess.AddParameter("yMonth", Settings2.StartDay);
+        dbAccess.AddParameter("yMonth", Settings2.OpeningMonth);
         dbAccess.AddParameter("year", Settings2.StartYear);
         try
         {
@@ -203,7 +203,7 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
 
         // The period always begins on the first of the month; for example, 2024 with month 3 gives
         // 2024/03/01.
-        selectedDate = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        selectedDate = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         storProcName = "sp_SalesInvoiceUpdate00";
         // Naming the procedure first starts a new parameter set; the parameters added after it
         // belong to that call.
@@ -223,7 +223,7 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
         string calDate = string.Empty;
         // The month is padded to two digits, so 2024 with month 3 becomes "2024/03" followed by a
         // fixed suffix.
-        calDate = Settings2.StartYear.ToString() + "/" + Settings2.StartDay.ToString("00") + StringTable.GetString2(-1716946529);
+        calDate = Settings2.StartYear.ToString() + "/" + Settings2.OpeningMonth.ToString("00") + StringTable.GetString2(-1716946529);
 
         // The procedures run in a fixed order, 00 to 04, and all of them receive the same d1/d2
         // pair.

@@ -437,9 +437,9 @@ public sealed class ReportFilterForm7 : XtraForm
         int qcount;
 
         // The earliest period the reports accept: day 1, built from Settings2.StartYear and
-        // Settings2.StartDay as year and month. Both RunReport and PrepareReportData reject any
+        // Settings2.OpeningMonth as year and month. Both RunReport and PrepareReportData reject any
         // dateFrom before it.
-        var qmonth01 = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        var qmonth01 = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
 
         ReadPeriod();
 
@@ -467,12 +467,12 @@ public sealed class ReportFilterForm7 : XtraForm
             // month, the span collapses to a single instant.
             if (qmonth01.Date == dateFrom.Date)
             {
-                qunixD = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+                qunixD = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
                 qtmpD2 = qunixD;
             }
             else
             {
-                qunixD = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+                qunixD = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
                 // The earlier span ends at 23:59:59 on the day before dateFrom. A period starting
                 // on the 10th gives an end of the 9th at 23:59:59.
                 qtmpD1 = dateFrom.AddDays(-1);
@@ -619,7 +619,7 @@ public sealed class ReportFilterForm7 : XtraForm
     /// </summary>
     private void RunReport(int qreportMode)
     {
-        var qmonth01 = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        var qmonth01 = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
 
         ReadPeriod();
 

@@ -61,16 +61,16 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		this.completionCallback = new ReportForm15.VoidAction(this.ShowResult);
 	}
 	/// <summary>
-	/// StartDay is passed as the month. A stored value outside 1..12, or a year outside the
+	/// OpeningMonth is passed as the month. A stored value outside 1..12, or a year outside the
 	/// DateTime range, throws ArgumentOutOfRangeException.
 	/// </summary>
 	private DateTime GetPeriodStart()
 	{
-		return new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+		return new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
 	}
 	/// <summary>
 	/// The end year is clamped to the current year. For example, with EndYear 2026 and the clock in
-	/// 2024, yearsAhead is 2 and the result is EndDay/1/2024. If EndYear is before the current
+	/// 2024, yearsAhead is 2 and the result is EndMonth/1/2024. If EndYear is before the current
 	/// year, the result is the current moment, including the time of day.
 	/// </summary>
 	private DateTime GetPeriodEnd()
@@ -78,14 +78,14 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		DateTime result = DateTime.Now;
 		if (Settings2.EndYear == DateTime.Now.Year)
 		{
-			result = new DateTime(Settings2.EndYear, Settings2.EndDay, 1);
+			result = new DateTime(Settings2.EndYear, Settings2.EndMonth, 1);
 		}
 		else
 		{
 			if (Settings2.EndYear > DateTime.Now.Year)
 			{
 				int yearsAhead = Settings2.EndYear - DateTime.Now.Year;
-				result = new DateTime(Settings2.EndYear - yearsAhead, Settings2.EndDay, 1);
+				result = new DateTime(Settings2.EndYear - yearsAhead, Settings2.EndMonth, 1);
 			}
 		}
 		return result;
@@ -1969,9 +1969,9 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			// The in-memory period settings move only after the statement succeeds. On failure
 			// they stay as they were, so the start and end dates used elsewhere in the app do not
 			// change.
-			Settings2.EndDay = month;
+			Settings2.EndMonth = month;
 			Settings2.EndYear = year;
-			Settings2.StartDay = month;
+			Settings2.OpeningMonth = month;
 			Settings2.StartYear = year;
 			log += StringTable.GetString2(-1717019747);
 		}

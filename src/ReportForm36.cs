@@ -84,9 +84,9 @@ public sealed class ReportForm36 : DevExpress.XtraEditors.XtraForm
         hata = string.Empty;
             int secYAY =Convert.ToInt32(speEneYil.EditValue);
             int secAAY = DateTime.Now.Month;
-            // The first day of month StartDay in StartYear, e.g. StartYear 2024 and StartDay 3
+            // The first day of month OpeningMonth in StartYear, e.g. StartYear 2024 and OpeningMonth 3
             // give 1 March 2024.
-            DateTime secG = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+            DateTime secG = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
             DateTime secY = new DateTime(secYAY, secAAY, 1);
 
             myThread = null;
@@ -124,7 +124,7 @@ public sealed class ReportForm36 : DevExpress.XtraEditors.XtraForm
     private void IsletimSayfasi()
     {
        int secY = Convert.ToInt32(speEneYil.Value);
-        DateTime secG = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        DateTime secG = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
 
         // Cleared before the procedure and its parameters are set, so each run starts from an
         // empty parameter list.

@@ -88,7 +88,7 @@ public sealed class ReportForm41 : DevExpress.XtraEditors.XtraForm
         // Example: 1 April + 1 month - 1 ms = 30 April 23:59:59.999, so rows stamped late on the
         // last day still fall inside the range.
         toDtm = toDtm.AddMonths(1).AddMilliseconds(-1);
-        prevDtm = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        prevDtm = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         // endDtm is the last second of the day before fromDtm, so the "previous" range ends just
         // before the selected one starts. Example: fromDtm = 1 March gives endDtm = 28 or 29
         // February 23:59:59, and fromDtm = 1 January gives 31 December of the prior year at
@@ -279,7 +279,7 @@ public sealed class ReportForm41 : DevExpress.XtraEditors.XtraForm
         // edits the user made after load are picked up.
         fromDtm = dateEditStart.DateTime;
         toDtm = dateEditEnd.DateTime;
-        prevDtm = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        prevDtm = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         endDtm = new DateTime(fromDtm.AddDays(-1).Year, fromDtm.AddDays(-1).Month, fromDtm.AddDays(-1).Day, 23, 59, 59);
         // Tables are cleared on every load because preview, print and design each reload into the
         // same dsRPT. Without this, a second click would add a second table and the report would

@@ -122,9 +122,9 @@ public sealed class SalesLedgerForm : XtraForm
         DataTable table = null;
         DateTime startDate = this.startDateEdit.DateTime;
         DateTime endDate = this.endDateEdit.DateTime;
-        // Settings2.StartDay is passed as the month argument of the DateTime constructor, so it
+        // Settings2.OpeningMonth is passed as the month argument of the DateTime constructor, so it
         // must be 1 to 12 or the constructor throws ArgumentOutOfRangeException.
-        DateTime yearStart = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        DateTime yearStart = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         query = StringTable.GetString2(-1716526530);
         this.database.Prepare(query);
         this.database.AddParameter(StringTable.GetString2(-1716523680), this.customerLookup.EditValue);

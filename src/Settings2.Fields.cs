@@ -88,7 +88,7 @@ public sealed partial class Settings2
 
     public static decimal MaximumAmount;
 
-    public static int StartDay = 1;
+    public static int OpeningMonth = 1;
 
     public static int StartYear = 2011;
 
@@ -96,7 +96,7 @@ public sealed partial class Settings2
 
     public static int EndYear = 2011;
 
-    public static int EndDay = 1;
+    public static int EndMonth = 1;
 
     public static string NoteFirst = string.Empty;
 

@@ -504,9 +504,9 @@ internal sealed partial class UpdateController
         int result = 0;
         int status;
         DataTable table;
-        // The constructor takes year, month and day, so StartDay is used as the month here. The
+        // The constructor takes year, month and day, so OpeningMonth is used as the month here. The
         // result is the 1st of that month, and an out-of-range value throws.
-        DateTime periodStart = new System.DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        DateTime periodStart = new System.DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         sql = StringTable.GetString2(-1717469794);
         access = new PostgresAccess(SharedState.ConnectionString);
         access.Prepare(sql);
@@ -592,7 +592,7 @@ internal sealed partial class UpdateController
         int result = -1;
         string sql = string.Empty;
         this.rowsTable = null;
-        new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+        new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         new PostgresAccess(SharedState.ConnectionString);
         sql = StringTable.GetString2(-1717470036);
         PostgresAccess access = new PostgresAccess(SharedState.ConnectionString);

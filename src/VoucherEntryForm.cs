@@ -425,11 +425,11 @@ public sealed class VoucherEntryForm : XtraForm
         // years. Other years start on the first of the selected month.
         if (year == Settings2.EndYear)
         {
-            periodStart = new DateTime(Settings2.EndYear, Settings2.EndDay, 1);
+            periodStart = new DateTime(Settings2.EndYear, Settings2.EndMonth, 1);
         }
         else if (year == Settings2.StartYear)
         {
-            periodStart = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+            periodStart = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         }
         else
         {

@@ -1208,16 +1208,16 @@ namespace calveRen
                 previousMonth = dayEnd.Month - 1;
             }
 
-            // In the configured end year or start year, the EndDay or StartDay setting is passed
+            // In the configured end year or start year, the EndMonth or OpeningMonth setting is passed
             // as the month argument of DateTime. A value outside 1 to 12 throws
             // ArgumentOutOfRangeException.
             if (year == Settings2.EndYear)
             {
-                periodStart = new DateTime(Settings2.EndYear, Settings2.EndDay, 1);
+                periodStart = new DateTime(Settings2.EndYear, Settings2.EndMonth, 1);
             }
             else if (year == Settings2.StartYear)
             {
-                periodStart = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+                periodStart = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
             }
             else
             {

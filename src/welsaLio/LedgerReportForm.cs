@@ -365,11 +365,11 @@ namespace welsaLio
 				previousMonth = 12;
 				if (selectedYear == Settings2.EndYear)
 				{
-					periodStart = new DateTime(Settings2.EndYear, Settings2.EndDay, 1);
+					periodStart = new DateTime(Settings2.EndYear, Settings2.EndMonth, 1);
 				}
 				else if (selectedYear == Settings2.StartYear)
 				{
-					periodStart = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+					periodStart = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
 				}
 				else
 				{
@@ -407,7 +407,7 @@ namespace welsaLio
 			// The opening balance is summed from openingDate up to dateTo, the last second of the
 			// day before the period starts. For example, a periodStart of 2024-03-01 gives dateTo
 			// 2024-02-29 23:59:59.
-			DateTime openingDate = new DateTime(Settings2.StartYear, Settings2.StartDay, 1);
+			DateTime openingDate = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
 			dateTime2 = periodStart.AddDays(-1.0);
 			int year = dateTime2.Year;
 			dateTime2 = periodStart.AddDays(-1.0);
@@ -422,7 +422,7 @@ namespace welsaLio
 				{
 					dateTo = openingDate;
 				}
-				if (selectedMonth == Settings2.StartDay)
+				if (selectedMonth == Settings2.OpeningMonth)
 				{
 					dateTo = openingDate;
 				}
