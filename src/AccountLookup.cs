@@ -1060,15 +1060,15 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
 
         countAccess = null;
 
-        // Ceiling division by the page size aigr. With aigr 20: 45 rows give 2 + 1 = 3 pages, 40
+        // Ceiling division by the page size PageSize. With PageSize 20: 45 rows give 2 + 1 = 3 pages, 40
         // rows give 2 pages, 0 rows give 0 pages.
-        if (TotalCount%Settings2.aigr == 0)
+        if (TotalCount%Settings2.PageSize == 0)
         {
-            PageCounts = TotalCount/Settings2.aigr;
+            PageCounts = TotalCount/Settings2.PageSize;
         }
         else
         {
-            PageCounts = TotalCount/Settings2.aigr + 1;
+            PageCounts = TotalCount/Settings2.PageSize + 1;
         }
 
         pageCount = PageCounts;
@@ -1137,9 +1137,9 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
         {
             strWhere1 += StringTable.GetString2(-1716738519) + GetSortColumn(cmbSort.Text) + StringTable.GetString2(-1716738548);
         }
-        // The page window is aigr rows starting at pageIndex * aigr. With aigr 20 and pageIndex 2,
+        // The page window is PageSize rows starting at pageIndex * PageSize. With PageSize 20 and pageIndex 2,
         // it starts after row 40.
-        strWhere1 += StringTable.GetString2(-1716739585) + Settings2.aigr + StringTable.GetString2(-1716739614) + (pageIndex * Settings2.aigr) +
+        strWhere1 += StringTable.GetString2(-1716739585) + Settings2.PageSize + StringTable.GetString2(-1716739614) + (pageIndex * Settings2.PageSize) +
                      StringTable.GetString2(-1716768566);
 
 

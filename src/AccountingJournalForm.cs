@@ -1893,7 +1893,7 @@ public sealed class AccountingJournalForm : XtraForm
         PrepareReportData();
 
         string reportName = StringTable.GetString2(-1717518082);
-        ReportActions.PreviewReport(Application.StartupPath + StringTable.GetString2(-1716733029) + reportName + Settings2.ReportExtension, reportDataSet);
+        ReportActions.PreviewReport(Application.StartupPath + StringTable.GetString2(-1716733029) + reportName + Settings2.ReportFileExtension, reportDataSet);
     }
 
     private void btnDesign_Click(object sender, EventArgs e)
@@ -1915,7 +1915,7 @@ public sealed class AccountingJournalForm : XtraForm
         PrepareReportData();
 
         string reportName = StringTable.GetString2(-1717518082);
-        ReportActions.OpenReportForm(Application.StartupPath + StringTable.GetString2(-1716733029) + reportName + Settings2.ReportExtension, reportDataSet);
+        ReportActions.OpenReportForm(Application.StartupPath + StringTable.GetString2(-1716733029) + reportName + Settings2.ReportFileExtension, reportDataSet);
     }
 
     /// <summary>

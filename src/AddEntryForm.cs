@@ -21,7 +21,7 @@ public sealed class AddEntryForm : DevExpress.XtraEditors.XtraForm
     }
     public int OpenConnection()
     {
-        string lsfile = Settings2.aoxs();
+        string lsfile = Settings2.GetLocationConfigFile();
         int ret = -1;
         try
         {

@@ -29,7 +29,7 @@ internal sealed class BackgroundRefresher
         popupInvoker = new RefreshHandler(showPopup);
         // The interval is read once; later changes to the setting take effect only for a new
         // instance.
-        interval = Settings2.aiin;
+        interval = Settings2.RefreshIntervalMs;
     }
     public void Start()
     {

@@ -145,7 +145,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
     }
 
     private void UpdateAmountEnabled() {
-        if (statusComboBox.Text.Equals(Settings2.aigu)) {
+        if (statusComboBox.Text.Equals(Settings2.BaseCurrency)) {
             amountEdit.Enabled = false;
             return;
         }

@@ -892,9 +892,9 @@ public sealed partial class CellRulesGridForm : XtraForm
 			if (lineType.Equals(StringTable.GetString2(-1716753187)) || lineType.Equals(StringTable.GetString2(-1716777189)))
 			{
 				decimal amount = amountCalculator.CalculateBalance(documentCode, StringTable.GetString2(-1716778105), 1m, account, lineType, ref query);
-				// When aima is set, lines of the second type are posted to the fallbackName account
+				// When LinkAccounts is set, lines of the second type are posted to the fallbackName account
 				// instead of the row's own account.
-				if (Settings2.aima && lineType.Equals(StringTable.GetString2(-1716777189)))
+				if (Settings2.LinkAccounts && lineType.Equals(StringTable.GetString2(-1716777189)))
 				{
 					account = fallbackName;
 				}

@@ -682,7 +682,7 @@ public sealed partial class CellRulesGridForm : XtraForm
             {
                 lookupBinder.aduq(originalNo, ref query);
             }
-            else if (formId.Equals(LocaleAliasTable.AliasGroup01Primary) && Settings2.aima)
+            else if (formId.Equals(LocaleAliasTable.AliasGroup01Primary) && Settings2.LinkAccounts)
             {
                 lookupBinder.aduq(originalNo, ref query);
             }

@@ -356,7 +356,7 @@ public sealed partial class CommissionForm : XtraForm
         num = 0M;
         decimal num2 = 0M;
         // Quantity can only be edited when the chosen unit differs from the default currency.
-        if (this.unitCombo.Text.Equals(Settings2.DefaultCurrency))
+        if (this.unitCombo.Text.Equals(Settings2.BaseCurrency))
         {
             this.quantityEdit.Enabled = false;
         }

@@ -1427,18 +1427,18 @@ internal sealed class ConfigReader {
                     date = BeepPlayer.ToDateTime(header[StringTable.GetString2(-1716777468)]);
                     // With this setting on, the header account is replaced by the account bound to
                     // the record's location.
-                    if (Settings2.aima) {
+                    if (Settings2.LinkAccounts) {
                         account = binder.aduu(location);
                     }
                     if (Settings2.aiok == Settings2.ConfigMode.Standard) {
                         // This posts a two-line balanced entry: the header account is debited with
                         // the amount, and the counter account (standard) or partner account
                         // (alternate) is credited with the same amount.
-                        binder.aduq(1, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), StringTable.GetString2(-1716780676), account, StringTable.GetString2(-1716767675), amount, decimal.Zero, Settings2.ActiveScope, Settings2.aigu, decimal.One, LookupBinder.adul, string.Empty, ref builder);
-                        binder.aduq(2, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), StringTable.GetString2(-1716780676), counterAccount, StringTable.GetString2(-1716767723), decimal.Zero, amount, Settings2.ActiveScope, Settings2.aigu, decimal.One, LookupBinder.adul, string.Empty, ref builder);
+                        binder.aduq(1, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), StringTable.GetString2(-1716780676), account, StringTable.GetString2(-1716767675), amount, decimal.Zero, Settings2.ActiveScope, Settings2.BaseCurrency, decimal.One, LookupBinder.adul, string.Empty, ref builder);
+                        binder.aduq(2, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), StringTable.GetString2(-1716780676), counterAccount, StringTable.GetString2(-1716767723), decimal.Zero, amount, Settings2.ActiveScope, Settings2.BaseCurrency, decimal.One, LookupBinder.adul, string.Empty, ref builder);
                     } else if (Settings2.aiok == Settings2.ConfigMode.Alternate) {
-                        binder.aduq(1, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), StringTable.GetString2(-1716780676), account, StringTable.GetString2(-1716767675), amount, decimal.Zero, Settings2.ActiveScope, Settings2.aigu, decimal.One, LookupBinder.adul, string.Empty, ref builder);
-                        binder.aduq(2, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), StringTable.GetString2(-1716780676), partnerAccount, StringTable.GetString2(-1716767723), decimal.Zero, amount, Settings2.ActiveScope, Settings2.aigu, decimal.One, LookupBinder.adul, string.Empty, ref builder);
+                        binder.aduq(1, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), StringTable.GetString2(-1716780676), account, StringTable.GetString2(-1716767675), amount, decimal.Zero, Settings2.ActiveScope, Settings2.BaseCurrency, decimal.One, LookupBinder.adul, string.Empty, ref builder);
+                        binder.aduq(2, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), StringTable.GetString2(-1716780676), partnerAccount, StringTable.GetString2(-1716767723), decimal.Zero, amount, Settings2.ActiveScope, Settings2.BaseCurrency, decimal.One, LookupBinder.adul, string.Empty, ref builder);
                     }
                 }
             }
@@ -1636,13 +1636,13 @@ internal sealed class ConfigReader {
                 // and a zero. Empty slots are passed as an empty account with a zero amount. The
                 // line counter is passed by reference, so later lines continue numbering after the
                 // slots this call used.
-                binder.aduq(string.Empty, decimal.Zero, string.Empty, ref lineNo, account2, amount2, StringTable.GetString2(-1716767675), 0, account3, amount3, StringTable.GetString2(-1716767675), 0, paymentAccount, account4, StringTable.GetString2(-1716767723), 0, account5, amount4, StringTable.GetString2(-1716767723), 0, account6, amount5, StringTable.GetString2(-1716767723), 0, account7, amount6, StringTable.GetString2(-1716767723), 0, account10, amount9, StringTable.GetString2(-1716767723), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.aigu, decimal.One, LookupBinder.DefaultReportOptions, recordType, ref builder);
+                binder.aduq(string.Empty, decimal.Zero, string.Empty, ref lineNo, account2, amount2, StringTable.GetString2(-1716767675), 0, account3, amount3, StringTable.GetString2(-1716767675), 0, paymentAccount, account4, StringTable.GetString2(-1716767723), 0, account5, amount4, StringTable.GetString2(-1716767723), 0, account6, amount5, StringTable.GetString2(-1716767723), 0, account7, amount6, StringTable.GetString2(-1716767723), 0, account10, amount9, StringTable.GetString2(-1716767723), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, recordType, ref builder);
                 lineNo++;
                 // The four fees are posted as one summed amount. Here it goes to the credit-side
                 // account14 and the opposite side to account15, so the pair balances.
-                binder.aduq(account14, fee1 + fee2 + fee3 + fee4, StringTable.GetString2(-1716767723), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.aigu, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
+                binder.aduq(account14, fee1 + fee2 + fee3 + fee4, StringTable.GetString2(-1716767723), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
                 lineNo++;
-                binder.aduq(account15, fee1 + fee2 + fee3 + fee4, StringTable.GetString2(-1716767675), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.aigu, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
+                binder.aduq(account15, fee1 + fee2 + fee3 + fee4, StringTable.GetString2(-1716767675), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
             } else {
                 // This reassigns the record value to what is left after subtracting amount1 and
                 // amount9. For example, 500 - 100 - 50 leaves 350. The excess test below compares
@@ -1659,20 +1659,20 @@ internal sealed class ConfigReader {
                 AddAccountLines(ref builder, code, reference, StringTable.GetString2(-1716753187), StringTable.GetString2(-1716767675), date, location, currencyCode, currencyRate, defaultLabel, ref lineNo);
                 AddAccountLines(ref builder, code, reference, StringTable.GetString2(-1716988399), StringTable.GetString2(-1716767723), date, location, currencyCode, currencyRate, defaultLabel, ref lineNo);
                 AddAccountLines(ref builder, code, reference, StringTable.GetString2(-1716988324), StringTable.GetString2(-1716767723), date, location, currencyCode, currencyRate, defaultLabel, ref lineNo);
-                binder.aduq(account1, amount1, StringTable.GetString2(-1716767675), ref lineNo, account2, amount2, StringTable.GetString2(-1716767723), 0, account3, amount3, StringTable.GetString2(-1716767675), 0, paymentAccount, account4, StringTable.GetString2(-1716767723), 0, account5, amount4, StringTable.GetString2(-1716767675), 0, account6, amount5 - excess, StringTable.GetString2(-1716767675), 0, account7, amount6, StringTable.GetString2(-1716767675), 0, account8, amount7, StringTable.GetString2(-1716767675), 0, account9, amount8, StringTable.GetString2(-1716767675), 0, account10, amount9, StringTable.GetString2(-1716767675), 0, defaultAccount, amount3, StringTable.GetString2(-1716767723), 0, (string)null, decimal.Zero, (string)null, 0, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.aigu, decimal.One, LookupBinder.DefaultReportOptions, recordType, ref builder);
+                binder.aduq(account1, amount1, StringTable.GetString2(-1716767675), ref lineNo, account2, amount2, StringTable.GetString2(-1716767723), 0, account3, amount3, StringTable.GetString2(-1716767675), 0, paymentAccount, account4, StringTable.GetString2(-1716767723), 0, account5, amount4, StringTable.GetString2(-1716767675), 0, account6, amount5 - excess, StringTable.GetString2(-1716767675), 0, account7, amount6, StringTable.GetString2(-1716767675), 0, account8, amount7, StringTable.GetString2(-1716767675), 0, account9, amount8, StringTable.GetString2(-1716767675), 0, account10, amount9, StringTable.GetString2(-1716767675), 0, defaultAccount, amount3, StringTable.GetString2(-1716767723), 0, (string)null, decimal.Zero, (string)null, 0, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, recordType, ref builder);
                 firstNote = LookupProvider.GetAltLabelStatic(StringTable.GetString2(-1716778669));
                 secondNote = LookupProvider.GetAltLabelStatic(StringTable.GetString2(-1716742889));
                 note = string.Empty;
                 lineNo++;
-                binder.aduq(account11, amount11, StringTable.GetString2(-1716767675), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.aigu, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
+                binder.aduq(account11, amount11, StringTable.GetString2(-1716767675), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
                 lineNo++;
-                binder.aduq(account12, amount12, StringTable.GetString2(-1716767723), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.aigu, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
+                binder.aduq(account12, amount12, StringTable.GetString2(-1716767723), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
                 lineNo++;
                 // The summed fees post to account14 and account15 on opposite sides, reversed from
                 // the branch above, so the fee pair nets to zero in the journal.
-                binder.aduq(account14, fee1 + fee2 + fee3 + fee4, StringTable.GetString2(-1716767675), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.aigu, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
+                binder.aduq(account14, fee1 + fee2 + fee3 + fee4, StringTable.GetString2(-1716767675), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
                 lineNo++;
-                binder.aduq(account15, fee1 + fee2 + fee3 + fee4, StringTable.GetString2(-1716767723), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.aigu, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
+                binder.aduq(account15, fee1 + fee2 + fee3 + fee4, StringTable.GetString2(-1716767723), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
                 // The extra-amount lines are only written for a positive amount with one of the
                 // two recognised extra types. Any other type, or an extra column missing from the
                 // source, writes nothing.
@@ -1851,7 +1851,7 @@ internal sealed class ConfigReader {
             AddAccountLines(ref builder, code, reference, StringTable.GetString2(-1716753187), StringTable.GetString2(-1716767675), date, location, currencyCode, currencyRate, defaultLabel, ref lineNo);
             AddAccountLines(ref builder, code, reference, StringTable.GetString2(-1716988399), StringTable.GetString2(-1716767723), date, location, currencyCode, currencyRate, defaultLabel, ref lineNo);
             AddAccountLines(ref builder, code, reference, StringTable.GetString2(-1716988324), StringTable.GetString2(-1716767723), date, location, currencyCode, currencyRate, defaultLabel, ref lineNo);
-            binder.aduq(account1, amount1, StringTable.GetString2(-1716767675), ref lineNo, account2, amount2, StringTable.GetString2(-1716767723), 0, account3, amount3, StringTable.GetString2(-1716767723), 0, paymentAccount, account4, StringTable.GetString2(-1716767675), 0, account5, amount4, StringTable.GetString2(-1716767675), 0, account6, amount5 - excess, StringTable.GetString2(-1716767675), 0, account7, amount6, StringTable.GetString2(-1716767675), 0, account8, amount7, StringTable.GetString2(-1716767675), 0, account9, amount8, StringTable.GetString2(-1716767675), 0, account10, amount9, StringTable.GetString2(-1716767675), 0, string.Empty, decimal.Zero, string.Empty, 0, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.aigu, decimal.One, LookupBinder.DefaultReportOptions, recordType, ref builder);
+            binder.aduq(account1, amount1, StringTable.GetString2(-1716767675), ref lineNo, account2, amount2, StringTable.GetString2(-1716767723), 0, account3, amount3, StringTable.GetString2(-1716767723), 0, paymentAccount, account4, StringTable.GetString2(-1716767675), 0, account5, amount4, StringTable.GetString2(-1716767675), 0, account6, amount5 - excess, StringTable.GetString2(-1716767675), 0, account7, amount6, StringTable.GetString2(-1716767675), 0, account8, amount7, StringTable.GetString2(-1716767675), 0, account9, amount8, StringTable.GetString2(-1716767675), 0, account10, amount9, StringTable.GetString2(-1716767675), 0, string.Empty, decimal.Zero, string.Empty, 0, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, recordType, ref builder);
         }
         return result;
     }
@@ -2044,7 +2044,7 @@ internal sealed class ConfigReader {
             AddAccountLinesAlt(ref builder, code, reference, StringTable.GetString2(-1716753187), StringTable.GetString2(-1716767723), date, location, currencyCode, currencyRate, defaultLabel, ref lineNo);
             AddAccountLinesAlt(ref builder, code, reference, StringTable.GetString2(-1716988324), StringTable.GetString2(-1716767675), date, location, currencyCode, currencyRate, defaultLabel, ref lineNo);
             // Amounts the return does not post are still read from the record.
-            binder.aduq(string.Empty, decimal.Zero, string.Empty, ref lineNo, account2, amount2, StringTable.GetString2(-1716767675), 0, account3, amount3, StringTable.GetString2(-1716767675), 0, paymentAccount, account4, StringTable.GetString2(-1716767723), 0, account5, amount4, StringTable.GetString2(-1716767723), 0, account6, amount5, StringTable.GetString2(-1716767723), 0, account7, amount6, StringTable.GetString2(-1716767723), 0, account10, amount9, StringTable.GetString2(-1716767723), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.aigu, decimal.One, LookupBinder.DefaultReportOptions, recordType, ref builder);
+            binder.aduq(string.Empty, decimal.Zero, string.Empty, ref lineNo, account2, amount2, StringTable.GetString2(-1716767675), 0, account3, amount3, StringTable.GetString2(-1716767675), 0, paymentAccount, account4, StringTable.GetString2(-1716767723), 0, account5, amount4, StringTable.GetString2(-1716767723), 0, account6, amount5, StringTable.GetString2(-1716767723), 0, account7, amount6, StringTable.GetString2(-1716767723), 0, account10, amount9, StringTable.GetString2(-1716767723), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, recordType, ref builder);
         }
         return result;
     }
@@ -2103,7 +2103,7 @@ internal sealed class ConfigReader {
             // For these two kinds, the amount comes from the price calculator rather than the row.
             // The column value is ignored.
             if (kind.Equals(StringTable.GetString2(-1716753187)) || kind.Equals(StringTable.GetString2(-1716777189))) {
-                computed = priceCalculator.ComputeOutstanding(recordCode, Settings2.aigu, decimal.One, account, kind, ref builder);
+                computed = priceCalculator.ComputeOutstanding(recordCode, Settings2.BaseCurrency, decimal.One, account, kind, ref builder);
                 // Lines with a computed amount of zero or less are skipped.
                 if (computed > decimal.Zero) {
                     if (kind.Equals(StringTable.GetString2(-1716777189))) {
@@ -2112,7 +2112,7 @@ internal sealed class ConfigReader {
                         account = defaultLabel;
                     }
                     lineNo = lineNo + 1;
-                    binder.aduq(account, computed, side, lineNo, recordCode, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.aigu, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
+                    binder.aduq(account, computed, side, lineNo, recordCode, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
                 }
             } else if (amount > decimal.Zero) {
                 // For the payment kind in that one currency, the amount is rounded to the
@@ -2128,7 +2128,7 @@ internal sealed class ConfigReader {
                     }
                 }
                 lineNo = lineNo + 1;
-                binder.aduq(account, amount, side, lineNo, recordCode, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.aigu, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
+                binder.aduq(account, amount, side, lineNo, recordCode, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
             }
         }
     }
@@ -2273,13 +2273,13 @@ internal sealed class ConfigReader {
             if (kind.Equals(StringTable.GetString2(-1716753187)) || kind.Equals(StringTable.GetString2(-1716777189))) {
                 // This differs from AddAccountLines only in the calculator method used for
                 // computed amounts.
-                computed = priceCalculator.ComputeOutstanding(recordCode, Settings2.aigu, decimal.One, account, kind, ref builder);
+                computed = priceCalculator.ComputeOutstanding(recordCode, Settings2.BaseCurrency, decimal.One, account, kind, ref builder);
                 if (computed > decimal.Zero) {
                     if (kind.Equals(StringTable.GetString2(-1716777189))) {
                         account = defaultLabel;
                     }
                     lineNo = lineNo + 1;
-                    binder.aduq(account, computed, side, lineNo, recordCode, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.aigu, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
+                    binder.aduq(account, computed, side, lineNo, recordCode, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
                 }
             } else if (amount > decimal.Zero) {
                 if (kind.Equals(StringTable.GetString2(-1716988324)) && currencyCode.Equals(StringTable.GetString2(-1716946377))) {
@@ -2292,7 +2292,7 @@ internal sealed class ConfigReader {
                     }
                 }
                 lineNo = lineNo + 1;
-                binder.aduq(account, amount, side, lineNo, recordCode, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.aigu, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
+                binder.aduq(account, amount, side, lineNo, recordCode, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
             }
         }
     }

@@ -376,7 +376,7 @@ public sealed partial class ConfigurationForm : XtraForm{
         BeepPlayer.AddGridColumn(gridView39, StringTable.GetString2(-1716952583), StringTable.GetString2(-1716952597), StringTable.GetString2(-1716952597), 120, true, string.Empty, true, 1);
     }
     public void LoadDatabaseItems() {
-        SQLiteConnection connection = new SQLiteConnection(StringTable.GetString2(-1716768334) + Settings2.GetDatabasePath() + StringTable.GetString2(-1716768337));
+        SQLiteConnection connection = new SQLiteConnection(StringTable.GetString2(-1716768334) + Settings2.GetLocationConfigFile() + StringTable.GetString2(-1716768337));
         try {
             connection.Open();
         }

@@ -150,7 +150,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         SQLiteCommand command;
         SQLiteDataReader reader;
 
-        string databasePath = Settings2.aoxs();
+        string databasePath = Settings2.GetLocationConfigFile();
         connection = new SQLiteConnection(StringTable.GetString2(-1716768334) + databasePath + StringTable.GetString2(-1716768337));
         try
         {
@@ -1107,7 +1107,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                 localAccess.AddParameter(StringTable.GetString2(-1716607824), detail6);
                 localAccess.AddParameter(StringTable.GetString2(-1716542038), detail7);
                 localAccess.AddParameter(StringTable.GetString2(-1716607868), detail11);
-                localAccess.AddParameter(StringTable.GetString2(-1716777607), Settings2.aigu);
+                localAccess.AddParameter(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
                 localAccess.AddParameter(StringTable.GetString2(-1716548581), detail8);
                 localAccess.AddParameter(StringTable.GetString2(-1716548536), detail9);
                 localAccess.AddParameter(StringTable.GetString2(-1716548566), detail10);
@@ -1265,7 +1265,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                 localAccess.AddParameter(StringTable.GetString2(-1716607824), detail6);
                 localAccess.AddParameter(StringTable.GetString2(-1716542038), detail7);
                 localAccess.AddParameter(StringTable.GetString2(-1716607868), detail11);
-                localAccess.AddParameter(StringTable.GetString2(-1716777607), Settings2.aigu);
+                localAccess.AddParameter(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
                 localAccess.AddParameter(StringTable.GetString2(-1716548581), detail8);
                 localAccess.AddParameter(StringTable.GetString2(-1716548536), detail9);
                 localAccess.AddParameter(StringTable.GetString2(-1716548566), detail10);
@@ -1418,7 +1418,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                 localAccess.AddParameter(StringTable.GetString2(-1716548447), detail5);
                 localAccess.AddParameter(StringTable.GetString2(-1716540644), detail4);
                 localAccess.AddParameter(StringTable.GetString2(-1716607824), detail6);
-                localAccess.AddParameter(StringTable.GetString2(-1716777607), Settings2.aigu);
+                localAccess.AddParameter(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
                 localAccess.AddParameter(StringTable.GetString2(-1716548581), detail8);
                 localAccess.AddParameter(StringTable.GetString2(-1716548536), detail9);
                 localAccess.AddParameter(StringTable.GetString2(-1716548566), detail10);
@@ -1573,7 +1573,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                 localAccess.AddParameter(StringTable.GetString2(-1716729181), itemName);
                 localAccess.AddParameter(StringTable.GetString2(-1716764765), brandCode);
                 localAccess.AddParameter(StringTable.GetString2(-1716729196), groupCode);
-                localAccess.AddParameter(StringTable.GetString2(-1716777607), Settings2.aigu);
+                localAccess.AddParameter(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
                 localAccess.AddParameter(StringTable.GetString2(-1716755260), itemType);
                 // A blank category is not sent, so the procedure default applies.
                 if (!categoryCode.Trim().Equals(string.Empty))
@@ -2137,7 +2137,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                 // start when a balance step is ticked and its account is empty, so this value is
                 // set whenever this method runs.
                 localAccess.AddParameter(StringTable.GetString2(-1716722494), accountEdit.EditValue);
-                localAccess.AddParameter(StringTable.GetString2(-1716777607), Settings2.aigu);
+                localAccess.AddParameter(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
                 localAccess.AddParameter(StringTable.GetString2(-1716778545), 1);
                 localAccess.AddParameter(StringTable.GetString2(-1717011160), amount);
                 localAccess.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
@@ -2625,7 +2625,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         access.AddParameter(StringTable.GetString2(-1716708578), code);
         access.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716758612));
         access.AddParameter(StringTable.GetString2(-1716733415), value);
-        access.AddParameter(StringTable.GetString2(-1716777607), Settings2.aigu);
+        access.AddParameter(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
         try
         {
             access.Execute();

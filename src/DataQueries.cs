@@ -156,7 +156,7 @@ sealed class DataQueries
 
         SelectQuery = string.Empty;
 
-        string DatabasePath = Settings2.aoxs();
+        string DatabasePath = Settings2.GetLocationConfigFile();
 
         // The path comes straight from settings, and the journal mode is fixed to TRUNCATE for
         // this connection.

@@ -82,14 +82,14 @@ internal sealed class DataSetBuilder {
 		// Header values come from Settings2 when its flag is set and from SettingsStore otherwise,
 		// so both branches must add the same row names for the report to bind.
 		if (Settings2.IsHighlighted) {
-			headerRows.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
+			headerRows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
 		} else {
 			headerRows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
 		}
-		if (Settings2.aily) {
-			headerRows.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
-			headerRows.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
-			headerRows.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
+		if (Settings2.UseCustomHeader) {
+			headerRows.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+			headerRows.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+			headerRows.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
 		} else {
 			// This branch adds one more row than the Settings2 branch.
 			headerRows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));

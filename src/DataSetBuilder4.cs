@@ -68,7 +68,7 @@ internal sealed class DataSetBuilder4
 
         if (Settings2.IsHighlighted)
         {
-            fd.SetValue(StringTable.GetString2(-1716755302), Settings2.OverrideValue);
+            fd.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
@@ -77,11 +77,11 @@ internal sealed class DataSetBuilder4
 
         // The override branch sets three values, while the settings branch also sets a fourth, so
         // the configuration table's rows differ between the two paths.
-        if (Settings2.UseOverrides)
+        if (Settings2.UseCustomHeader)
         {
-            fd.SetValue(StringTable.GetString2(-1716755354), Settings2.OverrideValueA);
-            fd.SetValue(StringTable.GetString2(-1716755352), Settings2.OverrideValueB);
-            fd.SetValue(StringTable.GetString2(-1716755366), Settings2.OverrideValueC);
+            fd.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            fd.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            fd.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

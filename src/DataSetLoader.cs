@@ -92,7 +92,7 @@ sealed class DataSetLoader
 
 		if (Settings2.IsHighlighted)
 		{
-			qlins.SetValue(StringTable.GetString2(-1716755302), Settings2.HighlightedText);
+			qlins.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
 		}
 		else
 		{
@@ -102,11 +102,11 @@ sealed class DataSetLoader
 
 		// With custom lines on, only three lines are written and the key used for the extra line
 		// on the other branch is not added.
-		if (Settings2.UseCustomLines)
+		if (Settings2.UseCustomHeader)
 		{
-			qlins.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomLine1);
-			qlins.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomLine2);
-			qlins.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomLine3);
+			qlins.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+			qlins.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+			qlins.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
 		}
 		else
 		{

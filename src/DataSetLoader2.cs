@@ -65,17 +65,17 @@ sealed class DataSetLoader2
         reportTable = new ReportRowTable();
 
         if (Settings2.IsHighlighted)
-            reportTable.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
+            reportTable.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         else
             reportTable.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
 
 
 
-        if (Settings2.aily)
+        if (Settings2.UseCustomHeader)
         {
-            reportTable.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
-            reportTable.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
-            reportTable.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
+            reportTable.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            reportTable.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            reportTable.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

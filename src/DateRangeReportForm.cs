@@ -70,7 +70,7 @@ public sealed class DateRangeReportForm : DevExpress.XtraEditors.XtraForm {
         // branches.
         comboBranch.EditValue = string.Empty;
 
-        var server = Settings2.GetReportConnectionString();
+        var server = Settings2.GetLocationReportFile();
         var sSkuPic = Application.StartupPath + @"\SurphasePic";
         reportPicker.SetConnectionString(server);
         reportPicker.SetUserCode(userCode);

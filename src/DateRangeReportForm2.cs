@@ -69,7 +69,7 @@ public sealed class DateRangeReportForm2 : XtraForm
         cobaReaImr.EditValue = m_dateBegin;
         m_minDate = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         m_json.LoadTwoLookups(cobaVie, cobaAda, "eks_peralatan");
-        String dataGetter = Settings2.GetConnectionString();
+        String dataGetter = Settings2.GetLocationReportFile();
         String dataPusher = Application.StartupPath + @"\json.txt";
         m_drLap.SetConnectionString(dataGetter);
         m_drLap.SetUserCode(m_header);

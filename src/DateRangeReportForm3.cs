@@ -72,7 +72,7 @@ public sealed class DateRangeReportForm3 : DevExpress.XtraEditors.XtraForm
         date_Sampai.EditValue = dateTo;
 
         // load unit pengguna login
-        string idunit = Settings2.GetUnitId();
+        string idunit = Settings2.GetLocationReportFile();
         string reportSource = Application.StartupPath + StringTable.GetString2(-1716821434);
 
         rpt.SetConnectionString(idunit);
@@ -170,7 +170,7 @@ public sealed class DateRangeReportForm3 : DevExpress.XtraEditors.XtraForm
         // header key in both cases.
         if (Settings2.IsHighlighted)
         {
-            _thelper.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomCompanyName);
+            _thelper.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
@@ -179,11 +179,11 @@ public sealed class DateRangeReportForm3 : DevExpress.XtraEditors.XtraForm
 
         // The custom address supplies three lines. The stored address adds a fourth key between
         // the first and second.
-        if (Settings2.UseCustomAddress)
+        if (Settings2.UseCustomHeader)
         {
-            _thelper.SetValue(StringTable.GetString2(-1716755354), Settings2.AddressLine1);
-            _thelper.SetValue(StringTable.GetString2(-1716755352), Settings2.AddressLine2);
-            _thelper.SetValue(StringTable.GetString2(-1716755366), Settings2.AddressLine3);
+            _thelper.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            _thelper.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            _thelper.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

@@ -112,7 +112,7 @@ public sealed class DateRangeReportForm4 : DevExpress.XtraEditors.XtraForm
         _db.AddParameter(StringTable.GetString2(-1716775259), _dateFrom);
         _db.AddParameter(StringTable.GetString2(-1716775256), _dateTo);
         _db.AddParameter(StringTable.GetString2(-1716709600), Bootstrapper.CurrentUser);
-        _db.AddParameter(StringTable.GetString2(-1716628805), Settings2.aigu);
+        _db.AddParameter(StringTable.GetString2(-1716628805), Settings2.BaseCurrency);
         _db.AddParameter(StringTable.GetString2(-1716628771), 1);
         _db.AddParameter(StringTable.GetString2(-1717019316), Settings2.DecimalPlaces);
         // A positive result from TryExecute stops the load, and the report dataset is left without this
@@ -138,15 +138,15 @@ public sealed class DateRangeReportForm4 : DevExpress.XtraEditors.XtraForm
         // The first value comes from a stored setting or from Settings2, depending on
         // IsHighlighted.
         if (!Settings2.IsHighlighted) qds.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
-        else qds.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
+        else qds.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
 
-        // When aily is false, one extra key is added from a stored setting. In that case the table
+        // When UseCustomHeader is false, one extra key is added from a stored setting. In that case the table
         // has one more row than in the true branch.
-        if (Settings2.aily)
+        if (Settings2.UseCustomHeader)
         {
-            qds.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
-            qds.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
-            qds.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
+            qds.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            qds.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            qds.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {
@@ -181,14 +181,14 @@ public sealed class DateRangeReportForm4 : DevExpress.XtraEditors.XtraForm
         // The data is reloaded on every click, so the report always reflects the date that is
         // selected at that moment.
         LoadReportData();
-        ReportActions.OpenReportForm(_reportPath + StringTable.GetString2(-1716767837) + nm_sales + Settings2.aila, _reportData);
+        ReportActions.OpenReportForm(_reportPath + StringTable.GetString2(-1716767837) + nm_sales + Settings2.ReportFileExtension, _reportData);
     }
 
     private void btnPrint_Click(object sender, EventArgs e)
     {
         string nm_sales = _reportName;
         LoadReportData();
-        ReportActions.PreviewReport(_reportPath + StringTable.GetString2(-1716767837) + nm_sales + Settings2.aila, _reportData);
+        ReportActions.PreviewReport(_reportPath + StringTable.GetString2(-1716767837) + nm_sales + Settings2.ReportFileExtension, _reportData);
     }
 
     private void btnClose_Click(object sender, EventArgs e)

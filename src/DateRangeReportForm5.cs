@@ -76,7 +76,7 @@ public sealed class DateRangeReportForm5 : DevExpress.XtraEditors.XtraForm
         R_Tanggal2DateEdit.EditValue = R_EndDate;
         R_GlobalDB.LoadTwoLookups(R_GridLookUpEditLokasiFrom, R_GridLookUpEditLokasiTo, StringTable.GetString2(-1716759487));
         R_GlobalDB.FillComboFromDataWithBlank(R_Filter_ComboBoxEdit);
-        string v_koneksi = Settings2.GetReportConnectionString();
+        string v_koneksi = Settings2.GetLocationReportFile();
         string v_inipath = System.Windows.Forms.Application.StartupPath + "\\FlashTemp\\";
         R_RepotingDetail1.SetConnectionString(v_koneksi);
         R_RepotingDetail1.SetUserCode(R_NamaForm);
@@ -277,7 +277,7 @@ public sealed class DateRangeReportForm5 : DevExpress.XtraEditors.XtraForm
         // depending on this flag.
         if (Settings2.IsHighlighted)
         {
-            header.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomCompanyName);
+            header.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
@@ -287,9 +287,9 @@ public sealed class DateRangeReportForm5 : DevExpress.XtraEditors.XtraForm
         // including one key the custom branch never sets.
         if (Settings2.UseCustomHeader)
         {
-            header.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomAddressLine1);
-            header.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomAddressLine2);
-            header.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomAddressLine3);
+            header.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            header.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            header.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

@@ -65,18 +65,18 @@ internal sealed class DetailedDataSetBuilder {
 		table = null;
 		headerRows = new ReportRowTable();
 		if (Settings2.IsHighlighted) {
-			headerRows.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
+			headerRows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
 		} else {
 			headerRows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
 		}
-		if (Settings2.aily) {
-			headerRows.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
-			headerRows.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
-			headerRows.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
+		if (Settings2.UseCustomHeader) {
+			headerRows.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+			headerRows.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+			headerRows.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
 			// Both branches add these two extra rows under the same names, which keeps the heading
 			// table's shape the same whichever settings source is used.
-			headerRows.SetValue(StringTable.GetString2(-1716543000), Settings2.aioe);
-			headerRows.SetValue(StringTable.GetString2(-1716534926), Settings2.aiof);
+			headerRows.SetValue(StringTable.GetString2(-1716543000), Settings2.HeaderLine4);
+			headerRows.SetValue(StringTable.GetString2(-1716534926), Settings2.HeaderLine5);
 		} else {
 			headerRows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
 			headerRows.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));

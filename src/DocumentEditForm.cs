@@ -1352,7 +1352,7 @@ public sealed class DocumentEditForm : XtraForm
 			catch (System.Exception)
 			{
 			}
-			price = this.priceCalculator.GetPrice(itemCode, unit, Settings2.PriceLevel, decimal.One);
+			price = this.priceCalculator.GetPrice(itemCode, unit, Settings2.BaseCurrency, decimal.One);
 			price = System.Math.Round(price, Settings2.DecimalPlaces);
 			conversion = this.priceCalculator.GetConversion(itemCode, unit, decimal.One);
 			string lineCode = string.Empty;
@@ -1465,7 +1465,7 @@ public sealed class DocumentEditForm : XtraForm
 		if (fieldName.Equals(StringTable.GetString2(-1716729448)))
 		{
 			unit = e.Value.ToString();
-			price = this.priceCalculator.GetPrice(itemCode, unit, Settings2.PriceLevel, decimal.One);
+			price = this.priceCalculator.GetPrice(itemCode, unit, Settings2.BaseCurrency, decimal.One);
 			this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
 			decimal conversion = this.priceCalculator.GetConversion(itemCode, unit, decimal.One);
 			this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063462), conversion);

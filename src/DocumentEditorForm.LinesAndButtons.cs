@@ -164,7 +164,7 @@ public sealed partial class DocumentEditorForm : XtraForm
     }
     private void UpdateRateEnabled()
     {
-        if (currencyBox.Text.Equals(Settings2.BaseCurrencyCode))
+        if (currencyBox.Text.Equals(Settings2.BaseCurrency))
             openingEdit.Enabled = false;
         else
             openingEdit.Enabled = true;

@@ -91,7 +91,7 @@ public sealed class DrawerLedgerReportForm : DevExpress.XtraEditors.XtraForm
         lookupService.LoadTwoLookups(terminalFromLookUp, terminalToLookUp, StringTable.GetString2(-1716759487));
         lookupService.FillComboWithEnable(cashDrawerCombo, true);
         bootstrapper.FillUserCombo(bagCombo);
-        string connectionString = Settings2.GetReportSettingConnection();
+        string connectionString = Settings2.GetLocationReportFile();
         string folder = Application.StartupPath + StringTable.GetString2(-1717228549);
         reportPicker.SetConnectionString(connectionString);
         reportPicker.SetUserCode(userCode);

@@ -171,8 +171,8 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
 	private void UpdateQuantityState()
 	{
-		// Quantity can only be edited when the payment type differs from Settings2.aigu.
-		if (paymentTypeEdit.Text.Equals(Settings2.aigu) == true)
+		// Quantity can only be edited when the payment type differs from Settings2.BaseCurrency.
+		if (paymentTypeEdit.Text.Equals(Settings2.BaseCurrency) == true)
 		{
 			quantityEdit.Enabled = false;
 		}

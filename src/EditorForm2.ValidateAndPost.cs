@@ -360,7 +360,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                     // For the second type, the account name is replaced by the currency-based one
                     // when the global flag is set or when the branch is the one named by the
                     // alias.
-                    if ((Settings2.aima && tipe.Equals(StringTable.GetString2(-1716777189))) ||
+                    if ((Settings2.LinkAccounts && tipe.Equals(StringTable.GetString2(-1716777189))) ||
                         (branchCode2.Equals(LocaleAliasTable.AliasGroup08Secondary) && tipe.Equals(StringTable.GetString2(-1716777189))))
                     {
                         Name = journal.aduu(currencyCombo.EditValue.ToString());

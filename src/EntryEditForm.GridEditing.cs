@@ -91,7 +91,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 else
                 {
                     rate = Settings2.MinimumAmount;
-                    currency = Settings2.DefaultCurrency;
+                    currency = Settings2.BaseCurrency;
                 }
                 // The converted total is reset here and recomputed after the unit price is known.
                 // The rate and currency chosen above only apply to this action.

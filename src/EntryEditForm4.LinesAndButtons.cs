@@ -54,7 +54,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
     void ToggleRateEdit()
     {
-        if (TypeCombo.Text.Equals( Settings2.aigu) ) //Khong tinh
+        if (TypeCombo.Text.Equals( Settings2.BaseCurrency) ) //Khong tinh
         {
             TaxRateEdit.Enabled = false;
         }

@@ -636,7 +636,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			query.AddValue(StringTable.GetString2(-1717064595), warehouseCombo.EditValue);
 			query.AddValue(StringTable.GetString2(-1716756087), entryDate);
 			query.AddValue(StringTable.GetString2(-1716776633), transactionType);
-			query.AddValue(StringTable.GetString2(-1716777607), Settings2.DefaultPriceLevel);
+			query.AddValue(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
 			query.AddValue(StringTable.GetString2(-1716760370), 1);
 			query.AddValue(StringTable.GetString2(-1716756119), notesEdit.EditValue.ToString());
 			query.AddValue(StringTable.GetString2(-1716746545), totalEdit.EditValue);
@@ -901,7 +901,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			query.AddValue(StringTable.GetString2(-1716756087), entryDate);
 			query.AddValue(StringTable.GetString2(-1716776633), transactionType);
 			query.AddValue(StringTable.GetString2(-1717064595), warehouseCombo.EditValue);
-			query.AddValue(StringTable.GetString2(-1716777607), Settings2.DefaultPriceLevel);
+			query.AddValue(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
 			query.AddValue(StringTable.GetString2(-1716760370), 1);
 			query.AddValue(StringTable.GetString2(-1716756119), notesEdit.EditValue.ToString());
 			query.AddValue(StringTable.GetString2(-1717060414), totalQuantity);
@@ -1974,7 +1974,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			catch (Exception)
 			{
 			}
-			price = Math.Round(priceCalculator.GetPrice(itemCode, unit, Settings2.DefaultPriceLevel, decimal.One), Settings2.DecimalPlaces);
+			price = Math.Round(priceCalculator.GetPrice(itemCode, unit, Settings2.BaseCurrency, decimal.One), Settings2.DecimalPlaces);
 			ratio = priceCalculator.GetUnitRatio(itemCode, unit, decimal.One);
 			if (existingNumber <= 0)
 			{
@@ -2114,7 +2114,7 @@ public sealed class EntryEditorForm2 : XtraForm
 		if (fieldName.Equals(StringTable.GetString2(-1716729448)))
 		{
 			unit = e.Value.ToString();
-			decimal price = priceCalculator.GetPrice(itemCode, unit, Settings2.DefaultPriceLevel, decimal.One);
+			decimal price = priceCalculator.GetPrice(itemCode, unit, Settings2.BaseCurrency, decimal.One);
 			detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
 			decimal ratio = priceCalculator.GetUnitRatio(itemCode, unit, decimal.One);
 			detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063462), ratio);

@@ -373,8 +373,8 @@ public sealed class EntryEditorForm3 : DevExpress.XtraEditors.XtraForm
         if (found == 0 || found == 1)
         {
             txtTicketStockCode.Text = code;
-            price = priceCalculator.GetPrice(code, string.Empty, unit, 1, Settings2.PriceLevel, 1);
-            cost = priceCalculator.GetBasePrice(code, unit, Settings2.PriceLevel, 1);
+            price = priceCalculator.GetPrice(code, string.Empty, unit, 1, Settings2.BaseCurrency, 1);
+            cost = priceCalculator.GetBasePrice(code, unit, Settings2.BaseCurrency, 1);
         }
 
         row = mainTable.NewRow();

@@ -642,7 +642,7 @@ public sealed partial class EntryForm : XtraForm
 		if (focusedField.Equals(StringTable.GetString2(-1716729448)))
 		{
 			unit = e.Value.ToString();
-			price = this.priceCalculator.GetUnitPrice(code, unit, Settings2.aigu, 1m);
+			price = this.priceCalculator.GetUnitPrice(code, unit, Settings2.BaseCurrency, 1m);
 			this.draftGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
 			this.RecalculateTotals();
 		}
@@ -681,7 +681,7 @@ public sealed partial class EntryForm : XtraForm
 			catch (Exception)
 			{
 			}
-			price = this.priceCalculator.GetUnitPrice(code, unit, Settings2.aigu, 1m);
+			price = this.priceCalculator.GetUnitPrice(code, unit, Settings2.BaseCurrency, 1m);
 			string extra = string.Empty;
 			// A status is stamped only on a row that has none, so an existing status is never
 			// overwritten by a code change.
@@ -705,7 +705,7 @@ public sealed partial class EntryForm : XtraForm
 				code = this.draftGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)).ToString();
 				unit = this.draftGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)).ToString();
 				quantity = Math.Abs(Convert.ToDecimal(value));
-				price = this.priceCalculator.GetUnitPrice(code, unit, Settings2.aigu, 1m);
+				price = this.priceCalculator.GetUnitPrice(code, unit, Settings2.BaseCurrency, 1m);
 				// For example, a unit price of 2.50 and a quantity of 4 give an amount of 10.00. A
 				// negative typed quantity is made positive first.
 				amount = price * quantity;

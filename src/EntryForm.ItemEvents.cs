@@ -466,7 +466,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 }
                 // The price is always looked up for a quantity of one; the row total is price
                 // times quantity.
-                price = priceCalculator.GetBasePrice(itemCode, unit, Settings2.aigu, decimal.One);
+                price = priceCalculator.GetBasePrice(itemCode, unit, Settings2.BaseCurrency, decimal.One);
                 string newId = string.Empty;
                 if (linkedId <= 0)
                 {
@@ -499,7 +499,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                     // yields a non-negative total. Example: quantity −3 at price 12.50 gives a
                     // total of 37.50.
                     qty = Math.Abs(Convert.ToDecimal(newVal));
-                    price = priceCalculator.GetBasePrice(itemCode, unit, Settings2.aigu, decimal.One);
+                    price = priceCalculator.GetBasePrice(itemCode, unit, Settings2.BaseCurrency, decimal.One);
                     total = price * qty;
                     priceGridView.SetRowCellValue(e.RowHandle, priceField, price);
                     priceGridView.SetRowCellValue(e.RowHandle, totalField, total);
@@ -558,7 +558,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             if (colName.Equals(StringTable.GetString2(-1716729448)))
             {
                 unit = e.Value.ToString();
-                price = priceCalculator.GetBasePrice(itemCode, unit, Settings2.aigu, decimal.One);
+                price = priceCalculator.GetBasePrice(itemCode, unit, Settings2.BaseCurrency, decimal.One);
                 priceGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
                 RecalculateTotals();
             }

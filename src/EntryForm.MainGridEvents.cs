@@ -69,7 +69,7 @@ public sealed partial class EntryForm : XtraForm
             }
             // Price is asked for a quantity of 1.0, so it is a unit price. It replaces the value
             // taken from GetTax above.
-            price = priceCalculator.GetBasePrice(itemId, category, Settings2.aigu, 1.0M);
+            price = priceCalculator.GetBasePrice(itemId, category, Settings2.BaseCurrency, 1.0M);
             String productName = string.Empty;
             // When selection is zero or less, the product name is also reset to empty, and the
             // flag is written only if the row has none yet. Otherwise the name and flag are left
@@ -108,7 +108,7 @@ public sealed partial class EntryForm : XtraForm
                 quantity = Math.Abs(Convert.ToDecimal(newValue));
                 // The unit price is recalculated from the row's current item and category, not
                 // taken from the price cell.
-                price = priceCalculator.GetBasePrice(itemId, category, Settings2.aigu, 1.0M);
+                price = priceCalculator.GetBasePrice(itemId, category, Settings2.BaseCurrency, 1.0M);
                 // Line amount is unit price times quantity, e.g. 2.50 × 4 = 10.00.
                 amount = price * quantity;
                 mainGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
@@ -183,7 +183,7 @@ public sealed partial class EntryForm : XtraForm
             category = e.Value.ToString();
             // The new category can change the unit price, so the price cell and the totals are
             // refreshed.
-            price = priceCalculator.GetBasePrice(itemId, category, Settings2.aigu, 1.0M);
+            price = priceCalculator.GetBasePrice(itemId, category, Settings2.BaseCurrency, 1.0M);
             mainGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
             RecalculateTotals();
         }

@@ -331,7 +331,7 @@ public sealed partial class EntryForm3 : XtraForm
 
     private void UpdateRateEnabled()
     {
-        if (categoryCombo.Text.Equals(Settings2.aigu))
+        if (categoryCombo.Text.Equals(Settings2.BaseCurrency))
         {
             rateEdit.Enabled = false;
         }

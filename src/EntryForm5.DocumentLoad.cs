@@ -506,7 +506,7 @@ public sealed partial class EntryForm5
     private void UpdateDiscountEnabled()
     {
         // rateEdit is disabled only when the type text equals the configured value.
-        if (this.typeComboBox.Text.Equals(Settings2.aigu))
+        if (this.typeComboBox.Text.Equals(Settings2.BaseCurrency))
         {
             this.rateEdit.Enabled = false;
         }

@@ -506,7 +506,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 					}
 				}
 
-				if ((Settings2.aima) && (entryKind.Equals(StringTable.GetString2(-1716777189))))
+				if ((Settings2.LinkAccounts) && (entryKind.Equals(StringTable.GetString2(-1716777189))))
 				{
 					debitAccount = ledgerWriter.aduu(paymentTypeCombo.EditValue.ToString());
 				}
@@ -586,7 +586,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 				computed = calculator.ComputeOutstanding(docNo, typeComboBox.Text, System.Convert.ToDecimal(rateEdit.EditValue), account, entryKind, ref query);
 				if (computed > 0m)
 				{
-					if ((Settings2.aima) && (entryKind.Equals(StringTable.GetString2(-1716777189))))
+					if ((Settings2.LinkAccounts) && (entryKind.Equals(StringTable.GetString2(-1716777189))))
 					{
 						account = ledgerWriter.aduu(System.Convert.ToString(paymentTypeCombo.EditValue));
 					}

@@ -143,7 +143,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         database.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717014444));
         database.AddParameter(StringTable.GetString2(-1716777434), (object)recordKey);
         database.AddParameter(StringTable.GetString2(-1716760337), (object)Settings2.ActiveScope);
-        database.AddParameter(StringTable.GetString2(-1716777607), (object)Settings2.OwnerCode);
+        database.AddParameter(StringTable.GetString2(-1716777607), (object)Settings2.BaseCurrency);
         database.AddParameter(StringTable.GetString2(-1716760370), (object)1);
         database.AddParameter(StringTable.GetString2(-1716756087), (object)periodStart);
         // Both date fields receive the same period start.
@@ -377,7 +377,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         access.AddParameter(StringTable.GetString2(-1716708578), (object)value);
         access.AddParameter(StringTable.GetString2(-1716755260), (object)StringTable.GetString2(-1716758612));
         access.AddParameter(StringTable.GetString2(-1716733415), (object)text);
-        access.AddParameter(StringTable.GetString2(-1716777607), (object)Settings2.OwnerCode);
+        access.AddParameter(StringTable.GetString2(-1716777607), (object)Settings2.BaseCurrency);
         try
         {
             access.Execute();

@@ -517,7 +517,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                         this.database.AddParameter(StringTable.GetString2(-1716729209), this.ShortenTitle(title));
                     }
                     this.database.AddParameter(StringTable.GetString2(-1716729196), this.ShortenCode(unitOne));
-                    this.database.AddParameter(StringTable.GetString2(-1716777607), Settings2.UserCode);
+                    this.database.AddParameter(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
                     this.database.AddParameter(StringTable.GetString2(-1716755260), stockFlag);
                     this.database.AddParameter(StringTable.GetString2(-1716596438), costMethod);
                     this.database.AddParameter(StringTable.GetString2(-1716996279), priceMethod);

@@ -409,7 +409,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                 if (!titleText.Trim().Equals(string.Empty))
                     database.AddParameter(StringTable.GetString2(-1716729209), ShortenTitle(titleText));
                 database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code1));
-                database.AddParameter(StringTable.GetString2(-1716777607), Settings2.aigu);
+                database.AddParameter(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
                 database.AddParameter(StringTable.GetString2(-1716755260), itemKind);
                 database.AddParameter(StringTable.GetString2(-1716596438), flagA);
                 database.AddParameter(StringTable.GetString2(-1716996279), flagB);

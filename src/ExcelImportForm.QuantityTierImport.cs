@@ -428,7 +428,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                 database.AddParameter(StringTable.GetString2(-1716729209), ShortenTitle(sPrintName));
             }
             database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(sUnit1));
-            database.AddParameter(StringTable.GetString2(-1716777607), Settings2.DefaultCategory);
+            database.AddParameter(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
             database.AddParameter(StringTable.GetString2(-1716755260), sItemType);
             database.AddParameter(StringTable.GetString2(-1716596438), sStockFlag);
             database.AddParameter(StringTable.GetString2(-1716996279), sTaxFlag);

@@ -647,7 +647,7 @@ public sealed partial class ExcelImportForm : XtraForm
 						this.database.AddParameter(StringTable.GetString2(-1716729209), this.ShortenTitle(title));
 					}
 					this.database.AddParameter(StringTable.GetString2(-1716729196), this.ShortenCode(unitCode));
-					this.database.AddParameter(StringTable.GetString2(-1716777607), Settings2.aigu);
+					this.database.AddParameter(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
 					this.database.AddParameter(StringTable.GetString2(-1716755260), itemType);
 					this.database.AddParameter(StringTable.GetString2(-1716596438), activeFlag);
 					this.database.AddParameter(StringTable.GetString2(-1716996279), stockFlag);

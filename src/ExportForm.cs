@@ -145,7 +145,7 @@ public sealed class ExportForm : XtraForm
 		{
 			itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
 			unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
-			price = priceCalculator.CalculatePrice(itemCode, string.Empty, unit, 1m, Settings2.PriceGroup, 1m);
+			price = priceCalculator.CalculatePrice(itemCode, string.Empty, unit, 1m, Settings2.BaseCurrency, 1m);
 			row[StringTable.GetString2(-1716729315)] = price;
 		}
 		gridItems.DataSource = items;

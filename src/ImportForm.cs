@@ -453,7 +453,7 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 							this.db.AddParameter(StringTable.GetString2(-1716984757), StringTable.GetString2(-1716984773));
 							this.db.AddParameter(StringTable.GetString2(-1716984798), this.lookupEdit.EditValue);
 							this.db.AddParameter(StringTable.GetString2(-1716984814), accountCode);
-							this.db.AddParameter(StringTable.GetString2(-1716777607), Settings2.aigu);
+							this.db.AddParameter(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
 							// Totals start at 0 and are overwritten after the lines are written,
 							// by the update that follows the line loop.
 							this.db.AddParameter(StringTable.GetString2(-1716778545), 1);
@@ -652,7 +652,7 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 												this.db.AddParameter(StringTable.GetString2(-1716773040), voucherNumber);
 												this.db.AddParameter(StringTable.GetString2(-1716985202), itemCode);
 												this.db.AddParameter(StringTable.GetString2(-1716755260), detailType);
-												this.db.AddParameter(StringTable.GetString2(-1716777607), Settings2.aigu);
+												this.db.AddParameter(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
 												this.db.AddParameter(StringTable.GetString2(-1716985219), 1);
 												// Available is written into two columns next to the
 												// adjusted amounts; this is the balance before this

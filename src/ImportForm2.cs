@@ -406,7 +406,7 @@ public sealed class ImportForm2 : XtraForm
                     this.db.AddParameter(StringTable.GetString2(-1716607824), column7.Trim());
                     this.db.AddParameter(StringTable.GetString2(-1716542038), column8.Trim());
                     this.db.AddParameter(StringTable.GetString2(-1716607868), column12.Trim());
-                    this.db.AddParameter(StringTable.GetString2(-1716777607), Settings2.UserCode);
+                    this.db.AddParameter(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
                     this.db.AddParameter(StringTable.GetString2(-1716548581), column9.Trim());
                     this.db.AddParameter(StringTable.GetString2(-1716548536), column10.Trim());
                     this.db.AddParameter(StringTable.GetString2(-1716548566), column11.Trim());
@@ -432,7 +432,7 @@ public sealed class ImportForm2 : XtraForm
                     this.db.AddParameter(StringTable.GetString2(-1716607824), column7.Trim());
                     this.db.AddParameter(StringTable.GetString2(-1716542038), column8.Trim());
                     this.db.AddParameter(StringTable.GetString2(-1716607868), column12.Trim());
-                    this.db.AddParameter(StringTable.GetString2(-1716777607), Settings2.UserCode);
+                    this.db.AddParameter(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
                     this.db.AddParameter(StringTable.GetString2(-1716548581), column9.Trim());
                     this.db.AddParameter(StringTable.GetString2(-1716548536), column10.Trim());
                     this.db.AddParameter(StringTable.GetString2(-1716548566), column11.Trim());

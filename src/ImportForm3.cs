@@ -501,7 +501,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
         MM_Usuario = pNombre;
 
         MM_Numero = Objeto_Registrar_Movimientos.GetDefaultUnit(pCodigo);
-        Inv_Costo = Objeto_Registrar_Movimientos.GetBasePrice(pCodigo, MM_Numero, Settings2.aigu, decimal.One);
+        Inv_Costo = Objeto_Registrar_Movimientos.GetBasePrice(pCodigo, MM_Numero, Settings2.BaseCurrency, decimal.One);
 
         MM_Tipo = Objeto_Registrar_Movimientos.GetPriceMode(pCodigo);
         sTipo = Objeto_Registrar_Movimientos.GetPriceMode(pCodigo);
@@ -691,7 +691,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
                 // negative lines lower the balancing amount.
                 if (Cantidad > decimal.Zero)
                 {
-                    if (Settings2.aima && pOrigen.Equals(StringTable.GetString2(-1716777189)))
+                    if (Settings2.LinkAccounts && pOrigen.Equals(StringTable.GetString2(-1716777189)))
                     {
                         Codigo = Objeto_Inventario.aduu(MM_Usuario);
                     }
@@ -729,7 +729,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
                     Salida = Objeto_Registrar_Movimientos.ComputeOutstanding(Primary, StringTable.GetString2(-1716778105), decimal.One, Codigo, pOrigen, ref pRegistro);
                     if (Salida > decimal.Zero)
                     {
-                        if (Settings2.aima && pOrigen.Equals(StringTable.GetString2(-1716777189)))
+                        if (Settings2.LinkAccounts && pOrigen.Equals(StringTable.GetString2(-1716777189)))
                         {
                             Codigo = Objeto_Inventario.aduu(MM_Usuario);
                         }

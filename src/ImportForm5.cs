@@ -486,7 +486,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm
                     sqlHelper.AddParameter(StringTable.GetString2(-1716607824), bCol7.Trim());
                     sqlHelper.AddParameter(StringTable.GetString2(-1716542038), bCol8.Trim());
                     sqlHelper.AddParameter(StringTable.GetString2(-1716607868), bCol12.Trim());
-                    sqlHelper.AddParameter(StringTable.GetString2(-1716777607), Settings2.CompanyCode);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
                     sqlHelper.AddParameter(StringTable.GetString2(-1716548581), bCol9.Trim());
                     sqlHelper.AddParameter(StringTable.GetString2(-1716548536), bCol10.Trim());
                     sqlHelper.AddParameter(StringTable.GetString2(-1716548566), bCol11.Trim());
@@ -570,7 +570,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm
                     sqlHelper.AddParameter(StringTable.GetString2(-1716607824), bCol7.Trim());
                     sqlHelper.AddParameter(StringTable.GetString2(-1716542038), bCol8.Trim());
                     sqlHelper.AddParameter(StringTable.GetString2(-1716607868), bCol12.Trim());
-                    sqlHelper.AddParameter(StringTable.GetString2(-1716777607), Settings2.CompanyCode);
+                    sqlHelper.AddParameter(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
                     sqlHelper.AddParameter(StringTable.GetString2(-1716548581), bCol9.Trim());
                     sqlHelper.AddParameter(StringTable.GetString2(-1716548536), bCol10.Trim());
                     sqlHelper.AddParameter(StringTable.GetString2(-1716548566), bCol11.Trim());

@@ -537,7 +537,7 @@ public sealed partial class ImportForm6 : XtraForm
                     this.database.AddParameter(StringTable.GetString2(-1716777468), startDate);
                     this.database.AddParameter(StringTable.GetString2(-1717011107), endDate);
                     this.database.AddParameter(StringTable.GetString2(-1716722494), this.lookupEdit.EditValue);
-                    this.database.AddParameter(StringTable.GetString2(-1716777607), Settings2.ReferenceCode);
+                    this.database.AddParameter(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
                     // The two branches differ only in the target table and in the code parameter.
                     this.database.AddParameter(StringTable.GetString2(-1716778545), 1);
                     this.database.AddParameter(StringTable.GetString2(-1717011160), amount);
@@ -555,7 +555,7 @@ public sealed partial class ImportForm6 : XtraForm
                     this.database.AddParameter(StringTable.GetString2(-1716777468), startDate);
                     this.database.AddParameter(StringTable.GetString2(-1717011107), endDate);
                     this.database.AddParameter(StringTable.GetString2(-1716722494), this.lookupEdit.EditValue);
-                    this.database.AddParameter(StringTable.GetString2(-1716777607), Settings2.ReferenceCode);
+                    this.database.AddParameter(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
                     this.database.AddParameter(StringTable.GetString2(-1716778545), 1);
                     this.database.AddParameter(StringTable.GetString2(-1717011160), amount);
                     this.database.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);

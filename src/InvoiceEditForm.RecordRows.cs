@@ -101,7 +101,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
     private void UpdateAmountEnabled()
     {
-        if (statusCombo.Text.Equals(Settings2.aigu))
+        if (statusCombo.Text.Equals(Settings2.BaseCurrency))
         {
             amountEdit2.Enabled = false;
         }

@@ -626,7 +626,7 @@ public sealed class InvoiceEntryForm : XtraForm
 				account = BeepPlayer.ToText(row[StringTable.GetString2(-1716989897)]);
 				if (amount > 0m)
 				{
-					if (Settings2.aima && kind.Equals(StringTable.GetString2(-1716777189)))
+					if (Settings2.LinkAccounts && kind.Equals(StringTable.GetString2(-1716777189)))
 					{
 						account = _lookupBinder.aduu(currency);
 					}
@@ -669,7 +669,7 @@ public sealed class InvoiceEntryForm : XtraForm
 					computed = _priceCalculator.ComputeOutstanding(linkId, StringTable.GetString2(-1716778105), 1m, account, kind, ref query);
 					if (computed > 0m)
 					{
-						if (Settings2.aima && kind.Equals(StringTable.GetString2(-1716777189)))
+						if (Settings2.LinkAccounts && kind.Equals(StringTable.GetString2(-1716777189)))
 						{
 							account = _lookupBinder.aduu(currency);
 						}
@@ -784,7 +784,7 @@ public sealed class InvoiceEntryForm : XtraForm
 				accountType = BeepPlayer.ToText(row[StringTable.GetString2(-1716629445)]);
 				if (amount > 0m)
 				{
-					if (Settings2.aima && kind.Equals(StringTable.GetString2(-1716777189)) || kind.Equals(StringTable.GetString2(-1716777189)) && accountType == StringTable.GetString2(-1716628483))
+					if (Settings2.LinkAccounts && kind.Equals(StringTable.GetString2(-1716777189)) || kind.Equals(StringTable.GetString2(-1716777189)) && accountType == StringTable.GetString2(-1716628483))
 					{
 						account = currencyAccount;
 					}
@@ -821,7 +821,7 @@ public sealed class InvoiceEntryForm : XtraForm
 					computed = _priceCalculator.ComputeOutstanding(linkId, StringTable.GetString2(-1716778105), 1m, account, kind, ref query);
 					if (computed > 0m)
 					{
-						if (Settings2.aima && kind.Equals(StringTable.GetString2(-1716777189)) || kind.Equals(StringTable.GetString2(-1716777189)) && accountType == StringTable.GetString2(-1716628483))
+						if (Settings2.LinkAccounts && kind.Equals(StringTable.GetString2(-1716777189)) || kind.Equals(StringTable.GetString2(-1716777189)) && accountType == StringTable.GetString2(-1716628483))
 						{
 							account = currencyAccount;
 						}
@@ -1559,7 +1559,7 @@ public sealed class InvoiceEntryForm : XtraForm
 			string itemType = txtItemType.Text;
 			unit = _priceCalculator.GetDefaultUnit(code);
 			txtUnit.Text = unit;
-			cost = _priceCalculator.GetBasePrice(code, unit, Settings2.aigu, 1m);
+			cost = _priceCalculator.GetBasePrice(code, unit, Settings2.BaseCurrency, 1m);
 			ReadSystemQuantity(code, out quantity);
 			txtUnitCost.EditValue = cost;
 			txtSystemValue.EditValue = quantity;
@@ -1628,7 +1628,7 @@ public sealed class InvoiceEntryForm : XtraForm
 			txtItemType.Text = itemType;
 			unit = _priceCalculator.GetDefaultUnit(itemCode);
 			txtUnit.Text = unit;
-			cost = _priceCalculator.GetBasePrice(itemCode, unit, Settings2.aigu, 1m);
+			cost = _priceCalculator.GetBasePrice(itemCode, unit, Settings2.BaseCurrency, 1m);
 			ReadSystemQuantity(itemCode, out quantity);
 			txtUnitCost.EditValue = cost;
 			txtKind.EditValue = kind;

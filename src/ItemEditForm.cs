@@ -185,7 +185,7 @@ public sealed class ItemEditForm : XtraForm
 			rateTypeRadio.EditValue = BeepPlayer.ToText(row[StringTable.GetString2(-1716755260)]);
 			// The base currency's rate and direction are locked because every other rate is
 			// expressed against it.
-			if (codeEdit.Text.Trim().Equals(Settings2.BaseCurrencyCode))
+			if (codeEdit.Text.Trim().Equals(Settings2.BaseCurrency))
 			{
 				rateEdit.Enabled = false;
 				rateTypeRadio.Enabled = false;

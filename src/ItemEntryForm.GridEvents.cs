@@ -114,7 +114,7 @@ public sealed partial class ItemEntryForm : XtraForm
             catch (Exception) { }
             // The looked-up price replaces the price read from the filter state just above.
             // Quantity falls back to 1 when the cell is empty or not numeric.
-            price = dataLoader.GetBasePrice(code, unit, Settings2.aigu, 1);
+            price = dataLoader.GetBasePrice(code, unit, Settings2.BaseCurrency, 1);
             string rowId = string.Empty;
             // existingRow is always -1 here, so the first branch always runs: the status is set if
             // it is blank and the id cell is written as empty.
@@ -150,7 +150,7 @@ public sealed partial class ItemEntryForm : XtraForm
                 // positive amount. The price is looked up again from the code and unit rather than
                 // read from the cell.
                 quantity = Math.Abs(Convert.ToDecimal(newValue));
-                price = dataLoader.GetBasePrice(code, unit, Settings2.aigu, 1);
+                price = dataLoader.GetBasePrice(code, unit, Settings2.BaseCurrency, 1);
                 amount = price * quantity;
                 paymentsGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
                 paymentsGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), amount);
@@ -198,7 +198,7 @@ public sealed partial class ItemEntryForm : XtraForm
         if (focusedField.Equals(StringTable.GetString2(-1716729448)))
         {
             unit = e.Value.ToString();
-            price = dataLoader.GetBasePrice(code, unit, Settings2.aigu, 1);
+            price = dataLoader.GetBasePrice(code, unit, Settings2.BaseCurrency, 1);
             paymentsGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
             RecalculateTotals();
         }

@@ -265,7 +265,7 @@ public sealed partial class ItemEntryForm : XtraForm
 		if (fieldName.Equals(StringTable.GetString2(-1716729448)))
 		{
 			unit = e.Value.ToString();
-			price = dataLoader.GetUnitPrice(itemCode, unit, Settings2.PriceListCode, 1m);
+			price = dataLoader.GetUnitPrice(itemCode, unit, Settings2.BaseCurrency, 1m);
 			creditGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
 			RecalculateTotals();
 		}
@@ -316,7 +316,7 @@ public sealed partial class ItemEntryForm : XtraForm
 			catch (Exception)
 			{
 			}
-			price = dataLoader.GetUnitPrice(itemCode, unit, Settings2.PriceListCode, 1m);
+			price = dataLoader.GetUnitPrice(itemCode, unit, Settings2.BaseCurrency, 1m);
 			string note = string.Empty;
 			// The status is set only on a fresh line, so a line that already has a status keeps
 			// it.
@@ -338,7 +338,7 @@ public sealed partial class ItemEntryForm : XtraForm
 				itemCode = creditGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)).ToString();
 				unit = creditGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)).ToString();
 				quan = System.Math.Abs(System.Convert.ToDecimal(newValue));
-				price = dataLoader.GetUnitPrice(itemCode, unit, Settings2.PriceListCode, 1m);
+				price = dataLoader.GetUnitPrice(itemCode, unit, Settings2.BaseCurrency, 1m);
 				amount = price * quan;
 				creditGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
 				creditGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), amount);
@@ -651,7 +651,7 @@ public sealed partial class ItemEntryForm : XtraForm
 			catch (Exception)
 			{
 			}
-			price = dataLoader.GetUnitPrice(itemCode, unit, Settings2.PriceListCode, 1m);
+			price = dataLoader.GetUnitPrice(itemCode, unit, Settings2.BaseCurrency, 1m);
 			string note = string.Empty;
 			if (status.Equals(string.Empty))
 			{
@@ -671,7 +671,7 @@ public sealed partial class ItemEntryForm : XtraForm
 				itemCode = balanceGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)).ToString();
 				unit = balanceGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)).ToString();
 				quan = System.Math.Abs(System.Convert.ToDecimal(newValue));
-				price = dataLoader.GetUnitPrice(itemCode, unit, Settings2.PriceListCode, 1m);
+				price = dataLoader.GetUnitPrice(itemCode, unit, Settings2.BaseCurrency, 1m);
 				amount = price * quan;
 				balanceGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
 				balanceGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), amount);
@@ -727,7 +727,7 @@ public sealed partial class ItemEntryForm : XtraForm
 		if (fieldName.Equals(StringTable.GetString2(-1716729448)))
 		{
 			unit = e.Value.ToString();
-			price = dataLoader.GetUnitPrice(itemCode, unit, Settings2.PriceListCode, 1m);
+			price = dataLoader.GetUnitPrice(itemCode, unit, Settings2.BaseCurrency, 1m);
 			balanceGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
 			RecalculateTotals();
 		}

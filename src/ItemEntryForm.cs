@@ -533,9 +533,9 @@ public sealed partial class ItemEntryForm : XtraForm
         LookUpSix.EditValue = formatter.GetDefaultValue(StringTable.GetString2(-1716754182));
         LookUpFour.EditValue = formatter.GetDefaultValue(StringTable.GetString2(-1716754210));
 
-        // Currency is fixed to Settings2.DefaultCurrency and the combo is disabled, so on a new
+        // Currency is fixed to Settings2.BaseCurrency and the combo is disabled, so on a new
         // entry the user cannot pick another currency.
-        currencyComboBox.EditValue = Settings2.DefaultCurrency;
+        currencyComboBox.EditValue = Settings2.BaseCurrency;
         currencyComboBox.Enabled = false;
         // The scope combo starts on Settings2.ActiveScope; in Branch mode ApplyModeVisibility
         // later disables it, which locks it to that scope.

@@ -158,7 +158,7 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
         // trimmed text is empty.
         comboGroup.Properties.Items.Add(string.Empty);
         comboSubGroup.Properties.Items.Add(string.Empty);
-        string connectionString = Settings2.GetConnectionString();
+        string connectionString = Settings2.GetLocationReportFile();
         string basePath = Application.StartupPath + StringTable.GetString2(-1717235768);
         reportPicker.SetConnectionString(connectionString);
         reportPicker.SetUserCode(userCode);
@@ -781,7 +781,7 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
         } else {
             headerRows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
-        if (Settings2.UseHeaderLines) {
+        if (Settings2.UseCustomHeader) {
 
             headerRows.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
             headerRows.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);

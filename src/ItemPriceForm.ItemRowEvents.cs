@@ -113,7 +113,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 				qty = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
 			} catch (Exception) {
 			}
-			price = codeProvider.GetRatio(itemCode, uomName, Settings2.RatioConvertInput, 1);
+			price = codeProvider.GetRatio(itemCode, uomName, Settings2.BaseCurrency, 1);
 			string uomAlter = string.Empty;
 			// The status cell is set only when blank, so a row that already has a status keeps it.
 			if (rowStatus.Equals(string.Empty)) {
@@ -131,7 +131,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 				itemCode = itemGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)).ToString();
 				uomName = itemGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)).ToString();
 				qty = Math.Abs(Convert.ToDecimal(cell));
-				price = codeProvider.GetRatio(itemCode, uomName, Settings2.RatioConvertInput, 1);
+				price = codeProvider.GetRatio(itemCode, uomName, Settings2.BaseCurrency, 1);
 				amount = price * qty;
 				itemGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
 				itemGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), amount);
@@ -179,7 +179,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 		}
 		if (focusedColumn.Equals(StringTable.GetString2(-1716729448))) {
 			uomName = e.Value.ToString();
-			price = codeProvider.GetRatio(itemCode, uomName, Settings2.RatioConvertInput, 1);
+			price = codeProvider.GetRatio(itemCode, uomName, Settings2.BaseCurrency, 1);
 			itemGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
 			RecalculateTotals();
 		}
@@ -387,7 +387,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 				qty = Convert.ToDecimal(secondaryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
 			} catch (Exception) {
 			}
-			price = codeProvider.GetRatio(itemCode, uomName, Settings2.RatioConvertInput, 1);
+			price = codeProvider.GetRatio(itemCode, uomName, Settings2.BaseCurrency, 1);
 			string uomAlter = string.Empty;
 			if (rowStatus.Equals(string.Empty)) {
 				secondaryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734726));
@@ -403,7 +403,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 				itemCode = secondaryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)).ToString();
 				uomName = secondaryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)).ToString();
 				qty = Math.Abs(Convert.ToDecimal(cell));
-				price = codeProvider.GetRatio(itemCode, uomName, Settings2.RatioConvertInput, 1);
+				price = codeProvider.GetRatio(itemCode, uomName, Settings2.BaseCurrency, 1);
 				amount = price * qty;
 				secondaryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
 				secondaryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), amount);
@@ -447,7 +447,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 		}
 		if (focusedColumn.Equals(StringTable.GetString2(-1716729448))) {
 			uomName = e.Value.ToString();
-			price = codeProvider.GetRatio(itemCode, uomName, Settings2.RatioConvertInput, 1);
+			price = codeProvider.GetRatio(itemCode, uomName, Settings2.BaseCurrency, 1);
 			secondaryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
 			RecalculateTotals();
 		}

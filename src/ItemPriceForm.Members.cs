@@ -340,7 +340,7 @@ public sealed partial class ItemPriceForm
 				qty = Convert.ToDecimal(contactsView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397)));
 			} catch (Exception) {
 			}
-			price = codeProvider.GetRatio(itemCode, uomName, Settings2.RatioConvertInput, 1);
+			price = codeProvider.GetRatio(itemCode, uomName, Settings2.BaseCurrency, 1);
 			if (rowStatus.Equals(string.Empty)) {
 				contactsView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737392), StringTable.GetString2(-1716734726));
 			}
@@ -355,7 +355,7 @@ public sealed partial class ItemPriceForm
 				itemCode = contactsView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)).ToString();
 				uomName = contactsView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)).ToString();
 				qty = Math.Abs(Convert.ToDecimal(cell));
-				price = codeProvider.GetRatio(itemCode, uomName, Settings2.RatioConvertInput, 1);
+				price = codeProvider.GetRatio(itemCode, uomName, Settings2.BaseCurrency, 1);
 				contactsView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
 				contactsView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), price * qty);
 				if (!rowStatus.Equals(StringTable.GetString2(-1716734726))) {
@@ -391,7 +391,7 @@ public sealed partial class ItemPriceForm
 			return;
 		}
 		if (focusedColumn.Equals(StringTable.GetString2(-1716729448))) {
-			decimal price = codeProvider.GetRatio(itemCode, e.Value.ToString(), Settings2.RatioConvertInput, 1);
+			decimal price = codeProvider.GetRatio(itemCode, e.Value.ToString(), Settings2.BaseCurrency, 1);
 			contactsView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
 			RecalculateTotals();
 		}

@@ -656,7 +656,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
     private void OnPrintClick(object sender, EventArgs e)
     {
         // The report file name is built from XZBL, which InitializeVoucherType sets, and a suffix
-        // taken from Settings2.aila.
+        // taken from Settings2.ReportFileExtension.
         string rep = this.XZBL;
         if (this.queryStale)
         {
@@ -669,7 +669,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        ReportActions.OpenReportForm(Application.StartupPath + "\\Report\\Visit" + rep + Settings2.aila, this.reportData);
+        ReportActions.OpenReportForm(Application.StartupPath + "\\Report\\Visit" + rep + Settings2.ReportFileExtension, this.reportData);
     }
 
     private void OnPopupMenuShowing(object sender, PopupMenuShowingEventArgs e)

@@ -1354,12 +1354,12 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// The rate can only be edited for a currency other than Settings2.aigu. It stays disabled when
+    /// The rate can only be edited for a currency other than Settings2.BaseCurrency. It stays disabled when
     /// the currency is blank.
     /// </summary>
     private void UpdateRateState()
     {
-        if (txtMataUang.Text.Equals(Settings2.aigu))
+        if (txtMataUang.Text.Equals(Settings2.BaseCurrency))
         {
             txtKurs.Enabled = false;
             return;

@@ -1391,7 +1391,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
             sKind = mItemData.GetStatus();
             sDescription = mItemData.GetDescription();
             mItemData.ResetValues();
-            dCost = mqh.GetUnitPrice(sItemCode, sUnit, Settings2.PriceLevel, decimal.One);
+            dCost = mqh.GetUnitPrice(sItemCode, sUnit, Settings2.BaseCurrency, decimal.One);
             GetStockBalance(sItemCode, out dDebit, out dCredit);
 
             InvoiceTransactionNumber++;

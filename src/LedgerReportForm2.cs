@@ -290,15 +290,15 @@ public sealed partial class LedgerReportForm2 : DevExpress.XtraEditors.XtraForm
 
 		ReportRowTable rows = new ReportRowTable();
 		if (Settings2.IsHighlighted) {
-			rows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderName);
+			rows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
 		} else {
 			rows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
 		}
 
-		if (Settings2.UseCustomAddress) {
-			rows.SetValue(StringTable.GetString2(-1716755354), Settings2.AddressLine1);
-			rows.SetValue(StringTable.GetString2(-1716755352), Settings2.AddressLine2);
-			rows.SetValue(StringTable.GetString2(-1716755366), Settings2.AddressLine3);
+		if (Settings2.UseCustomHeader) {
+			rows.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+			rows.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+			rows.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
 		} else {
 			rows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
 			rows.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
@@ -360,7 +360,7 @@ public sealed partial class LedgerReportForm2 : DevExpress.XtraEditors.XtraForm
 			return;
 		}
 
-		ReportActions.PreviewReport(System.Windows.Forms.Application.StartupPath + StringTable.GetString2(-1716733029) + JudulLaporan + Settings2.ReportExtension, ds1);
+		ReportActions.PreviewReport(System.Windows.Forms.Application.StartupPath + StringTable.GetString2(-1716733029) + JudulLaporan + Settings2.ReportFileExtension, ds1);
 	}
 
 	private void btnDesain_Click(object sender, EventArgs e)
@@ -371,7 +371,7 @@ public sealed partial class LedgerReportForm2 : DevExpress.XtraEditors.XtraForm
 			return;
 		}
 
-		ReportActions.OpenReportForm(System.Windows.Forms.Application.StartupPath + StringTable.GetString2(-1716733029) + JudulLaporan + Settings2.ReportExtension, ds1);
+		ReportActions.OpenReportForm(System.Windows.Forms.Application.StartupPath + StringTable.GetString2(-1716733029) + JudulLaporan + Settings2.ReportFileExtension, ds1);
 	}
 
 	private void GridView1_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)

@@ -663,8 +663,8 @@ public sealed class MainForm2 : DevExpress.XtraEditors.XtraForm
 
             // The loaded price is replaced by the calculated one at the configured price level.
             // listPrice comes from a separate call.
-            price = priceCalculator.GetPrice(code, String.Empty, text4, 1, Settings2.PriceLevel, 1);
-            listPrice = Math.Round(priceCalculator.GetListPrice(code, text4, Settings2.PriceLevel, 1), Settings2.DecimalPlaces);
+            price = priceCalculator.GetPrice(code, String.Empty, text4, 1, Settings2.BaseCurrency, 1);
+            listPrice = Math.Round(priceCalculator.GetListPrice(code, text4, Settings2.BaseCurrency, 1), Settings2.DecimalPlaces);
             roundedPrice = Math.Round(price, Settings2.DecimalPlaces);
         }
 

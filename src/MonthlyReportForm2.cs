@@ -227,7 +227,7 @@ public sealed class MonthlyReportForm2 : DevExpress.XtraEditors.XtraForm
             _db.AddParameter(StringTable.GetString2(-1716775256), _endDate);
             _db.AddParameter(StringTable.GetString2(-1716709600), Bootstrapper.CurrentUser);
 
-            _db.AddParameter(StringTable.GetString2(-1716628805), Settings2.StoreId);
+            _db.AddParameter(StringTable.GetString2(-1716628805), Settings2.BaseCurrency);
             // The member category defaults to the empty string, set in __buildData and again
             // whenever monthly mode is chosen.
             _db.AddParameter(StringTable.GetString2(-1716777687), Convert.ToString(_memberTypeLookUp.EditValue));
@@ -264,7 +264,7 @@ public sealed class MonthlyReportForm2 : DevExpress.XtraEditors.XtraForm
             _db.AddParameter(StringTable.GetString2(-1716775256), _curTo);
             _db.AddParameter(StringTable.GetString2(-1716709600), Bootstrapper.CurrentUser);
 
-            _db.AddParameter(StringTable.GetString2(-1716628805), Settings2.StoreId);
+            _db.AddParameter(StringTable.GetString2(-1716628805), Settings2.BaseCurrency);
             _db.AddParameter(StringTable.GetString2(-1716628771), 1);
             _db.AddParameter(StringTable.GetString2(-1717019316), Settings2.DecimalPlaces);
             if (_db.Execute() > 0)
@@ -298,18 +298,18 @@ public sealed class MonthlyReportForm2 : DevExpress.XtraEditors.XtraForm
 
         if (Settings2.IsHighlighted)
         {
-            ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716755302), Settings2.HighlightTitle);
+            ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
             ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
-        if (Settings2.UseCustomTitle)
+        if (Settings2.UseCustomHeader)
         {
-            ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomTitle1);
-            ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomTitle2);
-            ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomTitle3);
+            ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            ezdPbs_load_cond.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

@@ -103,17 +103,17 @@ public sealed class MonthlyReportForm3 : XtraForm
         ReportRowTable rowTable = new ReportRowTable();
         if (Settings2.IsHighlighted)
         {
-            rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
+            rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
             rowTable.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
-        if (Settings2.UseCustomAddress)
+        if (Settings2.UseCustomHeader)
         {
-            rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomAddress1);
-            rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomAddress2);
-            rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomAddress3);
+            rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

@@ -127,7 +127,7 @@ public sealed class MonthlyReportForm4 : XtraForm
                     //
                     if (Settings2.IsHighlighted)
                     {
-                        _dt1.SetValue("ReportTitle1", Settings2.CustomTitle);
+                        _dt1.SetValue("ReportTitle1", Settings2.HeaderTitle);
                     }
                     else
                     {
@@ -163,7 +163,7 @@ public sealed class MonthlyReportForm4 : XtraForm
         //
         LoadReportData();
         //
-        ReportActions.OpenReportForm(reportFolder+ "\\" + _fname + Settings2.ReportExtension, reportData);
+        ReportActions.OpenReportForm(reportFolder+ "\\" + _fname + Settings2.ReportFileExtension, reportData);
     }
     //
     private void simpanExcelBtn_Click(object sender, EventArgs e)
@@ -172,7 +172,7 @@ public sealed class MonthlyReportForm4 : XtraForm
         //
         LoadReportData();
         //
-        ReportActions.PreviewReport(reportFolder + "\\" + _fname + Settings2.ReportExtension, reportData);
+        ReportActions.PreviewReport(reportFolder + "\\" + _fname + Settings2.ReportFileExtension, reportData);
     }
     //
     private void exitBtn_Click(object sender, EventArgs e)

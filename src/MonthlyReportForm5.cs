@@ -77,7 +77,7 @@ public sealed partial class MonthlyReportForm5 : DevExpress.XtraEditors.XtraForm
     this.endDate = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
     this.endDate = this.endDate.AddMonths(1).AddMilliseconds(-1);
 
-    string sConnection = Settings2.GetConnectionString();
+    string sConnection = Settings2.GetLocationReportFile();
     string sReportPath = Application.StartupPath + StringTable.GetString2(-1717235768);
     this.rptKit.SetConnectionString(sConnection);
     this.rptKit.SetUserCode(this.sBandingan);
@@ -441,7 +441,7 @@ public sealed partial class MonthlyReportForm5 : DevExpress.XtraEditors.XtraForm
 
     if (Settings2.IsHighlighted)
     {
-        sql.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderName);
+        sql.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
     }
     else
     {

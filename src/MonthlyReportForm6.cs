@@ -123,7 +123,7 @@ public sealed class MonthlyReportForm6 : DevExpress.XtraEditors.XtraForm
         cu.FillComboWithBlankEnable(comboBoxEdit_DepId, true);
 
         // 設定工具列參數
-        string s_Connection = Settings2.GetReportConnectionString();
+        string s_Connection = Settings2.GetLocationReportFile();
         string s_ReportName = this.vReportName;
         string s_ReportPath = Application.StartupPath + StringTable.GetString2(-1716772981);
 
@@ -334,7 +334,7 @@ public sealed class MonthlyReportForm6 : DevExpress.XtraEditors.XtraForm
 
         if (Settings2.IsHighlighted)
         {
-            headerTable.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
+            headerTable.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
@@ -345,9 +345,9 @@ public sealed class MonthlyReportForm6 : DevExpress.XtraEditors.XtraForm
         // is set.
         if (Settings2.UseCustomHeader)
         {
-            headerTable.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomHeader1);
-            headerTable.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomHeader2);
-            headerTable.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomHeader3);
+            headerTable.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            headerTable.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            headerTable.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

@@ -217,11 +217,11 @@ public sealed partial class MonthlySummaryForm : DevExpress.XtraEditors.XtraForm
             {
                 rowTable.SetValue("header", SettingsStore.GetSetting("NamaUsaha"));
             }
-            if (Settings2.UseCustomAddress)
+            if (Settings2.UseCustomHeader)
             {
-                rowTable.SetValue("alamat1", Settings2.CustomLine1);
-                rowTable.SetValue("alamat2", Settings2.CustomLine2);
-                rowTable.SetValue("telepon", Settings2.CustomLine3);
+                rowTable.SetValue("alamat1", Settings2.HeaderLine1);
+                rowTable.SetValue("alamat2", Settings2.HeaderLine2);
+                rowTable.SetValue("telepon", Settings2.HeaderLine3);
             }
             else
             {

@@ -81,14 +81,14 @@ public sealed class MonthlyValuesForm : XtraForm
 		BeepPlayer.ApplyStyle(this._monthEdit);
 		this._monthEdit.EditValue = BeepPlayer.GetMonthName(DateTime.Today.Month);
 		this._yearEdit.Value = DateTime.Today.Year;
-		string localConnectionString = Settings2.aiov();
+		string localConnectionString = Settings2.GetLocationReportFile();
 		string sSiteConnectionString = System.Windows.Forms.Application.StartupPath + "\\SiteSettings.xml";
 		this._reportPicker.SetConnectionString(localConnectionString);
 		this._reportPicker.SetUserCode(this._localConnectionString);
 		this._reportPicker.SetBasePath(sSiteConnectionString);
 		this._reportPicker.SetDesignEnabled(true);
 		this._reportPicker.SetAddRemoveEnabled(true);
-		this._reportPicker.SetFileExtension(Settings2.aila);
+		this._reportPicker.SetFileExtension(Settings2.ReportFileExtension);
 		this._reportPicker.RefreshItems();
 		// These restrictions run after design and add/remove were switched on above. Either
 		// condition alone is enough to switch both off again.
@@ -104,7 +104,7 @@ public sealed class MonthlyValuesForm : XtraForm
 		}
 		this._reportPicker.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
 		this._reportPicker.MaximumSize = new Size(Settings2.DefaultWidth, Settings2.DefaultHeight);
-		this._reportPicker.MinimumSize = new Size(Settings2.ReferenceWidth, Settings2.aihe);
+		this._reportPicker.MinimumSize = new Size(Settings2.ReferenceWidth, Settings2.ReferenceHeight);
 		// The group box height follows the picker's height after the size limits apply, plus an 8
 		// pixel margin.
 		this._selectionGroup.Height = this._reportPicker.Height + 8;
@@ -184,17 +184,17 @@ public sealed class MonthlyValuesForm : XtraForm
 		string text = " WHERE CKAYITTARIH >= '" + this._periodStart.ToString("d") + "' AND CKAYITTARIH <= '" + this._periodEnd.ToString("d") + "'";
 		if (Settings2.IsHighlighted)
 		{
-			rowTable.SetValue("_Firma", Settings2.aiod);
+			rowTable.SetValue("_Firma", Settings2.HeaderTitle);
 		}
 		else
 		{
 			rowTable.SetValue("_Firma", SettingsStore.GetSetting("CFIRMAADI"));
 		}
-		if (Settings2.aily)
+		if (Settings2.UseCustomHeader)
 		{
-			rowTable.SetValue("_Adres", Settings2.aioa);
-			rowTable.SetValue("_Adres2", Settings2.aiob);
-			rowTable.SetValue("_Tarih", Settings2.aioc);
+			rowTable.SetValue("_Adres", Settings2.HeaderLine1);
+			rowTable.SetValue("_Adres2", Settings2.HeaderLine2);
+			rowTable.SetValue("_Tarih", Settings2.HeaderLine3);
 		}
 		else
 		{

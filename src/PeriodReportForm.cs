@@ -123,14 +123,14 @@ public sealed class PeriodReportForm : DevExpress.XtraEditors.XtraForm
         // checked. That gives the opposite direction to the left-hand button in BuildOrderClause.
         this.sortFieldCombo.EditValue = StringTable.GetString2(-1716760397);
         this.sortButtonRight.Checked = true;
-        string connectionString = Settings2.aiov();
+        string connectionString = Settings2.GetLocationReportFile();
         string basePath = Application.StartupPath + StringTable.GetString2(-1717228549);
         this.reportPicker.SetConnectionString(connectionString);
         this.reportPicker.SetUserCode(this.reportUserCode);
         this.reportPicker.SetBasePath(basePath);
         this.reportPicker.SetDesignEnabled(true);
         this.reportPicker.SetAddRemoveEnabled(true);
-        this.reportPicker.SetFileExtension(Settings2.aila);
+        this.reportPicker.SetFileExtension(Settings2.ReportFileExtension);
         this.reportPicker.RefreshItems();
         // These restrictions run after the picker has been enabled above. The later calls win, so
         // either condition turns design and add/remove off.
@@ -146,7 +146,7 @@ public sealed class PeriodReportForm : DevExpress.XtraEditors.XtraForm
         }
         this.reportPicker.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
         this.reportPicker.MaximumSize = new System.Drawing.Size(Settings2.DefaultWidth, Settings2.DefaultHeight);
-        this.reportPicker.MinimumSize = new System.Drawing.Size(Settings2.ReferenceWidth, Settings2.aihe);
+        this.reportPicker.MinimumSize = new System.Drawing.Size(Settings2.ReferenceWidth, Settings2.ReferenceHeight);
         // The group box height follows the picker height plus an 8-pixel margin. This only works
         // after the picker's size limits have been set on the lines above.
         this.filterGroupBox.Height = this.reportPicker.Height + 8;
@@ -318,7 +318,7 @@ public sealed class PeriodReportForm : DevExpress.XtraEditors.XtraForm
         // settings store.
         if (Settings2.IsHighlighted)
         {
-            rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
+            rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
@@ -326,11 +326,11 @@ public sealed class PeriodReportForm : DevExpress.XtraEditors.XtraForm
         }
         // The settings-store branch adds one more header row than the Settings2 branch. Layouts
         // relying on that row get no value for it when the flag is set.
-        if (Settings2.aily)
+        if (Settings2.UseCustomHeader)
         {
-            rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
-            rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
-            rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
+            rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

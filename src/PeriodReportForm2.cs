@@ -98,7 +98,7 @@ public sealed class PeriodReportForm2 : DevExpress.XtraEditors.XtraForm {
         database.AddParameter(StringTable.GetString2(-1716775259), reportStart);
         database.AddParameter(StringTable.GetString2(-1716775256), endDate);
         database.AddParameter(StringTable.GetString2(-1716709600), Bootstrapper.CurrentUser);
-        database.AddParameter(StringTable.GetString2(-1716628805), Settings2.BranchCode);
+        database.AddParameter(StringTable.GetString2(-1716628805), Settings2.BaseCurrency);
         database.AddParameter(StringTable.GetString2(-1716628771), 1);
         database.AddParameter(StringTable.GetString2(-1717019316), Settings2.DecimalPlaces);
 
@@ -130,16 +130,16 @@ public sealed class PeriodReportForm2 : DevExpress.XtraEditors.XtraForm {
         // The company name comes from the custom setting when highlighted, and from the stored
         // settings otherwise.
         if (Settings2.IsHighlighted == true) {
-            headerRows.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomCompanyName);
+            headerRows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         } else {
             headerRows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
         // The custom header supplies three lines. The stored header supplies four, including one
         // extra key that the custom branch never sets.
         if (Settings2.UseCustomHeader == true) {
-            headerRows.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomHeaderLine1);
-            headerRows.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomHeaderLine2);
-            headerRows.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomHeaderLine3);
+            headerRows.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            headerRows.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            headerRows.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         } else {
             headerRows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));
             headerRows.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
@@ -165,13 +165,13 @@ public sealed class PeriodReportForm2 : DevExpress.XtraEditors.XtraForm {
         // The report name is read before loading. LoadReportData does not change it.
         string name = reportName;
         LoadReportData();
-        ReportActions.OpenReportForm(reportFolder + StringTable.GetString2(-1716767837) + name + Settings2.ReportExtension, reportData);
+        ReportActions.OpenReportForm(reportFolder + StringTable.GetString2(-1716767837) + name + Settings2.ReportFileExtension, reportData);
     }
 
     private void ExcelButton_Click(object sender, EventArgs e) {
         string name = reportName;
         LoadReportData();
-        ReportActions.PreviewReport(reportFolder + StringTable.GetString2(-1716767837) + name + Settings2.ReportExtension, reportData);
+        ReportActions.PreviewReport(reportFolder + StringTable.GetString2(-1716767837) + name + Settings2.ReportFileExtension, reportData);
     }
 
     private void CloseButton_Click(object sender, EventArgs e) {

@@ -592,11 +592,11 @@ public sealed class PeriodReportForm3 : DevExpress.XtraEditors.XtraForm
 
         // The custom address supplies three lines. The stored settings supply four, including one
         // key that the custom branch never sets.
-        if (Settings2.UseCustomAddress)
+        if (Settings2.UseCustomHeader)
         {
-            header.SetValue(StringTable.GetString2(-1716755354), Settings2.Address1);
-            header.SetValue(StringTable.GetString2(-1716755352), Settings2.Address2);
-            header.SetValue(StringTable.GetString2(-1716755366), Settings2.Address3);
+            header.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            header.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            header.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
 
         else
@@ -635,7 +635,7 @@ public sealed class PeriodReportForm3 : DevExpress.XtraEditors.XtraForm
         // use.
         BuildStockCard();
         AddReportHeader();
-        ReportActions.OpenReportForm(reportPath + StringTable.GetString2(-1716767837) + name + Settings2.ReportExtension, reportData);
+        ReportActions.OpenReportForm(reportPath + StringTable.GetString2(-1716767837) + name + Settings2.ReportFileExtension, reportData);
     }
 
     private void btnPrint_Click(object sender, System.EventArgs e)
@@ -658,7 +658,7 @@ public sealed class PeriodReportForm3 : DevExpress.XtraEditors.XtraForm
 
         BuildStockCard();
         AddReportHeader();
-        ReportActions.PreviewReport(reportPath + StringTable.GetString2(-1716767837) + name + Settings2.ReportExtension, reportData);
+        ReportActions.PreviewReport(reportPath + StringTable.GetString2(-1716767837) + name + Settings2.ReportFileExtension, reportData);
     }
 
     private void btnClose_Click(object sender, System.EventArgs e)

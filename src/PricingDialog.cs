@@ -825,7 +825,7 @@ public sealed class PricingDialog : XtraForm
 		{
 			// This group is priced per unit from GetBasePrice with quantity 1, regardless of the quantity
 			// entered. Quantity only enters through the net amount.
-			price = this.priceCalculator.GetBasePrice(this.itemCode, unitText, Settings2.aigu, 1m);
+			price = this.priceCalculator.GetBasePrice(this.itemCode, unitText, Settings2.BaseCurrency, 1m);
 			price = Math.Round(price, Settings2.DecimalPlaces);
 			this.txtPrice.EditValue = price;
 			net = DataValidationHelpers.CalculateNetAmount(qty, price, rate1, rate2, rate3, rate4);
@@ -844,7 +844,7 @@ public sealed class PricingDialog : XtraForm
 			}
 			else if (this.subCategory.Equals(StringTable.GetString2(-1716736956)))
 			{
-				price = this.priceCalculator.GetBasePrice(this.itemCode, unitText, Settings2.aigu, 1m);
+				price = this.priceCalculator.GetBasePrice(this.itemCode, unitText, Settings2.BaseCurrency, 1m);
 				price = Math.Round(price, Settings2.DecimalPlaces);
 				this.txtPrice.EditValue = price;
 				net = DataValidationHelpers.CalculateNetAmount(qty, price, rate1, rate2, rate3, rate4);

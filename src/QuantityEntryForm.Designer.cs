@@ -795,7 +795,7 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
             }
             catch (System.Exception) {
             }
-            price = this.priceCalculator.GetBasePrice(itemCode, unitCode, Settings2.aigu, decimal.One);
+            price = this.priceCalculator.GetBasePrice(itemCode, unitCode, Settings2.BaseCurrency, decimal.One);
             conversion = this.priceCalculator.ConvertToBaseUnits(itemCode, unitCode, decimal.One);
             string rowId = string.Empty;
             if ((existingNumber <= 0)) {
@@ -895,7 +895,7 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
         }
         if (focusedField.Equals(StringTable.GetString2(-1716729448))) {
             unitCode = e.Value.ToString();
-            price = this.priceCalculator.GetBasePrice(itemCode, unitCode, Settings2.aigu, decimal.One);
+            price = this.priceCalculator.GetBasePrice(itemCode, unitCode, Settings2.BaseCurrency, decimal.One);
             this.mainView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
             decimal conversion = this.priceCalculator.ConvertToBaseUnits(itemCode, unitCode, decimal.One);
             this.mainView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063462), conversion);

@@ -102,7 +102,7 @@ public sealed class QueryResultForm : XtraForm
 
 	private void InitializePicker()
 	{
-		string connectionString = Settings2.GetConnectionString();
+		string connectionString = Settings2.GetLocationReportFile();
 		// outputName is appended straight to the startup path with no separator, so it must carry
 		// its own leading separator. An empty name points the picker at the startup folder itself.
 		string basePath = Application.StartupPath + outputName;
@@ -111,7 +111,7 @@ public sealed class QueryResultForm : XtraForm
 		reportPicker.SetBasePath(basePath);
 		reportPicker.SetDesignEnabled(true);
 		reportPicker.SetAddRemoveEnabled(true);
-		reportPicker.SetFileExtension(Settings2.ReportExtension);
+		reportPicker.SetFileExtension(Settings2.ReportFileExtension);
 		reportPicker.SetReportType(StringTable.GetString2(-1717201661));
 		reportPicker.RefreshItems();
 	}

@@ -162,7 +162,7 @@ internal sealed class ReceiptPrinter2
 
 		// Custom address settings replace the header's address and contact fields. Each contact
 		// part is prefixed only when it is non-empty, so missing parts leave no stray labels.
-		if( Settings2.UseCustomAddress )
+		if( Settings2.UseCustomHeader )
 		{
 			line = Settings2.AddressLine;
 			printBuffer.AddLine( line, ItemList.LineStyle.Wrapped, bodyAlign, textSize );
@@ -516,7 +516,7 @@ internal sealed class ReceiptPrinter2
 
 		printBuffer.AddLine( line, ItemList.LineStyle.Wrapped, titleAlign, textSize );
 
-		if( Settings2.UseCustomAddress )
+		if( Settings2.UseCustomHeader )
 		{
 			line = Settings2.AddressLine;
 			printBuffer.AddLine( line, ItemList.LineStyle.Wrapped, bodyAlign, textSize );
@@ -829,7 +829,7 @@ internal sealed class ReceiptPrinter2
 
 		printBuffer.AddLine( line, ItemList.LineStyle.Wrapped, titleAlign, 0 );
 
-		if( Settings2.UseCustomAddress )
+		if( Settings2.UseCustomHeader )
 		{
 			line = Settings2.AddressLine;
 			printBuffer.AddLine( line, ItemList.LineStyle.Wrapped, bodyAlign, 0 );

@@ -428,13 +428,13 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
                 state.RowCount = Convert.ToInt64(state.Table.Rows[0][StringTable.GetString2(-1716738430)]);
             }
             dbconn1 = null;
-            if (state.RowCount % Settings2.aigr == 0)
+            if (state.RowCount % Settings2.PageSize == 0)
             {
-                state.PageCount = state.RowCount / Settings2.aigr;
+                state.PageCount = state.RowCount / Settings2.PageSize;
             }
             else
             {
-                state.PageCount = state.RowCount / Settings2.aigr + 1;
+                state.PageCount = state.RowCount / Settings2.PageSize + 1;
             }
             maxPage = state.PageCount;
             if ((currentPage + 1) > state.PageCount || currentPage < 0)
@@ -455,7 +455,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
             cmdstr = cmdstr + StringTable.GetString2(-1716738519) + getorderby(sortBy) + StringTable.GetString2(-1716738548);
 
         }
-        cmdstr = cmdstr + StringTable.GetString2(-1716739585) + Settings2.aigr.ToString() + StringTable.GetString2(-1716739614) + (currentPage * Settings2.aigr).ToString() + StringTable.GetString2(-1716768566);
+        cmdstr = cmdstr + StringTable.GetString2(-1716739585) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (currentPage * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
         dbconn.Prepare(cmdstr);
         dbconn.AddParameter(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
         dbconn.AddParameter(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));

@@ -212,7 +212,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		return result;
 	}
 	/// <summary>
-	/// Builds the grid columns, then hides the ones named in Settings2.aije. It also fills the sort
+	/// Builds the grid columns, then hides the ones named in Settings2.LabelSlot7. It also fills the sort
 	/// and days combos and sets the default date range. Only field names that match a column are
 	/// hidden, but every non-empty name goes into hiddenColumns. That keeps unknown entries in the
 	/// setting when OnGridColumnDrop saves it again.
@@ -253,7 +253,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		BeepPlayer.AddGridColumn(this.gridView, StringTable.GetString2(-1716757965), StringTable.GetString2(-1716757960), StringTable.GetString2(-1716757960), 80, false, string.Empty, true, 1);
 		BeepPlayer.AddGridColumn(this.gridView, StringTable.GetString2(-1716757970), StringTable.GetString2(-1716755260), StringTable.GetString2(-1716755260), 80, false, string.Empty, false, -1);
 		BeepPlayer.AddGridColumn(this.gridView, StringTable.GetString2(-1716757945), StringTable.GetString2(-1716760453), StringTable.GetString2(-1716760453), 80, false, StringTable.GetString2(-1716767579), true, 1);
-		string[] array = Settings2.aije.Split(new char[]
+		string[] array = Settings2.LabelSlot7.Split(new char[]
 		{
 			','
 		});
@@ -500,14 +500,14 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		}
 		this.countDb = null;
 		// Page count is the ceiling of totalCount divided by page size. For example, 45 rows with
-		// a page size of 20 give 3 pages, and 40 rows give 2. Settings2.aigr must not be zero.
-		if (totalCount % Settings2.aigr == 0L)
+		// a page size of 20 give 3 pages, and 40 rows give 2. Settings2.PageSize must not be zero.
+		if (totalCount % Settings2.PageSize == 0L)
 		{
-			totalPages = totalCount / Settings2.aigr;
+			totalPages = totalCount / Settings2.PageSize;
 		}
 		else
 		{
-			totalPages = totalCount / Settings2.aigr + 1L;
+			totalPages = totalCount / Settings2.PageSize + 1L;
 		}
 		this.pageCount = totalPages;
 		// If a filter change shrinks the result, a page index past the end resets to the first
@@ -565,7 +565,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		}
 		// The offset is pageIndex times page size. For example, page index 2 with size 20 skips 40
 		// rows. Both numbers are joined into the SQL as numbers, not as parameters.
-		dataQuery = dataQuery + StringTable.GetString2(-1716739585) + Settings2.aigr + StringTable.GetString2(-1716739614) + this.pageIndex * Settings2.aigr + StringTable.GetString2(-1716768566);
+		dataQuery = dataQuery + StringTable.GetString2(-1716739585) + Settings2.PageSize + StringTable.GetString2(-1716739614) + this.pageIndex * Settings2.PageSize + StringTable.GetString2(-1716768566);
 		this.pageDb.Prepare(dataQuery);
 		this.pageDb.AddParameter(StringTable.GetString2(-1716759929), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
 		this.pageDb.AddParameter(StringTable.GetString2(-1716738380), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
@@ -1157,8 +1157,8 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 			this.hiddenColumns.Add(fieldName);
 		}
 		string[] value = this.hiddenColumns.ToArray();
-		Settings2.aije = string.Join(StringTable.GetString2(-1716766670), value);
-		this.localDb.UpdateValue(StringTable.GetString2(-1716687081), Settings2.aije);
+		Settings2.LabelSlot7 = string.Join(StringTable.GetString2(-1716766670), value);
+		this.localDb.UpdateValue(StringTable.GetString2(-1716687081), Settings2.LabelSlot7);
 	}
 	/// <summary>
 	/// The new column choice is saved but not applied to the open grid. It takes effect the next
@@ -1166,12 +1166,12 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void OnColumnsClick(object sender, EventArgs e)
 	{
-		ItemPickerForm itemPicker = new ItemPickerForm(Settings2.aije);
+		ItemPickerForm itemPicker = new ItemPickerForm(Settings2.LabelSlot7);
 		itemPicker.ShowDialog();
 		if (itemPicker.WasConfirmed())
 		{
-			Settings2.aije = itemPicker.GetResult();
-			this.localDb.UpdateValue(StringTable.GetString2(-1716687081), Settings2.aije);
+			Settings2.LabelSlot7 = itemPicker.GetResult();
+			this.localDb.UpdateValue(StringTable.GetString2(-1716687081), Settings2.LabelSlot7);
 		}
 	}
 	protected override void Dispose(bool disposing)

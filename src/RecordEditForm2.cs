@@ -1728,7 +1728,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             insertQuery.AddValue(StringTable.GetString2(-1717064565), this.operationCombo.EditValue);
             insertQuery.AddValue(StringTable.GetString2(-1716756087), documentDate);
             insertQuery.AddValue(StringTable.GetString2(-1716776633), this.documentType);
-            insertQuery.AddValue(StringTable.GetString2(-1716777607), Settings2.CompanyCode);
+            insertQuery.AddValue(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
             // The header's status value is always written as 1 on insert and on update.
             insertQuery.AddValue(StringTable.GetString2(-1716760370), 1);
             insertQuery.AddValue(StringTable.GetString2(-1716756119), this.remarksEdit.EditValue.ToString());
@@ -2000,7 +2000,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             updateQuery.AddValue(StringTable.GetString2(-1716756087), documentDate);
             updateQuery.AddValue(StringTable.GetString2(-1716776633), this.documentType);
             updateQuery.AddValue(StringTable.GetString2(-1717064565), this.operationCombo.EditValue);
-            updateQuery.AddValue(StringTable.GetString2(-1716777607), Settings2.CompanyCode);
+            updateQuery.AddValue(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
             updateQuery.AddValue(StringTable.GetString2(-1716760370), 1);
             updateQuery.AddValue(StringTable.GetString2(-1716756119), this.remarksEdit.EditValue.ToString());
             updateQuery.AddValue(StringTable.GetString2(-1716746545), this.totalAmountEdit.EditValue);

@@ -417,13 +417,13 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
 
         // This is a ceiling division. For example, 45 rows with a page size of 20 give 2 full
         // pages plus a remainder, so 3 pages; 40 rows give exactly 2; 0 rows give 0.
-        if (totalRow % Settings2.aigr == 0)
+        if (totalRow % Settings2.PageSize == 0)
         {
-            totalPage = totalRow / Settings2.aigr;
+            totalPage = totalRow / Settings2.PageSize;
         }
         else
         {
-            totalPage = (totalRow / Settings2.aigr) + 1;                
+            totalPage = (totalRow / Settings2.PageSize) + 1;                
         }
 
         ctt = totalPage;           
@@ -478,7 +478,7 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
         }
         // The offset is sotrang × page size. For example, the third page (sotrang 2) with a page
         // size of 20 skips 40 rows.
-        SQLD = SQLD + StringTable.GetString2(-1716739585) + Settings2.aigr.ToString() + StringTable.GetString2(-1716739614) + (sotrang * Settings2.aigr).ToString() + StringTable.GetString2(-1716768566);
+        SQLD = SQLD + StringTable.GetString2(-1716739585) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (sotrang * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
 
         dataServer.Prepare(SQLD);
         dataServer.AddParameter(StringTable.GetString2(-1716759929), StringTable.GetString2(-1716738338) + txtSearch.Text + StringTable.GetString2(-1716738338));

@@ -337,11 +337,11 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
             header.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
-        if (Settings2.UseCustomAddress)
+        if (Settings2.UseCustomHeader)
         {
-            header.SetValue(StringTable.GetString2(-1716755354), Settings2.Address1);
-            header.SetValue(StringTable.GetString2(-1716755352), Settings2.Address2);
-            header.SetValue(StringTable.GetString2(-1716755366), Settings2.Address3);
+            header.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            header.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            header.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {
@@ -570,7 +570,7 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        ReportActions.OpenReportForm(Application.StartupPath + StringTable.GetString2(-1716733029) + name + Settings2.ReportExtension, printDataSet);
+        ReportActions.OpenReportForm(Application.StartupPath + StringTable.GetString2(-1716733029) + name + Settings2.ReportFileExtension, printDataSet);
     }
 
     private void gridView_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)

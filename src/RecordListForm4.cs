@@ -319,7 +319,7 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
             }
             if (dataAccess.Execute()==0) {
               EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, newValue.ToString(), 
-              "Cate2s", EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.CurrentScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion);
+              "Cate2s", EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion);
             }
           }
         }else if (!newValue.ToString().Trim().Equals(string.Empty)) {
@@ -329,7 +329,7 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
           "Old_code=?", (oldCode), string.Empty);
           if (dataAccess.Execute()==0) {
             EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, newValue.ToString(), 
-            "Cate2s", EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.CurrentScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion);
+            "Cate2s", EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion);
           }
         }
         // Copying the new name into the code field keeps the row's old-code value in step with the
@@ -349,7 +349,7 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
         "Old_code=?", (oldCode), string.Empty);
         if (dataAccess.Execute()==0) {
           EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, newValue.ToString(), 
-          "Cate2s", EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.CurrentScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion);
+          "Cate2s", EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion);
         }
       }
     }
@@ -439,7 +439,7 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
       "Old_code=?", (code), string.Empty);
       if (dataAccess.Execute()==0) {
         EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, code, 
-        "Cate2s", EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.CurrentScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, reason);
+        "Cate2s", EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, reason);
         deleted=true;
       }
       // A row counts as deleted only when Execute returns zero without a DataException; the audit

@@ -186,10 +186,10 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
 
         // This is the page count, rounded up. For example, with iRow 20, 45 rows give 3 pages, 40
         // rows give 2, and 0 rows give 0.
-        if (rows_cnt % Settings2.iRow == 0)
-            rows_max = rows_cnt / Settings2.iRow;
+        if (rows_cnt % Settings2.PageSize == 0)
+            rows_max = rows_cnt / Settings2.PageSize;
         else
-            rows_max = rows_cnt / Settings2.iRow + 1;
+            rows_max = rows_cnt / Settings2.PageSize + 1;
 
         rs_rows_max = rows_max;
         // rs_pages is zero-based. If a narrower search or a deletion leaves fewer pages, it goes
@@ -239,8 +239,8 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
 
         // The offset is the zero-based page times the page size. For example, page index 2 with
         // iRow 20 gives offset 40.
-        sql_1 = sql_1 + "limit " + Settings2.iRow.ToString()
-                      +   " offset " + (rs_pages * Settings2.iRow).ToString()
+        sql_1 = sql_1 + "limit " + Settings2.PageSize.ToString()
+                      +   " offset " + (rs_pages * Settings2.PageSize).ToString()
                       +   ";" ;
 
         rs_sqlite.Prepare(sql_1);

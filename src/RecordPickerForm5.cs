@@ -252,13 +252,13 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
         countAccess = null;
 
         // 總頁數
-        if ((allCount % Settings2.aigr) == 0)
+        if ((allCount % Settings2.PageSize) == 0)
         {
-            totalPage = allCount / Settings2.aigr;
+            totalPage = allCount / Settings2.PageSize;
         }
         else
         {
-            totalPage = allCount / Settings2.aigr + 1;
+            totalPage = allCount / Settings2.PageSize + 1;
         }
 
         this.totalPages = totalPage;
@@ -323,7 +323,7 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
         }
 
         // 分頁
-        sqlCmd += StringTable.GetString2(-1716739585) + Settings2.aigr.ToString() + StringTable.GetString2(-1716739614) + (this.currentPage * Settings2.aigr).ToString() + StringTable.GetString2(-1716768566);
+        sqlCmd += StringTable.GetString2(-1716739585) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (this.currentPage * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
         // The row offset is currentPage times the page size. For example, page index 2 with a page
         // size of 20 skips 40 rows.
         queryAccess.Prepare(sqlCmd);

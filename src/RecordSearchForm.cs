@@ -717,7 +717,7 @@ public sealed partial class RecordSearchForm : DevExpress.XtraEditors.XtraForm
 
         // Ceiling division. For example, 45 rows at 20 per page gives 3 pages, 40 rows gives 2
         // pages, and 0 rows gives 0 pages.
-        if (lData.rowsCount % Settings2.RowsPerPage == 0L) lData.totalPage = lData.rowsCount / Settings2.RowsPerPage; else lData.totalPage = lData.rowsCount / Settings2.RowsPerPage + 1L;
+        if (lData.rowsCount % Settings2.PageSize == 0L) lData.totalPage = lData.rowsCount / Settings2.PageSize; else lData.totalPage = lData.rowsCount / Settings2.PageSize + 1L;
         totalPage = lData.totalPage;
         // A page index past the last page falls back to the first page. This also happens whenever
         // the filter shrinks the result, and whenever there are no rows at all, because 0 + 1 > 0.
@@ -739,7 +739,7 @@ public sealed partial class RecordSearchForm : DevExpress.XtraEditors.XtraForm
         }
         // The offset is pageIndex times the page size. For example, index 2 at 20 rows per page
         // skips 40 rows.
-        sqlDataLoading = sqlDataLoading + StringTable.GetString2(-1716739585) + Settings2.RowsPerPage.ToString() + StringTable.GetString2(-1716739614) + (pageIndex * Settings2.RowsPerPage).ToString() + StringTable.GetString2(-1716768566);
+        sqlDataLoading = sqlDataLoading + StringTable.GetString2(-1716739585) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (pageIndex * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
 
         pageAccess.Prepare(sqlDataLoading);
         pageAccess.AddParameter(StringTable.GetString2(-1716724850), wrap + txtFind.Text + wrap);

@@ -65,7 +65,7 @@ public sealed class RecordsForm : DevExpress.XtraEditors.XtraForm
     public RecordsForm(DbConnectionHelper connection)
     {
         InitializeComponent();
-        refreshInterval = Settings2.RefreshInterval;
+        refreshInterval = Settings2.RefreshIntervalMs;
         // Replaces the 200 ms interval set in InitializeComponent; the timer is already enabled
         // there, so ticks can start as soon as the message loop runs.
         refreshTimer.Interval = refreshInterval;

@@ -93,7 +93,7 @@ sealed class RelatedDataLoader
         // branch adds three captions, the stored branch adds four.
         if (Settings2.IsHighlighted)
         {
-            captions.SetValue(StringTable.GetString2(-1716755302), Settings2.KeyFieldCaption);
+            captions.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {

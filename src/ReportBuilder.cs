@@ -140,14 +140,14 @@ internal sealed class ReportBuilder
         this.reportData.Relations.Add(detailSubRelation);
         table = null;
         headerTable = new ReportRowTable();
-        // When aily is set, the first four header values come from Settings2 and the second is
+        // When UseCustomHeader is set, the first four header values come from Settings2 and the second is
         // always empty; otherwise all four come from SettingsStore.
-        if (Settings2.aily)
+        if (Settings2.UseCustomHeader)
         {
-            headerTable.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
+            headerTable.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
             headerTable.SetValue(StringTable.GetString2(-1716755394), string.Empty);
-            headerTable.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
-            headerTable.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
+            headerTable.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            headerTable.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

@@ -87,20 +87,20 @@ internal sealed class ReportDataLoader2
         // branch there is one more entry than in the override branch.
         if (Settings2.IsHighlighted)
         {
-            rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
+            rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
             rowTable.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
-        if (Settings2.aily)
+        if (Settings2.UseCustomHeader)
         {
-            rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
-            rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
-            rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
-            rowTable.SetValue(StringTable.GetString2(-1716543000), Settings2.aioe);
-            rowTable.SetValue(StringTable.GetString2(-1716534926), Settings2.aiof);
+            rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
+            rowTable.SetValue(StringTable.GetString2(-1716543000), Settings2.HeaderLine4);
+            rowTable.SetValue(StringTable.GetString2(-1716534926), Settings2.HeaderLine5);
         }
         else
         {

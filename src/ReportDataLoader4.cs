@@ -98,20 +98,20 @@ internal sealed class ReportDataLoader4
         ReportRowTable cpin = new ReportRowTable();
 
         // IsHighlighted only decides where the full name comes from. The rest of the address block
-        // depends on aily.
-        if (Settings2.IsHighlighted) { cpin.SetValue("COMPANYFULLNAME", Settings2.aiod); }
+        // depends on UseCustomHeader.
+        if (Settings2.IsHighlighted) { cpin.SetValue("COMPANYFULLNAME", Settings2.HeaderTitle); }
         else { cpin.SetValue("COMPANYFULLNAME", SettingsStore.GetSetting("COMPANYFULLNAME")); }
 
-        if (Settings2.aily)
+        if (Settings2.UseCustomHeader)
         {
-            cpin.SetValue("COMPANYADDRESS", Settings2.aioa);
-            cpin.SetValue("COMPANYREPRESENTATIVE", Settings2.aiob);
-            cpin.SetValue("COMPANYPOSITION", Settings2.aioc);
+            cpin.SetValue("COMPANYADDRESS", Settings2.HeaderLine1);
+            cpin.SetValue("COMPANYREPRESENTATIVE", Settings2.HeaderLine2);
+            cpin.SetValue("COMPANYPOSITION", Settings2.HeaderLine3);
         }
         else
         {
             cpin.SetValue("COMPANYADDRESS", SettingsStore.GetSetting("COMPANYADDRESS"));
-            // This extra key is written only when it comes from SettingsStore. With aily set, the
+            // This extra key is written only when it comes from SettingsStore. With UseCustomHeader set, the
             // header has no such column.
             cpin.SetValue(StringTable.GetString2(-1716755394), SettingsStore.GetSetting(StringTable.GetString2(-1716755424)));
             cpin.SetValue("COMPANYREPRESENTATIVE", SettingsStore.GetSetting("COMPANYREPRESENTATIVE"));

@@ -89,7 +89,7 @@ internal sealed class ReportDataSetBuilder {
         ReportRowTable headerTable;
         headerTable = new ReportRowTable();
         if(Settings2.IsHighlighted) {
-            headerTable.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderName);
+            headerTable.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else {
             headerTable.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
@@ -97,7 +97,7 @@ internal sealed class ReportDataSetBuilder {
 
         // In the header-lines branch only three fields are set; the second address and lines four
         // and five keep the values from the ReportRowTable constructor.
-        if(Settings2.UseHeaderLines) {
+        if(Settings2.UseCustomHeader) {
             headerTable.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
             headerTable.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
             headerTable.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);

@@ -74,7 +74,7 @@ internal sealed class ReportDataSource
         // stored setting.
         if (Settings2.IsHighlighted)
         {
-            rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderName);
+            rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {

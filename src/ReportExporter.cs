@@ -52,13 +52,13 @@ internal sealed class ReportExporter {
         // Header values go through EscapeQuotes before reaching the engine, so every new header
         // variable should be escaped the same way.
         if(Settings2.IsHighlighted) {
-            ReportEngine.AddVariableString(StringTable.GetString2(-1716755302), SettingsStore.EscapeQuotes(Settings2.HeaderName));
+            ReportEngine.AddVariableString(StringTable.GetString2(-1716755302), SettingsStore.EscapeQuotes(Settings2.HeaderTitle));
         }
         else {
             ReportEngine.AddVariableString(StringTable.GetString2(-1716755302), SettingsStore.EscapeQuotes(SettingsStore.GetSetting(StringTable.GetString2(-1716755339))));
         }
 
-        if(Settings2.UseHeaderLines) {
+        if(Settings2.UseCustomHeader) {
             ReportEngine.AddVariableString(StringTable.GetString2(-1716755354), SettingsStore.EscapeQuotes(Settings2.HeaderLine1));
             // In the header-lines mode the second address variable is always blank, keeping the
             // variable defined for the layout.

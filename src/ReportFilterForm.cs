@@ -80,7 +80,7 @@ public sealed class ReportFilterForm : XtraForm
         }
         this.groupByCombo.Properties.Items.Add("สินค้า");
         this.groupByCombo.EditValue = "สินค้า";
-        string startupPath = Settings2.GetReportConnectionString();
+        string startupPath = Settings2.GetLocationReportFile();
         string str2 = Application.StartupPath + @"\Report\";
         this.reportPicker.SetConnectionString(startupPath);
         this.reportPicker.SetUserCode(this.reportUserCode);

@@ -108,14 +108,14 @@ public sealed class ReportFilterForm10 : global::DevExpress.XtraEditors.XtraForm
 		this.comboStatus.Properties.Items.Add(StringTable.GetString2(-1716865103));
 		this.comboStatus.Properties.Items.Add(StringTable.GetString2(-1716865136));
 		this.comboStatus.EditValue = StringTable.GetString2(-1716578735);
-		string connectionString = Settings2.aiov();
+		string connectionString = Settings2.GetLocationReportFile();
 		string basePath = global::System.Windows.Forms.Application.StartupPath + StringTable.GetString2(-1716861156);
 		this.reportPicker.SetConnectionString(connectionString);
 		this.reportPicker.SetUserCode(this.userCode);
 		this.reportPicker.SetBasePath(basePath);
 		this.reportPicker.SetDesignEnabled(true);
 		this.reportPicker.SetAddRemoveEnabled(true);
-		this.reportPicker.SetFileExtension(Settings2.aila);
+		this.reportPicker.SetFileExtension(Settings2.ReportFileExtension);
 		this.reportPicker.RefreshItems();
 		// Design and add/remove are switched on first, then switched off if either this flag or
 		// the license check below says so. Either condition alone is enough to disable them.
@@ -131,7 +131,7 @@ public sealed class ReportFilterForm10 : global::DevExpress.XtraEditors.XtraForm
 		}
 		this.reportPicker.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
 		this.reportPicker.MaximumSize = new Size(Settings2.DefaultWidth, Settings2.DefaultHeight);
-		this.reportPicker.MinimumSize = new Size(Settings2.ReferenceWidth, Settings2.aihe);
+		this.reportPicker.MinimumSize = new Size(Settings2.ReferenceWidth, Settings2.ReferenceHeight);
 		// The filter box is kept 8 pixels taller than the picker, so the two panels line up after
 		// the picker's size limits are applied.
 		this.groupFilter.Height = this.reportPicker.Height + 8;

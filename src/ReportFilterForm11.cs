@@ -137,7 +137,7 @@ public sealed class ReportFilterForm11 : DevExpress.XtraEditors.XtraForm
         // condition is added to the query; its change handler then clears the end date as well.
         dtReturnDateStart.EditValue = null;
 
-        string strUserName = Settings2.aiov();
+        string strUserName = Settings2.GetLocationReportFile();
         string strReportPath = Application.StartupPath + StringTable.GetString2(-1716821434);
 
         rpViewer.SetConnectionString(strUserName);
@@ -147,7 +147,7 @@ public sealed class ReportFilterForm11 : DevExpress.XtraEditors.XtraForm
         rpViewer.SetDesignEnabled(true);
         rpViewer.SetAddRemoveEnabled(true);
 
-        rpViewer.SetFileExtension(Settings2.aila);
+        rpViewer.SetFileExtension(Settings2.ReportFileExtension);
 
         rpViewer.RefreshItems();
 
@@ -167,7 +167,7 @@ public sealed class ReportFilterForm11 : DevExpress.XtraEditors.XtraForm
 
         rpViewer.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
         rpViewer.MaximumSize = new Size(Settings2.DefaultWidth, Settings2.DefaultHeight);
-        rpViewer.MinimumSize = new Size(Settings2.ReferenceWidth, Settings2.aihe);
+        rpViewer.MinimumSize = new Size(Settings2.ReferenceWidth, Settings2.ReferenceHeight);
         // The filter group is sized from the picker so both panels line up; the 8 pixels leave a
         // margin below the picker.
         gbFilters.Height = rpViewer.Height + 8;
@@ -357,7 +357,7 @@ public sealed class ReportFilterForm11 : DevExpress.XtraEditors.XtraForm
         // the stored setting.
         if (Settings2.IsHighlighted)
         {
-            objZY.SetValue("@company", Settings2.aiod);
+            objZY.SetValue("@company", Settings2.HeaderTitle);
         }
         else
         {
@@ -366,11 +366,11 @@ public sealed class ReportFilterForm11 : DevExpress.XtraEditors.XtraForm
 
         // The address and phone follow the same choice; the stored-setting branch also adds one
         // more header field.
-        if (Settings2.aily)
+        if (Settings2.UseCustomHeader)
         {
-            objZY.SetValue("@address1", Settings2.aioa);
-            objZY.SetValue("@address2", Settings2.aiob);
-            objZY.SetValue("@phone", Settings2.aioc);
+            objZY.SetValue("@address1", Settings2.HeaderLine1);
+            objZY.SetValue("@address2", Settings2.HeaderLine2);
+            objZY.SetValue("@phone", Settings2.HeaderLine3);
         }
         else
         {

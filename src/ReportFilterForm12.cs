@@ -346,9 +346,9 @@ public sealed class ReportFilterForm12 : XtraForm
 		}
 		if (Settings2.UseCustomHeader)
 		{
-			header.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderAddress);
-			header.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderPhone);
-			header.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderFax);
+			header.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+			header.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+			header.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
 		}
 		else
 		{
@@ -495,7 +495,7 @@ public sealed class ReportFilterForm12 : XtraForm
 		BuildReportData();
 		if (resultTable != null)
 		{
-			ReportActions.PreviewReport(Application.StartupPath + StringTable.GetString2(-1716733029) + name + Settings2.ReportExtension, reportDataSet);
+			ReportActions.PreviewReport(Application.StartupPath + StringTable.GetString2(-1716733029) + name + Settings2.ReportFileExtension, reportDataSet);
 		}
 	}
 
@@ -511,7 +511,7 @@ public sealed class ReportFilterForm12 : XtraForm
 		BuildReportData();
 		if (resultTable != null)
 		{
-			ReportActions.OpenReportForm(Application.StartupPath + StringTable.GetString2(-1716733029) + name + Settings2.ReportExtension, reportDataSet);
+			ReportActions.OpenReportForm(Application.StartupPath + StringTable.GetString2(-1716733029) + name + Settings2.ReportFileExtension, reportDataSet);
 		}
 	}
 

@@ -72,7 +72,7 @@ public sealed class ReportFilterForm13 : DevExpress.XtraEditors.XtraForm
         lookupService.FillComboWithEnable(cboOption1, true);
         bootstrapper.FillUserCombo(cboOption2);
 
-        var connectionString = Settings2.GetReportConnectionString();
+        var connectionString = Settings2.GetLocationReportFile();
         var startupPath = Application.StartupPath + StringTable.GetString2(-1716865141);
         reportPicker.SetConnectionString(connectionString);
         reportPicker.SetUserCode(reportKey);
@@ -198,7 +198,7 @@ public sealed class ReportFilterForm13 : DevExpress.XtraEditors.XtraForm
         // setting. The row key stays the same either way, so the report sees one field.
         if (Settings2.IsHighlighted)
         {
-            rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
+            rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
@@ -208,12 +208,12 @@ public sealed class ReportFilterForm13 : DevExpress.XtraEditors.XtraForm
         // The custom branch adds three rows, while the stored-settings branch adds four. The key
         // added only in the settings branch is therefore absent from the header when custom lines
         // are used.
-        if (Settings2.UseCustomLines)
+        if (Settings2.UseCustomHeader)
         {
-            rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomLine1);
+            rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
 
-            rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomLine2);
-            rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomLine3);
+            rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

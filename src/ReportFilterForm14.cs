@@ -129,7 +129,7 @@ public sealed class ReportFilterForm14 : XtraForm
         cboForm.EditValue = StringTable.GetString2(-1716760397);
         cmdForm.Checked = true;
 
-        string connection = Settings2.GetReportConnection();
+        string connection = Settings2.GetLocationReportFile();
         string path = Application.StartupPath + StringTable.GetString2(-1716821434);
 
         crvReport.SetConnectionString(connection);
@@ -353,7 +353,7 @@ public sealed class ReportFilterForm14 : XtraForm
 
         // With UseHeaderSettings off, one extra header row is added that the other branch never
         // sets, so report layouts must allow for it to be absent.
-        if (Settings2.UseHeaderSettings)
+        if (Settings2.UseCustomHeader)
         {
             header.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
             header.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);

@@ -47,7 +47,7 @@ public sealed partial class ReportFilterForm15 : XtraForm
         cmbSortBy.Properties.Items.Add("cost");
         cmbSortBy.Properties.Items.Add("map");
         cmbSortBy.EditValue = "map";
-        string text = Settings2.GetConnectionString();
+        string text = Settings2.GetLocationReportFile();
         string path2 = Application.StartupPath + "\\iposreport\\";
         reportPicker.SetConnectionString(text);
         reportPicker.SetUserCode(reportName);
@@ -203,7 +203,7 @@ public sealed partial class ReportFilterForm15 : XtraForm
         // stored setting otherwise.
         if (Settings2.IsHighlighted)
         {
-            tempRows.SetValue(StringTable.GetString2(-1716755302), Settings2.HighlightText);
+            tempRows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {

@@ -104,7 +104,7 @@ public sealed class ReportFilterForm16 : DevExpress.XtraEditors.XtraForm
 
         z2.Checked = true;
 
-        string conString = Settings2.GetConnectionString();
+        string conString = Settings2.GetLocationReportFile();
         string rptPath = Application.StartupPath + StringTable.GetString2(-1716821434);
         wab1.SetConnectionString(conString);
         wab1.SetUserCode(userCode);
@@ -251,16 +251,16 @@ public sealed class ReportFilterForm16 : DevExpress.XtraEditors.XtraForm
         // The period text uses the dates copied by GetFilter, so this must run after GetFilter.
         string period = StringTable.GetString2(-1716755285) + lastMonthFirstDate.ToString(StringTable.GetString2(-1716523078)) + StringTable.GetString2(-1716777226) + lastMonthLastDate.ToString(StringTable.GetString2(-1716523078));
         if (Settings2.IsHighlighted)
-            header.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
+            header.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         else
             header.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         // Custom header mode fills three lines. Stored-setting mode fills four, including one key
         // that custom mode leaves out.
         if (Settings2.UseCustomHeader)
         {
-            header.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomHeader1);
-            header.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomHeader2);
-            header.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomHeader3);
+            header.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            header.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            header.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

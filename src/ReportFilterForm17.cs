@@ -108,14 +108,14 @@ public sealed class ReportFilterForm17 : DevExpress.XtraEditors.XtraForm
 
         /*** INICIALIZA COMPONENTE DE EXPORTAÇÃO DE EXCEL ***/
         //Exportar para excel
-        var connection = Settings2.GetConnectionString();
+        var connection = Settings2.GetLocationReportFile();
         var basePath = System.Windows.Forms.Application.StartupPath + StringTable.GetString2(-1717228549);
         reportPicker.SetConnectionString(connection);
         reportPicker.SetUserCode(reportCode);
         reportPicker.SetBasePath(basePath);
         reportPicker.SetDesignEnabled(true);
         reportPicker.SetAddRemoveEnabled(true);
-        reportPicker.SetFileExtension(Settings2.ReportExtension);
+        reportPicker.SetFileExtension(Settings2.ReportFileExtension);
         reportPicker.RefreshItems();
         // Design and add/remove are enabled first and then turned off again when either condition
         // holds. A restricted licence disables them even when the footer setting allows them.

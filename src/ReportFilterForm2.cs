@@ -98,14 +98,14 @@ public sealed class ReportFilterForm2 : DevExpress.XtraEditors.XtraForm
 		// The type editor is set to an empty value so that BuildFilter adds no type condition
 		// until the user picks one.
 		this.typeLookUp.EditValue = string.Empty;
-		string connectionString = Settings2.GetConnectionString();
+		string connectionString = Settings2.GetLocationReportFile();
 		string lastSqlFilePath = Application.StartupPath + StringTable.GetString2(-1716821434);
 		this.reportPicker.SetConnectionString(connectionString);
 		this.reportPicker.SetUserCode(this.userCode);
 		this.reportPicker.SetBasePath(lastSqlFilePath);
 		this.reportPicker.SetDesignEnabled(true);
 		this.reportPicker.SetAddRemoveEnabled(true);
-		this.reportPicker.SetFileExtension(Settings2.FileExtension);
+		this.reportPicker.SetFileExtension(Settings2.ReportFileExtension);
 		this.reportPicker.RefreshItems();
 		// Design and add or remove are enabled above and then switched off here when the footer
 		// setting is off. The licence check below can switch them off as well, so either condition
@@ -223,7 +223,7 @@ public sealed class ReportFilterForm2 : DevExpress.XtraEditors.XtraForm
 		string text = StringTable.GetString2(-1716755285) + this.startDate.ToString(StringTable.GetString2(-1716523078)) + StringTable.GetString2(-1716777226) + this.endDate.ToString(StringTable.GetString2(-1716523078));
 		if (Settings2.IsHighlighted)
 		{
-			rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.HighlightedName);
+			rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
 		}
 		else
 		{
@@ -231,11 +231,11 @@ public sealed class ReportFilterForm2 : DevExpress.XtraEditors.XtraForm
 			// the settings store otherwise.
 			rowTable.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
 		}
-		if (Settings2.UseCustomLines)
+		if (Settings2.UseCustomHeader)
 		{
-			rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomLine1);
-			rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomLine2);
-			rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomLine3);
+			rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+			rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+			rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
 		}
 		else
 		{

@@ -63,7 +63,7 @@ public sealed partial class ReportFilterForm3 : DevExpress.XtraEditors.XtraForm
         clsCombo.FillComboWithEnable(cbxType, true);
         clsBootstrapper.FillUserCombo(cmbcode);
 
-        string strConnection = Settings2.aiov();
+        string strConnection = Settings2.GetLocationReportFile();
         string strBasePath = System.Windows.Forms.Application.StartupPath + StringTable.GetString2(-1716865141);
 
         ucBaseFilter.SetConnectionString(strConnection);
@@ -71,7 +71,7 @@ public sealed partial class ReportFilterForm3 : DevExpress.XtraEditors.XtraForm
         ucBaseFilter.SetBasePath(strBasePath);
         ucBaseFilter.SetDesignEnabled(true);
         ucBaseFilter.SetAddRemoveEnabled(true);
-        ucBaseFilter.SetFileExtension(Settings2.aila);
+        ucBaseFilter.SetFileExtension(Settings2.ReportFileExtension);
         ucBaseFilter.RefreshItems();
 
         // With footer display off, report design and add/remove are disabled.
@@ -90,7 +90,7 @@ public sealed partial class ReportFilterForm3 : DevExpress.XtraEditors.XtraForm
 
         ucBaseFilter.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         ucBaseFilter.MaximumSize = new Size(Settings2.DefaultWidth, Settings2.DefaultHeight);
-        ucBaseFilter.MinimumSize = new Size(Settings2.ReferenceWidth, Settings2.aihe);
+        ucBaseFilter.MinimumSize = new Size(Settings2.ReferenceWidth, Settings2.ReferenceHeight);
         // The condition group keeps 8 pixels more height than the picker, so the two panels stay
         // level after the picker's size limits apply.
         gbCondition.Height = ucBaseFilter.Height + 8;
@@ -189,17 +189,17 @@ public sealed partial class ReportFilterForm3 : DevExpress.XtraEditors.XtraForm
         // flag. It is never both.
         if (Settings2.IsHighlighted)
         {
-            clsRows.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
+            clsRows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
             clsRows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
-        if (Settings2.aily)
+        if (Settings2.UseCustomHeader)
         {
-            clsRows.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
-            clsRows.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
-            clsRows.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
+            clsRows.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            clsRows.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            clsRows.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

@@ -101,7 +101,7 @@ public sealed class ReportFilterForm4 : XtraForm
         lookupService.LoadEightLookups(group2FromLookup, group3FromLookup, group4FromLookup, group5FromLookup, group2ToLookup, group3ToLookup, group4ToLookup, group5ToLookup, StringTable.GetString2(-1716535514));
         lookupService.FillComboWithEnable(option1Combo, true);
         bootstrapper.FillUserCombo(option2Combo);
-        string connection = Settings2.GetReportConnectionString();
+        string connection = Settings2.GetLocationReportFile();
         string basePath = Application.StartupPath + StringTable.GetString2(-1716821434);
         reportPicker.SetConnectionString(connection);
         reportPicker.SetUserCode(userCode);
@@ -240,7 +240,7 @@ public sealed class ReportFilterForm4 : XtraForm
         // setting otherwise.
         if (Settings2.IsHighlighted)
         {
-            rows.SetValue(StringTable.GetString2(-1716755302), Settings2.HighlightText);
+            rows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
@@ -248,11 +248,11 @@ public sealed class ReportFilterForm4 : XtraForm
         }
         // Custom mode fills three rows. Stored mode fills four, one of them under a key that
         // custom mode never sets.
-        if (Settings2.UseCustomLines)
+        if (Settings2.UseCustomHeader)
         {
-            rows.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomLine1);
-            rows.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomLine2);
-            rows.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomLine3);
+            rows.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            rows.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            rows.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

@@ -121,7 +121,7 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
 
         _csc.FillUserCombo(comboBoxControlFStype);
 
-        string rmid = Settings2.GetReportConnection();
+        string rmid = Settings2.GetLocationReportFile();
 
         string url = Application.StartupPath + StringTable.GetString2(-1716861156);
 
@@ -130,7 +130,7 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
         _uwc.SetBasePath(url);
         _uwc.SetDesignEnabled(true);
         _uwc.SetAddRemoveEnabled(true);
-        _uwc.SetFileExtension(Settings2.ReportExtension);
+        _uwc.SetFileExtension(Settings2.ReportFileExtension);
         _uwc.RefreshItems();
 
         // Either condition turns design and add/remove off, and neither turns them back on, so the

@@ -60,7 +60,7 @@ public sealed class ReportFilterForm6 : DevExpress.XtraEditors.XtraForm
         cbeSource.Properties.Items.Add(StringTable.GetString2(-1716737851));
         cbeSource.EditValue = StringTable.GetString2(-1716737851);
 
-        string sConnection = Settings2.GetConnectionString();
+        string sConnection = Settings2.GetLocationReportFile();
         string sBasePath = Application.StartupPath + StringTable.GetString2(-1716821434);
         reportPicker.SetConnectionString(sConnection);
         reportPicker.SetUserCode(pFileName);

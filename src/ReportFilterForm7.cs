@@ -116,7 +116,7 @@ public sealed class ReportFilterForm7 : XtraForm
 
         txtYear.Value = DateTime.Today.Year;
 
-        var qconnection = Settings2.GetReportConnectionString();
+        var qconnection = Settings2.GetLocationReportFile();
         var qbasePath = Application.StartupPath + StringTable.GetString2(-1717235768);
 
         reportPicker.SetConnectionString(qconnection);
@@ -585,7 +585,7 @@ public sealed class ReportFilterForm7 : XtraForm
 
             // The fixed header writes three lines. The stored-settings branch writes four, so the
             // header table gets an extra field in that case.
-            if (Settings2.UseFixedHeader)
+            if (Settings2.UseCustomHeader)
             {
                 qclsDSRpt.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
                 qclsDSRpt.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);

@@ -152,7 +152,7 @@ public sealed partial class ReportFilterForm8 : XtraForm
 		// the SQL is built, so unchecked Assent means descending.
 		this.cbSortBy.EditValue = StringTable.GetString2(-1716760397);
 		this.chbDesc.Checked = true;
-		string sConnection = Settings2.GetConnectionString();
+		string sConnection = Settings2.GetLocationReportFile();
 		string sBasePath = Application.StartupPath + StringTable.GetString2(-1716821434);
 		this.reportPicker.SetConnectionString(sConnection);
 		this.reportPicker.SetUserCode(this.sUserCode);
@@ -373,7 +373,7 @@ public sealed partial class ReportFilterForm8 : XtraForm
 		string sPeriod = StringTable.GetString2(-1716755285) + this.dtBegin.ToString(StringTable.GetString2(-1716523078)) + StringTable.GetString2(-1716777226) + this.dtEnd.ToString(StringTable.GetString2(-1716523078));
 		if (Settings2.IsHighlighted)
 		{
-			rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
+			rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
 		}
 		else
 		{
@@ -381,9 +381,9 @@ public sealed partial class ReportFilterForm8 : XtraForm
 		}
 		if (Settings2.UseCustomHeader)
 		{
-			rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderValue1);
-			rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderValue2);
-			rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderValue3);
+			rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+			rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+			rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
 		}
 		else
 		{

@@ -118,7 +118,7 @@ public sealed class ReportFilterForm9 : DevExpress.XtraEditors.XtraForm
         this.cmbRecType.EditValue = StringTable.GetString2(-1716578735);
 
         // LAYOUT
-        String lsRptType = Settings2.aiov();
+        String lsRptType = Settings2.GetLocationReportFile();
         String lsRptPath = Application.StartupPath + StringTable.GetString2(-1716865141);
 
         this._rvfrmMain.SetConnectionString(lsRptType);
@@ -131,7 +131,7 @@ public sealed class ReportFilterForm9 : DevExpress.XtraEditors.XtraForm
         this._rvfrmMain.SetDesignEnabled(true);
         this._rvfrmMain.SetAddRemoveEnabled(true);
 
-        this._rvfrmMain.SetFileExtension(Settings2.aila);
+        this._rvfrmMain.SetFileExtension(Settings2.ReportFileExtension);
         // Items are loaded only after the connection, user code, base path and extension are set,
         // because the list depends on them.
         this._rvfrmMain.RefreshItems();
@@ -150,7 +150,7 @@ public sealed class ReportFilterForm9 : DevExpress.XtraEditors.XtraForm
 
         this._rvfrmMain.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         this._rvfrmMain.MaximumSize = new System.Drawing.Size(Settings2.DefaultWidth, Settings2.DefaultHeight);
-        this._rvfrmMain.MinimumSize = new System.Drawing.Size(Settings2.ReferenceWidth, Settings2.aihe);
+        this._rvfrmMain.MinimumSize = new System.Drawing.Size(Settings2.ReferenceWidth, Settings2.ReferenceHeight);
 
         // The parameter group height follows the picker height with an 8-pixel margin, so both
         // stay aligned.
@@ -268,7 +268,7 @@ public sealed class ReportFilterForm9 : DevExpress.XtraEditors.XtraForm
         String sSTR = StringTable.GetString2(-1716755285) + this.fromDate.ToString(StringTable.GetString2(-1716523078)) + StringTable.GetString2(-1716777226) + this.tillDate.ToString(StringTable.GetString2(-1716523078));
         if (Settings2.IsHighlighted)
         {
-            rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
+            rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
@@ -277,11 +277,11 @@ public sealed class ReportFilterForm9 : DevExpress.XtraEditors.XtraForm
 
         // This branch writes one extra header key that the settings branch does not, so the header
         // table holds a different set of keys depending on this flag.
-        if (Settings2.aily)
+        if (Settings2.UseCustomHeader)
         {
-            rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
-            rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
-            rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
+            rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

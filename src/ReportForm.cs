@@ -60,7 +60,7 @@ public sealed class ReportForm : XtraForm
         lookupService.LoadTwoLookups(lookUpFrom, lookUpTo, StringTable.GetString2(-1716758612));
 
         string connection, basePath, user;
-        connection = Settings2.aiov();
+        connection = Settings2.GetLocationReportFile();
         basePath = Application.StartupPath + StringTable.GetString2(-1716861156);
         user = userCode;
         reportPicker.SetConnectionString(connection);
@@ -68,7 +68,7 @@ public sealed class ReportForm : XtraForm
         reportPicker.SetBasePath(basePath);
         reportPicker.SetDesignEnabled(true);
         reportPicker.SetAddRemoveEnabled(true);
-        reportPicker.SetFileExtension(Settings2.aila);
+        reportPicker.SetFileExtension(Settings2.ReportFileExtension);
         reportPicker.RefreshItems();
         // These restrictions come after the picker is configured, so they override the enabled
         // flags set just above.
@@ -85,7 +85,7 @@ public sealed class ReportForm : XtraForm
         }
         reportPicker.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         reportPicker.MaximumSize = new System.Drawing.Size(Settings2.DefaultWidth, Settings2.DefaultHeight);
-        reportPicker.MinimumSize = new System.Drawing.Size(Settings2.ReferenceWidth, Settings2.aihe);
+        reportPicker.MinimumSize = new System.Drawing.Size(Settings2.ReferenceWidth, Settings2.ReferenceHeight);
         groupFilter.Height = reportPicker.Height + 8;
     }
 
@@ -217,17 +217,17 @@ public sealed class ReportForm : XtraForm
         // store; the store branch also writes one more field.
         if (Settings2.IsHighlighted)
         {
-            header.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
+            header.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
             header.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
-        if (Settings2.aily)
+        if (Settings2.UseCustomHeader)
         {
-            header.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
-            header.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
-            header.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
+            header.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            header.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            header.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

@@ -160,20 +160,20 @@ public sealed class ReportForm10 : DevExpress.XtraEditors.XtraForm
         mngLookup.FillComboWithEnable(cmbType, true);
         mngBoot.FillUserCombo(cmbMode);
 
-        string strConnection = Settings2.aiov();
+        string strConnection = Settings2.GetLocationReportFile();
         string strBasePath = System.Windows.Forms.Application.StartupPath + StringTable.GetString2(-1716861156);
         rptPicker.SetConnectionString(strConnection);
         rptPicker.SetUserCode(strUserCode);
         rptPicker.SetBasePath(strBasePath);
         rptPicker.SetDesignEnabled(true);
         rptPicker.SetAddRemoveEnabled(true);
-        rptPicker.SetFileExtension(Settings2.aila);
+        rptPicker.SetFileExtension(Settings2.ReportFileExtension);
         rptPicker.RefreshItems();
         rptPicker.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
         // The size limits are set after RefreshItems, so they govern the height read on the next
         // line.
         rptPicker.MaximumSize = new System.Drawing.Size(Settings2.DefaultWidth, Settings2.DefaultHeight);
-        rptPicker.MinimumSize = new System.Drawing.Size(Settings2.ReferenceWidth, Settings2.aihe);
+        rptPicker.MinimumSize = new System.Drawing.Size(Settings2.ReferenceWidth, Settings2.ReferenceHeight);
         // The search group keeps 8 pixels more height than the picker, so the two panels stay
         // lined up after the size limits above take effect.
         grpFind.Height = rptPicker.Height + 8;

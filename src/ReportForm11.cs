@@ -153,7 +153,7 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
         // Setting this runs the toggle handler, which clears the reverse button, so exactly one
         // direction starts checked.
         btnSortNormal.Checked = true;
-        string getOUrl = Settings2.GetReportConnection();
+        string getOUrl = Settings2.GetLocationReportFile();
         string reportPath = Application.StartupPath + StringTable.GetString2(-1716821434);
         reportPicker.SetConnectionString(getOUrl);
         reportPicker.SetUserCode(defName);

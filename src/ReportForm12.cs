@@ -86,7 +86,7 @@ public sealed class ReportForm12 : XtraForm
         lookupService.LoadTwoLookups(fromLookUp, toLookUp, StringTable.GetString2(-1716535514));
         lookupService.FillComboFromDataWithBlank(optionCombo);
         UpdatePeriodLabel();
-        string connectionString = Settings2.GetConnectionString();
+        string connectionString = Settings2.GetLocationReportFile();
         string basePath = Application.StartupPath + StringTable.GetString2(-1716821434);
         reportPicker.SetConnectionString(connectionString);
         reportPicker.SetUserCode(reportCode);
@@ -217,7 +217,7 @@ public sealed class ReportForm12 : XtraForm
         string printDate = StringTable.GetString2(-1716887147) + selectedDate.ToString(StringTable.GetString2(-1716523078));
         if (Settings2.IsHighlighted)
         {
-            rows.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
+            rows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
@@ -225,9 +225,9 @@ public sealed class ReportForm12 : XtraForm
         }
         if (Settings2.UseCustomHeader)
         {
-            rows.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomHeader1);
-            rows.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomHeader2);
-            rows.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomHeader3);
+            rows.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            rows.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            rows.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

@@ -1009,7 +1009,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
         {
             // The EscapeQuotes calls make quote characters in the settings safe for the report
             // engine's variable syntax.
-            ReportEngine.AddVariableString(StringTable.GetString2(-1716755302), SettingsStore.EscapeQuotes(Settings2.HighlightTitle));
+            ReportEngine.AddVariableString(StringTable.GetString2(-1716755302), SettingsStore.EscapeQuotes(Settings2.HeaderTitle));
         }
         else
         {
@@ -1112,7 +1112,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
         #region Report variables
         if (Settings2.IsHighlighted == true)
         {
-            ReportEngine.AddVariableString(StringTable.GetString2(-1716755302), SettingsStore.EscapeQuotes(Settings2.HighlightTitle));
+            ReportEngine.AddVariableString(StringTable.GetString2(-1716755302), SettingsStore.EscapeQuotes(Settings2.HeaderTitle));
         }
         else
         {
@@ -1247,7 +1247,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
         #region Report variables
         if (Settings2.IsHighlighted == true)
         {
-            ReportEngine.AddVariableString(StringTable.GetString2(-1716755302), SettingsStore.EscapeQuotes(Settings2.HighlightTitle));
+            ReportEngine.AddVariableString(StringTable.GetString2(-1716755302), SettingsStore.EscapeQuotes(Settings2.HeaderTitle));
         }
         else
         {
@@ -1344,7 +1344,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
         #region Report variables
         if (Settings2.IsHighlighted == true)
         {
-            ReportEngine.AddVariableString(StringTable.GetString2(-1716755302), SettingsStore.EscapeQuotes(Settings2.HighlightTitle));
+            ReportEngine.AddVariableString(StringTable.GetString2(-1716755302), SettingsStore.EscapeQuotes(Settings2.HeaderTitle));
         }
         else
         {
@@ -1467,7 +1467,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
         #region Report variables
         if (Settings2.IsHighlighted == true)
         {
-            ReportEngine.AddVariableString(StringTable.GetString2(-1716755302), SettingsStore.EscapeQuotes(Settings2.HighlightTitle));
+            ReportEngine.AddVariableString(StringTable.GetString2(-1716755302), SettingsStore.EscapeQuotes(Settings2.HeaderTitle));
         }
         else
         {

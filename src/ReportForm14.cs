@@ -68,14 +68,14 @@ public sealed partial class ReportForm14 : XtraForm
         cbCategory.Properties.Items.Add(StringTable.GetString2(-1716733044));
         cbCategory.EditValue = StringTable.GetString2(-1716705050);
 
-        string connectionString = Settings2.aiov();
+        string connectionString = Settings2.GetLocationReportFile();
         string basePath = Application.StartupPath + StringTable.GetString2(-1717235768);
         reportPicker.SetConnectionString(connectionString);
         reportPicker.SetUserCode(userCode);
         reportPicker.SetBasePath(basePath);
         reportPicker.SetDesignEnabled(true);
         reportPicker.SetAddRemoveEnabled(true);
-        reportPicker.SetFileExtension(Settings2.aila);
+        reportPicker.SetFileExtension(Settings2.ReportFileExtension);
         reportPicker.RefreshItems();
         if (!Settings2.ShowFooter)
         {
@@ -89,7 +89,7 @@ public sealed partial class ReportForm14 : XtraForm
         }
         reportPicker.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         reportPicker.MaximumSize = new Size(Settings2.DefaultWidth, Settings2.DefaultHeight);
-        reportPicker.MinimumSize = new Size(Settings2.ReferenceWidth, Settings2.aihe);
+        reportPicker.MinimumSize = new Size(Settings2.ReferenceWidth, Settings2.ReferenceHeight);
         gbSearch.Height = reportPicker.Height + 8;
     }
 

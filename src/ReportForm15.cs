@@ -1631,7 +1631,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		db.AddParameter(StringTable.GetString2(-1716775259), now);
 		db.AddParameter(StringTable.GetString2(-1716775256), now);
 		db.AddParameter(StringTable.GetString2(-1716709600), Bootstrapper.LookupKeyA);
-		db.AddParameter(StringTable.GetString2(-1716628805), Settings2.CompanyId);
+		db.AddParameter(StringTable.GetString2(-1716628805), Settings2.BaseCurrency);
 		db.AddParameter(StringTable.GetString2(-1716628771), 1);
 		db.AddParameter(StringTable.GetString2(-1717019316), Settings2.DecimalPlaces);
 		try
@@ -1666,7 +1666,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			StringTable.GetString2(-1717019454),
 			periodText,
 			StringTable.GetString2(-1716723675),
-			Settings2.CompanyId,
+			Settings2.BaseCurrency,
 			StringTable.GetString2(-1717019498),
 			Bootstrapper.LookupKeyA,
 			StringTable.GetString2(-1717019529)
@@ -1773,7 +1773,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 				});
 				db.Prepare(sql);
 				db.AddParameter(StringTable.GetString2(-1716777687), accountCode);
-				db.AddParameter(StringTable.GetString2(-1716628805), Settings2.CompanyId);
+				db.AddParameter(StringTable.GetString2(-1716628805), Settings2.BaseCurrency);
 				db.AddParameter(StringTable.GetString2(-1716628771), 1);
 				db.AddParameter(StringTable.GetString2(-1717019073), balance);
 				db.AddParameter(StringTable.GetString2(-1716709600), Bootstrapper.LookupKeyA);
@@ -1806,7 +1806,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		});
 		db.Prepare(sql);
 		db.AddParameter(StringTable.GetString2(-1716777687), totalAccount);
-		db.AddParameter(StringTable.GetString2(-1716628805), Settings2.CompanyId);
+		db.AddParameter(StringTable.GetString2(-1716628805), Settings2.BaseCurrency);
 		db.AddParameter(StringTable.GetString2(-1716628771), 1);
 		db.AddParameter(StringTable.GetString2(-1717019073), totalSum);
 		db.AddParameter(StringTable.GetString2(-1716709600), Bootstrapper.LookupKeyA);
@@ -1840,7 +1840,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		}
 		sql = StringTable.GetString2(-1717020223);
 		db.Prepare(sql);
-		db.AddParameter(StringTable.GetString2(-1716628805), Settings2.CompanyId);
+		db.AddParameter(StringTable.GetString2(-1716628805), Settings2.BaseCurrency);
 		db.AddParameter(StringTable.GetString2(-1717020304), closingPeriod);
 		db.AddParameter(StringTable.GetString2(-1717020314), 1);
 		try

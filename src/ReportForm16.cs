@@ -285,14 +285,14 @@ public sealed class ReportForm16 : DevExpress.XtraEditors.XtraForm
     {
         string fileName = reportFileName;
         LoadReportData();
-        ReportActions.OpenReportForm(appPath + StringTable.GetString2(-1716767837) + fileName + Settings2.ReportExtension, reportData);
+        ReportActions.OpenReportForm(appPath + StringTable.GetString2(-1716767837) + fileName + Settings2.ReportFileExtension, reportData);
     }
 
     private void btnPreview_Click(object sender, EventArgs e)
     {
         string fileName = reportFileName;
         LoadReportData();
-        ReportActions.PreviewReport(appPath + StringTable.GetString2(-1716767837) + fileName + Settings2.ReportExtension, reportData);
+        ReportActions.PreviewReport(appPath + StringTable.GetString2(-1716767837) + fileName + Settings2.ReportFileExtension, reportData);
     }
 
     private void btnClose_Click(object sender, EventArgs e)

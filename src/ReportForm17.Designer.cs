@@ -49,14 +49,14 @@ public sealed class ReportForm17 : DevExpress.XtraEditors.XtraForm
         dateTo.EditValue = periodEnd;
         lookupService.FillComboWithBlankEnable(comboBoxEdit1, true);
 
-        string picS_PATH = Settings2.aiov();
+        string picS_PATH = Settings2.GetLocationReportFile();
         string OUT_FOLDER = Application.StartupPath + StringTable.GetString2(-1716821434);
         reportPicker.SetConnectionString(picS_PATH);
         reportPicker.SetUserCode(formCode);
         reportPicker.SetBasePath(OUT_FOLDER);
         reportPicker.SetDesignEnabled(true);
         reportPicker.SetAddRemoveEnabled(true);
-        reportPicker.SetFileExtension(Settings2.aila);
+        reportPicker.SetFileExtension(Settings2.ReportFileExtension);
         reportPicker.RefreshItems();
 
         if (!Settings2.ShowFooter)
@@ -72,7 +72,7 @@ public sealed class ReportForm17 : DevExpress.XtraEditors.XtraForm
 
         reportPicker.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         reportPicker.MaximumSize = new System.Drawing.Size(Settings2.DefaultWidth, Settings2.DefaultHeight);
-        reportPicker.MinimumSize = new System.Drawing.Size(Settings2.ReferenceWidth, Settings2.aihe);
+        reportPicker.MinimumSize = new System.Drawing.Size(Settings2.ReferenceWidth, Settings2.ReferenceHeight);
         groupBox1.Height = reportPicker.Height + 8;
     }
     private void ReadDates()
@@ -150,18 +150,18 @@ public sealed class ReportForm17 : DevExpress.XtraEditors.XtraForm
 
         if (Settings2.IsHighlighted)
         {
-            gl.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
+            gl.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
             gl.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
-        if (Settings2.aily)
+        if (Settings2.UseCustomHeader)
         {
-            gl.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
-            gl.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
-            gl.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
+            gl.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            gl.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            gl.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

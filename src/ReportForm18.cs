@@ -60,7 +60,7 @@ public sealed class ReportForm18 : DevExpress.XtraEditors.XtraForm
         // Fills the days only after month and year are set, so the list length matches today's
         // month.
         this.FillDays(BeepPlayer.GetMonthNumber(this.monthComboBox.Text), Convert.ToInt32(this.yearSpinEdit.Value), this.dayComboBox);
-        string text = Settings2.GetConnectionString();
+        string text = Settings2.GetLocationReportFile();
         string path = Application.StartupPath + StringTable.GetString2(-1716821434);
         this.reportPicker.SetConnectionString(text);
         this.reportPicker.SetUserCode(this.userCode);

@@ -138,7 +138,7 @@ public sealed class ReportForm19 : XtraForm
         this.lookupService.LoadTwoLookups(this.cboSkuFrom, this.cboSkuTo, StringTable.GetString2(-1716759487));
         this.lookupService.FillComboWithEnable(this.cboWarehouse, true);
         this.bootstrapper.FillUserCombo(this.cboCounter);
-        string connectionString = Settings2.GetConnectionString();
+        string connectionString = Settings2.GetLocationReportFile();
         // Templates are looked up relative to the application's startup folder, not the working
         // directory.
         string printTemplate = Application.StartupPath + StringTable.GetString2(-1716865141);
@@ -270,7 +270,7 @@ public sealed class ReportForm19 : XtraForm
         }
         // The custom branch fills three address fields. The stored-settings branch fills four, so
         // templates should tolerate one field being absent.
-        if (Settings2.UseCustomAddress)
+        if (Settings2.UseCustomHeader)
         {
             header.SetValue(StringTable.GetString2(-1716755354), Settings2.CompanyAddress);
             header.SetValue(StringTable.GetString2(-1716755352), Settings2.CompanyPhone);

@@ -85,7 +85,7 @@ public sealed class ReportForm2 : DevExpress.XtraEditors.XtraForm
 
         #region ReportViewer
         //ReportViewer
-        string connection = Settings2.GetReportConnectionString();
+        string connection = Settings2.GetLocationReportFile();
         string basePath = Application.StartupPath + StringTable.GetString2(-1716865141);
         reportPicker.SetConnectionString(connection);
         reportPicker.SetUserCode(userCode);
@@ -221,15 +221,15 @@ public sealed class ReportForm2 : DevExpress.XtraEditors.XtraForm
         // The period text is built from the dates that UpdateDateRange read from the editors, so
         // it matches the range sent to the query.
         string period = StringTable.GetString2(-1716755285) + startDate.ToString(StringTable.GetString2(-1716523078)) + StringTable.GetString2(-1716777226) + endDate.ToString(StringTable.GetString2(-1716523078));
-        if (Settings2.IsHighlighted) rows.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomSiteName);
+        if (Settings2.IsHighlighted) rows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         else rows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         // With custom addresses on, three address fields are filled; otherwise a fourth field is
         // added from the settings store, so the set of fields differs between the two modes.
-        if (Settings2.UseCustomAddress)
+        if (Settings2.UseCustomHeader)
         {
-            rows.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomAddress1);
-            rows.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomAddress2);
-            rows.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomAddress3);
+            rows.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            rows.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            rows.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

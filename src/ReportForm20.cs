@@ -51,7 +51,7 @@ public sealed partial class ReportForm20 : DevExpress.XtraEditors.XtraForm
         ctl.FillAaplCombo(paketProp);
         paketProp.EditValue = string.Empty;
 
-        string connectionString = Settings2.GetConnectionString();
+        string connectionString = Settings2.GetLocationReportFile();
         string basePath = Application.StartupPath + "\\Report\\";
         reportPicker.SetConnectionString(connectionString);
         reportPicker.SetUserCode(TagFormatRule);
@@ -222,7 +222,7 @@ public sealed partial class ReportForm20 : DevExpress.XtraEditors.XtraForm
         {
             rows.SetValue("Header1", SettingsStore.GetSetting("header1"));
         }
-        if (Settings2.UseHeaderLines)
+        if (Settings2.UseCustomHeader)
         {
             rows.SetValue("Header2", Settings2.HeaderLine1);
             rows.SetValue("Header3", Settings2.HeaderLine2);

@@ -89,7 +89,7 @@ public sealed class ReportForm22 : DevExpress.XtraEditors.XtraForm
 		this.statusCombo.Properties.Items.Add(StringTable.GetString2(-1716865136));
 		this.statusCombo.EditValue = StringTable.GetString2(-1716578735);
 
-		string connectionString = Settings2.GetConnectionString();
+		string connectionString = Settings2.GetLocationReportFile();
 		string basePath = System.Windows.Forms.Application.StartupPath + StringTable.GetString2(-1717228549);
 
 		this.reportPicker.SetConnectionString(connectionString);

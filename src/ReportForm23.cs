@@ -48,7 +48,7 @@ public sealed partial class ReportForm23 : DevExpress.XtraEditors.XtraForm
         cboStatus.Properties.Items.Add(StringTable.GetString2(-1716865136));
         cboStatus.EditValue = StringTable.GetString2(-1716578735);
 
-        string connectionString = Settings2.GetConnectionString();
+        string connectionString = Settings2.GetLocationReportFile();
         string basePath = Application.StartupPath + StringTable.GetString2(-1716865141);
         reportPicker.SetConnectionString(connectionString);
         reportPicker.SetUserCode(reportId);
@@ -171,7 +171,7 @@ public sealed partial class ReportForm23 : DevExpress.XtraEditors.XtraForm
         }
         // The two branches add different key sets, one with three lines and one with four. A
         // layout that binds the extra key will find it only in the stored-settings branch.
-        if (Settings2.UseHeaderLines)
+        if (Settings2.UseCustomHeader)
         {
             rows.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
             rows.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);

@@ -74,7 +74,7 @@ public sealed class ReportForm24 : DevExpress.XtraEditors.XtraForm
         lookup.FillCheckListFromQuery(checkedListUnits, StringTable.GetString2(-1716535514));
         //==================================================
         //PREVIEW LIST ก้อนใหญ่
-        string connection = Settings2.GetConnectionString();
+        string connection = Settings2.GetLocationReportFile();
         string reportLocal = System.Windows.Forms.Application.StartupPath + StringTable.GetString2(-1716821434);
 
         reportPicker.SetConnectionString(connection);
@@ -299,7 +299,7 @@ public sealed class ReportForm24 : DevExpress.XtraEditors.XtraForm
         // store otherwise.
         if (Settings2.IsHighlighted)
         {
-            argces_01.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderCode);
+            argces_01.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
@@ -308,11 +308,11 @@ public sealed class ReportForm24 : DevExpress.XtraEditors.XtraForm
 
         // Only the settings-store branch adds the extra second parameter. The fixed-name branch
         // sets three names.
-        if (Settings2.UseHeaderNames)
+        if (Settings2.UseCustomHeader)
         {
-            argces_01.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderName1);
-            argces_01.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderName2);
-            argces_01.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderName3);
+            argces_01.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            argces_01.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            argces_01.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

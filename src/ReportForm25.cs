@@ -75,14 +75,14 @@ public sealed class ReportForm25 : XtraForm
         lookupService.FillComboWithEnable(shipComboBox, true);
         bootstrapper.FillUserCombo(activityComboBox);
 
-        string connectionString = Settings2.aiov();
+        string connectionString = Settings2.GetLocationReportFile();
         string templatePath = Application.StartupPath + "\\Template";
         reportPicker.SetConnectionString(connectionString);
         reportPicker.SetUserCode(reportType);
         reportPicker.SetBasePath(templatePath);
         reportPicker.SetDesignEnabled(true);
         reportPicker.SetAddRemoveEnabled(true);
-        reportPicker.SetFileExtension(Settings2.aila);
+        reportPicker.SetFileExtension(Settings2.ReportFileExtension);
         reportPicker.RefreshItems();
 
         // These checks must follow the enabling calls above. Either condition turns off design and
@@ -102,7 +102,7 @@ public sealed class ReportForm25 : XtraForm
         reportPicker.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 
         reportPicker.MaximumSize = new Size(Settings2.DefaultWidth, Settings2.DefaultHeight);
-        reportPicker.MinimumSize = new Size(Settings2.ReferenceWidth, Settings2.aihe);
+        reportPicker.MinimumSize = new Size(Settings2.ReferenceWidth, Settings2.ReferenceHeight);
 
         // The filter box keeps to the picker's height plus an 8 px margin.
         filterGroupBox.Height = reportPicker.Height + 8;
@@ -196,7 +196,7 @@ public sealed class ReportForm25 : XtraForm
                                   endDate.ToString(StringTable.GetString2(-1716523078));
         if (Settings2.IsHighlighted)
         {
-            parameters.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
+            parameters.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
@@ -204,11 +204,11 @@ public sealed class ReportForm25 : XtraForm
             parameters.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
-        if (Settings2.aily)
+        if (Settings2.UseCustomHeader)
         {
-            parameters.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
-            parameters.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
-            parameters.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
+            parameters.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            parameters.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            parameters.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

@@ -85,7 +85,7 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
     }
     private void loadImageViewer()
     {
-        string strItem = Settings2.GetConnectionString();
+        string strItem = Settings2.GetLocationReportFile();
         string pathStr = Application.StartupPath + @"\Report";
         reportViewer1.SetConnectionString(strItem);
         reportViewer1.SetUserCode(frmShowMonth);
@@ -429,9 +429,9 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
         }
         if (Settings2.UseCustomHeader)
         {
-            header.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomHeader1);
-            header.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomHeader2);
-            header.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomHeader3);
+            header.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            header.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            header.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

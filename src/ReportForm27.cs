@@ -90,7 +90,7 @@ public sealed class ReportForm27 : DevExpress.XtraEditors.XtraForm
 		this.typeCombo.Properties.Items.Add(StringTable.GetString2(-1716737851));
 		// This sets the third item as the default, which is index 2 and builds the combined query.
 		this.typeCombo.EditValue = StringTable.GetString2(-1716737851);
-		string connection = Settings2.GetConnectionString();
+		string connection = Settings2.GetLocationReportFile();
 		string basePath = Application.StartupPath + StringTable.GetString2(-1716821434);
 		this.reportPicker.SetConnectionString(connection);
 		this.reportPicker.SetUserCode(this.userCode);

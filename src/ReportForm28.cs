@@ -60,7 +60,7 @@ public sealed class ReportForm28 : XtraForm
         this.dbManagerProc.FillComboWithEnable(this.cboCusGroup, true);
         // The empty item lets the user clear the customer-type filter.
         this.cboCusGroup.Properties.Items.Add(string.Empty);
-        string path = Settings2.GetReportConnectionString();
+        string path = Settings2.GetLocationReportFile();
         string exportFolder = Application.StartupPath + @"\icelink\ij\";
         this.reportDock1.SetConnectionString(path);
         this.reportDock1.SetUserCode(this.strProgramPath);

@@ -100,7 +100,7 @@ public sealed class ReportForm29 : DevExpress.XtraEditors.XtraForm
 
             
 
-            string connection = Settings2.aiov();
+            string connection = Settings2.GetLocationReportFile();
             string Report_FileName = Application.StartupPath + StringTable.GetString2(-1717228549);
 
             SearchEngine1.SetConnectionString(connection);
@@ -110,7 +110,7 @@ public sealed class ReportForm29 : DevExpress.XtraEditors.XtraForm
             SearchEngine1.SetDesignEnabled(true);
             SearchEngine1.SetAddRemoveEnabled(true);
 
-            SearchEngine1.SetFileExtension(Settings2.aila);
+            SearchEngine1.SetFileExtension(Settings2.ReportFileExtension);
             SearchEngine1.RefreshItems();
 
 
@@ -123,7 +123,7 @@ public sealed class ReportForm29 : DevExpress.XtraEditors.XtraForm
             SearchEngine1.Anchor = (AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right;
 
             SearchEngine1.MaximumSize = new System.Drawing.Size(Settings2.DefaultWidth, Settings2.DefaultHeight);
-            SearchEngine1.MinimumSize = new System.Drawing.Size(Settings2.ReferenceWidth, Settings2.aihe);
+            SearchEngine1.MinimumSize = new System.Drawing.Size(Settings2.ReferenceWidth, Settings2.ReferenceHeight);
             
 
             // The period group is sized from the picker's height, so it has to run after the
@@ -241,7 +241,7 @@ public sealed class ReportForm29 : DevExpress.XtraEditors.XtraForm
             // The company name comes from one of two sources, depending on this setting.
             if (Settings2.IsHighlighted)
             {
-                rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
+                rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
             }
             else
             {
@@ -249,11 +249,11 @@ public sealed class ReportForm29 : DevExpress.XtraEditors.XtraForm
             }
             // The settings-store branch also writes an extra row under its own key, so the
             // header's columns differ between the two branches.
-            if (Settings2.aily)
+            if (Settings2.UseCustomHeader)
             {
-                rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
-                rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
-                rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
+                rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+                rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+                rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
             }
             else
             {

@@ -61,7 +61,7 @@ public sealed class ReportForm3 : DevExpress.XtraEditors.XtraForm
         comboStatus.Properties.Items.Add(StringTable.GetString2(-1716737851));
         comboStatus.EditValue = StringTable.GetString2(-1716737851);
 
-        string connectionString = Settings2.GetConnectionString();
+        string connectionString = Settings2.GetLocationReportFile();
         // Report files are located under the application's startup folder, and the picker is
         // pointed at that path below.
         string basePath = Application.StartupPath + StringTable.GetString2(-1716821434);
@@ -245,7 +245,7 @@ public sealed class ReportForm3 : DevExpress.XtraEditors.XtraForm
 
         if (Settings2.IsHighlighted)
         {
-            rows.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
+            rows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
@@ -256,9 +256,9 @@ public sealed class ReportForm3 : DevExpress.XtraEditors.XtraForm
         // only when custom headers are off.
         if (Settings2.UseCustomHeader)
         {
-            rows.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomHeader1);
-            rows.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomHeader2);
-            rows.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomHeader3);
+            rows.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            rows.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            rows.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

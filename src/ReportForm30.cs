@@ -101,7 +101,7 @@ public sealed class ReportForm30 : XtraForm
         // just assigned.
         _lookupService.LoadTwoLookups(lookUpFrom, lookUpTo, StringTable.GetString2(-1716758612));
         UpdatePeriod();
-        string connectionString = Settings2.GetReportConnectionString();
+        string connectionString = Settings2.GetLocationReportFile();
         string basePath = Application.StartupPath + StringTable.GetString2(-1716861156);
         // The picker needs its connection, user code, base path and extension set before
         // RefreshItems.
@@ -393,7 +393,7 @@ public sealed class ReportForm30 : XtraForm
             header.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
 
-        if (Settings2.UseHeaderLines)
+        if (Settings2.UseCustomHeader)
         {
             header.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
             header.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);

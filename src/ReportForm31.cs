@@ -168,7 +168,7 @@ public sealed class ReportForm31 : DevExpress.XtraEditors.XtraForm
         comboBoxEditSortBy.EditValue = StringTable.GetString2(-1716760397);
         checkButtonAscending.Checked = true;
 
-        string strConnection = Settings2.GetReportConnectionString();
+        string strConnection = Settings2.GetLocationReportFile();
         string strParent = System.Windows.Forms.Application.StartupPath + StringTable.GetString2(-1716821434);
 
         reportPickerControl1.SetConnectionString(strConnection);
@@ -477,7 +477,7 @@ public sealed class ReportForm31 : DevExpress.XtraEditors.XtraForm
         // header row.
         if (Settings2.IsHighlighted)
         {
-            rows.SetValue(StringTable.GetString2(-1716755302), Settings2.HighlightedValue);
+            rows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
@@ -488,9 +488,9 @@ public sealed class ReportForm31 : DevExpress.XtraEditors.XtraForm
         // under its own key.
         if (Settings2.UseCustomHeader)
         {
-            rows.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomHeader1);
-            rows.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomHeader2);
-            rows.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomHeader3);
+            rows.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            rows.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            rows.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

@@ -134,7 +134,7 @@ public sealed class ReportForm34 : XtraForm
 
         this.clsComONFt.FillUserCombo(this.txtCus);
 
-        string connectionString = Settings2.GetConnectionString();
+        string connectionString = Settings2.GetLocationReportFile();
 
         string iconPath = System.Windows.Forms.Application.StartupPath + StringTable.GetString2(-1717231356);
 
@@ -318,7 +318,7 @@ public sealed class ReportForm34 : XtraForm
 
         if (Settings2.IsHighlighted)
         {
-            rows.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
+            rows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
@@ -327,9 +327,9 @@ public sealed class ReportForm34 : XtraForm
 
         if (Settings2.UseCustomHeader)
         {
-            rows.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomHeader1);
-            rows.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomHeader2);
-            rows.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomHeader3);
+            rows.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            rows.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            rows.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

@@ -78,7 +78,7 @@ public sealed class ReportForm37 : XtraForm
         cboSoTheEx.EditValue = string.Empty;
 
 
-        string connection = Settings2.aiov();
+        string connection = Settings2.GetLocationReportFile();
         string path = Application.StartupPath + @"\Layout";
 
         reportView1Ex.SetConnectionString(connection);
@@ -88,7 +88,7 @@ public sealed class ReportForm37 : XtraForm
         reportView1Ex.SetDesignEnabled(true);
         reportView1Ex.SetAddRemoveEnabled(true);
 
-        reportView1Ex.SetFileExtension(Settings2.aila);
+        reportView1Ex.SetFileExtension(Settings2.ReportFileExtension);
         reportView1Ex.RefreshItems();
 
         // These two checks can only turn design and add/remove off, never back on. Either one
@@ -107,7 +107,7 @@ public sealed class ReportForm37 : XtraForm
 
         reportView1Ex.Anchor = AnchorStyles.Right | AnchorStyles.Top | AnchorStyles.Left;
         reportView1Ex.MaximumSize = new Size(Settings2.DefaultWidth, Settings2.DefaultHeight);
-        reportView1Ex.MinimumSize = new Size(Settings2.ReferenceWidth, Settings2.aihe);
+        reportView1Ex.MinimumSize = new Size(Settings2.ReferenceWidth, Settings2.ReferenceHeight);
 
         // The group box height follows the picker height, so it must be set after the picker's
         // size limits above.
@@ -194,17 +194,17 @@ public sealed class ReportForm37 : XtraForm
 
         //Dic<Tham số, Giá trị>
         if (Settings2.IsHighlighted)
-            stpBangHang.SetValue("locationName", Settings2.aiod);
+            stpBangHang.SetValue("locationName", Settings2.HeaderTitle);
         else
             stpBangHang.SetValue("locationName", SettingsStore.GetSetting("StandardDesc"));
 
         // Header names come from Settings2 in one mode and from SettingsStore in the other. Both
         // branches set groupName, compName and branchName.
-        if (Settings2.aily)
+        if (Settings2.UseCustomHeader)
         {
-            stpBangHang.SetValue("groupName", Settings2.aioa);
-            stpBangHang.SetValue("compName", Settings2.aiob);
-            stpBangHang.SetValue("branchName", Settings2.aioc);
+            stpBangHang.SetValue("groupName", Settings2.HeaderLine1);
+            stpBangHang.SetValue("compName", Settings2.HeaderLine2);
+            stpBangHang.SetValue("branchName", Settings2.HeaderLine3);
         }
         else
         {

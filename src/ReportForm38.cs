@@ -84,7 +84,7 @@ public sealed class ReportForm38 : XtraForm
         this.typeComboBox.Properties.Items.Add(StringTable.GetString2(-1716950959));
         this.typeComboBox.Properties.Items.Add(StringTable.GetString2(-1716737851));
         this.typeComboBox.EditValue = StringTable.GetString2(-1716737851);
-        String text = Settings2.GetConnectionString();
+        String text = Settings2.GetLocationReportFile();
         String startupPath = Application.StartupPath;
         startupPath += StringTable.GetString2(-1716821434);
         this.reportPicker.SetConnectionString(text);
@@ -261,7 +261,7 @@ public sealed class ReportForm38 : XtraForm
         });
         if (Settings2.IsHighlighted)
         {
-            rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
+            rowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
@@ -269,11 +269,11 @@ public sealed class ReportForm38 : XtraForm
         }
         // The custom address fills three lines. The stored-settings branch fills four, including
         // one key the custom branch never sets.
-        if (Settings2.UseCustomAddress)
+        if (Settings2.UseCustomHeader)
         {
-            rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.AddressLine1);
-            rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.AddressLine2);
-            rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.AddressLine3);
+            rowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            rowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            rowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

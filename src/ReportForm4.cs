@@ -93,7 +93,7 @@ public sealed class ReportForm4 : DevExpress.XtraEditors.XtraForm
         lookupService.LoadTwoLookups(fromCodeLookUp, toCodeLookUp, StringTable.GetString2(-1716759487));
         lookupService.FillComboFromDataWithBlank(typeCombo);
 
-        string connectionString = Settings2.GetReportConnectionString();
+        string connectionString = Settings2.GetLocationReportFile();
         string reportPath = System.Windows.Forms.Application.StartupPath + StringTable.GetString2(-1716821434);
 
         reportPicker.SetConnectionString(connectionString);
@@ -302,7 +302,7 @@ public sealed class ReportForm4 : DevExpress.XtraEditors.XtraForm
 
         string periodText = StringTable.GetString2(-1716755285) + startDate.ToString(StringTable.GetString2(-1716523078)) + StringTable.GetString2(-1716777226) + endDate.ToString(StringTable.GetString2(-1716523078));
 
-        if (Settings2.IsHighlighted) { header.SetValue(StringTable.GetString2(-1716755302), Settings2.HighlightTitle); }
+        if (Settings2.IsHighlighted) { header.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle); }
 
         else { header.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339))); }
 

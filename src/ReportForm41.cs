@@ -98,7 +98,7 @@ public sealed class ReportForm41 : DevExpress.XtraEditors.XtraForm
         dateEditEnd.EditValue = toDtm;
         lookupService.FillComboWithEnable(lookUpEdit, true);
         lookUpEdit.Properties.Items.Add("全部");
-        string curr_file = Settings2.GetReportConnectionString();
+        string curr_file = Settings2.GetLocationReportFile();
         string full_path = Application.StartupPath + @"\report\";
         // The picker needs its connection, user code, base path and extension set before
         // RefreshItems, which lists the reports under Application.StartupPath\report\.

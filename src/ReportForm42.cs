@@ -46,7 +46,7 @@ public sealed partial class ReportForm42 : DevExpress.XtraEditors.XtraForm
         root.FillComboWithEnable(cmbPembayaran, true);
         oTheDateCodePicker.FillUserCombo(cmbPelanggan);
 
-        String platform = Settings2.aiov();
+        String platform = Settings2.GetLocationReportFile();
         String applicationBase = Application.StartupPath + @"\Report";
 
         printingControl5.SetConnectionString(platform);
@@ -54,7 +54,7 @@ public sealed partial class ReportForm42 : DevExpress.XtraEditors.XtraForm
         printingControl5.SetBasePath(applicationBase);
         printingControl5.SetDesignEnabled(true);
         printingControl5.SetAddRemoveEnabled(true);
-        printingControl5.SetFileExtension(Settings2.aila);
+        printingControl5.SetFileExtension(Settings2.ReportFileExtension);
         // Refreshes the list only after the connection, user code, path and extension are set,
         // because those values decide which reports are listed.
         printingControl5.RefreshItems();
@@ -79,7 +79,7 @@ public sealed partial class ReportForm42 : DevExpress.XtraEditors.XtraForm
                         AnchorStyles.Left |
                         AnchorStyles.Right;
         printingControl5.MaximumSize = new System.Drawing.Size(Settings2.DefaultWidth, Settings2.DefaultHeight);
-        printingControl5.MinimumSize = new System.Drawing.Size(Settings2.ReferenceWidth, Settings2.aihe);
+        printingControl5.MinimumSize = new System.Drawing.Size(Settings2.ReferenceWidth, Settings2.ReferenceHeight);
         // Keeps the filter group the same height as the report picker, plus 8 pixels.
         this.groupBox1.Height = printingControl5.Height + 8;
     }
@@ -166,17 +166,17 @@ public sealed partial class ReportForm42 : DevExpress.XtraEditors.XtraForm
         string dates = "Pada Tanggal" + dSTART_DATE.ToString("yyyy-MM-dd") + " s.d." + dEND_DATE.ToString("yyyy-MM-dd");
         if (Settings2.IsHighlighted)
         {
-            kode_pelanggan.SetValue("NamaDataBase", Settings2.aiod);
+            kode_pelanggan.SetValue("NamaDataBase", Settings2.HeaderTitle);
         }
         else
         {
             kode_pelanggan.SetValue("NamaDataBase", SettingsStore.GetSetting("Server Name"));
         }
-        if (Settings2.aily)
+        if (Settings2.UseCustomHeader)
         {
-            kode_pelanggan.SetValue("Alamat", Settings2.aioa);
-            kode_pelanggan.SetValue("Kota", Settings2.aiob);
-            kode_pelanggan.SetValue("Telepon", Settings2.aioc);
+            kode_pelanggan.SetValue("Alamat", Settings2.HeaderLine1);
+            kode_pelanggan.SetValue("Kota", Settings2.HeaderLine2);
+            kode_pelanggan.SetValue("Telepon", Settings2.HeaderLine3);
         }
         else
         {

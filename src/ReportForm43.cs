@@ -109,7 +109,7 @@ public sealed partial class ReportForm43
         cbeTinhTrangHDLuc.Properties.Items.Add(Str(-1716530339));
         cbeTinhTrangHDLuc.Properties.Items.Add(Str(-1716737851));
         cbeTinhTrangHDLuc.EditValue = Str(-1716737851);
-        var connection = Settings2.GetReportConnection();
+        var connection = Settings2.GetLocationReportFile();
         var currentPath = Application.StartupPath + Str(-1716821434);
         pgruResult.SetConnectionString(connection);
         pgruResult.SetUserCode(invoicetype);

@@ -72,7 +72,7 @@ public sealed class ReportForm44 : DevExpress.XtraEditors.XtraForm
         this.lookupService.LoadTwoLookups(this.groupFromLookUp, this.groupToLookUp, StringTable.GetString2(-1716758612));
         this.lookupService.FillComboWithEnable(this.statusComboBox, true);
         this.bootstrapper.FillUserCombo(this.categoryComboBox);
-        string connectionString = Settings2.GetReportConnectionString();
+        string connectionString = Settings2.GetLocationReportFile();
         string basePath = Application.StartupPath + StringTable.GetString2(-1716865141);
         this.reportPicker.SetConnectionString(connectionString);
         this.reportPicker.SetUserCode(this.reportUserCode);

@@ -110,7 +110,7 @@ public sealed class ReportForm45 : XtraForm
         // The default is the fourth item, whose text matches none of the three branches in the
         // condition builders, so no extra condition is added for it.
         rad_Option2.EditValue = StringTable.GetString2(-1716737851);
-        string connectionString = Settings2.GetConnectionString();
+        string connectionString = Settings2.GetLocationReportFile();
         string layoutDirectory = System.Windows.Forms.Application.StartupPath + StringTable.GetString2(-1716821434);
         ceeLayout.SetConnectionString(connectionString);
         ceeLayout.SetUserCode(reportUserCode);
@@ -307,7 +307,7 @@ public sealed class ReportForm45 : XtraForm
             StringTable.GetString2(-1716755285) + fromDate.ToString(StringTable.GetString2(-1716523078)) +
             StringTable.GetString2(-1716777226) + toDate.ToString(StringTable.GetString2(-1716523078));
         if (Settings2.IsHighlighted)
-            reportRows.SetValue(StringTable.GetString2(-1716755302), Settings2.ReportTitle);
+            reportRows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         else
             reportRows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         if (Settings2.UseCompanyInfo)

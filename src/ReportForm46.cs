@@ -81,7 +81,7 @@ public sealed class ReportForm46 : XtraForm
         SectionBy.Properties.Items.Add(StringTable.GetString2(-1716737851));
         SectionBy.EditValue = StringTable.GetString2(-1716737851);
 
-        string connection = Settings2.GetReportConnectionString();
+        string connection = Settings2.GetLocationReportFile();
         string basePath = Application.StartupPath + StringTable.GetString2(-1716821434);
         FxSel.SetConnectionString(connection);
         FxSel.SetUserCode(FReportCode);

@@ -78,14 +78,14 @@ public sealed class ReportForm6 : DevExpress.XtraEditors.XtraForm
         cboStatus.Properties.Items.Add(StringTable.GetString2(-1716737851));
         cboStatus.EditValue = StringTable.GetString2(-1716737851);
 
-        string connectionString = Settings2.aiov();
+        string connectionString = Settings2.GetLocationReportFile();
         string basePath = Application.StartupPath + StringTable.GetString2(-1716861156);
         reportPicker.SetConnectionString(connectionString);
         reportPicker.SetUserCode(userCode);
         reportPicker.SetBasePath(basePath);
         reportPicker.SetDesignEnabled(true);
         reportPicker.SetAddRemoveEnabled(true);
-        reportPicker.SetFileExtension(Settings2.aila);
+        reportPicker.SetFileExtension(Settings2.ReportFileExtension);
         reportPicker.RefreshItems();
         // These run after the enabling calls above so that either condition can switch design and
         // add or remove off again. If they were placed before the enabling calls, those calls
@@ -102,7 +102,7 @@ public sealed class ReportForm6 : DevExpress.XtraEditors.XtraForm
         }
         reportPicker.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         reportPicker.MaximumSize = new Size(Settings2.DefaultWidth, Settings2.DefaultHeight);
-        reportPicker.MinimumSize = new Size(Settings2.ReferenceWidth, Settings2.aihe);
+        reportPicker.MinimumSize = new Size(Settings2.ReferenceWidth, Settings2.ReferenceHeight);
 
         // The filter group is sized from the picker's height after its size limits are set. The
         // extra 8 pixels keep the two aligned.
@@ -243,17 +243,17 @@ public sealed class ReportForm6 : DevExpress.XtraEditors.XtraForm
         // else branch adds one extra row that the flag branch does not.
         if (Settings2.IsHighlighted)
         {
-            rows.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
+            rows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
             rows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
         }
-        if (Settings2.aily)
+        if (Settings2.UseCustomHeader)
         {
-            rows.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
-            rows.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
-            rows.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
+            rows.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            rows.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            rows.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

@@ -149,7 +149,7 @@ public sealed class ReportForm7 : DevExpress.XtraEditors.XtraForm
 		comboBoxEdit2.EditValue = StringTable.GetString2(-1717004135);
 		checkButton1.Checked = true;
 
-		string connection = Settings2.aiov();
+		string connection = Settings2.GetLocationReportFile();
 		string path = Application.StartupPath + StringTable.GetString2(-1716821434);
 
 		// siapkan komponen laporan ke form
@@ -158,7 +158,7 @@ public sealed class ReportForm7 : DevExpress.XtraEditors.XtraForm
 		reportPicker.SetBasePath(path);
 		reportPicker.SetDesignEnabled(true);
 		reportPicker.SetAddRemoveEnabled(true);
-		reportPicker.SetFileExtension(Settings2.aila);
+		reportPicker.SetFileExtension(Settings2.ReportFileExtension);
 		reportPicker.RefreshItems();
 
 		// Design and add/remove are turned off when either this setting or the limited license
@@ -178,7 +178,7 @@ public sealed class ReportForm7 : DevExpress.XtraEditors.XtraForm
 		// maximum and minimum sizes set next.
 		reportPicker.Anchor = (AnchorStyles)(AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right);
 		reportPicker.MaximumSize = new System.Drawing.Size(Settings2.DefaultWidth, Settings2.DefaultHeight);
-		reportPicker.MinimumSize = new System.Drawing.Size(Settings2.ReferenceWidth, Settings2.aihe);
+		reportPicker.MinimumSize = new System.Drawing.Size(Settings2.ReferenceWidth, Settings2.ReferenceHeight);
 		// The group box height follows the picker's height, with 8 pixels of margin.
 		groupBox4.Height = reportPicker.Height + 8;
 	}
@@ -339,7 +339,7 @@ public sealed class ReportForm7 : DevExpress.XtraEditors.XtraForm
 		// The company name comes either from Settings2 or from the stored setting, depending on
 		// the flag.
 		if (Settings2.IsHighlighted) {
-			rows.SetValue(StringTable.GetString2(-1716755302), Settings2.aiod);
+			rows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
 		}
 		else {
 			rows.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
@@ -347,10 +347,10 @@ public sealed class ReportForm7 : DevExpress.XtraEditors.XtraForm
 
 		// The non-flag branch adds one more row than the flag branch. Report layouts that use that
 		// row get it only in that case.
-		if (Settings2.aily) {
-			rows.SetValue(StringTable.GetString2(-1716755354), Settings2.aioa);
-			rows.SetValue(StringTable.GetString2(-1716755352), Settings2.aiob);
-			rows.SetValue(StringTable.GetString2(-1716755366), Settings2.aioc);
+		if (Settings2.UseCustomHeader) {
+			rows.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+			rows.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+			rows.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
 		}
 		else {
 			rows.SetValue(StringTable.GetString2(-1716755354), SettingsStore.GetSetting(StringTable.GetString2(-1716755392)));

@@ -59,7 +59,7 @@ public sealed class ReportForm9 : DevExpress.XtraEditors.XtraForm
 
         lookupService.FillCheckListFromQuery(clbPilihan, StringTable.GetString2(-1716535514));
 
-        string workfilter = Settings2.GetConnectionString();
+        string workfilter = Settings2.GetLocationReportFile();
         string workdir = System.Windows.Forms.Application.StartupPath + StringTable.GetString2(-1716821434);
         workSettingTools1.SetConnectionString(workfilter);
         // The picker receives the code set in the constructor, so txtSource must be assigned
@@ -178,7 +178,7 @@ public sealed class ReportForm9 : DevExpress.XtraEditors.XtraForm
 
         if (Settings2.IsHighlighted)
         {
-            header.SetValue(StringTable.GetString2(-1716755302), Settings2.HighlightedName);
+            header.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
@@ -187,9 +187,9 @@ public sealed class ReportForm9 : DevExpress.XtraEditors.XtraForm
 
         if (Settings2.UseCustomHeader)
         {
-            header.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomHeader1);
-            header.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomHeader2);
-            header.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomHeader3);
+            header.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            header.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            header.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

@@ -171,7 +171,7 @@ internal sealed class ReportPrinter
         if (Settings2.IsHighlighted)
         {
             // Header strings are quote-escaped before they are handed to the engine as variables.
-            ReportEngine.AddVariableString(StringTable.GetString2(-1716755302), SettingsStore.EscapeQuotes(Settings2.HeaderName));
+            ReportEngine.AddVariableString(StringTable.GetString2(-1716755302), SettingsStore.EscapeQuotes(Settings2.HeaderTitle));
         }
         else
         {

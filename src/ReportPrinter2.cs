@@ -67,8 +67,8 @@ internal sealed class ReportPrinter2
             ReportEngine.AddVariableString("FP_SLM", string.Empty);
             ReportEngine.AddVariableString("FP_JYM", SettingsStore.EscapeQuotes(Settings2.PresetCheckCode));
             ReportEngine.AddVariableString("FP_WLPJH", SettingsStore.EscapeQuotes(Settings2.PresetLogisticsNumber));
-            ReportEngine.AddVariableString(StringTable.GetString2(-1716543000), SettingsStore.EscapeQuotes(Settings2.PresetExtra1));
-            ReportEngine.AddVariableString(StringTable.GetString2(-1716534926), SettingsStore.EscapeQuotes(Settings2.PresetExtra2));
+            ReportEngine.AddVariableString(StringTable.GetString2(-1716543000), SettingsStore.EscapeQuotes(Settings2.HeaderLine4));
+            ReportEngine.AddVariableString(StringTable.GetString2(-1716534926), SettingsStore.EscapeQuotes(Settings2.HeaderLine5));
         }
         else
         {

@@ -56,14 +56,14 @@ internal sealed partial class ReportRowTable {
         System.Data.DataRow row = table.NewRow();
 
         if(Settings2.IsHighlighted) {
-            row[StringTable.GetString2(-1716755302)] = Settings2.HeaderName;
+            row[StringTable.GetString2(-1716755302)] = Settings2.HeaderTitle;
         }
         else {
             row[StringTable.GetString2(-1716755302)] = SettingsStore.GetSetting(StringTable.GetString2(-1716755339));
         }
 
         // Mirrors the header logic in ReportExporter.Print, but values here are stored unescaped.
-        if(Settings2.UseHeaderLines) {
+        if(Settings2.UseCustomHeader) {
             row[StringTable.GetString2(-1716755354)] = Settings2.HeaderLine1;
             row[StringTable.GetString2(-1716755394)] = string.Empty;
             row[StringTable.GetString2(-1716755352)] = Settings2.HeaderLine2;

@@ -76,17 +76,17 @@ internal sealed class ReportWriter2
 		ReportEngine.QryOpen(StringTable.GetString2(-1716534909),false);
 		
 		//** action
-		if (Settings2.IsHighlighted) { ReportEngine.AddVariableString(StringTable.GetString2(-1716755302),SettingsStore.EscapeQuotes(Settings2.aiod));}
+		if (Settings2.IsHighlighted) { ReportEngine.AddVariableString(StringTable.GetString2(-1716755302),SettingsStore.EscapeQuotes(Settings2.HeaderTitle));}
 		else { ReportEngine.AddVariableString(StringTable.GetString2(-1716755302), SettingsStore.EscapeQuotes(SettingsStore.GetSetting(StringTable.GetString2(-1716755339))));}
 		//** day action
-		if (Settings2.aily)
+		if (Settings2.UseCustomHeader)
 		{
-			ReportEngine.AddVariableString(StringTable.GetString2(-1716755354), SettingsStore.EscapeQuotes(Settings2.aioa));
+			ReportEngine.AddVariableString(StringTable.GetString2(-1716755354), SettingsStore.EscapeQuotes(Settings2.HeaderLine1));
 			ReportEngine.AddVariableString(StringTable.GetString2(-1716755394), string.Empty);
-			ReportEngine.AddVariableString(StringTable.GetString2(-1716755352), SettingsStore.EscapeQuotes(Settings2.aiob));
-			ReportEngine.AddVariableString(StringTable.GetString2(-1716755366), SettingsStore.EscapeQuotes(Settings2.aioc));
-			ReportEngine.AddVariableString(StringTable.GetString2(-1716543000), SettingsStore.EscapeQuotes(Settings2.aioe));
-			ReportEngine.AddVariableString(StringTable.GetString2(-1716534926), SettingsStore.EscapeQuotes(Settings2.aiof));
+			ReportEngine.AddVariableString(StringTable.GetString2(-1716755352), SettingsStore.EscapeQuotes(Settings2.HeaderLine2));
+			ReportEngine.AddVariableString(StringTable.GetString2(-1716755366), SettingsStore.EscapeQuotes(Settings2.HeaderLine3));
+			ReportEngine.AddVariableString(StringTable.GetString2(-1716543000), SettingsStore.EscapeQuotes(Settings2.HeaderLine4));
+			ReportEngine.AddVariableString(StringTable.GetString2(-1716534926), SettingsStore.EscapeQuotes(Settings2.HeaderLine5));
 		}
 		else
 		{

@@ -98,7 +98,7 @@ public sealed class SalesReportForm : XtraForm
 		typeCombo.EditValue = StringTable.GetString2(-1716737851);
 		lookupService.SetupLookupColumns(thirdLookup);
 		lookupService.SetupLookupColumnsAlt(fourthLookup);
-		string connection = Settings2.GetReportConnectionString();
+		string connection = Settings2.GetLocationReportFile();
 		string basePath = Application.StartupPath + StringTable.GetString2(-1716772981);
 		reportPicker.SetConnectionString(connection);
 		reportPicker.SetUserCode(userCode);
@@ -342,7 +342,7 @@ public sealed class SalesReportForm : XtraForm
 		// Its row key is the same on both paths.
 		if (Settings2.IsHighlighted)
 		{
-			rows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderName);
+			rows.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
 		}
 		else
 		{

@@ -188,7 +188,7 @@ public sealed class SalesReportForm2 : XtraForm
         negativeCheckButton.Checked = true;
 
         // Cau hinh danh sach bao cao
-        string connectionString = Settings2.GetReportConnectionString();
+        string connectionString = Settings2.GetLocationReportFile();
         string reportPath = Application.StartupPath + StringTable.GetString2(-1716861156);
 
         reportPicker.SetConnectionString(connectionString);

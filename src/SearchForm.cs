@@ -116,14 +116,14 @@ public sealed class SearchForm : DevExpress.XtraEditors.XtraForm
             cmb_grp_id.Properties.Items.Add("เรียงตามราคาก่อนลด*");
         }
         cmb_grp_id.EditValue = "เรียงตามจำนวนสินค้า ";
-        string connectionString = Settings2.aiov();
+        string connectionString = Settings2.GetLocationReportFile();
         string appPath = Application.StartupPath + "\\\\Prints";
         cpr_reportconsole.SetConnectionString(connectionString);
         cpr_reportconsole.SetUserCode(codeColumn);
         cpr_reportconsole.SetBasePath(appPath);
         cpr_reportconsole.SetDesignEnabled(true);
         cpr_reportconsole.SetAddRemoveEnabled(true);
-        cpr_reportconsole.SetFileExtension(Settings2.aila);
+        cpr_reportconsole.SetFileExtension(Settings2.ReportFileExtension);
         cpr_reportconsole.RefreshItems();
         // Either a hidden footer or a restricted license turns off design and add/remove. This
         // runs after the enabling calls above, so the restriction wins.
@@ -139,7 +139,7 @@ public sealed class SearchForm : DevExpress.XtraEditors.XtraForm
         }
         cpr_reportconsole.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         cpr_reportconsole.MaximumSize = new System.Drawing.Size(Settings2.DefaultWidth, Settings2.DefaultHeight);
-        cpr_reportconsole.MinimumSize = new System.Drawing.Size(Settings2.ReferenceWidth, Settings2.aihe);
+        cpr_reportconsole.MinimumSize = new System.Drawing.Size(Settings2.ReferenceWidth, Settings2.ReferenceHeight);
         // The options group is sized to the picker's height plus 8 so the two panels line up.
         grp_boxprintrp.Height = (cpr_reportconsole.Height + 8);
     }

@@ -130,11 +130,11 @@ public sealed partial class SearchForm2 : DevExpress.XtraEditors.XtraForm {
 
 		// Page count rounds up: with maksBrsPerPage 20, 45 rows give 3 pages and 40 rows give 2; 0
 		// rows give 0 pages.
-		if (JmlRows % Settings2.maksBrsPerPage == 0) {
-			hal = JmlRows / Settings2.maksBrsPerPage;
+		if (JmlRows % Settings2.PageSize == 0) {
+			hal = JmlRows / Settings2.PageSize;
 		}
 		else {
-			hal = (JmlRows / Settings2.maksBrsPerPage) + 1;
+			hal = (JmlRows / Settings2.PageSize) + 1;
 		}
 
 		gridPageMaxStock = hal;
@@ -177,8 +177,8 @@ public sealed partial class SearchForm2 : DevExpress.XtraEditors.XtraForm {
 		// 40 rows. The count query above must use the same where clause, or the page count and the
 		// rows shown disagree.
 		injecCari +=
-			" order by tgljual asc limit " + (Settings2.maksBrsPerPage).ToString()
-			+ " offset " + (pageRowStock * Settings2.maksBrsPerPage).ToString() + " ";
+			" order by tgljual asc limit " + (Settings2.PageSize).ToString()
+			+ " offset " + (pageRowStock * Settings2.PageSize).ToString() + " ";
 
 		objpb.Prepare(injecCari);
 		if (!txtCabang.Equals(string.Empty)) {

@@ -126,14 +126,14 @@ public sealed class SearchReportForm : DevExpress.XtraEditors.XtraForm
             userCode = StringTable.GetString2(-1716847812);
             this.Text = StringTable.GetString2(-1716847828);
         }
-        string connectionString = Settings2.GetConnectionString();
+        string connectionString = Settings2.GetLocationReportFile();
         string opath = System.Windows.Forms.Application.StartupPath + StringTable.GetString2(-1716578478);
         decentralizedDateWiseReports.SetConnectionString(connectionString);
         decentralizedDateWiseReports.SetUserCode(userCode);
         decentralizedDateWiseReports.SetBasePath(opath);
         decentralizedDateWiseReports.SetDesignEnabled(true);
         decentralizedDateWiseReports.SetAddRemoveEnabled(true);
-        decentralizedDateWiseReports.SetFileExtension(Settings2.ReportExtension);
+        decentralizedDateWiseReports.SetFileExtension(Settings2.ReportFileExtension);
         decentralizedDateWiseReports.RefreshItems();
     }
 

@@ -72,7 +72,7 @@ internal sealed class SecondaryDataSetLoader
         xmlMaker = new ReportRowTable();
         if (Settings2.IsHighlighted)
         {// 출력건수 지정(전체, 숫자)
-            xmlMaker.SetValue(StringTable.GetString2(-1716755302), Settings2.OutputCount);
+            xmlMaker.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
@@ -81,11 +81,11 @@ internal sealed class SecondaryDataSetLoader
 
         // The custom branch sets three values, while the stored-settings branch sets a fourth one
         // as well.
-        if (Settings2.UseCustomRange)
+        if (Settings2.UseCustomHeader)
         {
-            xmlMaker.SetValue(StringTable.GetString2(-1716755354), Settings2.RangeValue1);
-            xmlMaker.SetValue(StringTable.GetString2(-1716755352), Settings2.RangeValue2);
-            xmlMaker.SetValue(StringTable.GetString2(-1716755366), Settings2.RangeValue3);
+            xmlMaker.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            xmlMaker.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            xmlMaker.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

@@ -438,7 +438,7 @@ internal sealed class RequestClient
 		ServerClient client = new ServerClient();
 		ReportDataSet dataSet = new ReportDataSet(procedureName);
 
-		dataSet.AddParameterTable(receiptId, Settings2.aigs,
+		dataSet.AddParameterTable(receiptId, Settings2.ActiveScope,
 			string.Empty, string.Empty
 			);
 

@@ -337,7 +337,7 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 
 	public void LoadDatabaseNames(ComboBoxEdit cb)
 	{
-		string strMyConnection = Settings2.GetLocalDatabasePath();
+		string strMyConnection = Settings2.GetLocationConfigFile();
 		SQLiteConnection myConnection = new SQLiteConnection(StringTable.GetString2(-1716768334) + strMyConnection + StringTable.GetString2(-1716768337));
 		try
 		{

@@ -60,25 +60,6 @@ public sealed partial class Settings2
         return folder;
     }
 
-    /// <summary>
-    /// The local configuration database that SqliteHelper, the server list and the settings forms
-    /// open.
-    /// </summary>
-    public static string GetDatabasePath() { return GetLocationConfigFile(); }
-    public static string GetLocalDatabasePath() { return GetLocationConfigFile(); }
-    public static string aoxs() { return GetLocationConfigFile(); }
-
-    /// <summary>
-    /// The report database that the report pickers hand to their template copies (TableWriter,
-    /// SQLite) and that SqliteDatabase opens.
-    /// </summary>
-    public static string GetConnectionString() { return GetLocationReportFile(); }
-    public static string aiov() { return GetLocationReportFile(); }
-    public static string GetReportConnection() { return GetLocationReportFile(); }
-    public static string GetReportConnectionString() { return GetLocationReportFile(); }
-    public static string GetReportSettingConnection() { return GetLocationReportFile(); }
-    public static string GetUnitId() { return GetLocationReportFile(); }
-
     /// <summary>The folder separator the paths are built with.</summary>
     public static string FolderSlash = Path.DirectorySeparatorChar.ToString();
 
@@ -87,26 +68,6 @@ public sealed partial class Settings2
     /// their pickers.
     /// </summary>
     public static string ReportFileExtension = ".repx";
-
-    public static string ReportExtension { get { return ReportFileExtension; } }
-    public static string aila { get { return ReportFileExtension; } }
-    public static string FileExtension { get { return ReportFileExtension; } }
-
-    /// <summary>Rows per page of the paged lists: the one page size, PageSize.</summary>
-    public static int aigr { get { return PageSize; } }
-    public static int iRow { get { return PageSize; } }
-    public static int maksBrsPerPage { get { return PageSize; } }
-    public static int RowsPerPage { get { return PageSize; } }
-
-    /// <summary>The minimum height of the report pickers, beside ReferenceWidth.</summary>
-    public static int aihe { get { return ReferenceHeight; } }
-
-    /// <summary>
-    /// The refresh period of the self-refreshing lists and of the background poll that AutoRefresh
-    /// switches, beside SaveIntervalMs for those that AutoSave switches.
-    /// </summary>
-    public static int RefreshInterval { get { return RefreshIntervalMs; } }
-    public static int aiin { get { return RefreshIntervalMs; } }
 
     /// <summary>
     /// The settings that ConfigurationForm stores from its editors under one name and loads back
@@ -153,46 +114,21 @@ public sealed partial class Settings2
     /// <summary>
     /// The base currency: the currency whose rate is 1, compared with the currency the user picks,
     /// handed with rate 1 to the price and posting routines, and written into the currency column
-    /// (and report parameter) of imported and posted rows. The forms read it under many names.
+    /// (and report parameter) of imported and posted rows.
     /// </summary>
     public static string BaseCurrency = string.Empty;
-
-    public static string aigu { get { return BaseCurrency; } }
-    public static string BaseCurrencyCode { get { return BaseCurrency; } }
-    public static string DefaultCurrency { get { return BaseCurrency; } }
-    public static string CompanyCode { get { return BaseCurrency; } }
-    public static string UserCode { get { return BaseCurrency; } }
-    public static string OwnerCode { get { return BaseCurrency; } }
-    public static string ReferenceCode { get { return BaseCurrency; } }
-    public static string DefaultCategory { get { return BaseCurrency; } }
-    public static string DefaultPriceLevel { get { return BaseCurrency; } }
-    public static string PriceLevel { get { return BaseCurrency; } }
-    public static string PriceListCode { get { return BaseCurrency; } }
-    public static string RatioConvertInput { get { return BaseCurrency; } }
-    public static string PriceScope { get { return BaseCurrency; } }
-    public static string PriceGroup { get { return BaseCurrency; } }
-    public static string CompanyId { get { return BaseCurrency; } }
-    public static string BranchId { get { return BaseCurrency; } }
-    public static string StoreId { get { return BaseCurrency; } }
-    public static string BranchCode { get { return BaseCurrency; } }
-
-    /// <summary>The scope written with each audit entry, as most of them pass ActiveScope.</summary>
-    public static string aigs { get { return ActiveScope; } }
-    public static string CurrentScope { get { return ActiveScope; } }
 
     /// <summary>
     /// Settings that their forms save into the local configuration database under the same key
     /// that SqliteDatabase2.ApplySetting loads into another field.
     /// </summary>
-    public static string aije { get { return LabelSlot7; } set { LabelSlot7 = value; } }
     public static string ActiveId { get { return ExportLabel; } set { ExportLabel = value; } }
     public static string DailyTime { get { return TimeFormat; } set { TimeFormat = value; } }
     public static string WeeklyTime { get { return NumberFormat; } set { NumberFormat = value; } }
 
     /// <summary>
     /// The report header: the title, printed when IsHighlighted is set, and the lines, printed
-    /// when UseCustomHeader is set; otherwise the reports take them from SettingsStore. The forms
-    /// add them under the same row names under many field names, which all forward here.
+    /// when UseCustomHeader is set; otherwise the reports take them from SettingsStore.
     /// </summary>
     public static string HeaderTitle = string.Empty;
     public static string HeaderLine1 = string.Empty;
@@ -201,80 +137,6 @@ public sealed partial class Settings2
     public static string HeaderLine4 = string.Empty;
     public static string HeaderLine5 = string.Empty;
     public static bool UseCustomHeader;
-
-    public static string aiod { get { return HeaderTitle; } }
-    public static string CustomTitle { get { return HeaderTitle; } }
-    public static string HeaderName { get { return HeaderTitle; } }
-    public static string CustomCompanyName { get { return HeaderTitle; } }
-    public static string HighlightText { get { return HeaderTitle; } }
-    public static string HighlightTitle { get { return HeaderTitle; } }
-    public static string HighlightedName { get { return HeaderTitle; } }
-    public static string HighlightedText { get { return HeaderTitle; } }
-    public static string HighlightedValue { get { return HeaderTitle; } }
-    public static string CustomSiteName { get { return HeaderTitle; } }
-    public static string HeaderCode { get { return HeaderTitle; } }
-    public static string KeyFieldCaption { get { return HeaderTitle; } }
-    public static string OverrideValue { get { return HeaderTitle; } }
-    public static string ReportTitle { get { return HeaderTitle; } }
-    public static string OutputCount { get { return HeaderTitle; } }
-    public static string aioa { get { return HeaderLine1; } }
-    public static string CustomHeader1 { get { return HeaderLine1; } }
-    public static string CustomLine1 { get { return HeaderLine1; } }
-    public static string AddressLine1 { get { return HeaderLine1; } }
-    public static string Address1 { get { return HeaderLine1; } }
-    public static string CustomAddress1 { get { return HeaderLine1; } }
-    public static string CustomHeaderLine1 { get { return HeaderLine1; } }
-    public static string RangeValue1 { get { return HeaderLine1; } }
-    public static string CustomAddressLine1 { get { return HeaderLine1; } }
-    public static string CustomTitle1 { get { return HeaderLine1; } }
-    public static string HeaderName1 { get { return HeaderLine1; } }
-    public static string HeaderValue1 { get { return HeaderLine1; } }
-    public static string OverrideValueA { get { return HeaderLine1; } }
-    public static string HeaderAddress { get { return HeaderLine1; } }
-    public static string aiob { get { return HeaderLine2; } }
-    public static string CustomHeader2 { get { return HeaderLine2; } }
-    public static string CustomLine2 { get { return HeaderLine2; } }
-    public static string AddressLine2 { get { return HeaderLine2; } }
-    public static string Address2 { get { return HeaderLine2; } }
-    public static string CustomAddress2 { get { return HeaderLine2; } }
-    public static string CustomHeaderLine2 { get { return HeaderLine2; } }
-    public static string RangeValue2 { get { return HeaderLine2; } }
-    public static string CustomAddressLine2 { get { return HeaderLine2; } }
-    public static string CustomTitle2 { get { return HeaderLine2; } }
-    public static string HeaderName2 { get { return HeaderLine2; } }
-    public static string HeaderValue2 { get { return HeaderLine2; } }
-    public static string OverrideValueB { get { return HeaderLine2; } }
-    public static string HeaderPhone { get { return HeaderLine2; } }
-    public static string aioc { get { return HeaderLine3; } }
-    public static string CustomHeader3 { get { return HeaderLine3; } }
-    public static string CustomLine3 { get { return HeaderLine3; } }
-    public static string AddressLine3 { get { return HeaderLine3; } }
-    public static string Address3 { get { return HeaderLine3; } }
-    public static string CustomAddress3 { get { return HeaderLine3; } }
-    public static string CustomHeaderLine3 { get { return HeaderLine3; } }
-    public static string RangeValue3 { get { return HeaderLine3; } }
-    public static string CustomAddressLine3 { get { return HeaderLine3; } }
-    public static string CustomTitle3 { get { return HeaderLine3; } }
-    public static string HeaderName3 { get { return HeaderLine3; } }
-    public static string HeaderValue3 { get { return HeaderLine3; } }
-    public static string OverrideValueC { get { return HeaderLine3; } }
-    public static string HeaderFax { get { return HeaderLine3; } }
-    public static string aioe { get { return HeaderLine4; } }
-    public static string PresetExtra1 { get { return HeaderLine4; } }
-    public static string RangeValue4 { get { return HeaderLine4; } }
-    public static string aiof { get { return HeaderLine5; } }
-    public static string PresetExtra2 { get { return HeaderLine5; } }
-    public static string RangeValue5 { get { return HeaderLine5; } }
-    public static bool aily { get { return UseCustomHeader; } }
-    public static bool UseHeaderLines { get { return UseCustomHeader; } }
-    public static bool UseCustomAddress { get { return UseCustomHeader; } }
-    public static bool UseCustomLines { get { return UseCustomHeader; } }
-    public static bool UseCustomTitle { get { return UseCustomHeader; } }
-    public static bool UseHeaderNames { get { return UseCustomHeader; } }
-    public static bool UseOverrides { get { return UseCustomHeader; } }
-    public static bool UseCustomRange { get { return UseCustomHeader; } }
-    public static bool UseFixedHeader { get { return UseCustomHeader; } }
-    public static bool UseHeaderSettings { get { return UseCustomHeader; } }
 
     /// <summary>
     /// The file names of the configuration and report database templates in the program folder
@@ -446,8 +308,6 @@ public sealed partial class Settings2
     public static bool ails;
     public static bool ailt;
     public static bool ailv;
-    // The same setting as LinkAccounts (the same checks read either name).
-    public static bool aima { get { return LinkAccounts; } set { LinkAccounts = value; } }
     public static bool aimd;
     public static bool aiml;
     public static bool aimm;

@@ -463,7 +463,7 @@ public sealed class SpreadsheetImportForm : XtraForm
                     o_Db.AddParameter("P_UNIT", sViTam.Trim());
                     o_Db.AddParameter("P_PRICE", sFasting.Trim());
                     o_Db.AddParameter("P_UPD_DATE", sAlfa.Trim());
-                    o_Db.AddParameter("P_UPD_PERIOD", Settings2.aigu);
+                    o_Db.AddParameter("P_UPD_PERIOD", Settings2.BaseCurrency);
                     o_Db.AddParameter("P_UPD_USER", sBreakfast.Trim());
                     o_Db.AddParameter("P_UPD_TERM", sV.Trim());
                     o_Db.AddParameter("P_UPD_FUNC", sVY.Trim());
@@ -492,7 +492,7 @@ public sealed class SpreadsheetImportForm : XtraForm
                     o_Db.AddParameter("P_UNIT", sViTam.Trim());
                     o_Db.AddParameter("P_PRICE", sFasting.Trim());
                     o_Db.AddParameter("P_UPD_DATE", sAlfa.Trim());
-                    o_Db.AddParameter("P_UPD_PERIOD", Settings2.aigu);
+                    o_Db.AddParameter("P_UPD_PERIOD", Settings2.BaseCurrency);
                     o_Db.AddParameter("P_UPD_USER", sBreakfast.Trim());
                     o_Db.AddParameter("P_UPD_TERM", sV.Trim());
                     o_Db.AddParameter("P_UPD_FUNC", sVY.Trim());

@@ -569,7 +569,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
                 }
                 else
                 {
-                    unitCost = priceCalculator.CalculateUnitCost(code, groupText, Settings2.PriceScope, 1m);
+                    unitCost = priceCalculator.CalculateUnitCost(code, groupText, Settings2.BaseCurrency, 1m);
                     cell = sheet.GetRow(rowIndex).GetCell(7);
                     if (cell != null)
                     {
@@ -985,7 +985,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
                     }
                     // Without permission, the cost is worked out by group after the row's cells
                     // are read.
-                    unitCost = priceCalculator.CalculateUnitCostByGroup(code, groupText, Settings2.PriceScope, 1m);
+                    unitCost = priceCalculator.CalculateUnitCostByGroup(code, groupText, Settings2.BaseCurrency, 1m);
                 }
             }
             catch (Exception ex)
@@ -1236,7 +1236,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
                 }
                 else
                 {
-                    unitCost = priceCalculator.CalculateUnitCostByGroup(code, groupText, Settings2.PriceScope, 1m);
+                    unitCost = priceCalculator.CalculateUnitCostByGroup(code, groupText, Settings2.BaseCurrency, 1m);
                     cell = sheet.GetRow(rowIndex).GetCell(9);
                     if (cell != null)
                     {
@@ -1548,7 +1548,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
                 }
                 else
                 {
-                    unitCost = priceCalculator.CalculateUnitCostByGroup(code, groupText, Settings2.PriceScope, 1m);
+                    unitCost = priceCalculator.CalculateUnitCostByGroup(code, groupText, Settings2.BaseCurrency, 1m);
                     cell = sheet.GetRow(rowIndex).GetCell(9);
                     if (cell != null)
                     {
@@ -1913,7 +1913,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
                 }
                 else
                 {
-                    unitCost = priceCalculator.CalculateUnitCostByGroup(code, groupText, Settings2.PriceScope, 1m);
+                    unitCost = priceCalculator.CalculateUnitCostByGroup(code, groupText, Settings2.BaseCurrency, 1m);
                     cell = sheet.GetRow(rowIndex).GetCell(9);
                     if (cell != null)
                     {

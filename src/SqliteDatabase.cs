@@ -29,7 +29,7 @@ class SqliteDatabase
         int ret = -1;
         try
         {
-            string lsfile = Settings2.aiov();
+            string lsfile = Settings2.GetLocationReportFile();
             Connection = new SQLiteConnection("Data Source=" + lsfile + ";Version=3");
             Connection.Open();
             ret = 0;

@@ -301,7 +301,7 @@ internal sealed class SqliteDatabase2
     private ArrayList batchValues;
     public SqliteDatabase2()
     {
-        databasePath = Settings2.GetDatabasePath();
+        databasePath = Settings2.GetLocationConfigFile();
     }
     public void InitBatch()
     {
@@ -686,7 +686,7 @@ internal sealed class SqliteDatabase2
         {
             // The path is read again on every open, so a change made after construction is picked
             // up.
-            databasePath = Settings2.GetDatabasePath();
+            databasePath = Settings2.GetLocationConfigFile();
             Connection = new
             SQLiteConnection(StringTable.GetString2(-1716768334) + databasePath + StringTable.GetString2(-1716768337));
             Connection.Open();

@@ -21,7 +21,7 @@ internal sealed class SqliteHelper
         int result;
         string message = string.Empty;
         SQLiteConnection connection;
-        string databasePath = Settings2.GetDatabasePath();
+        string databasePath = Settings2.GetLocationConfigFile();
         connection = new SQLiteConnection("Data Source=" + databasePath + ";Version=3;");
         try
         {
@@ -66,7 +66,7 @@ internal sealed class SqliteHelper
         SQLiteCommand command;
         string message = string.Empty;
         SQLiteConnection connection;
-        string databasePath = Settings2.GetDatabasePath();
+        string databasePath = Settings2.GetLocationConfigFile();
         connection = new SQLiteConnection("Data Source=" + databasePath + ";Version=3;");
         try
         {
@@ -143,7 +143,7 @@ internal sealed class SqliteHelper
         string message = string.Empty;
         SQLiteConnection connection;
         SQLiteCommand command;
-        string databasePath = Settings2.GetDatabasePath();
+        string databasePath = Settings2.GetLocationConfigFile();
         connection = new SQLiteConnection("Data Source=" + databasePath + ";Version=3;");
         DataTable dataTable;
         try

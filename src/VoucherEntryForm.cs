@@ -1827,7 +1827,7 @@ public sealed class VoucherEntryForm : XtraForm
             source = recordData.GetDescription();
             recordData.ResetValues();
 
-            rate = priceCalculator.GetBasePrice(itemCode, unit, Settings2.aigu, 1m);
+            rate = priceCalculator.GetBasePrice(itemCode, unit, Settings2.BaseCurrency, 1m);
 
             LoadBalances(itemCode, out debit, out credit, out balance, out currentBalance);
 

@@ -136,7 +136,7 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
 			this.database.AddParameter(StringTable.GetString2(-1716775259), this.monthStart);
 			this.database.AddParameter(StringTable.GetString2(-1716775256), this.monthEnd);
 			this.database.AddParameter(StringTable.GetString2(-1716709600), Bootstrapper.CurrentUser);
-			this.database.AddParameter(StringTable.GetString2(-1716628805), Settings2.BranchId);
+			this.database.AddParameter(StringTable.GetString2(-1716628805), Settings2.BaseCurrency);
 			this.database.AddParameter(StringTable.GetString2(-1716628771), 1);
 			this.database.AddParameter(StringTable.GetString2(-1717019316), Settings2.DecimalPlaces);
 			// A positive affected-row count from the per-month command ends the whole load early:
@@ -233,7 +233,7 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
 		ReportRowTable reportRowTable = new ReportRowTable();
 		if (Settings2.IsHighlighted)
 		{
-			reportRowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomCompanyName);
+			reportRowTable.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
 		}
 		else
 		{
@@ -243,9 +243,9 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
 		// as well, so the header table's columns depend on this setting.
 		if (Settings2.UseCustomHeader)
 		{
-			reportRowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomHeaderLine1);
-			reportRowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomHeaderLine2);
-			reportRowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomHeaderLine3);
+			reportRowTable.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+			reportRowTable.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+			reportRowTable.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
 		}
 		else
 		{

@@ -76,7 +76,7 @@ public sealed class YearlyReportForm2 : DevExpress.XtraEditors.XtraForm
         spinEdit_Year.Value = DateTime.Today.Year;
 
         // 設定工具列參數
-        string s_Connection = Settings2.GetReportConnectionString();
+        string s_Connection = Settings2.GetLocationReportFile();
         string s_ReportName = vReportName;
         string s_ReportPath = Application.StartupPath + StringTable.GetString2(-1716821434);
 
@@ -266,7 +266,7 @@ public sealed class YearlyReportForm2 : DevExpress.XtraEditors.XtraForm
 
         if (Settings2.IsHighlighted)
         {
-            headerTable.SetValue(StringTable.GetString2(-1716755302), Settings2.CustomTitle);
+            headerTable.SetValue(StringTable.GetString2(-1716755302), Settings2.HeaderTitle);
         }
         else
         {
@@ -275,9 +275,9 @@ public sealed class YearlyReportForm2 : DevExpress.XtraEditors.XtraForm
 
         if (Settings2.UseCustomHeader)
         {
-            headerTable.SetValue(StringTable.GetString2(-1716755354), Settings2.CustomHeader1);
-            headerTable.SetValue(StringTable.GetString2(-1716755352), Settings2.CustomHeader2);
-            headerTable.SetValue(StringTable.GetString2(-1716755366), Settings2.CustomHeader3);
+            headerTable.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
+            headerTable.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
+            headerTable.SetValue(StringTable.GetString2(-1716755366), Settings2.HeaderLine3);
         }
         else
         {

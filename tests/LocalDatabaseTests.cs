@@ -15,7 +15,7 @@ public class LocalDatabaseTests
         // A first start: no user copy of the configuration yet, so the template beside the program is copied in.
         File.Delete(Settings2.GetLocationConfigFile());
         new DatabaseUpdater().CekLokasiFileConfig();
-        using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + Settings2.aoxs() + ";Version=3"))
+        using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + Settings2.GetLocationConfigFile() + ";Version=3"))
         {
             connection.Open();
             // The branch whose password the window changes.
@@ -33,7 +33,7 @@ public class LocalDatabaseTests
             Assert.Single(closer.Closed);
         }
 
-        using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + Settings2.aoxs() + ";Version=3"))
+        using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + Settings2.GetLocationConfigFile() + ";Version=3"))
         {
             connection.Open();
             Assert.Equal("new-pass", new SQLiteCommand("select parGcode from tbsettingAgency where agencyCode = 'B01'", connection).ExecuteScalar());

@@ -2345,7 +2345,7 @@ namespace calveRen
 
             string reportName = StringTable.GetString2(-1717518082);
 
-            ReportActions.PreviewReport(Application.StartupPath + StringTable.GetString2(-1716733029) + reportName + Settings2.ReportExtension, reportData);
+            ReportActions.PreviewReport(Application.StartupPath + StringTable.GetString2(-1716733029) + reportName + Settings2.ReportFileExtension, reportData);
         }
 
         private void OnReportClick(object sender, EventArgs e)
@@ -2369,7 +2369,7 @@ namespace calveRen
 
             string reportName = StringTable.GetString2(-1717518082);
 
-            ReportActions.OpenReportForm(Application.StartupPath + StringTable.GetString2(-1716733029) + reportName + Settings2.ReportExtension, reportData);
+            ReportActions.OpenReportForm(Application.StartupPath + StringTable.GetString2(-1716733029) + reportName + Settings2.ReportFileExtension, reportData);
         }
 
         private void OnEditorChanged(object sender, EventArgs e)

@@ -539,7 +539,7 @@ namespace welsaLio
 			{
 				header.SetValue(StringTable.GetString2(-1716755302), SettingsStore.GetSetting(StringTable.GetString2(-1716755339)));
 			}
-			if (Settings2.UseHeaderLines)
+			if (Settings2.UseCustomHeader)
 			{
 				header.SetValue(StringTable.GetString2(-1716755354), Settings2.HeaderLine1);
 				header.SetValue(StringTable.GetString2(-1716755352), Settings2.HeaderLine2);
