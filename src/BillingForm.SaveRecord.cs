@@ -128,7 +128,7 @@ using System.Windows.Forms;
 				{
 					if (ledgerAccount != string.Empty && categoryCombo.EditValue.ToString() != ledgerAccount)
 					{
-						bool categoryValid = lookupService.IsValidSeries(categoryCombo.EditValue.ToString());
+						bool categoryValid = lookupService.HasMatchingRowAlt(categoryCombo.EditValue.ToString());
 						text = string.Empty;
 						if (!categoryValid)
 						{
@@ -140,7 +140,7 @@ using System.Windows.Forms;
 				}
 				else
 				{
-					bool categoryValid = lookupService.IsValidSeries(categoryCombo.EditValue.ToString());
+					bool categoryValid = lookupService.HasMatchingRowAlt(categoryCombo.EditValue.ToString());
 					text = string.Empty;
 					if (!categoryValid)
 					{
@@ -572,7 +572,7 @@ using System.Windows.Forms;
 						{
 							// The period notice is only added to the success text. It does not
 							// block a save that has already been written.
-							notice = lookupService.CheckPeriod(postingDate);
+							notice = lookupService.GetYearWarning(postingDate);
 							if (notice != string.Empty)
 							{
 								text += notice;
@@ -680,7 +680,7 @@ using System.Windows.Forms;
 				// old code with the new date.
 				if (BeepPlayer.HasRows(rows))
 				{
-					lockMessage = lookupService.CheckClosedPeriod(miscTable, postingDate);
+					lockMessage = lookupService.BuildDeadlineMessage(miscTable, postingDate);
 					if (lockMessage != string.Empty)
 					{
 						text = lockMessage;
@@ -692,7 +692,7 @@ using System.Windows.Forms;
 						return result;
 					}
 				}
-				text = lookupService.CheckPeriod(accountCode, postingDate, defaultGroup);
+				text = lookupService.FindEarlierEntry(accountCode, postingDate, defaultGroup);
 				if (text != string.Empty)
 				{
 					message = text;
@@ -1137,7 +1137,7 @@ using System.Windows.Forms;
 					{
 						if (!skipRefresh)
 						{
-							updateNotice = lookupService.CheckPeriod(postingDate);
+							updateNotice = lookupService.GetYearWarning(postingDate);
 							if (updateNotice != string.Empty)
 							{
 								text += updateNotice;

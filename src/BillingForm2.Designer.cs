@@ -62,7 +62,7 @@ public sealed partial class BillingForm2 : XtraForm {
 		if (!isReadOnly) {
 			if (editMode == BeepPlayer.EditMode.Edit) {
 				if (baseCurrency != string.Empty && paymentComboBox.EditValue.ToString() != baseCurrency) {
-					if (!auditLogger.IsPaymentValid(paymentComboBox.EditValue.ToString())) {
+					if (!auditLogger.HasMatchingRowAlt(paymentComboBox.EditValue.ToString())) {
 						text = StringTable.GetString2(-1717539366);
 						MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						paymentComboBox.Focus();
@@ -71,35 +71,35 @@ public sealed partial class BillingForm2 : XtraForm {
 					}
 				}
 				if (firstLabel != string.Empty && savedFirstLabel != firstLabel) {
-					if (!auditLogger.IsLabelValid(firstLabel)) {
+					if (!auditLogger.HasMatchingRow(firstLabel)) {
 						text = StringTable.GetString2(-1717058765) + firstLabel + StringTable.GetString2(-1717062794);
 						MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return result;
 					}
 				}
 				if (secondLabel != string.Empty && savedSecondLabel != secondLabel) {
-					if (!auditLogger.IsLabelValid(secondLabel)) {
+					if (!auditLogger.HasMatchingRow(secondLabel)) {
 						text = StringTable.GetString2(-1717058765) + secondLabel + StringTable.GetString2(-1717062794);
 						MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return result;
 					}
 				}
 				if (thirdLabel != string.Empty && savedThirdLabel != thirdLabel) {
-					if (!auditLogger.IsLabelValid(thirdLabel)) {
+					if (!auditLogger.HasMatchingRow(thirdLabel)) {
 						text = StringTable.GetString2(-1717058765) + thirdLabel + StringTable.GetString2(-1717062794);
 						MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return result;
 					}
 				}
 				if (fourthLabel != string.Empty && savedFourthLabel != fourthLabel) {
-					if (!auditLogger.IsLabelValid(fourthLabel)) {
+					if (!auditLogger.HasMatchingRow(fourthLabel)) {
 						text = StringTable.GetString2(-1717058765) + fourthLabel + StringTable.GetString2(-1717062794);
 						MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return result;
 					}
 				}
 			} else {
-				if (!auditLogger.IsPaymentValid(paymentComboBox.EditValue.ToString())) {
+				if (!auditLogger.HasMatchingRowAlt(paymentComboBox.EditValue.ToString())) {
 					text = StringTable.GetString2(-1717539366);
 					MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					paymentComboBox.Focus();
@@ -107,28 +107,28 @@ public sealed partial class BillingForm2 : XtraForm {
 					return result;
 				}
 				if (firstLabel != string.Empty && savedFirstLabel != firstLabel) {
-					if (!auditLogger.IsLabelValid(firstLabel)) {
+					if (!auditLogger.HasMatchingRow(firstLabel)) {
 						text = StringTable.GetString2(-1717058765) + firstLabel + StringTable.GetString2(-1717062794);
 						MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return result;
 					}
 				}
 				if (secondLabel != string.Empty && savedSecondLabel != secondLabel) {
-					if (!auditLogger.IsLabelValid(secondLabel)) {
+					if (!auditLogger.HasMatchingRow(secondLabel)) {
 						text = StringTable.GetString2(-1717058765) + secondLabel + StringTable.GetString2(-1717062794);
 						MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return result;
 					}
 				}
 				if (thirdLabel != string.Empty) {
-					if (!auditLogger.IsLabelValid(thirdLabel)) {
+					if (!auditLogger.HasMatchingRow(thirdLabel)) {
 						text = StringTable.GetString2(-1717058765) + thirdLabel + StringTable.GetString2(-1717062794);
 						MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return result;
 					}
 				}
 				if (fourthLabel != string.Empty) {
-					if (!auditLogger.IsLabelValid(fourthLabel)) {
+					if (!auditLogger.HasMatchingRow(fourthLabel)) {
 						text = StringTable.GetString2(-1717058765) + fourthLabel + StringTable.GetString2(-1717062794);
 						MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return result;
@@ -220,7 +220,7 @@ public sealed partial class BillingForm2 : XtraForm {
 				docDate = calculator.GetServerTime();
 			}
 			if (BeepPlayer.HasRows(lines)) {
-				string periodError = auditLogger.CheckPeriod(itemsTable, docDate);
+				string periodError = auditLogger.BuildDeadlineMessage(itemsTable, docDate);
 				if (periodError != string.Empty) {
 					text = periodError;
 					message = text;
@@ -230,7 +230,7 @@ public sealed partial class BillingForm2 : XtraForm {
 					return result;
 				}
 			}
-			text = auditLogger.ValidateLines(lines, docDate, StringTable.GetString2(-1716778858));
+			text = auditLogger.BuildStatusMessage(lines, docDate, StringTable.GetString2(-1716778858));
 			if (text != string.Empty) {
 				message = text;
 				if (showMessages) {
@@ -409,7 +409,7 @@ public sealed partial class BillingForm2 : XtraForm {
 				message = text;
 				if (showMessages) {
 					if (!isReadOnly) {
-						string periodNote = auditLogger.CheckPeriod(docDate);
+						string periodNote = auditLogger.GetYearWarning(docDate);
 						if (periodNote != string.Empty) {
 							text += periodNote;
 						}
@@ -480,7 +480,7 @@ public sealed partial class BillingForm2 : XtraForm {
 			DateTime picked = dateEdit.DateTime;
 			docDate = new DateTime(picked.Year, picked.Month, picked.Day, picked.Hour, picked.Minute, picked.Second);
 			if (BeepPlayer.HasRows(lines)) {
-				string periodError = auditLogger.CheckPeriod(itemsTable, docDate);
+				string periodError = auditLogger.BuildDeadlineMessage(itemsTable, docDate);
 				if (periodError != string.Empty) {
 					text = periodError;
 					message = text;
@@ -490,7 +490,7 @@ public sealed partial class BillingForm2 : XtraForm {
 					return result;
 				}
 			}
-			text = auditLogger.ValidateLines(lines, docDate, StringTable.GetString2(-1716778858));
+			text = auditLogger.BuildStatusMessage(lines, docDate, StringTable.GetString2(-1716778858));
 			if (text != string.Empty) {
 				message = text;
 				if (showMessages) {
@@ -811,7 +811,7 @@ public sealed partial class BillingForm2 : XtraForm {
 				message = text;
 				if (showMessages) {
 					if (!isReadOnly) {
-						string periodNote = auditLogger.CheckPeriod(docDate);
+						string periodNote = auditLogger.GetYearWarning(docDate);
 						if (periodNote != string.Empty) {
 							text += periodNote;
 						}

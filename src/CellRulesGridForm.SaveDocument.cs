@@ -158,7 +158,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 // empty initialTypeText skips the check.
                 if (initialTypeText != string.Empty && typeComboBox.EditValue.ToString() != initialTypeText)
                 {
-                    bool typeActive = auditLogger.IsAccountActive(typeComboBox.EditValue.ToString());
+                    bool typeActive = auditLogger.HasMatchingRowAlt(typeComboBox.EditValue.ToString());
                     YesNo = string.Empty;
                     if (!typeActive)
                     {
@@ -169,7 +169,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 }
                 if (initialCategoryText != string.Empty && categoryCombo.EditValue.ToString() != initialCategoryText)
                 {
-                    bool categoryActive = auditLogger.IsAccountActive(categoryCombo.EditValue.ToString());
+                    bool categoryActive = auditLogger.HasMatchingRowAlt(categoryCombo.EditValue.ToString());
                     YesNo = string.Empty;
                     if (!categoryActive)
                     {
@@ -182,7 +182,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             else
             {
                 // A new document has no previous values, so both accounts are always checked.
-                bool typeActive = auditLogger.IsAccountActive(typeComboBox.EditValue.ToString());
+                bool typeActive = auditLogger.HasMatchingRowAlt(typeComboBox.EditValue.ToString());
                 YesNo = string.Empty;
                 if (!typeActive)
                 {
@@ -190,7 +190,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return Result;
                 }
-                bool categoryActive = auditLogger.IsAccountActive(categoryCombo.EditValue.ToString());
+                bool categoryActive = auditLogger.HasMatchingRowAlt(categoryCombo.EditValue.ToString());
                 YesNo = string.Empty;
                 if (!categoryActive)
                 {
@@ -296,7 +296,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             {
                 // A new document is checked only against locked periods. The Edit path also checks
                 // closed periods and the document date.
-                YesNo = auditLogger.CheckLockedPeriod(pendingTable, docDate);
+                YesNo = auditLogger.BuildDeadlineMessage(pendingTable, docDate);
                 if (YesNo != string.Empty)
                 {
                     resultMeg = YesNo;
@@ -572,7 +572,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (!isBatchMode)
                     {
-                        string periodWarning = auditLogger.GetPeriodWarning(docDate);
+                        string periodWarning = auditLogger.GetYearWarning(docDate);
                         if (periodWarning != string.Empty)
                         {
                             YesNo += periodWarning;
@@ -681,7 +681,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             // against the document-date rule for the code as loaded.
             if (BeepPlayer.HasRows(dataTable2))
             {
-                YesNo = auditLogger.CheckLockedPeriod(pendingTable, docDate);
+                YesNo = auditLogger.BuildDeadlineMessage(pendingTable, docDate);
                 if (YesNo != string.Empty)
                 {
                     resultMeg = YesNo;
@@ -691,7 +691,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     }
                     return Result;
                 }
-                YesNo = auditLogger.CheckClosedPeriod(pendingTable, docDate);
+                YesNo = auditLogger.BuildDeadlineMessage(pendingTable, docDate);
                 if (YesNo != string.Empty)
                 {
                     resultMeg = YesNo;
@@ -702,7 +702,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     return Result;
                 }
             }
-            YesNo = auditLogger.CheckDocumentDate(refNo, docDate, formId);
+            YesNo = auditLogger.FindEarlierEntry(refNo, docDate, formId);
             if (YesNo != string.Empty)
             {
                 resultMeg = YesNo;
@@ -716,7 +716,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             // the success message.
             if (!isBatchMode)
             {
-                string periodWarning = auditLogger.GetPeriodWarning(docDate);
+                string periodWarning = auditLogger.GetYearWarning(docDate);
                 if (periodWarning != string.Empty)
                 {
                     System.Windows.Forms.MessageBox.Show(periodWarning, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -1223,7 +1223,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (!isBatchMode)
                     {
-                        string periodWarning = auditLogger.GetPeriodWarning(docDate);
+                        string periodWarning = auditLogger.GetYearWarning(docDate);
                         if (periodWarning != string.Empty)
                         {
                             YesNo += periodWarning;

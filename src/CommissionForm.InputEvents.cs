@@ -551,7 +551,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             }
         }
         // Runs on every close that is not cancelled, including when the mode needs no prompt.
-        accountManager.Apply(customerName, archiveName, false, string.Empty, string.Empty);
+        accountManager.SaveAuditEntry(customerName, archiveName, false, string.Empty, string.Empty);
         BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
     }
 
@@ -567,7 +567,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
     private void OnCurrencyChanged(object sender, EventArgs e)
     {
         // Changing the unit loads its exchange rate into quantityEdit and reprices every line.
-        quantityEdit.EditValue = accountManager.GetExchangeRate(unitCombo.Text);
+        quantityEdit.EditValue = accountManager.GetCurrencyRate(unitCombo.Text);
         RecalculateLines();
     }
 
@@ -598,7 +598,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         // Loads the settings of the selected customer lookup value and pushes unit, notes, method
         // and report name into the header. actionType, baseAmount, tempCode and defaultUnit are
         // set directly through out parameters.
-        accountManager.Apply(customerLookUp.EditValue.ToString(), out report, out notes, out unit, out method, out customerGroup, out terms, out limit, out actionType, out baseAmount, out tempCode, out defaultUnit);
+        accountManager.ReadDocumentInfoWithType(customerLookUp.EditValue.ToString(), out report, out notes, out unit, out method, out customerGroup, out terms, out limit, out actionType, out baseAmount, out tempCode, out defaultUnit);
         unitCombo.EditValue = unit;
         notesMemo.Text = notes;
         methodCombo.EditValue = method;
@@ -753,9 +753,9 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         {
             // A pick fills the customer lookup and its default unit. Cancelling the picker clears
             // the lookup.
-            accountManager.Apply(customerLookUp, "item_code");
+            accountManager.LoadLookupByCode(customerLookUp, "item_code");
             customerLookUp.EditValue = picker.GetResult();
-            unitCombo.EditValue = accountManager.GetDefaultUnit(picker.GetResult());
+            unitCombo.EditValue = accountManager.GetUnitByCode(picker.GetResult());
             ResetState();
         }
         else

@@ -112,27 +112,27 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         {
             if (selectedTypeText != string.Empty && customerTypeCombo.EditValue.ToString() != selectedTypeText)
             {
-                isValid = accountManager.IsCustomerTypeValid(customerTypeCombo.EditValue.ToString());
+                isValid = accountManager.HasMatchingRowAlt(customerTypeCombo.EditValue.ToString());
                 if (!ConfirmValid(isValid, -1717062732, customerTypeCombo.EditValue.ToString())) return;
             }
             if (customerId != string.Empty && customerText != customerId)
             {
-                isValid = accountManager.IsCodeValid(customerId);
+                isValid = accountManager.HasMatchingRow(customerId);
                 if (!ConfirmValid(isValid, -1717058765, customerId)) return;
             }
             if (docNote != string.Empty && itemName != docNote)
             {
-                isValid = accountManager.IsCodeValid(docNote);
+                isValid = accountManager.HasMatchingRow(docNote);
                 if (!ConfirmValid(isValid, -1717058765, docNote)) return;
             }
             if (docTerms != string.Empty && currencyText != docTerms)
             {
-                isValid = accountManager.IsCodeValid(docTerms);
+                isValid = accountManager.HasMatchingRow(docTerms);
                 if (!ConfirmValid(isValid, -1717058765, docTerms)) return;
             }
             if (docContact != string.Empty && itemUnit != docContact)
             {
-                isValid = accountManager.IsCodeValid(docContact);
+                isValid = accountManager.HasMatchingRow(docContact);
                 if (!ConfirmValid(isValid, -1717058765, docContact)) return;
             }
             // An edit is refused while the document still has a pending amount above zero.
@@ -145,26 +145,26 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            isValid = accountManager.IsCustomerTypeValid(customerTypeCombo.EditValue.ToString());
+            isValid = accountManager.HasMatchingRowAlt(customerTypeCombo.EditValue.ToString());
             if (!ConfirmValid(isValid, -1717062732, customerTypeCombo.EditValue.ToString())) return;
             if (customerId != string.Empty)
             {
-                isValid = accountManager.IsCodeValid(customerId);
+                isValid = accountManager.HasMatchingRow(customerId);
                 if (!ConfirmValid(isValid, -1717058765, customerId)) return;
             }
             if (docNote != string.Empty)
             {
-                isValid = accountManager.IsCodeValid(docNote);
+                isValid = accountManager.HasMatchingRow(docNote);
                 if (!ConfirmValid(isValid, -1717058765, docNote)) return;
             }
             if (docTerms != string.Empty)
             {
-                isValid = accountManager.IsCodeValid(docTerms);
+                isValid = accountManager.HasMatchingRow(docTerms);
                 if (!ConfirmValid(isValid, -1717058765, docTerms)) return;
             }
             if (docContact != string.Empty)
             {
-                isValid = accountManager.IsCodeValid(docContact);
+                isValid = accountManager.HasMatchingRow(docContact);
                 if (!ConfirmValid(isValid, -1717058765, docContact)) return;
             }
         }
@@ -649,7 +649,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         customerName = documentNo;
         LoadDocument(documentNo);
         string strMessage = string.Format(StringTable.GetString2(-1716760528), documentNo);
-        string periodWarning = accountManager.GetPeriodWarning(docDate);
+        string periodWarning = accountManager.GetYearWarning(docDate);
         if (periodWarning != string.Empty)
         {
             strMessage += periodWarning;

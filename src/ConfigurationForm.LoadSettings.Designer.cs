@@ -15,8 +15,8 @@ using MRG.Controls.UI;
 
 public sealed partial class ConfigurationForm : XtraForm{
     private void LoadSettingsIntoControls() {
-        lookupService.BindLookup(lookUp129, StringTable.GetString2(-1716759487));
-        lookupService.BindLookup(lookUp236, StringTable.GetString2(-1716759487));
+        lookupService.LoadLookupByCode(lookUp129, StringTable.GetString2(-1716759487));
+        lookupService.LoadLookupByCode(lookUp236, StringTable.GetString2(-1716759487));
         FormControlHelper.SetupCombo(lookUp154);
         LoadDatabaseItems();
         BeepPlayer.FormatAmount(amountEdit);

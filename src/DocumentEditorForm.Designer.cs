@@ -100,7 +100,7 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
             }
         }
 
-        auditLog.SyncCounter(searchText, accountCode, false, string.Empty, string.Empty);
+        auditLog.SaveAuditEntry(searchText, accountCode, false, string.Empty, string.Empty);
         BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
     }
 
@@ -118,9 +118,9 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
 
         if (picker.ShowPicker() == 1)
         {
-            auditLog.MarkEditorChanged(customerLookup, StringTable.GetString2(-1716759487));
+            auditLog.LoadLookupByCode(customerLookup, StringTable.GetString2(-1716759487));
             customerLookup.EditValue = picker.GetResult();
-            currencyBox.EditValue = auditLog.LookupValue(picker.GetResult());
+            currencyBox.EditValue = auditLog.GetDefaultName(picker.GetResult());
             ResetFormState();
         }
         else
@@ -160,14 +160,14 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
                 restaurentpos40.Print();
                 restaurentpos40.StartPrint();
                 EmptyMarker.WriteLog(EmptyMarker.ReportKind.Print, documentNumber.Text, StringTable.GetString2(-1717537536), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationTitle, Application.ProductVersion, authorizedUser);
-                auditLog.UpdatePrintCount(pathFileName);
+                auditLog.ExecuteSimpleProcedure(pathFileName);
             }
             else if (Settings2.CodeSlot4 == StringTable.GetString2(-1716521994))
             {
                 ReportPrinter2 restaurentpos80 = new ReportPrinter2();
                 restaurentpos80.PrintReport(pathFileName);
                 EmptyMarker.WriteLog(EmptyMarker.ReportKind.Print, documentNumber.Text, StringTable.GetString2(-1717537557), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationTitle, Application.ProductVersion, authorizedUser);
-                auditLog.UpdatePrintCount(pathFileName);
+                auditLog.ExecuteSimpleProcedure(pathFileName);
             }
             else
             {
@@ -196,7 +196,7 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
         decimal exchangeRate;
         exchangeRate = default(decimal);
         string orgCurrenyID = string.Empty;
-        auditLog.LoadDepartmentCurrencyValue(currencyBox.Text, ref exchangeRate, ref orgCurrenyID, ref countryName, ref cityName, ref orgCurrenyID);
+        auditLog.ReadRateInfo(currencyBox.Text, ref exchangeRate, ref orgCurrenyID, ref countryName, ref cityName, ref orgCurrenyID);
         openingEdit.EditValue = exchangeRate;
         RecalculateRows();
     }
@@ -220,7 +220,7 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
         string uomId = string.Empty;
         int vatClass = 0;
         decimal currencyConvert = 0;
-        auditLog.GetProductFromBarcode(customerLookup.EditValue.ToString(), out productList, out barcode, out unitList, out uomId, out sales, out vatClass, out currencyConvert, out defaultStatus, out defaultRate, out pendingText, out fixedPriceText);
+        auditLog.ReadDocumentInfoWithType(customerLookup.EditValue.ToString(), out productList, out barcode, out unitList, out uomId, out sales, out vatClass, out currencyConvert, out defaultStatus, out defaultRate, out pendingText, out fixedPriceText);
         currencyBox.EditValue = unitList;
         memoEdit.Text = barcode;
         modeCombo.EditValue = uomId;
@@ -584,7 +584,7 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
         RecordBrowserForm5 f = new RecordBrowserForm5();
         if (f.ShowAsDialog() == 1)
         {
-            auditLog.MarkEditorChanged(currencyLookup, StringTable.GetString2(-1716535514));
+            auditLog.LoadLookupByCode(currencyLookup, StringTable.GetString2(-1716535514));
             currencyLookup.EditValue = f.GetResultValue();
             ResetFormState();
         }

@@ -137,7 +137,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             {
                 if (this.currencyCode != string.Empty && this.typeComboBox.EditValue.ToString() != this.currencyCode)
                 {
-                    bool typeExists = this.auditLog.ExistsCategory(this.typeComboBox.EditValue.ToString());
+                    bool typeExists = this.auditLog.HasMatchingRowAlt(this.typeComboBox.EditValue.ToString());
                     message = string.Empty;
                     if (!typeExists)
                     {
@@ -152,7 +152,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 }
                 if (this.firstFormula != string.Empty && this.lineNote != this.firstFormula)
                 {
-                    bool firstExists = this.auditLog.ExistsFormula(this.firstFormula);
+                    bool firstExists = this.auditLog.HasMatchingRow(this.firstFormula);
                     message = string.Empty;
                     if (!firstExists)
                     {
@@ -163,7 +163,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 }
                 if (this.secondFormula != string.Empty && this.vendorNote != this.secondFormula)
                 {
-                    bool secondExists = this.auditLog.ExistsFormula(this.secondFormula);
+                    bool secondExists = this.auditLog.HasMatchingRow(this.secondFormula);
                     message = string.Empty;
                     if (!secondExists)
                     {
@@ -174,7 +174,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 }
                 if (this.selectedUnit != string.Empty && this.memoText != this.selectedUnit)
                 {
-                    bool unitExists = this.auditLog.ExistsFormula(this.selectedUnit);
+                    bool unitExists = this.auditLog.HasMatchingRow(this.selectedUnit);
                     message = string.Empty;
                     if (!unitExists)
                     {
@@ -185,7 +185,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 }
                 if (this.fourthFormula != string.Empty && this.remarkText != this.fourthFormula)
                 {
-                    bool fourthExists = this.auditLog.ExistsFormula(this.fourthFormula);
+                    bool fourthExists = this.auditLog.HasMatchingRow(this.fourthFormula);
                     message = string.Empty;
                     if (!fourthExists)
                     {
@@ -200,7 +200,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 // A new voucher always needs a known type, and the third and fourth codes are
                 // checked whenever they are set. Edit mode checks these only when they were
                 // changed.
-                bool typeExists = this.auditLog.ExistsCategory(this.typeComboBox.EditValue.ToString());
+                bool typeExists = this.auditLog.HasMatchingRowAlt(this.typeComboBox.EditValue.ToString());
                 message = string.Empty;
                 if (!typeExists)
                 {
@@ -212,7 +212,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 }
                 if (this.firstFormula != string.Empty && this.lineNote != this.firstFormula)
                 {
-                    bool firstExists = this.auditLog.ExistsFormula(this.firstFormula);
+                    bool firstExists = this.auditLog.HasMatchingRow(this.firstFormula);
                     message = string.Empty;
                     if (!firstExists)
                     {
@@ -223,7 +223,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 }
                 if (this.secondFormula != string.Empty && this.vendorNote != this.secondFormula)
                 {
-                    bool secondExists = this.auditLog.ExistsFormula(this.secondFormula);
+                    bool secondExists = this.auditLog.HasMatchingRow(this.secondFormula);
                     message = string.Empty;
                     if (!secondExists)
                     {
@@ -234,7 +234,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 }
                 if (this.selectedUnit != string.Empty)
                 {
-                    bool unitExists = this.auditLog.ExistsFormula(this.selectedUnit);
+                    bool unitExists = this.auditLog.HasMatchingRow(this.selectedUnit);
                     message = string.Empty;
                     if (!unitExists)
                     {
@@ -245,7 +245,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 }
                 if (this.fourthFormula != string.Empty)
                 {
-                    bool fourthExists = this.auditLog.ExistsFormula(this.fourthFormula);
+                    bool fourthExists = this.auditLog.HasMatchingRow(this.fourthFormula);
                     message = string.Empty;
                     if (!fourthExists)
                     {
@@ -380,7 +380,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             // branch uses CheckLinesForEdit for the same step.
             if (BeepPlayer.HasRows(lines))
             {
-                string linesError = this.auditLog.CheckLines(this.detailsTable, entryTime);
+                string linesError = this.auditLog.BuildDeadlineMessage(this.detailsTable, entryTime);
                 if (linesError != string.Empty)
                 {
                     message = linesError;
@@ -394,7 +394,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             }
             // The period check uses the previous number (searchText) and entryTime. Any non-empty
             // text means the period refuses the entry.
-            message = this.auditLog.CheckPeriod(this.searchText, entryTime, this.fiscalYear);
+            message = this.auditLog.FindEarlierEntry(this.searchText, entryTime, this.fiscalYear);
             if (message != string.Empty)
             {
                 resultMessage = message;
@@ -645,7 +645,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 {
                     if (!this.isClosing)
                     {
-                        string reminder = this.auditLog.GetReminder(entryTime);
+                        string reminder = this.auditLog.GetYearWarning(entryTime);
                         if (reminder != string.Empty)
                         {
                             message += reminder;
@@ -740,7 +740,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             entryTime = new DateTime(this.documentDate2.DateTime.Year, this.documentDate2.DateTime.Month, this.documentDate2.DateTime.Day, this.documentDate2.DateTime.Hour, this.documentDate2.DateTime.Minute, this.documentDate2.DateTime.Second);
             if (BeepPlayer.HasRows(lines))
             {
-                string linesError = this.auditLog.CheckLinesForEdit(this.detailsTable, entryTime);
+                string linesError = this.auditLog.BuildDeadlineMessage(this.detailsTable, entryTime);
                 if (linesError != string.Empty)
                 {
                     message = linesError;
@@ -752,7 +752,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                     return result;
                 }
             }
-            message = this.auditLog.CheckPeriod(this.searchText, entryTime, this.fiscalYear);
+            message = this.auditLog.FindEarlierEntry(this.searchText, entryTime, this.fiscalYear);
             if (message != string.Empty)
             {
                 resultMessage = message;
@@ -1183,7 +1183,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 {
                     if (!this.isClosing)
                     {
-                        string reminder = this.auditLog.GetReminder(entryTime);
+                        string reminder = this.auditLog.GetYearWarning(entryTime);
                         if (reminder != string.Empty)
                         {
                             message += reminder;

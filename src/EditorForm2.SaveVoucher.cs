@@ -98,7 +98,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             // one stored at the last save (lastKey). A blank lastKey skips the check on edit.
             if (!editing || (lastKey != string.Empty && currency != lastKey))
             {
-                if (!calculator.IsActiveCode(currency))
+                if (!calculator.HasMatchingRowAlt(currency))
                 {
                     myStr = StringTable.GetString2(-1717062732) + currency + StringTable.GetString2(-1717062794);
                     MessageBox.Show(myStr, title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -114,7 +114,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 // from its stored counterpart at the same index, so the two arrays must stay in
                 // matching order.
                 if (newAccounts[i] != string.Empty && (!editing || oldAccounts[i] != newAccounts[i]) &&
-                    !calculator.IsActiveAccount(newAccounts[i]))
+                    !calculator.HasMatchingRow(newAccounts[i]))
                 {
                     myStr = StringTable.GetString2(-1717058765) + newAccounts[i] + StringTable.GetString2(-1717062794);
                     MessageBox.Show(myStr, title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -177,7 +177,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         if (!isEditing)
         {
             string account = accountLookUp.EditValue.ToString();
-            decimal creditLimit = calculator.GetCreditLimit(account);
+            decimal creditLimit = calculator.GetDecimalByCode(account);
             // A limit of zero means no limit is enforced. Otherwise the amount left on account may
             // not exceed it.
             if (dueAmount > creditLimit && creditLimit != decimal.Zero)
@@ -309,7 +309,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             // Stock dates are checked only when the grid holds tracked items.
             if (BeepPlayer.HasRows(details))
             {
-                string stockMessage = calculator.CheckStockDate(detailRows, entryTime);
+                string stockMessage = calculator.BuildDeadlineMessage(detailRows, entryTime);
                 if (stockMessage != string.Empty)
                 {
                     myStr = stockMessage;
@@ -649,7 +649,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     if (!isEditing)
                     {
-                        string warning = calculator.GetDateWarning(entryTime);
+                        string warning = calculator.GetYearWarning(entryTime);
                         if (warning != string.Empty)
                             myStr += warning;
                     }
@@ -749,7 +749,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
             if (BeepPlayer.HasRows(details))
             {
-                string stockMessage = calculator.CheckStockDate(detailRows, entryTime);
+                string stockMessage = calculator.BuildDeadlineMessage(detailRows, entryTime);
                 if (stockMessage != string.Empty)
                 {
                     myStr = stockMessage;
@@ -1313,7 +1313,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     if (!isEditing)
                     {
-                        string warning = calculator.GetDateWarning(entryTime);
+                        string warning = calculator.GetYearWarning(entryTime);
                         if (warning != string.Empty)
                             myStr += warning;
                     }

@@ -17,7 +17,7 @@ public sealed partial class EditorForm2
         // Only outside viewing is the calculator set up again with the default name and caption.
         if (!isViewing)
         {
-            calculator.Configure(defaultName, defaultCaption, false, string.Empty, string.Empty);
+            calculator.SaveAuditEntry(defaultName, defaultCaption, false, string.Empty, string.Empty);
         }
 
         // The layout reset and a fresh LookupBinder come first. Every label field below is read
@@ -139,13 +139,13 @@ public sealed partial class EditorForm2
         carryOverAmount = 0;
         itemRowCount = 0;
         BeepPlayer.FormatRateEdit(DataValidationHelpers.EmptyString);
-        calculator.ConfigurePaymentTypes(paymentTypeEdit);
-        calculator.Configure(accountLookUp, StringTable.GetString2(-1716759487));
-        calculator.Configure(customerLookup, StringTable.GetString2(-1716535514));
+        calculator.FillByteMapCombo(paymentTypeEdit);
+        calculator.LoadLookupByCode(accountLookUp, StringTable.GetString2(-1716759487));
+        calculator.LoadLookupByCode(customerLookup, StringTable.GetString2(-1716535514));
         // Sets isEditable through out, from the current edit mode.
-        calculator.Configure(currencyCombo, editMode, out isEditable);
-        calculator.ConfigureActions(actionCombo);
-        calculator.ConfigureNoteTypes(noteTypeCombo);
+        calculator.FillComboByMode(currencyCombo, editMode, out isEditable);
+        calculator.FillPeriodCombo(actionCombo);
+        calculator.FillShortOptionCombo(noteTypeCombo);
         reportName = string.Empty;
         filterCode = string.Empty;
         exportFormat = string.Empty;
@@ -737,7 +737,7 @@ public sealed partial class EditorForm2
     {
         // The calculator fills the rate, type and percent flag of all four slots through ref
         // before the charges are recomputed. The recompute relies on those values being current.
-        calculator.Configure(addressText, phoneText, emailText, shipCountry, ref chargeOneRate, ref chargeTwoRate, ref chargeThreeRate, ref chargeFourRate, ref chargeOneType, ref chargeTwoType, ref chargeThreeType, ref chargeFourType, ref chargeOnePercent, ref chargeTwoPercent, ref chargeThreePercent, ref chargeFourPercent);
+        calculator.ReadTotals(addressText, phoneText, emailText, shipCountry, ref chargeOneRate, ref chargeTwoRate, ref chargeThreeRate, ref chargeFourRate, ref chargeOneType, ref chargeTwoType, ref chargeThreeType, ref chargeFourType, ref chargeOnePercent, ref chargeTwoPercent, ref chargeThreePercent, ref chargeFourPercent);
         RecalculateCharges();
     }
 

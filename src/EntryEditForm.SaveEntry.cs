@@ -149,7 +149,7 @@ public sealed partial class EntryEditForm : XtraForm
             // name. An unchanged category passes even if it would no longer validate today.
             if (ownerName != string.Empty && categoryCombo.EditValue.ToString() != ownerName)
             {
-                bool result4 = lookupService.ExistsCategory(categoryCombo.EditValue.ToString());
+                bool result4 = lookupService.HasMatchingRowAlt(categoryCombo.EditValue.ToString());
                 msg = string.Empty;
 
                 if (result4 == false)
@@ -173,7 +173,7 @@ public sealed partial class EntryEditForm : XtraForm
         {
             // A new entry always has its category validated, with no exemption for an unchanged
             // value.
-            bool result4 = lookupService.ExistsCategory(categoryCombo.EditValue.ToString());
+            bool result4 = lookupService.HasMatchingRowAlt(categoryCombo.EditValue.ToString());
             msg = string.Empty;
 
             if (result4 == false)
@@ -364,7 +364,7 @@ public sealed partial class EntryEditForm : XtraForm
 
                 msg = string.Format(StringTable.GetString2(-1716760528), document);
                 // A date warning is only added to the success message; it never blocks the save.
-                warning = lookupService.GetDateWarning(moment);
+                warning = lookupService.GetYearWarning(moment);
                 if (warning != string.Empty)
                 {
                     msg += warning;
@@ -645,7 +645,7 @@ public sealed partial class EntryEditForm : XtraForm
                 currentCode2 = document;
                 LoadEntry(document);
                 msg = string.Format(StringTable.GetString2(-1716760528), document);
-                warning = lookupService.GetDateWarning(moment);
+                warning = lookupService.GetYearWarning(moment);
                 if (warning != string.Empty)
                 {
                     msg += warning;

@@ -237,7 +237,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717126426), extraRate);
             }
 
-            LogService.aflb(TypeRepository, itemCode);
+            LogService.FillRepositoryComboFromQuery(TypeRepository, itemCode);
         }
         else if (e.Column.FieldName.Equals(StringTable.GetString2(-1717079434)))
         {
@@ -538,7 +538,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         }
 
         // Reached only when the close goes ahead.
-        LogService.aflb(currency, logSource, false, string.Empty, string.Empty);
+        LogService.SaveAuditEntry(currency, logSource, false, string.Empty, string.Empty);
         BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
     }
 
@@ -563,9 +563,9 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         // Any result other than 1 clears the lookup.
         if (selector.ShowSelectionDialog() == 1)
         {
-            LogService.aflb(this.CustomerLookUp, StringTable.GetString2(-1716758612));
+            LogService.LoadLookupByCode(this.CustomerLookUp, StringTable.GetString2(-1716758612));
             this.CustomerLookUp.EditValue = selector.GetResult();
-            this.TypeCombo.EditValue = LogService.aflg(selector.GetResult());
+            this.TypeCombo.EditValue = LogService.GetCurrencyRate(selector.GetResult());
             return;
         }
 
@@ -618,7 +618,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
         decimal rate = 0;
         string unused = string.Empty;
-        LogService.aflb(this.TypeCombo.Text, ref rate, ref labelDiscount, ref unused, ref dateFilter, ref unused);
+        LogService.ReadRateInfo(this.TypeCombo.Text, ref rate, ref labelDiscount, ref unused, ref dateFilter, ref unused);
         this.TaxRateEdit.EditValue = rate;
         this.RecalculateRows();
     }
@@ -643,7 +643,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         int number = 0;
         decimal amount = 0;
 
-        LogService.aflb(this.CustomerLookUp.EditValue.ToString(), out nameText, out memoText, out typeValue, out actionValue, out otherText, out number, out amount, out actionType, out defaultValue, out searchText, out errorMessage);
+        LogService.ReadDocumentInfoWithType(this.CustomerLookUp.EditValue.ToString(), out nameText, out memoText, out typeValue, out actionValue, out otherText, out number, out amount, out actionType, out defaultValue, out searchText, out errorMessage);
 
         this.TypeCombo.EditValue = typeValue;
         this.MemoEdit.Text = memoText;

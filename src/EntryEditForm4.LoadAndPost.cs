@@ -564,7 +564,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         // has no rows.
         if (!skipSave)
         {
-            LogService.Record(documentCode, logSource, true, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
+            LogService.SaveAuditEntry(documentCode, logSource, true, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
         }
         if (header != null && header.Rows.Count > 0)
         {

@@ -123,7 +123,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			{
 				if (this.branch != string.Empty && this.StatusCombo.EditValue.ToString() != this.branch)
 				{
-					bool seriesValid = this.LogService.IsValidSeries(this.StatusCombo.EditValue.ToString());
+					bool seriesValid = this.LogService.HasMatchingRowAlt(this.StatusCombo.EditValue.ToString());
 					text = string.Empty;
 					if (seriesValid == false)
 					{
@@ -135,7 +135,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			}
 			else
 			{
-				bool seriesValid = this.LogService.IsValidSeries(this.StatusCombo.EditValue.ToString());
+				bool seriesValid = this.LogService.HasMatchingRowAlt(this.StatusCombo.EditValue.ToString());
 				text = string.Empty;
 				if (seriesValid == false)
 				{
@@ -266,7 +266,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			// rejection text and stops the save.
 			if (BeepPlayer.HasRows(lines))
 			{
-				text = this.LogService.CheckDate(this.LinesTable, documentTime);
+				text = this.LogService.BuildDeadlineMessage(this.LinesTable, documentTime);
 				if (text != string.Empty)
 				{
 					message = text;
@@ -486,7 +486,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 					{
 						// A period warning is added to the success text and does not stop the
 						// save.
-						warningText = this.LogService.GetPeriodWarning(documentTime);
+						warningText = this.LogService.GetYearWarning(documentTime);
 						if (warningText != string.Empty)
 						{
 							text += warningText;
@@ -593,7 +593,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			documentTime = new System.DateTime(year, month, day, hour, minute, date.Second);
 			if (BeepPlayer.HasRows(lines))
 			{
-				text = this.LogService.CheckDate(this.LinesTable, documentTime);
+				text = this.LogService.BuildDeadlineMessage(this.LinesTable, documentTime);
 				if (text != string.Empty)
 				{
 					message = text;
@@ -983,7 +983,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				{
 					if (this.isClosing == false)
 					{
-						updateWarning = this.LogService.GetPeriodWarning(documentTime);
+						updateWarning = this.LogService.GetYearWarning(documentTime);
 						if (updateWarning != string.Empty)
 						{
 							text += updateWarning;

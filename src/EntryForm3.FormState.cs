@@ -16,7 +16,7 @@ public sealed partial class EntryForm3 : XtraForm
         // cleared. When skipValidation is set, the lock is left alone.
         if (!this.skipValidation)
         {
-            this.accountService.UnlockRecord(this.currentFile, this.confirmText, false, string.Empty, string.Empty);
+            this.accountService.SaveAuditEntry(this.currentFile, this.confirmText, false, string.Empty, string.Empty);
         }
         this.ResetLayout();
         this.documentLoader = new LookupBinder();
@@ -141,12 +141,12 @@ public sealed partial class EntryForm3 : XtraForm
         this.fallbackText = string.Empty;
         this.netPrice = new decimal();
         BeepPlayer.FormatQuantity(DataValidationHelpers.EmptyString);
-        this.accountService.BindCategories(this.categoryCombo);
-        this.accountService.BindLookup(this.customerLookUp, StringTable.GetString2(-1716759487));
-        this.accountService.BindLookup(this.locationLookup, StringTable.GetString2(-1716535514));
-        this.accountService.BindStatusLookup(this.statusCombo, this.formMode, out this.isFlagged);
-        this.accountService.BindModes(this.modeCombo);
-        this.accountService.BindNotes(this.noteCombo);
+        this.accountService.FillByteMapCombo(this.categoryCombo);
+        this.accountService.LoadLookupByCode(this.customerLookUp, StringTable.GetString2(-1716759487));
+        this.accountService.LoadLookupByCode(this.locationLookup, StringTable.GetString2(-1716535514));
+        this.accountService.FillComboByMode(this.statusCombo, this.formMode, out this.isFlagged);
+        this.accountService.FillPeriodCombo(this.modeCombo);
+        this.accountService.FillShortOptionCombo(this.noteCombo);
         this.noteText = string.Empty;
         this.CreateGridTable();
         this.CreateComponentTable();
@@ -668,7 +668,7 @@ public sealed partial class EntryForm3 : XtraForm
     {
         // The settings are read into the form fields by ref for the four keys. The calculation
         // must run after this call to use them.
-        this.accountService.LoadDiscountSettings(this.detailCode, this.detailGroup, this.detailRegion, this.detailZone, ref this.subtotalAmount, ref this.depositAmount, ref this.refundAmount, ref this.adjustmentAmount, ref this.pageNumber, ref this.pageSize, ref this.pageCount, ref this.rowsPerPage, ref this.visibleRows, ref this.hiddenRows, ref this.lineCount, ref this.errorCount);
+        this.accountService.ReadTotals(this.detailCode, this.detailGroup, this.detailRegion, this.detailZone, ref this.subtotalAmount, ref this.depositAmount, ref this.refundAmount, ref this.adjustmentAmount, ref this.pageNumber, ref this.pageSize, ref this.pageCount, ref this.rowsPerPage, ref this.visibleRows, ref this.hiddenRows, ref this.lineCount, ref this.errorCount);
         this.CalculateDiscounts();
     }
 

@@ -459,7 +459,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
     {
         if (pendingSearch.Trim().Equals(string.Empty))
         {
-            pendingSearch = accountService.NextId(StringTable.GetString2(-1716714664), StringTable.GetString2(-1716721456));
+            pendingSearch = accountService.NextNumberText(StringTable.GetString2(-1716714664), StringTable.GetString2(-1716721456));
             query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716714664));
             query.AddValue(StringTable.GetString2(-1716721456), pendingSearch);
             query.AddValue(StringTable.GetString2(-1717563594), ((BaseEdit)customerLookUp).EditValue);
@@ -557,7 +557,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         // A new document always inserts its shipping row, even if accountService reports one.
         // Otherwise an existing row is updated, matched on currentFile, while the document number
         // column is set to the current reference, so a changed reference is carried over.
-        if (accountService.Exists(documentNumber) == false || formMode == BeepPlayer.EditMode.New)
+        if (accountService.HasRowsFor(documentNumber) == false || formMode == BeepPlayer.EditMode.New)
         {
             query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716715159));
             query.AddValue(StringTable.GetString2(-1716715163), documentNumber);
@@ -668,7 +668,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         // logged.
         if (skipValidation == false)
         {
-            accountService.WriteAccessLog(documentId, confirmText, true, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
+            accountService.SaveAuditEntry(documentId, confirmText, true, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
         }
         if (table != null && table.Rows.Count > 0)
         {

@@ -152,7 +152,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
             string discountKind;
             decimal discount1, discount2, discount3, discount4;
-            accountService.GetCustomerDiscounts(customerLookUp.EditValue.ToString(), itemCode, out discountKind, out discount1, out discount2, out discount3, out discount4);
+            accountService.GetAmounts(customerLookUp.EditValue.ToString(), itemCode, out discountKind, out discount1, out discount2, out discount3, out discount4);
             // For this discount kind the first discount goes to percentEdit instead of the row,
             // and the row's discount1 becomes 0.
             if (discountKind.Equals(StringTable.GetString2(-1716535584)))
@@ -160,7 +160,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 percentEdit.EditValue = discount1;
                 discount1 = 0m;
             }
-            accountService.ApplyDiscountRules(itemCode, baseCode, unit, GetEffectiveDate(), price, ref discount1, ref discount2, ref discount3, ref discount4, approvalCode);
+            accountService.CalculateRateForDate(itemCode, baseCode, unit, GetEffectiveDate(), price, ref discount1, ref discount2, ref discount3, ref discount4, approvalCode);
 
             decimal promoQty = 0m;
             string promoCode = string.Empty;
@@ -169,7 +169,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             decimal promoPrice = 0m;
             string priceSource = string.Empty;
             DataTable priceTable = new DataTable();
-            accountService.GetPromotion(itemCode, unit, GetEffectiveDate(), qty, ref promoQty, ref promoCode, ref promoUnit, ref promoHasPrice, ref promoPrice, ref priceSource, ref priceTable);
+            accountService.LoadRateRows(itemCode, unit, GetEffectiveDate(), qty, ref promoQty, ref promoCode, ref promoUnit, ref promoHasPrice, ref promoPrice, ref priceSource, ref priceTable);
             // Unlike the quantity branch, this does not check the row count before building
             // PriceRowSet. Rows are copied only when exactly one matches.
             if (priceSource == StringTable.GetString2(-1716766739) && priceTable != null)
@@ -194,7 +194,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 {
                     decimal netPrice = DataValidationHelpers.CalculateNetAmountAlt(qty, price, discount1, discount2, discount3, discount4);
                     decimal minPrice = priceCalculator.GetMinimumPrice(itemCode, unit, categoryCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
-                    string warning = accountService.CheckMinimumPrice(netPrice, minPrice, false);
+                    string warning = accountService.GetShortfallMessage(netPrice, minPrice, false);
                     if (warning != null && warning != string.Empty)
                     {
                         MessageBox.Show(warning, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -275,7 +275,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 gridView.SetRowCellValue(rowHandle, promoQtyColumn, promoQty);
             }
 
-            accountService.FillUnits(repositoryComboBox, itemCode);
+            accountService.FillRepositoryComboFromQuery(repositoryComboBox, itemCode);
             if (needsRecalc)
             {
                 if (!promoCode.Equals(string.Empty))
@@ -395,7 +395,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 string priceSource = string.Empty;
                 DataTable priceTable = new DataTable();
                 bool promoChanged = false;
-                accountService.GetPromotion(itemCode, unit, GetEffectiveDate(), qty, ref promoQty, ref promoCode, ref promoUnit, ref promoHasPrice, ref promoPrice, ref priceSource, ref priceTable);
+                accountService.LoadRateRows(itemCode, unit, GetEffectiveDate(), qty, ref promoQty, ref promoCode, ref promoUnit, ref promoHasPrice, ref promoPrice, ref priceSource, ref priceTable);
                 // Promotion rows are used only for this price source, and only when the table is
                 // non-null and has rows. A table with more than one row is ignored unless the user
                 // keeps the current promotion.
@@ -716,7 +716,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private bool ConfirmPriceOverride(decimal price, decimal minPrice, int secondPromptKey)
     {
-        string warning = accountService.CheckMinimumPrice(price, minPrice, true);
+        string warning = accountService.GetShortfallMessage(price, minPrice, true);
         if (warning == null || warning == string.Empty)
         {
             return true;

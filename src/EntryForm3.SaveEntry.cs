@@ -110,7 +110,7 @@ using System.Windows.Forms;
                     // saved.
                     if (lineReference != string.Empty && statusCombo.EditValue.ToString() != lineReference)
                     {
-                        bool isActive = accountService.IsStatusActive(statusCombo.EditValue.ToString());
+                        bool isActive = accountService.HasMatchingRowAlt(statusCombo.EditValue.ToString());
                         notice = string.Empty;
                         if (!isActive)
                         {
@@ -123,7 +123,7 @@ using System.Windows.Forms;
                     // detailGroup, detailRegion and detailZone, and are compared pairwise.
                     if (detailCode != string.Empty && detailKeyOne != detailCode)
                     {
-                        bool isActive = accountService.IsCodeActive(detailCode);
+                        bool isActive = accountService.HasMatchingRow(detailCode);
                         notice = string.Empty;
                         if (!isActive)
                         {
@@ -134,7 +134,7 @@ using System.Windows.Forms;
                     }
                     if (detailGroup != string.Empty && detailKeyTwo != detailGroup)
                     {
-                        bool isActive = accountService.IsCodeActive(detailGroup);
+                        bool isActive = accountService.HasMatchingRow(detailGroup);
                         notice = string.Empty;
                         if (!isActive)
                         {
@@ -145,7 +145,7 @@ using System.Windows.Forms;
                     }
                     if (detailRegion != string.Empty && detailKeyThree != detailRegion)
                     {
-                        bool isActive = accountService.IsCodeActive(detailRegion);
+                        bool isActive = accountService.HasMatchingRow(detailRegion);
                         notice = string.Empty;
                         if (!isActive)
                         {
@@ -156,7 +156,7 @@ using System.Windows.Forms;
                     }
                     if (detailZone != string.Empty && detailKeyFour != detailZone)
                     {
-                        bool isActive = accountService.IsCodeActive(detailZone);
+                        bool isActive = accountService.HasMatchingRow(detailZone);
                         notice = string.Empty;
                         if (!isActive)
                         {
@@ -168,7 +168,7 @@ using System.Windows.Forms;
                 }
                 else
                 {
-                    bool statusActive = accountService.IsStatusActive(statusCombo.EditValue.ToString());
+                    bool statusActive = accountService.HasMatchingRowAlt(statusCombo.EditValue.ToString());
                     notice = string.Empty;
                     if (!statusActive)
                     {
@@ -178,7 +178,7 @@ using System.Windows.Forms;
                     }
                     if (detailCode != string.Empty)
                     {
-                        bool isActive = accountService.IsCodeActive(detailCode);
+                        bool isActive = accountService.HasMatchingRow(detailCode);
                         notice = string.Empty;
                         if (!isActive)
                         {
@@ -189,7 +189,7 @@ using System.Windows.Forms;
                     }
                     if (detailGroup != string.Empty)
                     {
-                        bool isActive = accountService.IsCodeActive(detailGroup);
+                        bool isActive = accountService.HasMatchingRow(detailGroup);
                         notice = string.Empty;
                         if (!isActive)
                         {
@@ -200,7 +200,7 @@ using System.Windows.Forms;
                     }
                     if (detailRegion != string.Empty)
                     {
-                        bool isActive = accountService.IsCodeActive(detailRegion);
+                        bool isActive = accountService.HasMatchingRow(detailRegion);
                         notice = string.Empty;
                         if (!isActive)
                         {
@@ -211,7 +211,7 @@ using System.Windows.Forms;
                     }
                     if (detailZone != string.Empty)
                     {
-                        bool isActive = accountService.IsCodeActive(detailZone);
+                        bool isActive = accountService.HasMatchingRow(detailZone);
                         notice = string.Empty;
                         if (!isActive)
                         {
@@ -270,7 +270,7 @@ using System.Windows.Forms;
             {
                 // A credit limit of zero means no limit. Only componentAmount3 is compared against
                 // the limit.
-                decimal creditLimit = accountService.GetCreditLimit(customerLookUp.EditValue.ToString());
+                decimal creditLimit = accountService.GetDecimalByCode(customerLookUp.EditValue.ToString());
                 if (componentAmount3 > creditLimit && creditLimit != decimal.Zero)
                 {
                     notice = StringTable.GetString2(-1717567307);
@@ -377,7 +377,7 @@ using System.Windows.Forms;
                 // Documents made only of service lines can be dated into a closed period.
                 if (BeepPlayer.HasRows(lineTable))
                 {
-                    string periodError = accountService.CheckClosedPeriod(componentTable, documentTime);
+                    string periodError = accountService.BuildDeadlineMessage(componentTable, documentTime);
                     if (periodError != string.Empty)
                     {
                         notice = periodError;
@@ -749,7 +749,7 @@ using System.Windows.Forms;
                     OnEntrySaved(documentNo);
                     if (showErrors && !isCopy)
                     {
-                        infoText = accountService.GetPeriodNotice(documentTime);
+                        infoText = accountService.GetYearWarning(documentTime);
                         if (infoText != string.Empty)
                         {
                             notice += infoText;
@@ -870,7 +870,7 @@ using System.Windows.Forms;
                 }
                 if (BeepPlayer.HasRows(lineTable))
                 {
-                    string periodError = accountService.CheckClosedPeriod(componentTable, documentTime);
+                    string periodError = accountService.BuildDeadlineMessage(componentTable, documentTime);
                     if (periodError != string.Empty)
                     {
                         notice = periodError;
@@ -1458,7 +1458,7 @@ using System.Windows.Forms;
                     dataLoaded = false;
                     if (showErrors && !isCopy)
                     {
-                        infoText = accountService.GetPeriodNotice(documentTime);
+                        infoText = accountService.GetYearWarning(documentTime);
                         if (infoText != string.Empty)
                         {
                             notice += infoText;

@@ -421,9 +421,9 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                     database.AddParameter(StringTable.GetString2(-1716707013), WriteLog(logText));
                 database.AddParameter(StringTable.GetString2(-1716726311), price1);
                 database.AddParameter(StringTable.GetString2(-1716575992), tier1A);
-                // This value is derived by ledgerHelper.aflb from the first unit price and tier1A.
+                // This value is derived by ledgerHelper.ComputeMarkup from the first unit price and tier1A.
                 // The same pairing is used for the slot 1 tier line below.
-                database.AddParameter(StringTable.GetString2(-1716979844), ledgerHelper.aflb(price1, tier1A));
+                database.AddParameter(StringTable.GetString2(-1716979844), ledgerHelper.ComputeMarkup(price1, tier1A));
                 database.AddParameter(StringTable.GetString2(-1716579868), StringTable.GetString2(-1716767659));
                 database.AddParameter(StringTable.GetString2(-1716606093), scope);
                 database.AddParameter(StringTable.GetString2(-1716979863), companyCode);
@@ -596,7 +596,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                     {
                         // Six passes follow, one per tier. Each pass writes one line per non-empty
                         // code, storing the tier number (1..6), the tier value for that slot, and
-                        // the aflb result of that slot's price and tier value.
+                        // the ComputeMarkup result of that slot's price and tier value.
                         for (int slot = 1; slot <= slotCount; slot++)
                         {
                             recordKey = string.Empty;
@@ -619,7 +619,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 1);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code1));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier1A);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price1, tier1A));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price1, tier1A));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         // A failed tier line is logged and counted, and the
                                         // remaining tiers are still attempted.
@@ -641,7 +641,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 1);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code2));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier1B);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price2, tier1B));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price2, tier1B));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try { database.Execute(); }
                                         catch (DataException tierError)
@@ -661,7 +661,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 1);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code3));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier1C);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price3, tier1C));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price3, tier1C));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try { database.Execute(); }
                                         catch (DataException tierError)
@@ -681,7 +681,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 1);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code4));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier1D);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price4, tier1D));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price4, tier1D));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try { database.Execute(); }
                                         catch (DataException tierError)
@@ -709,7 +709,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 2);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code1));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier2A);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price1, tier2A));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price1, tier2A));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try { database.Execute(); }
                                         catch (DataException tierError)
@@ -729,7 +729,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 2);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code2));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier2B);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price2, tier2B));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price2, tier2B));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try { database.Execute(); }
                                         catch (DataException tierError)
@@ -749,7 +749,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 2);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code3));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier2C);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price3, tier2C));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price3, tier2C));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try { database.Execute(); }
                                         catch (DataException tierError)
@@ -769,7 +769,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 2);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code4));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier2D);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price4, tier2D));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price4, tier2D));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try { database.Execute(); }
                                         catch (DataException tierError)
@@ -797,7 +797,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 3);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code1));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier3A);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price1, tier3A));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price1, tier3A));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try { database.Execute(); }
                                         catch (DataException tierError)
@@ -817,7 +817,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 3);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code2));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier3B);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price2, tier3B));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price2, tier3B));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try { database.Execute(); }
                                         catch (DataException tierError)
@@ -837,7 +837,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 3);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code3));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier3C);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price3, tier3C));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price3, tier3C));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try { database.Execute(); }
                                         catch (DataException tierError)
@@ -857,7 +857,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 3);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code4));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier3D);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price4, tier3D));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price4, tier3D));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try { database.Execute(); }
                                         catch (DataException tierError)
@@ -885,7 +885,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 4);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code1));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier4A);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price1, tier4A));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price1, tier4A));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try { database.Execute(); }
                                         catch (DataException tierError)
@@ -905,7 +905,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 4);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code2));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier4B);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price2, tier4B));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price2, tier4B));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try { database.Execute(); }
                                         catch (DataException tierError)
@@ -925,7 +925,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 4);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code3));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier4C);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price3, tier4C));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price3, tier4C));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try { database.Execute(); }
                                         catch (DataException tierError)
@@ -945,7 +945,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 4);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code4));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier4D);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price4, tier4D));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price4, tier4D));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try { database.Execute(); }
                                         catch (DataException tierError)
@@ -974,7 +974,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 5);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code1));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier5A);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price1, tier5A));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price1, tier5A));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try { database.Execute(); }
                                         catch (DataException tierError)
@@ -994,7 +994,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 5);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code2));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier5B);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price2, tier5B));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price2, tier5B));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try { database.Execute(); }
                                         catch (DataException tierError)
@@ -1014,7 +1014,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 5);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code3));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier5C);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price3, tier5C));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price3, tier5C));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try { database.Execute(); }
                                         catch (DataException tierError)
@@ -1034,7 +1034,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 5);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code4));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier5D);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price4, tier5D));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price4, tier5D));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try { database.Execute(); }
                                         catch (DataException tierError)
@@ -1062,7 +1062,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 6);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code1));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier6A);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price1, tier6A));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price1, tier6A));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try { database.Execute(); }
                                         catch (DataException tierError)
@@ -1082,7 +1082,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 6);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code2));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier6B);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price2, tier6B));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price2, tier6B));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try { database.Execute(); }
                                         catch (DataException tierError)
@@ -1102,7 +1102,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 6);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code3));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier6C);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price3, tier6C));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price3, tier6C));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try { database.Execute(); }
                                         catch (DataException tierError)
@@ -1122,7 +1122,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         database.AddParameter(StringTable.GetString2(-1716604302), 6);
                                         database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(code4));
                                         database.AddParameter(StringTable.GetString2(-1716704870), tier6D);
-                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.aflb(price4, tier6D));
+                                        database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(price4, tier6D));
                                         database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                         try { database.Execute(); }
                                         catch (DataException tierError)

@@ -445,7 +445,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
             database.AddParameter(StringTable.GetString2(-1716575992), decColumns[21]);
             // The item price comes from column 16, and its rate comes from column 21, which is the
             // first tier rate of the first unit.
-            database.AddParameter(StringTable.GetString2(-1716979844), ledgerHelper.CalculateAmount(decColumns[16], decColumns[21]));
+            database.AddParameter(StringTable.GetString2(-1716979844), ledgerHelper.ComputeMarkup(decColumns[16], decColumns[21]));
             database.AddParameter(StringTable.GetString2(-1716579868), StringTable.GetString2(-1716767659));
             database.AddParameter(StringTable.GetString2(-1716606093), sGroupCode);
             database.AddParameter(StringTable.GetString2(-1716979863), companyCode);
@@ -593,7 +593,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                 database.AddParameter(StringTable.GetString2(-1716604314), decTierQty);
                                 database.AddParameter(StringTable.GetString2(-1716729196), ShortenCode(sUnits[iUnit]));
                                 database.AddParameter(StringTable.GetString2(-1716704870), decTierRate);
-                                database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.CalculateAmount(decColumns[16 + iUnit], decTierRate));
+                                database.AddParameter(StringTable.GetString2(-1716591469), ledgerHelper.ComputeMarkup(decColumns[16 + iUnit], decTierRate));
                                 database.AddParameter(StringTable.GetString2(-1716591486), DateTime.Now);
                                 try
                                 {

@@ -213,7 +213,7 @@ public sealed partial class InvoiceEditForm : XtraForm
             }
 
             // Reloads the category lookup for the item just chosen.
-            lookupLoader.aflb(categoryRepository, codigoArticulo);
+            lookupLoader.FillRepositoryComboFromQuery(categoryRepository, codigoArticulo);
         }
         else if (e.Column.FieldName.Equals(StringTable.GetString2(-1717079434)))
         {
@@ -527,7 +527,7 @@ public sealed partial class InvoiceEditForm : XtraForm
         }
 
         // Runs on every close that gets past the checks above.
-        lookupLoader.aflb(recordCode, lookupKey, false, string.Empty, string.Empty);
+        lookupLoader.SaveAuditEntry(recordCode, lookupKey, false, string.Empty, string.Empty);
 
         BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
     }
@@ -555,11 +555,11 @@ public sealed partial class InvoiceEditForm : XtraForm
         // A result of 1 means a selection was made. Any other result clears the customer.
         if (f.ShowSelectionDialog() == 1)
         {
-            lookupLoader.aflb(customerLookUp, StringTable.GetString2(-1716758612));
+            lookupLoader.LoadLookupByCode(customerLookUp, StringTable.GetString2(-1716758612));
             customerLookUp.EditValue = f.GetResult();
             // The status is looked up from the selected customer, which may fire the status change
             // handler.
-            statusCombo.EditValue = lookupLoader.aflg(f.GetResult());
+            statusCombo.EditValue = lookupLoader.GetCurrencyRate(f.GetResult());
         }
         else
         {
@@ -637,7 +637,7 @@ public sealed partial class InvoiceEditForm : XtraForm
         String texto = string.Empty;
 
         // texto is passed twice, so both outputs land in the same variable and are not used.
-        lookupLoader.aflb(statusCombo.Text, ref monto, ref discountCaption, ref texto, ref fourthFilter, ref texto);
+        lookupLoader.ReadRateInfo(statusCombo.Text, ref monto, ref discountCaption, ref texto, ref fourthFilter, ref texto);
 
         amountEdit2.EditValue = monto;
 
@@ -668,7 +668,7 @@ public sealed partial class InvoiceEditForm : XtraForm
         limite = 0;
 
         // Several form fields are filled directly by this lookup through out parameters.
-        lookupLoader.aflb(customerLookUp.EditValue.ToString(), out nombreCliente, out comentario, out estadoCliente, out tipoDescuento, out extra, out plazo, out limite, out costMethod, out defaultAmount, out lastSearch, out defaultUnit);
+        lookupLoader.ReadDocumentInfoWithType(customerLookUp.EditValue.ToString(), out nombreCliente, out comentario, out estadoCliente, out tipoDescuento, out extra, out plazo, out limite, out costMethod, out defaultAmount, out lastSearch, out defaultUnit);
 
         statusCombo.EditValue = estadoCliente;
         commentEdit.Text = comentario;

@@ -639,7 +639,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         // still logged.
         if (!skipSave)
         {
-            lookupLoader.Record(recordId, lookupKey, true, BeepPlayer.GetMachineName(), Bootstrapper.LookupKeyA);
+            lookupLoader.SaveAuditEntry(recordId, lookupKey, true, BeepPlayer.GetMachineName(), Bootstrapper.LookupKeyA);
         }
 
         if (dt != null && dt.Rows.Count > 0)

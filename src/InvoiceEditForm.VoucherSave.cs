@@ -151,7 +151,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 // category throws here instead of showing a warning.
                 if (typeText != string.Empty && categoryComboBox.EditValue.ToString() != typeText)
                 {
-                    bool categoryValid = lookupLoader.IsValidSeries(categoryComboBox.EditValue.ToString());
+                    bool categoryValid = lookupLoader.HasMatchingRowAlt(categoryComboBox.EditValue.ToString());
                     message = string.Empty;
                     if (categoryValid == false)
                     {
@@ -163,7 +163,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                bool categoryValid = lookupLoader.IsValidSeries(categoryComboBox.EditValue.ToString());
+                bool categoryValid = lookupLoader.HasMatchingRowAlt(categoryComboBox.EditValue.ToString());
                 message = string.Empty;
                 if (categoryValid == false)
                 {
@@ -281,7 +281,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // as a warning.
             if (BeepPlayer.HasRows(detailRows))
             {
-                message = lookupLoader.CheckPeriod(detailTable, voucherDate);
+                message = lookupLoader.BuildDeadlineMessage(detailTable, voucherDate);
                 if (message != string.Empty)
                 {
                     resultMessage = message;
@@ -293,7 +293,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 }
             }
 
-            message = lookupLoader.ValidateLines(detailRows, voucherDate, StringTable.GetString2(-1716778806));
+            message = lookupLoader.BuildStatusMessage(detailRows, voucherDate, StringTable.GetString2(-1716778806));
             if (message != string.Empty)
             {
                 resultMessage = message;
@@ -573,7 +573,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (isLoading == false)
                     {
-                        string periodNotice = lookupLoader.GetPeriodNotice(voucherDate);
+                        string periodNotice = lookupLoader.GetYearWarning(voucherDate);
                         if (periodNotice != string.Empty)
                         {
                             message += periodNotice;
@@ -681,7 +681,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
             if (BeepPlayer.HasRows(detailRows))
             {
-                message = lookupLoader.CheckPeriod(detailTable, voucherDate);
+                message = lookupLoader.BuildDeadlineMessage(detailTable, voucherDate);
                 if (message != string.Empty)
                 {
                     resultMessage = message;
@@ -693,7 +693,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 }
             }
 
-            message = lookupLoader.ValidateLines(detailRows, voucherDate, StringTable.GetString2(-1716778806));
+            message = lookupLoader.BuildStatusMessage(detailRows, voucherDate, StringTable.GetString2(-1716778806));
             if (message != string.Empty)
             {
                 resultMessage = message;
@@ -1198,7 +1198,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (isLoading == false)
                     {
-                        string periodNotice = lookupLoader.GetPeriodNotice(voucherDate);
+                        string periodNotice = lookupLoader.GetYearWarning(voucherDate);
                         if (periodNotice != string.Empty)
                         {
                             message += periodNotice;

@@ -95,7 +95,7 @@ public sealed partial class ItemEntryForm : XtraForm
     private void OnEditorEnterSuspendKeys(object sender, EventArgs e)
     {
         KeyPreview = false;
-        comboFiller.aflf(summaryRegionRepositoryCombo);
+        comboFiller.FillRepositoryComboMonths(summaryRegionRepositoryCombo);
     }
 
     private void OnEditorLeaveResumeKeys(object sender, EventArgs e)
@@ -106,7 +106,7 @@ public sealed partial class ItemEntryForm : XtraForm
     private void OnSecondEditorEnterSuspendKeys(object sender, EventArgs e)
     {
         KeyPreview = false;
-        comboFiller.aflf(summaryDepartmentRepositoryCombo);
+        comboFiller.FillRepositoryComboMonths(summaryDepartmentRepositoryCombo);
     }
 
     private void OnSecondEditorLeaveResumeKeys(object sender, EventArgs e)
@@ -117,7 +117,7 @@ public sealed partial class ItemEntryForm : XtraForm
     private void OnThirdEditorEnterSuspendKeys(object sender, EventArgs e)
     {
         KeyPreview = false;
-        comboFiller.aflf(detailStatusRepositoryCombo);
+        comboFiller.FillRepositoryComboMonths(detailStatusRepositoryCombo);
     }
 
     private void OnThirdEditorLeaveResumeKeys(object sender, EventArgs e)
@@ -128,7 +128,7 @@ public sealed partial class ItemEntryForm : XtraForm
     private void OnFourthEditorEnterSuspendKeys(object sender, EventArgs e)
     {
         KeyPreview = false;
-        comboFiller.aflf(historyActionRepositoryCombo);
+        comboFiller.FillRepositoryComboMonths(historyActionRepositoryCombo);
     }
 
     private void OnFourthEditorLeaveResumeKeys(object sender, EventArgs e)
@@ -447,7 +447,7 @@ public sealed partial class ItemEntryForm : XtraForm
 
         // The combo is refilled for the selected item's code, or for an empty code when the read
         // failed.
-        comboFiller.aflb(noteRepositoryCombo, itemCode);
+        comboFiller.FillRepositoryComboFromQuery(noteRepositoryCombo, itemCode);
         if (isDirty)
         {
             RecalculateTotals();
@@ -882,12 +882,12 @@ public sealed partial class ItemEntryForm : XtraForm
 
     private void FocusDetailOnRequest(object sender, EventArgs e)
     {
-        comboFiller.afln(footerStatusComboBox);
+        comboFiller.FillAaplCombo(footerStatusComboBox);
     }
 
     private void FocusEditorOnRequest(object sender, EventArgs e)
     {
-        comboFiller.aflo(categoryComboBox);
+        comboFiller.FillAaphCombo(categoryComboBox);
     }
 
     private void OnSecondaryFormEnterSuspendKeys(object sender, EventArgs e)
@@ -1010,19 +1010,19 @@ public sealed partial class ItemEntryForm : XtraForm
 
     private void ClearPrimaryEditor(object sender, EventArgs e)
     {
-        comboFiller.aflm(summaryComboBox);
+        comboFiller.FillAaoyCombo(summaryComboBox);
     }
 
     private void ClearSecondaryEditor(object sender, EventArgs e)
     {
-        comboFiller.aflm(statusCombo);
+        comboFiller.FillAaoyCombo(statusCombo);
     }
 
     private void OnFocusedColumnChangedActivateCb(object sender, FocusedColumnChangedEventArgs e)
     {
         if (e.FocusedColumn.FieldName.Equals(StringTable.GetString2(-1716729448)))
         {
-            comboFiller.aflf(historyActionRepositoryCombo);
+            comboFiller.FillRepositoryComboMonths(historyActionRepositoryCombo);
         }
     }
 
@@ -1030,7 +1030,7 @@ public sealed partial class ItemEntryForm : XtraForm
     {
         if (e.FocusedColumn.FieldName.Equals(StringTable.GetString2(-1716729448)))
         {
-            comboFiller.aflf(summaryDepartmentRepositoryCombo);
+            comboFiller.FillRepositoryComboMonths(summaryDepartmentRepositoryCombo);
         }
     }
 
@@ -1038,7 +1038,7 @@ public sealed partial class ItemEntryForm : XtraForm
     {
         if (e.FocusedColumn.FieldName.Equals(StringTable.GetString2(-1716729448)))
         {
-            comboFiller.aflf(summaryRegionRepositoryCombo);
+            comboFiller.FillRepositoryComboMonths(summaryRegionRepositoryCombo);
         }
     }
 
@@ -1046,7 +1046,7 @@ public sealed partial class ItemEntryForm : XtraForm
     {
         if (e.FocusedColumn.FieldName.Equals(StringTable.GetString2(-1716729448)))
         {
-            comboFiller.aflf(detailStatusRepositoryCombo);
+            comboFiller.FillRepositoryComboMonths(detailStatusRepositoryCombo);
         }
     }
 

@@ -137,7 +137,7 @@ public sealed partial class ItemEntryForm : XtraForm
                 paymentsGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397), quantity);
                 paymentsGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
             }
-            comboFiller.aflb(noteRepositoryCombo, code);
+            comboFiller.FillRepositoryComboFromQuery(noteRepositoryCombo, code);
         }
         else if (e.Column.FieldName.Equals(StringTable.GetString2(-1716760397)))
         {
@@ -444,7 +444,7 @@ public sealed partial class ItemEntryForm : XtraForm
         else if (mode == StringTable.GetString2(-1716767611))
         {
             // The repository combo is refilled only when the status combo has text.
-            if (!statusCombo.Text.Equals(string.Empty)) comboFiller.aflf(detailStatusRepositoryCombo);
+            if (!statusCombo.Text.Equals(string.Empty)) comboFiller.FillRepositoryComboMonths(detailStatusRepositoryCombo);
             detailGrid.Visible = true;
             filterPanel.Visible = false;
             pageGrid.Visible = false;
@@ -684,7 +684,7 @@ public sealed partial class ItemEntryForm : XtraForm
     }
     private void CopySelectionToTarget(object sender, EventArgs e)
     {
-        comboFiller.aflf(detailStatusRepositoryCombo);
+        comboFiller.FillRepositoryComboMonths(detailStatusRepositoryCombo);
         titleTextEdit.EditValue = statusCombo.EditValue;
     }
     private void ValidateEditorValue(object sender, BaseContainerValidateEditorEventArgs e)

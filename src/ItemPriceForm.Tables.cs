@@ -685,7 +685,7 @@ public sealed partial class ItemPriceForm : XtraForm
     {
         RecordEditorForm4 frm = new RecordEditorForm4();
         frm.ShowDialog();
-        comboBoxLoader.aflo(categoryCombo);
+        comboBoxLoader.FillAaphCombo(categoryCombo);
         ResetState();
     }
 
@@ -696,7 +696,7 @@ public sealed partial class ItemPriceForm : XtraForm
     {
         ItemListForm frm = new ItemListForm();
         frm.ShowDialog();
-        comboBoxLoader.afln(departmentComboBox);
+        comboBoxLoader.FillAaplCombo(departmentComboBox);
         ResetState();
     }
 

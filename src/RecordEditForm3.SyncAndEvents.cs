@@ -278,7 +278,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
         // The lookup is refilled after the dialog closes so that items added there show up in the
         // combo.
-        lookupFiller.aflo(categoryCombo);
+        lookupFiller.FillAaphCombo(categoryCombo);
         ApplyPendingMode();
     }
 
@@ -293,7 +293,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         frm.ShowDialog();
 
         // The period combo is refilled after the dialog closes, for the same reason.
-        lookupFiller.afln(periodCombo);
+        lookupFiller.FillAaplCombo(periodCombo);
         ApplyPendingMode();
     }
 
@@ -560,7 +560,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             firstDetailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448), sUOM);
             firstDetailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716760397), dQty);
             firstDetailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), dPrice);
-            lookupFiller.aflb(lineStatusRepo, s2);
+            lookupFiller.FillRepositoryComboFromQuery(lineStatusRepo, s2);
         }
         else if (e.Column.FieldName.Equals(StringTable.GetString2(-1716760397)))
         {
