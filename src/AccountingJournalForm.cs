@@ -273,9 +273,9 @@ public sealed class AccountingJournalForm : XtraForm
 
         txtScope.EditValue = Settings2.ActiveScope;
 
-        lkpAccount.EditValue = lookupBinder.GetDefault(StringTable.GetString2(-1716754284));
+        lkpAccount.EditValue = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754284));
 
-        defaultCode = lookupBinder.GetDefault(StringTable.GetString2(-1716754124));
+        defaultCode = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754124));
 
         gridJournal.DataSource = null;
 
@@ -284,11 +284,11 @@ public sealed class AccountingJournalForm : XtraForm
 
         if (Settings2.UserMode == Settings2.AppMode.Admin || Settings2.UserMode == Settings2.AppMode.SuperAdmin)
         {
-            lookupBinder.BindAccounts(lkpAccount, string.Empty, true, false);
+            lookupBinder.BindLookUpWithOptions(lkpAccount, string.Empty, true, false);
         }
         else
         {
-            lookupBinder.BindAccounts(lkpAccount, string.Empty, true, true);
+            lookupBinder.BindLookUpWithOptions(lkpAccount, string.Empty, true, true);
         }
 
         lookupService.FillAaphCombo(cboGroup);
@@ -2017,7 +2017,7 @@ public sealed class AccountingJournalForm : XtraForm
         BeepPlayer.SetStatusText(DataValidationHelpers.StringText54);
         // The account list is rebound on every entry with the flag used for admin users in
         // ResetForm, whatever the user's mode.
-        lookupBinder.BindAccounts(lkpAccount, string.Empty, true, false);
+        lookupBinder.BindLookUpWithOptions(lkpAccount, string.Empty, true, false);
     }
 
     private void btnDeleteRow_Enter(object sender, EventArgs e)

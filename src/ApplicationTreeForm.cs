@@ -474,8 +474,8 @@ public sealed class ApplicationTreeForm : DevExpress.XtraEditors.XtraForm
             System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
-        // When aosi reports the code, deletion is refused with a message and nothing is removed.
-        if (this.lookupBinder.aosi(text2))
+        // When IsSignedCode reports the code, deletion is refused with a message and nothing is removed.
+        if (this.lookupBinder.IsSignedCode(text2))
         {
             System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755796), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;

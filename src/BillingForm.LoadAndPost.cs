@@ -229,14 +229,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 // it wins for this document type.
                 if (Settings2.UseCurrencyAccount && documentType.Equals(StringTable.GetString2(-1716777189)))
                 {
-                    accountNo = lookupBinder.GetAccount(categoryCombo.EditValue.ToString());
+                    accountNo = lookupBinder.QueryDescriptionByCode(categoryCombo.EditValue.ToString());
                 }
                 amount = System.Math.Round(amount, Settings2.DecimalPlaces, System.MidpointRounding.AwayFromZero);
                 // selectedIndex is a form field, so entry numbers keep running across calls and
                 // across document types in one save. Reset it before the first call if numbering
                 // must start fresh.
                 selectedIndex++;
-                lookupBinder.PostEntry(accountNo, amount, reference, selectedIndex, billNo, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), description, System.Convert.ToString(infoEdit.EditValue), System.Convert.ToString(paymentTerms.EditValue), System.Convert.ToDecimal(rateEdit.EditValue), LookupBinder.BranchCode, string.Empty, ref query);
+                lookupBinder.DistributeAmount(accountNo, amount, reference, selectedIndex, billNo, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), description, System.Convert.ToString(infoEdit.EditValue), System.Convert.ToString(paymentTerms.EditValue), System.Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
             }
         }
     }

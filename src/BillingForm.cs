@@ -521,16 +521,16 @@ public sealed partial class BillingForm : XtraForm
         // kept from construction.
         this.Reserved();
         this.lookupBinder = new LookupBinder();
-        this.addressLine1 = this.lookupBinder.GetSetting(StringTable.GetString2(-1716754419));
-        this.addressLine2 = this.lookupBinder.GetSetting(StringTable.GetString2(-1716754414));
-        this.postalCode = this.lookupBinder.GetSetting(StringTable.GetString2(-1716754355));
-        this.city = this.lookupBinder.GetSetting(StringTable.GetString2(-1716753414));
-        this.country = this.lookupBinder.GetSetting(StringTable.GetString2(-1716753469));
-        this.phone = this.lookupBinder.GetSetting(StringTable.GetString2(-1716754376));
-        this.email = this.lookupBinder.GetSetting(StringTable.GetString2(-1716750783));
-        this.taxNumber = this.lookupBinder.GetSetting(StringTable.GetString2(-1716753451));
-        this.contactName = this.lookupBinder.GetSetting(StringTable.GetString2(-1716754124));
-        this.extraSetting = this.lookupBinder.GetSetting(StringTable.GetString2(-1716754172));
+        this.addressLine1 = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754419));
+        this.addressLine2 = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754414));
+        this.postalCode = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754355));
+        this.city = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716753414));
+        this.country = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716753469));
+        this.phone = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754376));
+        this.email = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716750783));
+        this.taxNumber = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716753451));
+        this.contactName = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754124));
+        this.extraSetting = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754172));
         
         this.codeEdit.Text = string.Empty;
         this.infoEdit.EditValue = Settings2.ActiveScope;

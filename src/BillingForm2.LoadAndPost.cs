@@ -69,12 +69,12 @@ public sealed partial class BillingForm2 : XtraForm
                     // The && binds tighter than ||, so either setting sends the account to the one
                     // resolved from the payment combo, and both only for the second kind.
                     if (Settings2.UseAlternateAccount && kind.Equals(StringTable.GetString2(-1716777189)) || currentCode.Equals(LocaleAliasTable.AliasGroup14Secondary) && kind.Equals(StringTable.GetString2(-1716777189))) {
-                        account = reportLoader.ResolveAccount(paymentComboBox.EditValue.ToString());
+                        account = reportLoader.QueryDescriptionByCode(paymentComboBox.EditValue.ToString());
                     }
                     // The line index is shared across every entry this form posts, so it must rise
                     // before each PostEntry to keep entry numbers unique.
                     lineRowIndex++;
-                    reportLoader.PostEntry(account, computed, description, lineRowIndex, code, StringTable.GetString2(-1716767587), postDate, StringTable.GetString2(-1716778092), documentNo, Convert.ToString(currencyDisplayEdit.EditValue), Convert.ToString(statusComboBox.EditValue), Convert.ToDecimal(amountEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
+                    reportLoader.DistributeAmount(account, computed, description, lineRowIndex, code, StringTable.GetString2(-1716767587), postDate, StringTable.GetString2(-1716778092), documentNo, Convert.ToString(currencyDisplayEdit.EditValue), Convert.ToString(statusComboBox.EditValue), Convert.ToDecimal(amountEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
                 }
                 // Only the first kind feeds reservedAmount, which SaveDiscountRates later
                 // subtracts from the balance before taking percentages.
@@ -106,7 +106,7 @@ public sealed partial class BillingForm2 : XtraForm
                 // the banker's 12.34.
                 rowAmount = Math.Round(rowAmount, Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
                 lineRowIndex++;
-                reportLoader.PostEntry(account, rowAmount, description, lineRowIndex, code, StringTable.GetString2(-1716767587), postDate, StringTable.GetString2(-1716778092), documentNo, Convert.ToString(currencyDisplayEdit.EditValue), Convert.ToString(statusComboBox.EditValue), Convert.ToDecimal(amountEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
+                reportLoader.DistributeAmount(account, rowAmount, description, lineRowIndex, code, StringTable.GetString2(-1716767587), postDate, StringTable.GetString2(-1716778092), documentNo, Convert.ToString(currencyDisplayEdit.EditValue), Convert.ToString(statusComboBox.EditValue), Convert.ToDecimal(amountEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
             }
         }
     }

@@ -285,7 +285,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             // The order matters: the report rows, code entries, calculator reversals, payments and
             // items are queued before the two table deletions. The deletions key on the same
             // document code that the earlier steps read.
-            reportLoader.aduq(documentCode, ref query);
+            reportLoader.WriteSimpleAuditRecord(documentCode, ref query);
             if (Settings2.aiok == Settings2.ConfigMode.Standard) {
                 PostCodeEntries(documentCode, ref query);
             }

@@ -598,20 +598,20 @@ public sealed partial class BillingForm2 : XtraForm {
         // A fresh binder is created on each reset, so the config values below are re-read rather
         // than kept from the previous pass.
         reportLoader = new LookupBinder();
-        deductionAccount = reportLoader.aosd(StringTable.GetString2(-1716751273));
-        extraAccount = reportLoader.aosd(StringTable.GetString2(-1716751238));
-        adjustmentAccount = reportLoader.aosd(StringTable.GetString2(-1716751215));
-        changeAccount = reportLoader.aosd(StringTable.GetString2(-1716751290));
-        currentCode2 = reportLoader.aosd(StringTable.GetString2(-1716751353));
-        resolvedName = reportLoader.aosd(StringTable.GetString2(-1716751218));
+        deductionAccount = reportLoader.LookupNameAlias(StringTable.GetString2(-1716751273));
+        extraAccount = reportLoader.LookupNameAlias(StringTable.GetString2(-1716751238));
+        adjustmentAccount = reportLoader.LookupNameAlias(StringTable.GetString2(-1716751215));
+        changeAccount = reportLoader.LookupNameAlias(StringTable.GetString2(-1716751290));
+        currentCode2 = reportLoader.LookupNameAlias(StringTable.GetString2(-1716751353));
+        resolvedName = reportLoader.LookupNameAlias(StringTable.GetString2(-1716751218));
         // Keeps the resolved name as the fallback value for this pass.
         defaultName = resolvedName;
-        debitAccount = reportLoader.aosd(StringTable.GetString2(-1716751309));
-        creditAccount = reportLoader.aosd(StringTable.GetString2(-1716751313));
-        otherAmount = reportLoader.aosd(StringTable.GetString2(-1716750783));
-        configValue8 = reportLoader.aosd(StringTable.GetString2(-1716754124));
-        adjustmentAccount2 = reportLoader.aosd(StringTable.GetString2(-1716754068));
-        configValue10 = reportLoader.aosd(StringTable.GetString2(-1716754049));
+        debitAccount = reportLoader.LookupNameAlias(StringTable.GetString2(-1716751309));
+        creditAccount = reportLoader.LookupNameAlias(StringTable.GetString2(-1716751313));
+        otherAmount = reportLoader.LookupNameAlias(StringTable.GetString2(-1716750783));
+        configValue8 = reportLoader.LookupNameAlias(StringTable.GetString2(-1716754124));
+        adjustmentAccount2 = reportLoader.LookupNameAlias(StringTable.GetString2(-1716754068));
+        configValue10 = reportLoader.LookupNameAlias(StringTable.GetString2(-1716754049));
         searchEdit.Text = string.Empty;
         currencyDisplayEdit.EditValue = Settings2.ActiveScope;
         // The read-only flag checked here is the one left from the previous pass. The date-edit

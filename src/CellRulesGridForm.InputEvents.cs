@@ -810,11 +810,11 @@ public sealed partial class CellRulesGridForm : XtraForm
 		// Basic and Default modes pass false as the last argument. Every other mode passes true.
 		if (Settings2.aiom == Settings2.AppMode.Basic || Settings2.aiom == Settings2.AppMode.Default)
 		{
-			lookupBinder.aduq(typeLookUp, string.Empty, true, false);
+			lookupBinder.BindLookUpWithOptions(typeLookUp, string.Empty, true, false);
 		}
 		else
 		{
-			lookupBinder.aduq(typeLookUp, string.Empty, true, true);
+			lookupBinder.BindLookUpWithOptions(typeLookUp, string.Empty, true, true);
 		}
 	}
 
@@ -901,7 +901,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 				// pageCounter is raised before each posting, so line numbers run on without gaps across
 				// every call made with this form.
 				pageCounter++;
-				lookupBinder.aduq(account, amount, side, pageCounter, documentCode, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), remark, Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), 1m, LookupBinder.adul, string.Empty, ref query);
+				lookupBinder.DistributeAmount(account, amount, side, pageCounter, documentCode, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), remark, Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), 1m, LookupBinder.TextKeyThree, string.Empty, ref query);
 			}
 		}
 	}

@@ -680,11 +680,11 @@ public sealed partial class CellRulesGridForm : XtraForm
             query.BeginBatch();
             if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary) || formId.Equals(LocaleAliasTable.ExtraAliasFallback) || formId.Equals(LocaleAliasTable.AliasGroup01Secondary))
             {
-                lookupBinder.aduq(originalNo, ref query);
+                lookupBinder.WriteSimpleAuditRecord(originalNo, ref query);
             }
             else if (formId.Equals(LocaleAliasTable.AliasGroup01Primary) && Settings2.LinkAccounts)
             {
-                lookupBinder.aduq(originalNo, ref query);
+                lookupBinder.WriteSimpleAuditRecord(originalNo, ref query);
             }
             // Old postings for the original number are cleared before the new ones are written.
             // Reversing the order would remove the freshly written rows.

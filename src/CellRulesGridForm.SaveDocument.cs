@@ -115,8 +115,8 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         // entry to it.
         if (Settings2.LinkAccounts)
         {
-            fallbackName = lookupBinder.ResolveAccount(typeComboBox.EditValue.ToString());
-            mappedAccount = lookupBinder.ResolveAccount(categoryCombo.EditValue.ToString());
+            fallbackName = lookupBinder.QueryDescriptionByCode(typeComboBox.EditValue.ToString());
+            mappedAccount = lookupBinder.QueryDescriptionByCode(categoryCombo.EditValue.ToString());
             if (fallbackName.Equals(string.Empty) || mappedAccount.Equals(string.Empty))
             {
                 YesNo = StringTable.GetString2(-1717522220);
@@ -472,7 +472,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         // and the document fields are filled; the rest stay empty or zero.
                         // pageCounter is passed by reference, and it is reset to 0 only after a
                         // successful commit.
-                        lookupBinder.PostLedger(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
+                        lookupBinder.PostTransactionEntries(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
                             string.Empty, decimal.Zero, string.Empty, 0,
                             string.Empty, decimal.Zero, string.Empty, 0,
                             false, string.Empty, string.Empty, 0,
@@ -484,7 +484,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                             account, balance, StringTable.GetString2(-1716767675), 0,
                             string.Empty, decimal.Zero, string.Empty, 0,
                             TEME, StringTable.GetString2(-1716767587), docDate, StringTable.GetString2(-1716778092), description,
-                            Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultSource, formId, ref insertQuery);
+                            Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, formId, ref insertQuery);
                     }
                 }
             }
@@ -495,7 +495,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 {
                     string description = descriptionEdit.Text;
                     LoadReportData(ref insertQuery, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), docDate);
-                    lookupBinder.PostLedger(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
+                    lookupBinder.PostTransactionEntries(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         false, string.Empty, string.Empty, 0,
@@ -507,7 +507,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         Convert.ToString(typeLookUp.EditValue), balance, StringTable.GetString2(-1716767675), 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         TEME, StringTable.GetString2(-1716767587), docDate, StringTable.GetString2(-1716778092), description,
-                        Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultSource, formId, ref insertQuery);
+                        Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, formId, ref insertQuery);
                 }
             }
             else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
@@ -517,7 +517,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 {
                     string description = descriptionEdit.Text;
                     LoadReportData(ref insertQuery, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), docDate);
-                    lookupBinder.PostLedger(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
+                    lookupBinder.PostTransactionEntries(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         false, string.Empty, string.Empty, 0,
@@ -529,7 +529,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         Convert.ToString(typeLookUp.EditValue), balance, StringTable.GetString2(-1716767675), 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         TEME, StringTable.GetString2(-1716767587), docDate, StringTable.GetString2(-1716778092), description,
-                        Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultSource, formId, ref insertQuery);
+                        Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, formId, ref insertQuery);
                 }
             }
 
@@ -1115,7 +1115,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             {
                 // Existing balance entries under the old code are removed before the new balance
                 // entry is written. This keeps a re-save from adding a second entry.
-                lookupBinder.DeleteEntries(refNo, ref updateQuery);
+                lookupBinder.WriteSimpleAuditRecord(refNo, ref updateQuery);
                 if (Settings2.LinkAccounts)
                 {
                     decimal balance = amountCalculator.CalculateBalance(TEME, StringTable.GetString2(-1716778105), decimal.One, string.Empty, string.Empty, ref updateQuery);
@@ -1124,7 +1124,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         string description = descriptionEdit.Text;
                         string account = mappedAccount;
                         LoadReportData(ref updateQuery, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), docDate);
-                        lookupBinder.PostLedger(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
+                        lookupBinder.PostTransactionEntries(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
                             string.Empty, decimal.Zero, string.Empty, 0,
                             string.Empty, decimal.Zero, string.Empty, 0,
                             false, string.Empty, string.Empty, 0,
@@ -1136,19 +1136,19 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                             account, balance, StringTable.GetString2(-1716767675), 0,
                             string.Empty, decimal.Zero, string.Empty, 0,
                             TEME, StringTable.GetString2(-1716767587), docDate, StringTable.GetString2(-1716778092), description,
-                            Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultSource, formId, ref updateQuery);
+                            Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, formId, ref updateQuery);
                     }
                 }
             }
             else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
             {
-                lookupBinder.DeleteEntries(refNo, ref updateQuery);
+                lookupBinder.WriteSimpleAuditRecord(refNo, ref updateQuery);
                 decimal balance = amountCalculator.CalculateBalance(TEME, StringTable.GetString2(-1716778105), decimal.One, string.Empty, string.Empty, ref updateQuery);
                 if (balance > decimal.Zero)
                 {
                     string description = descriptionEdit.Text;
                     LoadReportData(ref updateQuery, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), docDate);
-                    lookupBinder.PostLedger(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
+                    lookupBinder.PostTransactionEntries(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         false, string.Empty, string.Empty, 0,
@@ -1160,18 +1160,18 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         Convert.ToString(typeLookUp.EditValue), balance, StringTable.GetString2(-1716767675), 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         TEME, StringTable.GetString2(-1716767587), docDate, StringTable.GetString2(-1716778092), description,
-                        Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultSource, formId, ref updateQuery);
+                        Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, formId, ref updateQuery);
                 }
             }
             else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
-                lookupBinder.DeleteEntries(refNo, ref updateQuery);
+                lookupBinder.WriteSimpleAuditRecord(refNo, ref updateQuery);
                 decimal balance = amountCalculator.CalculateBalance(TEME, StringTable.GetString2(-1716778105), decimal.One, string.Empty, string.Empty, ref updateQuery);
                 if (balance > decimal.Zero)
                 {
                     string description = descriptionEdit.Text;
                     LoadReportData(ref updateQuery, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), docDate);
-                    lookupBinder.PostLedger(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
+                    lookupBinder.PostTransactionEntries(string.Empty, decimal.Zero, string.Empty, ref pageCounter,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         false, string.Empty, string.Empty, 0,
@@ -1183,7 +1183,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         Convert.ToString(typeLookUp.EditValue), balance, StringTable.GetString2(-1716767675), 0,
                         string.Empty, decimal.Zero, string.Empty, 0,
                         TEME, StringTable.GetString2(-1716767587), docDate, StringTable.GetString2(-1716778092), description,
-                        Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultSource, formId, ref updateQuery);
+                        Convert.ToString(referenceEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, formId, ref updateQuery);
                 }
             }
 

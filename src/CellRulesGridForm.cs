@@ -421,7 +421,7 @@ public sealed partial class CellRulesGridForm : XtraForm {
             Text = StringTable.GetString2(-1716950221);
             auditLogger.FillApfCombo(categoryCombo, true);
             auditLogger.FillAapgComboWithBlank(statusComboBox);
-            typeLookUp.EditValue = lookupBinder.aosd(StringTable.GetString2(-1716754336));
+            typeLookUp.EditValue = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754336));
             typeLabel.Visible = true;
             typeLookUp.Visible = true;
         }
@@ -432,10 +432,10 @@ public sealed partial class CellRulesGridForm : XtraForm {
 
         // Group and HQ pass false as the last flag, and every other mode passes true.
         if (Settings2.aiom == Settings2.AppMode.Group || Settings2.aiom == Settings2.AppMode.HQ) {
-            lookupBinder.aduq(typeLookUp, string.Empty, true, false);
+            lookupBinder.BindLookUpWithOptions(typeLookUp, string.Empty, true, false);
         }
         else {
-            lookupBinder.aduq(typeLookUp, string.Empty, true, true);
+            lookupBinder.BindLookUpWithOptions(typeLookUp, string.Empty, true, true);
         }
 
         // The tables must be rebuilt before the grid is bound to itemsTable below. Otherwise the

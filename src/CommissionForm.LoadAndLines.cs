@@ -616,7 +616,7 @@ public sealed partial class CommissionForm : XtraForm
             // Related records are queued first, then the group 27 line deletes, then the two
             // header-level deletes, so every statement sits in one query and runs in a single
             // Execute call.
-            this.codeGenerator.AppendRelatedRecords(transactionId, ref query);
+            this.codeGenerator.WriteSimpleAuditRecord(transactionId, ref query);
             BeepPlayer.SetProgress(20);
             if (this.documentType.Equals(LocaleAliasTable.AliasGroup27Primary) || this.documentType.Equals(LocaleAliasTable.AliasGroup27Secondary))
             {

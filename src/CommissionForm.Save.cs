@@ -551,7 +551,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             }
             // Entries kept under the old number are removed before the other amount is posted
             // again. This keeps the document from holding two entries after repeated saves.
-            codeGenerator.DeleteEntries(customerName, ref objDataUpdate);
+            codeGenerator.WriteSimpleAuditRecord(customerName, ref objDataUpdate);
             if (otherAmount > decimal.Zero)
             {
                 PostOtherAmount(otherAmount, inputCode, docDate, ref objDataUpdate);
@@ -624,7 +624,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         int entryNo = 0;
         string debitSide = StringTable.GetString2(-1716767723);
         string creditSide = StringTable.GetString2(-1716767675);
-        codeGenerator.PostEntry(codePrefix, otherAmount, debitSide, ref entryNo,
+        codeGenerator.PostTransactionEntries(codePrefix, otherAmount, debitSide, ref entryNo,
             string.Empty, decimal.Zero, string.Empty, 0,
             codeSeparator, decimal.Zero, debitSide, 0,
             displayMode, codeFormat, creditSide, 0,

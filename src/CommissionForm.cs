@@ -757,10 +757,10 @@ public sealed partial class CommissionForm : XtraForm
 		this.customerLookUp.EditValue = string.Empty;
 		this.codeBox.EditValue = string.Empty;
 		this.unitCombo.Text = string.Empty;
-		this.codePrefix = this.codeGenerator.aosd(StringTable.GetString2(-1716750806));
-		this.codeSuffix = this.codeGenerator.aosd(StringTable.GetString2(-1716750839));
-		this.codeFormat = this.codeGenerator.aosd(StringTable.GetString2(-1716750783));
-		this.codeSeparator = this.codeGenerator.aosd(StringTable.GetString2(-1716750914));
+		this.codePrefix = this.codeGenerator.LookupNameAlias(StringTable.GetString2(-1716750806));
+		this.codeSuffix = this.codeGenerator.LookupNameAlias(StringTable.GetString2(-1716750839));
+		this.codeFormat = this.codeGenerator.LookupNameAlias(StringTable.GetString2(-1716750783));
+		this.codeSeparator = this.codeGenerator.LookupNameAlias(StringTable.GetString2(-1716750914));
 		this.quantityEdit.EditValue = new decimal(0);
 		this.discountEditor.EditValue = new decimal(0);
 		this.discountEdit.EditValue = new decimal(0);

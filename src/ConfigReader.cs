@@ -1386,7 +1386,7 @@ internal sealed class ConfigReader {
             partnerAccount = string.Empty;
             headerStatus = 0;
             partnerStatus = 0;
-            binder.aduq(code, ref builder);
+            binder.WriteSimpleAuditRecord(code, ref builder);
             headers = null;
             partners = null;
             if (Settings2.aiok == Settings2.ConfigMode.Standard) {
@@ -1428,17 +1428,17 @@ internal sealed class ConfigReader {
                     // With this setting on, the header account is replaced by the account bound to
                     // the record's location.
                     if (Settings2.LinkAccounts) {
-                        account = binder.aduu(location);
+                        account = binder.QueryDescriptionByCode(location);
                     }
                     if (Settings2.aiok == Settings2.ConfigMode.Standard) {
                         // This posts a two-line balanced entry: the header account is debited with
                         // the amount, and the counter account (standard) or partner account
                         // (alternate) is credited with the same amount.
-                        binder.aduq(1, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), StringTable.GetString2(-1716780676), account, StringTable.GetString2(-1716767675), amount, decimal.Zero, Settings2.ActiveScope, Settings2.BaseCurrency, decimal.One, LookupBinder.adul, string.Empty, ref builder);
-                        binder.aduq(2, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), StringTable.GetString2(-1716780676), counterAccount, StringTable.GetString2(-1716767723), decimal.Zero, amount, Settings2.ActiveScope, Settings2.BaseCurrency, decimal.One, LookupBinder.adul, string.Empty, ref builder);
+                        binder.WriteAuditRecord(1, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), StringTable.GetString2(-1716780676), account, StringTable.GetString2(-1716767675), amount, decimal.Zero, Settings2.ActiveScope, Settings2.BaseCurrency, decimal.One, LookupBinder.TextKeyThree, string.Empty, ref builder);
+                        binder.WriteAuditRecord(2, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), StringTable.GetString2(-1716780676), counterAccount, StringTable.GetString2(-1716767723), decimal.Zero, amount, Settings2.ActiveScope, Settings2.BaseCurrency, decimal.One, LookupBinder.TextKeyThree, string.Empty, ref builder);
                     } else if (Settings2.aiok == Settings2.ConfigMode.Alternate) {
-                        binder.aduq(1, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), StringTable.GetString2(-1716780676), account, StringTable.GetString2(-1716767675), amount, decimal.Zero, Settings2.ActiveScope, Settings2.BaseCurrency, decimal.One, LookupBinder.adul, string.Empty, ref builder);
-                        binder.aduq(2, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), StringTable.GetString2(-1716780676), partnerAccount, StringTable.GetString2(-1716767723), decimal.Zero, amount, Settings2.ActiveScope, Settings2.BaseCurrency, decimal.One, LookupBinder.adul, string.Empty, ref builder);
+                        binder.WriteAuditRecord(1, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), StringTable.GetString2(-1716780676), account, StringTable.GetString2(-1716767675), amount, decimal.Zero, Settings2.ActiveScope, Settings2.BaseCurrency, decimal.One, LookupBinder.TextKeyThree, string.Empty, ref builder);
+                        binder.WriteAuditRecord(2, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), StringTable.GetString2(-1716780676), partnerAccount, StringTable.GetString2(-1716767723), decimal.Zero, amount, Settings2.ActiveScope, Settings2.BaseCurrency, decimal.One, LookupBinder.TextKeyThree, string.Empty, ref builder);
                     }
                 }
             }
@@ -1539,8 +1539,8 @@ internal sealed class ConfigReader {
             // A fresh binder is used per record, so bound record state does not carry over between
             // records.
             binder = new LookupBinder();
-            binder.aduq(code, ref builder);
-            defaultAccount = binder.aosd(StringTable.GetString2(-1716754068));
+            binder.WriteSimpleAuditRecord(code, ref builder);
+            defaultAccount = binder.LookupNameAlias(StringTable.GetString2(-1716754068));
             // Numbering restarts for each record, and each helper call advances it by reference.
             lineNo = 0;
             reference = BeepPlayer.ToText(record[StringTable.GetString2(-1716778506)]);
@@ -1572,7 +1572,7 @@ internal sealed class ConfigReader {
                 // succeeded with a non-empty value.
                 account12 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077483)]);
             } else {
-                account12 = binder.aosd(StringTable.GetString2(-1716751184));
+                account12 = binder.LookupNameAlias(StringTable.GetString2(-1716751184));
             }
             extraAmount = default(decimal);
             try {
@@ -1590,7 +1590,7 @@ internal sealed class ConfigReader {
             try {
                 account13 = BeepPlayer.ToText(record[StringTable.GetString2(-1717077493)]);
             } catch (System.Exception) {
-                account13 = binder.aosd(StringTable.GetString2(-1716751880));
+                account13 = binder.LookupNameAlias(StringTable.GetString2(-1716751880));
             }
             account14 = BeepPlayer.ToText(record[StringTable.GetString2(-1717090822)]);
             account15 = BeepPlayer.ToText(record[StringTable.GetString2(-1717090838)]);
@@ -1636,13 +1636,13 @@ internal sealed class ConfigReader {
                 // and a zero. Empty slots are passed as an empty account with a zero amount. The
                 // line counter is passed by reference, so later lines continue numbering after the
                 // slots this call used.
-                binder.aduq(string.Empty, decimal.Zero, string.Empty, ref lineNo, account2, amount2, StringTable.GetString2(-1716767675), 0, account3, amount3, StringTable.GetString2(-1716767675), 0, paymentAccount, account4, StringTable.GetString2(-1716767723), 0, account5, amount4, StringTable.GetString2(-1716767723), 0, account6, amount5, StringTable.GetString2(-1716767723), 0, account7, amount6, StringTable.GetString2(-1716767723), 0, account10, amount9, StringTable.GetString2(-1716767723), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, recordType, ref builder);
+                binder.PostTransactionEntries(string.Empty, decimal.Zero, string.Empty, ref lineNo, account2, amount2, StringTable.GetString2(-1716767675), 0, account3, amount3, StringTable.GetString2(-1716767675), 0, paymentAccount, account4, StringTable.GetString2(-1716767723), 0, account5, amount4, StringTable.GetString2(-1716767723), 0, account6, amount5, StringTable.GetString2(-1716767723), 0, account7, amount6, StringTable.GetString2(-1716767723), 0, account10, amount9, StringTable.GetString2(-1716767723), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, recordType, ref builder);
                 lineNo++;
                 // The four fees are posted as one summed amount. Here it goes to the credit-side
                 // account14 and the opposite side to account15, so the pair balances.
-                binder.aduq(account14, fee1 + fee2 + fee3 + fee4, StringTable.GetString2(-1716767723), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
+                binder.DistributeAmount(account14, fee1 + fee2 + fee3 + fee4, StringTable.GetString2(-1716767723), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
                 lineNo++;
-                binder.aduq(account15, fee1 + fee2 + fee3 + fee4, StringTable.GetString2(-1716767675), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
+                binder.DistributeAmount(account15, fee1 + fee2 + fee3 + fee4, StringTable.GetString2(-1716767675), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
             } else {
                 // This reassigns the record value to what is left after subtracting amount1 and
                 // amount9. For example, 500 - 100 - 50 leaves 350. The excess test below compares
@@ -1659,20 +1659,20 @@ internal sealed class ConfigReader {
                 AddAccountLines(ref builder, code, reference, StringTable.GetString2(-1716753187), StringTable.GetString2(-1716767675), date, location, currencyCode, currencyRate, defaultLabel, ref lineNo);
                 AddAccountLines(ref builder, code, reference, StringTable.GetString2(-1716988399), StringTable.GetString2(-1716767723), date, location, currencyCode, currencyRate, defaultLabel, ref lineNo);
                 AddAccountLines(ref builder, code, reference, StringTable.GetString2(-1716988324), StringTable.GetString2(-1716767723), date, location, currencyCode, currencyRate, defaultLabel, ref lineNo);
-                binder.aduq(account1, amount1, StringTable.GetString2(-1716767675), ref lineNo, account2, amount2, StringTable.GetString2(-1716767723), 0, account3, amount3, StringTable.GetString2(-1716767675), 0, paymentAccount, account4, StringTable.GetString2(-1716767723), 0, account5, amount4, StringTable.GetString2(-1716767675), 0, account6, amount5 - excess, StringTable.GetString2(-1716767675), 0, account7, amount6, StringTable.GetString2(-1716767675), 0, account8, amount7, StringTable.GetString2(-1716767675), 0, account9, amount8, StringTable.GetString2(-1716767675), 0, account10, amount9, StringTable.GetString2(-1716767675), 0, defaultAccount, amount3, StringTable.GetString2(-1716767723), 0, (string)null, decimal.Zero, (string)null, 0, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, recordType, ref builder);
+                binder.PostTransactionEntries(account1, amount1, StringTable.GetString2(-1716767675), ref lineNo, account2, amount2, StringTable.GetString2(-1716767723), 0, account3, amount3, StringTable.GetString2(-1716767675), 0, paymentAccount, account4, StringTable.GetString2(-1716767723), 0, account5, amount4, StringTable.GetString2(-1716767675), 0, account6, amount5 - excess, StringTable.GetString2(-1716767675), 0, account7, amount6, StringTable.GetString2(-1716767675), 0, account8, amount7, StringTable.GetString2(-1716767675), 0, account9, amount8, StringTable.GetString2(-1716767675), 0, account10, amount9, StringTable.GetString2(-1716767675), 0, defaultAccount, amount3, StringTable.GetString2(-1716767723), 0, (string)null, decimal.Zero, (string)null, 0, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, recordType, ref builder);
                 firstNote = LookupProvider.GetAltLabelStatic(StringTable.GetString2(-1716778669));
                 secondNote = LookupProvider.GetAltLabelStatic(StringTable.GetString2(-1716742889));
                 note = string.Empty;
                 lineNo++;
-                binder.aduq(account11, amount11, StringTable.GetString2(-1716767675), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
+                binder.DistributeAmount(account11, amount11, StringTable.GetString2(-1716767675), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
                 lineNo++;
-                binder.aduq(account12, amount12, StringTable.GetString2(-1716767723), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
+                binder.DistributeAmount(account12, amount12, StringTable.GetString2(-1716767723), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
                 lineNo++;
                 // The summed fees post to account14 and account15 on opposite sides, reversed from
                 // the branch above, so the fee pair nets to zero in the journal.
-                binder.aduq(account14, fee1 + fee2 + fee3 + fee4, StringTable.GetString2(-1716767675), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
+                binder.DistributeAmount(account14, fee1 + fee2 + fee3 + fee4, StringTable.GetString2(-1716767675), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
                 lineNo++;
-                binder.aduq(account15, fee1 + fee2 + fee3 + fee4, StringTable.GetString2(-1716767723), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
+                binder.DistributeAmount(account15, fee1 + fee2 + fee3 + fee4, StringTable.GetString2(-1716767723), lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
                 // The extra-amount lines are only written for a positive amount with one of the
                 // two recognised extra types. Any other type, or an extra column missing from the
                 // source, writes nothing.
@@ -1685,18 +1685,18 @@ internal sealed class ConfigReader {
                         debitA = extraAmount;
                         lineNo++;
                         note = string.Empty;
-                        if (binder.aosg(account6)) {
+                        if (binder.QueryFlagByCode(account6)) {
                             note = firstNote;
                         }
-                        binder.aduq(lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, account6, StringTable.GetString2(-1716767675), debitA, creditA, location, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, note, ref builder);
+                        binder.WriteAuditRecord(lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, account6, StringTable.GetString2(-1716767675), debitA, creditA, location, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, note, ref builder);
                         debitA = default(decimal);
                         creditA = extraAmount;
                         lineNo++;
                         note = string.Empty;
-                        if (binder.aosg(account10)) {
+                        if (binder.QueryFlagByCode(account10)) {
                             note = firstNote;
                         }
-                        binder.aduq(lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, account10, StringTable.GetString2(-1716767723), debitA, creditA, location, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, note, ref builder);
+                        binder.WriteAuditRecord(lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, account10, StringTable.GetString2(-1716767723), debitA, creditA, location, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, note, ref builder);
                     } else if (extraType.Equals(StringTable.GetString2(-1716766739))) {
                         debitB = default(decimal);
                         creditB = default(decimal);
@@ -1704,20 +1704,20 @@ internal sealed class ConfigReader {
                         creditB = default(decimal);
                         lineNo++;
                         note = string.Empty;
-                        if (binder.aosg(account6)) {
+                        if (binder.QueryFlagByCode(account6)) {
                             note = firstNote;
                         }
-                        binder.aduq(lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, account6, StringTable.GetString2(-1716767675), debitB, creditB, location, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, note, ref builder);
+                        binder.WriteAuditRecord(lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, account6, StringTable.GetString2(-1716767675), debitB, creditB, location, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, note, ref builder);
                         debitB = default(decimal);
                         // The extra amount is moved from the debit of account6 to the credit of
                         // account13, so the two lines balance each other.
                         creditB = extraAmount;
                         lineNo++;
                         note = string.Empty;
-                        if (binder.aosg(account13)) {
+                        if (binder.QueryFlagByCode(account13)) {
                             note = secondNote;
                         }
-                        binder.aduq(lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, account13, StringTable.GetString2(-1716767723), debitB, creditB, location, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, note, ref builder);
+                        binder.WriteAuditRecord(lineNo, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, account13, StringTable.GetString2(-1716767723), debitB, creditB, location, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, note, ref builder);
                     }
                 }
             }
@@ -1735,18 +1735,18 @@ internal sealed class ConfigReader {
             code = BeepPlayer.ToText(record[StringTable.GetString2(-1716773040)]);
             string type = BeepPlayer.ToText(record[StringTable.GetString2(-1716755260)]);
             binder = new LookupBinder();
-            binder.aduq(code, ref builder);
+            binder.WriteSimpleAuditRecord(code, ref builder);
             System.DateTime date = BeepPlayer.ToDateTime(record[StringTable.GetString2(-1716777468)]);
             amount = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1717143864)]);
             string account = BeepPlayer.ToText(record[StringTable.GetString2(-1717077321)]);
-            string defaultAccount = binder.aosd(StringTable.GetString2(-1716750914));
+            string defaultAccount = binder.LookupNameAlias(StringTable.GetString2(-1716750914));
             paymentAccount = StringTable.GetString2(-1716766411);
             if (BeepPlayer.ToNullableBool(record[StringTable.GetString2(-1717090874)]).HasValue) {
                 paymentAccount = BeepPlayer.ToBool(record[StringTable.GetString2(-1717090874)]).ToString().ToLower();
             } else {
                 paymentAccount = BeepPlayer.ToText(record[StringTable.GetString2(-1717090896)]);
             }
-            string secondAccount = binder.aosd(StringTable.GetString2(-1716750783));
+            string secondAccount = binder.LookupNameAlias(StringTable.GetString2(-1716750783));
             string thirdAccount = BeepPlayer.ToText(record[StringTable.GetString2(-1717091143)]);
             string reference = BeepPlayer.ToText(record[StringTable.GetString2(-1716778506)]);
             string location = BeepPlayer.ToText(record[StringTable.GetString2(-1716708561)]);
@@ -1756,7 +1756,7 @@ internal sealed class ConfigReader {
             // Zero and negative amounts post nothing for the record.
             if (amount > decimal.Zero) {
                 int lineNo = 0;
-                binder.aduq(account, amount, StringTable.GetString2(-1716767723), ref lineNo, string.Empty, decimal.Zero, string.Empty, 0, defaultAccount, decimal.Zero, StringTable.GetString2(-1716767723), 0, paymentAccount, secondAccount, StringTable.GetString2(-1716767675), 0, string.Empty, decimal.Zero, string.Empty, 0, thirdAccount, amount, StringTable.GetString2(-1716767675), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, currency, (decimal)rateValue, LookupBinder.DefaultReportOptions, type, ref builder);
+                binder.PostTransactionEntries(account, amount, StringTable.GetString2(-1716767723), ref lineNo, string.Empty, decimal.Zero, string.Empty, 0, defaultAccount, decimal.Zero, StringTable.GetString2(-1716767723), 0, paymentAccount, secondAccount, StringTable.GetString2(-1716767675), 0, string.Empty, decimal.Zero, string.Empty, 0, thirdAccount, amount, StringTable.GetString2(-1716767675), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, currency, (decimal)rateValue, LookupBinder.DefaultReportOptions, type, ref builder);
             }
         }
         return result;
@@ -1807,7 +1807,7 @@ internal sealed class ConfigReader {
                 }
             }
             LookupBinder binder = new LookupBinder();
-            binder.aduq(code, ref builder);
+            binder.WriteSimpleAuditRecord(code, ref builder);
             int lineNo = 0;
             reference = BeepPlayer.ToText(record[StringTable.GetString2(-1716778506)]);
             date = BeepPlayer.ToDateTime(record[StringTable.GetString2(-1716777468)]);
@@ -1851,7 +1851,7 @@ internal sealed class ConfigReader {
             AddAccountLines(ref builder, code, reference, StringTable.GetString2(-1716753187), StringTable.GetString2(-1716767675), date, location, currencyCode, currencyRate, defaultLabel, ref lineNo);
             AddAccountLines(ref builder, code, reference, StringTable.GetString2(-1716988399), StringTable.GetString2(-1716767723), date, location, currencyCode, currencyRate, defaultLabel, ref lineNo);
             AddAccountLines(ref builder, code, reference, StringTable.GetString2(-1716988324), StringTable.GetString2(-1716767723), date, location, currencyCode, currencyRate, defaultLabel, ref lineNo);
-            binder.aduq(account1, amount1, StringTable.GetString2(-1716767675), ref lineNo, account2, amount2, StringTable.GetString2(-1716767723), 0, account3, amount3, StringTable.GetString2(-1716767723), 0, paymentAccount, account4, StringTable.GetString2(-1716767675), 0, account5, amount4, StringTable.GetString2(-1716767675), 0, account6, amount5 - excess, StringTable.GetString2(-1716767675), 0, account7, amount6, StringTable.GetString2(-1716767675), 0, account8, amount7, StringTable.GetString2(-1716767675), 0, account9, amount8, StringTable.GetString2(-1716767675), 0, account10, amount9, StringTable.GetString2(-1716767675), 0, string.Empty, decimal.Zero, string.Empty, 0, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, recordType, ref builder);
+            binder.PostTransactionEntries(account1, amount1, StringTable.GetString2(-1716767675), ref lineNo, account2, amount2, StringTable.GetString2(-1716767723), 0, account3, amount3, StringTable.GetString2(-1716767723), 0, paymentAccount, account4, StringTable.GetString2(-1716767675), 0, account5, amount4, StringTable.GetString2(-1716767675), 0, account6, amount5 - excess, StringTable.GetString2(-1716767675), 0, account7, amount6, StringTable.GetString2(-1716767675), 0, account8, amount7, StringTable.GetString2(-1716767675), 0, account9, amount8, StringTable.GetString2(-1716767675), 0, account10, amount9, StringTable.GetString2(-1716767675), 0, string.Empty, decimal.Zero, string.Empty, 0, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, recordType, ref builder);
         }
         return result;
     }
@@ -1933,7 +1933,7 @@ internal sealed class ConfigReader {
                             priceCalculator.QueueStockCost(postDocument, lineCode, date, kind, location, itemCode, quantity, unit, cost, zeroDiscount, zeroTax, ref builder);
                         }
                         LookupBinder binder = new LookupBinder();
-                        binder.aduq(documentNo, ref builder);
+                        binder.WriteSimpleAuditRecord(documentNo, ref builder);
                         AddAdjustmentLines(ref builder, documentNo, description, account, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767675), direction, date, ref lineNo);
                     } else if (quantity < decimal.Zero) {
                         negativeDocument = documentNo;
@@ -1945,7 +1945,7 @@ internal sealed class ConfigReader {
                             priceCalculator.QueueUnitQuantity(negativeDocument, lineCode, location, type, itemCode, System.Math.Abs(quantity), unit, ref builder);
                         }
                         LookupBinder negativeBinder = new LookupBinder();
-                        negativeBinder.aduq(documentNo, ref builder);
+                        negativeBinder.WriteSimpleAuditRecord(documentNo, ref builder);
                         AddAdjustmentLines(ref builder, documentNo, description, account, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), direction, date, ref lineNo);
                     }
                 }
@@ -2005,7 +2005,7 @@ internal sealed class ConfigReader {
                 }
             }
             LookupBinder binder = new LookupBinder();
-            binder.aduq(code, ref builder);
+            binder.WriteSimpleAuditRecord(code, ref builder);
             int lineNo = 0;
             reference = BeepPlayer.ToText(record[StringTable.GetString2(-1716778506)]);
             date = BeepPlayer.ToDateTime(record[StringTable.GetString2(-1716777468)]);
@@ -2044,7 +2044,7 @@ internal sealed class ConfigReader {
             AddAccountLinesAlt(ref builder, code, reference, StringTable.GetString2(-1716753187), StringTable.GetString2(-1716767723), date, location, currencyCode, currencyRate, defaultLabel, ref lineNo);
             AddAccountLinesAlt(ref builder, code, reference, StringTable.GetString2(-1716988324), StringTable.GetString2(-1716767675), date, location, currencyCode, currencyRate, defaultLabel, ref lineNo);
             // Amounts the return does not post are still read from the record.
-            binder.aduq(string.Empty, decimal.Zero, string.Empty, ref lineNo, account2, amount2, StringTable.GetString2(-1716767675), 0, account3, amount3, StringTable.GetString2(-1716767675), 0, paymentAccount, account4, StringTable.GetString2(-1716767723), 0, account5, amount4, StringTable.GetString2(-1716767723), 0, account6, amount5, StringTable.GetString2(-1716767723), 0, account7, amount6, StringTable.GetString2(-1716767723), 0, account10, amount9, StringTable.GetString2(-1716767723), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, recordType, ref builder);
+            binder.PostTransactionEntries(string.Empty, decimal.Zero, string.Empty, ref lineNo, account2, amount2, StringTable.GetString2(-1716767675), 0, account3, amount3, StringTable.GetString2(-1716767675), 0, paymentAccount, account4, StringTable.GetString2(-1716767723), 0, account5, amount4, StringTable.GetString2(-1716767723), 0, account6, amount5, StringTable.GetString2(-1716767723), 0, account7, amount6, StringTable.GetString2(-1716767723), 0, account10, amount9, StringTable.GetString2(-1716767723), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, recordType, ref builder);
         }
         return result;
     }
@@ -2112,7 +2112,7 @@ internal sealed class ConfigReader {
                         account = defaultLabel;
                     }
                     lineNo = lineNo + 1;
-                    binder.aduq(account, computed, side, lineNo, recordCode, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
+                    binder.DistributeAmount(account, computed, side, lineNo, recordCode, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
                 }
             } else if (amount > decimal.Zero) {
                 // For the payment kind in that one currency, the amount is rounded to the
@@ -2128,7 +2128,7 @@ internal sealed class ConfigReader {
                     }
                 }
                 lineNo = lineNo + 1;
-                binder.aduq(account, amount, side, lineNo, recordCode, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
+                binder.DistributeAmount(account, amount, side, lineNo, recordCode, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
             }
         }
     }
@@ -2174,7 +2174,7 @@ internal sealed class ConfigReader {
             directionFilter = StringTable.GetString2(-1716989522);
             note = LookupProvider.GetAltLabelStatic(StringTable.GetString2(-1716778851));
         }
-        if (binder.aosg(account)) {
+        if (binder.QueryFlagByCode(account)) {
             balanceNote = note;
         }
         recordCode = documentNo;
@@ -2197,10 +2197,10 @@ internal sealed class ConfigReader {
                 // For this kind, the row account is replaced by the account bound to the row's
                 // location.
                 if (kind.Equals(StringTable.GetString2(-1716777189))) {
-                    lineAccount = binder.aduu(location);
+                    lineAccount = binder.QueryDescriptionByCode(location);
                 }
                 lineNo = lineNo + 1;
-                binder.aduq(lineAccount, amount, side, lineNo, recordCode, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, location, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.adul, string.Empty, ref builder);
+                binder.DistributeAmount(lineAccount, amount, side, lineNo, recordCode, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, location, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.TextKeyThree, string.Empty, ref builder);
             }
             // Non-positive amounts still add to the total, so a negative row reduces the balancing
             // line.
@@ -2215,7 +2215,7 @@ internal sealed class ConfigReader {
         // A total of zero or less writes no balancing line.
         if (total > decimal.Zero) {
             lineNo = lineNo + 1;
-            binder.aduq(account, total, side, lineNo, recordCode, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, location, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.adul, balanceNote, ref builder);
+            binder.DistributeAmount(account, total, side, lineNo, recordCode, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, location, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.TextKeyThree, balanceNote, ref builder);
         }
     }
     private void AddAccountLinesAlt(ref QueryBuilder2 builder, string code, string reference, string kind, string side, System.DateTime date, string location, string currencyCode, decimal currencyRate, string defaultLabel, ref int lineNo) {
@@ -2279,7 +2279,7 @@ internal sealed class ConfigReader {
                         account = defaultLabel;
                     }
                     lineNo = lineNo + 1;
-                    binder.aduq(account, computed, side, lineNo, recordCode, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
+                    binder.DistributeAmount(account, computed, side, lineNo, recordCode, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
                 }
             } else if (amount > decimal.Zero) {
                 if (kind.Equals(StringTable.GetString2(-1716988324)) && currencyCode.Equals(StringTable.GetString2(-1716946377))) {
@@ -2292,7 +2292,7 @@ internal sealed class ConfigReader {
                     }
                 }
                 lineNo = lineNo + 1;
-                binder.aduq(account, amount, side, lineNo, recordCode, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
+                binder.DistributeAmount(account, amount, side, lineNo, recordCode, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref builder);
             }
         }
     }
@@ -2326,7 +2326,7 @@ internal sealed class ConfigReader {
             description = BeepPlayer.ToText(record[StringTable.GetString2(-1716984757)]);
             debit = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716984828)]);
             credit = BeepPlayer.ToDecimal(record[StringTable.GetString2(-1716983821)]);
-            binder.aduq(code, ref builder);
+            binder.WriteSimpleAuditRecord(code, ref builder);
             lines = null;
             sql = StringTable.GetString2(-1717089207);
             sourceSession.Prepare(sql);
@@ -2341,11 +2341,11 @@ internal sealed class ConfigReader {
                     repository.BuildArchiveCommand(account, ref builder);
                     // Line credit and debit are passed in swapped order against the header call
                     // below, so each line is posted reversed.
-                    binder.aduq(code, date, statusText, lineCredit, lineDebit, reference, location, LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), description, ref builder, ref lineNo);
+                    binder.PostMonthlyEntries(code, date, statusText, lineCredit, lineDebit, reference, location, LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), description, ref builder, ref lineNo);
                 }
             }
             // The header line is posted even when the line query failed.
-            binder.aduq(code, date, debitAccount, creditAccount, debit, credit, reference, location, LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), description, ref builder, ref lineNo);
+            binder.PostPeriodEntries(code, date, debitAccount, creditAccount, debit, credit, reference, location, LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), description, ref builder, ref lineNo);
         }
         return result;
     }

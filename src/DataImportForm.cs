@@ -97,11 +97,11 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
     {
         LoadDatabaseNames();
 
-        defaultSetting1 = lookupBinder.aosd(StringTable.GetString2(-1716754049));
-        defaultSetting2 = lookupBinder.aosd(StringTable.GetString2(-1716754068));
-        defaultSetting3 = lookupBinder.aosd(StringTable.GetString2(-1716754124));
-        defaultSetting4 = lookupBinder.aosd(StringTable.GetString2(-1716754088));
-        defaultSetting5 = lookupBinder.aosd(StringTable.GetString2(-1716754144));
+        defaultSetting1 = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754049));
+        defaultSetting2 = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754068));
+        defaultSetting3 = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754124));
+        defaultSetting4 = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754088));
+        defaultSetting5 = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754144));
 
         // Both editors start with an empty value so EditValue is never null before the
         // mode-specific binding.
@@ -110,26 +110,26 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
 
         if (Settings2.aiom == Settings2.AppMode.Headquarters || Settings2.aiom == Settings2.AppMode.Branch)
         {
-            lookupBinder.aduq(lueSupplierAccount, Settings2.ainu);
-            lookupBinder.aduq(lueCustomerAccount, Settings2.ainv);
-            lueSupplierAccount.EditValue = lookupBinder.aosd(StringTable.GetString2(-1716754376));
-            lueCustomerAccount.EditValue = lookupBinder.aosd(StringTable.GetString2(-1716750935));
+            lookupBinder.BindLookUpExact(lueSupplierAccount, Settings2.ainu);
+            lookupBinder.BindLookUpExact(lueCustomerAccount, Settings2.ainv);
+            lueSupplierAccount.EditValue = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754376));
+            lueCustomerAccount.EditValue = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716750935));
         }
         else
         {
             if (Settings2.aiom == Settings2.AppMode.Server || Settings2.aiom == Settings2.AppMode.Standalone)
             {
-                lookupBinder.aduq(lueSupplierAccount, string.Empty, true, false);
-                lookupBinder.aduq(lueCustomerAccount, string.Empty, true, false);
+                lookupBinder.BindLookUpWithOptions(lueSupplierAccount, string.Empty, true, false);
+                lookupBinder.BindLookUpWithOptions(lueCustomerAccount, string.Empty, true, false);
             }
             else
             {
-                lookupBinder.aduq(lueSupplierAccount, string.Empty, true, true);
-                lookupBinder.aduq(lueCustomerAccount, string.Empty, true, true);
+                lookupBinder.BindLookUpWithOptions(lueSupplierAccount, string.Empty, true, true);
+                lookupBinder.BindLookUpWithOptions(lueCustomerAccount, string.Empty, true, true);
             }
 
-            lueSupplierAccount.EditValue = lookupBinder.aosd(StringTable.GetString2(-1716754376));
-            lueCustomerAccount.EditValue = lookupBinder.aosd(StringTable.GetString2(-1716750935));
+            lueSupplierAccount.EditValue = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754376));
+            lueCustomerAccount.EditValue = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716750935));
         }
 
         lblGuide.Text = StringTable.GetString2(-1716965836);
@@ -1503,9 +1503,9 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             string itemOption = string.Empty;
             // These three settings are read again for every row, not once per step like the five
             // defaults read in InitializeSettings.
-            string setting6 = lookupBinder.aosd(StringTable.GetString2(-1716754172));
-            string setting7 = lookupBinder.aosd(StringTable.GetString2(-1716754182));
-            string setting8 = lookupBinder.aosd(StringTable.GetString2(-1716754210));
+            string setting6 = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754172));
+            string setting7 = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754182));
+            string setting8 = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754210));
             bool saved = false;
             string optional1 = string.Empty;
             string optional2 = string.Empty;

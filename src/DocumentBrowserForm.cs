@@ -1019,7 +1019,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
 
     string sResult = string.Empty;
 
-    lookupBinder.BindDelete(orderNbr, ref gcha);
+    lookupBinder.WriteSimpleAuditRecord(orderNbr, ref gcha);
 
     // The branch is chosen by the row's status value, not by formKind. A status outside both alias
     // groups queues only the detail and header deletes.

@@ -245,7 +245,7 @@ public sealed class DocumentEditForm : XtraForm
 		this.lookupService.SaveAuditRecord(StringTable.GetString2(-1716700889), StringTable.GetString2(-1716772351), string.Empty, string.Empty);
 		this.lookupBinder = new LookupBinder();
 		this.scopeEdit.EditValue = Settings2.ActiveScope;
-		this.generatedCode = this.lookupBinder.GenerateCode(StringTable.GetString2(-1716754124));
+		this.generatedCode = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754124));
 		this.grid.DataSource = null;
 		this.userEdit.EditValue = Bootstrapper.CurrentUser;
 		this.totalEdit.EditValue = new decimal(0);

@@ -322,7 +322,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             // postings below replace them rather than add to them.
             if (Settings2.PostingMode == Settings2.ConfigMode.Average)
                 calculator.PostEntries(string.Empty, documentKey, fiscalYear, PriceCalculator2.PostingKind.Reverse, ref query);
-            configReader.PrepareDocument(documentKey, ref query);
+            configReader.WriteSimpleAuditRecord(documentKey, ref query);
             calculator.UpdateBalances(documentKey, fiscalYear, ref query);
             calculator.UpdateStock(documentKey, fiscalYear, ref query);
             WriteItemPostings(documentKey, ref query);

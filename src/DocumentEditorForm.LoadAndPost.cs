@@ -93,12 +93,12 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 {
                     if ((Settings2.UseTypeAccount && documentType.Equals(StringTable.GetString2(-1716777189))) || (this.fiscalYear.Equals(LocaleAliasTable.AliasGroup14Secondary) && documentType.Equals(StringTable.GetString2(-1716777189))))
                     {
-                        account = configReader.GetAccountByType(this.typeComboBox.EditValue.ToString());
+                        account = configReader.QueryDescriptionByCode(this.typeComboBox.EditValue.ToString());
                     }
                     // lineCounter2 is a form field, not a local, so entry numbers keep rising
                     // across every method that posts into the same journal during one save.
                     this.lineCounter2++;
-                    configReader.AddEntry(account, amount, journalCode, lineCounter2, documentNo, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), description, Convert.ToString(this.referenceEdit.EditValue), Convert.ToString(this.currencyBox.EditValue), Convert.ToDecimal(this.openingEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
+                    configReader.DistributeAmount(account, amount, journalCode, lineCounter2, documentNo, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), description, Convert.ToString(this.referenceEdit.EditValue), Convert.ToString(this.currencyBox.EditValue), Convert.ToDecimal(this.openingEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
                 }
                 if (documentType.Equals(StringTable.GetString2(-1716753187))) { discountTotal += amount; }
             }
@@ -125,7 +125,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                         }
                     }
                     this.lineCounter2++;
-                    configReader.AddEntry(account, lineAmount, journalCode, lineCounter2, documentNo, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), description, Convert.ToString(this.referenceEdit.EditValue), Convert.ToString(this.currencyBox.EditValue), Convert.ToDecimal(this.openingEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
+                    configReader.DistributeAmount(account, lineAmount, journalCode, lineCounter2, documentNo, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), description, Convert.ToString(this.referenceEdit.EditValue), Convert.ToString(this.currencyBox.EditValue), Convert.ToDecimal(this.openingEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
                 }
             }
         }

@@ -277,8 +277,8 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
             cmbType.Properties.Items.Add(StringTable.GetString2(-1716759480));
             cmbType.Properties.Items.Add(StringTable.GetString2(-1716759491));
             cmbType.EditValue = StringTable.GetString2(-1716759480);
-            _sourceAccount = _lookupBinder.GetDefaultAccount(StringTable.GetString2(-1716750997));
-            _targetAccount = _lookupBinder.GetDefaultAccount(StringTable.GetString2(-1716751161));
+            _sourceAccount = _lookupBinder.LookupNameAlias(StringTable.GetString2(-1716750997));
+            _targetAccount = _lookupBinder.LookupNameAlias(StringTable.GetString2(-1716751161));
         }
         else if (IsSecondGroup())
         {
@@ -290,8 +290,8 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
             cmbType.Properties.Items.Add(StringTable.GetString2(-1716758637));
             cmbType.Properties.Items.Add(StringTable.GetString2(-1716758632));
             cmbType.EditValue = StringTable.GetString2(-1716758637);
-            _sourceAccount = _lookupBinder.GetDefaultAccount(StringTable.GetString2(-1716753414));
-            _targetAccount = _lookupBinder.GetDefaultAccount(StringTable.GetString2(-1716753469));
+            _sourceAccount = _lookupBinder.LookupNameAlias(StringTable.GetString2(-1716753414));
+            _targetAccount = _lookupBinder.LookupNameAlias(StringTable.GetString2(-1716753469));
         }
         txtNumber.Text = string.Empty;
         _originalAmount = 0m;
@@ -320,13 +320,13 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
         _lookupService.FillByteMapCombo(cmbTargetCurrency);
         if (Settings2.CurrentMode == Settings2.AppMode.Basic || Settings2.CurrentMode == Settings2.AppMode.Standard)
         {
-            _lookupBinder.BindAccountLookup(slkSourceAccount, StringTable.GetString2(-1716780326), true, false);
-            _lookupBinder.BindAccountLookup(slkTargetAccount, string.Empty, true, false);
+            _lookupBinder.BindSearchLookUpWithOptions(slkSourceAccount, StringTable.GetString2(-1716780326), true, false);
+            _lookupBinder.BindSearchLookUpWithOptions(slkTargetAccount, string.Empty, true, false);
         }
         else
         {
-            _lookupBinder.BindAccountLookup(slkSourceAccount, StringTable.GetString2(-1716780326), true, true);
-            _lookupBinder.BindAccountLookup(slkTargetAccount, string.Empty, true, true);
+            _lookupBinder.BindSearchLookUpWithOptions(slkSourceAccount, StringTable.GetString2(-1716780326), true, true);
+            _lookupBinder.BindSearchLookUpWithOptions(slkTargetAccount, string.Empty, true, true);
         }
         slkSourceAccount.EditValue = _sourceAccount;
         slkTargetAccount.EditValue = _targetAccount;
@@ -463,7 +463,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
         string sideKey = isDebit ? StringTable.GetString2(-1716767675) : StringTable.GetString2(-1716767723);
         decimal debit = isDebit ? amount : 0m;
         decimal credit = isDebit ? 0m : amount;
-        _lookupBinder.AddJournalLine(lineNo, number, StringTable.GetString2(-1716767587), entryDate, StringTable.GetString2(-1716778092), note, account, sideKey, debit, credit, Convert.ToString(txtBranch.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultSource, label, ref query);
+        _lookupBinder.WriteAuditRecord(lineNo, number, StringTable.GetString2(-1716767587), entryDate, StringTable.GetString2(-1716778092), note, account, sideKey, debit, credit, Convert.ToString(txtBranch.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, label, ref query);
     }
 
     private void AppendJournalLines(string number, DateTime entryDate, ref QueryBuilder2 query)
@@ -570,7 +570,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
         decimal amount = Math.Round(Convert.ToDecimal(txtAmount.EditValue), Settings2.DecimalPlaces);
         if (cmbType.Text.Equals(StringTable.GetString2(-1716759491)) || cmbType.Text.Equals(StringTable.GetString2(-1716758637)))
         {
-            decimal balance = _lookupBinder.GetBalance(DateTime.Now, Convert.ToString(slkSourceAccount.EditValue));
+            decimal balance = _lookupBinder.ComputeBalanceAsOf(DateTime.Now, Convert.ToString(slkSourceAccount.EditValue));
             if (amount > _originalAmount && balance < amount - _originalAmount)
             {
                 ShowWarning(StringTable.GetString2(-1716760177));
@@ -760,7 +760,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
             query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), detailNumber, string.Empty);
             query.AddToBatch();
 
-            _lookupBinder.AppendJournalDelete(_originalNumber, ref query);
+            _lookupBinder.WriteSimpleAuditRecord(_originalNumber, ref query);
             AppendJournalLines(number, entryDate, ref query);
             BeepPlayer.SetProgress(20);
             if (!_originalNumber.Equals(number))
@@ -886,7 +886,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
             string errorText = string.Empty;
             BeepPlayer.SetProgress(30);
             number = _originalNumber;
-            _lookupBinder.AppendJournalDelete(number, ref query);
+            _lookupBinder.WriteSimpleAuditRecord(number, ref query);
             BeepPlayer.SetProgress(60);
             query.BeginStatement(QueryBuilder2.QueryMode.Delete, _detailTable);
             query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), number, string.Empty);
@@ -1027,11 +1027,11 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
 
     private void slkSourceAccount_EditValueChanged(object sender, EventArgs e)
     {
-        cmbCurrency.EditValue = _lookupBinder.GetCurrencyCode(slkSourceAccount.EditValue.ToString());
+        cmbCurrency.EditValue = _lookupBinder.QueryNameByCode(slkSourceAccount.EditValue.ToString());
         txtSourceBalance.EditValue = 0m;
         if (!slkSourceAccount.EditValue.ToString().Equals(string.Empty))
         {
-            decimal balance = _lookupBinder.GetBalance(DateTime.Now, slkSourceAccount.EditValue.ToString());
+            decimal balance = _lookupBinder.ComputeBalanceAsOf(DateTime.Now, slkSourceAccount.EditValue.ToString());
             txtSourceBalance.EditValue = balance;
             _sourceAccount = slkSourceAccount.EditValue.ToString();
         }
@@ -1119,10 +1119,10 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
         BeepPlayer.SetStatusText(DataValidationHelpers.StringText31);
         if (Settings2.CurrentMode == Settings2.AppMode.Basic || Settings2.CurrentMode == Settings2.AppMode.Standard)
         {
-            _lookupBinder.BindAccountLookup(slkSourceAccount, StringTable.GetString2(-1716780326), true, false);
+            _lookupBinder.BindSearchLookUpWithOptions(slkSourceAccount, StringTable.GetString2(-1716780326), true, false);
             return;
         }
-        _lookupBinder.BindAccountLookup(slkSourceAccount, StringTable.GetString2(-1716780326), true, true);
+        _lookupBinder.BindSearchLookUpWithOptions(slkSourceAccount, StringTable.GetString2(-1716780326), true, true);
     }
 
     private void txtAmount_Enter(object sender, EventArgs e)
@@ -1193,10 +1193,10 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
     {
         if (Settings2.CurrentMode == Settings2.AppMode.Basic || Settings2.CurrentMode == Settings2.AppMode.Standard)
         {
-            _lookupBinder.BindAccountLookup(slkTargetAccount, string.Empty, true, false);
+            _lookupBinder.BindSearchLookUpWithOptions(slkTargetAccount, string.Empty, true, false);
             return;
         }
-        _lookupBinder.BindAccountLookup(slkTargetAccount, string.Empty, true, true);
+        _lookupBinder.BindSearchLookUpWithOptions(slkTargetAccount, string.Empty, true, true);
     }
 
     private void cmbType_SelectedIndexChanged(object sender, EventArgs e)
@@ -1230,7 +1230,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
 
     private void slkTargetAccount_EditValueChanged(object sender, EventArgs e)
     {
-        cmbTargetCurrency.EditValue = _lookupBinder.GetCurrencyCode(slkTargetAccount.EditValue.ToString());
+        cmbTargetCurrency.EditValue = _lookupBinder.QueryNameByCode(slkTargetAccount.EditValue.ToString());
         if (!slkTargetAccount.EditValue.ToString().Equals(string.Empty))
         {
             _targetAccount = slkTargetAccount.EditValue.ToString();

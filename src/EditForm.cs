@@ -94,12 +94,12 @@ public sealed class EditForm : DevExpress.XtraEditors.XtraForm
 		this.txtName.EditValue = string.Empty;
 		if (Settings2.aiom == Settings2.AppMode.Ao || Settings2.aiom == Settings2.AppMode.Cs)
 		{
-			this.lookupBinder.aduq(this.lookUp1, string.Empty, true, false);
-			this.lookupBinder.aduq(this.lookUp2, string.Empty, true, false);
+			this.lookupBinder.BindLookUpWithOptions(this.lookUp1, string.Empty, true, false);
+			this.lookupBinder.BindLookUpWithOptions(this.lookUp2, string.Empty, true, false);
 			return;
 		}
-		this.lookupBinder.aduq(this.lookUp1, string.Empty, true, true);
-		this.lookupBinder.aduq(this.lookUp2, string.Empty, true, true);
+		this.lookupBinder.BindLookUpWithOptions(this.lookUp1, string.Empty, true, true);
+		this.lookupBinder.BindLookUpWithOptions(this.lookUp2, string.Empty, true, true);
 	}
 
 	private void LoadRecord()
@@ -302,12 +302,12 @@ public sealed class EditForm : DevExpress.XtraEditors.XtraForm
 	{
 		if (Settings2.aiom == Settings2.AppMode.Ao || Settings2.aiom == Settings2.AppMode.Cs)
 		{
-			this.lookupBinder.aduq(this.lookUp1, string.Empty, true, false);
-			this.lookupBinder.aduq(this.lookUp2, string.Empty, true, false);
+			this.lookupBinder.BindLookUpWithOptions(this.lookUp1, string.Empty, true, false);
+			this.lookupBinder.BindLookUpWithOptions(this.lookUp2, string.Empty, true, false);
 			return;
 		}
-		this.lookupBinder.aduq(this.lookUp1, string.Empty, true, true);
-		this.lookupBinder.aduq(this.lookUp2, string.Empty, true, true);
+		this.lookupBinder.BindLookUpWithOptions(this.lookUp1, string.Empty, true, true);
+		this.lookupBinder.BindLookUpWithOptions(this.lookUp2, string.Empty, true, true);
 	}
 
 	protected override void Dispose(bool disposing)

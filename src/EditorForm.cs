@@ -362,17 +362,17 @@ public sealed partial class EditorForm : XtraForm
 		// including those with no branch in ApplyPageVisibility, passes true.
 		if (Settings2.CurrentMode == Settings2.AppMode.PosSale || Settings2.CurrentMode == Settings2.AppMode.PosMaster)
 		{
-			lookupBinder.BindLookup(FirstLookup, string.Empty, true, false);
-			lookupBinder.BindLookup(SecondLookup, string.Empty, true, false);
-			lookupBinder.BindLookup(ThirdLookup, string.Empty, true, false);
-			lookupBinder.BindLookup(FourthLookup, string.Empty, true, false);
+			lookupBinder.BindLookUpWithOptions(FirstLookup, string.Empty, true, false);
+			lookupBinder.BindLookUpWithOptions(SecondLookup, string.Empty, true, false);
+			lookupBinder.BindLookUpWithOptions(ThirdLookup, string.Empty, true, false);
+			lookupBinder.BindLookUpWithOptions(FourthLookup, string.Empty, true, false);
 		}
 		else
 		{
-			lookupBinder.BindLookup(FirstLookup, string.Empty, true, true);
-			lookupBinder.BindLookup(SecondLookup, string.Empty, true, true);
-			lookupBinder.BindLookup(ThirdLookup, string.Empty, true, true);
-			lookupBinder.BindLookup(FourthLookup, string.Empty, true, true);
+			lookupBinder.BindLookUpWithOptions(FirstLookup, string.Empty, true, true);
+			lookupBinder.BindLookUpWithOptions(SecondLookup, string.Empty, true, true);
+			lookupBinder.BindLookUpWithOptions(ThirdLookup, string.Empty, true, true);
+			lookupBinder.BindLookUpWithOptions(FourthLookup, string.Empty, true, true);
 		}
 		// Runs after binding so it sees the lookups in their bound state.
 		ToggleLookups();

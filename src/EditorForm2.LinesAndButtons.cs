@@ -367,7 +367,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
 			uf_assister.BeginBatch();
 			BeepPlayer.SetProgress(30);
-			journal.aduq(ls_book_id, ref uf_assister);
+			journal.WriteSimpleAuditRecord(ls_book_id, ref uf_assister);
 			// Line posting is queued only in the Standard configuration, after the journal step
 			// and before the rate steps.
 			if (Settings2.aiok == Settings2.ConfigMode.Standard)

@@ -552,7 +552,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
             // AddTotalLines takes itemRowCount by ref and advances it. The lines below continue
             // numbering from where it stops.
-            journal.AddTotalLines(contactText, creditAmount, sideA, ref itemRowCount,
+            journal.PostTransactionEntries(contactText, creditAmount, sideA, ref itemRowCount,
                 customField2, balanceValue, sideB, 0,
                 customField3, feeAmount, sideA, 0,
                 filterExpression, filterLabel, sideB, 0,
@@ -569,17 +569,17 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
             string reviewNote;
             itemRowCount++;
-            journal.AddJournalLine(departmentCode, adjustmentAmount, sideA, itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText,
+            journal.DistributeAmount(departmentCode, adjustmentAmount, sideA, itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText,
                 reference, paymentType, journalQuantity, LookupBinder.DefaultReportOptions, string.Empty, ref insertQuery);
             itemRowCount++;
-            journal.AddJournalLine(nameText, computedPrice, sideB, itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText,
+            journal.DistributeAmount(nameText, computedPrice, sideB, itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText,
                 reference, paymentType, journalQuantity, LookupBinder.DefaultReportOptions, string.Empty, ref insertQuery);
             itemRowCount++;
             // The debit line of the charges pair. The matching credit follows.
-            journal.AddJournalLine(noteText, chargesTotal, sideA, itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText,
+            journal.DistributeAmount(noteText, chargesTotal, sideA, itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText,
                 reference, paymentType, journalQuantity, LookupBinder.DefaultReportOptions, string.Empty, ref insertQuery);
             itemRowCount++;
-            journal.AddJournalLine(termsText, chargesTotal, sideB, itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText,
+            journal.DistributeAmount(termsText, chargesTotal, sideB, itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText,
                 reference, paymentType, journalQuantity, LookupBinder.DefaultReportOptions, string.Empty, ref insertQuery);
 
             // A positive lastAmount adds one debit and one equal credit. Any other description
@@ -589,24 +589,24 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 if (description.Equals(StringTable.GetString2(-1716777903)))
                 {
                     itemRowCount++;
-                    reviewNote = journal.IsReviewAccount(customField4) ? reviewText : string.Empty;
-                    journal.AddJournalEntry(itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText, customField4, sideA, lastAmount, decimal.Zero,
+                    reviewNote = journal.QueryFlagByCode(customField4) ? reviewText : string.Empty;
+                    journal.WriteAuditRecord(itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText, customField4, sideA, lastAmount, decimal.Zero,
                         reference, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, reviewNote, ref insertQuery);
 
                     itemRowCount++;
-                    reviewNote = journal.IsReviewAccount(filterText) ? reviewText : string.Empty;
-                    journal.AddJournalEntry(itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText, filterText, sideB, decimal.Zero, lastAmount,
+                    reviewNote = journal.QueryFlagByCode(filterText) ? reviewText : string.Empty;
+                    journal.WriteAuditRecord(itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText, filterText, sideB, decimal.Zero, lastAmount,
                         reference, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, reviewNote, ref insertQuery);
                 }
                 else if (description.Equals(StringTable.GetString2(-1716766739)))
                 {
                     itemRowCount++;
-                    reviewNote = journal.IsReviewAccount(customField4) ? approvalText : string.Empty;
-                    journal.AddJournalEntry(itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText, customField4, sideA, lastAmount, decimal.Zero,
+                    reviewNote = journal.QueryFlagByCode(customField4) ? approvalText : string.Empty;
+                    journal.WriteAuditRecord(itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText, customField4, sideA, lastAmount, decimal.Zero,
                         reference, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, reviewNote, ref insertQuery);
 
                     itemRowCount++;
-                    journal.AddJournalEntry(itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText, fileName, sideB, decimal.Zero, lastAmount,
+                    journal.WriteAuditRecord(itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText, fileName, sideB, decimal.Zero, lastAmount,
                         reference, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref insertQuery);
                 }
             }
@@ -1199,7 +1199,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             // lines below replace them instead of doubling them.
             lockService.RemoveEntries(defaultName, ref updateQuery);
             lockService.RemovePayments(defaultName, ref updateQuery);
-            journal.DeleteVoucher(defaultName, ref updateQuery);
+            journal.WriteSimpleAuditRecord(defaultName, ref updateQuery);
 
             // The same action rule as for new vouchers keeps the box amount out of the journal.
             if (actionCombo.Text.Equals(StringTable.GetString2(-1716946377)))
@@ -1222,7 +1222,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             decimal journalQuantity = Convert.ToDecimal(quantityEdit.EditValue);
             decimal chargesTotal = chargeOneAmount + chargeTwoAmount + chargeThreeAmount + balanceAmount;
 
-            journal.AddTotalLines(contactText, creditAmount, sideA, ref itemRowCount,
+            journal.PostTransactionEntries(contactText, creditAmount, sideA, ref itemRowCount,
                 customField2, balanceValue, sideB, 0,
                 customField3, feeAmount, sideA, 0,
                 filterExpression, filterLabel, sideB, 0,
@@ -1239,16 +1239,16 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
             string reviewNote = string.Empty;
             itemRowCount++;
-            journal.AddJournalLine(departmentCode, adjustmentAmount, sideA, itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText,
+            journal.DistributeAmount(departmentCode, adjustmentAmount, sideA, itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText,
                 reference, paymentType, journalQuantity, LookupBinder.DefaultReportOptions, string.Empty, ref updateQuery);
             itemRowCount++;
-            journal.AddJournalLine(nameText, computedPrice, sideB, itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText,
+            journal.DistributeAmount(nameText, computedPrice, sideB, itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText,
                 reference, paymentType, journalQuantity, LookupBinder.DefaultReportOptions, string.Empty, ref updateQuery);
             itemRowCount++;
-            journal.AddJournalLine(noteText, chargesTotal, sideA, itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText,
+            journal.DistributeAmount(noteText, chargesTotal, sideA, itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText,
                 reference, paymentType, journalQuantity, LookupBinder.DefaultReportOptions, string.Empty, ref updateQuery);
             itemRowCount++;
-            journal.AddJournalLine(termsText, chargesTotal, sideB, itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText,
+            journal.DistributeAmount(termsText, chargesTotal, sideB, itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText,
                 reference, paymentType, journalQuantity, LookupBinder.DefaultReportOptions, string.Empty, ref updateQuery);
 
             if (lastAmount > decimal.Zero)
@@ -1256,24 +1256,24 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 if (description.Equals(StringTable.GetString2(-1716777903)))
                 {
                     itemRowCount++;
-                    reviewNote = journal.IsReviewAccount(customField4) ? reviewText : string.Empty;
-                    journal.AddJournalEntry(itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText, customField4, sideA, lastAmount, decimal.Zero,
+                    reviewNote = journal.QueryFlagByCode(customField4) ? reviewText : string.Empty;
+                    journal.WriteAuditRecord(itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText, customField4, sideA, lastAmount, decimal.Zero,
                         reference, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, reviewNote, ref updateQuery);
 
                     itemRowCount++;
-                    reviewNote = journal.IsReviewAccount(filterText) ? approvalText : string.Empty;
-                    journal.AddJournalEntry(itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText, filterText, sideB, decimal.Zero, lastAmount,
+                    reviewNote = journal.QueryFlagByCode(filterText) ? approvalText : string.Empty;
+                    journal.WriteAuditRecord(itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText, filterText, sideB, decimal.Zero, lastAmount,
                         reference, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, reviewNote, ref updateQuery);
                 }
                 else if (description.Equals(StringTable.GetString2(-1716766739)))
                 {
                     itemRowCount++;
-                    reviewNote = journal.IsReviewAccount(customField4) ? approvalText : string.Empty;
-                    journal.AddJournalEntry(itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText, customField4, sideA, lastAmount, decimal.Zero,
+                    reviewNote = journal.QueryFlagByCode(customField4) ? approvalText : string.Empty;
+                    journal.WriteAuditRecord(itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText, customField4, sideA, lastAmount, decimal.Zero,
                         reference, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, reviewNote, ref updateQuery);
 
                     itemRowCount++;
-                    journal.AddJournalEntry(itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText, fileName, sideB, decimal.Zero, lastAmount,
+                    journal.WriteAuditRecord(itemRowCount, voucherCode, voucherType, entryTime, journalSource, memoText, fileName, sideB, decimal.Zero, lastAmount,
                         reference, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, reviewNote, ref updateQuery);
                 }
             }

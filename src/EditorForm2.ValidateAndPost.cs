@@ -363,12 +363,12 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                     if ((Settings2.LinkAccounts && tipe.Equals(StringTable.GetString2(-1716777189))) ||
                         (branchCode2.Equals(LocaleAliasTable.AliasGroup08Secondary) && tipe.Equals(StringTable.GetString2(-1716777189))))
                     {
-                        Name = journal.aduu(currencyCombo.EditValue.ToString());
+                        Name = journal.QueryDescriptionByCode(currencyCombo.EditValue.ToString());
                     }
                     // itemRowCount is shared across calls and increases before each posted line,
                     // so line numbers stay unique within the document.
                     itemRowCount++;
-                    journal.aduq(Name, Disc_4Temp, NPWP, itemRowCount, str, StringTable.GetString2(-1716767587), tgl,
+                    journal.DistributeAmount(Name, Disc_4Temp, NPWP, itemRowCount, str, StringTable.GetString2(-1716767587), tgl,
                         StringTable.GetString2(-1716778092), NoFaktur, Convert.ToString(referenceEdit.EditValue),
                         Convert.ToString(paymentTypeEdit.EditValue),
                         Convert.ToDecimal(quantityEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
@@ -407,7 +407,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 // banker's rounding would give.
                 Qty = Math.Round(Qty, Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
                 itemRowCount++;
-                journal.aduq(Name, Qty, NPWP, itemRowCount, str, StringTable.GetString2(-1716767587), tgl,
+                journal.DistributeAmount(Name, Qty, NPWP, itemRowCount, str, StringTable.GetString2(-1716767587), tgl,
                     StringTable.GetString2(-1716778092), NoFaktur, Convert.ToString(referenceEdit.EditValue),
                     Convert.ToString(paymentTypeEdit.EditValue),
                     Convert.ToDecimal(quantityEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);

@@ -24,27 +24,27 @@ public sealed partial class EditorForm2
         // through that new binder.
         ResetLayout();
         journal = new LookupBinder();
-        customField1 = journal.ReadValue(StringTable.GetString2(-1716750978));
-        customField2 = journal.ReadValue(StringTable.GetString2(-1716750973));
-        customField3 = journal.ReadValue(StringTable.GetString2(-1716750914));
-        customField4 = journal.ReadValue(StringTable.GetString2(-1716750997));
-        filterText = journal.ReadValue(StringTable.GetString2(-1716751161));
-        currencyCode = journal.ReadValue(StringTable.GetString2(-1716750935));
+        customField1 = journal.LookupNameAlias(StringTable.GetString2(-1716750978));
+        customField2 = journal.LookupNameAlias(StringTable.GetString2(-1716750973));
+        customField3 = journal.LookupNameAlias(StringTable.GetString2(-1716750914));
+        customField4 = journal.LookupNameAlias(StringTable.GetString2(-1716750997));
+        filterText = journal.LookupNameAlias(StringTable.GetString2(-1716751161));
+        currencyCode = journal.LookupNameAlias(StringTable.GetString2(-1716750935));
         // The fallback starts out equal to the currency code read just above.
         fallbackValue = currencyCode;
-        noteText = journal.ReadValue(StringTable.GetString2(-1716751034));
-        filterLabel = journal.ReadValue(StringTable.GetString2(-1716750783));
-        costCenter = journal.ReadValue(StringTable.GetString2(-1716751082));
-        projectCode = journal.ReadValue(StringTable.GetString2(-1716751103));
-        departmentCode = journal.ReadValue(StringTable.GetString2(-1716751105));
-        contactText = journal.ReadValue(StringTable.GetString2(-1716751127));
-        termsText = journal.ReadValue(StringTable.GetString2(-1716751056));
-        nameText = journal.ReadValue(StringTable.GetString2(-1716751184));
-        lookupText = journal.ReadValue(StringTable.GetString2(-1716754068));
-        codeText = journal.ReadValue(StringTable.GetString2(-1716754172));
+        noteText = journal.LookupNameAlias(StringTable.GetString2(-1716751034));
+        filterLabel = journal.LookupNameAlias(StringTable.GetString2(-1716750783));
+        costCenter = journal.LookupNameAlias(StringTable.GetString2(-1716751082));
+        projectCode = journal.LookupNameAlias(StringTable.GetString2(-1716751103));
+        departmentCode = journal.LookupNameAlias(StringTable.GetString2(-1716751105));
+        contactText = journal.LookupNameAlias(StringTable.GetString2(-1716751127));
+        termsText = journal.LookupNameAlias(StringTable.GetString2(-1716751056));
+        nameText = journal.LookupNameAlias(StringTable.GetString2(-1716751184));
+        lookupText = journal.LookupNameAlias(StringTable.GetString2(-1716754068));
+        codeText = journal.LookupNameAlias(StringTable.GetString2(-1716754172));
 
-        fileName = journal.ReadValue(StringTable.GetString2(-1716751880));
-        footerText = journal.ReadValue(StringTable.GetString2(-1716751913));
+        fileName = journal.LookupNameAlias(StringTable.GetString2(-1716751880));
+        footerText = journal.LookupNameAlias(StringTable.GetString2(-1716751913));
         exportService = new LookupProvider();
         approvalText = exportService.GetAltLabelByKey(StringTable.GetString2(-1716742889));
         reviewText = exportService.GetAltLabelByKey(StringTable.GetString2(-1716778669));

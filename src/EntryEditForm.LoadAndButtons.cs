@@ -433,7 +433,7 @@ public sealed partial class EntryEditForm : XtraForm
             query = new QueryBuilder2();
             // The detail statements come first, then the deletes on defaultName and auditAction
             // keyed by the entry code. They all run as one batch in a single ExecuteBatch.
-            entryRepository.AppendDetailQueries(entryCode, ref query);
+            entryRepository.WriteSimpleAuditRecord(entryCode, ref query);
             query.BeginStatement(QueryBuilder2.QueryMode.Delete, defaultName);
             query.AddCondition(StringTable.GetString2(-1716777434), "=", entryCode, string.Empty);
 

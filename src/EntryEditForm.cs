@@ -500,10 +500,10 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm {
         categoryBox.Text = string.Empty;
         // The defaults are read again from settings on every reset, so changes made elsewhere take
         // effect on the next new document without reopening the form.
-        defaultTax = entryRepository.ReadSetting(StringTable.GetString2(-1716750790));
-        defaultRate = entryRepository.ReadSetting(StringTable.GetString2(-1716750822));
-        this.defaultDiscount = this.entryRepository.ReadSetting(StringTable.GetString2(-1716754355));
-        this.defaultShipping = this.entryRepository.ReadSetting(StringTable.GetString2(-1716750783));
+        defaultTax = entryRepository.LookupNameAlias(StringTable.GetString2(-1716750790));
+        defaultRate = entryRepository.LookupNameAlias(StringTable.GetString2(-1716750822));
+        this.defaultDiscount = this.entryRepository.LookupNameAlias(StringTable.GetString2(-1716754355));
+        this.defaultShipping = this.entryRepository.LookupNameAlias(StringTable.GetString2(-1716750783));
         this.rateEdit.EditValue = new decimal(0);
         this.baseAmountInput.EditValue = new decimal(0);
         this.adjustmentEdit.EditValue = new decimal(0);

@@ -1263,9 +1263,9 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
     private void ClearForm()
     {
-        defaultCustomer = lookupBinder.GetDefaultValue(StringTable.GetString2(-1716754376));
-        defaultAccount = lookupBinder.GetDefaultValue(StringTable.GetString2(-1716753469));
-        classCode = lookupBinder.GetDefaultValue(StringTable.GetString2(-1716750612));
+        defaultCustomer = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754376));
+        defaultAccount = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716753469));
+        classCode = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716750612));
         teTransactionNo.Text = string.Empty;
         teBranch.EditValue = Settings2.ActiveScope;
         if (!teTransactionDate.Properties.ReadOnly)
@@ -1298,11 +1298,11 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
         lookupService.LoadLookupByCode(lueCustomer, StringTable.GetString2(-1716758612));
         if (Settings2.RunMode == Settings2.AppMode.Master || Settings2.RunMode == Settings2.AppMode.Standalone)
         {
-            lookupBinder.BindAccounts(lueAccount, string.Empty, true, false);
+            lookupBinder.BindLookUpWithOptions(lueAccount, string.Empty, true, false);
         }
         else
         {
-            lookupBinder.BindAccounts(lueAccount, StringTable.GetString2(-1716780326), true, true);
+            lookupBinder.BindLookUpWithOptions(lueAccount, StringTable.GetString2(-1716780326), true, true);
         }
 
         lueAccount.EditValue = string.Empty;
@@ -1760,7 +1760,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                     string reference = BeepPlayer.ToText(dr1[StringTable.GetString2(-1716722494)]);
                     string remark = StringTable.GetString2(-1716985249) + docRef + StringTable.GetString2(-1716771662) + teDescription.Text;
 
-                    lookupBinder.PostLedger(trandesc, tmpdate, reference, discount, payment, remark, System.Convert.ToString(teBranch.EditValue), LookupBinder.DefaultLedgerType, StringTable.GetString2(-1716767707), tranMode, ref objstep, ref dttrancount);
+                    lookupBinder.PostMonthlyEntries(trandesc, tmpdate, reference, discount, payment, remark, System.Convert.ToString(teBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767707), tranMode, ref objstep, ref dttrancount);
 
                     transactionRepository.BuildInsertCommand(docRef, owner, discount, payment, ref objstep);
 
@@ -1773,7 +1773,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             // This is one line for the whole receipt against the chosen account and class, using
             // the header totals. It is posted after all per-row lines, on the same builder and
             // counter.
-            lookupBinder.PostLedger(trandesc, tmpdate, lueAccount.EditValue.ToString(), classCode, System.Convert.ToDecimal(teTotalSum.EditValue), System.Convert.ToDecimal(teDiscountSum.EditValue), teDescription.Text, System.Convert.ToString(teBranch.EditValue), LookupBinder.DefaultLedgerType, StringTable.GetString2(-1716767707), tranMode, ref objstep, ref dttrancount);
+            lookupBinder.PostPeriodEntries(trandesc, tmpdate, lueAccount.EditValue.ToString(), classCode, System.Convert.ToDecimal(teTotalSum.EditValue), System.Convert.ToDecimal(teDiscountSum.EditValue), teDescription.Text, System.Convert.ToString(teBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767707), tranMode, ref objstep, ref dttrancount);
 
             // AssignNewDocNo already copied the stored number into currentDocNo. So this runs only
             // when the user typed their own number over the placeholder shown by
@@ -1945,7 +1945,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
             // All ledger lines of the old number are removed here, and every row is posted again
             // below. Skipping a row in the loop would lose its ledger line.
-            lookupBinder.RemoveLedger(currentDocNo, ref updateStep);
+            lookupBinder.WriteSimpleAuditRecord(currentDocNo, ref updateStep);
 
             BeepPlayer.SetProgress(20);
 
@@ -2042,7 +2042,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                         string reference = BeepPlayer.ToText(dr[StringTable.GetString2(-1716722494)]);
                         string remark = StringTable.GetString2(-1716985249) + docRef + StringTable.GetString2(-1716771662) + teDescription.Text;
 
-                        lookupBinder.PostLedger(trandesc, tmpdate, reference, discount, payment, remark, System.Convert.ToString(teBranch.EditValue), LookupBinder.DefaultLedgerType, StringTable.GetString2(-1716767707), tranMode, ref updateStep, ref dttrancount);
+                        lookupBinder.PostMonthlyEntries(trandesc, tmpdate, reference, discount, payment, remark, System.Convert.ToString(teBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767707), tranMode, ref updateStep, ref dttrancount);
                     }
                     else if (BeepPlayer.ToText(dr[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                     {
@@ -2073,7 +2073,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                             string reference = BeepPlayer.ToText(dr[StringTable.GetString2(-1716722494)]);
                             string remark = StringTable.GetString2(-1716985249) + docRef + StringTable.GetString2(-1716771662) + teDescription.Text;
 
-                            lookupBinder.PostLedger(trandesc, tmpdate, reference, discount, payment, remark, System.Convert.ToString(teBranch.EditValue), LookupBinder.DefaultLedgerType, StringTable.GetString2(-1716767707), tranMode, ref updateStep, ref dttrancount);
+                            lookupBinder.PostMonthlyEntries(trandesc, tmpdate, reference, discount, payment, remark, System.Convert.ToString(teBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767707), tranMode, ref updateStep, ref dttrancount);
                         }
                     }
                     else
@@ -2091,7 +2091,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                         string reference = BeepPlayer.ToText(dr[StringTable.GetString2(-1716722494)]);
                         string remark = StringTable.GetString2(-1716985249) + docRef + StringTable.GetString2(-1716771662) + teDescription.Text;
 
-                        lookupBinder.PostLedger(trandesc, tmpdate, reference, discount, payment, remark, System.Convert.ToString(teBranch.EditValue), LookupBinder.DefaultLedgerType, StringTable.GetString2(-1716767707), tranMode, ref updateStep, ref dttrancount);
+                        lookupBinder.PostMonthlyEntries(trandesc, tmpdate, reference, discount, payment, remark, System.Convert.ToString(teBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767707), tranMode, ref updateStep, ref dttrancount);
                     }
 
                     count++;
@@ -2099,7 +2099,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                 }
             }
 
-            lookupBinder.PostLedger(trandesc, tmpdate, lueAccount.EditValue.ToString(), classCode, System.Convert.ToDecimal(teTotalSum.EditValue), System.Convert.ToDecimal(teDiscountSum.EditValue), teDescription.Text, System.Convert.ToString(teBranch.EditValue), LookupBinder.DefaultLedgerType, StringTable.GetString2(-1716767707), tranMode, ref updateStep, ref dttrancount);
+            lookupBinder.PostPeriodEntries(trandesc, tmpdate, lueAccount.EditValue.ToString(), classCode, System.Convert.ToDecimal(teTotalSum.EditValue), System.Convert.ToDecimal(teDiscountSum.EditValue), teDescription.Text, System.Convert.ToString(teBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767707), tranMode, ref updateStep, ref dttrancount);
 
             if (tranMode.Equals(StringTable.GetString2(-1716778079)) && ceHasSign.Checked)
             {
@@ -2200,7 +2200,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
             if (mode.Equals(StringTable.GetString2(-1717004142)))
             {
-                lookupBinder.PostLedger(docNo, clearDate, reference, decimal.Zero, amount, remark, branch, LookupBinder.DefaultLedgerType, StringTable.GetString2(-1716767707), rowMode, ref objstep, ref dttrancount);
+                lookupBinder.PostMonthlyEntries(docNo, clearDate, reference, decimal.Zero, amount, remark, branch, LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767707), rowMode, ref objstep, ref dttrancount);
             }
         }
 
@@ -2208,7 +2208,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
         // rows came back, mode is empty and nothing is posted.
         if (mode.Equals(StringTable.GetString2(-1717004142)))
         {
-            lookupBinder.PostLedger(docNo, clearDate, account, string.Empty, accountAmount, decimal.Zero, description, branch, LookupBinder.DefaultLedgerType, StringTable.GetString2(-1716767707), string.Empty, ref objstep, ref dttrancount);
+            lookupBinder.PostPeriodEntries(docNo, clearDate, account, string.Empty, accountAmount, decimal.Zero, description, branch, LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767707), string.Empty, ref objstep, ref dttrancount);
         }
     }
 
@@ -2546,7 +2546,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             // The reversals read the stored detail rows, not the grid, so they undo exactly what
             // was posted. All of them run before the detail and master deletes, in one Execute.
             objstep = new QueryBuilder2();
-            lookupBinder.RemoveLedger(docNo, ref objstep);
+            lookupBinder.WriteSimpleAuditRecord(docNo, ref objstep);
             priceCalculator.RemoveCreditEntry(docNo, ownerCode, ref objstep);
             ReverseDetailBalances(docNo, ref objstep);
 
@@ -3169,7 +3169,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
     {
         // Currency and rate follow the chosen account. The rate editor is then enabled only for a
         // foreign currency.
-        teCurrency.EditValue = lookupBinder.GetAccountCurrency(lueAccount.EditValue.ToString());
+        teCurrency.EditValue = lookupBinder.QueryNameByCode(lueAccount.EditValue.ToString());
         teExchangeRate.EditValue = lookupService.GetCurrencyRate(teCurrency.Text);
         UpdateRateEnabled();
         RecalculateTotals();
@@ -3246,11 +3246,11 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
     {
         if (Settings2.RunMode == Settings2.AppMode.Master || Settings2.RunMode == Settings2.AppMode.Standalone)
         {
-            lookupBinder.BindAccounts(lueAccount, string.Empty, true, false);
+            lookupBinder.BindLookUpWithOptions(lueAccount, string.Empty, true, false);
         }
         else
         {
-            lookupBinder.BindAccounts(lueAccount, StringTable.GetString2(-1716780326), true, true);
+            lookupBinder.BindLookUpWithOptions(lueAccount, StringTable.GetString2(-1716780326), true, true);
         }
     }
 

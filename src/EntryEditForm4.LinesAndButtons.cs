@@ -196,7 +196,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             // executed together further down, so the order in which they are appended is the order
             // in which they run.
             lq.BeginBatch();
-            ResourceText.aduq(nksh, ref lq);
+            ResourceText.WriteSimpleAuditRecord(nksh, ref lq);
 
             SyncBalancesWithoutAllocation(ref lq, nksh);
             BeepPlayer.SetProgress(30);

@@ -320,14 +320,14 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 // the selected status instead of the one read from the row.
                 if (Settings2.UseStatusAccount && entryType.Equals(StringTable.GetString2(-1716777189)))
                 {
-                    account = ResourceText.GetAccount(StatusCombo.EditValue.ToString());
+                    account = ResourceText.QueryDescriptionByCode(StatusCombo.EditValue.ToString());
                 }
                 // lineIndex is a form-level counter, so entry numbers keep rising across every
                 // PostLedgerEntry call in the same save.
                 lineIndex++;
-                ResourceText.AddEntry(account, amount, reference, lineIndex, documentCode, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), description,
+                ResourceText.DistributeAmount(account, amount, reference, lineIndex, documentCode, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), description,
                     Convert.ToString(CurrencyEdit.EditValue), Convert.ToString(TypeCombo.EditValue), Convert.ToDecimal(TaxRateEdit.EditValue),
-                    LookupBinder.DefaultBranch, string.Empty, ref query);
+                    LookupBinder.DefaultReportOptions, string.Empty, ref query);
             }
         }
     }

@@ -512,14 +512,14 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		}
 		// A new binder is created on each reset, so the captions below are read fresh each time.
 		this.ResourceText = new LookupBinder();
-		this.customerFilter = this.ResourceText.GetText(StringTable.GetString2(-1716753550));
-		this.labelNumber = this.ResourceText.GetText(StringTable.GetString2(-1716753531));
-		this.labelCustomer = this.ResourceText.GetText(StringTable.GetString2(-1716753476));
-		this.dateFilter = this.ResourceText.GetText(StringTable.GetString2(-1716753567));
-		this.contactName = this.ResourceText.GetText(StringTable.GetString2(-1716753570));
-		this.labelDiscount = this.ResourceText.GetText(StringTable.GetString2(-1716753495));
-		this.labelTotal = this.ResourceText.GetText(StringTable.GetString2(-1716750783));
-		this.labelNote = this.ResourceText.GetText(StringTable.GetString2(-1716754124));
+		this.customerFilter = this.ResourceText.LookupNameAlias(StringTable.GetString2(-1716753550));
+		this.labelNumber = this.ResourceText.LookupNameAlias(StringTable.GetString2(-1716753531));
+		this.labelCustomer = this.ResourceText.LookupNameAlias(StringTable.GetString2(-1716753476));
+		this.dateFilter = this.ResourceText.LookupNameAlias(StringTable.GetString2(-1716753567));
+		this.contactName = this.ResourceText.LookupNameAlias(StringTable.GetString2(-1716753570));
+		this.labelDiscount = this.ResourceText.LookupNameAlias(StringTable.GetString2(-1716753495));
+		this.labelTotal = this.ResourceText.LookupNameAlias(StringTable.GetString2(-1716750783));
+		this.labelNote = this.ResourceText.LookupNameAlias(StringTable.GetString2(-1716754124));
 		this.codeEdit.Text = string.Empty;
 		this.CurrencyEdit.EditValue = Settings2.ActiveScope;
 		// The date default depends on the read-only state already applied. An editable date starts

@@ -336,7 +336,7 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
         refundChangeAmtTextEdit.Enabled = false;
         codeTextEdit.Focus();
 
-        lookupBinder.LoadRemarkLookup(remarkIdLookUpEdit, StringTable.GetString2(-1716777903), true);
+        lookupBinder.BindLookUpByPrefix(remarkIdLookUpEdit, StringTable.GetString2(-1716777903), true);
         remarkIdLookUpEdit.EditValue = string.Empty;
 
         // The class search button is hidden in the clihouse mode only.
@@ -927,7 +927,7 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void remarkIdLookUpEdit_EditValueChanged(object sender, EventArgs e)
     {
-        remarkDescriptionLabel.Text = lookupBinder.GetDescription(remarkIdLookUpEdit.EditValue.ToString());
+        remarkDescriptionLabel.Text = lookupBinder.LookupGroupName(remarkIdLookUpEdit.EditValue.ToString());
     }
 
     /// <summary>
@@ -937,7 +937,7 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
     private void remarkIdLookUpEdit_Enter(object sender, EventArgs e)
     {
         string bakDesc = remarkIdLookUpEdit.EditValue.ToString();
-        lookupBinder.LoadRemarkLookup(remarkIdLookUpEdit, StringTable.GetString2(-1716777903), true);
+        lookupBinder.BindLookUpByPrefix(remarkIdLookUpEdit, StringTable.GetString2(-1716777903), true);
         remarkIdLookUpEdit.EditValue = bakDesc;
     }
 

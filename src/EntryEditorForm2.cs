@@ -308,8 +308,8 @@ public sealed class EntryEditorForm2 : XtraForm
 			lookupService.SaveAuditEntry(currentCode, headerTableName, false, string.Empty, string.Empty);
 		}
 		lookupBinder = new LookupBinder();
-		accountLookup.EditValue = lookupBinder.GetSetting(StringTable.GetString2(-1716754250));
-		defaultAccount = lookupBinder.GetSetting(StringTable.GetString2(-1716754124));
+		accountLookup.EditValue = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754250));
+		defaultAccount = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754124));
 		journalLineCount = 0;
 		codeEdit.Text = string.Empty;
 		scopeEdit.EditValue = Settings2.ActiveScope;
@@ -335,11 +335,11 @@ public sealed class EntryEditorForm2 : XtraForm
 		warehouseCombo.SelectedItem = Settings2.ActiveScope;
 		if (Settings2.CurrentAppMode == Settings2.AppMode.Client || Settings2.CurrentAppMode == Settings2.AppMode.Standalone)
 		{
-			lookupBinder.BindAccounts(accountLookup, string.Empty, true, false);
+			lookupBinder.BindLookUpWithOptions(accountLookup, string.Empty, true, false);
 		}
 		else
 		{
-			lookupBinder.BindAccounts(accountLookup, string.Empty, true, true);
+			lookupBinder.BindLookUpWithOptions(accountLookup, string.Empty, true, true);
 		}
 		CreateDetailTable();
 		CreateSerialTable();
@@ -731,7 +731,7 @@ public sealed class EntryEditorForm2 : XtraForm
 				// Adds the balancing journal line for the selected account with the full document
 				// total. Only that slot of the wide parameter list is filled; all other slots are
 				// empty or zero.
-				lookupBinder.AddJournal(
+				lookupBinder.PostTransactionEntries(
 					string.Empty, 0m, string.Empty, ref journalLineCount,
 					string.Empty, 0m, string.Empty, 0,
 					string.Empty, 0m, string.Empty, 0,
@@ -744,7 +744,7 @@ public sealed class EntryEditorForm2 : XtraForm
 					string.Empty, 0m, string.Empty, 0,
 					string.Empty, 0m, string.Empty, 0,
 					code, StringTable.GetString2(-1716767587), entryDate, StringTable.GetString2(-1716778092), notes,
-					Convert.ToString(scopeEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultCurrency, transactionType, ref query);
+					Convert.ToString(scopeEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, transactionType, ref query);
 			}
 			if (journalReadFailed)
 			{
@@ -1136,7 +1136,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			SaveSerials(ref query);
 			// All journal lines stored under the old code are deleted and rebuilt from the current
 			// totals. This keeps an edit from leaving stale ledger lines behind.
-			lookupBinder.DeleteJournal(currentCode, ref query);
+			lookupBinder.WriteSimpleAuditRecord(currentCode, ref query);
 			// Journal lines are only written when the document total is positive. A zero-total
 			// document books stock but no ledger entries.
 			if (Convert.ToDecimal(totalEdit.EditValue) > 0m)
@@ -1151,7 +1151,7 @@ public sealed class EntryEditorForm2 : XtraForm
 					AddJournalEntries(ref query, notes, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767675), entryDate);
 				}
 				AddJournalEntries(ref query, notes, StringTable.GetString2(-1716989468), StringTable.GetString2(-1716767675), entryDate);
-				lookupBinder.AddJournal(
+				lookupBinder.PostTransactionEntries(
 					string.Empty, 0m, string.Empty, ref journalLineCount,
 					string.Empty, 0m, string.Empty, 0,
 					string.Empty, 0m, string.Empty, 0,
@@ -1164,7 +1164,7 @@ public sealed class EntryEditorForm2 : XtraForm
 					string.Empty, 0m, string.Empty, 0,
 					string.Empty, 0m, string.Empty, 0,
 					code, StringTable.GetString2(-1716767587), entryDate, StringTable.GetString2(-1716778092), notes,
-					Convert.ToString(scopeEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultCurrency, transactionType, ref query);
+					Convert.ToString(scopeEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, transactionType, ref query);
 			}
 			// The counter is reset before ExecuteBatch, although the journal lines have already been
 			// queued with their numbers.
@@ -1388,12 +1388,12 @@ public sealed class EntryEditorForm2 : XtraForm
 			// account instead of the account returned by the query.
 			if (Settings2.UseWarehouseAccount && kind.Equals(StringTable.GetString2(-1716777189)))
 			{
-				account = lookupBinder.GetWarehouseAccount(warehouseCombo.EditValue.ToString());
+				account = lookupBinder.QueryDescriptionByCode(warehouseCombo.EditValue.ToString());
 			}
 			// The counter is incremented before use, so line numbers start at 1 after a reset to
 			// 0. The counter is shared across all AddJournalEntries calls in one save.
 			journalLineCount++;
-			lookupBinder.AddJournalLine(account, amount, side, journalLineCount, code, StringTable.GetString2(-1716767587), entryDate, StringTable.GetString2(-1716778092), notes, Convert.ToString(scopeEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultCurrency, string.Empty, ref query);
+			lookupBinder.DistributeAmount(account, amount, side, journalLineCount, code, StringTable.GetString2(-1716767587), entryDate, StringTable.GetString2(-1716778092), notes, Convert.ToString(scopeEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref query);
 		}
 	}
 
@@ -1681,7 +1681,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			QueryBuilder2 query = new QueryBuilder2();
 			string error = string.Empty;
 			BeepPlayer.SetProgress(30);
-			lookupBinder.DeleteJournal(oldCode, ref query);
+			lookupBinder.WriteSimpleAuditRecord(oldCode, ref query);
 			priceCalculator.DeleteDocumentStock(oldCode, transactionType, ref query);
 			// RevertStock reads the stored rows as a separate query before the batch runs, so it
 			// sees the document as it exists now.
@@ -2438,10 +2438,10 @@ public sealed class EntryEditorForm2 : XtraForm
 		BeepPlayer.SetStatusText(DataValidationHelpers.StringText51);
 		if (Settings2.CurrentAppMode == Settings2.AppMode.Client || Settings2.CurrentAppMode == Settings2.AppMode.Standalone)
 		{
-			lookupBinder.BindAccounts(accountLookup, string.Empty, true, false);
+			lookupBinder.BindLookUpWithOptions(accountLookup, string.Empty, true, false);
 			return;
 		}
-		lookupBinder.BindAccounts(accountLookup, string.Empty, true, true);
+		lookupBinder.BindLookUpWithOptions(accountLookup, string.Empty, true, true);
 	}
 
 	private void newButton_Enter(object sender, EventArgs e)

@@ -634,31 +634,31 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
 
         private void UpdateSupplierLabel(object sender, EventArgs e)
         {
-            supplierLabel.Text = textFormatter.aosf(categoryLookup.EditValue.ToString());
+            supplierLabel.Text = textFormatter.LookupGroupName(categoryLookup.EditValue.ToString());
             MarkAsModified();
         }
 
         private void UpdateUnitLabel(object sender, EventArgs e)
         {
-            unitLabel.Text = textFormatter.aosf(regionLookup.EditValue.ToString());
+            unitLabel.Text = textFormatter.LookupGroupName(regionLookup.EditValue.ToString());
             MarkAsModified();
         }
 
         private void UpdateCategoryLabel(object sender, EventArgs e)
         {
-            categoryLabel.Text = textFormatter.aosf(categoryLookUp.EditValue.ToString());
+            categoryLabel.Text = textFormatter.LookupGroupName(categoryLookUp.EditValue.ToString());
             MarkAsModified();
         }
 
         private void UpdateBranchLabel(object sender, EventArgs e)
         {
-            branchLabel.Text = textFormatter.aosf(branchLookUp.EditValue.ToString());
+            branchLabel.Text = textFormatter.LookupGroupName(branchLookUp.EditValue.ToString());
             MarkAsModified();
         }
 
         private void UpdateStoreLabel(object sender, EventArgs e)
         {
-            storeLabel.Text = textFormatter.aosf(statusLookup.EditValue.ToString());
+            storeLabel.Text = textFormatter.LookupGroupName(statusLookup.EditValue.ToString());
             MarkAsModified();
         }
 

@@ -213,14 +213,14 @@ public sealed partial class EntryForm
         this.textFormatter.BindLookUpByPrefix(this.branchLinkLookUp, string.Empty, true);
         this.textFormatter.BindLookUpByPrefix(this.supplierLinkLookUp, string.Empty, true);
         // Defaults are set after the lookups are bound, so each can match an entry of its list.
-        this.categoryLookup.EditValue = this.textFormatter.GetDefaultValue(StringTable.GetString2(-1716754049));
-        this.regionLookup.EditValue = this.textFormatter.GetDefaultValue(StringTable.GetString2(-1716754068));
-        this.categoryLookUp.EditValue = this.textFormatter.GetDefaultValue(StringTable.GetString2(-1716754124));
-        this.branchLookUp.EditValue = this.textFormatter.GetDefaultValue(StringTable.GetString2(-1716754088));
-        this.statusLookup.EditValue = this.textFormatter.GetDefaultValue(StringTable.GetString2(-1716754144));
-        this.customerLookUp.EditValue = this.textFormatter.GetDefaultValue(StringTable.GetString2(-1716754172));
-        this.branchLinkLookUp.EditValue = this.textFormatter.GetDefaultValue(StringTable.GetString2(-1716754182));
-        this.supplierLinkLookUp.EditValue = this.textFormatter.GetDefaultValue(StringTable.GetString2(-1716754210));
+        this.categoryLookup.EditValue = this.textFormatter.LookupNameAlias(StringTable.GetString2(-1716754049));
+        this.regionLookup.EditValue = this.textFormatter.LookupNameAlias(StringTable.GetString2(-1716754068));
+        this.categoryLookUp.EditValue = this.textFormatter.LookupNameAlias(StringTable.GetString2(-1716754124));
+        this.branchLookUp.EditValue = this.textFormatter.LookupNameAlias(StringTable.GetString2(-1716754088));
+        this.statusLookup.EditValue = this.textFormatter.LookupNameAlias(StringTable.GetString2(-1716754144));
+        this.customerLookUp.EditValue = this.textFormatter.LookupNameAlias(StringTable.GetString2(-1716754172));
+        this.branchLinkLookUp.EditValue = this.textFormatter.LookupNameAlias(StringTable.GetString2(-1716754182));
+        this.supplierLinkLookUp.EditValue = this.textFormatter.LookupNameAlias(StringTable.GetString2(-1716754210));
         // The register number comes from the settings and is locked on this form.
         this.filterComboBox.EditValue = Settings2.DefaultPriority;
         this.filterComboBox.Enabled = false;

@@ -337,7 +337,7 @@ public sealed class EntryForm2 : XtraForm
         BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
 
         codeLookup.ShowClearButton = false;
-        lookupBinder.aduq(codeLookup);
+        lookupBinder.BindRepositorySearchLookUp(codeLookup);
 
         lookupService.SetupSearchLookup(remarkLookup);
 
@@ -669,7 +669,7 @@ public sealed class EntryForm2 : XtraForm
                 }
 
                 query.AddValue(StringTable.GetString2(-1716778585), scopeEdit.EditValue);
-                query.AddValue(StringTable.GetString2(-1716778582), LookupBinder.aduo);
+                query.AddValue(StringTable.GetString2(-1716778582), LookupBinder.TextKeySix);
 
                 query.AddToBatch();
 
@@ -684,7 +684,7 @@ public sealed class EntryForm2 : XtraForm
             if (result == 0)
             {
                 EmptyMarker.wys(EmptyMarker.AuditAction3.Entry,
-                    LookupBinder.aduo,
+                    LookupBinder.TextKeySix,
                     StringTable.GetString2(-1716734625),
                     number,
                     number,
@@ -859,7 +859,7 @@ public sealed class EntryForm2 : XtraForm
                             query.AddValue(StringTable.GetString2(-1716778594), null);
                         }
 
-                        query.AddValue(StringTable.GetString2(-1716778582), LookupBinder.aduo);
+                        query.AddValue(StringTable.GetString2(-1716778582), LookupBinder.TextKeySix);
 
                         query.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), rowKey, string.Empty);
                         query.AddToBatch();
@@ -899,7 +899,7 @@ public sealed class EntryForm2 : XtraForm
                         }
 
                         query.AddValue(StringTable.GetString2(-1716778585), scopeEdit.EditValue);
-                        query.AddValue(StringTable.GetString2(-1716778582), LookupBinder.aduo);
+                        query.AddValue(StringTable.GetString2(-1716778582), LookupBinder.TextKeySix);
 
                         query.AddToBatch();
                     }
@@ -1213,7 +1213,7 @@ public sealed class EntryForm2 : XtraForm
             if (query.ExecuteBatch(out error) == 0)
             {
                 EmptyMarker.wys(EmptyMarker.AuditAction3.Entry,
-                    LookupBinder.aduo,
+                    LookupBinder.TextKeySix,
                     StringTable.GetString2(-1716734087),
                     string.Empty,
                     number,
@@ -1397,10 +1397,10 @@ public sealed class EntryForm2 : XtraForm
 
         if (e.Column.FieldName.Equals(StringTable.GetString2(-1716777794)))
         {
-            string name = lookupBinder.aosf(value.ToString());
-            string currency = lookupBinder.adut(value.ToString());
+            string name = lookupBinder.LookupGroupName(value.ToString());
+            string currency = lookupBinder.QueryNameByCode(value.ToString());
             decimal rate = lookupService.GetCurrencyRate(currency);
-            bool remarkRequired = lookupBinder.aosg(value.ToString());
+            bool remarkRequired = lookupBinder.QueryFlagByCode(value.ToString());
             int lineNumber = BeepPlayer.GetRowCount(itemsTable);
 
             try
@@ -1489,7 +1489,7 @@ public sealed class EntryForm2 : XtraForm
                 string remark = itemsView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737419)).ToString();
                 bool remarkRequired = (bool)itemsView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737405));
 
-                string currency = lookupBinder.adut(code);
+                string currency = lookupBinder.QueryNameByCode(code);
                 string symbol = lookupService.GetCurrencySymbol(currency);
                 decimal rate = lookupService.GetCurrencyRate(currency);
 
@@ -1545,7 +1545,7 @@ public sealed class EntryForm2 : XtraForm
             try
             {
                 string code = itemsView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716777794)).ToString();
-                string currency = lookupBinder.adut(code);
+                string currency = lookupBinder.QueryNameByCode(code);
                 string symbol = lookupService.GetCurrencySymbol(currency);
                 decimal rate = Convert.ToDecimal(value);
                 // Debit and credit are added because a line is expected to carry only one side.
@@ -1605,8 +1605,8 @@ public sealed class EntryForm2 : XtraForm
         if (fieldName.Equals(StringTable.GetString2(-1716777794)))
         {
             code = e.Value.ToString();
-            string name = lookupBinder.aosf(code);
-            bool remarkRequired = lookupBinder.aosg(code);
+            string name = lookupBinder.LookupGroupName(code);
+            bool remarkRequired = lookupBinder.QueryFlagByCode(code);
             itemsView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716777095), name);
             itemsView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737405), remarkRequired);
             itemsView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716737419), null);
@@ -1851,7 +1851,7 @@ public sealed class EntryForm2 : XtraForm
         // restores the setting.
         KeyPreview = false;
         BeepPlayer.SetStatusText(DataValidationHelpers.StringText33);
-        lookupBinder.aduq(codeLookup);
+        lookupBinder.BindRepositorySearchLookUp(codeLookup);
     }
 
     private void ItemsGrid_Leave(object sender, EventArgs e)
@@ -1931,7 +1931,7 @@ public sealed class EntryForm2 : XtraForm
     {
         if (e.FocusedColumn.FieldName.Equals(StringTable.GetString2(-1716777794)))
         {
-            lookupBinder.aduq(codeLookup);
+            lookupBinder.BindRepositorySearchLookUp(codeLookup);
         }
     }
 

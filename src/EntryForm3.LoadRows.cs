@@ -511,7 +511,7 @@ public sealed partial class EntryForm3 : XtraForm
             // succeed or fail together as one batch.
             sqlInsert.BeginBatch();
             BeepPlayer.SetProgress(30);
-            documentLoader.aduq(spnhap, ref sqlInsert);
+            documentLoader.WriteSimpleAuditRecord(spnhap, ref sqlInsert);
             if (Settings2.aiok == Settings2.ConfigMode.Local)
             {
                 // Stock entries are queued only in Local configuration.

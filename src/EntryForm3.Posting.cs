@@ -320,10 +320,10 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                     // second cost type.
                     if (Settings2.UseStatusAccount && entryType.Equals(StringTable.GetString2(-1716777189)) || (defaultOwner.Equals(LocaleAliasTable.AliasGroup13Secondary) && entryType.Equals(StringTable.GetString2(-1716777189))))
                     {
-                        account = documentLoader.GetAccount(statusCombo.EditValue.ToString());
+                        account = documentLoader.QueryDescriptionByCode(statusCombo.EditValue.ToString());
                     }
                     selectedIndex++;
-                    documentLoader.AppendEntry(account, cost, journalNumber, selectedIndex, documentNumber, StringTable.GetString2(-1716767587), entryDate, StringTable.GetString2(-1716778092), reference, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
+                    documentLoader.DistributeAmount(account, cost, journalNumber, selectedIndex, documentNumber, StringTable.GetString2(-1716767587), entryDate, StringTable.GetString2(-1716778092), reference, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
                 }
                 // Only the first cost type adds into averageCost, which SaveDiscounts later
                 // subtracts from the base value. That makes AddLedgerEntry for this type a
@@ -364,7 +364,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 // becomes 2.35, not banker's 2.34.
                 amount = Math.Round(amount, Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
                 selectedIndex++;
-                documentLoader.AppendEntry(account, amount, journalNumber, selectedIndex, documentNumber, StringTable.GetString2(-1716767587), entryDate, StringTable.GetString2(-1716778092), reference, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
+                documentLoader.DistributeAmount(account, amount, journalNumber, selectedIndex, documentNumber, StringTable.GetString2(-1716767587), entryDate, StringTable.GetString2(-1716778092), reference, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
             }
         }
     }

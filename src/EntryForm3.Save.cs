@@ -500,14 +500,14 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
             // This call takes selectedIndex by ref and advances it for each line it writes. Later
             // calls continue from that value, so line sequence numbers do not overlap.
-            documentLoader.AddLedgerLines(string.Empty, decimal.Zero, string.Empty, ref selectedIndex, pendingReference, netAmount, StringTable.GetString2(-1716767723), 0, pendingTaxNumber, extraAmount, StringTable.GetString2(-1716767723), 0, cancelPrompt, paymentTerms, StringTable.GetString2(-1716767675), 0, groupFilter, discountAmount, StringTable.GetString2(-1716767675), 0, currencyRate, appliedAmount, StringTable.GetString2(-1716767675), 0, pendingStatus, componentAmount3, StringTable.GetString2(-1716767675), 0, pendingOwner, componentAmount4, StringTable.GetString2(-1716767675), 0, ledgerCode, componentAmount5, StringTable.GetString2(-1716767675), 0, invoiceGroup, componentAmount2, StringTable.GetString2(-1716767675), 0, pendingKind, extraAmount, StringTable.GetString2(-1716767723), 0, selectedStatus, extraAmount, string.Empty, 0, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, defaultOwner, ref insertQuery);
+            documentLoader.PostTransactionEntries(string.Empty, decimal.Zero, string.Empty, ref selectedIndex, pendingReference, netAmount, StringTable.GetString2(-1716767723), 0, pendingTaxNumber, extraAmount, StringTable.GetString2(-1716767723), 0, cancelPrompt, paymentTerms, StringTable.GetString2(-1716767675), 0, groupFilter, discountAmount, StringTable.GetString2(-1716767675), 0, currencyRate, appliedAmount, StringTable.GetString2(-1716767675), 0, pendingStatus, componentAmount3, StringTable.GetString2(-1716767675), 0, pendingOwner, componentAmount4, StringTable.GetString2(-1716767675), 0, ledgerCode, componentAmount5, StringTable.GetString2(-1716767675), 0, invoiceGroup, componentAmount2, StringTable.GetString2(-1716767675), 0, pendingKind, extraAmount, StringTable.GetString2(-1716767723), 0, selectedStatus, extraAmount, string.Empty, 0, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, defaultOwner, ref insertQuery);
             // The later overloads take the index by value, so the caller advances it itself before
             // each of them.
             selectedIndex++;
-            documentLoader.AddLedgerLines(accountCode, componentAmount6, StringTable.GetString2(-1716767675), selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref insertQuery);
+            documentLoader.DistributeAmount(accountCode, componentAmount6, StringTable.GetString2(-1716767675), selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref insertQuery);
             selectedIndex++;
 
-            documentLoader.AddLedgerLines(exportFolder, memoAmount, StringTable.GetString2(-1716767723), selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref insertQuery);
+            documentLoader.DistributeAmount(exportFolder, memoAmount, StringTable.GetString2(-1716767723), selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref insertQuery);
 
             // The standard cost adds a balanced pair of lines with the same amount, a debit on one
             // account and a credit on the other, so the entry stays balanced. For example, a cost
@@ -527,25 +527,25 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
                     // The tag is set only for accounts that documentLoader reports as tagged;
                     // other accounts get an empty tag.
-                    if (documentLoader.IsTaggedAccount(currencyRate))
+                    if (documentLoader.QueryFlagByCode(currencyRate))
                     {
                         accountTag = pendingTag;
                     }
 
                     selectedIndex++;
-                    documentLoader.AddLedgerLines(selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, currencyRate, StringTable.GetString2(-1716767675), debit, credit, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, accountTag, ref insertQuery);
+                    documentLoader.WriteAuditRecord(selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, currencyRate, StringTable.GetString2(-1716767675), debit, credit, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, accountTag, ref insertQuery);
 
                     debit = decimal.Zero;
                     credit = standardCost;
                     selectedIndex++;
                     accountTag = string.Empty;
 
-                    if (documentLoader.IsTaggedAccount(invoiceGroup))
+                    if (documentLoader.QueryFlagByCode(invoiceGroup))
                     {
                         accountTag = pendingTag;
                     }
 
-                    documentLoader.AddLedgerLines(selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, invoiceGroup, StringTable.GetString2(-1716767723), debit, credit, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, accountTag, ref insertQuery);
+                    documentLoader.WriteAuditRecord(selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, invoiceGroup, StringTable.GetString2(-1716767723), debit, credit, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, accountTag, ref insertQuery);
                 }
                 else if (memo.Equals(StringTable.GetString2(-1716766739)))
                 {
@@ -557,19 +557,19 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
                     accountTag = string.Empty;
 
-                    if (documentLoader.IsTaggedAccount(currencyRate))
+                    if (documentLoader.QueryFlagByCode(currencyRate))
                     {
                         accountTag = pendingFlag;
                     }
 
                     selectedIndex++;
-                    documentLoader.AddLedgerLines(selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, currencyRate, StringTable.GetString2(-1716767675), debit, credit, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, accountTag, ref insertQuery);
+                    documentLoader.WriteAuditRecord(selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, currencyRate, StringTable.GetString2(-1716767675), debit, credit, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, accountTag, ref insertQuery);
 
                     debit = decimal.Zero;
                     credit = standardCost;
                     selectedIndex++;
 
-                    documentLoader.AddLedgerLines(selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, remarkText, StringTable.GetString2(-1716767723), debit, credit, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref insertQuery);
+                    documentLoader.WriteAuditRecord(selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, remarkText, StringTable.GetString2(-1716767723), debit, credit, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref insertQuery);
                 }
             }
 
@@ -1162,7 +1162,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
             // All ledger lines for the old number are removed and written again in full below, so
             // the ledger always matches the current header.
-            documentLoader.RemoveLedgerLines(currentFile, ref updateQuery);
+            documentLoader.WriteSimpleAuditRecord(currentFile, ref updateQuery);
 
             if (modeCombo.Text.Equals(StringTable.GetString2(-1716946377)))
             {
@@ -1193,12 +1193,12 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             AddLedgerEntry(ref updateQuery, journalText, StringTable.GetString2(-1716988399), StringTable.GetString2(-1716767723), documentTime);
             AddLedgerEntry(ref updateQuery, journalText, StringTable.GetString2(-1716988324), StringTable.GetString2(-1716767723), documentTime);
 
-            documentLoader.AddLedgerLines(string.Empty, decimal.Zero, string.Empty, ref selectedIndex, pendingReference, netAmount, StringTable.GetString2(-1716767723), 0, pendingTaxNumber, extraAmount, StringTable.GetString2(-1716767723), 0, cancelPrompt, paymentTerms, StringTable.GetString2(-1716767675), 0, groupFilter, discountAmount, StringTable.GetString2(-1716767675), 0, currencyRate, appliedAmount, StringTable.GetString2(-1716767675), 0, pendingStatus, componentAmount3, StringTable.GetString2(-1716767675), 0, pendingOwner, componentAmount4, StringTable.GetString2(-1716767675), 0, ledgerCode, componentAmount5, StringTable.GetString2(-1716767675), 0, invoiceGroup, componentAmount2, StringTable.GetString2(-1716767675), 0, pendingKind, extraAmount, StringTable.GetString2(-1716767723), 0, selectedStatus, extraAmount, string.Empty, 0, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, defaultOwner, ref updateQuery);
+            documentLoader.PostTransactionEntries(string.Empty, decimal.Zero, string.Empty, ref selectedIndex, pendingReference, netAmount, StringTable.GetString2(-1716767723), 0, pendingTaxNumber, extraAmount, StringTable.GetString2(-1716767723), 0, cancelPrompt, paymentTerms, StringTable.GetString2(-1716767675), 0, groupFilter, discountAmount, StringTable.GetString2(-1716767675), 0, currencyRate, appliedAmount, StringTable.GetString2(-1716767675), 0, pendingStatus, componentAmount3, StringTable.GetString2(-1716767675), 0, pendingOwner, componentAmount4, StringTable.GetString2(-1716767675), 0, ledgerCode, componentAmount5, StringTable.GetString2(-1716767675), 0, invoiceGroup, componentAmount2, StringTable.GetString2(-1716767675), 0, pendingKind, extraAmount, StringTable.GetString2(-1716767723), 0, selectedStatus, extraAmount, string.Empty, 0, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, defaultOwner, ref updateQuery);
             selectedIndex++;
-            documentLoader.AddLedgerLines(accountCode, componentAmount6, StringTable.GetString2(-1716767675), selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref updateQuery);
+            documentLoader.DistributeAmount(accountCode, componentAmount6, StringTable.GetString2(-1716767675), selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref updateQuery);
             selectedIndex++;
 
-            documentLoader.AddLedgerLines(exportFolder, memoAmount, StringTable.GetString2(-1716767723), selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref updateQuery);
+            documentLoader.DistributeAmount(exportFolder, memoAmount, StringTable.GetString2(-1716767723), selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref updateQuery);
 
             if (standardCost > decimal.Zero)
             {
@@ -1212,25 +1212,25 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
                     accountTag = string.Empty;
 
-                    if (documentLoader.IsTaggedAccount(currencyRate))
+                    if (documentLoader.QueryFlagByCode(currencyRate))
                     {
                         accountTag = pendingTag;
                     }
 
                     selectedIndex++;
-                    documentLoader.AddLedgerLines(selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, currencyRate, StringTable.GetString2(-1716767675), debit, credit, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, accountTag, ref updateQuery);
+                    documentLoader.WriteAuditRecord(selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, currencyRate, StringTable.GetString2(-1716767675), debit, credit, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, accountTag, ref updateQuery);
 
                     debit = decimal.Zero;
                     credit = standardCost;
                     selectedIndex++;
                     accountTag = string.Empty;
 
-                    if (documentLoader.IsTaggedAccount(invoiceGroup))
+                    if (documentLoader.QueryFlagByCode(invoiceGroup))
                     {
                         accountTag = pendingTag;
                     }
 
-                    documentLoader.AddLedgerLines(selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, invoiceGroup, StringTable.GetString2(-1716767723), debit, credit, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, accountTag, ref updateQuery);
+                    documentLoader.WriteAuditRecord(selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, invoiceGroup, StringTable.GetString2(-1716767723), debit, credit, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, accountTag, ref updateQuery);
                 }
                 else if (memo.Equals(StringTable.GetString2(-1716766739)))
                 {
@@ -1242,19 +1242,19 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
                     accountTag = string.Empty;
 
-                    if (documentLoader.IsTaggedAccount(currencyRate))
+                    if (documentLoader.QueryFlagByCode(currencyRate))
                     {
                         accountTag = pendingFlag;
                     }
 
                     selectedIndex++;
-                    documentLoader.AddLedgerLines(selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, currencyRate, StringTable.GetString2(-1716767675), debit, credit, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, accountTag, ref updateQuery);
+                    documentLoader.WriteAuditRecord(selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, currencyRate, StringTable.GetString2(-1716767675), debit, credit, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, accountTag, ref updateQuery);
 
                     debit = decimal.Zero;
                     credit = standardCost;
                     selectedIndex++;
 
-                    documentLoader.AddLedgerLines(selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, remarkText, StringTable.GetString2(-1716767723), debit, credit, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref updateQuery);
+                    documentLoader.WriteAuditRecord(selectedIndex, documentNumber, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), journalText, remarkText, StringTable.GetString2(-1716767723), debit, credit, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref updateQuery);
                 }
             }
 

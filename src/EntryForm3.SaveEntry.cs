@@ -665,18 +665,18 @@ using System.Windows.Forms;
                 // AppendJournalLines advances selectedIndex through ref. The single lines below
                 // keep incrementing it, so line numbers stay consecutive within the document. It
                 // is reset to 0 before the batch runs.
-                documentLoader.AppendJournalLines(string.Empty, decimal.Zero, string.Empty, ref selectedIndex, pendingReference, netAmount, StringTable.GetString2(-1716767723), 0, pendingTaxNumber, grossAmount, StringTable.GetString2(-1716767675), 0, cancelPrompt, paymentTerms, StringTable.GetString2(-1716767723), 0, groupFilter, discountAmount, StringTable.GetString2(-1716767675), 0, currencyRate, prepaidAmount, StringTable.GetString2(-1716767675), 0, pendingStatus, componentAmount3, StringTable.GetString2(-1716767675), 0, pendingOwner, componentAmount4, StringTable.GetString2(-1716767675), 0, ledgerCode, componentAmount5, StringTable.GetString2(-1716767675), 0, invoiceGroup, componentAmount2, StringTable.GetString2(-1716767675), 0, pendingKind, grossAmount, StringTable.GetString2(-1716767723), 0, selectedStatus, grossAmount, string.Empty, 0, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, defaultOwner, ref insertQuery);
+                documentLoader.PostTransactionEntries(string.Empty, decimal.Zero, string.Empty, ref selectedIndex, pendingReference, netAmount, StringTable.GetString2(-1716767723), 0, pendingTaxNumber, grossAmount, StringTable.GetString2(-1716767675), 0, cancelPrompt, paymentTerms, StringTable.GetString2(-1716767723), 0, groupFilter, discountAmount, StringTable.GetString2(-1716767675), 0, currencyRate, prepaidAmount, StringTable.GetString2(-1716767675), 0, pendingStatus, componentAmount3, StringTable.GetString2(-1716767675), 0, pendingOwner, componentAmount4, StringTable.GetString2(-1716767675), 0, ledgerCode, componentAmount5, StringTable.GetString2(-1716767675), 0, invoiceGroup, componentAmount2, StringTable.GetString2(-1716767675), 0, pendingKind, grossAmount, StringTable.GetString2(-1716767723), 0, selectedStatus, grossAmount, string.Empty, 0, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, defaultOwner, ref insertQuery);
                 lineTag = string.Empty;
                 selectedIndex++;
-                documentLoader.AppendJournalLine(accountCode, componentAmount6, StringTable.GetString2(-1716767675), selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref insertQuery);
+                documentLoader.DistributeAmount(accountCode, componentAmount6, StringTable.GetString2(-1716767675), selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref insertQuery);
                 selectedIndex++;
-                documentLoader.AppendJournalLine(exportFolder, reviewAmount, StringTable.GetString2(-1716767723), selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref insertQuery);
+                documentLoader.DistributeAmount(exportFolder, reviewAmount, StringTable.GetString2(-1716767723), selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref insertQuery);
                 selectedIndex++;
                 // The same sum of the base amounts and balanceDue is posted once on each side,
                 // against detailKind and pendingLocation, so the pair stays balanced.
-                documentLoader.AppendJournalLine(detailKind, baseAmountOne + baseAmountTwo + baseAmountThree + balanceDue, StringTable.GetString2(-1716767675), selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref insertQuery);
+                documentLoader.DistributeAmount(detailKind, baseAmountOne + baseAmountTwo + baseAmountThree + balanceDue, StringTable.GetString2(-1716767675), selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref insertQuery);
                 selectedIndex++;
-                documentLoader.AppendJournalLine(pendingLocation, baseAmountOne + baseAmountTwo + baseAmountThree + balanceDue, StringTable.GetString2(-1716767723), selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref insertQuery);
+                documentLoader.DistributeAmount(pendingLocation, baseAmountOne + baseAmountTwo + baseAmountThree + balanceDue, StringTable.GetString2(-1716767723), selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref insertQuery);
                 // A positive standardCost adds a balanced pair of lines of the same amount. The
                 // credit account is invoiceGroup or remarkText, depending on memo.
                 if (standardCost > decimal.Zero)
@@ -688,21 +688,21 @@ using System.Windows.Forms;
                         debitAmount = standardCost;
                         creditAmount = default(decimal);
                         lineTag = string.Empty;
-                        if (documentLoader.RequiresDetail(currencyRate))
+                        if (documentLoader.QueryFlagByCode(currencyRate))
                         {
                             lineTag = pendingTag;
                         }
                         selectedIndex++;
-                        documentLoader.AppendJournalLine(selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, currencyRate, StringTable.GetString2(-1716767675), debitAmount, creditAmount, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, lineTag, ref insertQuery);
+                        documentLoader.WriteAuditRecord(selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, currencyRate, StringTable.GetString2(-1716767675), debitAmount, creditAmount, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, lineTag, ref insertQuery);
                         debitAmount = default(decimal);
                         creditAmount = standardCost;
                         selectedIndex++;
                         lineTag = string.Empty;
-                        if (documentLoader.RequiresDetail(invoiceGroup))
+                        if (documentLoader.QueryFlagByCode(invoiceGroup))
                         {
                             lineTag = pendingTag;
                         }
-                        documentLoader.AppendJournalLine(selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, invoiceGroup, StringTable.GetString2(-1716767723), debitAmount, creditAmount, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, lineTag, ref insertQuery);
+                        documentLoader.WriteAuditRecord(selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, invoiceGroup, StringTable.GetString2(-1716767723), debitAmount, creditAmount, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, lineTag, ref insertQuery);
                     }
                     else if (memo.Equals(StringTable.GetString2(-1716766739)))
                     {
@@ -711,16 +711,16 @@ using System.Windows.Forms;
                         debitAmount = standardCost;
                         creditAmount = default(decimal);
                         lineTag = string.Empty;
-                        if (documentLoader.RequiresDetail(currencyRate))
+                        if (documentLoader.QueryFlagByCode(currencyRate))
                         {
                             lineTag = pendingFlag;
                         }
                         selectedIndex++;
-                        documentLoader.AppendJournalLine(selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, currencyRate, StringTable.GetString2(-1716767675), debitAmount, creditAmount, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, lineTag, ref insertQuery);
+                        documentLoader.WriteAuditRecord(selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, currencyRate, StringTable.GetString2(-1716767675), debitAmount, creditAmount, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, lineTag, ref insertQuery);
                         debitAmount = default(decimal);
                         creditAmount = standardCost;
                         selectedIndex++;
-                        documentLoader.AppendJournalLine(selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, remarkText, StringTable.GetString2(-1716767723), debitAmount, creditAmount, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref insertQuery);
+                        documentLoader.WriteAuditRecord(selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, remarkText, StringTable.GetString2(-1716767723), debitAmount, creditAmount, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref insertQuery);
                     }
                 }
                 selectedIndex = 0;
@@ -1355,7 +1355,7 @@ using System.Windows.Forms;
                 }
                 // The old journal is deleted as a whole and posted again below, with the same
                 // layout the insert path uses.
-                documentLoader.DeleteJournal(currentFile, ref updateQuery);
+                documentLoader.WriteSimpleAuditRecord(currentFile, ref updateQuery);
                 if (modeCombo.Text.Equals(StringTable.GetString2(-1716946377)))
                 {
                     discountAmount = decimal.Zero;
@@ -1382,16 +1382,16 @@ using System.Windows.Forms;
                 {
                     SaveDiscounts(ref updateQuery);
                 }
-                documentLoader.AppendJournalLines(string.Empty, decimal.Zero, string.Empty, ref selectedIndex, pendingReference, netAmount, StringTable.GetString2(-1716767723), 0, pendingTaxNumber, grossAmount, StringTable.GetString2(-1716767675), 0, cancelPrompt, paymentTerms, StringTable.GetString2(-1716767723), 0, groupFilter, discountAmount, StringTable.GetString2(-1716767675), 0, currencyRate, prepaidAmount, StringTable.GetString2(-1716767675), 0, pendingStatus, componentAmount3, StringTable.GetString2(-1716767675), 0, pendingOwner, componentAmount4, StringTable.GetString2(-1716767675), 0, ledgerCode, componentAmount5, StringTable.GetString2(-1716767675), 0, invoiceGroup, componentAmount2, StringTable.GetString2(-1716767675), 0, pendingKind, grossAmount, StringTable.GetString2(-1716767723), 0, selectedStatus, grossAmount, string.Empty, 0, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, defaultOwner, ref updateQuery);
+                documentLoader.PostTransactionEntries(string.Empty, decimal.Zero, string.Empty, ref selectedIndex, pendingReference, netAmount, StringTable.GetString2(-1716767723), 0, pendingTaxNumber, grossAmount, StringTable.GetString2(-1716767675), 0, cancelPrompt, paymentTerms, StringTable.GetString2(-1716767723), 0, groupFilter, discountAmount, StringTable.GetString2(-1716767675), 0, currencyRate, prepaidAmount, StringTable.GetString2(-1716767675), 0, pendingStatus, componentAmount3, StringTable.GetString2(-1716767675), 0, pendingOwner, componentAmount4, StringTable.GetString2(-1716767675), 0, ledgerCode, componentAmount5, StringTable.GetString2(-1716767675), 0, invoiceGroup, componentAmount2, StringTable.GetString2(-1716767675), 0, pendingKind, grossAmount, StringTable.GetString2(-1716767723), 0, selectedStatus, grossAmount, string.Empty, 0, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, defaultOwner, ref updateQuery);
                 lineTag = string.Empty;
                 selectedIndex++;
-                documentLoader.AppendJournalLine(accountCode, componentAmount6, StringTable.GetString2(-1716767675), selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref updateQuery);
+                documentLoader.DistributeAmount(accountCode, componentAmount6, StringTable.GetString2(-1716767675), selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref updateQuery);
                 selectedIndex++;
-                documentLoader.AppendJournalLine(exportFolder, reviewAmount, StringTable.GetString2(-1716767723), selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref updateQuery);
+                documentLoader.DistributeAmount(exportFolder, reviewAmount, StringTable.GetString2(-1716767723), selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref updateQuery);
                 selectedIndex++;
-                documentLoader.AppendJournalLine(detailKind, baseAmountOne + baseAmountTwo + baseAmountThree + balanceDue, StringTable.GetString2(-1716767675), selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref updateQuery);
+                documentLoader.DistributeAmount(detailKind, baseAmountOne + baseAmountTwo + baseAmountThree + balanceDue, StringTable.GetString2(-1716767675), selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref updateQuery);
                 selectedIndex++;
-                documentLoader.AppendJournalLine(pendingLocation, baseAmountOne + baseAmountTwo + baseAmountThree + balanceDue, StringTable.GetString2(-1716767723), selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref updateQuery);
+                documentLoader.DistributeAmount(pendingLocation, baseAmountOne + baseAmountTwo + baseAmountThree + balanceDue, StringTable.GetString2(-1716767723), selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref updateQuery);
                 if (standardCost > decimal.Zero)
                 {
                     if (memo.Equals(StringTable.GetString2(-1716777903)))
@@ -1401,21 +1401,21 @@ using System.Windows.Forms;
                         debitAmount = standardCost;
                         creditAmount = default(decimal);
                         lineTag = string.Empty;
-                        if (documentLoader.RequiresDetail(currencyRate))
+                        if (documentLoader.QueryFlagByCode(currencyRate))
                         {
                             lineTag = pendingTag;
                         }
                         selectedIndex++;
-                        documentLoader.AppendJournalLine(selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, currencyRate, StringTable.GetString2(-1716767675), debitAmount, creditAmount, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, lineTag, ref updateQuery);
+                        documentLoader.WriteAuditRecord(selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, currencyRate, StringTable.GetString2(-1716767675), debitAmount, creditAmount, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, lineTag, ref updateQuery);
                         debitAmount = default(decimal);
                         creditAmount = standardCost;
                         lineTag = string.Empty;
-                        if (documentLoader.RequiresDetail(invoiceGroup))
+                        if (documentLoader.QueryFlagByCode(invoiceGroup))
                         {
                             lineTag = pendingTag;
                         }
                         selectedIndex++;
-                        documentLoader.AppendJournalLine(selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, invoiceGroup, StringTable.GetString2(-1716767723), debitAmount, creditAmount, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, lineTag, ref updateQuery);
+                        documentLoader.WriteAuditRecord(selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, invoiceGroup, StringTable.GetString2(-1716767723), debitAmount, creditAmount, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, lineTag, ref updateQuery);
                     }
                     else if (memo.Equals(StringTable.GetString2(-1716766739)))
                     {
@@ -1424,16 +1424,16 @@ using System.Windows.Forms;
                         debitAmount = standardCost;
                         creditAmount = default(decimal);
                         lineTag = string.Empty;
-                        if (documentLoader.RequiresDetail(currencyRate))
+                        if (documentLoader.QueryFlagByCode(currencyRate))
                         {
                             lineTag = pendingFlag;
                         }
                         selectedIndex++;
-                        documentLoader.AppendJournalLine(selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, currencyRate, StringTable.GetString2(-1716767675), debitAmount, creditAmount, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, lineTag, ref updateQuery);
+                        documentLoader.WriteAuditRecord(selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, currencyRate, StringTable.GetString2(-1716767675), debitAmount, creditAmount, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, lineTag, ref updateQuery);
                         debitAmount = default(decimal);
                         creditAmount = standardCost;
                         selectedIndex++;
-                        documentLoader.AppendJournalLine(selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, remarkText, StringTable.GetString2(-1716767723), debitAmount, creditAmount, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref updateQuery);
+                        documentLoader.WriteAuditRecord(selectedIndex, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), termsText, remarkText, StringTable.GetString2(-1716767723), debitAmount, creditAmount, Convert.ToString(codeEdit2.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref updateQuery);
                     }
                 }
 

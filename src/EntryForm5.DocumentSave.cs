@@ -90,7 +90,7 @@ public sealed partial class EntryForm5
             BeepPlayer.SetProgress(30);
             // Queues the ledger-writer step and the calculator steps for this number ahead of the
             // new postings below.
-            this.ledgerWriter.aduq(number, ref query);
+            this.ledgerWriter.WriteSimpleAuditRecord(number, ref query);
 
             if (Settings2.aiok == Settings2.ConfigMode.Basic)
             {

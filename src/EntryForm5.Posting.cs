@@ -508,14 +508,14 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 
 				if ((Settings2.LinkAccounts) && (entryKind.Equals(StringTable.GetString2(-1716777189))))
 				{
-					debitAccount = ledgerWriter.aduu(paymentTypeCombo.EditValue.ToString());
+					debitAccount = ledgerWriter.QueryDescriptionByCode(paymentTypeCombo.EditValue.ToString());
 				}
 				// The counter is raised before each posting, so the two entries of a pair get
 				// consecutive numbers, for example 7 and 8.
 				entryCounter++;
-				ledgerWriter.aduq(debitAccount, debitAmount, StringTable.GetString2(-1716767675), entryCounter, docNo, StringTable.GetString2(-1716767587), postDate, StringTable.GetString2(-1716778092), remark, System.Convert.ToString(descriptionEdit.EditValue), System.Convert.ToString(typeComboBox.EditValue), System.Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
+				ledgerWriter.DistributeAmount(debitAccount, debitAmount, StringTable.GetString2(-1716767675), entryCounter, docNo, StringTable.GetString2(-1716767587), postDate, StringTable.GetString2(-1716778092), remark, System.Convert.ToString(descriptionEdit.EditValue), System.Convert.ToString(typeComboBox.EditValue), System.Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
 				entryCounter++;
-				ledgerWriter.aduq(creditAccount, creditAmount, StringTable.GetString2(-1716767723), entryCounter, docNo, StringTable.GetString2(-1716767587), postDate, StringTable.GetString2(-1716778092), remark, System.Convert.ToString(descriptionEdit.EditValue), System.Convert.ToString(typeComboBox.EditValue), System.Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
+				ledgerWriter.DistributeAmount(creditAccount, creditAmount, StringTable.GetString2(-1716767723), entryCounter, docNo, StringTable.GetString2(-1716767587), postDate, StringTable.GetString2(-1716778092), remark, System.Convert.ToString(descriptionEdit.EditValue), System.Convert.ToString(typeComboBox.EditValue), System.Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
 			}
 		}
 		// Only the last row's amount survives. Earlier rows are not summed.
@@ -588,10 +588,10 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 				{
 					if ((Settings2.LinkAccounts) && (entryKind.Equals(StringTable.GetString2(-1716777189))))
 					{
-						account = ledgerWriter.aduu(System.Convert.ToString(paymentTypeCombo.EditValue));
+						account = ledgerWriter.QueryDescriptionByCode(System.Convert.ToString(paymentTypeCombo.EditValue));
 					}
 					entryCounter++;
-					ledgerWriter.aduq(account, computed, entryDescription, entryCounter, docNo, StringTable.GetString2(-1716767587), postDate, StringTable.GetString2(-1716778092), remark, System.Convert.ToString(descriptionEdit.EditValue), System.Convert.ToString(typeComboBox.EditValue), System.Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
+					ledgerWriter.DistributeAmount(account, computed, entryDescription, entryCounter, docNo, StringTable.GetString2(-1716767587), postDate, StringTable.GetString2(-1716778092), remark, System.Convert.ToString(descriptionEdit.EditValue), System.Convert.ToString(typeComboBox.EditValue), System.Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
 				}
 				// The discount total grows by the computed value even when that value is not
 				// posted. This total feeds the percentage amounts in the summary.
@@ -626,12 +626,12 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 				// This kind posts without a positive-amount check, so a zero or negative result is
 				// still written.
 				entryCounter++;
-				ledgerWriter.aduq(account, amount, entryDescription, entryCounter, docNo, StringTable.GetString2(-1716767587), postDate, StringTable.GetString2(-1716778092), remark, System.Convert.ToString(descriptionEdit.EditValue), System.Convert.ToString(typeComboBox.EditValue), System.Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
+				ledgerWriter.DistributeAmount(account, amount, entryDescription, entryCounter, docNo, StringTable.GetString2(-1716767587), postDate, StringTable.GetString2(-1716778092), remark, System.Convert.ToString(descriptionEdit.EditValue), System.Convert.ToString(typeComboBox.EditValue), System.Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
 			}
 			else if (amount > 0m)
 			{
 				entryCounter++;
-				ledgerWriter.aduq(account, amount, entryDescription, entryCounter, docNo, StringTable.GetString2(-1716767587), postDate, StringTable.GetString2(-1716778092), remark, System.Convert.ToString(descriptionEdit.EditValue), System.Convert.ToString(typeComboBox.EditValue), System.Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
+				ledgerWriter.DistributeAmount(account, amount, entryDescription, entryCounter, docNo, StringTable.GetString2(-1716767587), postDate, StringTable.GetString2(-1716778092), remark, System.Convert.ToString(descriptionEdit.EditValue), System.Convert.ToString(typeComboBox.EditValue), System.Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref query);
 			}
 		}
 	}

@@ -573,7 +573,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             // Header ledger lines are posted as account, amount, side and a slot number. The empty
             // groups at the start and near the end post nothing of their own. entryCounter is
             // passed by reference, so this call advances it.
-            ledgerWriter.PostLedger(string.Empty, decimal.Zero, string.Empty, ref entryCounter,
+            ledgerWriter.PostTransactionEntries(string.Empty, decimal.Zero, string.Empty, ref entryCounter,
                 customerCode, _discount, sideDebit, 0,
                 customerPhone, _deduction, sideCredit, 0,
                 customerEmail, _surcharge, sideDebit, 0,
@@ -590,13 +590,13 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             // Each later ledger line takes the next entryCounter value. The counter must be
             // incremented before every PostLedger call that takes it by value.
             entryCounter++;
-            ledgerWriter.PostLedger(projectCode, profitAmount, sideDebit, entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(typeComboBox.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref _insert);
+            ledgerWriter.DistributeAmount(projectCode, profitAmount, sideDebit, entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(typeComboBox.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref _insert);
             entryCounter++;
             // The same sum of the four amounts is posted twice, once as debit and once as credit,
             // so these two lines balance each other. For example, 10+20+0+5 posts 35 on each side.
-            ledgerWriter.PostLedger(currencyCode2, amountFirst + amountSecond + amountThird + amountFourth, sideDebit, entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(typeComboBox.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref _insert);
+            ledgerWriter.DistributeAmount(currencyCode2, amountFirst + amountSecond + amountThird + amountFourth, sideDebit, entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(typeComboBox.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref _insert);
             entryCounter++;
-            ledgerWriter.PostLedger(departmentName, amountFirst + amountSecond + amountThird + amountFourth, sideCredit, entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(typeComboBox.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref _insert);
+            ledgerWriter.DistributeAmount(departmentName, amountFirst + amountSecond + amountThird + amountFourth, sideCredit, entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(typeComboBox.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref _insert);
             if (expenseAmount > decimal.Zero)
             {
                 if (noteText.Equals(StringTable.GetString2(-1716777903)))
@@ -604,31 +604,31 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                     string _sub = string.Empty;
                     // When the account is a control account, a sub-code is attached to the entry.
                     // On the insert path, the two expense branches use different sub-codes.
-                    if (ledgerWriter.IsControlAccount(customerAddress))
+                    if (ledgerWriter.QueryFlagByCode(customerAddress))
                     {
                         _sub = binCode;
                     }
                     entryCounter++;
-                    ledgerWriter.PostLedger(entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, customerAddress, sideDebit, expenseAmount, decimal.Zero, Convert.ToString(descriptionEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, _sub, ref _insert);
+                    ledgerWriter.WriteAuditRecord(entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, customerAddress, sideDebit, expenseAmount, decimal.Zero, Convert.ToString(descriptionEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, _sub, ref _insert);
                     _sub = string.Empty;
-                    if (ledgerWriter.IsControlAccount(groupCode))
+                    if (ledgerWriter.QueryFlagByCode(groupCode))
                     {
                         _sub = binCode;
                     }
                     entryCounter++;
-                    ledgerWriter.PostLedger(entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, groupCode, sideCredit, decimal.Zero, expenseAmount, Convert.ToString(descriptionEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, _sub, ref _insert);
+                    ledgerWriter.WriteAuditRecord(entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, groupCode, sideCredit, decimal.Zero, expenseAmount, Convert.ToString(descriptionEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, _sub, ref _insert);
                 }
                 else if (noteText.Equals(StringTable.GetString2(-1716766739)))
                 {
                     string _sub = string.Empty;
-                    if (ledgerWriter.IsControlAccount(customerAddress))
+                    if (ledgerWriter.QueryFlagByCode(customerAddress))
                     {
                         _sub = locationCode;
                     }
                     entryCounter++;
-                    ledgerWriter.PostLedger(entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, customerAddress, sideDebit, expenseAmount, decimal.Zero, Convert.ToString(descriptionEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, _sub, ref _insert);
+                    ledgerWriter.WriteAuditRecord(entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, customerAddress, sideDebit, expenseAmount, decimal.Zero, Convert.ToString(descriptionEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, _sub, ref _insert);
                     entryCounter++;
-                    ledgerWriter.PostLedger(entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, batchNo, sideCredit, decimal.Zero, expenseAmount, Convert.ToString(descriptionEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref _insert);
+                    ledgerWriter.WriteAuditRecord(entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, batchNo, sideCredit, decimal.Zero, expenseAmount, Convert.ToString(descriptionEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref _insert);
                 }
             }
             // The counter is reset before ExecuteBatch so that the next save starts numbering from zero
@@ -1259,7 +1259,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             // The ledger is removed by the old number and then rebuilt in full under _docNo below.
             // An edit therefore never adjusts ledger rows in place. The delete must stay queued
             // before the new entries.
-            ledgerWriter.DeleteLedger(documentNumber, ref _update);
+            ledgerWriter.WriteSimpleAuditRecord(documentNumber, ref _update);
             if (modeComboBox.Text.Equals(StringTable.GetString2(-1716946377)) && Settings2.TitleKey.Equals(StringTable.GetString2(-1716772351)))
             {
                 _discount = decimal.Zero;
@@ -1286,7 +1286,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             {
                 SaveAmountSummary(ref _update);
             }
-            ledgerWriter.PostLedger(string.Empty, decimal.Zero, string.Empty, ref entryCounter,
+            ledgerWriter.PostTransactionEntries(string.Empty, decimal.Zero, string.Empty, ref entryCounter,
                 customerCode, _discount, sideDebit, 0,
                 customerPhone, _deduction, sideCredit, 0,
                 customerEmail, _surcharge, sideDebit, 0,
@@ -1301,31 +1301,31 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 headerNote, _surcharge, string.Empty, 0,
                 _docNo, ledgerType, _postDate, ledgerSource, _shipping, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(typeComboBox.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, ref _update);
             entryCounter++;
-            ledgerWriter.PostLedger(projectCode, profitAmount, sideDebit, entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(typeComboBox.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref _update);
+            ledgerWriter.DistributeAmount(projectCode, profitAmount, sideDebit, entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(typeComboBox.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref _update);
             entryCounter++;
-            ledgerWriter.PostLedger(currencyCode2, amountFirst + amountSecond + amountThird + amountFourth, sideDebit, entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(typeComboBox.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref _update);
+            ledgerWriter.DistributeAmount(currencyCode2, amountFirst + amountSecond + amountThird + amountFourth, sideDebit, entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(typeComboBox.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref _update);
             entryCounter++;
-            ledgerWriter.PostLedger(departmentName, amountFirst + amountSecond + amountThird + amountFourth, sideCredit, entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(typeComboBox.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref _update);
+            ledgerWriter.DistributeAmount(departmentName, amountFirst + amountSecond + amountThird + amountFourth, sideCredit, entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(typeComboBox.EditValue), Convert.ToDecimal(rateEdit.EditValue), LookupBinder.DefaultReportOptions, string.Empty, ref _update);
             if (expenseAmount > decimal.Zero)
             {
                 if (noteText.Equals(StringTable.GetString2(-1716777903)))
                 {
                     entryCounter++;
-                    ledgerWriter.PostLedger(entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, customerAddress, sideDebit, expenseAmount, decimal.Zero, Convert.ToString(descriptionEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref _update);
+                    ledgerWriter.WriteAuditRecord(entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, customerAddress, sideDebit, expenseAmount, decimal.Zero, Convert.ToString(descriptionEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref _update);
                     entryCounter++;
-                    ledgerWriter.PostLedger(entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, groupCode, sideCredit, decimal.Zero, expenseAmount, Convert.ToString(descriptionEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref _update);
+                    ledgerWriter.WriteAuditRecord(entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, groupCode, sideCredit, decimal.Zero, expenseAmount, Convert.ToString(descriptionEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref _update);
                 }
                 else if (noteText.Equals(StringTable.GetString2(-1716766739)))
                 {
                     string _sub = string.Empty;
-                    if (ledgerWriter.IsControlAccount(customerAddress))
+                    if (ledgerWriter.QueryFlagByCode(customerAddress))
                     {
                         _sub = locationCode;
                     }
                     entryCounter++;
-                    ledgerWriter.PostLedger(entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, customerAddress, sideDebit, expenseAmount, decimal.Zero, Convert.ToString(descriptionEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, _sub, ref _update);
+                    ledgerWriter.WriteAuditRecord(entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, customerAddress, sideDebit, expenseAmount, decimal.Zero, Convert.ToString(descriptionEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, _sub, ref _update);
                     entryCounter++;
-                    ledgerWriter.PostLedger(entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, batchNo, sideCredit, decimal.Zero, expenseAmount, Convert.ToString(descriptionEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref _update);
+                    ledgerWriter.WriteAuditRecord(entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, batchNo, sideCredit, decimal.Zero, expenseAmount, Convert.ToString(descriptionEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref _update);
                 }
             }
             entryCounter = 0;

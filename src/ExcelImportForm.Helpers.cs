@@ -151,7 +151,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         database.AddParameter(StringTable.GetString2(-1716776633), (object)defaultAccount);
         database.AddParameter(StringTable.GetString2(-1716760410), (object)Bootstrapper.LookupKeyA);
         database.AddParameter(StringTable.GetString2(-1716776118), (object)DateTime.Now);
-        database.AddParameter(StringTable.GetString2(-1716980179), (object)configStore.GetValue(StringTable.GetString2(-1716754301)));
+        database.AddParameter(StringTable.GetString2(-1716980179), (object)configStore.LookupNameAlias(StringTable.GetString2(-1716754301)));
         // Only DataException is caught here. Any other exception from Execute propagates to the
         // caller.
         try

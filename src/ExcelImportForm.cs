@@ -109,14 +109,14 @@ public sealed partial class ExcelImportForm : XtraForm
 
 	private void LoadSettings()
 	{
-		this.companyCode = this.configStore.aosd(StringTable.GetString2(-1716754049));
-		this.branchCode = this.configStore.aosd(StringTable.GetString2(-1716754068));
-		this.defaultWarehouse = this.configStore.aosd(StringTable.GetString2(-1716754124));
-		this.costCentreCode = this.configStore.aosd(StringTable.GetString2(-1716754088));
-		this.defaultBatch = this.configStore.aosd(StringTable.GetString2(-1716754144));
-		this.analysisOne = this.configStore.aosd(StringTable.GetString2(-1716754172));
-		this.analysisTwo = this.configStore.aosd(StringTable.GetString2(-1716754182));
-		this.analysisThree = this.configStore.aosd(StringTable.GetString2(-1716754210));
+		this.companyCode = this.configStore.LookupNameAlias(StringTable.GetString2(-1716754049));
+		this.branchCode = this.configStore.LookupNameAlias(StringTable.GetString2(-1716754068));
+		this.defaultWarehouse = this.configStore.LookupNameAlias(StringTable.GetString2(-1716754124));
+		this.costCentreCode = this.configStore.LookupNameAlias(StringTable.GetString2(-1716754088));
+		this.defaultBatch = this.configStore.LookupNameAlias(StringTable.GetString2(-1716754144));
+		this.analysisOne = this.configStore.LookupNameAlias(StringTable.GetString2(-1716754172));
+		this.analysisTwo = this.configStore.LookupNameAlias(StringTable.GetString2(-1716754182));
+		this.analysisThree = this.configStore.LookupNameAlias(StringTable.GetString2(-1716754210));
 		this.descriptionLabel.Text = StringTable.GetString2(-1716992172);
 	}
 

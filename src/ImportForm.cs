@@ -113,11 +113,11 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 		// other mode binds it with true.
 		if (Settings2.aiom == Settings2.AppMode.bdw || Settings2.aiom == Settings2.AppMode.bdx)
 		{
-			this.lookupBinder.aduq(this.lookupEdit, string.Empty, true, false);
+			this.lookupBinder.BindLookUpWithOptions(this.lookupEdit, string.Empty, true, false);
 		}
 		else
 		{
-			this.lookupBinder.aduq(this.lookupEdit, string.Empty, true, true);
+			this.lookupBinder.BindLookUpWithOptions(this.lookupEdit, string.Empty, true, true);
 		}
 		if (this.importType.Equals(StringTable.GetString2(-1716759487)))
 		{
@@ -134,8 +134,8 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 			text = StringTable.GetString2(-1717002289);
 		}
 		this.descriptionLabel.Text = text;
-		this.configValueA = this.lookupBinder.aosd(StringTable.GetString2(-1716754301));
-		this.configValueB = this.lookupBinder.aosd(StringTable.GetString2(-1716754124));
+		this.configValueA = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754301));
+		this.configValueB = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754124));
 	}
 
 	private void BrowseButton_Click(object sender, EventArgs e)
@@ -282,7 +282,7 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 			voucherType = StringTable.GetString2(-1717004089);
 			balanceColumns = LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716778691)) + StringTable.GetString2(-1716766670) + LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716778644)) + StringTable.GetString2(-1717012080);
 			extraColumns = LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716570596));
-			accountCode = this.lookupBinder.aosd(StringTable.GetString2(-1716750629));
+			accountCode = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716750629));
 		}
 		else if (this.importType.Equals(StringTable.GetString2(-1716758612)))
 		{
@@ -290,7 +290,7 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 			detailTable = StringTable.GetString2(-1717004104);
 			voucherType = StringTable.GetString2(-1717004142);
 			balanceColumns = LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716780412)) + StringTable.GetString2(-1717014481);
-			accountCode = this.lookupBinder.aosd(StringTable.GetString2(-1716750612));
+			accountCode = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716750612));
 		}
 		if (this.workbook == null)
 		{
@@ -672,11 +672,11 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 													{
 														// This queues posting statements into postingBuilder
 														// for the line that was just stored.
-														this.lookupBinder.aduq(voucherNumber, voucherDate, refAccount, secondaryAmount, primaryAmount, description, Settings2.ActiveScope, LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), StringTable.GetString2(-1716984773), ref postingBuilder, ref postingCount);
+														this.lookupBinder.PostMonthlyEntries(voucherNumber, voucherDate, refAccount, secondaryAmount, primaryAmount, description, Settings2.ActiveScope, LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), StringTable.GetString2(-1716984773), ref postingBuilder, ref postingCount);
 													}
 													else if (this.importType.Equals(StringTable.GetString2(-1716758612)))
 													{
-														this.lookupBinder.aduq(voucherNumber, voucherDate, refAccount, secondaryAmount, primaryAmount, description, Settings2.ActiveScope, LookupBinder.aduj, StringTable.GetString2(-1716767707), StringTable.GetString2(-1716984773), ref postingBuilder, ref postingCount);
+														this.lookupBinder.PostMonthlyEntries(voucherNumber, voucherDate, refAccount, secondaryAmount, primaryAmount, description, Settings2.ActiveScope, LookupBinder.TextKeyOne, StringTable.GetString2(-1716767707), StringTable.GetString2(-1716984773), ref postingBuilder, ref postingCount);
 													}
 													if (this.importType.Equals(StringTable.GetString2(-1716759487)))
 													{
@@ -719,11 +719,11 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 									// Adds the voucher-level posting against the chosen lookup
 									// value and account, using the totals of the lines that were
 									// accepted.
-									this.lookupBinder.aduq(voucherNumber, voucherDate, this.lookupEdit.EditValue.ToString(), accountCode, Convert.ToDecimal(primaryTotal), Convert.ToDecimal(secondaryTotal), string.Empty, Settings2.ActiveScope, LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), StringTable.GetString2(-1716984773), ref postingBuilder, ref postingCount);
+									this.lookupBinder.PostPeriodEntries(voucherNumber, voucherDate, this.lookupEdit.EditValue.ToString(), accountCode, Convert.ToDecimal(primaryTotal), Convert.ToDecimal(secondaryTotal), string.Empty, Settings2.ActiveScope, LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), StringTable.GetString2(-1716984773), ref postingBuilder, ref postingCount);
 								}
 								else if (this.importType.Equals(StringTable.GetString2(-1716758612)))
 								{
-									this.lookupBinder.aduq(voucherNumber, voucherDate, this.lookupEdit.EditValue.ToString(), accountCode, Convert.ToDecimal(primaryTotal), Convert.ToDecimal(secondaryTotal), string.Empty, Settings2.ActiveScope, LookupBinder.aduj, StringTable.GetString2(-1716767707), StringTable.GetString2(-1716984773), ref postingBuilder, ref postingCount);
+									this.lookupBinder.PostPeriodEntries(voucherNumber, voucherDate, this.lookupEdit.EditValue.ToString(), accountCode, Convert.ToDecimal(primaryTotal), Convert.ToDecimal(secondaryTotal), string.Empty, Settings2.ActiveScope, LookupBinder.TextKeyOne, StringTable.GetString2(-1716767707), StringTable.GetString2(-1716984773), ref postingBuilder, ref postingCount);
 								}
 							}
 						}

@@ -60,8 +60,8 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
     private void Inicializar_Variables()
     {
         lbl_Info_WarningFile.Text = "Por favor asegúrese de estar cargando el formato correcto";
-        MM_Alias = Objeto_Inventario.aosd("AAJCInvT");
-        MM_Nombre = Objeto_Inventario.aosd("AAJCInvN");
+        MM_Alias = Objeto_Inventario.LookupNameAlias("AAJCInvT");
+        MM_Nombre = Objeto_Inventario.LookupNameAlias("AAJCInvN");
     }
 
 
@@ -693,10 +693,10 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
                 {
                     if (Settings2.LinkAccounts && pOrigen.Equals(StringTable.GetString2(-1716777189)))
                     {
-                        Codigo = Objeto_Inventario.aduu(MM_Usuario);
+                        Codigo = Objeto_Inventario.QueryDescriptionByCode(MM_Usuario);
                     }
                     CantMov++;
-                    Objeto_Inventario.aduq(Codigo, Cantidad, pSentido, CantMov, Primary, StringTable.GetString2(-1716767587), pFecha, StringTable.GetString2(-1716778092), pDescripcion, MM_Usuario, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.adul, string.Empty, ref pRegistro);
+                    Objeto_Inventario.DistributeAmount(Codigo, Cantidad, pSentido, CantMov, Primary, StringTable.GetString2(-1716767587), pFecha, StringTable.GetString2(-1716778092), pDescripcion, MM_Usuario, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.TextKeyThree, string.Empty, ref pRegistro);
                 }
                 Total += Cantidad;
             }
@@ -713,7 +713,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
             if (Total > decimal.Zero)
             {
                 CantMov++;
-                Objeto_Inventario.aduq(MM_Alias, Total, pSentido, CantMov, Primary, StringTable.GetString2(-1716767587), pFecha, StringTable.GetString2(-1716778092), pDescripcion, MM_Usuario, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.adul, string.Empty, ref pRegistro);
+                Objeto_Inventario.DistributeAmount(MM_Alias, Total, pSentido, CantMov, Primary, StringTable.GetString2(-1716767587), pFecha, StringTable.GetString2(-1716778092), pDescripcion, MM_Usuario, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.TextKeyThree, string.Empty, ref pRegistro);
             }
         }
         else
@@ -731,10 +731,10 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
                     {
                         if (Settings2.LinkAccounts && pOrigen.Equals(StringTable.GetString2(-1716777189)))
                         {
-                            Codigo = Objeto_Inventario.aduu(MM_Usuario);
+                            Codigo = Objeto_Inventario.QueryDescriptionByCode(MM_Usuario);
                         }
                         CantMov++;
-                        Objeto_Inventario.aduq(Codigo, Salida, pSentido, CantMov, Primary, StringTable.GetString2(-1716767587), pFecha, StringTable.GetString2(-1716778092), pDescripcion, MM_Usuario, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.adul, string.Empty, ref pRegistro);
+                        Objeto_Inventario.DistributeAmount(Codigo, Salida, pSentido, CantMov, Primary, StringTable.GetString2(-1716767587), pFecha, StringTable.GetString2(-1716778092), pDescripcion, MM_Usuario, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.TextKeyThree, string.Empty, ref pRegistro);
                     }
                 }
                 Total += Salida;
@@ -750,7 +750,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
             if (Total > decimal.Zero)
             {
                 CantMov++;
-                Objeto_Inventario.aduq(MM_Alias, Total, pSentido, CantMov, Primary, StringTable.GetString2(-1716767587), pFecha, StringTable.GetString2(-1716778092), pDescripcion, MM_Usuario, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.adul, string.Empty, ref pRegistro);
+                Objeto_Inventario.DistributeAmount(MM_Alias, Total, pSentido, CantMov, Primary, StringTable.GetString2(-1716767587), pFecha, StringTable.GetString2(-1716778092), pDescripcion, MM_Usuario, StringTable.GetString2(-1716778105), decimal.One, LookupBinder.TextKeyThree, string.Empty, ref pRegistro);
             }
         }
     }

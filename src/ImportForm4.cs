@@ -93,11 +93,11 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 	/// setting1 to setting5 are read once per form and reused for every imported sale.
 	/// </summary>
 	void LoadSettings() {
-		setting1 = lookupBinder.ReadSetting(StringTable.GetString2(-1716754049));
-		setting2 = lookupBinder.ReadSetting(StringTable.GetString2(-1716754068));
-		setting3 = lookupBinder.ReadSetting(StringTable.GetString2(-1716754124));
-		setting4 = lookupBinder.ReadSetting(StringTable.GetString2(-1716754088));
-		setting5 = lookupBinder.ReadSetting(StringTable.GetString2(-1716754144));
+		setting1 = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754049));
+		setting2 = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754068));
+		setting3 = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754124));
+		setting4 = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754088));
+		setting5 = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754144));
 		label7.Text = StringTable.GetString2(-1716983315);
 		// label8 starts hidden and is only shown on a 64-bit system.
 		if (OperatingSystemInfo.GetBitness() == 64) {
@@ -688,9 +688,9 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 		long vtasCorrectas = 0;
 		// setting6 to setting8 are read once per sales run and added to every sale along with
 		// setting1 to setting5.
-		string setting6 = lookupBinder.ReadSetting(StringTable.GetString2(-1716754172));
-		string setting7 = lookupBinder.ReadSetting(StringTable.GetString2(-1716754182));
-		string setting8 = lookupBinder.ReadSetting(StringTable.GetString2(-1716754210));
+		string setting6 = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754172));
+		string setting7 = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754182));
+		string setting8 = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754210));
 		#region Obtener total de registros
 		dt = new DataTable(StringTable.GetString2(-1716767829));
 		OleDbCommand cmn = new OleDbCommand(StringTable.GetString2(-1716980557), accessConnection);

@@ -65,11 +65,11 @@ public sealed partial class ImportForm6 : XtraForm
         // The last argument of BindLookup differs only by application mode.
         if (Settings2.CurrentAppMode == Settings2.AppMode.Standard || Settings2.CurrentAppMode == Settings2.AppMode.Basic)
         {
-            this.lookupBinder.BindLookup(this.lookupEdit, string.Empty, true, false);
+            this.lookupBinder.BindLookUpWithOptions(this.lookupEdit, string.Empty, true, false);
         }
         else
         {
-            this.lookupBinder.BindLookup(this.lookupEdit, string.Empty, true, true);
+            this.lookupBinder.BindLookUpWithOptions(this.lookupEdit, string.Empty, true, true);
         }
         if (this.importType.Equals(StringTable.GetString2(-1716759487)))
         {
@@ -87,7 +87,7 @@ public sealed partial class ImportForm6 : XtraForm
         {
             this.titleLabel.Text = StringTable.GetString2(-1716987693);
             // For opening stock, the lookup is fixed to a default value and locked.
-            this.lookupEdit.EditValue = this.lookupBinder.GetDefaultValue(StringTable.GetString2(-1716754301));
+            this.lookupEdit.EditValue = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754301));
             this.lookupEdit.Enabled = false;
             value = StringTable.GetString2(-1716987722);
         }

@@ -371,13 +371,13 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
                 if (Settings2.UseCategoryAccounts && p_txtType.Equals(StringTable.GetString2(-1716777189)))
                 {
-                    account = recordStore.GetAccount(categoryComboBox.EditValue.ToString());
+                    account = recordStore.QueryDescriptionByCode(categoryComboBox.EditValue.ToString());
                 }
 
                 // lineIndex is a form field, so the numbering carries on across calls to this
                 // method instead of restarting with each voucher.
                 lineIndex++;
-                recordStore.AddJournalLine(account,
+                recordStore.DistributeAmount(account,
                     lineAmount,
                     p_GRPno,
                     lineIndex,
@@ -389,7 +389,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                     Convert.ToString(nameEdit.EditValue),
                     Convert.ToString(statusCombo.EditValue),
                     Convert.ToDecimal(amountEdit2.EditValue),
-                    LookupBinder.DefaultAccount,
+                    LookupBinder.DefaultReportOptions,
                     string.Empty,
                     ref ep);
             }

@@ -282,7 +282,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             QueryBuilder2 batch = new QueryBuilder2();
             batch.BeginBatch();
 
-            recordStore.aduq(recordKey, ref batch);
+            recordStore.WriteSimpleAuditRecord(recordKey, ref batch);
             // Reversal postings are queued before the new stock and ledger postings, so the
             // existing entries are backed out first within the same batch.
             PostReversalEntries(recordKey, ref batch);

@@ -521,7 +521,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // SaveBalances takes fixed slots of caption, amount, side and extra value. The three
             // empty slots near the end are unused. lineIndex is advanced by reference, then reset
             // to 0 after the call so the next save starts over.
-            recordStore.PostSummary(string.Empty, 0, string.Empty, ref lineIndex,
+            recordStore.PostTransactionEntries(string.Empty, 0, string.Empty, ref lineIndex,
                 dateCaption, discountValue, StringTable.GetString2(-1716767723), 0,
                 thirdFilter, extraChargeValue, StringTable.GetString2(-1716767675), 0,
                 calcMode, extraAmount, StringTable.GetString2(-1716767723), 0,
@@ -535,7 +535,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 code, StringTable.GetString2(-1716767587), voucherDate, StringTable.GetString2(-1716778092), barcodeText,
                 Convert.ToString(nameEdit.EditValue), Convert.ToString(statusCombo.EditValue),
                 Convert.ToDecimal(amountEdit2.EditValue),
-                LookupBinder.DefaultBinding, companyCode, ref insertQuery);
+                LookupBinder.DefaultReportOptions, companyCode, ref insertQuery);
 
             lineIndex = 0;
 
@@ -1133,7 +1133,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
             // Old balances are deleted by the old code before SaveBalances writes fresh ones, so a
             // rename does not leave duplicates.
-            recordStore.ClearSummary(recordCode, ref updateQuery);
+            recordStore.WriteSimpleAuditRecord(recordCode, ref updateQuery);
 
             if (discountTypeComboBox.Text.Equals(StringTable.GetString2(-1716946377)) && Settings2.TitleKey.Equals(StringTable.GetString2(-1716772351)))
             {
@@ -1151,7 +1151,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             }
             PostLineItem(ref updateQuery, barcodeText, StringTable.GetString2(-1716989468), StringTable.GetString2(-1716767723), voucherDate);
 
-            recordStore.PostSummary(string.Empty, 0, string.Empty, ref lineIndex,
+            recordStore.PostTransactionEntries(string.Empty, 0, string.Empty, ref lineIndex,
                 dateCaption, discountValue, StringTable.GetString2(-1716767723), 0,
                 thirdFilter, extraChargeValue, StringTable.GetString2(-1716767675), 0,
                 calcMode, extraAmount, StringTable.GetString2(-1716767723), 0,
@@ -1165,7 +1165,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 code, StringTable.GetString2(-1716767587), voucherDate, StringTable.GetString2(-1716778092), barcodeText,
                 Convert.ToString(nameEdit.EditValue), Convert.ToString(statusCombo.EditValue),
                 Convert.ToDecimal(amountEdit2.EditValue),
-                LookupBinder.DefaultBinding, companyCode, ref updateQuery);
+                LookupBinder.DefaultReportOptions, companyCode, ref updateQuery);
             lineIndex = 0;
 
             status = updateQuery.ExecuteBatch(out errorText);

@@ -543,14 +543,14 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         }
 
         this.recordStore = new LookupBinder();
-        this.codeCaption = this.recordStore.ReadValue(StringTable.GetString2(-1716753550));
-        this.dateCaption = this.recordStore.ReadValue(StringTable.GetString2(-1716753531));
-        this.thirdFilter = this.recordStore.ReadValue(StringTable.GetString2(-1716753476));
-        this.fourthFilter = this.recordStore.ReadValue(StringTable.GetString2(-1716753567));
-        this.reportTitle = this.recordStore.ReadValue(StringTable.GetString2(-1716753570));
-        this.discountCaption = this.recordStore.ReadValue(StringTable.GetString2(-1716753495));
-        this.extraAmount = this.recordStore.ReadValue(StringTable.GetString2(-1716750783));
-        this.configValue8 = this.recordStore.ReadValue(StringTable.GetString2(-1716754124));
+        this.codeCaption = this.recordStore.LookupNameAlias(StringTable.GetString2(-1716753550));
+        this.dateCaption = this.recordStore.LookupNameAlias(StringTable.GetString2(-1716753531));
+        this.thirdFilter = this.recordStore.LookupNameAlias(StringTable.GetString2(-1716753476));
+        this.fourthFilter = this.recordStore.LookupNameAlias(StringTable.GetString2(-1716753567));
+        this.reportTitle = this.recordStore.LookupNameAlias(StringTable.GetString2(-1716753570));
+        this.discountCaption = this.recordStore.LookupNameAlias(StringTable.GetString2(-1716753495));
+        this.extraAmount = this.recordStore.LookupNameAlias(StringTable.GetString2(-1716750783));
+        this.configValue8 = this.recordStore.LookupNameAlias(StringTable.GetString2(-1716754124));
 
         this.codeEdit.Text = string.Empty;
         this.txtOutlet.EditValue = Settings2.ActiveScope;

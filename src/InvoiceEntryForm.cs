@@ -211,19 +211,19 @@ public sealed class InvoiceEntryForm : XtraForm
 		_lookupBinder = new LookupBinder();
 		_lookupProvider = new LookupProvider();
 		txtScope.EditValue = Settings2.ActiveScope;
-		lookupCustomer.EditValue = _lookupBinder.aosd(StringTable.GetString2(-1716754284));
-		_defaultCode = _lookupBinder.aosd(StringTable.GetString2(-1716754124));
+		lookupCustomer.EditValue = _lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754284));
+		_defaultCode = _lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754124));
 		_primaryLabel = _lookupProvider.GetAltLabelByKey(StringTable.GetString2(-1716778824));
 		_secondaryLabel = _lookupProvider.GetAltLabelByKey(StringTable.GetString2(-1716778851));
 		txtUser.EditValue = Bootstrapper.CurrentUser;
 		BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
 		if (Settings2.aiom == Settings2.AppMode.Basic || Settings2.aiom == Settings2.AppMode.Standard)
 		{
-			_lookupBinder.aduq(lookupCustomer, string.Empty, true, false);
+			_lookupBinder.BindLookUpWithOptions(lookupCustomer, string.Empty, true, false);
 		}
 		else
 		{
-			_lookupBinder.aduq(lookupCustomer, string.Empty, true, true);
+			_lookupBinder.BindLookUpWithOptions(lookupCustomer, string.Empty, true, true);
 		}
 		_lookupService.FillSelectableCombo(cboCurrency, true);
 		CreateDetailTables();
@@ -599,7 +599,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		}
 		string customerAccount = string.Empty;
 		// The label is used as the customer account only when the binder accepts the customer.
-		if (_lookupBinder.aosg(customer))
+		if (_lookupBinder.QueryFlagByCode(customer))
 		{
 			customerAccount = label;
 		}
@@ -628,12 +628,12 @@ public sealed class InvoiceEntryForm : XtraForm
 				{
 					if (Settings2.LinkAccounts && kind.Equals(StringTable.GetString2(-1716777189)))
 					{
-						account = _lookupBinder.aduu(currency);
+						account = _lookupBinder.QueryDescriptionByCode(currency);
 					}
 					// _lineNumber is shared across calls, so the lines from the details, stock and
 					// journal steps of one posting are numbered in sequence.
 					_lineNumber++;
-					_lookupBinder.aduq(account, amount, direction, _lineNumber, linkId, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, currency, StringTable.GetString2(-1716778105), 1m, LookupBinder.adul, string.Empty, ref query);
+					_lookupBinder.DistributeAmount(account, amount, direction, _lineNumber, linkId, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, currency, StringTable.GetString2(-1716778105), 1m, LookupBinder.TextKeyThree, string.Empty, ref query);
 				}
 				// The total adds every row, including those skipped because their amount is zero
 				// or below.
@@ -653,7 +653,7 @@ public sealed class InvoiceEntryForm : XtraForm
 			if (total > 0m)
 			{
 				_lineNumber++;
-				_lookupBinder.aduq(customer, total, direction, _lineNumber, linkId, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, currency, StringTable.GetString2(-1716778105), 1m, LookupBinder.adul, customerAccount, ref query);
+				_lookupBinder.DistributeAmount(customer, total, direction, _lineNumber, linkId, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, currency, StringTable.GetString2(-1716778105), 1m, LookupBinder.TextKeyThree, customerAccount, ref query);
 				return;
 			}
 		}
@@ -671,10 +671,10 @@ public sealed class InvoiceEntryForm : XtraForm
 					{
 						if (Settings2.LinkAccounts && kind.Equals(StringTable.GetString2(-1716777189)))
 						{
-							account = _lookupBinder.aduu(currency);
+							account = _lookupBinder.QueryDescriptionByCode(currency);
 						}
 						_lineNumber++;
-						_lookupBinder.aduq(account, computed, direction, _lineNumber, linkId, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, currency, StringTable.GetString2(-1716778105), 1m, LookupBinder.adul, string.Empty, ref query);
+						_lookupBinder.DistributeAmount(account, computed, direction, _lineNumber, linkId, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, currency, StringTable.GetString2(-1716778105), 1m, LookupBinder.TextKeyThree, string.Empty, ref query);
 					}
 				}
 				total += computed;
@@ -690,7 +690,7 @@ public sealed class InvoiceEntryForm : XtraForm
 			if (total > 0m)
 			{
 				_lineNumber++;
-				_lookupBinder.aduq(customer, total, direction, _lineNumber, linkId, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, currency, StringTable.GetString2(-1716778105), 1m, LookupBinder.adul, customerAccount, ref query);
+				_lookupBinder.DistributeAmount(customer, total, direction, _lineNumber, linkId, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, currency, StringTable.GetString2(-1716778105), 1m, LookupBinder.TextKeyThree, customerAccount, ref query);
 			}
 		}
 	}
@@ -760,7 +760,7 @@ public sealed class InvoiceEntryForm : XtraForm
 			label = _secondaryLabel;
 		}
 		string customerAccount = string.Empty;
-		if (_lookupBinder.aosg(customer))
+		if (_lookupBinder.QueryFlagByCode(customer))
 		{
 			customerAccount = label;
 		}
@@ -789,7 +789,7 @@ public sealed class InvoiceEntryForm : XtraForm
 						account = currencyAccount;
 					}
 					_lineNumber++;
-					_lookupBinder.aduq(account, amount, direction, _lineNumber, linkId, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, currency, StringTable.GetString2(-1716778105), 1m, LookupBinder.adul, string.Empty, ref query);
+					_lookupBinder.DistributeAmount(account, amount, direction, _lineNumber, linkId, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, currency, StringTable.GetString2(-1716778105), 1m, LookupBinder.TextKeyThree, string.Empty, ref query);
 				}
 				total += amount;
 			}
@@ -804,7 +804,7 @@ public sealed class InvoiceEntryForm : XtraForm
 			if (total > 0m)
 			{
 				_lineNumber++;
-				_lookupBinder.aduq(customer, total, direction, _lineNumber, linkId, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, currency, StringTable.GetString2(-1716778105), 1m, LookupBinder.adul, customerAccount, ref query);
+				_lookupBinder.DistributeAmount(customer, total, direction, _lineNumber, linkId, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, currency, StringTable.GetString2(-1716778105), 1m, LookupBinder.TextKeyThree, customerAccount, ref query);
 				return;
 			}
 		}
@@ -826,7 +826,7 @@ public sealed class InvoiceEntryForm : XtraForm
 							account = currencyAccount;
 						}
 						_lineNumber++;
-						_lookupBinder.aduq(account, computed, direction, _lineNumber, linkId, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, currency, StringTable.GetString2(-1716778105), 1m, LookupBinder.adul, string.Empty, ref query);
+						_lookupBinder.DistributeAmount(account, computed, direction, _lineNumber, linkId, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, currency, StringTable.GetString2(-1716778105), 1m, LookupBinder.TextKeyThree, string.Empty, ref query);
 					}
 				}
 				total += computed;
@@ -842,7 +842,7 @@ public sealed class InvoiceEntryForm : XtraForm
 			if (total > 0m)
 			{
 				_lineNumber++;
-				_lookupBinder.aduq(customer, total, direction, _lineNumber, linkId, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, currency, StringTable.GetString2(-1716778105), 1m, LookupBinder.adul, customerAccount, ref query);
+				_lookupBinder.DistributeAmount(customer, total, direction, _lineNumber, linkId, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, currency, StringTable.GetString2(-1716778105), 1m, LookupBinder.TextKeyThree, customerAccount, ref query);
 			}
 		}
 	}
@@ -1806,12 +1806,12 @@ public sealed class InvoiceEntryForm : XtraForm
 			customer = BeepPlayer.ToText(row[StringTable.GetString2(-1716777794)]);
 			currency = BeepPlayer.ToText(row[StringTable.GetString2(-1716708561)]);
 			itemType = BeepPlayer.ToText(row[StringTable.GetString2(-1716596438)]);
-			currencyAccount = _lookupBinder.aduu(currency);
+			currencyAccount = _lookupBinder.QueryDescriptionByCode(currency);
 			note = BeepPlayer.ToText(row[StringTable.GetString2(-1716778506)]);
 			flag = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
 			if (kind.Equals(StringTable.GetString2(-1716777903)) && actualValue != systemValue)
 			{
-				_lookupBinder.aduq(entryId, ref query);
+				_lookupBinder.WriteSimpleAuditRecord(entryId, ref query);
 				// A row whose flag is still zero or below is marked posted within the same batch.
 				if (flag <= 0m)
 				{

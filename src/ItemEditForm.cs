@@ -135,10 +135,10 @@ public sealed class ItemEditForm : XtraForm
 
 	private void BindLookups()
 	{
-		lookupBinder.BindLookup(account1Lookup, StringTable.GetString2(-1716766739), true, false);
-		lookupBinder.BindLookup(account2Lookup, StringTable.GetString2(-1716777903), true, false);
-		lookupBinder.BindLookup(account3Lookup, StringTable.GetString2(-1716777903), true, false);
-		lookupBinder.BindLookup(account4Lookup, StringTable.GetString2(-1716777903), true, false);
+		lookupBinder.BindLookUpWithOptions(account1Lookup, StringTable.GetString2(-1716766739), true, false);
+		lookupBinder.BindLookUpWithOptions(account2Lookup, StringTable.GetString2(-1716777903), true, false);
+		lookupBinder.BindLookUpWithOptions(account3Lookup, StringTable.GetString2(-1716777903), true, false);
+		lookupBinder.BindLookUpWithOptions(account4Lookup, StringTable.GetString2(-1716777903), true, false);
 	}
 
 	/// <summary>

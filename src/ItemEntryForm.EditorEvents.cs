@@ -977,7 +977,7 @@ public sealed partial class ItemEntryForm : XtraForm
     }
 
     /// <summary>
-    /// Each lookup's value is saved before aduq reformats it and is then restored, so values
+    /// Each lookup's value is saved before BindLookUpByPrefix reformats it and is then restored, so values
     /// survive the reformatting.
     /// </summary>
     private void SwapEditorFieldValues(object sender, EventArgs e)
@@ -990,14 +990,14 @@ public sealed partial class ItemEntryForm : XtraForm
         string str5 = LookUpFive.EditValue.ToString();
         string str6 = LookUpSix.EditValue.ToString();
         string str7 = LookUpFour.EditValue.ToString();
-        formatter.aduq(LookUpSeven, StringTable.GetString2(-1716767739), true);
-        formatter.aduq(LookUpThree, StringTable.GetString2(-1716766755), true);
-        formatter.aduq(LookUpTwo, StringTable.GetString2(-1716777903), true);
-        formatter.aduq(LookUpOne, StringTable.GetString2(-1716766755), true);
-        formatter.aduq(LookUpEight, string.Empty, true);
-        formatter.aduq(LookUpFive, StringTable.GetString2(-1716777903), true);
-        formatter.aduq(LookUpSix, StringTable.GetString2(-1716767731), true);
-        formatter.aduq(LookUpFour, StringTable.GetString2(-1716767731), true);
+        formatter.BindLookUpByPrefix(LookUpSeven, StringTable.GetString2(-1716767739), true);
+        formatter.BindLookUpByPrefix(LookUpThree, StringTable.GetString2(-1716766755), true);
+        formatter.BindLookUpByPrefix(LookUpTwo, StringTable.GetString2(-1716777903), true);
+        formatter.BindLookUpByPrefix(LookUpOne, StringTable.GetString2(-1716766755), true);
+        formatter.BindLookUpByPrefix(LookUpEight, string.Empty, true);
+        formatter.BindLookUpByPrefix(LookUpFive, StringTable.GetString2(-1716777903), true);
+        formatter.BindLookUpByPrefix(LookUpSix, StringTable.GetString2(-1716767731), true);
+        formatter.BindLookUpByPrefix(LookUpFour, StringTable.GetString2(-1716767731), true);
         LookUpSeven.EditValue = numArray;
         LookUpThree.EditValue = text3;
         LookUpTwo.EditValue = text2;

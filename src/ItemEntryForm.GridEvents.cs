@@ -294,27 +294,27 @@ public sealed partial class ItemEntryForm : XtraForm
     }
     private void UpdateFirstLabelText(object sender, EventArgs e)
     {
-        costCenterLabel.Text = formatter.aosf(LookUpSeven.EditValue.ToString());
+        costCenterLabel.Text = formatter.LookupGroupName(LookUpSeven.EditValue.ToString());
         RestoreEditState();
     }
     private void UpdateSecondLabelText(object sender, EventArgs e)
     {
-        contactLabel.Text = formatter.aosf(LookUpThree.EditValue.ToString());
+        contactLabel.Text = formatter.LookupGroupName(LookUpThree.EditValue.ToString());
         RestoreEditState();
     }
     private void UpdateThirdLabelText(object sender, EventArgs e)
     {
-        ownerNameLabel.Text = formatter.aosf(LookUpTwo.EditValue.ToString());
+        ownerNameLabel.Text = formatter.LookupGroupName(LookUpTwo.EditValue.ToString());
         RestoreEditState();
     }
     private void UpdateFourthLabelText(object sender, EventArgs e)
     {
-        projectLabel.Text = formatter.aosf(LookUpOne.EditValue.ToString());
+        projectLabel.Text = formatter.LookupGroupName(LookUpOne.EditValue.ToString());
         RestoreEditState();
     }
     private void UpdateFifthLabelText(object sender, EventArgs e)
     {
-        summaryHeaderLabel.Text = formatter.aosf(LookUpEight.EditValue.ToString());
+        summaryHeaderLabel.Text = formatter.LookupGroupName(LookUpEight.EditValue.ToString());
         RestoreEditState();
     }
     private void HandleNoOpEvent(object sender, EventArgs e)

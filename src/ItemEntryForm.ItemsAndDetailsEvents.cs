@@ -820,19 +820,19 @@ public sealed partial class ItemEntryForm : XtraForm
 	
 	private void UpdatePriceLabel(object sender, EventArgs e)
 	{
-		lineNameLabel.Text = formatter.GetDisplayText(System.Convert.ToString(LookUpFive.EditValue));
+		lineNameLabel.Text = formatter.LookupGroupName(System.Convert.ToString(LookUpFive.EditValue));
 		RestoreEditState();
 	}
 	
 	private void UpdateTaxLabel(object sender, EventArgs e)
 	{
-		lineStatusLabel.Text = formatter.GetDisplayText(System.Convert.ToString(LookUpSix.EditValue));
+		lineStatusLabel.Text = formatter.LookupGroupName(System.Convert.ToString(LookUpSix.EditValue));
 		RestoreEditState();
 	}
 	
 	private void UpdateTotalLabel(object sender, EventArgs e)
 	{
-		lineLabel.Text = formatter.GetDisplayText(System.Convert.ToString(LookUpFour.EditValue));
+		lineLabel.Text = formatter.LookupGroupName(System.Convert.ToString(LookUpFour.EditValue));
 		RestoreEditState();
 	}
 	

@@ -507,16 +507,16 @@ public sealed partial class ItemEntryForm : XtraForm
         // does not leave a preselected value on a new entry.
         PrimaryLookUp.EditValue = string.Empty;
 
-        formatter.BindLookup(LookUpSeven, StringTable.GetString2(-1716767739), true);
-        formatter.BindLookup(LookUpThree, StringTable.GetString2(-1716766755), true);
-        formatter.BindLookup(LookUpTwo, StringTable.GetString2(-1716777903), true);
-        formatter.BindLookup(LookUpOne, StringTable.GetString2(-1716766755), true);
+        formatter.BindLookUpByPrefix(LookUpSeven, StringTable.GetString2(-1716767739), true);
+        formatter.BindLookUpByPrefix(LookUpThree, StringTable.GetString2(-1716766755), true);
+        formatter.BindLookUpByPrefix(LookUpTwo, StringTable.GetString2(-1716777903), true);
+        formatter.BindLookUpByPrefix(LookUpOne, StringTable.GetString2(-1716766755), true);
         // The last four lookups are bound with an empty key, unlike the first four, which pass a
         // string-table key.
-        formatter.BindLookup(LookUpEight, string.Empty, true);
-        formatter.BindLookup(LookUpFive, string.Empty, true);
-        formatter.BindLookup(LookUpSix, string.Empty, true);
-        formatter.BindLookup(LookUpFour, string.Empty, true);
+        formatter.BindLookUpByPrefix(LookUpEight, string.Empty, true);
+        formatter.BindLookUpByPrefix(LookUpFive, string.Empty, true);
+        formatter.BindLookUpByPrefix(LookUpSix, string.Empty, true);
+        formatter.BindLookUpByPrefix(LookUpFour, string.Empty, true);
 
         comboFiller.FillRepositoryComboMonths(historyActionRepositoryCombo);
         comboFiller.FillRepositoryComboMonths(summaryDepartmentRepositoryCombo);
@@ -524,14 +524,14 @@ public sealed partial class ItemEntryForm : XtraForm
 
         // Each lookup's default comes from its own string-table key, so a new entry starts from
         // configured defaults instead of an empty selection.
-        LookUpSeven.EditValue = formatter.GetDefaultValue(StringTable.GetString2(-1716754049));
-        LookUpThree.EditValue = formatter.GetDefaultValue(StringTable.GetString2(-1716754068));
-        LookUpTwo.EditValue = formatter.GetDefaultValue(StringTable.GetString2(-1716754124));
-        LookUpOne.EditValue = formatter.GetDefaultValue(StringTable.GetString2(-1716754088));
-        LookUpEight.EditValue = formatter.GetDefaultValue(StringTable.GetString2(-1716754144));
-        LookUpFive.EditValue = formatter.GetDefaultValue(StringTable.GetString2(-1716754172));
-        LookUpSix.EditValue = formatter.GetDefaultValue(StringTable.GetString2(-1716754182));
-        LookUpFour.EditValue = formatter.GetDefaultValue(StringTable.GetString2(-1716754210));
+        LookUpSeven.EditValue = formatter.LookupNameAlias(StringTable.GetString2(-1716754049));
+        LookUpThree.EditValue = formatter.LookupNameAlias(StringTable.GetString2(-1716754068));
+        LookUpTwo.EditValue = formatter.LookupNameAlias(StringTable.GetString2(-1716754124));
+        LookUpOne.EditValue = formatter.LookupNameAlias(StringTable.GetString2(-1716754088));
+        LookUpEight.EditValue = formatter.LookupNameAlias(StringTable.GetString2(-1716754144));
+        LookUpFive.EditValue = formatter.LookupNameAlias(StringTable.GetString2(-1716754172));
+        LookUpSix.EditValue = formatter.LookupNameAlias(StringTable.GetString2(-1716754182));
+        LookUpFour.EditValue = formatter.LookupNameAlias(StringTable.GetString2(-1716754210));
 
         // Currency is fixed to Settings2.BaseCurrency and the combo is disabled, so on a new
         // entry the user cannot pick another currency.

@@ -490,19 +490,19 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 	private void UpdateFirstLabel(object sender, EventArgs e)
 	{
 		// The label shows the display text for the chosen key. A null EditValue throws here.
-		countryLabel.Text = binder.GetDisplayText(countryLookup.EditValue.ToString());
+		countryLabel.Text = binder.LookupGroupName(countryLookup.EditValue.ToString());
 		ResetState();
 	}
 
 	private void UpdateSecondLabel(object sender, EventArgs e)
 	{
-		cityLabel.Text = binder.GetDisplayText(cityLookup.EditValue.ToString());
+		cityLabel.Text = binder.LookupGroupName(cityLookup.EditValue.ToString());
 		ResetState();
 	}
 
 	private void UpdateThirdLabel(object sender, EventArgs e)
 	{
-		thirdLabel.Text = binder.GetDisplayText(priceLookUp4.EditValue.ToString());
+		thirdLabel.Text = binder.LookupGroupName(priceLookUp4.EditValue.ToString());
 		ResetState();
 	}
 

@@ -9,7 +9,7 @@ public sealed partial class ItemPriceForm
 	{
 		// The label beside the lookup shows the display text for the chosen key, as for the
 		// country, city and price lookups. A null EditValue reads as an empty key.
-		zoneLabel.Text = binder.GetDisplayText(System.Convert.ToString(branchLookup.EditValue));
+		zoneLabel.Text = binder.LookupGroupName(System.Convert.ToString(branchLookup.EditValue));
 		ResetState();
 	}
 
@@ -23,25 +23,25 @@ public sealed partial class ItemPriceForm
 	// Each lookup's label is the one on the same row of generalTab.
 	private void OnFilterLookUp1Changed(object sender, EventArgs e)
 	{
-		classLabel.Text = binder.GetDisplayText(System.Convert.ToString(filterLookUp1.EditValue));
+		classLabel.Text = binder.LookupGroupName(System.Convert.ToString(filterLookUp1.EditValue));
 		ResetState();
 	}
 
 	private void OnClassLookupChanged(object sender, EventArgs e)
 	{
-		groupLabel.Text = binder.GetDisplayText(System.Convert.ToString(classLookup.EditValue));
+		groupLabel.Text = binder.LookupGroupName(System.Convert.ToString(classLookup.EditValue));
 		ResetState();
 	}
 
 	private void OnFilterLookUp4Changed(object sender, EventArgs e)
 	{
-		ownerLabel.Text = binder.GetDisplayText(System.Convert.ToString(filterLookUp4.EditValue));
+		ownerLabel.Text = binder.LookupGroupName(System.Convert.ToString(filterLookUp4.EditValue));
 		ResetState();
 	}
 
 	private void OnFilterLookUp3Changed(object sender, EventArgs e)
 	{
-		typeLabel.Text = binder.GetDisplayText(System.Convert.ToString(filterLookUp3.EditValue));
+		typeLabel.Text = binder.LookupGroupName(System.Convert.ToString(filterLookUp3.EditValue));
 		ResetState();
 	}
 

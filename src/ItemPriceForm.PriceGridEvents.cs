@@ -48,15 +48,15 @@ public sealed partial class ItemPriceForm : XtraForm
 		string text6 = this.countryLookup.EditValue.ToString();
 		string text7 = this.cityLookup.EditValue.ToString();
 		string text8 = this.priceLookUp4.EditValue.ToString();
-		this.binder.aduq(this.filterLookUp1, StringTable.GetString2(-1716767739), true);
-		this.binder.aduq(this.classLookup, StringTable.GetString2(-1716766755), true);
-		this.binder.aduq(this.filterLookUp3, StringTable.GetString2(-1716777903), true);
+		this.binder.BindLookUpByPrefix(this.filterLookUp1, StringTable.GetString2(-1716767739), true);
+		this.binder.BindLookUpByPrefix(this.classLookup, StringTable.GetString2(-1716766755), true);
+		this.binder.BindLookUpByPrefix(this.filterLookUp3, StringTable.GetString2(-1716777903), true);
 		// Rebound with the same key as classLookup.
-		this.binder.aduq(this.filterLookUp4, StringTable.GetString2(-1716766755), true);
-		this.binder.aduq(this.branchLookup, string.Empty, true);
-		this.binder.aduq(this.countryLookup, string.Empty, true);
-		this.binder.aduq(this.cityLookup, string.Empty, true);
-		this.binder.aduq(this.priceLookUp4, string.Empty, true);
+		this.binder.BindLookUpByPrefix(this.filterLookUp4, StringTable.GetString2(-1716766755), true);
+		this.binder.BindLookUpByPrefix(this.branchLookup, string.Empty, true);
+		this.binder.BindLookUpByPrefix(this.countryLookup, string.Empty, true);
+		this.binder.BindLookUpByPrefix(this.cityLookup, string.Empty, true);
+		this.binder.BindLookUpByPrefix(this.priceLookUp4, string.Empty, true);
 		this.filterLookUp1.EditValue = text;
 		this.classLookup.EditValue = text2;
 		this.filterLookUp3.EditValue = text3;

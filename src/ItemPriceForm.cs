@@ -432,14 +432,14 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
         // starts out selected.
         this.barcodeLookup.EditValue = string.Empty;
 
-        this.binder.BindLookup(this.filterLookUp1, "1", true);
-        this.binder.BindLookup(this.classLookup, "0", true);
-        this.binder.BindLookup(this.filterLookUp3, "", true);
-        this.binder.BindLookup(this.filterLookUp4, "0", true);
-        this.binder.BindLookup(this.branchLookup, string.Empty, true);
-        this.binder.BindLookup(this.countryLookup, string.Empty, true);
-        this.binder.BindLookup(this.cityLookup, string.Empty, true);
-        this.binder.BindLookup(this.priceLookUp4, string.Empty, true);
+        this.binder.BindLookUpByPrefix(this.filterLookUp1, "1", true);
+        this.binder.BindLookUpByPrefix(this.classLookup, "0", true);
+        this.binder.BindLookUpByPrefix(this.filterLookUp3, "", true);
+        this.binder.BindLookUpByPrefix(this.filterLookUp4, "0", true);
+        this.binder.BindLookUpByPrefix(this.branchLookup, string.Empty, true);
+        this.binder.BindLookUpByPrefix(this.countryLookup, string.Empty, true);
+        this.binder.BindLookUpByPrefix(this.cityLookup, string.Empty, true);
+        this.binder.BindLookUpByPrefix(this.priceLookUp4, string.Empty, true);
 
         this.comboBoxLoader.FillRepositoryComboMonths(this.statusComboEditor);
 
@@ -476,14 +476,14 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 
         // Each lookup gets the default stored under the same column name that LoadRecord later
         // reads from the saved order. For example, "Province" feeds filterLookUp1 in both places.
-        this.filterLookUp1.EditValue = this.binder.GetDefaultValue("Province");
-        this.classLookup.EditValue = this.binder.GetDefaultValue("Country");
-        this.filterLookUp3.EditValue = this.binder.GetDefaultValue("SalesUWalk");
-        this.filterLookUp4.EditValue = this.binder.GetDefaultValue("Other");
-        this.branchLookup.EditValue = this.binder.GetDefaultValue("SalesUField");
-        this.countryLookup.EditValue = this.binder.GetDefaultValue("Dst1");
-        this.cityLookup.EditValue = this.binder.GetDefaultValue("Dst2");
-        this.priceLookUp4.EditValue = this.binder.GetDefaultValue("Dst3");
+        this.filterLookUp1.EditValue = this.binder.LookupNameAlias("Province");
+        this.classLookup.EditValue = this.binder.LookupNameAlias("Country");
+        this.filterLookUp3.EditValue = this.binder.LookupNameAlias("SalesUWalk");
+        this.filterLookUp4.EditValue = this.binder.LookupNameAlias("Other");
+        this.branchLookup.EditValue = this.binder.LookupNameAlias("SalesUField");
+        this.countryLookup.EditValue = this.binder.LookupNameAlias("Dst1");
+        this.cityLookup.EditValue = this.binder.LookupNameAlias("Dst2");
+        this.priceLookUp4.EditValue = this.binder.LookupNameAlias("Dst3");
         // The supplier combo starts on the configured default and is locked. LoadRecord can still
         // overwrite its Text with the order's supplier.
         this.statusComboBox.EditValue = Settings2.DefaultSupplier;

@@ -92,7 +92,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
     /// <summary>
     /// Configures lookups, captions and the direction fields for the current voucher type. JB
     /// supplies the PZATTR filter word and the save mode, and ZJSYDVR/ZCYDVR hold the two direction
-    /// values passed to aduq.
+    /// values passed to PostYearEntries.
     /// </summary>
     private void InitializeVoucherType()
     {
@@ -107,8 +107,8 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
             this.JB = "借方";
             this.TJ = "INIT_L_YE_JF";
             this.JFPZ = "借方凭证";
-            this.ZJSYDVR = this.ZDBMH.aosd("INIT_L_JF");
-            this.ZCYDVR = this.ZDBMH.aosd("INIT_L_DF");
+            this.ZJSYDVR = this.ZDBMH.LookupNameAlias("INIT_L_JF");
+            this.ZCYDVR = this.ZDBMH.LookupNameAlias("INIT_L_DF");
         }
         else if (this.JPZB.Equals("贷方凭证"))
         {
@@ -119,8 +119,8 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
             this.JB = "贷方";
             this.TJ = "INIT_L_YE_DF";
             this.JFPZ = "贷方凭证";
-            this.ZJSYDVR = this.ZDBMH.aosd("INIT_L_DF");
-            this.ZCYDVR = this.ZDBMH.aosd("INIT_L_JF");
+            this.ZJSYDVR = this.ZDBMH.LookupNameAlias("INIT_L_DF");
+            this.ZCYDVR = this.ZDBMH.LookupNameAlias("INIT_L_JF");
         }
         else if (this.JPZB.Equals("通用凭证"))
         {
@@ -131,8 +131,8 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
             this.JB = "通用";
             this.TJ = "INIT_L_TYYE";
             this.JFPZ = "通用凭证";
-            this.ZJSYDVR = this.ZDBMH.aosd("INIT_L_JF");
-            this.ZCYDVR = this.ZDBMH.aosd("INIT_L_JF");
+            this.ZJSYDVR = this.ZDBMH.LookupNameAlias("INIT_L_JF");
+            this.ZCYDVR = this.ZDBMH.LookupNameAlias("INIT_L_JF");
         }
         // Clearing the subject raises EditValueChanged, so OnSubjectChanged runs LoadVouchers here
         // as well as in OnFormLoad.
@@ -268,7 +268,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow dataRow in rows.Rows)
         {
-            // The sequence restarts at 1 for each grid row, so line numbers passed to aduq are
+            // The sequence restarts at 1 for each grid row, so line numbers passed to PostMonthlyEntries are
             // counted per subject row, not across the whole batch.
             int sequence = 1;
             isBalance = false;
@@ -319,12 +319,12 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
                     {
                         if (this.JPZB.Equals("借方凭证"))
                         {
-                            this.ZDBMH.aduq(subjectCode, voucherDate, cashFlag, 0M, debitAmount, balanceRemark, itemCode, LookupBinder.aduj, "余额凭证", accountSet, ref builder, ref sequence);
+                            this.ZDBMH.PostMonthlyEntries(subjectCode, voucherDate, cashFlag, 0M, debitAmount, balanceRemark, itemCode, LookupBinder.TextKeyOne, "余额凭证", accountSet, ref builder, ref sequence);
                         }
                         else if (this.JPZB.Equals("贷方凭证"))
                         {
                             string balanceItemCode = BeepPlayer.ToText(balanceRow["XMBM"]);
-                            this.ZDBMH.aduq(subjectCode, voucherDate, cashFlag, 0M, debitAmount, balanceRemark, itemCode, LookupBinder.DefaultReportOptions, "余额凭证", accountSet, ref builder, ref sequence);
+                            this.ZDBMH.PostMonthlyEntries(subjectCode, voucherDate, cashFlag, 0M, debitAmount, balanceRemark, itemCode, LookupBinder.DefaultReportOptions, "余额凭证", accountSet, ref builder, ref sequence);
                             this.thePublicDB.BuildTypedDetailCommand(balanceType, balanceItemCode, creditAmount, debitAmount, ref builder);
                         }
                     }
@@ -346,17 +346,17 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
             {
                 if (this.JPZB.Equals("借方凭证"))
                 {
-                    this.ZDBMH.aduq(subjectCode, voucherDate, this.ZCYDVR, string.Empty, amount, 0M, summary, itemCode, LookupBinder.aduj, "余额凭证", string.Empty, ref builder, ref sequence);
+                    this.ZDBMH.PostPeriodEntries(subjectCode, voucherDate, this.ZCYDVR, string.Empty, amount, 0M, summary, itemCode, LookupBinder.TextKeyOne, "余额凭证", string.Empty, ref builder, ref sequence);
                 }
                 else if (this.JPZB.Equals("贷方凭证"))
                 {
-                    this.ZDBMH.aduq(subjectCode, voucherDate, this.ZCYDVR, string.Empty, amount, 0M, summary, itemCode, LookupBinder.DefaultReportOptions, "余额凭证", string.Empty, ref builder, ref sequence);
+                    this.ZDBMH.PostPeriodEntries(subjectCode, voucherDate, this.ZCYDVR, string.Empty, amount, 0M, summary, itemCode, LookupBinder.DefaultReportOptions, "余额凭证", string.Empty, ref builder, ref sequence);
                 }
                 else if (this.JPZB.Equals("通用凭证"))
                 {
-                    // The general voucher uses a different aduq overload. It takes both direction
+                    // The general voucher uses PostYearEntries instead of PostMonthlyEntries. It takes both direction
                     // values and no account set or sequence.
-                    this.ZDBMH.aduq(subjectCode, voucherDate, string.Empty, this.ZCYDVR, this.ZJSYDVR, amount, 0M, summary, itemCode, LookupBinder.DefaultReportOptions, "余额凭证", ref builder);
+                    this.ZDBMH.PostYearEntries(subjectCode, voucherDate, string.Empty, this.ZCYDVR, this.ZJSYDVR, amount, 0M, summary, itemCode, LookupBinder.DefaultReportOptions, "余额凭证", ref builder);
                 }
             }
         }

@@ -98,7 +98,7 @@ public sealed class LedgerBalanceDialog : XtraForm
     void CustForm_Load(object sender, EventArgs e)
     {
         txtTotal.Properties.ReadOnly = true;
-        clsMasterData.BindCustomerLookup(txtCustomer, string.Empty, true);
+        clsMasterData.BindLookUpByPrefix(txtCustomer, string.Empty, true);
         lbBilling.Text = this.in_kd;
         txtCustomer.EditValue = this.nm_cust;
         txtTotal.EditValue = clsMasterData.GetCustomerBalance(this.nm_cust);

@@ -295,10 +295,10 @@ public sealed class LedgerEntryForm : XtraForm
 	/// </summary>
 	private void ResetForm()
 	{
-		this.defaultSetting = this.lookupBinder.ReadDefault(StringTable.GetString2(-1716750935));
-		this.secondSetting = this.lookupBinder.ReadDefault(StringTable.GetString2(-1716750516));
-		this.defaultAccount = this.lookupBinder.ReadDefault(StringTable.GetString2(-1716751161));
-		this.costCenter = this.lookupBinder.ReadDefault(StringTable.GetString2(-1716750629));
+		this.defaultSetting = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716750935));
+		this.secondSetting = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716750516));
+		this.defaultAccount = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716751161));
+		this.costCenter = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716750629));
 		this.txtNumber.Text = string.Empty;
 		this.txtBranch.EditValue = Settings2.ActiveScope;
 		// An editable date takes the local clock. A locked date takes the server date instead, so
@@ -331,11 +331,11 @@ public sealed class LedgerEntryForm : XtraForm
 		// extra flag to BindAccounts.
 		if (Settings2.CurrentMode == Settings2.AppMode.Server || Settings2.CurrentMode == Settings2.AppMode.Single)
 		{
-			this.lookupBinder.BindAccounts(this.lookupAccount, string.Empty, true, false);
+			this.lookupBinder.BindLookUpWithOptions(this.lookupAccount, string.Empty, true, false);
 		}
 		else
 		{
-			this.lookupBinder.BindAccounts(this.lookupAccount, StringTable.GetString2(-1716780326), true, true);
+			this.lookupBinder.BindLookUpWithOptions(this.lookupAccount, StringTable.GetString2(-1716780326), true, true);
 		}
 		this.lookupAccount.EditValue = string.Empty;
 		// Replaces the table the grid was bound to. The grid itself was unbound above and is
@@ -770,7 +770,7 @@ public sealed class LedgerEntryForm : XtraForm
 					query.AddToBatch();
 					string account = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716722494)]);
 					string description = StringTable.GetString2(-1716985249) + document + StringTable.GetString2(-1716771662) + this.memoNotes.Text;
-					this.lookupBinder.PostJournalEntry(number, entryDate, account, discount, payment, description, Convert.ToString(this.txtBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), paymentType, ref query, ref journalLine);
+					this.lookupBinder.PostMonthlyEntries(number, entryDate, account, discount, payment, description, Convert.ToString(this.txtBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), paymentType, ref query, ref journalLine);
 					// This typed posting always runs. The detail posting below runs only when the
 					// entry is marked posted, and reversal code must use the same pairing.
 					this.transactionRepository.BuildTypedCommand(document, kind, discount, payment, ref query);
@@ -785,7 +785,7 @@ public sealed class LedgerEntryForm : XtraForm
 			// The header journal line carries the full total and discount total against the
 			// selected account and cost centre. It must come after the row lines because it
 			// continues the same line counter.
-			this.lookupBinder.PostJournalEntry(number, entryDate, this.lookupAccount.EditValue.ToString(), this.costCenter, Convert.ToDecimal(this.txtTotal.EditValue), Convert.ToDecimal(this.txtDiscountTotal.EditValue), this.memoNotes.Text, Convert.ToString(this.txtBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), paymentType, ref query, ref journalLine);
+			this.lookupBinder.PostPeriodEntries(number, entryDate, this.lookupAccount.EditValue.ToString(), this.costCenter, Convert.ToDecimal(this.txtTotal.EditValue), Convert.ToDecimal(this.txtDiscountTotal.EditValue), this.memoNotes.Text, Convert.ToString(this.txtBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), paymentType, ref query, ref journalLine);
 			// Runs when the saved number differs from the one the form started with, such as when
 			// the placeholder was swapped.
 			if (!this.currentNumber.Equals(number))
@@ -944,7 +944,7 @@ public sealed class LedgerEntryForm : XtraForm
 			query2.AddToBatch();
 			// All journal lines of the entry are dropped and re-posted below from every current
 			// row. This is why even unchanged rows call PostJournalEntry.
-			this.lookupBinder.DeleteJournalEntries(this.currentNumber, ref query2);
+			this.lookupBinder.WriteSimpleAuditRecord(this.currentNumber, ref query2);
 			BeepPlayer.SetProgress(20);
 			this.database.Prepare(StringTable.GetString2(-1717055457));
 			this.database.AddParameter(StringTable.GetString2(-1716759929), this.currentNumber);
@@ -1019,7 +1019,7 @@ public sealed class LedgerEntryForm : XtraForm
 						kind = BeepPlayer.ToText(row[StringTable.GetString2(-1716776633)]);
 						string account = BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]);
 						string description = StringTable.GetString2(-1716985249) + document + StringTable.GetString2(-1716771662) + this.memoNotes.Text;
-						this.lookupBinder.PostJournalEntry(number, entryDate, account, discount, payment, description, Convert.ToString(this.txtBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), paymentType, ref query2, ref journalLine2);
+						this.lookupBinder.PostMonthlyEntries(number, entryDate, account, discount, payment, description, Convert.ToString(this.txtBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), paymentType, ref query2, ref journalLine2);
 						decimal oldPayment = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716985814)]);
 						decimal oldDiscount = BeepPlayer.ToDecimal(oldRow[StringTable.GetString2(-1716985796)]);
 						string oldDocument = BeepPlayer.ToText(oldRow[StringTable.GetString2(-1717164493)]);
@@ -1071,7 +1071,7 @@ public sealed class LedgerEntryForm : XtraForm
 							}
 							string account = BeepPlayer.ToText(row[StringTable.GetString2(-1716722494)]);
 							string description = StringTable.GetString2(-1716985249) + document + StringTable.GetString2(-1716771662) + this.memoNotes.Text;
-							this.lookupBinder.PostJournalEntry(number, entryDate, account, discount, payment, description, Convert.ToString(this.txtBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), paymentType, ref query2, ref journalLine2);
+							this.lookupBinder.PostMonthlyEntries(number, entryDate, account, discount, payment, description, Convert.ToString(this.txtBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), paymentType, ref query2, ref journalLine2);
 						}
 					}
 					else
@@ -1099,14 +1099,14 @@ public sealed class LedgerEntryForm : XtraForm
 						{
 							this.transactionRepository.BuildTypedDetailCommand(document, kind, discount, payment, ref query2);
 						}
-						this.lookupBinder.PostJournalEntry(number, entryDate, account, discount, payment, description, Convert.ToString(this.txtBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), paymentType, ref query2, ref journalLine2);
+						this.lookupBinder.PostMonthlyEntries(number, entryDate, account, discount, payment, description, Convert.ToString(this.txtBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), paymentType, ref query2, ref journalLine2);
 					}
 					progress++;
 					BeepPlayer.ReportProgress(dataTable.Rows.Count, progress, 20, 80);
 				}
 			}
 			// The closing header line continues the same counter after all row lines.
-			this.lookupBinder.PostJournalEntry(number, entryDate, this.lookupAccount.EditValue.ToString(), this.costCenter, Convert.ToDecimal(this.txtTotal.EditValue), Convert.ToDecimal(this.txtDiscountTotal.EditValue), this.memoNotes.Text, Convert.ToString(this.txtBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), paymentType, ref query2, ref journalLine2);
+			this.lookupBinder.PostPeriodEntries(number, entryDate, this.lookupAccount.EditValue.ToString(), this.costCenter, Convert.ToDecimal(this.txtTotal.EditValue), Convert.ToDecimal(this.txtDiscountTotal.EditValue), this.memoNotes.Text, Convert.ToString(this.txtBranch.EditValue), LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), paymentType, ref query2, ref journalLine2);
 			// For this payment type, a posted entry also re-posts the stored settlement lines
 			// under the current number.
 			if (paymentType.Equals(StringTable.GetString2(-1716778079)) && this.chkPosted.Checked)
@@ -1202,14 +1202,14 @@ public sealed class LedgerEntryForm : XtraForm
 			string description = StringTable.GetString2(-1716985249) + document + StringTable.GetString2(-1716771662) + notes;
 			if (category.Equals(StringTable.GetString2(-1717004089)))
 			{
-				this.lookupBinder.PostJournalEntry(number, entryDate, account, 0m, amount, description, branch, LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), paymentType, ref query, ref journalLine);
+				this.lookupBinder.PostMonthlyEntries(number, entryDate, account, 0m, amount, description, branch, LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), paymentType, ref query, ref journalLine);
 			}
 		}
 		// The balancing line is posted only if the last row's category matches. With no rows the
 		// category stays empty and nothing is posted.
 		if (category.Equals(StringTable.GetString2(-1717004089)))
 		{
-			this.lookupBinder.PostJournalEntry(number, entryDate, headerAccount, string.Empty, headerAmount, 0m, notes, branch, LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), string.Empty, ref query, ref journalLine);
+			this.lookupBinder.PostPeriodEntries(number, entryDate, headerAccount, string.Empty, headerAmount, 0m, notes, branch, LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), string.Empty, ref query, ref journalLine);
 		}
 	}
 	/// <summary>
@@ -1529,7 +1529,7 @@ public sealed class LedgerEntryForm : XtraForm
 			string error = string.Empty;
 			// Reversal rows are read before the detail delete in the same batch. The reverse order
 			// would find nothing to reverse.
-			this.lookupBinder.DeleteJournalEntries(number, ref query);
+			this.lookupBinder.WriteSimpleAuditRecord(number, ref query);
 			this.priceCalculator.RemovePayable(number, this.userCode, ref query);
 			this.ReverseDetails(number, ref query);
 			if (query == null)
@@ -2001,7 +2001,7 @@ public sealed class LedgerEntryForm : XtraForm
 	{
 		// Changing the account pulls in its currency and current rate, then re-checks whether the
 		// rate may be edited.
-		this.txtCurrency.EditValue = this.lookupBinder.GetAccountCurrency(this.lookupAccount.EditValue.ToString());
+		this.txtCurrency.EditValue = this.lookupBinder.QueryNameByCode(this.lookupAccount.EditValue.ToString());
 		this.txtRate.EditValue = this.lookupService.GetCurrencyRate(this.txtCurrency.Text);
 		this.UpdateRateEnabled();
 		this.RecalculateTotals();
@@ -2036,10 +2036,10 @@ public sealed class LedgerEntryForm : XtraForm
 	{
 		if (Settings2.CurrentMode == Settings2.AppMode.Server || Settings2.CurrentMode == Settings2.AppMode.Single)
 		{
-			this.lookupBinder.BindAccounts(this.lookupAccount, string.Empty, true, false);
+			this.lookupBinder.BindLookUpWithOptions(this.lookupAccount, string.Empty, true, false);
 			return;
 		}
-		this.lookupBinder.BindAccounts(this.lookupAccount, StringTable.GetString2(-1716780326), true, true);
+		this.lookupBinder.BindLookUpWithOptions(this.lookupAccount, StringTable.GetString2(-1716780326), true, true);
 	}
 	private void gridViewDetails_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
 	{

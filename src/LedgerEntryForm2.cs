@@ -291,7 +291,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ClearForm()
     {
-        _ptg = _umum.aosd(StringTable.GetString2(-1716751056));
+        _ptg = _umum.LookupNameAlias(StringTable.GetString2(-1716751056));
 
         txtNoAR.Text = string.Empty;
         txtArea.EditValue = Settings2.ActiveScope;
@@ -330,11 +330,11 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
         if (Settings2.aiom == Settings2.AppMode.Server || Settings2.aiom == Settings2.AppMode.Single)
         {
-            _umum.aduq(lkKonsumen, string.Empty, true, false);
+            _umum.BindLookUpWithOptions(lkKonsumen, string.Empty, true, false);
         }
         else
         {
-            _umum.aduq(lkKonsumen, StringTable.GetString2(-1716780326), true, true);
+            _umum.BindLookUpWithOptions(lkKonsumen, StringTable.GetString2(-1716780326), true, true);
         }
 
         lkKonsumen.EditValue = string.Empty;
@@ -809,10 +809,10 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             }
 
             // One term code skips this call. Any other term queues a further record for the whole
-            // amount through LookupBinder.aduq.
+            // amount through LookupBinder.PostYearEntries.
             if (termin != StringTable.GetString2(-1716778079))
             {
-                _umum.aduq(noAR, tglAR, string.Empty, lkKonsumen.EditValue.ToString(), _ptg,
+                _umum.PostYearEntries(noAR, tglAR, string.Empty, lkKonsumen.EditValue.ToString(), _ptg,
                     System.Convert.ToDecimal(txtJumlah.EditValue), decimal.Zero, txtKeterangan.Text,
                     System.Convert.ToString(txtArea.EditValue), LookupBinder.DefaultReportOptions,
                     StringTable.GetString2(-1716767571), ref ngb);
@@ -1077,11 +1077,11 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
             // Queues the removal of what was previously posted for the old number before the
             // current totals are posted again below.
-            _umum.aduq(_p, ref zst);
+            _umum.WriteSimpleAuditRecord(_p, ref zst);
 
             if (termin != StringTable.GetString2(-1716778079))
             {
-                _umum.aduq(noAR, tglAR, string.Empty, lkKonsumen.EditValue.ToString(), _ptg,
+                _umum.PostYearEntries(noAR, tglAR, string.Empty, lkKonsumen.EditValue.ToString(), _ptg,
                     System.Convert.ToDecimal(txtJumlah.EditValue), decimal.Zero, txtKeterangan.Text,
                     System.Convert.ToString(txtArea.EditValue), LookupBinder.DefaultReportOptions,
                     StringTable.GetString2(-1716767571), ref zst);
@@ -1144,7 +1144,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Reads the stored lines for entry ks and queues one aduq posting per line into ar, using the
+    /// Reads the stored lines for entry ks and queues one PostYearEntries posting per line into ar, using the
     /// line's own amount, party and date. The date falls back to deTgl when the stored value is
     /// empty.
     /// </summary>
@@ -1169,7 +1169,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
         eg = string.Empty;
         foreach (System.Data.DataRow dr in tgr.Rows)
         {
-            string apbe = _umum.aosd(StringTable.GetString2(-1716751034));
+            string apbe = _umum.LookupNameAlias(StringTable.GetString2(-1716751034));
             BeepPlayer.ToText(dr[StringTable.GetString2(-1716778506)]);
             eg = BeepPlayer.ToText(dr[StringTable.GetString2(-1716984798)]);
             BeepPlayer.ToText(dr[StringTable.GetString2(-1716755260)]);
@@ -1178,7 +1178,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             adf = BeepPlayer.ToDateOr(dr[StringTable.GetString2(-1717047604)], deTgl.DateTime);
             BeepPlayer.ToBool(dr[StringTable.GetString2(-1716983825)]);
 
-            _umum.aduq(ks, adf, string.Empty, eg, apbe, dec,
+            _umum.PostYearEntries(ks, adf, string.Empty, eg, apbe, dec,
                 decimal.Zero, tns, apbd, LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), ref ar);
         }
     }
@@ -1441,7 +1441,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             apbf = new QueryBuilder2();
             // Order within the batch: reverse the postings, clear the source flags, delete the
             // lines, then delete the header, all executed together by ExecuteBatch.
-            _umum.aduq(apzr, ref apbf);
+            _umum.WriteSimpleAuditRecord(apzr, ref apbf);
 
             ReverseDetails(apzr, ref apbf);
 
@@ -1940,7 +1940,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void lkKonsumen_EditValueChanged(object ts, System.EventArgs e)
     {
-        txtMataUang.EditValue = _umum.adut(lkKonsumen.EditValue.ToString());
+        txtMataUang.EditValue = _umum.QueryNameByCode(lkKonsumen.EditValue.ToString());
         txtKurs.EditValue = _lupa.GetCurrencyRate(txtMataUang.Text);
         UpdateRateState();
         CalculateTotals();
@@ -1979,11 +1979,11 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
     {
         if (Settings2.aiom == Settings2.AppMode.Server || Settings2.aiom == Settings2.AppMode.Single)
         {
-            _umum.aduq(lkKonsumen, string.Empty, true, false);
+            _umum.BindLookUpWithOptions(lkKonsumen, string.Empty, true, false);
         }
         else
         {
-            _umum.aduq(lkKonsumen, StringTable.GetString2(-1716780326), true, true);
+            _umum.BindLookUpWithOptions(lkKonsumen, StringTable.GetString2(-1716780326), true, true);
         }
     }
 

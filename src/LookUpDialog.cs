@@ -72,20 +72,20 @@ public sealed class LookUpDialog : XtraForm
         txtDescription.Properties.ReadOnly = true;
         if (!myFilterText.Equals(string.Empty))
         {
-            myBinder.aduq(lookValue, myFilterText, false, false);
+            myBinder.BindLookUpWithOptions(lookValue, myFilterText, false, false);
         }
         else
         {
-            myBinder.aduq(lookValue, string.Empty, myIncludeEmpty);
+            myBinder.BindLookUpByPrefix(lookValue, string.Empty, myIncludeEmpty);
         }
         lblMessage.Text = myMessage;
         lookValue.EditValue = mySelectedValue;
-        txtDescription.EditValue = myBinder.aosf(mySelectedValue);
+        txtDescription.EditValue = myBinder.LookupGroupName(mySelectedValue);
     }
 
     private void lookValue_EditValueChanged(object sender, EventArgs e)
     {
-        txtDescription.EditValue = myBinder.aosf(lookValue.EditValue.ToString());
+        txtDescription.EditValue = myBinder.LookupGroupName(lookValue.EditValue.ToString());
     }
 
     protected override void Dispose(bool disposing)

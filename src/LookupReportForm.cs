@@ -38,7 +38,7 @@ public sealed class LookupReportForm : XtraForm
     private void _LoadData()
     {
         m_header = "Rekap Tag";
-        l_lookupBinder.FillLookUp(cobaAda);
+        l_lookupBinder.BindDefaultLookUp(cobaAda);
         // The edit button stays enabled only when the footer setting is on and the licence is not
         // read-only; either check alone disables it.
         if (!Settings2.ShowFooter) { btnEdit.Enabled = false; }

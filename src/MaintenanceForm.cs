@@ -124,11 +124,11 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
         this.rgJenisKelamin.SelectedIndex = 0;
         if (Settings2.CurrentAppMode == Settings2.AppMode.manager || Settings2.CurrentAppMode == Settings2.AppMode.owner)
         {
-            this.obj_Halaman.BindCategory(this.lkKategori, string.Empty, true, false);
+            this.obj_Halaman.BindLookUpWithOptions(this.lkKategori, string.Empty, true, false);
         }
         else
         {
-            this.obj_Halaman.BindCategory(this.lkKategori, StringTable.GetString2(-1716777189), true, true);
+            this.obj_Halaman.BindLookUpWithOptions(this.lkKategori, StringTable.GetString2(-1716777189), true, true);
         }
           
         this.txtkodepelanggan.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;

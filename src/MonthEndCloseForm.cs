@@ -111,9 +111,9 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
 
         amountCache.LoadForDate(billingMonth);
 
-        maintenanceCode = lookupBinder.GetCode("AddOnSCGERBONIFMANTPREV");
-        environmentalCode = lookupBinder.GetCode("AddOnSCGERBONIFAMBPREV");
-        expensesCode = lookupBinder.GetCode("AddOnSCGERBONIFGASTOSOCACERR");
+        maintenanceCode = lookupBinder.LookupNameAlias("AddOnSCGERBONIFMANTPREV");
+        environmentalCode = lookupBinder.LookupNameAlias("AddOnSCGERBONIFAMBPREV");
+        expensesCode = lookupBinder.LookupNameAlias("AddOnSCGERBONIFGASTOSOCACERR");
         // Builds a quoted, comma-separated list such as 'a','b','c'. LoadData splices it straight
         // into the helper query text.
         bonusCodes = string.Format("'{0}','{1}','{2}'", maintenanceCode, environmentalCode, expensesCode);
@@ -151,9 +151,9 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
 
         amountCache.LoadForDate(billingMonth);
 
-        maintenanceCode = lookupBinder.GetCode("AddOnSCGERBONIFMANTPREV");
-        environmentalCode = lookupBinder.GetCode("AddOnSCGERBONIFAMBPREV");
-        expensesCode = lookupBinder.GetCode("AddOnSCGERBONIFGASTOSOCACERR");
+        maintenanceCode = lookupBinder.LookupNameAlias("AddOnSCGERBONIFMANTPREV");
+        environmentalCode = lookupBinder.LookupNameAlias("AddOnSCGERBONIFAMBPREV");
+        expensesCode = lookupBinder.LookupNameAlias("AddOnSCGERBONIFGASTOSOCACERR");
         bonusCodes = string.Format("'{0}','{1}','{2}'", maintenanceCode, environmentalCode, expensesCode);
 
         if (!Settings2.ShowLaborColumns)

@@ -115,9 +115,9 @@ public sealed class MonthlyEntryForm : XtraForm
     {
         aejMain.LoadLookupByCode(lookup1, StringTable.GetString2(-1716758612));
         if (Settings2.CurrentMode == Settings2.AppMode.Store || Settings2.CurrentMode == Settings2.AppMode.Branch)
-            adeMain.BindByStore(repoPCodeLookup, Settings2.StoreCode);
+            adeMain.BindRepositoryLookUpExact(repoPCodeLookup, Settings2.StoreCode);
         else
-            adeMain.BindByQuery(repoPCodeLookup, StringTable.GetString2(-1716766739));
+            adeMain.BindRepositoryLookUpByKind(repoPCodeLookup, StringTable.GetString2(-1716766739));
 
         FormatGrid();
         BeepPlayer.FormatPrice(repoPriceEdit);
@@ -645,7 +645,7 @@ public sealed class MonthlyEntryForm : XtraForm
             try
             {
                 //get
-                strColorCode = adeMain.GetCode(objColor.ToString());
+                strColorCode = adeMain.LookupNameAlias(objColor.ToString());
                 decPRICE2 = hbMain.GetAmount(strColorCode);
 
                 //set
@@ -680,7 +680,7 @@ public sealed class MonthlyEntryForm : XtraForm
             // Picking a code fills in its lookup value and its amount from hbMain.
             if (e.Column.FieldName.Equals(StringTable.GetString2(-1716722494)))
             {
-                strGrid = adeMain.GetCode(objGrid.ToString());
+                strGrid = adeMain.LookupNameAlias(objGrid.ToString());
                 decPRICE2 = hbMain.GetAmount(strGrid);
                 gvMain.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716777607), strGrid);
                 gvMain.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716778545), decPRICE2);

@@ -161,9 +161,9 @@ public sealed class MonthlyPostingForm : XtraForm {
         }
 
         _amountCache.LoadForDate(dtAccDate);
-        strTotalSaleCode = _lookup.GetSetting(StringTable.GetString2(-1716750726));
-        strTotalCogsCode = _lookup.GetSetting(StringTable.GetString2(-1716750690));
-        strTotalDiscountCode = _lookup.GetSetting(StringTable.GetString2(-1716750762));
+        strTotalSaleCode = _lookup.LookupNameAlias(StringTable.GetString2(-1716750726));
+        strTotalCogsCode = _lookup.LookupNameAlias(StringTable.GetString2(-1716750690));
+        strTotalDiscountCode = _lookup.LookupNameAlias(StringTable.GetString2(-1716750762));
         // The three setting codes are formatted into a filter that every account query appends, so
         // changing these settings changes which accounts are listed.
         strAccCodeFilter = string.Format(StringTable.GetString2(-1716740904), strTotalSaleCode, strTotalCogsCode, strTotalDiscountCode);
@@ -194,9 +194,9 @@ public sealed class MonthlyPostingForm : XtraForm {
         }
 
         _amountCache.LoadForDate(dtAccDate);
-        strTotalSaleCode = _lookup.GetSetting(StringTable.GetString2(-1716750726));
-        strTotalCogsCode = _lookup.GetSetting(StringTable.GetString2(-1716750690));
-        strTotalDiscountCode = _lookup.GetSetting(StringTable.GetString2(-1716750762));
+        strTotalSaleCode = _lookup.LookupNameAlias(StringTable.GetString2(-1716750726));
+        strTotalCogsCode = _lookup.LookupNameAlias(StringTable.GetString2(-1716750690));
+        strTotalDiscountCode = _lookup.LookupNameAlias(StringTable.GetString2(-1716750762));
         strAccCodeFilter = string.Format(StringTable.GetString2(-1716740904), strTotalSaleCode, strTotalCogsCode, strTotalDiscountCode);
 
         if (!Settings2.ShowQuantity) {

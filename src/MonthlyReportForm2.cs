@@ -63,7 +63,7 @@ public sealed class MonthlyReportForm2 : DevExpress.XtraEditors.XtraForm
         // This is replaced by the real period start on the first __checkDay call.
         _periodStart = new DateTime(Settings2.EndYear, Settings2.EndMonth, 1);
 
-        _lookupBinder.BindLookUp(_memberTypeLookUp, StringTable.GetString2(-1716780326), true, false);
+        _lookupBinder.BindLookUpWithOptions(_memberTypeLookUp, StringTable.GetString2(-1716780326), true, false);
         _memberTypeLookUp.EditValue = string.Empty;
         _reportTypeCombo.Properties.Items.Clear();
         _reportTypeCombo.Properties.Items.Add(StringTable.GetString2(-1716893673));

@@ -372,7 +372,7 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
             // approval code and the list reloaded. On failure the error text is shown and the list
             // is left as it is.
             if (query.ExecuteBatch(out errorText) == 0) {
-                EmptyMarker.wys(EmptyMarker.AuditAction3.Delete, LookupBinder.aduo, "pembelian", string.Empty, faktur, string.Empty, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, approvalCode);
+                EmptyMarker.wys(EmptyMarker.AuditAction3.Delete, LookupBinder.TextKeySix, "pembelian", string.Empty, faktur, string.Empty, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, approvalCode);
                 ReloadData();
                 return;
             }
@@ -497,25 +497,25 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
             this.category = StringTable.GetString2(-1716735416);
             break;
         case "xtratab_pembelian":
-            this.category = LookupBinder.aduj;
+            this.category = LookupBinder.TextKeyOne;
             break;
         case "xtratab_obat":
             this.category = LookupBinder.DefaultReportOptions;
             break;
         case "xtratab_counseling":
-            this.category = LookupBinder.adun;
+            this.category = LookupBinder.TextKeyFive;
             break;
         case "xtratab_alatkb":
-            this.category = LookupBinder.adum;
+            this.category = LookupBinder.TextKeyFour;
             break;
         case "xtratab_dokumentasi":
-            this.category = LookupBinder.aduo;
+            this.category = LookupBinder.TextKeySix;
             break;
         case "xtratabLainlain":
-            this.category = LookupBinder.adup;
+            this.category = LookupBinder.TextKeySeven;
             break;
         case "xtratab_makanan":
-            this.category = LookupBinder.adul;
+            this.category = LookupBinder.TextKeyThree;
             break;
         }
 

@@ -173,11 +173,11 @@ public sealed class PeriodEntryForm : XtraForm
 
 		if (Settings2.Mode == Settings2.AppMode.Outlet || Settings2.Mode == Settings2.AppMode.Branch)
 		{
-			this.lookupBinder.BindSupplierLookup(this.repoSupplier, Settings2.SupplierList);
+			this.lookupBinder.BindRepositoryLookUpExact(this.repoSupplier, Settings2.SupplierList);
 		}
 		else
 		{
-			this.lookupBinder.BindLookupFromQuery(this.repoSupplier, StringTable.GetString2(-1716777903));
+			this.lookupBinder.BindRepositoryLookUpByKind(this.repoSupplier, StringTable.GetString2(-1716777903));
 		}
 		this.BuildItemTable();
 		BeepPlayer.FormatPrice(this.repoPrice);
@@ -587,7 +587,7 @@ public sealed class PeriodEntryForm : XtraForm
 		{
 			try
 			{
-				description = this.lookupBinder.GetDescription(value.ToString());
+				description = this.lookupBinder.LookupGroupName(value.ToString());
 				amount = this.amountCache.GetAmount(description);
 				this.gvItems.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716777607), description);
 				this.gvItems.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716778545), amount);
@@ -619,7 +619,7 @@ public sealed class PeriodEntryForm : XtraForm
 		{
 			if (e.Column.FieldName.Equals(StringTable.GetString2(-1716722494)))
 			{
-				description = this.lookupBinder.GetDescription(value.ToString());
+				description = this.lookupBinder.LookupGroupName(value.ToString());
 				amount = this.amountCache.GetAmount(description);
 				this.gvItems.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716777607), description);
 				this.gvItems.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716778545), amount);
@@ -936,7 +936,7 @@ public sealed class PeriodEntryForm : XtraForm
 		{
 			return;
 		}
-		string supplierName = this.lookupBinder.GetSupplierName(this.branchSupplier);
+		string supplierName = this.lookupBinder.LookupGroupName(this.branchSupplier);
 		supplierName = this.branchSupplier + StringTable.GetString2(-1716777226) + supplierName;
 		if (MessageBox.Show(string.Format(StringTable.GetString2(-1717465474) + this.txtBranch.Text + StringTable.GetString2(-1717465545) + supplierName + StringTable.GetString2(-1717465597), new object[0]), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 		{

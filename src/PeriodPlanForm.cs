@@ -219,7 +219,7 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
     {
         int month = this.cmbCurrentMonth.SelectedIndex + 1;
         int year = Convert.ToInt32(this.spnYear.EditValue);
-        LookupBinder.GetPeriodBounds(month, year, ref this.periodStart, ref this.periodEnd);
+        LookupBinder.GetPeriodRange(month, year, ref this.periodStart, ref this.periodEnd);
         this.lblPeriod.Text = this.periodStart.ToString(StringTable.GetString2(-1716773173)) + StringTable.GetString2(-1716773190) + this.periodEnd.ToString(StringTable.GetString2(-1716773173));
         this.lblNoteKategori.Text = StringTable.GetString2(-1716629020);
     }

@@ -102,12 +102,12 @@ public sealed class PeriodReportForm3 : DevExpress.XtraEditors.XtraForm
 
         if (Settings2.Mode == Settings2.AppMode.Standalone || Settings2.Mode == 0)
         {
-            lookupBinder.FillWarehouses(lueWarehouse, string.Empty, true, false);
+            lookupBinder.BindLookUpWithOptions(lueWarehouse, string.Empty, true, false);
 
         }
         else
         {
-            lookupBinder.FillWarehouses(lueWarehouse, StringTable.GetString2(-1716777216), true, true);
+            lookupBinder.BindLookUpWithOptions(lueWarehouse, StringTable.GetString2(-1716777216), true, true);
         }
         
         // An empty value stands for all warehouses in the filter builders.
@@ -502,8 +502,8 @@ public sealed class PeriodReportForm3 : DevExpress.XtraEditors.XtraForm
 
             // The end-quantity balance and the displayed balance are kept separately. Each one
             // uses its own pair of in and out values.
-            qtyBalance = LookupBinder.ApplyMovement(unitCode, qtyEndIn, qtyEndOut, qtyBalance);
-            balance = LookupBinder.ApplyMovement(unitCode, qtyIn, qtyOut, balance);
+            qtyBalance = LookupBinder.ApplyAmount(unitCode, qtyEndIn, qtyEndOut, qtyBalance);
+            balance = LookupBinder.ApplyAmount(unitCode, qtyIn, qtyOut, balance);
 
             rowView[StringTable.GetString2(-1716773093)] = balance;
             rowView[StringTable.GetString2(-1716775270)] = qtyBalance;
@@ -683,12 +683,12 @@ public sealed class PeriodReportForm3 : DevExpress.XtraEditors.XtraForm
     {
         if (Settings2.Mode == Settings2.AppMode.Standalone || Settings2.Mode == 0)
         {
-            lookupBinder.FillWarehouses(lueWarehouse, string.Empty, true, false);
+            lookupBinder.BindLookUpWithOptions(lueWarehouse, string.Empty, true, false);
         }
 
         else
         {
-            lookupBinder.FillWarehouses(lueWarehouse, StringTable.GetString2(-1716777216), true, true);
+            lookupBinder.BindLookUpWithOptions(lueWarehouse, StringTable.GetString2(-1716777216), true, true);
         }
     }      
 

@@ -311,9 +311,9 @@ public sealed class PeriodReportForm4 : XtraForm
             this.prosesLabel(msg);
             // These three account codes get no row of their own in the loop. Their balances are
             // only summed, and posted once as a combined row after the loop.
-            string ekBySales = this.alaRugi.GetAccountCode("SMa4");
-            string ekPendapatan = this.alaRugi.GetAccountCode("SMaU");
-            string ekBiaya = this.alaRugi.GetAccountCode("SMaW");
+            string ekBySales = this.alaRugi.LookupNameAlias("SMa4");
+            string ekPendapatan = this.alaRugi.LookupNameAlias("SMaU");
+            string ekBiaya = this.alaRugi.LookupNameAlias("SMaW");
             query1 = StringTable.GetString2(-1717019454);
             query1 += periode;
             query1 += StringTable.GetString2(-1716723675);
@@ -356,7 +356,7 @@ public sealed class PeriodReportForm4 : XtraForm
 
                 // The balance is derived from the debit and credit totals, together with the noLap
                 // column of each row.
-                jum = LookupBinder.CalculateBalance(noLap, d, c);
+                jum = LookupBinder.ComputeSignedAmount(noLap, d, c);
 
                 if (coa.Equals(ekBySales))
                 {

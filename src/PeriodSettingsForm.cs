@@ -307,7 +307,7 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Shows the date range returned by LookupBinder.QuarterToDate for the selected quarter entry
+    /// Shows the date range returned by LookupBinder.GetPeriodRange for the selected quarter entry
     /// and year. The combo index is zero-based, so the first entry is passed as 1.
     /// </summary>
     private void ShowQuarterRange()
@@ -320,7 +320,7 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
         // quarter combo has a value.
         int year1 = Convert.ToInt32(periodYearSpin.EditValue);
 
-        LookupBinder.QuarterToDate(month1, year1, ref firstDate, ref lastDate);
+        LookupBinder.GetPeriodRange(month1, year1, ref firstDate, ref lastDate);
         dateRangeLabel.Text = firstDate.ToString("yyyy/MM/dd") + "~" + lastDate.ToString("yyyy/MM/dd");
     }
     #endregion

@@ -133,11 +133,11 @@ public sealed class ProductCodeEditForm : XtraForm
         // true.
         if (Settings2.i_OsType == Settings2.AppMode.Multiple || Settings2.i_OsType == Settings2.AppMode.Total)
         {
-            _dalUtil.pubSetDisplayMode(cboModelType, string.Empty, true, false);
+            _dalUtil.BindLookUpWithOptions(cboModelType, string.Empty, true, false);
         }
         else
         {
-            _dalUtil.pubSetDisplayMode(cboModelType, string.Empty, true, true);
+            _dalUtil.BindLookUpWithOptions(cboModelType, string.Empty, true, true);
         }
         if (_actionState == BeepPlayer.EditMode.Edit)
         {
@@ -305,11 +305,11 @@ public sealed class ProductCodeEditForm : XtraForm
     {
         if (Settings2.i_OsType == Settings2.AppMode.Multiple || Settings2.i_OsType == Settings2.AppMode.Total)
         {
-           _dalUtil.pubSetDisplayMode(cboModelType, string.Empty, true, false);
+           _dalUtil.BindLookUpWithOptions(cboModelType, string.Empty, true, false);
         }
         else
         {
-            _dalUtil.pubSetDisplayMode(cboModelType, string.Empty, true, true);
+            _dalUtil.BindLookUpWithOptions(cboModelType, string.Empty, true, true);
         }
     }
 

@@ -901,7 +901,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         QueryBuilder2 query = new QueryBuilder2();
         string error = string.Empty;
         BeepPlayer.SetProgress(30);
-        lookupBinder.BindDocument(index, ref query);
+        lookupBinder.WriteSimpleAuditRecord(index, ref query);
 
         // In Standard mode one extra reversal posting is queued. The personal kind posts by index,
         // and every other kind goes through AddBankReversal.

@@ -824,7 +824,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		BeepPlayer.SetProgress(30);
 		string error = string.Empty;
 		QueryBuilder2 query = new QueryBuilder2();
-		this.lookupBinder.aduq(recordId, ref query);
+		this.lookupBinder.WriteSimpleAuditRecord(recordId, ref query);
 		this.priceCalculator.RemoveEntries(recordId, recordType, ref query);
 		this.priceCalculator.RemoveDocumentEntries(recordId, recordType, ref query);
 		// ReverseDetails reads the detail rows before the detail DELETE is queued, so it needs

@@ -669,9 +669,9 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
         string error = string.Empty;
         BeepPlayer.SetProgress(15);
         if (documentKind.Equals(LocaleAliasTable.ExtraAliasFallback) || documentKind.Equals(LocaleAliasTable.AliasGroup01Tertiary) || documentKind.Equals(LocaleAliasTable.AliasGroup01Secondary)) {
-            lookupBinder.AppendDetailDeletes(documentCode, ref query);
+            lookupBinder.WriteSimpleAuditRecord(documentCode, ref query);
         } else if (documentKind.Equals(LocaleAliasTable.AliasGroup01Primary) && Settings2.UsePrimaryDetails) {
-            lookupBinder.AppendDetailDeletes(documentCode, ref query);
+            lookupBinder.WriteSimpleAuditRecord(documentCode, ref query);
         }
         BeepPlayer.SetProgress(30);
         priceCalculator.ProcessBalances(documentCode, documentKind, ref query);

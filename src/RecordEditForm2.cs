@@ -1301,9 +1301,9 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
 
         // The lookup binder is recreated on every clear, so the default cost centre and account
         // are read again each time.
-        this.costCenterLookup.EditValue = this.lookupBinder.ReadDefault(StringTable.GetString2(-1716754267));
+        this.costCenterLookup.EditValue = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754267));
 
-        this.defaultAccount = this.lookupBinder.ReadDefault(StringTable.GetString2(-1716754124));
+        this.defaultAccount = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754124));
 
         this.entryCounter = 0;
 
@@ -1337,11 +1337,11 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
 
         if (Settings2.Mode == Settings2.AppMode.Basic || Settings2.Mode == Settings2.AppMode.Default)
         {
-            this.lookupBinder.LoadCostCenters(this.costCenterLookup, string.Empty, true, false);
+            this.lookupBinder.BindLookUpWithOptions(this.costCenterLookup, string.Empty, true, false);
         }
         else
         {
-            this.lookupBinder.LoadCostCenters(this.costCenterLookup, string.Empty, true, true);
+            this.lookupBinder.BindLookUpWithOptions(this.costCenterLookup, string.Empty, true, true);
         }
 
         this.CreateDetailTable();
@@ -1836,7 +1836,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 string remarks = this.remarksEdit.Text;
                 this.PostAccountingEntries(ref insertQuery, remarks, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), documentDate);
-                this.lookupBinder.PostEntryLines(string.Empty, decimal.Zero, string.Empty, ref this.entryCounter, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, false, string.Empty, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, System.Convert.ToString(this.costCenterLookup.EditValue), accountingAmount, StringTable.GetString2(-1716767675), 0, string.Empty, decimal.Zero, string.Empty, 0, reference, StringTable.GetString2(-1716767587), documentDate, StringTable.GetString2(-1716778092), remarks, System.Convert.ToString(this.scopeEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.LocalCurrency, this.documentType, ref insertQuery);
+                this.lookupBinder.PostTransactionEntries(string.Empty, decimal.Zero, string.Empty, ref this.entryCounter, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, false, string.Empty, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, System.Convert.ToString(this.costCenterLookup.EditValue), accountingAmount, StringTable.GetString2(-1716767675), 0, string.Empty, decimal.Zero, string.Empty, 0, reference, StringTable.GetString2(-1716767587), documentDate, StringTable.GetString2(-1716778092), remarks, System.Convert.ToString(this.scopeEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, this.documentType, ref insertQuery);
             }
 
             status = insertQuery.ExecuteBatch(out errorText);
@@ -2287,7 +2287,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
 
             // Existing accounting entries for the old number are removed first and then recomputed
             // in full. Entries never get stale after a change in amount.
-            this.lookupBinder.DeleteEntries(this.documentNumber, ref updateQuery);
+            this.lookupBinder.WriteSimpleAuditRecord(this.documentNumber, ref updateQuery);
 
             decimal accountingAmount = this.priceCalculator.ComputeAccountingAmount(reference, StringTable.GetString2(-1716778105), decimal.One, string.Empty, string.Empty, ref updateQuery);
 
@@ -2298,7 +2298,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                 string remarks = this.remarksEdit.Text;
                 this.PostAccountingEntries(ref updateQuery, remarks, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), documentDate);
 
-                this.lookupBinder.PostEntryLines(string.Empty, decimal.Zero, string.Empty, ref this.entryCounter, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, false, string.Empty, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, System.Convert.ToString(this.costCenterLookup.EditValue), accountingAmount, StringTable.GetString2(-1716767675), 0, string.Empty, decimal.Zero, string.Empty, 0, reference, StringTable.GetString2(-1716767587), documentDate, StringTable.GetString2(-1716778092), remarks, System.Convert.ToString(this.scopeEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.LocalCurrency, this.documentType, ref updateQuery);
+                this.lookupBinder.PostTransactionEntries(string.Empty, decimal.Zero, string.Empty, ref this.entryCounter, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, false, string.Empty, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, System.Convert.ToString(this.costCenterLookup.EditValue), accountingAmount, StringTable.GetString2(-1716767675), 0, string.Empty, decimal.Zero, string.Empty, 0, reference, StringTable.GetString2(-1716767587), documentDate, StringTable.GetString2(-1716778092), remarks, System.Convert.ToString(this.scopeEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, this.documentType, ref updateQuery);
             }
 
             if (!this.silentMode)
@@ -2692,17 +2692,17 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                     // selected operation rather than the stored one.
                     if (Settings2.UseOperationAccount && accountKind.Equals(StringTable.GetString2(-1716777189)))
                     {
-                        account = this.lookupBinder.GetOperationAccount(this.operationCombo.EditValue.ToString());
+                        account = this.lookupBinder.QueryDescriptionByCode(this.operationCombo.EditValue.ToString());
                     }
 
                     this.entryCounter += 1;
-                    this.lookupBinder.AddEntry(account, computed, entryType, this.entryCounter, reference, StringTable.GetString2(-1716767587), entryDate, StringTable.GetString2(-1716778092), remarks, System.Convert.ToString(this.scopeEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.LocalCurrency, string.Empty, ref query);
+                    this.lookupBinder.DistributeAmount(account, computed, entryType, this.entryCounter, reference, StringTable.GetString2(-1716767587), entryDate, StringTable.GetString2(-1716778092), remarks, System.Convert.ToString(this.scopeEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref query);
                 }
             }
             else if (amount > decimal.Zero)
             {
                 this.entryCounter += 1;
-                this.lookupBinder.AddEntry(account, amount, entryType, this.entryCounter, reference, StringTable.GetString2(-1716767587), entryDate, StringTable.GetString2(-1716778092), remarks, System.Convert.ToString(this.scopeEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.LocalCurrency, string.Empty, ref query);
+                this.lookupBinder.DistributeAmount(account, amount, entryType, this.entryCounter, reference, StringTable.GetString2(-1716767587), entryDate, StringTable.GetString2(-1716778092), remarks, System.Convert.ToString(this.scopeEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref query);
             }
         }
     }
@@ -2987,7 +2987,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             // Entries, serials and batch movements are queued first and stock reversals next,
             // followed by detail rows and finally the header. ReverseDetails reads the detail rows
             // before their delete runs.
-            this.lookupBinder.DeleteEntries(number, ref query);
+            this.lookupBinder.WriteSimpleAuditRecord(number, ref query);
 
             if (Settings2.InventoryMode == Settings2.ConfigMode.Standard)
             {
@@ -3911,11 +3911,11 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
 
         if (Settings2.Mode == Settings2.AppMode.Basic || Settings2.Mode == Settings2.AppMode.Default)
         {
-            this.lookupBinder.LoadCostCenters(this.costCenterLookup, string.Empty, true, false);
+            this.lookupBinder.BindLookUpWithOptions(this.costCenterLookup, string.Empty, true, false);
         }
         else
         {
-            this.lookupBinder.LoadCostCenters(this.costCenterLookup, string.Empty, true, true);
+            this.lookupBinder.BindLookUpWithOptions(this.costCenterLookup, string.Empty, true, true);
         }
     }
     private void OnNewEnter(object sender, System.EventArgs e)

@@ -855,15 +855,15 @@ public sealed partial class RecordEditForm3 : XtraForm
         string brandValue = this.brandLookup.EditValue.ToString();
         string categoryValue = this.categoryLookup.EditValue.ToString();
 
-        this.editBinder.BindLookup(this.categoryLookup3, StringTable.GetString2(-1716767739), true);
-        this.editBinder.BindLookup(this.colorLookup, StringTable.GetString2(-1716766755), true);
-        this.editBinder.BindLookup(this.typeLookup, StringTable.GetString2(-1716777903), true);
-        this.editBinder.BindLookup(this.brandLookup2, StringTable.GetString2(-1716766755), true);
+        this.editBinder.BindLookUpByPrefix(this.categoryLookup3, StringTable.GetString2(-1716767739), true);
+        this.editBinder.BindLookUpByPrefix(this.colorLookup, StringTable.GetString2(-1716766755), true);
+        this.editBinder.BindLookUpByPrefix(this.typeLookup, StringTable.GetString2(-1716777903), true);
+        this.editBinder.BindLookUpByPrefix(this.brandLookup2, StringTable.GetString2(-1716766755), true);
         // These four are bound with an empty string where the first four get a specific one.
-        this.editBinder.BindLookup(this.categoryLookUp, string.Empty, true);
-        this.editBinder.BindLookup(this.categoryLookup2, string.Empty, true);
-        this.editBinder.BindLookup(this.brandLookup, string.Empty, true);
-        this.editBinder.BindLookup(this.categoryLookup, string.Empty, true);
+        this.editBinder.BindLookUpByPrefix(this.categoryLookUp, string.Empty, true);
+        this.editBinder.BindLookUpByPrefix(this.categoryLookup2, string.Empty, true);
+        this.editBinder.BindLookUpByPrefix(this.brandLookup, string.Empty, true);
+        this.editBinder.BindLookUpByPrefix(this.categoryLookup, string.Empty, true);
 
         this.categoryLookup3.EditValue = categoryValue3;
         this.colorLookup.EditValue = colorValue;

@@ -1190,7 +1190,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void UpdateSecondLabel(object sender, EventArgs e)
     {
-        this.secondLabel.Text = editBinder.GetDisplayText(System.Convert.ToString(categoryLookup2.EditValue)); ApplyPendingMode();
+        this.secondLabel.Text = editBinder.LookupGroupName(System.Convert.ToString(categoryLookup2.EditValue)); ApplyPendingMode();
     }
     #endregion
 
@@ -1198,7 +1198,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
     #region UpdateThirdLabel
     private void UpdateThirdLabel(object sender, EventArgs e)
     {
-        this.statusLabel.Text = editBinder.GetDisplayText(System.Convert.ToString(brandLookup.EditValue)); ApplyPendingMode();
+        this.statusLabel.Text = editBinder.LookupGroupName(System.Convert.ToString(brandLookup.EditValue)); ApplyPendingMode();
     }
     #endregion
 
@@ -1206,7 +1206,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
     #region UpdateFirstLabel
     private void UpdateFirstLabel(object sender, EventArgs e)
     {
-        this.firstLabel.Text = editBinder.GetDisplayText(System.Convert.ToString(categoryLookup.EditValue)); ApplyPendingMode();
+        this.firstLabel.Text = editBinder.LookupGroupName(System.Convert.ToString(categoryLookup.EditValue)); ApplyPendingMode();
     }
     #endregion
 }

@@ -759,32 +759,32 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
     private void OnFieldOneChanged(object sender, System.EventArgs e)
     {
         // EditValue.ToString() throws if the lookup has no value.
-        brandLabel.Text = editBinder.aosf(categoryLookup3.EditValue.ToString());
+        brandLabel.Text = editBinder.LookupGroupName(categoryLookup3.EditValue.ToString());
         ApplyPendingMode();
     }
 
 
     private void OnFieldTwoChanged(object sender, System.EventArgs e)
     {
-        weightLabel.Text = editBinder.aosf(colorLookup.EditValue.ToString());
+        weightLabel.Text = editBinder.LookupGroupName(colorLookup.EditValue.ToString());
         ApplyPendingMode();
     }
 
     private void OnFieldThreeChanged(object sender, System.EventArgs e)
     {
-        sizeLabel.Text = editBinder.aosf(typeLookup.EditValue.ToString());
+        sizeLabel.Text = editBinder.LookupGroupName(typeLookup.EditValue.ToString());
         ApplyPendingMode();
     }
 
     private void OnFieldFourChanged(object sender, System.EventArgs e)
     {
-        colorLabel.Text = editBinder.aosf(brandLookup2.EditValue.ToString());
+        colorLabel.Text = editBinder.LookupGroupName(brandLookup2.EditValue.ToString());
         ApplyPendingMode();
     }
 
     private void OnFieldFiveChanged(object sender, System.EventArgs e)
     {
-        dateLabel.Text = editBinder.aosf(categoryLookUp.EditValue.ToString());
+        dateLabel.Text = editBinder.LookupGroupName(categoryLookUp.EditValue.ToString());
         ApplyPendingMode();
     }
 

@@ -816,14 +816,14 @@ public sealed partial class RecordEditForm3 : XtraForm
 		
 		// The first four lookups are bound with a filter value and the last four with none. Their
 		// defaults are set further down, after every list is bound.
-		this.editBinder.BindLookup(this.categoryLookup3, StringTable.GetString2(-1716767739), true);
-		this.editBinder.BindLookup(this.colorLookup, StringTable.GetString2(-1716766755), true);
-		this.editBinder.BindLookup(this.typeLookup, StringTable.GetString2(-1716777903), true);
-		this.editBinder.BindLookup(this.brandLookup2, StringTable.GetString2(-1716766755), true);
-		this.editBinder.BindLookup(this.categoryLookUp, string.Empty, true);
-		this.editBinder.BindLookup(this.categoryLookup2, string.Empty, true);
-		this.editBinder.BindLookup(this.brandLookup, string.Empty, true);
-		this.editBinder.BindLookup(this.categoryLookup, string.Empty, true);
+		this.editBinder.BindLookUpByPrefix(this.categoryLookup3, StringTable.GetString2(-1716767739), true);
+		this.editBinder.BindLookUpByPrefix(this.colorLookup, StringTable.GetString2(-1716766755), true);
+		this.editBinder.BindLookUpByPrefix(this.typeLookup, StringTable.GetString2(-1716777903), true);
+		this.editBinder.BindLookUpByPrefix(this.brandLookup2, StringTable.GetString2(-1716766755), true);
+		this.editBinder.BindLookUpByPrefix(this.categoryLookUp, string.Empty, true);
+		this.editBinder.BindLookUpByPrefix(this.categoryLookup2, string.Empty, true);
+		this.editBinder.BindLookUpByPrefix(this.brandLookup, string.Empty, true);
+		this.editBinder.BindLookUpByPrefix(this.categoryLookup, string.Empty, true);
 		
 		this.lookupFiller.FillRepositoryComboMonths(this.statusComboRepo);
 		BeepPlayer.FormatQuantity(this.codeTextRepo);
@@ -866,14 +866,14 @@ public sealed partial class RecordEditForm3 : XtraForm
 		
 		// Defaults are assigned only after the lookups are bound, so each value can match an entry
 		// in the bound list.
-		this.categoryLookup3.EditValue = this.editBinder.GetDefaultValue(StringTable.GetString2(-1716754049));
-		this.colorLookup.EditValue = this.editBinder.GetDefaultValue(StringTable.GetString2(-1716754068));
-		this.typeLookup.EditValue = this.editBinder.GetDefaultValue(StringTable.GetString2(-1716754124));
-		this.brandLookup2.EditValue = this.editBinder.GetDefaultValue(StringTable.GetString2(-1716754088));
-		this.categoryLookUp.EditValue = this.editBinder.GetDefaultValue(StringTable.GetString2(-1716754144));
-		this.categoryLookup2.EditValue = this.editBinder.GetDefaultValue(StringTable.GetString2(-1716754172));
-		this.brandLookup.EditValue = this.editBinder.GetDefaultValue(StringTable.GetString2(-1716754182));
-		this.categoryLookup.EditValue = this.editBinder.GetDefaultValue(StringTable.GetString2(-1716754210));
+		this.categoryLookup3.EditValue = this.editBinder.LookupNameAlias(StringTable.GetString2(-1716754049));
+		this.colorLookup.EditValue = this.editBinder.LookupNameAlias(StringTable.GetString2(-1716754068));
+		this.typeLookup.EditValue = this.editBinder.LookupNameAlias(StringTable.GetString2(-1716754124));
+		this.brandLookup2.EditValue = this.editBinder.LookupNameAlias(StringTable.GetString2(-1716754088));
+		this.categoryLookUp.EditValue = this.editBinder.LookupNameAlias(StringTable.GetString2(-1716754144));
+		this.categoryLookup2.EditValue = this.editBinder.LookupNameAlias(StringTable.GetString2(-1716754172));
+		this.brandLookup.EditValue = this.editBinder.LookupNameAlias(StringTable.GetString2(-1716754182));
+		this.categoryLookup.EditValue = this.editBinder.LookupNameAlias(StringTable.GetString2(-1716754210));
 		// The priority is taken from the settings and locked. A user cannot change it on this
 		// form.
 		this.priorityCombo.EditValue = Settings2.DefaultPriority;

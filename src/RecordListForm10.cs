@@ -732,7 +732,7 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
                 // The detail rows (mathu) are queued before the header row (ma). All the
                 // statements run together in the single execution below, so a failure reports msg
                 // and writes no audit entry.
-                dkct.aduq(pac001, ref iData);
+                dkct.WriteSimpleAuditRecord(pac001, ref iData);
                 iData.BeginStatement(QueryBuilder2.QueryMode.Delete, mathu);
                 iData.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), pac001, string.Empty);
                 iData.AddToBatch();

@@ -674,7 +674,7 @@ public sealed class RecordListForm11 : XtraForm
         QueryBuilder2 query = new QueryBuilder2();
         // Lookup deletes and source flag commands are queued first. The source and secondary table
         // deletes follow in the same batch, which runs once at the ExecuteBatch call.
-        this.lookupBinder.AddDeleteCommands(recordId, ref query);
+        this.lookupBinder.WriteSimpleAuditRecord(recordId, ref query);
         this.AddSourceCommands(recordId, ref query);
         BeepPlayer.SetProgress(30);
         query.BeginStatement(QueryBuilder2.QueryMode.Delete, this.sourceTable);

@@ -85,8 +85,8 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
             tableName = StringTable.GetString2(-1717444401);
             reportTitle = StringTable.GetString2(-1716733044);
             outputName = StringTable.GetString2(-1717444444);
-            defaultAccount = lookupBinder.GetAccountCode(StringTable.GetString2(-1716753626));
-            counterAccount = lookupBinder.GetAccountCode(StringTable.GetString2(-1717444440));
+            defaultAccount = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716753626));
+            counterAccount = lookupBinder.LookupNameAlias(StringTable.GetString2(-1717444440));
         }
         else if (recordType.Equals(StringTable.GetString2(-1716947668)))
         {
@@ -97,8 +97,8 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
             tableName = StringTable.GetString2(-1717444525);
             reportTitle = StringTable.GetString2(-1716732109);
             outputName = StringTable.GetString2(-1717444553);
-            defaultAccount = lookupBinder.GetAccountCode(StringTable.GetString2(-1716753807));
-            counterAccount = lookupBinder.GetAccountCode(StringTable.GetString2(-1717444549));
+            defaultAccount = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716753807));
+            counterAccount = lookupBinder.LookupNameAlias(StringTable.GetString2(-1717444549));
         }
 
         lookupFilter.EditValue = string.Empty;
@@ -245,13 +245,13 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
 
                 if (recordType.Equals(StringTable.GetString2(-1716947663)))
                 {
-                    lookupBinder.AddJournalEntry(documentNo, postDate, detailAccount, decimal.Zero, detailAmount, memo, reference,
-                        LookupBinder.DefaultSource, StringTable.GetString2(-1716767707), detailReference, ref builder, ref sequence);
+                    lookupBinder.PostMonthlyEntries(documentNo, postDate, detailAccount, decimal.Zero, detailAmount, memo, reference,
+                        LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767707), detailReference, ref builder, ref sequence);
                 }
                 else if (recordType.Equals(StringTable.GetString2(-1716947668)))
                 {
-                    lookupBinder.AddJournalEntry(documentNo, postDate, detailAccount, decimal.Zero, detailAmount, memo, reference,
-                        LookupBinder.DefaultSource, StringTable.GetString2(-1716767571), detailReference, ref builder, ref sequence);
+                    lookupBinder.PostMonthlyEntries(documentNo, postDate, detailAccount, decimal.Zero, detailAmount, memo, reference,
+                        LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), detailReference, ref builder, ref sequence);
                 }
             }
 
@@ -272,13 +272,13 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
             {
                 if (recordType.Equals(StringTable.GetString2(-1716947663)))
                 {
-                    lookupBinder.AddJournalEntry(documentNo, postDate, counterAccount, string.Empty, amount, decimal.Zero, account, reference,
-                        LookupBinder.DefaultSource, StringTable.GetString2(-1716767707), string.Empty, ref builder, ref sequence);
+                    lookupBinder.PostPeriodEntries(documentNo, postDate, counterAccount, string.Empty, amount, decimal.Zero, account, reference,
+                        LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767707), string.Empty, ref builder, ref sequence);
                 }
                 else if (recordType.Equals(StringTable.GetString2(-1716947668)))
                 {
-                    lookupBinder.AddJournalEntry(documentNo, postDate, counterAccount, string.Empty, amount, decimal.Zero, account, reference,
-                        LookupBinder.DefaultSource, StringTable.GetString2(-1716767571), string.Empty, ref builder, ref sequence);
+                    lookupBinder.PostPeriodEntries(documentNo, postDate, counterAccount, string.Empty, amount, decimal.Zero, account, reference,
+                        LookupBinder.DefaultReportOptions, StringTable.GetString2(-1716767571), string.Empty, ref builder, ref sequence);
                 }
             }
         }

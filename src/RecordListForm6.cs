@@ -673,7 +673,7 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
         QueryBuilder2 DBC = new QueryBuilder2();
 
         // Reversals are queued first, while the detail rows they read still exist in the database.
-        lookupBinder.AddReversalCommands(code, ref DBC);
+        lookupBinder.WriteSimpleAuditRecord(code, ref DBC);
         priceCalculator.AddReversalCommands(code, status, ref DBC);
         AddDetailReversal(code, ref DBC);
         BeepPlayer.SetProgress(30);

@@ -757,7 +757,7 @@ public sealed class RecordListForm8 : XtraForm
 		string text = string.Empty;
 		// The reversal commands are queued before the deletes so they run first in the batch.
 		// AppendDetailReversal reads the detail rows now, while they still exist.
-		this.lookupBinder.AppendReverseCommand(sInvCode, ref builder);
+		this.lookupBinder.WriteSimpleAuditRecord(sInvCode, ref builder);
 		this.priceCalculator.AppendCostReverseCommand(sInvCode, sPostFlag, ref builder);
 		this.AppendDetailReversal(sInvCode, ref builder);
 		if (!this.detailReadSucceeded)

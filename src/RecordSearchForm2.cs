@@ -751,7 +751,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
 
         reversalFailed = false;
         QueryBuilder2 query = new QueryBuilder2();
-        lookupBinder.AddDeleteStatements(code, ref query);
+        lookupBinder.WriteSimpleAuditRecord(code, ref query);
         ReverseTransactions(code, documentNo, ref query);
         BeepPlayer.SetProgress(30);
         // Loyalty and redemption reversals happen only in the Primary configuration. The entry

@@ -1656,9 +1656,9 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		status = StringTable.GetString2(-1717019398) + periodText;
 		this.SetStatus(status);
 		log = log + status + StringTable.GetString2(-1716765719);
-		string firstAccount = this.lookupBinder.GetSetting(StringTable.GetString2(-1716750690));
-		string totalAccount = this.lookupBinder.GetSetting(StringTable.GetString2(-1716750706));
-		string secondAccount = this.lookupBinder.GetSetting(StringTable.GetString2(-1716750726));
+		string firstAccount = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716750690));
+		string totalAccount = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716750706));
+		string secondAccount = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716750726));
 		// The period text, company and lookup key are written into the SQL text itself. The lookup
 		// key is also passed as a parameter.
 		sql = string.Concat(new string[]
@@ -1748,7 +1748,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			credit = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717018900)]);
 			// The caller does not apply the debit/credit direction; the value column passes it to
 			// CalculateBalance.
-			balance = LookupBinder.CalculateBalance(value, debit, credit);
+			balance = LookupBinder.ComputeSignedAmount(value, debit, credit);
 			if (accountCode.Equals(firstAccount))
 			{
 				firstSum += balance;

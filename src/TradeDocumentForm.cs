@@ -315,15 +315,15 @@ public sealed class TradeDocumentForm : XtraForm
         accountRepository.ShowClearButton = false;
         if (Settings2.Mode == Settings2.AppMode.Standard || Settings2.Mode == Settings2.AppMode.Simple)
         {
-            binder.BindAccounts(accountRepository);
+            binder.BindRepositorySearchLookUp(accountRepository);
         }
         else if (IsFirstKind())
         {
-            binder.BindAccountsByGroup(accountRepository, StringTable.GetString2(-1716766755));
+            binder.BindRepositorySearchLookUpByKind(accountRepository, StringTable.GetString2(-1716766755));
         }
         else if (IsSecondKind())
         {
-            binder.BindAccountsByGroup(accountRepository, StringTable.GetString2(-1716767731));
+            binder.BindRepositorySearchLookUpByKind(accountRepository, StringTable.GetString2(-1716767731));
         }
     }
 
@@ -362,13 +362,13 @@ public sealed class TradeDocumentForm : XtraForm
         BindAccountRepository();
         if (Settings2.Mode == Settings2.AppMode.Simple || Settings2.Mode == Settings2.AppMode.Standard)
         {
-            binder.BindAccountLookup(accountLookup, StringTable.GetString2(-1716780326), true, false);
-            binder.BindCostCenterLookup(costCenterLookup);
+            binder.BindSearchLookUpWithOptions(accountLookup, StringTable.GetString2(-1716780326), true, false);
+            binder.BindSearchLookUpDefault(costCenterLookup);
         }
         else
         {
-            binder.BindAccountLookup(accountLookup, StringTable.GetString2(-1716780326), true, true);
-            binder.BindCostCenterLookup(costCenterLookup);
+            binder.BindSearchLookUpWithOptions(accountLookup, StringTable.GetString2(-1716780326), true, true);
+            binder.BindSearchLookUpDefault(costCenterLookup);
         }
         provider = new LookupProvider();
         headerCostCenterFirst = provider.GetAltLabelByKey(StringTable.GetString2(-1716747112));
@@ -743,9 +743,9 @@ public sealed class TradeDocumentForm : XtraForm
         decimal debitValue = debit ? value : decimal.Zero;
         decimal creditValue = debit ? decimal.Zero : value;
         lineNo++;
-        binder.AddJournalEntry(lineNo, number, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), description, account,
+        binder.WriteAuditRecord(lineNo, number, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), description, account,
             debit ? StringTable.GetString2(-1716767675) : StringTable.GetString2(-1716767723), debitValue, creditValue,
-            Convert.ToString(branchEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.JournalSource, costCenter, ref query);
+            Convert.ToString(branchEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, costCenter, ref query);
     }
 
     /// <summary>
@@ -790,7 +790,7 @@ public sealed class TradeDocumentForm : XtraForm
         // now. The check uses the full amount, because nothing is posted yet.
         if (IsSecondKind())
         {
-            decimal balance = binder.GetAccountBalance(DateTime.Now, Convert.ToString(accountLookup.EditValue));
+            decimal balance = binder.ComputeBalanceAsOf(DateTime.Now, Convert.ToString(accountLookup.EditValue));
             if (balance < amount)
             {
                 ShowWarning(StringTable.GetString2(-1716760177));
@@ -901,7 +901,7 @@ public sealed class TradeDocumentForm : XtraForm
         }
         if (IsSecondKind())
         {
-            decimal balance = binder.GetAccountBalance(DateTime.Now, Convert.ToString(accountLookup.EditValue));
+            decimal balance = binder.ComputeBalanceAsOf(DateTime.Now, Convert.ToString(accountLookup.EditValue));
             // Only the increase over the loaded amount must be covered by the balance. Example:
             // loaded 500, new 800, balance 200 gives an increase of 300 > 200, so it is rejected.
             // With a new amount of 600 the increase is 100 and is allowed.
@@ -937,7 +937,7 @@ public sealed class TradeDocumentForm : XtraForm
         query.AddToBatch();
         // All journal lines of the old number are removed and then rebuilt from the current
         // screen, instead of being updated line by line.
-        binder.RemoveJournalEntries(documentNumber, ref query);
+        binder.WriteSimpleAuditRecord(documentNumber, ref query);
         int lineNo = 0;
         AddHeaderJournalLine(ref lineNo, number, postingDate, costCenter, ref query);
         BeepPlayer.SetProgress(20);
@@ -1214,7 +1214,7 @@ public sealed class TradeDocumentForm : XtraForm
                 BeepPlayer.SetProgress(30);
                 // Journal lines and details go into the batch before the header. The whole batch
                 // runs as one ExecuteBatch.
-                binder.RemoveJournalEntries(cKode, ref dt);
+                binder.WriteSimpleAuditRecord(cKode, ref dt);
                 dt.BeginStatement(QueryBuilder2.QueryMode.Delete, detailTable);
                 dt.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), cKode, string.Empty);
                 dt.AddToBatch();
@@ -1434,10 +1434,10 @@ public sealed class TradeDocumentForm : XtraForm
         }
         if (e.Column.FieldName.Equals(StringTable.GetString2(-1716777794)))
         {
-            string accountName = binder.GetAccountName(value.ToString());
-            string currency = binder.GetAccountCurrency(value.ToString());
+            string accountName = binder.LookupGroupName(value.ToString());
+            string currency = binder.QueryNameByCode(value.ToString());
             decimal rate = lookupService.GetCurrencyRate(currency);
-            bool needsCostCenter = binder.RequiresCostCenter(value.ToString());
+            bool needsCostCenter = binder.QueryFlagByCode(value.ToString());
             lineNo = BeepPlayer.GetRowCount(details);
             try
             {
@@ -1524,9 +1524,9 @@ public sealed class TradeDocumentForm : XtraForm
         if (colName.Equals(StringTable.GetString2(-1716777794)))
         {
             string account = e.Value.ToString();
-            string accountName = binder.GetAccountName(account);
-            string currency = binder.GetAccountCurrency(account);
-            bool needsCostCenter = binder.RequiresCostCenter(account);
+            string accountName = binder.LookupGroupName(account);
+            string currency = binder.QueryNameByCode(account);
+            bool needsCostCenter = binder.QueryFlagByCode(account);
             decimal rate = lookupService.GetCurrencyRate(currency);
             detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716777095), accountName);
             detailView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716777607), currency);
@@ -1693,12 +1693,12 @@ public sealed class TradeDocumentForm : XtraForm
     /// </summary>
     private void OnAccountChanged(object sender, EventArgs e)
     {
-        currencyCombo.EditValue = binder.GetAccountCurrency(accountLookup.EditValue.ToString());
+        currencyCombo.EditValue = binder.QueryNameByCode(accountLookup.EditValue.ToString());
         totalLabel.Text = StringTable.GetString2(-1716748069) + currencyCombo.Text + StringTable.GetString2(-1716748083);
         balanceEdit.EditValue = new decimal(0);
         if (!accountLookup.EditValue.ToString().Equals(string.Empty))
         {
-            decimal balance = binder.GetAccountBalance(DateTime.Now, accountLookup.EditValue.ToString());
+            decimal balance = binder.ComputeBalanceAsOf(DateTime.Now, accountLookup.EditValue.ToString());
             balanceEdit.EditValue = balance;
         }
         MarkChanged();
@@ -1817,11 +1817,11 @@ public sealed class TradeDocumentForm : XtraForm
         BeepPlayer.SetStatusText(DataValidationHelpers.StringText31);
         if (Settings2.Mode == Settings2.AppMode.Simple || Settings2.Mode == Settings2.AppMode.Standard)
         {
-            binder.BindAccountLookup(accountLookup, StringTable.GetString2(-1716780326), true, false);
+            binder.BindSearchLookUpWithOptions(accountLookup, StringTable.GetString2(-1716780326), true, false);
         }
         else
         {
-            binder.BindAccountLookup(accountLookup, StringTable.GetString2(-1716780326), true, true);
+            binder.BindSearchLookUpWithOptions(accountLookup, StringTable.GetString2(-1716780326), true, true);
         }
     }
 

@@ -237,19 +237,19 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         // true.
         if (Settings2.Mode == Settings2.AppMode.Client || Settings2.Mode == Settings2.AppMode.Single)
         {
-            lookupBinder.LoadAccounts(accountLookup, "Main Account", true, false);
-            lookupBinder.LoadAccounts(relatedAccountLookup, "Main Account", true, false);
+            lookupBinder.BindSearchLookUpWithOptions(accountLookup, "Main Account", true, false);
+            lookupBinder.BindSearchLookUpWithOptions(relatedAccountLookup, "Main Account", true, false);
 
-            lookupBinder.LoadReferences(paymentRefLookup);
-            lookupBinder.LoadReferences(salesRefLookup);
+            lookupBinder.BindSearchLookUpDefault(paymentRefLookup);
+            lookupBinder.BindSearchLookUpDefault(salesRefLookup);
         }
         else
         {
-            lookupBinder.LoadAccounts(accountLookup, "Main Account", true, true);
-            lookupBinder.LoadAccounts(relatedAccountLookup, "Main Account", true, true);
+            lookupBinder.BindSearchLookUpWithOptions(accountLookup, "Main Account", true, true);
+            lookupBinder.BindSearchLookUpWithOptions(relatedAccountLookup, "Main Account", true, true);
 
-            lookupBinder.LoadReferences(paymentRefLookup);
-            lookupBinder.LoadReferences(salesRefLookup);
+            lookupBinder.BindSearchLookUpDefault(paymentRefLookup);
+            lookupBinder.BindSearchLookUpDefault(salesRefLookup);
         }
         // The default references are read fresh each time the fields are cleared, so a change to
         // the key takes effect on the next clear.
@@ -440,7 +440,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
             // Delete order is journal lines, then the tax row, then the main row. All three go
             // into one query that is run by a single Execute.
-            lookupBinder.AppendDeleteJournal(code, ref query);
+            lookupBinder.WriteSimpleAuditRecord(code, ref query);
 
             query.BeginStatement(QueryBuilder2.QueryMode.Delete, taxTable);
 
@@ -693,7 +693,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         // The balance is checked only for the increase over the amount already saved. For example,
         // a saved 500 raised to 800 needs a balance of at least 300. A new record has
         // originalAmount 0, so the whole amount must be covered.
-        if (amount > originalAmount && lookupBinder.GetBalance(System.DateTime.Now, Convert.ToString(accountLookup.EditValue)) < amount - originalAmount)
+        if (amount > originalAmount && lookupBinder.ComputeBalanceAsOf(System.DateTime.Now, Convert.ToString(accountLookup.EditValue)) < amount - originalAmount)
         {
             message = StringTable.GetString2(-1716760177);
             MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -884,7 +884,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                 line++;
 
                 // Line 1 credits the main account and carries the payment reference.
-                lookupBinder.AppendJournalLine(line, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), notes, accountLookup.EditValue.ToString(), StringTable.GetString2(-1716767723), debit, credit, Convert.ToString(scopeEdit.EditValue), "MANUAL INPUT", decimal.One, LookupBinder.AppendMode, paymentRef, ref query);
+                lookupBinder.WriteAuditRecord(line, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), notes, accountLookup.EditValue.ToString(), StringTable.GetString2(-1716767723), debit, credit, Convert.ToString(scopeEdit.EditValue), "MANUAL INPUT", decimal.One, LookupBinder.DefaultReportOptions, paymentRef, ref query);
 
                 debit = Convert.ToDecimal(amountEdit.EditValue);
                 credit = 0;
@@ -892,7 +892,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                 line++;
 
                 // Line 2 debits the related account and carries the sales reference.
-                lookupBinder.AppendJournalLine(line, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), notes, relatedAccountLookup.EditValue.ToString(), StringTable.GetString2(-1716767675), debit, credit, Convert.ToString(scopeEdit.EditValue), "MANUAL INPUT", decimal.One, LookupBinder.AppendMode, salesRef, ref query);
+                lookupBinder.WriteAuditRecord(line, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), notes, relatedAccountLookup.EditValue.ToString(), StringTable.GetString2(-1716767675), debit, credit, Convert.ToString(scopeEdit.EditValue), "MANUAL INPUT", decimal.One, LookupBinder.DefaultReportOptions, salesRef, ref query);
             }
 
             result = query.ExecuteBatch(out info);
@@ -1108,7 +1108,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
             // The journal lines stored under the old code are removed before the new ones are
             // added. Without this, every update would pile another two lines onto the transaction.
-            lookupBinder.AppendDeleteJournal(currentCode, ref query);
+            lookupBinder.WriteSimpleAuditRecord(currentCode, ref query);
 
             string notes = Convert.ToString(notesEdit.EditValue);
 
@@ -1123,14 +1123,14 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                 credit = Convert.ToDecimal(amountEdit.EditValue);
 
                 line++;
-                lookupBinder.AppendJournalLine(line, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), notes, accountLookup.EditValue.ToString(), StringTable.GetString2(-1716767723), debit, credit, Convert.ToString(scopeEdit.EditValue), "MANUAL INPUT", decimal.One, LookupBinder.AppendMode, paymentRef, ref query);
+                lookupBinder.WriteAuditRecord(line, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), notes, accountLookup.EditValue.ToString(), StringTable.GetString2(-1716767723), debit, credit, Convert.ToString(scopeEdit.EditValue), "MANUAL INPUT", decimal.One, LookupBinder.DefaultReportOptions, paymentRef, ref query);
 
                 debit = Convert.ToDecimal(amountEdit.EditValue);
                 credit = 0;
 
                 line++;
 
-                lookupBinder.AppendJournalLine(line, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), notes, relatedAccountLookup.EditValue.ToString(), StringTable.GetString2(-1716767675), debit, credit, Convert.ToString(scopeEdit.EditValue), "MANUAL INPUT", decimal.One, LookupBinder.AppendMode, salesRef, ref query);
+                lookupBinder.WriteAuditRecord(line, code, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), notes, relatedAccountLookup.EditValue.ToString(), StringTable.GetString2(-1716767675), debit, credit, Convert.ToString(scopeEdit.EditValue), "MANUAL INPUT", decimal.One, LookupBinder.DefaultReportOptions, salesRef, ref query);
             }
 
             result = query.ExecuteBatch(out info);
@@ -1219,14 +1219,14 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
     private void AccountLookup_EditValueChanged(object sender, EventArgs e)
     {
-        currencyCombo.EditValue = lookupBinder.GetCurrency(accountLookup.EditValue.ToString());
+        currencyCombo.EditValue = lookupBinder.QueryNameByCode(accountLookup.EditValue.ToString());
         creditLabel.Text = "Credit in " + currencyCombo.Text + " To";
 
         // The balance lookup is skipped for an empty account, and balanceEdit then keeps its
         // earlier value.
         if (accountLookup.EditValue.ToString().Equals(string.Empty) == false)
         {
-            decimal balance = lookupBinder.GetBalance(System.DateTime.Now, accountLookup.EditValue.ToString());
+            decimal balance = lookupBinder.ComputeBalanceAsOf(System.DateTime.Now, accountLookup.EditValue.ToString());
             balanceEdit.EditValue = balance;
         }
 
@@ -1266,7 +1266,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
     private void RelatedAccountLookup_EditValueChanged(object sender, EventArgs e)
     {
-        relatedCurrencyCombo.EditValue = lookupBinder.GetCurrency(relatedAccountLookup.EditValue.ToString());
+        relatedCurrencyCombo.EditValue = lookupBinder.QueryNameByCode(relatedAccountLookup.EditValue.ToString());
         MarkEdited();
     }
 
@@ -1369,11 +1369,11 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
         if (Settings2.Mode == Settings2.AppMode.Client || Settings2.Mode == Settings2.AppMode.Single)
         {
-            lookupBinder.LoadAccounts(accountLookup, "Main Account", true, false);
+            lookupBinder.BindSearchLookUpWithOptions(accountLookup, "Main Account", true, false);
         }
         else
         {
-            lookupBinder.LoadAccounts(accountLookup, "Main Account", true, true);
+            lookupBinder.BindSearchLookUpWithOptions(accountLookup, "Main Account", true, true);
         }
     }
 
@@ -1383,11 +1383,11 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
         if (Settings2.Mode == Settings2.AppMode.Client || Settings2.Mode == Settings2.AppMode.Single)
         {
-            lookupBinder.LoadAccounts(relatedAccountLookup, "Main Account", true, false);
+            lookupBinder.BindSearchLookUpWithOptions(relatedAccountLookup, "Main Account", true, false);
         }
         else
         {
-            lookupBinder.LoadAccounts(relatedAccountLookup, "Main Account", true, true);
+            lookupBinder.BindSearchLookUpWithOptions(relatedAccountLookup, "Main Account", true, true);
         }
     }
 

@@ -427,7 +427,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        lookupBinder.aduq(transactionId, ref dbslip);
+        lookupBinder.WriteSimpleAuditRecord(transactionId, ref dbslip);
 
         if (Settings2.aiok == 0)
         {

@@ -496,7 +496,7 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
         }
 
         // Entries referenced by other data are refused before the user is asked to confirm.
-        if (lookupBinder.aosi(selectedId))
+        if (lookupBinder.IsSignedCode(selectedId))
         {
             MessageBox.Show("This data is constained by other data and can not be deleted !", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;

@@ -241,8 +241,8 @@ public sealed class VoucherEntryForm : XtraForm
 
         txtDonemAy.EditValue = Settings2.ActiveScope;
 
-        cboMusteri.EditValue = lookupBinder.aosd(StringTable.GetString2(-1716754284));
-        defaultCode = lookupBinder.aosd(StringTable.GetString2(-1716754124));
+        cboMusteri.EditValue = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754284));
+        defaultCode = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754124));
 
         gcDonemHareketleri.DataSource = null;
 
@@ -254,11 +254,11 @@ public sealed class VoucherEntryForm : XtraForm
         // modes pass true.
         if (Settings2.aiom == Settings2.AppMode.Server || Settings2.aiom == Settings2.AppMode.Standalone)
         {
-            lookupBinder.aduq(cboMusteri, string.Empty, true, false);
+            lookupBinder.BindLookUpWithOptions(cboMusteri, string.Empty, true, false);
         }
         else
         {
-            lookupBinder.aduq(cboMusteri, string.Empty, true, true);
+            lookupBinder.BindLookUpWithOptions(cboMusteri, string.Empty, true, true);
         }
 
         lookupService.FillComboWithEnable(cboIslemTuru, true);
@@ -664,11 +664,11 @@ public sealed class VoucherEntryForm : XtraForm
             // Existing entries for each direction's document key are queued for removal before the
             // fresh lines, so a repeated save for the same date replaces the entries rather than
             // adding to them.
-            lookupBinder.aduq(documentNumber + StringTable.GetString2(-1716736956), ref query);
+            lookupBinder.WriteSimpleAuditRecord(documentNumber + StringTable.GetString2(-1716736956), ref query);
 
             AddPostingLines(ref query, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767675), StringTable.GetString2(-1716736956), dtpBelgeTarihi.DateTime);
 
-            lookupBinder.aduq(documentNumber + StringTable.GetString2(-1716736228), ref query);
+            lookupBinder.WriteSimpleAuditRecord(documentNumber + StringTable.GetString2(-1716736228), ref query);
 
             AddPostingLines(ref query, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), StringTable.GetString2(-1716736228), dtpBelgeTarihi.DateTime);
 
@@ -801,7 +801,7 @@ public sealed class VoucherEntryForm : XtraForm
             {
                 lineNumber++;
 
-                lookupBinder.aduq(account, amount, side, lineNumber, documentNumber + direction, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), description, Convert.ToString(txtDonemAy.EditValue), StringTable.GetString2(-1716778105), 1m, LookupBinder.adul, string.Empty, ref query);
+                lookupBinder.DistributeAmount(account, amount, side, lineNumber, documentNumber + direction, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), description, Convert.ToString(txtDonemAy.EditValue), StringTable.GetString2(-1716778105), 1m, LookupBinder.TextKeyThree, string.Empty, ref query);
             }
 
             total += amount;
@@ -824,7 +824,7 @@ public sealed class VoucherEntryForm : XtraForm
         {
             lineNumber++;
 
-            lookupBinder.aduq(cboMusteri.EditValue.ToString(), total, side, lineNumber, documentNumber + direction, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), description, Convert.ToString(txtDonemAy.EditValue), StringTable.GetString2(-1716778105), 1m, LookupBinder.adul, string.Empty, ref query);
+            lookupBinder.DistributeAmount(cboMusteri.EditValue.ToString(), total, side, lineNumber, documentNumber + direction, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), description, Convert.ToString(txtDonemAy.EditValue), StringTable.GetString2(-1716778105), 1m, LookupBinder.TextKeyThree, string.Empty, ref query);
         }
     }
 
@@ -1471,7 +1471,7 @@ public sealed class VoucherEntryForm : XtraForm
 
             if (cbHareketliRapor.Checked)
             {
-                lookupBinder.aduq(movementNumber, ref query);
+                lookupBinder.WriteSimpleAuditRecord(movementNumber, ref query);
                 // The price entry is reversed with the opening difference multiplied by -1, so the
                 // amount posted at save time is undone. For example, an opening difference of 5
                 // queues -5.
@@ -1506,11 +1506,11 @@ public sealed class VoucherEntryForm : XtraForm
                 query = new QueryBuilder2();
                 string description = StringTable.GetString2(-1717490381) + documentNumber;
 
-                lookupBinder.aduq(documentNumber + StringTable.GetString2(-1716736956), ref query);
+                lookupBinder.WriteSimpleAuditRecord(documentNumber + StringTable.GetString2(-1716736956), ref query);
 
                 AddPostingLines(ref query, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767675), StringTable.GetString2(-1716736956), dtpBelgeTarihi.DateTime);
 
-                lookupBinder.aduq(documentNumber + StringTable.GetString2(-1716736228), ref query);
+                lookupBinder.WriteSimpleAuditRecord(documentNumber + StringTable.GetString2(-1716736228), ref query);
 
                 AddPostingLines(ref query, description, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), StringTable.GetString2(-1716736228), dtpBelgeTarihi.DateTime);
 

@@ -319,8 +319,8 @@ namespace calveRen
         {
             lookupBinder = new LookupBinder();
             branchEdit.EditValue = Settings2.ActiveScope;
-            accountLookUp.EditValue = lookupBinder.GetDefault(StringTable.GetString2(-1716754284));
-            secondaryAccount = lookupBinder.GetDefault(StringTable.GetString2(-1716754124));
+            accountLookUp.EditValue = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754284));
+            secondaryAccount = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754124));
             ledgerGrid.DataSource = null;
             userEdit.EditValue = Bootstrapper.CurrentUser;
 
@@ -328,11 +328,11 @@ namespace calveRen
 
             if (Settings2.CurrentAppMode == Settings2.AppMode.Standard || Settings2.CurrentAppMode == Settings2.AppMode.None)
             {
-                lookupBinder.BindAccountLookup(accountLookUp, string.Empty, true, false);
+                lookupBinder.BindLookUpWithOptions(accountLookUp, string.Empty, true, false);
             }
             else
             {
-                lookupBinder.BindAccountLookup(accountLookUp, string.Empty, true, true);
+                lookupBinder.BindLookUpWithOptions(accountLookUp, string.Empty, true, true);
             }
 
             lookupService.FillAaphCombo(groupCombo);
@@ -691,10 +691,10 @@ namespace calveRen
                 // The document's journal for each direction is deleted before being re-added, so a
                 // second save for the same day replaces the lines instead of doubling them. The
                 // journal reference is documentNo plus the direction text.
-                lookupBinder.DeleteJournal(documentNo + StringTable.GetString2(-1716736956), ref query);
+                lookupBinder.WriteSimpleAuditRecord(documentNo + StringTable.GetString2(-1716736956), ref query);
                 AddJournalEntries(ref query, journalNote, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767675), StringTable.GetString2(-1716736956), dateEdit.DateTime);
 
-                lookupBinder.DeleteJournal(documentNo + StringTable.GetString2(-1716736228), ref query);
+                lookupBinder.WriteSimpleAuditRecord(documentNo + StringTable.GetString2(-1716736228), ref query);
                 // journalLineNo is not reset between the two AddJournalEntries calls. The lines of
                 // the second direction therefore carry on the numbering of the first. If the first
                 // call adds lines 1 to 3, the second starts at 4.
@@ -830,7 +830,7 @@ namespace calveRen
                 {
                     journalLineNo++;
 
-                    lookupBinder.AddJournalLine(account, amount, side, journalLineNo, documentNo + direction, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, Convert.ToString(branchEdit.EditValue), StringTable.GetString2(-1716778105), 1, LookupBinder.DefaultCurrencyCode, string.Empty, ref query);
+                    lookupBinder.DistributeAmount(account, amount, side, journalLineNo, documentNo + direction, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, Convert.ToString(branchEdit.EditValue), StringTable.GetString2(-1716778105), 1, LookupBinder.DefaultReportOptions, string.Empty, ref query);
                 }
 
                 // Zero and negative amounts get no line of their own but still count toward the
@@ -855,7 +855,7 @@ namespace calveRen
             {
                 journalLineNo++;
 
-                lookupBinder.AddJournalLine(accountLookUp.EditValue.ToString(), total, side, journalLineNo, documentNo + direction, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, Convert.ToString(branchEdit.EditValue), StringTable.GetString2(-1716778105), 1, LookupBinder.DefaultCurrencyCode, string.Empty, ref query);
+                lookupBinder.DistributeAmount(accountLookUp.EditValue.ToString(), total, side, journalLineNo, documentNo + direction, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), description, Convert.ToString(branchEdit.EditValue), StringTable.GetString2(-1716778105), 1, LookupBinder.DefaultReportOptions, string.Empty, ref query);
             }
         }
 
@@ -1780,10 +1780,10 @@ namespace calveRen
                     // the deleted row's amount.
                     string journalNote = StringTable.GetString2(-1717490381) + documentNo;
 
-                    lookupBinder.DeleteJournal(documentNo + StringTable.GetString2(-1716736956), ref query);
+                    lookupBinder.WriteSimpleAuditRecord(documentNo + StringTable.GetString2(-1716736956), ref query);
                     AddJournalEntries(ref query, journalNote, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767675), StringTable.GetString2(-1716736956), dateEdit.DateTime);
 
-                    lookupBinder.DeleteJournal(documentNo + StringTable.GetString2(-1716736228), ref query);
+                    lookupBinder.WriteSimpleAuditRecord(documentNo + StringTable.GetString2(-1716736228), ref query);
                     AddJournalEntries(ref query, journalNote, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), StringTable.GetString2(-1716736228), dateEdit.DateTime);
 
                     result = query.ExecuteBatch(out message);
@@ -2515,7 +2515,7 @@ namespace calveRen
         private void OnAccountEnter(object sender, EventArgs e)
         {
             BeepPlayer.SetStatusText(DataValidationHelpers.StringText54);
-            lookupBinder.BindAccountLookup(accountLookUp, string.Empty, true, false);
+            lookupBinder.BindLookUpWithOptions(accountLookUp, string.Empty, true, false);
         }
 
         private void OnDeleteEnter(object sender, EventArgs e)
