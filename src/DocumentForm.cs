@@ -77,50 +77,50 @@ public sealed class DocumentForm : DevExpress.XtraEditors.XtraForm
         int maxLength = _getLineLength;
 
         _printControl = new ItemList(maxLength);
-        _printControl.ResetPrinter();
+        _printControl.Clear();
 
         txtBill.Clear();
 
 
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202141), maxLength);
-        _printControl.ResetPrinter(maxLength, ItemList.LineStyle.NO, 0);
-        _printControl.ResetPrinter(lineHold, 0);
-        _printControl.ResetPrinter(maxLength, ItemList.LineStyle.NO, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202141), maxLength);
+        _printControl.AddSeparator(maxLength, ItemList.LineStyle.NO, 0);
+        _printControl.AddLine(lineHold, 0);
+        _printControl.AddSeparator(maxLength, ItemList.LineStyle.NO, 0);
 
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202149), 13) + _printControl.AddValue(fileName, 35);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202185), 13) + _printControl.AddValue(shopName, 35);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202206), 13) + _printControl.AddValue(wsName, 35);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202211), 13) + _printControl.AddValue(subAmt.ToString("#,#0.00") ?? string.Empty, 35);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202232), 13) + _printControl.AddValue(discAmt.ToString("#,#0.00") ?? string.Empty, 35);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202269), 13) + _printControl.AddValue(vatAmt.ToString("#,#0.00") ?? string.Empty, 35);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202274), 13) + _printControl.AddValue(grandAmt.ToString("#,#0.00") ?? string.Empty, 35);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202295), 14) + _printControl.AddValue(waiter.ToString(), 34);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202332), 14) + _printControl.AddValue(user.ToString(), 34);
-        _printControl.ResetPrinter(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202149), 13) + _printControl.FitRight(fileName, 35);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202185), 13) + _printControl.FitRight(shopName, 35);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202206), 13) + _printControl.FitRight(wsName, 35);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202211), 13) + _printControl.FitRight(subAmt.ToString("#,#0.00") ?? string.Empty, 35);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202232), 13) + _printControl.FitRight(discAmt.ToString("#,#0.00") ?? string.Empty, 35);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202269), 13) + _printControl.FitRight(vatAmt.ToString("#,#0.00") ?? string.Empty, 35);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202274), 13) + _printControl.FitRight(grandAmt.ToString("#,#0.00") ?? string.Empty, 35);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202295), 14) + _printControl.FitRight(waiter.ToString(), 34);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202332), 14) + _printControl.FitRight(user.ToString(), 34);
+        _printControl.AddLine(lineHold, 0);
 
-        _printControl.ResetPrinter(maxLength, ItemList.LineStyle.NO, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202337), 17) + _printControl.AddText(string.Empty, 40);
-        _printControl.ResetPrinter(lineHold, 0);
-        _printControl.ResetPrinter(maxLength, ItemList.LineStyle.NO, 0);
+        _printControl.AddSeparator(maxLength, ItemList.LineStyle.NO, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202337), 17) + _printControl.FitLeft(string.Empty, 40);
+        _printControl.AddLine(lineHold, 0);
+        _printControl.AddSeparator(maxLength, ItemList.LineStyle.NO, 0);
 
         for (i = 0; i < qty.Length; i++)
         {
-            lineHold = _printControl.AddText(StringTable.GetString2(-1717202380), 18) + _printControl.AddValue(qty[i].ToString("#,#0.00") ?? string.Empty, 30);
-            _printControl.ResetPrinter(lineHold, 0);
+            lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202380), 18) + _printControl.FitRight(qty[i].ToString("#,#0.00") ?? string.Empty, 30);
+            _printControl.AddLine(lineHold, 0);
 
-            lineHold = _printControl.AddText(StringTable.GetString2(-1717202389), 18) + _printControl.AddValue(prod[i], 30);
-            _printControl.ResetPrinter(lineHold, 0);
+            lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202389), 18) + _printControl.FitRight(prod[i], 30);
+            _printControl.AddLine(lineHold, 0);
 
-            lineHold = _printControl.AddText(StringTable.GetString2(-1717202430), 18);
-            _printControl.ResetPrinter(lineHold, 0);
+            lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202430), 18);
+            _printControl.AddLine(lineHold, 0);
 
             int x = 0;
             int j = 44;
@@ -130,36 +130,36 @@ public sealed class DocumentForm : DevExpress.XtraEditors.XtraForm
                 int addLine = cName[i].Length - (j * lengthID);
                 for (int a = 0; a < lengthID; a++)
                 {
-                    lineHold = _printControl.AddText("   ", 4) + _printControl.AddText(cName[i].Substring(x, j), j);
-                    _printControl.ResetPrinter(lineHold, 0);
+                    lineHold = _printControl.FitLeft("   ", 4) + _printControl.FitLeft(cName[i].Substring(x, j), j);
+                    _printControl.AddLine(lineHold, 0);
                     x += j;
                 }
                 if (addLine != 0)
                 {
-                    lineHold = _printControl.AddText("   ", 4) + _printControl.AddText(cName[i].Substring(x), j);
-                    _printControl.ResetPrinter(lineHold, 0);
+                    lineHold = _printControl.FitLeft("   ", 4) + _printControl.FitLeft(cName[i].Substring(x), j);
+                    _printControl.AddLine(lineHold, 0);
                 }
             }
             else
             {
-                lineHold = _printControl.AddText("   ", 4) + _printControl.AddText(cName[i], 36);
-                _printControl.ResetPrinter(lineHold, 0);
+                lineHold = _printControl.FitLeft("   ", 4) + _printControl.FitLeft(cName[i], 36);
+                _printControl.AddLine(lineHold, 0);
             }
 
-            lineHold = _printControl.AddText(StringTable.GetString2(-1717199378), 48);
-            _printControl.ResetPrinter(lineHold, 0);
+            lineHold = _printControl.FitLeft(StringTable.GetString2(-1717199378), 48);
+            _printControl.AddLine(lineHold, 0);
         }
 
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717199393), 13) + _printControl.AddText(DateTime.Now.ToString(StringTable.GetString2(-1717199412)), 35);
-        _printControl.ResetPrinter(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717199393), 13) + _printControl.FitLeft(DateTime.Now.ToString(StringTable.GetString2(-1717199412)), 35);
+        _printControl.AddLine(lineHold, 0);
 
         for (int j = 1; j <= _getMaxLine; j++)
         {
-            lineHold = (_printControl.ToCR(maxLength));
-            _printControl.ResetPrinter(lineHold, 0);
+            lineHold = (_printControl.BlankLine(maxLength));
+            _printControl.AddLine(lineHold, 0);
         }
 
-        foreach (var myvarible in _printControl.getListArray())
+        foreach (var myvarible in _printControl.GetLines())
         {
             var line = myvarible + Environment.NewLine;
             txtBill.AppendText(line);
@@ -173,50 +173,50 @@ public sealed class DocumentForm : DevExpress.XtraEditors.XtraForm
         int maxLength = _getLineLength;
 
         _printControl = new ItemList(maxLength);
-        _printControl.ResetPrinter();
+        _printControl.Clear();
 
         txtBill.Clear();
 
 
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202141), maxLength);
-        _printControl.ResetPrinter(maxLength, ItemList.LineStyle.NO, 0);
-        _printControl.ResetPrinter(lineHold, 0);
-        _printControl.ResetPrinter(maxLength, ItemList.LineStyle.NO, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202141), maxLength);
+        _printControl.AddSeparator(maxLength, ItemList.LineStyle.NO, 0);
+        _printControl.AddLine(lineHold, 0);
+        _printControl.AddSeparator(maxLength, ItemList.LineStyle.NO, 0);
 
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202149), 13) + _printControl.AddValue(fileName, 27);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202185), 13) + _printControl.AddValue(shopName, 27);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202206), 13) + _printControl.AddValue(wsName, 27);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202211), 13) + _printControl.AddValue(subAmt.ToString("#,#0.00") ?? string.Empty, 27);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202232), 13) + _printControl.AddValue(discAmt.ToString("#,#0.00") ?? string.Empty, 27);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202269), 13) + _printControl.AddValue(vatAmt.ToString("#,#0.00") ?? string.Empty, 27);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202274), 13) + _printControl.AddValue(grandAmt.ToString("#,#0.00") ?? string.Empty, 27);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202295), 14) + _printControl.AddValue(waiter.ToString(), 26);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202332), 14) + _printControl.AddValue(user.ToString(), 26);
-        _printControl.ResetPrinter(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202149), 13) + _printControl.FitRight(fileName, 27);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202185), 13) + _printControl.FitRight(shopName, 27);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202206), 13) + _printControl.FitRight(wsName, 27);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202211), 13) + _printControl.FitRight(subAmt.ToString("#,#0.00") ?? string.Empty, 27);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202232), 13) + _printControl.FitRight(discAmt.ToString("#,#0.00") ?? string.Empty, 27);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202269), 13) + _printControl.FitRight(vatAmt.ToString("#,#0.00") ?? string.Empty, 27);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202274), 13) + _printControl.FitRight(grandAmt.ToString("#,#0.00") ?? string.Empty, 27);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202295), 14) + _printControl.FitRight(waiter.ToString(), 26);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202332), 14) + _printControl.FitRight(user.ToString(), 26);
+        _printControl.AddLine(lineHold, 0);
 
-        _printControl.ResetPrinter(maxLength, ItemList.LineStyle.NO, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202337), 17) + _printControl.AddText(string.Empty, 40);
-        _printControl.ResetPrinter(lineHold, 0);
-        _printControl.ResetPrinter(maxLength, ItemList.LineStyle.NO, 0);
+        _printControl.AddSeparator(maxLength, ItemList.LineStyle.NO, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202337), 17) + _printControl.FitLeft(string.Empty, 40);
+        _printControl.AddLine(lineHold, 0);
+        _printControl.AddSeparator(maxLength, ItemList.LineStyle.NO, 0);
 
         for (i = 0; i < qty.Length; i++)
         {
-            lineHold = _printControl.AddText(StringTable.GetString2(-1717202380), 18) + _printControl.AddValue(qty[i].ToString("#,#0.00") ?? string.Empty, 22);
-            _printControl.ResetPrinter(lineHold, 0);
+            lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202380), 18) + _printControl.FitRight(qty[i].ToString("#,#0.00") ?? string.Empty, 22);
+            _printControl.AddLine(lineHold, 0);
 
-            lineHold = _printControl.AddText(StringTable.GetString2(-1717202389), 18) + _printControl.AddValue(prod[i], 22);
-            _printControl.ResetPrinter(lineHold, 0);
+            lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202389), 18) + _printControl.FitRight(prod[i], 22);
+            _printControl.AddLine(lineHold, 0);
 
-            lineHold = _printControl.AddText(StringTable.GetString2(-1717202430), 18);
-            _printControl.ResetPrinter(lineHold, 0);
+            lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202430), 18);
+            _printControl.AddLine(lineHold, 0);
 
             int x = 0;
             int j = 36;
@@ -226,36 +226,36 @@ public sealed class DocumentForm : DevExpress.XtraEditors.XtraForm
                 int addLine = cName[i].Length - (j * lengthID);
                 for (int a = 0; a < lengthID; a++)
                 {
-                    lineHold = _printControl.AddText("   ", 4) + _printControl.AddText(cName[i].Substring(x, j), j);
-                    _printControl.ResetPrinter(lineHold, 0);
+                    lineHold = _printControl.FitLeft("   ", 4) + _printControl.FitLeft(cName[i].Substring(x, j), j);
+                    _printControl.AddLine(lineHold, 0);
                     x += j;
                 }
                 if (addLine != 0)
                 {
-                    lineHold = _printControl.AddText("   ", 4) + _printControl.AddText(cName[i].Substring(x), j);
-                    _printControl.ResetPrinter(lineHold, 0);
+                    lineHold = _printControl.FitLeft("   ", 4) + _printControl.FitLeft(cName[i].Substring(x), j);
+                    _printControl.AddLine(lineHold, 0);
                 }
             }
             else
             {
-                lineHold = _printControl.AddText("   ", 4) + _printControl.AddText(cName[i], 36);
-                _printControl.ResetPrinter(lineHold, 0);
+                lineHold = _printControl.FitLeft("   ", 4) + _printControl.FitLeft(cName[i], 36);
+                _printControl.AddLine(lineHold, 0);
             }
 
-            lineHold = _printControl.AddText(StringTable.GetString2(-1717199378), 40);
-            _printControl.ResetPrinter(lineHold, 0);
+            lineHold = _printControl.FitLeft(StringTable.GetString2(-1717199378), 40);
+            _printControl.AddLine(lineHold, 0);
         }
 
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717199393), 13) + _printControl.AddText(DateTime.Now.ToString(StringTable.GetString2(-1717199412)), 35);
-        _printControl.ResetPrinter(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717199393), 13) + _printControl.FitLeft(DateTime.Now.ToString(StringTable.GetString2(-1717199412)), 35);
+        _printControl.AddLine(lineHold, 0);
 
         for (int j = 1; j <= _getMaxLine; j++)
         {
-            lineHold = (_printControl.ToCR(maxLength));
-            _printControl.ResetPrinter(lineHold, 0);
+            lineHold = (_printControl.BlankLine(maxLength));
+            _printControl.AddLine(lineHold, 0);
         }
 
-        foreach (var myvarible in _printControl.getListArray())
+        foreach (var myvarible in _printControl.GetLines())
         {
             var line = myvarible + Environment.NewLine;
             txtBill.AppendText(line);
@@ -269,50 +269,50 @@ public sealed class DocumentForm : DevExpress.XtraEditors.XtraForm
         int maxLength = _getLineLength;
 
         _printControl = new ItemList(maxLength);
-        _printControl.ResetPrinter();
+        _printControl.Clear();
 
         txtBill.Clear();
 
 
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202141), maxLength);
-        _printControl.ResetPrinter(maxLength, ItemList.LineStyle.NO, 0);
-        _printControl.ResetPrinter(lineHold, 0);
-        _printControl.ResetPrinter(maxLength, ItemList.LineStyle.NO, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202141), maxLength);
+        _printControl.AddSeparator(maxLength, ItemList.LineStyle.NO, 0);
+        _printControl.AddLine(lineHold, 0);
+        _printControl.AddSeparator(maxLength, ItemList.LineStyle.NO, 0);
 
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202149), 13) + _printControl.AddValue(fileName, 17);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202185), 13) + _printControl.AddValue(shopName, 17);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202206), 13) + _printControl.AddValue(wsName, 17);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202211), 13) + _printControl.AddValue(subAmt.ToString("#,#0.00") ?? string.Empty, 17);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202232), 13) + _printControl.AddValue(discAmt.ToString("#,#0.00") ?? string.Empty, 17);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202269), 13) + _printControl.AddValue(vatAmt.ToString("#,#0.00") ?? string.Empty, 17);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202274), 13) + _printControl.AddValue(grandAmt.ToString("#,#0.00") ?? string.Empty, 17);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202295), 14) + _printControl.AddValue(waiter.ToString(), 16);
-        _printControl.ResetPrinter(lineHold, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202332), 14) + _printControl.AddValue(user.ToString(), 16);
-        _printControl.ResetPrinter(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202149), 13) + _printControl.FitRight(fileName, 17);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202185), 13) + _printControl.FitRight(shopName, 17);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202206), 13) + _printControl.FitRight(wsName, 17);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202211), 13) + _printControl.FitRight(subAmt.ToString("#,#0.00") ?? string.Empty, 17);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202232), 13) + _printControl.FitRight(discAmt.ToString("#,#0.00") ?? string.Empty, 17);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202269), 13) + _printControl.FitRight(vatAmt.ToString("#,#0.00") ?? string.Empty, 17);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202274), 13) + _printControl.FitRight(grandAmt.ToString("#,#0.00") ?? string.Empty, 17);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202295), 14) + _printControl.FitRight(waiter.ToString(), 16);
+        _printControl.AddLine(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202332), 14) + _printControl.FitRight(user.ToString(), 16);
+        _printControl.AddLine(lineHold, 0);
 
-        _printControl.ResetPrinter(maxLength, ItemList.LineStyle.NO, 0);
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717202337), 17) + _printControl.AddText(string.Empty, 32);
-        _printControl.ResetPrinter(lineHold, 0);
-        _printControl.ResetPrinter(maxLength, ItemList.LineStyle.NO, 0);
+        _printControl.AddSeparator(maxLength, ItemList.LineStyle.NO, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202337), 17) + _printControl.FitLeft(string.Empty, 32);
+        _printControl.AddLine(lineHold, 0);
+        _printControl.AddSeparator(maxLength, ItemList.LineStyle.NO, 0);
 
         for (i = 0; i < qty.Length; i++)
         {
-            lineHold = _printControl.AddText(StringTable.GetString2(-1717202380), 18) + _printControl.AddValue(qty[i].ToString("#,#0.00") ?? string.Empty, 12);
-            _printControl.ResetPrinter(lineHold, 0);
+            lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202380), 18) + _printControl.FitRight(qty[i].ToString("#,#0.00") ?? string.Empty, 12);
+            _printControl.AddLine(lineHold, 0);
 
-            lineHold = _printControl.AddText(StringTable.GetString2(-1717202389), 18) + _printControl.AddValue(prod[i], 12);
-            _printControl.ResetPrinter(lineHold, 0);
+            lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202389), 18) + _printControl.FitRight(prod[i], 12);
+            _printControl.AddLine(lineHold, 0);
 
-            lineHold = _printControl.AddText(StringTable.GetString2(-1717202430), 18);
-            _printControl.ResetPrinter(lineHold, 0);
+            lineHold = _printControl.FitLeft(StringTable.GetString2(-1717202430), 18);
+            _printControl.AddLine(lineHold, 0);
 
             int x = 0;
             int j = 26;
@@ -322,36 +322,36 @@ public sealed class DocumentForm : DevExpress.XtraEditors.XtraForm
                 int addLine = cName[i].Length - (j * lengthID);
                 for (int a = 0; a < lengthID; a++)
                 {
-                    lineHold = _printControl.AddText("   ", 4) + _printControl.AddText(cName[i].Substring(x, j), j);
-                    _printControl.ResetPrinter(lineHold, 0);
+                    lineHold = _printControl.FitLeft("   ", 4) + _printControl.FitLeft(cName[i].Substring(x, j), j);
+                    _printControl.AddLine(lineHold, 0);
                     x += j;
                 }
                 if (addLine != 0)
                 {
-                    lineHold = _printControl.AddText("   ", 4) + _printControl.AddText(cName[i].Substring(x), j);
-                    _printControl.ResetPrinter(lineHold, 0);
+                    lineHold = _printControl.FitLeft("   ", 4) + _printControl.FitLeft(cName[i].Substring(x), j);
+                    _printControl.AddLine(lineHold, 0);
                 }
             }
             else
             {
-                lineHold = _printControl.AddText("   ", 4) + _printControl.AddText(cName[i], 26);
-                _printControl.ResetPrinter(lineHold, 0);
+                lineHold = _printControl.FitLeft("   ", 4) + _printControl.FitLeft(cName[i], 26);
+                _printControl.AddLine(lineHold, 0);
             }
 
-            lineHold = _printControl.AddText(StringTable.GetString2(-1717199378), 30);
-            _printControl.ResetPrinter(lineHold, 0);
+            lineHold = _printControl.FitLeft(StringTable.GetString2(-1717199378), 30);
+            _printControl.AddLine(lineHold, 0);
         }
 
-        lineHold = _printControl.AddText(StringTable.GetString2(-1717199393), 13) + _printControl.AddText(DateTime.Now.ToString(StringTable.GetString2(-1717199412)), 35);
-        _printControl.ResetPrinter(lineHold, 0);
+        lineHold = _printControl.FitLeft(StringTable.GetString2(-1717199393), 13) + _printControl.FitLeft(DateTime.Now.ToString(StringTable.GetString2(-1717199412)), 35);
+        _printControl.AddLine(lineHold, 0);
 
         for (int j = 1; j <= _getMaxLine; j++)
         {
-            lineHold = (_printControl.ToCR(maxLength));
-            _printControl.ResetPrinter(lineHold, 0);
+            lineHold = (_printControl.BlankLine(maxLength));
+            _printControl.AddLine(lineHold, 0);
         }
 
-        foreach (var myvarible in _printControl.getListArray())
+        foreach (var myvarible in _printControl.GetLines())
         {
             var line = myvarible + Environment.NewLine;
             txtBill.AppendText(line);
@@ -366,7 +366,7 @@ public sealed class DocumentForm : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        if (_printControl.getLineCount() <= 0)
+        if (_printControl.GetLineCount() <= 0)
         {
             MessageBox.Show("Please Select The Sub Printer.", AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
@@ -390,7 +390,7 @@ public sealed class DocumentForm : DevExpress.XtraEditors.XtraForm
 
     private void sendToPrinter()
     {
-        ArrayList LineArray = _printControl.getListArray();
+        ArrayList LineArray = _printControl.GetLines();
         string holdText = string.Empty;
         foreach (string line in LineArray)
         {

@@ -194,38 +194,4 @@ internal sealed partial class ItemList
         }
         return text;
     }
-
-    // The same jobs under the other names the callers use.
-    public void Reset() { Clear(); }
-    public void ResetPrinter() { Clear(); }
-    public void SetFont() { Clear(); }
-    public void lzg() { Clear(); }
-    public ArrayList getListArray() { return GetLines(); }
-    public ArrayList anww() { return GetLines(); }
-    public int getLineCount() { return GetLineCount(); }
-    public int anwv() { return GetLineCount(); }
-    public string InitCommand() { return GetInitCommand(); }
-    public void ResetPrinter(string text, int font) { AddLine(text, font); }
-    public void lzg(string text, int font) { AddLine(text, font); }
-    public void ResetPrinter(int width, LineStyle style, int font) { AddSeparator(width, style, font); }
-    public void lzg(int width, LineStyle style, int font) { AddSeparator(width, style, font); }
-    public string AlignLeft(string text, int width) { return FitLeft(text, width); }
-    public string FormatLeft(string text, int width) { return FitLeft(text, width); }
-    public string LeftAlign(string text, int width) { return FitLeft(text, width); }
-    public string AddText(string text, int width) { return FitLeft(text, width); }
-    public string anwz(string text, int width) { return FitLeft(text, width); }
-    public string AlignRight(string text, int width) { return FitRight(text, width); }
-    public string FormatRight(string text, int width) { return FitRight(text, width); }
-    public string RightAlign(string text, int width) { return FitRight(text, width); }
-    public string AddValue(string text, int width) { return FitRight(text, width); }
-    public string lzh(string text, int width) { return FitRight(text, width); }
-    public string EmptyLine(int width) { return BlankLine(width); }
-    public string GetBlankLine(int width) { return BlankLine(width); }
-    public string Spaces(int width) { return BlankLine(width); }
-    public string ToCR(int width) { return BlankLine(width); }
-    public string lzg(int width) { return BlankLine(width); }
-    public int ParseStyleCode(string option) { return ParseFontOption(option); }
-    public int GetSizeCode(string option) { return ParseFontOption(option); }
-    public int ParseOptionCode(string option) { return ParseCustomerOption(option); }
-    public int ParseMode(string option) { return ParseCustomerOption(option); }
 }

@@ -99,7 +99,7 @@ internal sealed class ReceiptPrinter2
 		printBuffer = new ItemList( lineWidth );
 
 		//set font
-		printBuffer.SetFont();
+		printBuffer.Clear();
 
 		titleAlign = ItemList.Alignment.Left;
 		bodyAlign = ItemList.Alignment.Left;
@@ -125,7 +125,7 @@ internal sealed class ReceiptPrinter2
 		// The size code maps to a text size for the heading section. Code 3 uses size 2 here but
 		// size 1 for the item lines further down. The same mapping is therefore recomputed before
 		// each section rather than kept once.
-		var sizeCode = printBuffer.GetSizeCode( Settings2.CodeSlot3 );
+		var sizeCode = printBuffer.ParseFontOption( Settings2.CodeSlot3 );
 
 		if( sizeCode == 1 )
 		{
@@ -146,7 +146,7 @@ internal sealed class ReceiptPrinter2
 
 		var refMode = 0;
 
-		refMode = printBuffer.ParseMode( Settings2.CodeSlot6 );
+		refMode = printBuffer.ParseCustomerOption( Settings2.CodeSlot6 );
 
 		// A set shop-name setting overrides the name stored in the header row.
 		if( Settings2.IsHighlighted )
@@ -194,7 +194,7 @@ internal sealed class ReceiptPrinter2
 			printBuffer.AddLine( line, ItemList.LineStyle.Wrapped, bodyAlign, textSize );
 		}
 
-		line = printBuffer.Spaces( lineWidth );
+		line = printBuffer.BlankLine( lineWidth );
 		printBuffer.AddLine( line, 0 );
 
 		line = StringTable.GetString2(-1716904183);
@@ -208,12 +208,12 @@ internal sealed class ReceiptPrinter2
 		text = BeepPlayer.ToText( detailTable.Rows[0][StringTable.GetString2(-1716773040)] );
 		secondText = transDate.ToString( StringTable.GetString2(-1716904519) );
 		// 30 columns for label and number plus 10 for the date make 40 characters.
-		line = printBuffer.LeftAlign( StringTable.GetString2(-1716904536) + text, 30 ) + printBuffer.RightAlign( secondText, 10 );
+		line = printBuffer.FitLeft( StringTable.GetString2(-1716904536) + text, 30 ) + printBuffer.FitRight( secondText, 10 );
 		printBuffer.AddLine( line, textSize );
 
 		text = BeepPlayer.ToText( detailTable.Rows[0][StringTable.GetString2(-1716757889)] );
 		secondText = transDate.ToString( StringTable.GetString2(-1716757354) );
-		line = printBuffer.LeftAlign( StringTable.GetString2(-1716904550) + text, 30 ) + printBuffer.RightAlign( secondText, 10 );
+		line = printBuffer.FitLeft( StringTable.GetString2(-1716904550) + text, 30 ) + printBuffer.FitRight( secondText, 10 );
 		printBuffer.AddLine( line, textSize );
 
 		// These two reads discard their results.
@@ -226,23 +226,23 @@ internal sealed class ReceiptPrinter2
 		{
 			text = BeepPlayer.ToText( detailTable.Rows[0][StringTable.GetString2(-1716902366)] );
 			// Padded to 49 columns, which is wider than the 40-column line.
-			line = printBuffer.LeftAlign( StringTable.GetString2(-1716904580) + text, 49 );
+			line = printBuffer.FitLeft( StringTable.GetString2(-1716904580) + text, 49 );
 			printBuffer.AddLine( line, textSize );
 		}
 		else if( refMode == 2 )
 		{
 			text = BeepPlayer.ToText( detailTable.Rows[0][StringTable.GetString2(-1716904594)] );
-			line = printBuffer.LeftAlign( StringTable.GetString2(-1716904609) + text, 49 );
+			line = printBuffer.FitLeft( StringTable.GetString2(-1716904609) + text, 49 );
 			printBuffer.AddLine( line, textSize );
 		}
 		else if( refMode == 3 )
 		{
 			text = BeepPlayer.ToText( detailTable.Rows[0][StringTable.GetString2(-1716902366)] );
-			line = printBuffer.LeftAlign( StringTable.GetString2(-1716904580) + text, 49 );
+			line = printBuffer.FitLeft( StringTable.GetString2(-1716904580) + text, 49 );
 			printBuffer.AddLine( line, textSize );
 
 			text = BeepPlayer.ToText( detailTable.Rows[0][StringTable.GetString2(-1716904594)] );
-			line = printBuffer.LeftAlign( StringTable.GetString2(-1716904609) + text, 49 );
+			line = printBuffer.FitLeft( StringTable.GetString2(-1716904609) + text, 49 );
 			printBuffer.AddLine( line, textSize );
 		}
 
@@ -275,7 +275,7 @@ internal sealed class ReceiptPrinter2
 			text = BeepPlayer.ToText( row[StringTable.GetString2(-1716729181)] );
 			unitText = BeepPlayer.ToText( row[StringTable.GetString2(-1716729196)] );
 
-			line = printBuffer.LeftAlign( text, 40 );
+			line = printBuffer.FitLeft( text, 40 );
 			printBuffer.AddLine( line, 0 );
 
 			amount = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716553792)] );
@@ -297,14 +297,14 @@ internal sealed class ReceiptPrinter2
 				fourthText = FormatQuantities( amount, qty2, qty3, qty4 );
 				// 7 + 4 + separator + 13 + 15 spaces keeps the total column empty on this line,
 				// because the total goes on the quantities line below.
-				line = printBuffer.LeftAlign( text, 7 ) + printBuffer.RightAlign( unitText, 4 ) + StringTable.GetString2(-1716776378) + printBuffer.RightAlign( secondText, 13 ) + printBuffer.Spaces( 15 );
+				line = printBuffer.FitLeft( text, 7 ) + printBuffer.FitRight( unitText, 4 ) + StringTable.GetString2(-1716776378) + printBuffer.FitRight( secondText, 13 ) + printBuffer.BlankLine( 15 );
 				printBuffer.AddLine( line, textSize );
-				line = printBuffer.LeftAlign( StringTable.GetString2(-1716904715) + fourthText, 23 ) + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( thirdText, 16 );
+				line = printBuffer.FitLeft( StringTable.GetString2(-1716904715) + fourthText, 23 ) + StringTable.GetString2(-1716768230) + printBuffer.FitRight( thirdText, 16 );
 				printBuffer.AddLine( line, textSize );
 			}
 			else
 			{
-				line = printBuffer.LeftAlign( text, 7 ) + printBuffer.RightAlign( unitText, 4 ) + StringTable.GetString2(-1716776378) + printBuffer.RightAlign( secondText, 13 ) + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( thirdText, 14 );
+				line = printBuffer.FitLeft( text, 7 ) + printBuffer.FitRight( unitText, 4 ) + StringTable.GetString2(-1716776378) + printBuffer.FitRight( secondText, 13 ) + StringTable.GetString2(-1716768230) + printBuffer.FitRight( thirdText, 14 );
 				printBuffer.AddLine( line, textSize );
 			}
 		}
@@ -331,17 +331,17 @@ internal sealed class ReceiptPrinter2
 		// The first total line always prints. The three optional lines print only for positive
 		// amounts, and each one printed is counted.
 		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904711)] );
-		text = printBuffer.LeftAlign( StringTable.GetString2(-1716738430), 19 );
+		text = printBuffer.FitLeft( StringTable.GetString2(-1716738430), 19 );
 
-		line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 20 );
+		line = text + StringTable.GetString2(-1716768230) + printBuffer.FitRight( amount.ToString(StringTable.GetString2(-1716767579)), 20 );
 		printBuffer.AddLine( line, textSize );
 
 		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904767)] );
 		
 		if( amount > decimal.Zero )
 		{
-			text = printBuffer.LeftAlign( StringTable.GetString2(-1716684197), 19 );
-			line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 20 );
+			text = printBuffer.FitLeft( StringTable.GetString2(-1716684197), 19 );
+			line = text + StringTable.GetString2(-1716768230) + printBuffer.FitRight( amount.ToString(StringTable.GetString2(-1716767579)), 20 );
 			printBuffer.AddLine( line, textSize );
 
 			adjustmentCount++;
@@ -351,9 +351,9 @@ internal sealed class ReceiptPrinter2
 
 		if( amount > decimal.Zero )
 		{
-			text = printBuffer.LeftAlign( StringTable.GetString2(-1716697616), 19 );
+			text = printBuffer.FitLeft( StringTable.GetString2(-1716697616), 19 );
 
-			line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 20 );
+			line = text + StringTable.GetString2(-1716768230) + printBuffer.FitRight( amount.ToString(StringTable.GetString2(-1716767579)), 20 );
 			printBuffer.AddLine( line, textSize );
 
 			adjustmentCount++;
@@ -363,9 +363,9 @@ internal sealed class ReceiptPrinter2
 
 		if( amount > decimal.Zero )
 		{
-			text = printBuffer.LeftAlign( StringTable.GetString2(-1716753152), 19 );
+			text = printBuffer.FitLeft( StringTable.GetString2(-1716753152), 19 );
 
-			line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 20 );
+			line = text + StringTable.GetString2(-1716768230) + printBuffer.FitRight( amount.ToString(StringTable.GetString2(-1716767579)), 20 );
 			printBuffer.AddLine( line, textSize );
 
 			adjustmentCount++;
@@ -377,9 +377,9 @@ internal sealed class ReceiptPrinter2
 		{
 			amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716916345)] );
 
-			text = printBuffer.LeftAlign( StringTable.GetString2(-1716904826), 19);
+			text = printBuffer.FitLeft( StringTable.GetString2(-1716904826), 19);
 
-			line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 20 );
+			line = text + StringTable.GetString2(-1716768230) + printBuffer.FitRight( amount.ToString(StringTable.GetString2(-1716767579)), 20 );
 			printBuffer.AddLine( line, textSize );
 
 			printBuffer.AddSeparator( 20, ItemList.LineStyle.Underline, textSize );
@@ -389,24 +389,24 @@ internal sealed class ReceiptPrinter2
 
 		if( amount > decimal.Zero )
 		{
-			text = printBuffer.LeftAlign( StringTable.GetString2(-1716904859), 19 );
-			line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 20 );
+			text = printBuffer.FitLeft( StringTable.GetString2(-1716904859), 19 );
+			line = text + StringTable.GetString2(-1716768230) + printBuffer.FitRight( amount.ToString(StringTable.GetString2(-1716767579)), 20 );
 			printBuffer.AddLine( line, textSize );
 		}
 
 		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904935)] );
 		if( amount > decimal.Zero )
 		{
-			text = printBuffer.LeftAlign( StringTable.GetString2(-1716904952), 19 );
+			text = printBuffer.FitLeft( StringTable.GetString2(-1716904952), 19 );
 
-			line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 20 );
+			line = text + StringTable.GetString2(-1716768230) + printBuffer.FitRight( amount.ToString(StringTable.GetString2(-1716767579)), 20 );
 			printBuffer.AddLine( line, textSize );
 		}
 
 		// This read discards its result.
 		BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716916345)] );
 
-		line = printBuffer.Spaces( lineWidth );
+		line = printBuffer.BlankLine( lineWidth );
 		printBuffer.AddLine( line, textSize );
 
 		// The footer text prints only when it holds more than whitespace.
@@ -421,7 +421,7 @@ internal sealed class ReceiptPrinter2
 		// none.
 		for( var i = 1; i <= feedLines; i++ )
 		{
-			line = printBuffer.Spaces( lineWidth );
+			line = printBuffer.BlankLine( lineWidth );
 			printBuffer.AddLine( line, 0 );
 		}
 	}
@@ -461,7 +461,7 @@ internal sealed class ReceiptPrinter2
 		printBuffer = new ItemList( lineWidth );
 
 		//set font
-		printBuffer.SetFont();
+		printBuffer.Clear();
 
 		titleAlign = ItemList.Alignment.Left;
 		bodyAlign = ItemList.Alignment.Left;
@@ -482,7 +482,7 @@ internal sealed class ReceiptPrinter2
 
 		textSize = 0;
 
-		var sizeCode = printBuffer.GetSizeCode( Settings2.CodeSlot3 );
+		var sizeCode = printBuffer.ParseFontOption( Settings2.CodeSlot3 );
 
 		if( sizeCode == 1 )
 		{
@@ -503,7 +503,7 @@ internal sealed class ReceiptPrinter2
 
 		var refMode = 0;
 
-		refMode = printBuffer.ParseMode( Settings2.CodeSlot6 );
+		refMode = printBuffer.ParseCustomerOption( Settings2.CodeSlot6 );
 
 		if( Settings2.IsHighlighted )
 		{
@@ -548,7 +548,7 @@ internal sealed class ReceiptPrinter2
 			printBuffer.AddLine( line, ItemList.LineStyle.Wrapped, bodyAlign, textSize );
 		}
 
-		line = printBuffer.Spaces( lineWidth );
+		line = printBuffer.BlankLine( lineWidth );
 		printBuffer.AddLine( line, 0 );
 
 		line = StringTable.GetString2(-1716904183);
@@ -559,12 +559,12 @@ internal sealed class ReceiptPrinter2
 
 		text = BeepPlayer.ToText( detailTable.Rows[0][StringTable.GetString2(-1716773040)] );
         secondText = transDate.ToString(StringTable.GetString2(-1716904519));
-        line = printBuffer.LeftAlign(StringTable.GetString2(-1716904536) + text, 30) + printBuffer.RightAlign(secondText, 18);
+        line = printBuffer.FitLeft(StringTable.GetString2(-1716904536) + text, 30) + printBuffer.FitRight(secondText, 18);
 		printBuffer.AddLine( line, textSize );
 
         text = BeepPlayer.ToText(detailTable.Rows[0][StringTable.GetString2(-1716757889)]);
         secondText = transDate.ToString(StringTable.GetString2(-1716757354));
-        line = printBuffer.LeftAlign(StringTable.GetString2(-1716904550) + text, 30) + printBuffer.RightAlign(secondText, 18);
+        line = printBuffer.FitLeft(StringTable.GetString2(-1716904550) + text, 30) + printBuffer.FitRight(secondText, 18);
 		printBuffer.AddLine( line, textSize );
 
 		BeepPlayer.ToText( detailTable.Rows[0][StringTable.GetString2(-1716904564)] );
@@ -574,23 +574,23 @@ internal sealed class ReceiptPrinter2
 		{
 			text = BeepPlayer.ToText( detailTable.Rows[0][StringTable.GetString2(-1716902366)] );
 			// Padded to the full 48 columns.
-			line = printBuffer.LeftAlign( StringTable.GetString2(-1716904580) + text, 48 );
+			line = printBuffer.FitLeft( StringTable.GetString2(-1716904580) + text, 48 );
 			printBuffer.AddLine( line, textSize );
 		}
 		else if( refMode == 2 )
 		{
 			text = BeepPlayer.ToText( detailTable.Rows[0][StringTable.GetString2(-1716904594)] );
-			line = printBuffer.LeftAlign( StringTable.GetString2(-1716904609) + text, 48 );
+			line = printBuffer.FitLeft( StringTable.GetString2(-1716904609) + text, 48 );
 			printBuffer.AddLine( line, textSize );
 		}
 		else if( refMode == 3 )
 		{
 			text = BeepPlayer.ToText( detailTable.Rows[0][StringTable.GetString2(-1716902366)] );
-			line = printBuffer.LeftAlign( StringTable.GetString2(-1716904580) + text, 48 );
+			line = printBuffer.FitLeft( StringTable.GetString2(-1716904580) + text, 48 );
 			printBuffer.AddLine( line, textSize );
 
 			text = BeepPlayer.ToText( detailTable.Rows[0][StringTable.GetString2(-1716904594)] );
-			line = printBuffer.LeftAlign( StringTable.GetString2(-1716904609) + text, 48 );
+			line = printBuffer.FitLeft( StringTable.GetString2(-1716904609) + text, 48 );
 			printBuffer.AddLine( line, textSize );
 		}
 
@@ -618,7 +618,7 @@ internal sealed class ReceiptPrinter2
 			text = BeepPlayer.ToText( row[StringTable.GetString2(-1716729181)] );
 			unitText = BeepPlayer.ToText( row[StringTable.GetString2(-1716729196)] );
 
-			line = printBuffer.LeftAlign( text, 48 );
+			line = printBuffer.FitLeft( text, 48 );
 			printBuffer.AddLine( line, 0 );
 
 			amount = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716553792)] );
@@ -639,16 +639,16 @@ internal sealed class ReceiptPrinter2
 			{
 				fourthText = FormatQuantities( amount, qty2, qty3, qty4 );
 				// 7 + 4 + separator + 20 + 16 spaces; the total goes on the next line.
-				line = printBuffer.LeftAlign( text, 7 ) + printBuffer.RightAlign( unitText, 4 ) + StringTable.GetString2(-1716776378) + printBuffer.RightAlign( secondText, 20 ) + printBuffer.Spaces( 16 );
+				line = printBuffer.FitLeft( text, 7 ) + printBuffer.FitRight( unitText, 4 ) + StringTable.GetString2(-1716776378) + printBuffer.FitRight( secondText, 20 ) + printBuffer.BlankLine( 16 );
 				printBuffer.AddLine( line, textSize );
-				line = printBuffer.LeftAlign( StringTable.GetString2(-1716904715) + fourthText, 27 ) + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( thirdText, 20 );
+				line = printBuffer.FitLeft( StringTable.GetString2(-1716904715) + fourthText, 27 ) + StringTable.GetString2(-1716768230) + printBuffer.FitRight( thirdText, 20 );
 				printBuffer.AddLine( line, textSize );
 			}
 			else
 			{
 				// Without positive quantities the name column widens to 10, and price and total
 				// get 16 each.
-				line = printBuffer.LeftAlign( text, 10 ) + printBuffer.RightAlign( unitText, 4 ) + StringTable.GetString2(-1716776378) + printBuffer.RightAlign( secondText, 16 ) + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( thirdText, 16 );
+				line = printBuffer.FitLeft( text, 10 ) + printBuffer.FitRight( unitText, 4 ) + StringTable.GetString2(-1716776378) + printBuffer.FitRight( secondText, 16 ) + StringTable.GetString2(-1716768230) + printBuffer.FitRight( thirdText, 16 );
 				printBuffer.AddLine( line, textSize );
 			}
 		}
@@ -675,16 +675,16 @@ internal sealed class ReceiptPrinter2
 		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904711)] );
 		// 21-column labels and 26-column right-aligned amounts, with the separator between them,
 		// fill the 48-column line.
-		text = printBuffer.LeftAlign( StringTable.GetString2(-1716738430), 21);
+		text = printBuffer.FitLeft( StringTable.GetString2(-1716738430), 21);
 
-		line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 26 );
+		line = text + StringTable.GetString2(-1716768230) + printBuffer.FitRight( amount.ToString(StringTable.GetString2(-1716767579)), 26 );
 		printBuffer.AddLine( line, textSize );
 
 		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904767)] );
 		if( amount > decimal.Zero )
 		{
-			text = printBuffer.LeftAlign( StringTable.GetString2(-1716684197), 21 );
-			line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 26 );
+			text = printBuffer.FitLeft( StringTable.GetString2(-1716684197), 21 );
+			line = text + StringTable.GetString2(-1716768230) + printBuffer.FitRight( amount.ToString(StringTable.GetString2(-1716767579)), 26 );
 			printBuffer.AddLine( line, textSize );
 
 			adjustmentCount++;
@@ -694,9 +694,9 @@ internal sealed class ReceiptPrinter2
 
 		if( amount > decimal.Zero )
 		{
-			text = printBuffer.LeftAlign( StringTable.GetString2(-1716697616), 21 );
+			text = printBuffer.FitLeft( StringTable.GetString2(-1716697616), 21 );
 
-			line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 26 );
+			line = text + StringTable.GetString2(-1716768230) + printBuffer.FitRight( amount.ToString(StringTable.GetString2(-1716767579)), 26 );
 			printBuffer.AddLine( line, textSize );
 
 			adjustmentCount++;
@@ -706,9 +706,9 @@ internal sealed class ReceiptPrinter2
 
 		if( amount > decimal.Zero )
 		{
-			text = printBuffer.LeftAlign( StringTable.GetString2(-1716753152), 21 );
+			text = printBuffer.FitLeft( StringTable.GetString2(-1716753152), 21 );
 
-			line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 26 );
+			line = text + StringTable.GetString2(-1716768230) + printBuffer.FitRight( amount.ToString(StringTable.GetString2(-1716767579)), 26 );
 			printBuffer.AddLine( line, textSize );
 
 			adjustmentCount++;
@@ -718,9 +718,9 @@ internal sealed class ReceiptPrinter2
 		{
 			amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716916345)] );
 
-			text = printBuffer.LeftAlign( StringTable.GetString2(-1716904826), 21 );
+			text = printBuffer.FitLeft( StringTable.GetString2(-1716904826), 21 );
 
-			line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 26 );
+			line = text + StringTable.GetString2(-1716768230) + printBuffer.FitRight( amount.ToString(StringTable.GetString2(-1716767579)), 26 );
 			printBuffer.AddLine( line, textSize );
 
 			// The underline stays 20 columns wide here as in the 40-column layout. It is not
@@ -732,23 +732,23 @@ internal sealed class ReceiptPrinter2
 
 		if( amount > decimal.Zero )
 		{
-			text = printBuffer.LeftAlign( StringTable.GetString2(-1716904859), 21 );
-			line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 26 );
+			text = printBuffer.FitLeft( StringTable.GetString2(-1716904859), 21 );
+			line = text + StringTable.GetString2(-1716768230) + printBuffer.FitRight( amount.ToString(StringTable.GetString2(-1716767579)), 26 );
 			printBuffer.AddLine( line, textSize );
 		}
 
 		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904935)] );
 		if( amount > decimal.Zero )
 		{
-			text = printBuffer.LeftAlign( StringTable.GetString2(-1716904952), 21 );
+			text = printBuffer.FitLeft( StringTable.GetString2(-1716904952), 21 );
 
-			line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 26 );
+			line = text + StringTable.GetString2(-1716768230) + printBuffer.FitRight( amount.ToString(StringTable.GetString2(-1716767579)), 26 );
 			printBuffer.AddLine( line, textSize );
 		}
 
 		BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716916345)] );
 
-		line = printBuffer.Spaces( lineWidth );
+		line = printBuffer.BlankLine( lineWidth );
 		printBuffer.AddLine( line, textSize );
 
 		text = BeepPlayer.ToText( detailTable.Rows[0][StringTable.GetString2(-1716778506)] );
@@ -760,7 +760,7 @@ internal sealed class ReceiptPrinter2
 
 		for( var i = 1; i <= feedLines; i++ )
 		{
-			line = printBuffer.Spaces( lineWidth );
+			line = printBuffer.BlankLine( lineWidth );
 			printBuffer.AddLine( line, 0 );
 		}
 	}
@@ -799,7 +799,7 @@ internal sealed class ReceiptPrinter2
 		printBuffer = new ItemList( lineWidth );
 
 		//set font
-		printBuffer.SetFont();
+		printBuffer.Clear();
 
 		titleAlign = ItemList.Alignment.Left;
 		bodyAlign = ItemList.Alignment.Left;
@@ -861,7 +861,7 @@ internal sealed class ReceiptPrinter2
 			printBuffer.AddLine( line, ItemList.LineStyle.Wrapped, bodyAlign, 0 );
 		}
 
-		line = printBuffer.Spaces( lineWidth );
+		line = printBuffer.BlankLine( lineWidth );
 		printBuffer.AddLine( line, 0 );
 
 		line = StringTable.GetString2(-1716904183);
@@ -874,39 +874,39 @@ internal sealed class ReceiptPrinter2
         secondText = transDate.ToString(StringTable.GetString2(-1716531692));
         // Only the first date format prints here. The second dated line carries no time, to save
         // width.
-        line = printBuffer.LeftAlign(StringTable.GetString2(-1716904118) + text, 24) + printBuffer.RightAlign(secondText, 8);
+        line = printBuffer.FitLeft(StringTable.GetString2(-1716904118) + text, 24) + printBuffer.FitRight(secondText, 8);
 		printBuffer.AddLine( line, 0 );
 
         text = BeepPlayer.ToText(detailTable.Rows[0][StringTable.GetString2(-1716757889)]);
-        line = printBuffer.LeftAlign(StringTable.GetString2(-1716904130) + text, 28);
+        line = printBuffer.FitLeft(StringTable.GetString2(-1716904130) + text, 28);
 		printBuffer.AddLine( line, 0 );
 
 		BeepPlayer.ToText( detailTable.Rows[0][StringTable.GetString2(-1716707029)] );
 
 		var refMode = 0;
-		refMode = printBuffer.ParseMode( Settings2.CodeSlot6 );
+		refMode = printBuffer.ParseCustomerOption( Settings2.CodeSlot6 );
 
 		if( refMode == 1 )
 		{
 			text = BeepPlayer.ToText( detailTable.Rows[0][StringTable.GetString2(-1716902366)] );
-			line = printBuffer.LeftAlign( StringTable.GetString2(-1716904158) + text, 28 );
+			line = printBuffer.FitLeft( StringTable.GetString2(-1716904158) + text, 28 );
 			printBuffer.AddLine( line, 0 );
 		}
 		else if( refMode == 2 )
 		{
 			text = BeepPlayer.ToText( detailTable.Rows[0][StringTable.GetString2(-1716904594)] );
-			line = printBuffer.LeftAlign( StringTable.GetString2(-1716904170) + text, 28 );
+			line = printBuffer.FitLeft( StringTable.GetString2(-1716904170) + text, 28 );
 			printBuffer.AddLine( line, 0 );
 		}
 		else if( refMode == 3 )
 		{
 			text = BeepPlayer.ToText( detailTable.Rows[0][StringTable.GetString2(-1716902366)] );
-			line = printBuffer.LeftAlign( StringTable.GetString2(-1716904158) + text, 28 );
+			line = printBuffer.FitLeft( StringTable.GetString2(-1716904158) + text, 28 );
 			printBuffer.AddLine( line, 0 );
 
 			text = BeepPlayer.ToText( detailTable.Rows[0][StringTable.GetString2(-1716904594)] );
 
-			line = printBuffer.LeftAlign( StringTable.GetString2(-1716904170) + text, 28 );
+			line = printBuffer.FitLeft( StringTable.GetString2(-1716904170) + text, 28 );
 			printBuffer.AddLine( line, 0 );
 		}
 
@@ -920,7 +920,7 @@ internal sealed class ReceiptPrinter2
 
 			// On narrow paper the unit goes on the name line (25 + 7 = 32), not on the figures
 			// line.
-			line = printBuffer.LeftAlign( text, 25 ) + printBuffer.RightAlign( secondText, 7 );
+			line = printBuffer.FitLeft( text, 25 ) + printBuffer.FitRight( secondText, 7 );
 			printBuffer.AddLine( line, 0 );
 
 			amount = BeepPlayer.ToDecimal( row[StringTable.GetString2(-1716553792)] );
@@ -944,16 +944,16 @@ internal sealed class ReceiptPrinter2
 				fourthText = FormatQuantities( amount, qty2, qty3, qty4 );
 
 				// 5 + separator + 11 + 15 spaces; the total goes on the next line.
-				line = printBuffer.LeftAlign( text, 5 ) + StringTable.GetString2(-1716776378) + printBuffer.RightAlign( secondText, 11 ) + printBuffer.Spaces( 15 );
+				line = printBuffer.FitLeft( text, 5 ) + StringTable.GetString2(-1716776378) + printBuffer.FitRight( secondText, 11 ) + printBuffer.BlankLine( 15 );
 				printBuffer.AddLine( line, 0 );
 
-				line = printBuffer.LeftAlign( StringTable.GetString2(-1716904069) + fourthText, 17 ) + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( thirdText, 14 ); 
+				line = printBuffer.FitLeft( StringTable.GetString2(-1716904069) + fourthText, 17 ) + StringTable.GetString2(-1716768230) + printBuffer.FitRight( thirdText, 14 ); 
 
 				printBuffer.AddLine( line, 0 );
 			}
 			else
 			{
-				line = printBuffer.LeftAlign( text, 5 ) + StringTable.GetString2(-1716776378) + printBuffer.RightAlign( secondText, 11 ) + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( thirdText, 14 );
+				line = printBuffer.FitLeft( text, 5 ) + StringTable.GetString2(-1716776378) + printBuffer.FitRight( secondText, 11 ) + StringTable.GetString2(-1716768230) + printBuffer.FitRight( thirdText, 14 );
 				printBuffer.AddLine( line, 0 );
 			}
 		}
@@ -961,16 +961,16 @@ internal sealed class ReceiptPrinter2
 		printBuffer.AddSeparator( lineWidth, ItemList.LineStyle.Dashed, 0 );
 
 		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904711)] );
-		text = printBuffer.LeftAlign( StringTable.GetString2(-1716738430), 13 );
+		text = printBuffer.FitLeft( StringTable.GetString2(-1716738430), 13 );
 
-		line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 18 );
+		line = text + StringTable.GetString2(-1716768230) + printBuffer.FitRight( amount.ToString(StringTable.GetString2(-1716767579)), 18 );
 		printBuffer.AddLine( line, 0 );
 
 		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904767)] );
 		if( amount > decimal.Zero )
 		{
-			text = printBuffer.LeftAlign( StringTable.GetString2(-1716684197), 13 );
-			line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 18);
+			text = printBuffer.FitLeft( StringTable.GetString2(-1716684197), 13 );
+			line = text + StringTable.GetString2(-1716768230) + printBuffer.FitRight( amount.ToString(StringTable.GetString2(-1716767579)), 18);
 			printBuffer.AddLine( line, 0 );
 
 			adjustmentCount++;
@@ -980,9 +980,9 @@ internal sealed class ReceiptPrinter2
 
 		if( amount > decimal.Zero )
 		{
-			text = printBuffer.LeftAlign( StringTable.GetString2(-1716697616), 13 );
+			text = printBuffer.FitLeft( StringTable.GetString2(-1716697616), 13 );
 
-			line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 18 );
+			line = text + StringTable.GetString2(-1716768230) + printBuffer.FitRight( amount.ToString(StringTable.GetString2(-1716767579)), 18 );
 			printBuffer.AddLine( line, 0 );
 
 			adjustmentCount++;
@@ -992,9 +992,9 @@ internal sealed class ReceiptPrinter2
 
 		if( amount > decimal.Zero )
 		{
-			text = printBuffer.LeftAlign( StringTable.GetString2(-1716753152), 13 );
+			text = printBuffer.FitLeft( StringTable.GetString2(-1716753152), 13 );
 
-			line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 18 );
+			line = text + StringTable.GetString2(-1716768230) + printBuffer.FitRight( amount.ToString(StringTable.GetString2(-1716767579)), 18 );
 			printBuffer.AddLine( line, 0 );
 
 			adjustmentCount++;
@@ -1004,8 +1004,8 @@ internal sealed class ReceiptPrinter2
 		{
 			amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716916345)] );
 
-			text = printBuffer.LeftAlign( StringTable.GetString2(-1716904826), 13 );
-			line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 18 );
+			text = printBuffer.FitLeft( StringTable.GetString2(-1716904826), 13 );
+			line = text + StringTable.GetString2(-1716768230) + printBuffer.FitRight( amount.ToString(StringTable.GetString2(-1716767579)), 18 );
 			printBuffer.AddLine( line, 0 );
 
 			// The underline is 18 wide to match the 18-column amount field.
@@ -1016,23 +1016,23 @@ internal sealed class ReceiptPrinter2
 
 		if( amount > decimal.Zero )
 		{
-			text = printBuffer.LeftAlign( StringTable.GetString2(-1716904859), 13 );
-			line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 18 );
+			text = printBuffer.FitLeft( StringTable.GetString2(-1716904859), 13 );
+			line = text + StringTable.GetString2(-1716768230) + printBuffer.FitRight( amount.ToString(StringTable.GetString2(-1716767579)), 18 );
 			printBuffer.AddLine( line, 0 );
 		}
 
 		amount = BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716904935)] );
 		if( amount > decimal.Zero )
 		{
-			text = printBuffer.LeftAlign( StringTable.GetString2(-1716904952), 13 );
+			text = printBuffer.FitLeft( StringTable.GetString2(-1716904952), 13 );
 
-			line = text + StringTable.GetString2(-1716768230) + printBuffer.RightAlign( amount.ToString(StringTable.GetString2(-1716767579)), 18 );
+			line = text + StringTable.GetString2(-1716768230) + printBuffer.FitRight( amount.ToString(StringTable.GetString2(-1716767579)), 18 );
 			printBuffer.AddLine( line, 0 );
 		}
 
 		BeepPlayer.ToDecimal( detailTable.Rows[0][StringTable.GetString2(-1716916345)] );
 
-		line = printBuffer.Spaces( lineWidth );
+		line = printBuffer.BlankLine( lineWidth );
 		printBuffer.AddLine( line, 0 );
 
 		text = BeepPlayer.ToText( detailTable.Rows[0][StringTable.GetString2(-1716778506)] );
@@ -1045,7 +1045,7 @@ internal sealed class ReceiptPrinter2
 
 		for( var i = 1; i <= feedLines; i++ )
 		{
-			line = printBuffer.Spaces( lineWidth );
+			line = printBuffer.BlankLine( lineWidth );
 			printBuffer.AddLine( line, 0 );
 		}
 	}

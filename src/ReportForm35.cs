@@ -610,62 +610,62 @@ public sealed class ReportForm35 : XtraForm
         int width = paperWidth;
 
         receipt = new ItemList(width);
-        receipt.lzg();
+        receipt.Clear();
 
         rchStruk.Clear();
 
-        returnValue = receipt.anwz("NOTA", width);
-        receipt.lzg(width, ItemList.LineStyle.Left, 0);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("NOTA", width);
+        receipt.AddSeparator(width, ItemList.LineStyle.Left, 0);
+        receipt.AddLine(returnValue, 0);
 
-        receipt.lzg(width, ItemList.LineStyle.Left, 0);
+        receipt.AddSeparator(width, ItemList.LineStyle.Left, 0);
 
-        returnValue = receipt.anwz("NO. NOTA", 13) + receipt.lzh(printNota, 27);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("NO. NOTA", 13) + receipt.FitRight(printNota, 27);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("KODE STAND", 13) + receipt.lzh(printStand, 27);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("KODE STAND", 13) + receipt.FitRight(printStand, 27);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("KASIR", 13) + receipt.lzh(printKasir, 27);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("KASIR", 13) + receipt.FitRight(printKasir, 27);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("TOTAL", 13) + receipt.lzh(printTotal.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 27);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("TOTAL", 13) + receipt.FitRight(printTotal.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 27);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("PPN", 13) + receipt.lzh(printPpn.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 27);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("PPN", 13) + receipt.FitRight(printPpn.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 27);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("DISKON", 13) + receipt.lzh(printDiskon.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 27);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("DISKON", 13) + receipt.FitRight(printDiskon.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 27);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("TOTAL BAYAR", 13) + receipt.lzh(printTotalBayar.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 27);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("TOTAL BAYAR", 13) + receipt.FitRight(printTotalBayar.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 27);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("TANGGAL", 14) + receipt.lzh(printTanggal.ToString(), 26);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("TANGGAL", 14) + receipt.FitRight(printTanggal.ToString(), 26);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("TANGGAL CETAK", 14) + receipt.lzh(printTanggalCetak.ToString(), 26);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("TANGGAL CETAK", 14) + receipt.FitRight(printTanggalCetak.ToString(), 26);
+        receipt.AddLine(returnValue, 0);
 
-        receipt.lzg(width, ItemList.LineStyle.Left, 0);
+        receipt.AddSeparator(width, ItemList.LineStyle.Left, 0);
 
-        returnValue = receipt.anwz("KODE BAYAR", 17) + receipt.anwz(string.Empty, 40);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("KODE BAYAR", 17) + receipt.FitLeft(string.Empty, 40);
+        receipt.AddLine(returnValue, 0);
 
-        receipt.lzg(width, ItemList.LineStyle.Left, 0);
+        receipt.AddSeparator(width, ItemList.LineStyle.Left, 0);
 
         int loop, loop2, pos1, pos2, counter, rest;
 
         for (loop = 0; loop < billList.Length; loop++)
         {
-            returnValue = receipt.anwz("- Tagihan", 18) + receipt.lzh(billList[loop].ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 22);
-            receipt.lzg(returnValue, 0);
+            returnValue = receipt.FitLeft("- Tagihan", 18) + receipt.FitRight(billList[loop].ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 22);
+            receipt.AddLine(returnValue, 0);
 
-            returnValue = receipt.anwz("Bayar Via", 18) + receipt.lzh(payViaList[loop], 22);
-            receipt.lzg(returnValue, 0);
+            returnValue = receipt.FitLeft("Bayar Via", 18) + receipt.FitRight(payViaList[loop], 22);
+            receipt.AddLine(returnValue, 0);
 
-            returnValue = receipt.anwz("Keterangan", 18);
-            receipt.lzg(returnValue, 0);
+            returnValue = receipt.FitLeft("Keterangan", 18);
+            receipt.AddLine(returnValue, 0);
 
             // Notes longer than 36 characters are split into 36-character lines. Example: 80
             // characters gives counter 2 and rest 8, so it prints characters 0-35, 36-71, and then
@@ -678,8 +678,8 @@ public sealed class ReportForm35 : XtraForm
                 rest = notesList[loop].Length - (pos2 * counter);
                 for (loop2 = 0; loop2 < counter; loop2++)
                 {
-                    returnValue = receipt.anwz(" : ", 4) + receipt.anwz(notesList[loop].Substring(pos1, pos2), pos2);
-                    receipt.lzg(returnValue, 0);
+                    returnValue = receipt.FitLeft(" : ", 4) + receipt.FitLeft(notesList[loop].Substring(pos1, pos2), pos2);
+                    receipt.AddLine(returnValue, 0);
 
                     pos1 = pos1 + pos2;
                 }
@@ -688,34 +688,34 @@ public sealed class ReportForm35 : XtraForm
                 // line is printed.
                 if (rest != 0)
                 {
-                    returnValue = receipt.anwz(" : ", 4) + receipt.anwz(notesList[loop].Substring(pos1), pos2);
-                    receipt.lzg(returnValue, 0);
+                    returnValue = receipt.FitLeft(" : ", 4) + receipt.FitLeft(notesList[loop].Substring(pos1), pos2);
+                    receipt.AddLine(returnValue, 0);
                 }
             }
             else
             {
-                returnValue = receipt.anwz(" : ", 4) + receipt.anwz(notesList[loop], 36);
-                receipt.lzg(returnValue, 0);
+                returnValue = receipt.FitLeft(" : ", 4) + receipt.FitLeft(notesList[loop], 36);
+                receipt.AddLine(returnValue, 0);
             }
 
-            returnValue = receipt.anwz("", 40);
-            receipt.lzg(returnValue, 0);
+            returnValue = receipt.FitLeft("", 40);
+            receipt.AddLine(returnValue, 0);
         }
 
-        returnValue = receipt.anwz("WAKTU CETAK", 13) + receipt.anwz(DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss"), 35);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("WAKTU CETAK", 13) + receipt.FitLeft(DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss"), 35);
+        receipt.AddLine(returnValue, 0);
 
         // Adds feedLineCount blank lines at the end; when the count is zero or negative, none are
         // added.
         for (loop = 1; loop <= feedLineCount; loop++)
         {
-            returnValue = receipt.lzg(width);
-            receipt.lzg(returnValue, 0);
+            returnValue = receipt.BlankLine(width);
+            receipt.AddLine(returnValue, 0);
         }
 
         string cetak;
         // The preview gets the same lines that PrintToFile sends, each ending in "\n".
-        foreach (string strKeluar in receipt.anww())
+        foreach (string strKeluar in receipt.GetLines())
         {
             cetak = strKeluar + "\n";
             rchStruk.AppendText(cetak);
@@ -733,62 +733,62 @@ public sealed class ReportForm35 : XtraForm
         int width = paperWidth;
 
         receipt = new ItemList(width);
-        receipt.lzg();
+        receipt.Clear();
 
         rchStruk.Clear();
 
-        returnValue = receipt.anwz("NOTA", width);
-        receipt.lzg(width, ItemList.LineStyle.Left, 0);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("NOTA", width);
+        receipt.AddSeparator(width, ItemList.LineStyle.Left, 0);
+        receipt.AddLine(returnValue, 0);
 
-        receipt.lzg(width, ItemList.LineStyle.Left, 0);
+        receipt.AddSeparator(width, ItemList.LineStyle.Left, 0);
 
-        returnValue = receipt.anwz("NO. NOTA", 13) + receipt.lzh(printNota, 35);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("NO. NOTA", 13) + receipt.FitRight(printNota, 35);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("KODE STAND", 13) + receipt.lzh(printStand, 35);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("KODE STAND", 13) + receipt.FitRight(printStand, 35);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("KASIR", 13) + receipt.lzh(printKasir, 35);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("KASIR", 13) + receipt.FitRight(printKasir, 35);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("TOTAL", 13) + receipt.lzh(printTotal.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 35);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("TOTAL", 13) + receipt.FitRight(printTotal.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 35);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("PPN", 13) + receipt.lzh(printPpn.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 35);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("PPN", 13) + receipt.FitRight(printPpn.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 35);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("DISKON", 13) + receipt.lzh(printDiskon.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 35);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("DISKON", 13) + receipt.FitRight(printDiskon.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 35);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("TOTAL BAYAR", 13) + receipt.lzh(printTotalBayar.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 35);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("TOTAL BAYAR", 13) + receipt.FitRight(printTotalBayar.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 35);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("TANGGAL", 14) + receipt.lzh(printTanggal.ToString(), 34);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("TANGGAL", 14) + receipt.FitRight(printTanggal.ToString(), 34);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("TANGGAL CETAK", 14) + receipt.lzh(printTanggalCetak.ToString(), 34);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("TANGGAL CETAK", 14) + receipt.FitRight(printTanggalCetak.ToString(), 34);
+        receipt.AddLine(returnValue, 0);
 
-        receipt.lzg(width, ItemList.LineStyle.Left, 0);
+        receipt.AddSeparator(width, ItemList.LineStyle.Left, 0);
 
-        returnValue = receipt.anwz("KODE BAYAR", 18) + receipt.anwz(string.Empty, 40);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("KODE BAYAR", 18) + receipt.FitLeft(string.Empty, 40);
+        receipt.AddLine(returnValue, 0);
 
-        receipt.lzg(width, ItemList.LineStyle.Left, 0);
+        receipt.AddSeparator(width, ItemList.LineStyle.Left, 0);
 
         int loop, loop2, pos1, pos2, counter, rest;
 
         for (loop = 0; loop < billList.Length; loop++)
         {
-            returnValue = receipt.anwz("- Tagihan", 18) + receipt.lzh(billList[loop].ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 30);
-            receipt.lzg(returnValue, 0);
+            returnValue = receipt.FitLeft("- Tagihan", 18) + receipt.FitRight(billList[loop].ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 30);
+            receipt.AddLine(returnValue, 0);
 
-            returnValue = receipt.anwz("Bayar Via", 18) + receipt.lzh(payViaList[loop], 30);
-            receipt.lzg(returnValue, 0);
+            returnValue = receipt.FitLeft("Bayar Via", 18) + receipt.FitRight(payViaList[loop], 30);
+            receipt.AddLine(returnValue, 0);
 
-            returnValue = receipt.anwz("Keterangan", 18);
-            receipt.lzg(returnValue, 0);
+            returnValue = receipt.FitLeft("Keterangan", 18);
+            receipt.AddLine(returnValue, 0);
 
             // Notes wrap at 44 characters; 100 characters gives two full lines (0-43, 44-87) and a
             // 12-character remainder line.
@@ -799,39 +799,39 @@ public sealed class ReportForm35 : XtraForm
                 rest = notesList[loop].Length - (pos2 * counter);
                 for (loop2 = 0; loop2 < counter; loop2++)
                 {
-                    returnValue = receipt.anwz(" : ", 4) + receipt.anwz(notesList[loop].Substring(pos1, pos2), pos2);
-                    receipt.lzg(returnValue, 0);
+                    returnValue = receipt.FitLeft(" : ", 4) + receipt.FitLeft(notesList[loop].Substring(pos1, pos2), pos2);
+                    receipt.AddLine(returnValue, 0);
 
                     pos1 = pos1 + pos2;
                 }
 
                 if (rest != 0)
                 {
-                    returnValue = receipt.anwz(" : ", 4) + receipt.anwz(notesList[loop].Substring(pos1), pos2);
-                    receipt.lzg(returnValue, 0);
+                    returnValue = receipt.FitLeft(" : ", 4) + receipt.FitLeft(notesList[loop].Substring(pos1), pos2);
+                    receipt.AddLine(returnValue, 0);
                 }
             }
             else
             {
-                returnValue = receipt.anwz(" : ", 4) + receipt.anwz(notesList[loop], 44);
-                receipt.lzg(returnValue, 0);
+                returnValue = receipt.FitLeft(" : ", 4) + receipt.FitLeft(notesList[loop], 44);
+                receipt.AddLine(returnValue, 0);
             }
 
-            returnValue = receipt.anwz("", 48);
-            receipt.lzg(returnValue, 0);
+            returnValue = receipt.FitLeft("", 48);
+            receipt.AddLine(returnValue, 0);
         }
 
-        returnValue = receipt.anwz("WAKTU CETAK", 13) + receipt.anwz(DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss"), 35);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("WAKTU CETAK", 13) + receipt.FitLeft(DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss"), 35);
+        receipt.AddLine(returnValue, 0);
 
         for (loop = 1; loop <= feedLineCount; loop++)
         {
-            returnValue = receipt.lzg(width);
-            receipt.lzg(returnValue, 0);
+            returnValue = receipt.BlankLine(width);
+            receipt.AddLine(returnValue, 0);
         }
 
         string cetak;
-        foreach (string strKeluar in receipt.anww())
+        foreach (string strKeluar in receipt.GetLines())
         {
             cetak = strKeluar + "\n";
             rchStruk.AppendText(cetak);
@@ -848,62 +848,62 @@ public sealed class ReportForm35 : XtraForm
         int width = paperWidth;
 
         receipt = new ItemList(width);
-        receipt.lzg();
+        receipt.Clear();
 
         rchStruk.Clear();
 
-        returnValue = receipt.anwz("NOTA", width);
-        receipt.lzg(width, ItemList.LineStyle.Left, 0);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("NOTA", width);
+        receipt.AddSeparator(width, ItemList.LineStyle.Left, 0);
+        receipt.AddLine(returnValue, 0);
 
-        receipt.lzg(width, ItemList.LineStyle.Left, 0);
+        receipt.AddSeparator(width, ItemList.LineStyle.Left, 0);
 
-        returnValue = receipt.anwz("NO. NOTA", 13) + receipt.lzh(printNota, 17);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("NO. NOTA", 13) + receipt.FitRight(printNota, 17);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("KODE STAND", 13) + receipt.lzh(printStand, 17);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("KODE STAND", 13) + receipt.FitRight(printStand, 17);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("KASIR", 13) + receipt.lzh(printKasir, 17);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("KASIR", 13) + receipt.FitRight(printKasir, 17);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("TOTAL", 13) + receipt.lzh(printTotal.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 17);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("TOTAL", 13) + receipt.FitRight(printTotal.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 17);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("PPN", 13) + receipt.lzh(printPpn.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 17);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("PPN", 13) + receipt.FitRight(printPpn.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 17);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("DISKON", 13) + receipt.lzh(printDiskon.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 17);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("DISKON", 13) + receipt.FitRight(printDiskon.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 17);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("TOTAL BAYAR", 13) + receipt.lzh(printTotalBayar.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 17);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("TOTAL BAYAR", 13) + receipt.FitRight(printTotalBayar.ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 17);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("TANGGAL", 14) + receipt.lzh(printTanggal.ToString(), 16);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("TANGGAL", 14) + receipt.FitRight(printTanggal.ToString(), 16);
+        receipt.AddLine(returnValue, 0);
 
-        returnValue = receipt.anwz("TANGGAL CETAK", 14) + receipt.lzh(printTanggalCetak.ToString(), 16);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("TANGGAL CETAK", 14) + receipt.FitRight(printTanggalCetak.ToString(), 16);
+        receipt.AddLine(returnValue, 0);
 
-        receipt.lzg(width, ItemList.LineStyle.Left, 0);
+        receipt.AddSeparator(width, ItemList.LineStyle.Left, 0);
 
-        returnValue = receipt.anwz("KODE BAYAR", 17) + receipt.anwz(string.Empty, 32);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("KODE BAYAR", 17) + receipt.FitLeft(string.Empty, 32);
+        receipt.AddLine(returnValue, 0);
 
-        receipt.lzg(width, ItemList.LineStyle.Left, 0);
+        receipt.AddSeparator(width, ItemList.LineStyle.Left, 0);
 
         int loop, loop2, pos1, pos2, counter, rest;
 
         for (loop = 0; loop < billList.Length; loop++)
         {
-            returnValue = receipt.anwz("- Tagihan", 18) + receipt.lzh(billList[loop].ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 12);
-            receipt.lzg(returnValue, 0);
+            returnValue = receipt.FitLeft("- Tagihan", 18) + receipt.FitRight(billList[loop].ToString(StringTable.GetString2(-1716767579)) ?? string.Empty, 12);
+            receipt.AddLine(returnValue, 0);
 
-            returnValue = receipt.anwz("Bayar Via", 18) + receipt.lzh(payViaList[loop], 12);
-            receipt.lzg(returnValue, 0);
+            returnValue = receipt.FitLeft("Bayar Via", 18) + receipt.FitRight(payViaList[loop], 12);
+            receipt.AddLine(returnValue, 0);
 
-            returnValue = receipt.anwz("Keterangan", 18);
-            receipt.lzg(returnValue, 0);
+            returnValue = receipt.FitLeft("Keterangan", 18);
+            receipt.AddLine(returnValue, 0);
 
             // Notes wrap at 26 characters; 60 characters gives lines 0-25, 26-51, and an
             // 8-character remainder.
@@ -914,39 +914,39 @@ public sealed class ReportForm35 : XtraForm
                 rest = notesList[loop].Length - (pos2 * counter);
                 for (loop2 = 0; loop2 < counter; loop2++)
                 {
-                    returnValue = receipt.anwz(" : ", 4) + receipt.anwz(notesList[loop].Substring(pos1, pos2), pos2);
-                    receipt.lzg(returnValue, 0);
+                    returnValue = receipt.FitLeft(" : ", 4) + receipt.FitLeft(notesList[loop].Substring(pos1, pos2), pos2);
+                    receipt.AddLine(returnValue, 0);
 
                     pos1 = pos1 + pos2;
                 }
 
                 if (rest != 0)
                 {
-                    returnValue = receipt.anwz(" : ", 4) + receipt.anwz(notesList[loop].Substring(pos1), pos2);
-                    receipt.lzg(returnValue, 0);
+                    returnValue = receipt.FitLeft(" : ", 4) + receipt.FitLeft(notesList[loop].Substring(pos1), pos2);
+                    receipt.AddLine(returnValue, 0);
                 }
             }
             else
             {
-                returnValue = receipt.anwz(" : ", 4) + receipt.anwz(notesList[loop], 26);
-                receipt.lzg(returnValue, 0);
+                returnValue = receipt.FitLeft(" : ", 4) + receipt.FitLeft(notesList[loop], 26);
+                receipt.AddLine(returnValue, 0);
             }
 
-            returnValue = receipt.anwz("", 30);
-            receipt.lzg(returnValue, 0);
+            returnValue = receipt.FitLeft("", 30);
+            receipt.AddLine(returnValue, 0);
         }
 
-        returnValue = receipt.anwz("WAKTU CETAK", 13) + receipt.anwz(DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss"), 35);
-        receipt.lzg(returnValue, 0);
+        returnValue = receipt.FitLeft("WAKTU CETAK", 13) + receipt.FitLeft(DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss"), 35);
+        receipt.AddLine(returnValue, 0);
 
         for (loop = 1; loop <= feedLineCount; loop++)
         {
-            returnValue = receipt.lzg(width);
-            receipt.lzg(returnValue, 0);
+            returnValue = receipt.BlankLine(width);
+            receipt.AddLine(returnValue, 0);
         }
 
         string cetak;
-        foreach (string strKeluar in receipt.anww())
+        foreach (string strKeluar in receipt.GetLines())
         {
             cetak = strKeluar + "\n";
             rchStruk.AppendText(cetak);
@@ -1025,7 +1025,7 @@ public sealed class ReportForm35 : XtraForm
         }
 
         // A receipt with no lines is not printed.
-        if (receipt.anwv() <= 0)
+        if (receipt.GetLineCount() <= 0)
         {
             MessageBox.Show(StringTable.GetString2(-1717199449), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
@@ -1091,7 +1091,7 @@ public sealed class ReportForm35 : XtraForm
     /// </summary>
     private void PrintToFile()
     {
-        ArrayList myArr = receipt.anww();
+        ArrayList myArr = receipt.GetLines();
 
         String strKeluar = string.Empty;
         foreach (string intLoop in myArr)

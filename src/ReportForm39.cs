@@ -295,87 +295,87 @@ public sealed class ReportForm39 : DevExpress.XtraEditors.XtraForm
 		extraE = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717178150)]);
 	    }
 	    // The title is padded to the full line width and enclosed between two single rules.
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717178189), num);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717178189), num);
 	    this.printLines.AddSeparator(num, ItemList.LineStyle.Single, 0);
 	    this.printLines.AddLine(text, 0);
 	    this.printLines.AddSeparator(num, ItemList.LineStyle.Single, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717178219) + this.startDateEdit.DateTime.ToString(StringTable.GetString2(-1716531692)) + StringTable.GetString2(-1716773190) + this.endDateEdit.DateTime.ToString(StringTable.GetString2(-1716531692)), num);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717178219) + this.startDateEdit.DateTime.ToString(StringTable.GetString2(-1716531692)) + StringTable.GetString2(-1716773190) + this.endDateEdit.DateTime.ToString(StringTable.GetString2(-1716531692)), num);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717178226) + this.operatorCombo.Text, num);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717178226) + this.operatorCombo.Text, num);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717178265) + this.workModeCombo.Text, num);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717178265) + this.workModeCombo.Text, num);
 	    this.printLines.AddLine(text, 0);
 	    // The business-mode line appears only when a mode is chosen, matching the query, which
 	    // filters only in that case.
 	    if (!this.businessModeCombo.Text.Equals(string.Empty))
 	    {
-		text = this.printLines.FormatLeft(StringTable.GetString2(-1717178288) + this.businessModeCombo.Text, num);
+		text = this.printLines.FitLeft(StringTable.GetString2(-1717178288) + this.businessModeCombo.Text, num);
 		this.printLines.AddLine(text, 0);
 	    }
 	    this.printLines.AddSeparator(num, ItemList.LineStyle.Single, 0);
 	    // Label and amount columns add up to the paper width: 16 + 32 = 48 on this layout. Keep
 	    // the two numbers summing to lineWidth, or lines wrap or fall short on the printer.
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717178295), 16) + this.printLines.FormatRight(paidTotal.ToString(StringTable.GetString2(-1716767579)), 32);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717178295), 16) + this.printLines.FitRight(paidTotal.ToString(StringTable.GetString2(-1716767579)), 32);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717178334), 16) + this.printLines.FormatRight(extraA.ToString(StringTable.GetString2(-1716767579)), 32);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717178334), 16) + this.printLines.FitRight(extraA.ToString(StringTable.GetString2(-1716767579)), 32);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717178341), 16) + this.printLines.FormatRight(extraB.ToString(StringTable.GetString2(-1716767579)), 32);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717178341), 16) + this.printLines.FitRight(extraB.ToString(StringTable.GetString2(-1716767579)), 32);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177356), 16) + this.printLines.FormatRight(extraC.ToString(StringTable.GetString2(-1716767579)), 32);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177356), 16) + this.printLines.FitRight(extraC.ToString(StringTable.GetString2(-1716767579)), 32);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177363), 16) + this.printLines.FormatRight(gross.ToString(StringTable.GetString2(-1716767579)), 32);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177363), 16) + this.printLines.FitRight(gross.ToString(StringTable.GetString2(-1716767579)), 32);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177402), 16) + this.printLines.FormatRight(categoryA.ToString(StringTable.GetString2(-1716767579)), 32);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177402), 16) + this.printLines.FitRight(categoryA.ToString(StringTable.GetString2(-1716767579)), 32);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177409), 16) + this.printLines.FormatRight(categoryB.ToString(StringTable.GetString2(-1716767579)), 32);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177409), 16) + this.printLines.FitRight(categoryB.ToString(StringTable.GetString2(-1716767579)), 32);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177432), 16) + this.printLines.FormatRight(otherA.ToString(StringTable.GetString2(-1716767579)), 32);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177432), 16) + this.printLines.FitRight(otherA.ToString(StringTable.GetString2(-1716767579)), 32);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177471), 16) + this.printLines.FormatRight(otherB.ToString(StringTable.GetString2(-1716767579)), 32);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177471), 16) + this.printLines.FitRight(otherB.ToString(StringTable.GetString2(-1716767579)), 32);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177478), 16) + this.printLines.FormatRight(otherC.ToString(StringTable.GetString2(-1716767579)), 32);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177478), 16) + this.printLines.FitRight(otherC.ToString(StringTable.GetString2(-1716767579)), 32);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177517), 16) + this.printLines.FormatRight(categoryC.ToString(StringTable.GetString2(-1716767579)), 32);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177517), 16) + this.printLines.FitRight(categoryC.ToString(StringTable.GetString2(-1716767579)), 32);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177524), 16) + this.printLines.FormatRight(shortfall.ToString(StringTable.GetString2(-1716767579)), 32);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177524), 16) + this.printLines.FitRight(shortfall.ToString(StringTable.GetString2(-1716767579)), 32);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177563), 16) + this.printLines.FormatRight(extraD.ToString(StringTable.GetString2(-1716767579)), 32);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177563), 16) + this.printLines.FitRight(extraD.ToString(StringTable.GetString2(-1716767579)), 32);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177570), 16) + this.printLines.FormatRight(extraE.ToString(StringTable.GetString2(-1716767579)), 32);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177570), 16) + this.printLines.FitRight(extraE.ToString(StringTable.GetString2(-1716767579)), 32);
 	    this.printLines.AddLine(text, 0);
 	    this.printLines.AddSeparator(num, ItemList.LineStyle.Single, 0);
 	    // Section headings are padded to 20 columns, not the line width, so they stay left-aligned
 	    // on every paper size.
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1716904183), 20);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1716904183), 20);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177609), 16) + this.printLines.FormatRight(returnA.ToString(StringTable.GetString2(-1716767579)), 32);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177609), 16) + this.printLines.FitRight(returnA.ToString(StringTable.GetString2(-1716767579)), 32);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177632), 16) + this.printLines.FormatRight(returnB.ToString(StringTable.GetString2(-1716767579)), 32);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177632), 16) + this.printLines.FitRight(returnB.ToString(StringTable.GetString2(-1716767579)), 32);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177639), 16) + this.printLines.FormatRight(returnC.ToString(StringTable.GetString2(-1716767579)), 32);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177639), 16) + this.printLines.FitRight(returnC.ToString(StringTable.GetString2(-1716767579)), 32);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177678), 16) + this.printLines.FormatRight(deduction.ToString(StringTable.GetString2(-1716767579)), 32);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177678), 16) + this.printLines.FitRight(deduction.ToString(StringTable.GetString2(-1716767579)), 32);
 	    this.printLines.AddLine(text, 0);
 	    this.printLines.AddSeparator(num, ItemList.LineStyle.Single, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177685), 20);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177685), 20);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177363), 16) + this.printLines.FormatRight(net.ToString(StringTable.GetString2(-1716767579)), 32);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177363), 16) + this.printLines.FitRight(net.ToString(StringTable.GetString2(-1716767579)), 32);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177728), 16) + this.printLines.FormatRight(adjustedA.ToString(StringTable.GetString2(-1716767579)), 32);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177728), 16) + this.printLines.FitRight(adjustedA.ToString(StringTable.GetString2(-1716767579)), 32);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177735), 16) + this.printLines.FormatRight(adjustedB.ToString(StringTable.GetString2(-1716767579)), 32);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177735), 16) + this.printLines.FitRight(adjustedB.ToString(StringTable.GetString2(-1716767579)), 32);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177774), 16) + this.printLines.FormatRight(adjustedC.ToString(StringTable.GetString2(-1716767579)), 32);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177774), 16) + this.printLines.FitRight(adjustedC.ToString(StringTable.GetString2(-1716767579)), 32);
 	    this.printLines.AddLine(text, 0);
 	    this.printLines.AddSeparator(num, ItemList.LineStyle.Single, 0);
 	    // The print time is left-aligned, unlike the right-aligned amounts above it.
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177781), 16) + this.printLines.FormatLeft(System.DateTime.Now.ToString(StringTable.GetString2(-1717199412)), 32);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177781), 16) + this.printLines.FitLeft(System.DateTime.Now.ToString(StringTable.GetString2(-1717199412)), 32);
 	    this.printLines.AddLine(text, 0);
 	    // Blank lines after the body feed the paper so the slip clears the cutter. The count comes
 	    // from settings, and 0 adds none.
 	    for (int i = 1; i <= this.feedLineCount; i++)
 	    {
-		text = this.printLines.GetBlankLine(num);
+		text = this.printLines.BlankLine(num);
 		this.printLines.AddLine(text, 0);
 	    }
 	    // The preview gets exactly the lines that will be printed, each followed by the same
@@ -440,80 +440,80 @@ public sealed class ReportForm39 : DevExpress.XtraEditors.XtraForm
 		extraD = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717178142)]);
 		extraE = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717178150)]);
 	    }
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717178189), num);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717178189), num);
 	    this.printLines.AddSeparator(num, ItemList.LineStyle.Single, 0);
 	    this.printLines.AddLine(text, 0);
 	    this.printLines.AddSeparator(num, ItemList.LineStyle.Single, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717178219) + this.startDateEdit.DateTime.ToString(StringTable.GetString2(-1716531692)) + StringTable.GetString2(-1716773190) + this.endDateEdit.DateTime.ToString(StringTable.GetString2(-1716531692)), num);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717178219) + this.startDateEdit.DateTime.ToString(StringTable.GetString2(-1716531692)) + StringTable.GetString2(-1716773190) + this.endDateEdit.DateTime.ToString(StringTable.GetString2(-1716531692)), num);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717178226) + this.operatorCombo.Text, num);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717178226) + this.operatorCombo.Text, num);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717178265) + this.workModeCombo.Text, num);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717178265) + this.workModeCombo.Text, num);
 	    this.printLines.AddLine(text, 0);
 	    if (!this.businessModeCombo.Text.Equals(string.Empty))
 	    {
-		text = this.printLines.FormatLeft(StringTable.GetString2(-1717178288) + this.businessModeCombo.Text, num);
+		text = this.printLines.FitLeft(StringTable.GetString2(-1717178288) + this.businessModeCombo.Text, num);
 		this.printLines.AddLine(text, 0);
 	    }
 	    this.printLines.AddSeparator(num, ItemList.LineStyle.Single, 0);
 	    // The columns here are 16 + 24 = 40, the width LoadPrintSettings sets for the paper size
 	    // that routes to this builder.
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717178295), 16) + this.printLines.FormatRight(paidTotal.ToString(StringTable.GetString2(-1716767579)), 24);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717178295), 16) + this.printLines.FitRight(paidTotal.ToString(StringTable.GetString2(-1716767579)), 24);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717178334), 16) + this.printLines.FormatRight(extraA.ToString(StringTable.GetString2(-1716767579)), 24);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717178334), 16) + this.printLines.FitRight(extraA.ToString(StringTable.GetString2(-1716767579)), 24);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717178341), 16) + this.printLines.FormatRight(extraB.ToString(StringTable.GetString2(-1716767579)), 24);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717178341), 16) + this.printLines.FitRight(extraB.ToString(StringTable.GetString2(-1716767579)), 24);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177356), 16) + this.printLines.FormatRight(extraC.ToString(StringTable.GetString2(-1716767579)), 24);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177356), 16) + this.printLines.FitRight(extraC.ToString(StringTable.GetString2(-1716767579)), 24);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177363), 16) + this.printLines.FormatRight(gross.ToString(StringTable.GetString2(-1716767579)), 24);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177363), 16) + this.printLines.FitRight(gross.ToString(StringTable.GetString2(-1716767579)), 24);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177402), 16) + this.printLines.FormatRight(categoryA.ToString(StringTable.GetString2(-1716767579)), 24);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177402), 16) + this.printLines.FitRight(categoryA.ToString(StringTable.GetString2(-1716767579)), 24);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177409), 16) + this.printLines.FormatRight(categoryB.ToString(StringTable.GetString2(-1716767579)), 24);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177409), 16) + this.printLines.FitRight(categoryB.ToString(StringTable.GetString2(-1716767579)), 24);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177432), 16) + this.printLines.FormatRight(otherA.ToString(StringTable.GetString2(-1716767579)), 24);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177432), 16) + this.printLines.FitRight(otherA.ToString(StringTable.GetString2(-1716767579)), 24);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177471), 16) + this.printLines.FormatRight(otherB.ToString(StringTable.GetString2(-1716767579)), 24);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177471), 16) + this.printLines.FitRight(otherB.ToString(StringTable.GetString2(-1716767579)), 24);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177478), 16) + this.printLines.FormatRight(otherC.ToString(StringTable.GetString2(-1716767579)), 24);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177478), 16) + this.printLines.FitRight(otherC.ToString(StringTable.GetString2(-1716767579)), 24);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177517), 16) + this.printLines.FormatRight(categoryC.ToString(StringTable.GetString2(-1716767579)), 24);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177517), 16) + this.printLines.FitRight(categoryC.ToString(StringTable.GetString2(-1716767579)), 24);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177524), 16) + this.printLines.FormatRight(shortfall.ToString(StringTable.GetString2(-1716767579)), 24);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177524), 16) + this.printLines.FitRight(shortfall.ToString(StringTable.GetString2(-1716767579)), 24);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177563), 16) + this.printLines.FormatRight(extraD.ToString(StringTable.GetString2(-1716767579)), 24);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177563), 16) + this.printLines.FitRight(extraD.ToString(StringTable.GetString2(-1716767579)), 24);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177570), 16) + this.printLines.FormatRight(extraE.ToString(StringTable.GetString2(-1716767579)), 24);
-	    this.printLines.AddLine(text, 0);
-	    this.printLines.AddSeparator(num, ItemList.LineStyle.Single, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1716904183), 20);
-	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177609), 16) + this.printLines.FormatRight(returnA.ToString(StringTable.GetString2(-1716767579)), 24);
-	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177632), 16) + this.printLines.FormatRight(returnB.ToString(StringTable.GetString2(-1716767579)), 24);
-	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177639), 16) + this.printLines.FormatRight(returnC.ToString(StringTable.GetString2(-1716767579)), 24);
-	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177678), 16) + this.printLines.FormatRight(deduction.ToString(StringTable.GetString2(-1716767579)), 24);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177570), 16) + this.printLines.FitRight(extraE.ToString(StringTable.GetString2(-1716767579)), 24);
 	    this.printLines.AddLine(text, 0);
 	    this.printLines.AddSeparator(num, ItemList.LineStyle.Single, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177685), 20);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1716904183), 20);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177363), 16) + this.printLines.FormatRight(net.ToString(StringTable.GetString2(-1716767579)), 24);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177609), 16) + this.printLines.FitRight(returnA.ToString(StringTable.GetString2(-1716767579)), 24);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177728), 16) + this.printLines.FormatRight(adjustedA.ToString(StringTable.GetString2(-1716767579)), 24);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177632), 16) + this.printLines.FitRight(returnB.ToString(StringTable.GetString2(-1716767579)), 24);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177735), 16) + this.printLines.FormatRight(adjustedB.ToString(StringTable.GetString2(-1716767579)), 24);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177639), 16) + this.printLines.FitRight(returnC.ToString(StringTable.GetString2(-1716767579)), 24);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177774), 16) + this.printLines.FormatRight(adjustedC.ToString(StringTable.GetString2(-1716767579)), 24);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177678), 16) + this.printLines.FitRight(deduction.ToString(StringTable.GetString2(-1716767579)), 24);
 	    this.printLines.AddLine(text, 0);
 	    this.printLines.AddSeparator(num, ItemList.LineStyle.Single, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177781), 16) + this.printLines.FormatLeft(System.DateTime.Now.ToString(StringTable.GetString2(-1717199412)), 24);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177685), 20);
+	    this.printLines.AddLine(text, 0);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177363), 16) + this.printLines.FitRight(net.ToString(StringTable.GetString2(-1716767579)), 24);
+	    this.printLines.AddLine(text, 0);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177728), 16) + this.printLines.FitRight(adjustedA.ToString(StringTable.GetString2(-1716767579)), 24);
+	    this.printLines.AddLine(text, 0);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177735), 16) + this.printLines.FitRight(adjustedB.ToString(StringTable.GetString2(-1716767579)), 24);
+	    this.printLines.AddLine(text, 0);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177774), 16) + this.printLines.FitRight(adjustedC.ToString(StringTable.GetString2(-1716767579)), 24);
+	    this.printLines.AddLine(text, 0);
+	    this.printLines.AddSeparator(num, ItemList.LineStyle.Single, 0);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177781), 16) + this.printLines.FitLeft(System.DateTime.Now.ToString(StringTable.GetString2(-1717199412)), 24);
 	    this.printLines.AddLine(text, 0);
 	    for (int i = 1; i <= this.feedLineCount; i++)
 	    {
-		text = this.printLines.GetBlankLine(num);
+		text = this.printLines.BlankLine(num);
 		this.printLines.AddLine(text, 0);
 	    }
 	    foreach (object item in this.printLines.GetLines())
@@ -576,84 +576,84 @@ public sealed class ReportForm39 : DevExpress.XtraEditors.XtraForm
 		extraD = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717178142)]);
 		extraE = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717178150)]);
 	    }
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717178189), num);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717178189), num);
 	    this.printLines.AddSeparator(num, ItemList.LineStyle.Single, 0);
 	    this.printLines.AddLine(text, 0);
 	    this.printLines.AddSeparator(num, ItemList.LineStyle.Single, 0);
 	    // The date line has no prefix label here, so the two dates and the separator fit in 30
 	    // columns.
-	    text = this.printLines.FormatLeft(this.startDateEdit.DateTime.ToString(StringTable.GetString2(-1716531692)) + StringTable.GetString2(-1716773190) + this.endDateEdit.DateTime.ToString(StringTable.GetString2(-1716531692)), num);
+	    text = this.printLines.FitLeft(this.startDateEdit.DateTime.ToString(StringTable.GetString2(-1716531692)) + StringTable.GetString2(-1716773190) + this.endDateEdit.DateTime.ToString(StringTable.GetString2(-1716531692)), num);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177820) + this.operatorCombo.Text, num);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177820) + this.operatorCombo.Text, num);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177840) + this.workModeCombo.Text, num);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177840) + this.workModeCombo.Text, num);
 	    this.printLines.AddLine(text, 0);
 	    if (!this.businessModeCombo.Text.Equals(string.Empty))
 	    {
-		text = this.printLines.FormatLeft(StringTable.GetString2(-1717177844) + this.businessModeCombo.Text, num);
+		text = this.printLines.FitLeft(StringTable.GetString2(-1717177844) + this.businessModeCombo.Text, num);
 		this.printLines.AddLine(text, 0);
 	    }
 	    this.printLines.AddSeparator(num, ItemList.LineStyle.Single, 0);
 	    // The narrow layout uses 13 + 17 = 30 columns. It also lists the deduction in this first
 	    // block, which the wider layouts do not.
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717174792), 13) + this.printLines.FormatRight(paidTotal.ToString(StringTable.GetString2(-1716767579)), 17);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717174792), 13) + this.printLines.FitRight(paidTotal.ToString(StringTable.GetString2(-1716767579)), 17);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717174828), 13) + this.printLines.FormatRight(extraA.ToString(StringTable.GetString2(-1716767579)), 17);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717174828), 13) + this.printLines.FitRight(extraA.ToString(StringTable.GetString2(-1716767579)), 17);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717174848), 13) + this.printLines.FormatRight(extraB.ToString(StringTable.GetString2(-1716767579)), 17);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717174848), 13) + this.printLines.FitRight(extraB.ToString(StringTable.GetString2(-1716767579)), 17);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717174852), 13) + this.printLines.FormatRight(extraC.ToString(StringTable.GetString2(-1716767579)), 17);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717174852), 13) + this.printLines.FitRight(extraC.ToString(StringTable.GetString2(-1716767579)), 17);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717174872), 13) + this.printLines.FormatRight(deduction.ToString(StringTable.GetString2(-1716767579)), 17);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717174872), 13) + this.printLines.FitRight(deduction.ToString(StringTable.GetString2(-1716767579)), 17);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717174908), 13) + this.printLines.FormatRight(gross.ToString(StringTable.GetString2(-1716767579)), 17);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717174908), 13) + this.printLines.FitRight(gross.ToString(StringTable.GetString2(-1716767579)), 17);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717174928), 13) + this.printLines.FormatRight(categoryA.ToString(StringTable.GetString2(-1716767579)), 17);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717174928), 13) + this.printLines.FitRight(categoryA.ToString(StringTable.GetString2(-1716767579)), 17);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717174932), 13) + this.printLines.FormatRight(categoryB.ToString(StringTable.GetString2(-1716767579)), 17);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717174932), 13) + this.printLines.FitRight(categoryB.ToString(StringTable.GetString2(-1716767579)), 17);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717174952), 13) + this.printLines.FormatRight(otherA.ToString(StringTable.GetString2(-1716767579)), 17);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717174952), 13) + this.printLines.FitRight(otherA.ToString(StringTable.GetString2(-1716767579)), 17);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717174988), 13) + this.printLines.FormatRight(otherB.ToString(StringTable.GetString2(-1716767579)), 17);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717174988), 13) + this.printLines.FitRight(otherB.ToString(StringTable.GetString2(-1716767579)), 17);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717175008), 13) + this.printLines.FormatRight(otherC.ToString(StringTable.GetString2(-1716767579)), 17);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717175008), 13) + this.printLines.FitRight(otherC.ToString(StringTable.GetString2(-1716767579)), 17);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717175012), 13) + this.printLines.FormatRight(categoryC.ToString(StringTable.GetString2(-1716767579)), 17);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717175012), 13) + this.printLines.FitRight(categoryC.ToString(StringTable.GetString2(-1716767579)), 17);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717175032), 13) + this.printLines.FormatRight(shortfall.ToString(StringTable.GetString2(-1716767579)), 17);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717175032), 13) + this.printLines.FitRight(shortfall.ToString(StringTable.GetString2(-1716767579)), 17);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717175068), 13) + this.printLines.FormatRight(extraD.ToString(StringTable.GetString2(-1716767579)), 17);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717175068), 13) + this.printLines.FitRight(extraD.ToString(StringTable.GetString2(-1716767579)), 17);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717175088), 13) + this.printLines.FormatRight(extraE.ToString(StringTable.GetString2(-1716767579)), 17);
-	    this.printLines.AddLine(text, 0);
-	    this.printLines.AddSeparator(num, ItemList.LineStyle.Single, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1716904183), 20);
-	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717175092), 13) + this.printLines.FormatRight(returnA.ToString(StringTable.GetString2(-1716767579)), 17);
-	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717175112), 13) + this.printLines.FormatRight(returnB.ToString(StringTable.GetString2(-1716767579)), 17);
-	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717175148), 13) + this.printLines.FormatRight(returnC.ToString(StringTable.GetString2(-1716767579)), 17);
-	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717175168), 13) + this.printLines.FormatRight(deduction.ToString(StringTable.GetString2(-1716767579)), 17);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717175088), 13) + this.printLines.FitRight(extraE.ToString(StringTable.GetString2(-1716767579)), 17);
 	    this.printLines.AddLine(text, 0);
 	    this.printLines.AddSeparator(num, ItemList.LineStyle.Single, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717177685), 20);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1716904183), 20);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717174908), 13) + this.printLines.FormatRight(net.ToString(StringTable.GetString2(-1716767579)), 17);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717175092), 13) + this.printLines.FitRight(returnA.ToString(StringTable.GetString2(-1716767579)), 17);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717174928), 13) + this.printLines.FormatRight(adjustedA.ToString(StringTable.GetString2(-1716767579)), 17);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717175112), 13) + this.printLines.FitRight(returnB.ToString(StringTable.GetString2(-1716767579)), 17);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717174932), 13) + this.printLines.FormatRight(adjustedB.ToString(StringTable.GetString2(-1716767579)), 17);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717175148), 13) + this.printLines.FitRight(returnC.ToString(StringTable.GetString2(-1716767579)), 17);
 	    this.printLines.AddLine(text, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717175012), 13) + this.printLines.FormatRight(adjustedC.ToString(StringTable.GetString2(-1716767579)), 17);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717175168), 13) + this.printLines.FitRight(deduction.ToString(StringTable.GetString2(-1716767579)), 17);
 	    this.printLines.AddLine(text, 0);
 	    this.printLines.AddSeparator(num, ItemList.LineStyle.Single, 0);
-	    text = this.printLines.FormatLeft(StringTable.GetString2(-1717175172), 13) + this.printLines.FormatLeft(System.DateTime.Now.ToString(StringTable.GetString2(-1717199412)), 17);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717177685), 20);
+	    this.printLines.AddLine(text, 0);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717174908), 13) + this.printLines.FitRight(net.ToString(StringTable.GetString2(-1716767579)), 17);
+	    this.printLines.AddLine(text, 0);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717174928), 13) + this.printLines.FitRight(adjustedA.ToString(StringTable.GetString2(-1716767579)), 17);
+	    this.printLines.AddLine(text, 0);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717174932), 13) + this.printLines.FitRight(adjustedB.ToString(StringTable.GetString2(-1716767579)), 17);
+	    this.printLines.AddLine(text, 0);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717175012), 13) + this.printLines.FitRight(adjustedC.ToString(StringTable.GetString2(-1716767579)), 17);
+	    this.printLines.AddLine(text, 0);
+	    this.printLines.AddSeparator(num, ItemList.LineStyle.Single, 0);
+	    text = this.printLines.FitLeft(StringTable.GetString2(-1717175172), 13) + this.printLines.FitLeft(System.DateTime.Now.ToString(StringTable.GetString2(-1717199412)), 17);
 	    this.printLines.AddLine(text, 0);
 	    for (int i = 1; i <= this.feedLineCount; i++)
 	    {
-		text = this.printLines.GetBlankLine(num);
+		text = this.printLines.BlankLine(num);
 		this.printLines.AddLine(text, 0);
 	    }
 	    foreach (object item in this.printLines.GetLines())

@@ -146,7 +146,7 @@ internal sealed class ReportPrinter3
         DataTable details = data.Tables[Str(-1716918623)];
         int width = 40;
         lines = new ItemList(width);
-        lines.Reset();
+        lines.Clear();
         string text;
         ItemList.Alignment titleAlign = ItemList.Alignment.Left;
         ItemList.Alignment textAlign = ItemList.Alignment.Left;
@@ -163,14 +163,14 @@ internal sealed class ReportPrinter3
         else if (headerMode.Equals(Str(-1716522268)))
         {
             titleAlign = ItemList.Alignment.Left;
-            text = lines.InitCommand();
+            text = lines.GetInitCommand();
             lines.AddLine(text, 0);
         }
-        int printMode = lines.ParseStyleCode(Settings2.CodeSlot3);
+        int printMode = lines.ParseFontOption(Settings2.CodeSlot3);
         // Style for the shop header block: print mode 1 gives style 1, modes 2 and 3 give style 2,
         // and any other value gives 0.
         int style = printMode == 1 ? 1 : (printMode == 2 || printMode == 3 ? 2 : 0);
-        int customerMode = lines.ParseOptionCode(Settings2.CodeSlot6);
+        int customerMode = lines.ParseCustomerOption(Settings2.CodeSlot6);
         // A highlighted custom name replaces the company name from the database for the title line
         // only.
         if (Settings2.IsHighlighted)
@@ -215,7 +215,7 @@ internal sealed class ReportPrinter3
         // beyond the prefixes.
         text = part1 + part2 + part3 + part4;
         lines.AddLine(text, ItemList.LineStyle.Wrap, textAlign, style);
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, 0);
 
         DataRow head = header.Rows[0];
@@ -224,11 +224,11 @@ internal sealed class ReportPrinter3
         string extra = date.ToString(Str(-1716904519));
         // The transaction line fills 30 + 10 = 40 columns, matching the paper width. Changing
         // either width without the other shifts or wraps the date.
-        text = lines.AlignLeft(Str(-1716904536) + value, 30) + lines.AlignRight(extra, 10);
+        text = lines.FitLeft(Str(-1716904536) + value, 30) + lines.FitRight(extra, 10);
         lines.AddLine(text, style);
         value = BeepPlayer.ToText(head[Str(-1716757889)]);
         extra = date.ToString(Str(-1716757354));
-        text = lines.AlignLeft(Str(-1716904550) + value, 30) + lines.AlignRight(extra, 10);
+        text = lines.FitLeft(Str(-1716904550) + value, 30) + lines.FitRight(extra, 10);
         lines.AddLine(text, style);
         string commissionKey = BeepPlayer.ToText(head[Str(-1716707029)]);
         // Customer mode 1 prints only the first customer line, 2 prints only the second, 3 prints
@@ -236,13 +236,13 @@ internal sealed class ReportPrinter3
         if (customerMode == 1 || customerMode == 3)
         {
             value = BeepPlayer.ToText(head[Str(-1716902366)]);
-            text = lines.AlignLeft(Str(-1716904580) + value, 49);
+            text = lines.FitLeft(Str(-1716904580) + value, 49);
             lines.AddLine(text, style);
         }
         if (customerMode == 2 || customerMode == 3)
         {
             value = BeepPlayer.ToText(head[Str(-1716904594)]);
-            text = lines.AlignLeft(Str(-1716904609) + value, 49);
+            text = lines.FitLeft(Str(-1716904609) + value, 49);
             lines.AddLine(text, style);
         }
         // Style for the item block differs from the header: modes 1 and 3 give style 1, mode 2
@@ -265,11 +265,11 @@ internal sealed class ReportPrinter3
             string price = BeepPlayer.ToDecimal(row[Str(-1716729315)]).ToString(Str(-1716767579));
             if (numbered)
             {
-                text = lines.AlignLeft(number + prefix + itemName, 40);
+                text = lines.FitLeft(number + prefix + itemName, 40);
             }
             else
             {
-                text = lines.AlignLeft(prefix + itemName, 40);
+                text = lines.FitLeft(prefix + itemName, 40);
             }
             lines.AddLine(text, 0);
             decimal discount1 = BeepPlayer.ToDecimal(row[Str(-1716553792)]);
@@ -287,14 +287,14 @@ internal sealed class ReportPrinter3
                 {
                     // Blank padding as wide as the item number lines the price up under the item
                     // name.
-                    text = lines.AlignLeft(string.Empty, number.Length) + lines.AlignLeft(price, 10) + Str(-1716904680) + lines.AlignLeft(quantity, 6) + Str(-1716768566) + lines.AlignLeft(unit, 4);
+                    text = lines.FitLeft(string.Empty, number.Length) + lines.FitLeft(price, 10) + Str(-1716904680) + lines.FitLeft(quantity, 6) + Str(-1716768566) + lines.FitLeft(unit, 4);
                 }
                 else
                 {
-                    text = lines.AlignLeft(price, 11) + Str(-1716904689) + lines.AlignLeft(quantity, 6) + Str(-1716768566) + lines.AlignLeft(unit, 4);
+                    text = lines.FitLeft(price, 11) + Str(-1716904689) + lines.FitLeft(quantity, 6) + Str(-1716768566) + lines.FitLeft(unit, 4);
                 }
                 lines.AddLine(text, style);
-                text = lines.AlignLeft(Str(-1716904715) + discounts, 25) + Str(-1716768230) + lines.AlignRight(subtotal, 14);
+                text = lines.FitLeft(Str(-1716904715) + discounts, 25) + Str(-1716768230) + lines.FitRight(subtotal, 14);
                 lines.AddLine(text, style);
             }
             else if (numbered)
@@ -302,12 +302,12 @@ internal sealed class ReportPrinter3
                 // The subtotal field is 18 minus the number's length, so longer item numbers
                 // narrow the subtotal and the line stays the same total width. For example, a
                 // 3-character number leaves a 15-column subtotal.
-                text = lines.AlignLeft(string.Empty, number.Length) + lines.AlignLeft(price, 10) + Str(-1716904680) + lines.AlignLeft(quantity, 6) + Str(-1716768566) + lines.AlignLeft(unit, 4) + Str(-1716768230) + lines.AlignRight(subtotal, 18 - number.Length);
+                text = lines.FitLeft(string.Empty, number.Length) + lines.FitLeft(price, 10) + Str(-1716904680) + lines.FitLeft(quantity, 6) + Str(-1716768566) + lines.FitLeft(unit, 4) + Str(-1716768230) + lines.FitRight(subtotal, 18 - number.Length);
                 lines.AddLine(text, style);
             }
             else
             {
-                text = lines.AlignLeft(price, 11) + Str(-1716904689) + lines.AlignLeft(quantity, 6) + Str(-1716768566) + lines.AlignLeft(unit, 4) + Str(-1716768230) + lines.AlignRight(subtotal, 14);
+                text = lines.FitLeft(price, 11) + Str(-1716904689) + lines.FitLeft(quantity, 6) + Str(-1716768566) + lines.FitLeft(unit, 4) + Str(-1716768230) + lines.FitRight(subtotal, 14);
                 lines.AddLine(text, style);
             }
         }
@@ -319,13 +319,13 @@ internal sealed class ReportPrinter3
         decimal totalQuantity = BeepPlayer.ToDecimal(head[Str(-1716904237)]);
         decimal totalItems = BeepPlayer.ToDecimal(head[Str(-1716904255)]);
         decimal amount = BeepPlayer.ToDecimal(head[Str(-1716904258)]);
-        text = Str(-1716904288) + lines.AlignLeft(totalQuantity.ToString(Str(-1716604344)), 11) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 20);
+        text = Str(-1716904288) + lines.FitLeft(totalQuantity.ToString(Str(-1716604344)), 11) + Str(-1716768566) + lines.FitRight(amount.ToString(Str(-1716684279)), 20);
         lines.AddLine(text, 0);
         amount = BeepPlayer.ToDecimal(head[Str(-1716904303)]);
-        text = Str(-1716904319) + lines.AlignLeft(totalItems.ToString(Str(-1716604344)), 11) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 20);
+        text = Str(-1716904319) + lines.FitLeft(totalItems.ToString(Str(-1716604344)), 11) + Str(-1716768566) + lines.FitRight(amount.ToString(Str(-1716684279)), 20);
         lines.AddLine(text, 0);
         amount = BeepPlayer.ToDecimal(head[Str(-1716904711)]);
-        text = lines.AlignLeft(Str(-1716904334), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716684279)), 20);
+        text = lines.FitLeft(Str(-1716904334), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716684279)), 20);
         lines.AddLine(text, 0);
         // discountCount records whether either of the two header discounts was printed. The net
         // total line and its double rule appear only when at least one was.
@@ -334,21 +334,21 @@ internal sealed class ReportPrinter3
         // Zero or negative discount amounts are not printed.
         if (amount > decimal.Zero)
         {
-            text = lines.AlignLeft(Str(-1716684197), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 20);
+            text = lines.FitLeft(Str(-1716684197), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 20);
             lines.AddLine(text, style);
             discountCount++;
         }
         amount = BeepPlayer.ToDecimal(head[Str(-1716904770)]);
         if (amount > decimal.Zero)
         {
-            text = lines.AlignLeft(Str(-1716753152), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 20);
+            text = lines.FitLeft(Str(-1716753152), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 20);
             lines.AddLine(text, style);
             discountCount++;
         }
         if (discountCount > 0)
         {
             amount = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
-            text = lines.AlignLeft(Str(-1716904826), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 20);
+            text = lines.FitLeft(Str(-1716904826), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 20);
             lines.AddLine(text, style);
             lines.AddSeparator(20, ItemList.LineStyle.Double, style);
         }
@@ -360,7 +360,7 @@ internal sealed class ReportPrinter3
             amount = BeepPlayer.ToDecimal(head[Str(PaymentKeys[i])]);
             if (amount > decimal.Zero)
             {
-                text = lines.AlignLeft(Str(PaymentLabels[i]), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 20);
+                text = lines.FitLeft(Str(PaymentLabels[i]), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 20);
                 lines.AddLine(text, style);
                 paid += amount;
             }
@@ -371,9 +371,9 @@ internal sealed class ReportPrinter3
         // give a change of 5.
         decimal change = paid - netTotal;
         lines.AddSeparator(20, ItemList.LineStyle.Double, style);
-        text = lines.AlignLeft(Str(-1716765421), 19) + Str(-1716768230) + lines.AlignRight(change.ToString(Str(-1716767579)), 20);
+        text = lines.FitLeft(Str(-1716765421), 19) + Str(-1716768230) + lines.FitRight(change.ToString(Str(-1716767579)), 20);
         lines.AddLine(text, style);
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, style);
         amount = BeepPlayer.ToDecimal(head[Str(-1716903942)]);
         string kind = BeepPlayer.ToText(head[Str(-1716903977)]);
@@ -390,10 +390,10 @@ internal sealed class ReportPrinter3
             {
                 label = Str(-1716904378);
             }
-            text = lines.AlignLeft(label, 20) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 21);
+            text = lines.FitLeft(label, 20) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 21);
             lines.AddLine(text, style);
         }
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, style);
         string note = BeepPlayer.ToText(head[Str(-1716778506)]);
         // A note that is empty or whitespace-only after trimming is skipped.
@@ -418,7 +418,7 @@ internal sealed class ReportPrinter3
         // Adds feedLines blank lines at the end. A zero or negative value adds none.
         for (int i = 1; i <= feedLines; i++)
         {
-            text = lines.EmptyLine(width);
+            text = lines.BlankLine(width);
             lines.AddLine(text, 0);
         }
     }
@@ -437,7 +437,7 @@ internal sealed class ReportPrinter3
         DataTable details = data.Tables[Str(-1716918623)];
         int width = 48;
         lines = new ItemList(width);
-        lines.Reset();
+        lines.Clear();
         string text;
         ItemList.Alignment titleAlign = ItemList.Alignment.Left;
         ItemList.Alignment textAlign = ItemList.Alignment.Left;
@@ -452,12 +452,12 @@ internal sealed class ReportPrinter3
         else if (headerMode.Equals(Str(-1716522268)))
         {
             titleAlign = ItemList.Alignment.Left;
-            text = lines.InitCommand();
+            text = lines.GetInitCommand();
             lines.AddLine(text, 0);
         }
-        int printMode = lines.ParseStyleCode(Settings2.CodeSlot3);
+        int printMode = lines.ParseFontOption(Settings2.CodeSlot3);
         int style = printMode == 1 ? 1 : (printMode == 2 || printMode == 3 ? 2 : 0);
-        int customerMode = lines.ParseOptionCode(Settings2.CodeSlot6);
+        int customerMode = lines.ParseCustomerOption(Settings2.CodeSlot6);
         if (Settings2.IsHighlighted)
         {
             text = Settings2.CustomName;
@@ -495,7 +495,7 @@ internal sealed class ReportPrinter3
         }
         text = part1 + part2 + part3 + part4;
         lines.AddLine(text, ItemList.LineStyle.Wrap, textAlign, style);
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, 0);
 
         DataRow head = header.Rows[0];
@@ -503,23 +503,23 @@ internal sealed class ReportPrinter3
         string value = BeepPlayer.ToText(head[Str(-1716773040)]);
         string extra = date.ToString(Str(-1716904519));
         // 38 + 10 = 48 columns, matching the width.
-        text = lines.AlignLeft(Str(-1716904536) + value, 38) + lines.AlignRight(extra, 10);
+        text = lines.FitLeft(Str(-1716904536) + value, 38) + lines.FitRight(extra, 10);
         lines.AddLine(text, style);
         value = BeepPlayer.ToText(head[Str(-1716757889)]);
         extra = date.ToString(Str(-1716757354));
-        text = lines.AlignLeft(Str(-1716904550) + value, 38) + lines.AlignRight(extra, 10);
+        text = lines.FitLeft(Str(-1716904550) + value, 38) + lines.FitRight(extra, 10);
         lines.AddLine(text, style);
         string commissionKey = BeepPlayer.ToText(head[Str(-1716707029)]);
         if (customerMode == 1 || customerMode == 3)
         {
             value = BeepPlayer.ToText(head[Str(-1716902366)]);
-            text = lines.AlignLeft(Str(-1716904580) + value, 48);
+            text = lines.FitLeft(Str(-1716904580) + value, 48);
             lines.AddLine(text, style);
         }
         if (customerMode == 2 || customerMode == 3)
         {
             value = BeepPlayer.ToText(head[Str(-1716904594)]);
-            text = lines.AlignLeft(Str(-1716904609) + value, 48);
+            text = lines.FitLeft(Str(-1716904609) + value, 48);
             lines.AddLine(text, style);
         }
         style = printMode == 1 || printMode == 3 ? 1 : (printMode == 2 ? 2 : 0);
@@ -537,11 +537,11 @@ internal sealed class ReportPrinter3
             string price = BeepPlayer.ToDecimal(row[Str(-1716729315)]).ToString(Str(-1716767579));
             if (numbered)
             {
-                text = lines.AlignLeft(number + prefix + itemName, 48);
+                text = lines.FitLeft(number + prefix + itemName, 48);
             }
             else
             {
-                text = lines.AlignLeft(prefix + itemName, 48);
+                text = lines.FitLeft(prefix + itemName, 48);
             }
             lines.AddLine(text, 0);
             decimal discount1 = BeepPlayer.ToDecimal(row[Str(-1716553792)]);
@@ -555,28 +555,28 @@ internal sealed class ReportPrinter3
                 string discounts = FormatDiscounts(discount1, discount2, discount3, discount4, Str(-1716904076));
                 if (numbered)
                 {
-                    text = lines.AlignLeft(string.Empty, number.Length) + lines.AlignLeft(price, 15) + Str(-1716904680) + lines.AlignLeft(quantity, 6) + Str(-1716768566) + lines.AlignLeft(unit, 4);
+                    text = lines.FitLeft(string.Empty, number.Length) + lines.FitLeft(price, 15) + Str(-1716904680) + lines.FitLeft(quantity, 6) + Str(-1716768566) + lines.FitLeft(unit, 4);
                 }
                 else
                 {
                     // The unnumbered discounted layout uses wider price, quantity and unit fields
                     // (20, 10, 8) than the undiscounted one (15, 6, 4).
-                    text = lines.AlignLeft(price, 20) + Str(-1716904689) + lines.AlignLeft(quantity, 10) + Str(-1716768566) + lines.AlignLeft(unit, 8);
+                    text = lines.FitLeft(price, 20) + Str(-1716904689) + lines.FitLeft(quantity, 10) + Str(-1716768566) + lines.FitLeft(unit, 8);
                 }
                 lines.AddLine(text, style);
-                text = lines.AlignLeft(Str(-1716904715) + discounts, 31) + Str(-1716768230) + lines.AlignRight(subtotal, 16);
+                text = lines.FitLeft(Str(-1716904715) + discounts, 31) + Str(-1716768230) + lines.FitRight(subtotal, 16);
                 lines.AddLine(text, style);
             }
             else if (numbered)
             {
                 // Subtotal width is 19 minus the number's length, so the numbered line keeps a
                 // fixed total width.
-                text = lines.AlignLeft(string.Empty, number.Length) + lines.AlignLeft(price, 15) + Str(-1716904680) + lines.AlignLeft(quantity, 6) + Str(-1716768566) + lines.AlignLeft(unit, 4) + Str(-1716768230) + lines.AlignRight(subtotal, 19 - number.Length);
+                text = lines.FitLeft(string.Empty, number.Length) + lines.FitLeft(price, 15) + Str(-1716904680) + lines.FitLeft(quantity, 6) + Str(-1716768566) + lines.FitLeft(unit, 4) + Str(-1716768230) + lines.FitRight(subtotal, 19 - number.Length);
                 lines.AddLine(text, style);
             }
             else
             {
-                text = lines.AlignLeft(price, 15) + Str(-1716904689) + lines.AlignLeft(quantity, 6) + Str(-1716768566) + lines.AlignLeft(unit, 4) + Str(-1716768230) + lines.AlignRight(subtotal, 18);
+                text = lines.FitLeft(price, 15) + Str(-1716904689) + lines.FitLeft(quantity, 6) + Str(-1716768566) + lines.FitLeft(unit, 4) + Str(-1716768230) + lines.FitRight(subtotal, 18);
                 lines.AddLine(text, style);
             }
         }
@@ -588,33 +588,33 @@ internal sealed class ReportPrinter3
         decimal amount = BeepPlayer.ToDecimal(head[Str(-1716904258)]);
         // In this layout the total amounts use the same format as the payment lines, not the one
         // used in the 40-column receipt.
-        text = Str(-1716904288) + lines.AlignLeft(totalQuantity.ToString(Str(-1716604344)), 14) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716767579)), 25);
+        text = Str(-1716904288) + lines.FitLeft(totalQuantity.ToString(Str(-1716604344)), 14) + Str(-1716768566) + lines.FitRight(amount.ToString(Str(-1716767579)), 25);
         lines.AddLine(text, 0);
         amount = BeepPlayer.ToDecimal(head[Str(-1716904303)]);
-        text = Str(-1716904319) + lines.AlignLeft(totalItems.ToString(Str(-1716604344)), 14) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716767579)), 25);
+        text = Str(-1716904319) + lines.FitLeft(totalItems.ToString(Str(-1716604344)), 14) + Str(-1716768566) + lines.FitRight(amount.ToString(Str(-1716767579)), 25);
         lines.AddLine(text, 0);
         amount = BeepPlayer.ToDecimal(head[Str(-1716904711)]);
-        text = lines.AlignLeft(Str(-1716904334), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
+        text = lines.FitLeft(Str(-1716904334), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 28);
         lines.AddLine(text, 0);
         int discountCount = 0;
         amount = BeepPlayer.ToDecimal(head[Str(-1716904767)]);
         if (amount > decimal.Zero)
         {
-            text = lines.AlignLeft(Str(-1716684197), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
+            text = lines.FitLeft(Str(-1716684197), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 28);
             lines.AddLine(text, style);
             discountCount++;
         }
         amount = BeepPlayer.ToDecimal(head[Str(-1716904770)]);
         if (amount > decimal.Zero)
         {
-            text = lines.AlignLeft(Str(-1716753152), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
+            text = lines.FitLeft(Str(-1716753152), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 28);
             lines.AddLine(text, style);
             discountCount++;
         }
         if (discountCount > 0)
         {
             amount = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
-            text = lines.AlignLeft(Str(-1716904826), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
+            text = lines.FitLeft(Str(-1716904826), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 28);
             lines.AddLine(text, style);
             lines.AddSeparator(20, ItemList.LineStyle.Double, style);
         }
@@ -624,7 +624,7 @@ internal sealed class ReportPrinter3
             amount = BeepPlayer.ToDecimal(head[Str(PaymentKeys[i])]);
             if (amount > decimal.Zero)
             {
-                text = lines.AlignLeft(Str(PaymentLabels[i]), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
+                text = lines.FitLeft(Str(PaymentLabels[i]), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 28);
                 lines.AddLine(text, style);
                 paid += amount;
             }
@@ -632,9 +632,9 @@ internal sealed class ReportPrinter3
         decimal netTotal = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
         decimal change = paid - netTotal;
         lines.AddSeparator(20, ItemList.LineStyle.Double, style);
-        text = lines.AlignLeft(Str(-1716765421), 19) + Str(-1716768230) + lines.AlignRight(change.ToString(Str(-1716767579)), 28);
+        text = lines.FitLeft(Str(-1716765421), 19) + Str(-1716768230) + lines.FitRight(change.ToString(Str(-1716767579)), 28);
         lines.AddLine(text, style);
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, style);
         amount = BeepPlayer.ToDecimal(head[Str(-1716903942)]);
         string kind = BeepPlayer.ToText(head[Str(-1716903977)]);
@@ -649,10 +649,10 @@ internal sealed class ReportPrinter3
             {
                 label = Str(-1716904378);
             }
-            text = lines.AlignLeft(label, 20) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 21);
+            text = lines.FitLeft(label, 20) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 21);
             lines.AddLine(text, style);
         }
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, style);
         string note = BeepPlayer.ToText(head[Str(-1716778506)]);
         if (!note.Trim().Equals(string.Empty))
@@ -673,7 +673,7 @@ internal sealed class ReportPrinter3
         }
         for (int i = 1; i <= feedLines; i++)
         {
-            text = lines.EmptyLine(width);
+            text = lines.BlankLine(width);
             lines.AddLine(text, 0);
         }
     }
@@ -692,7 +692,7 @@ internal sealed class ReportPrinter3
         DataTable details = data.Tables[Str(-1716918623)];
         int width = 40;
         lines = new ItemList(width);
-        lines.Reset();
+        lines.Clear();
         string text;
         ItemList.Alignment titleAlign = ItemList.Alignment.Left;
         ItemList.Alignment textAlign = ItemList.Alignment.Left;
@@ -707,12 +707,12 @@ internal sealed class ReportPrinter3
         else if (headerMode.Equals(Str(-1716522268)))
         {
             titleAlign = ItemList.Alignment.Left;
-            text = lines.InitCommand();
+            text = lines.GetInitCommand();
             lines.AddLine(text, 0);
         }
-        int printMode = lines.ParseStyleCode(Settings2.CodeSlot3);
+        int printMode = lines.ParseFontOption(Settings2.CodeSlot3);
         int style = printMode == 1 ? 1 : (printMode == 2 || printMode == 3 ? 2 : 0);
-        int customerMode = lines.ParseOptionCode(Settings2.CodeSlot6);
+        int customerMode = lines.ParseCustomerOption(Settings2.CodeSlot6);
         if (Settings2.IsHighlighted)
         {
             text = Settings2.CustomName;
@@ -750,18 +750,18 @@ internal sealed class ReportPrinter3
         }
         text = part1 + part2 + part3 + part4;
         lines.AddLine(text, ItemList.LineStyle.Wrap, textAlign, style);
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, 0);
 
         DataRow head = header.Rows[0];
         DateTime date = Convert.ToDateTime(BeepPlayer.ToDateValue(head[Str(-1716777468)]));
         string value = BeepPlayer.ToText(head[Str(-1716773040)]);
         string extra = date.ToString(Str(-1716904519));
-        text = lines.AlignLeft(Str(-1716904536) + value, 30) + lines.AlignRight(extra, 10);
+        text = lines.FitLeft(Str(-1716904536) + value, 30) + lines.FitRight(extra, 10);
         lines.AddLine(text, style);
         value = BeepPlayer.ToText(head[Str(-1716757889)]);
         extra = date.ToString(Str(-1716757354));
-        text = lines.AlignLeft(Str(-1716904550) + value, 30) + lines.AlignRight(extra, 10);
+        text = lines.FitLeft(Str(-1716904550) + value, 30) + lines.FitRight(extra, 10);
         lines.AddLine(text, style);
         string commissionKey = BeepPlayer.ToText(head[Str(-1716707029)]);
         // Total quantity and item count are read here, before the item loop. The values printed in
@@ -771,13 +771,13 @@ internal sealed class ReportPrinter3
         if (customerMode == 1 || customerMode == 3)
         {
             value = BeepPlayer.ToText(head[Str(-1716902366)]);
-            text = lines.AlignLeft(Str(-1716904580) + value, 49);
+            text = lines.FitLeft(Str(-1716904580) + value, 49);
             lines.AddLine(text, style);
         }
         if (customerMode == 2 || customerMode == 3)
         {
             value = BeepPlayer.ToText(head[Str(-1716904594)]);
-            text = lines.AlignLeft(Str(-1716904609) + value, 49);
+            text = lines.FitLeft(Str(-1716904609) + value, 49);
             lines.AddLine(text, style);
         }
         style = printMode == 1 || printMode == 3 ? 1 : (printMode == 2 ? 2 : 0);
@@ -798,11 +798,11 @@ internal sealed class ReportPrinter3
             {
                 // The item title line is padded or cut to the full 40 columns: number, prefix,
                 // code, separator, name.
-                text = lines.AlignLeft(number + prefix + itemCode + Str(-1716777226) + itemName, 40);
+                text = lines.FitLeft(number + prefix + itemCode + Str(-1716777226) + itemName, 40);
             }
             else
             {
-                text = lines.AlignLeft(prefix + itemCode + Str(-1716777226) + itemName, 40);
+                text = lines.FitLeft(prefix + itemCode + Str(-1716777226) + itemName, 40);
             }
             lines.AddLine(text, 0);
             decimal discount1 = BeepPlayer.ToDecimal(row[Str(-1716553792)]);
@@ -816,26 +816,26 @@ internal sealed class ReportPrinter3
                 string discounts = FormatDiscounts(discount1, discount2, discount3, discount4, Str(-1716686182));
                 if (numbered)
                 {
-                    text = lines.AlignLeft(string.Empty, number.Length) + lines.AlignLeft(quantity, 6) + lines.AlignLeft(unit, 4) + Str(-1716904051) + lines.AlignRight(price, 10);
+                    text = lines.FitLeft(string.Empty, number.Length) + lines.FitLeft(quantity, 6) + lines.FitLeft(unit, 4) + Str(-1716904051) + lines.FitRight(price, 10);
                 }
                 else
                 {
-                    text = lines.AlignLeft(quantity, 6) + lines.AlignLeft(unit, 4) + Str(-1716904051) + lines.AlignRight(price, 13);
+                    text = lines.FitLeft(quantity, 6) + lines.FitLeft(unit, 4) + Str(-1716904051) + lines.FitRight(price, 13);
                 }
                 lines.AddLine(text, style);
-                text = lines.AlignLeft(Str(-1716904715) + discounts, 25) + Str(-1716768230) + lines.AlignRight(subtotal, 14);
+                text = lines.FitLeft(Str(-1716904715) + discounts, 25) + Str(-1716768230) + lines.FitRight(subtotal, 14);
                 lines.AddLine(text, style);
             }
             else if (numbered)
             {
                 // Subtotal width is 17 minus the number's length, so the numbered line keeps a
                 // fixed total width.
-                text = lines.AlignLeft(string.Empty, number.Length) + lines.AlignLeft(quantity, 6) + lines.AlignLeft(unit, 4) + Str(-1716904051) + lines.AlignRight(price, 10) + Str(-1716768230) + lines.AlignRight(subtotal, 17 - number.Length);
+                text = lines.FitLeft(string.Empty, number.Length) + lines.FitLeft(quantity, 6) + lines.FitLeft(unit, 4) + Str(-1716904051) + lines.FitRight(price, 10) + Str(-1716768230) + lines.FitRight(subtotal, 17 - number.Length);
                 lines.AddLine(text, style);
             }
             else
             {
-                text = lines.AlignLeft(quantity, 6) + lines.AlignLeft(unit, 4) + Str(-1716904051) + lines.AlignRight(price, 13) + Str(-1716768230) + lines.AlignRight(subtotal, 14);
+                text = lines.FitLeft(quantity, 6) + lines.FitLeft(unit, 4) + Str(-1716904051) + lines.FitRight(price, 13) + Str(-1716768230) + lines.FitRight(subtotal, 14);
                 lines.AddLine(text, style);
             }
         }
@@ -845,33 +845,33 @@ internal sealed class ReportPrinter3
         decimal amount = BeepPlayer.ToDecimal(head[Str(-1716904258)]);
         // The totals here use the same format for quantity as the item lines, unlike the receipt
         // layouts. All three total lines carry the section style instead of 0.
-        text = Str(-1716904288) + lines.AlignLeft(totalQuantity.ToString(Str(-1716767579)), 12) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 19);
+        text = Str(-1716904288) + lines.FitLeft(totalQuantity.ToString(Str(-1716767579)), 12) + Str(-1716768566) + lines.FitRight(amount.ToString(Str(-1716684279)), 19);
         lines.AddLine(text, style);
         amount = BeepPlayer.ToDecimal(head[Str(-1716904303)]);
-        text = Str(-1716904319) + lines.AlignLeft(totalItems.ToString(Str(-1716767579)), 12) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 19);
+        text = Str(-1716904319) + lines.FitLeft(totalItems.ToString(Str(-1716767579)), 12) + Str(-1716768566) + lines.FitRight(amount.ToString(Str(-1716684279)), 19);
         lines.AddLine(text, style);
         amount = BeepPlayer.ToDecimal(head[Str(-1716904711)]);
-        text = lines.AlignLeft(Str(-1716904334), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716684279)), 20);
+        text = lines.FitLeft(Str(-1716904334), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716684279)), 20);
         lines.AddLine(text, style);
         int discountCount = 0;
         amount = BeepPlayer.ToDecimal(head[Str(-1716904767)]);
         if (amount > decimal.Zero)
         {
-            text = lines.AlignLeft(Str(-1716684197), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 20);
+            text = lines.FitLeft(Str(-1716684197), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 20);
             lines.AddLine(text, style);
             discountCount++;
         }
         amount = BeepPlayer.ToDecimal(head[Str(-1716904770)]);
         if (amount > decimal.Zero)
         {
-            text = lines.AlignLeft(Str(-1716753152), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 20);
+            text = lines.FitLeft(Str(-1716753152), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 20);
             lines.AddLine(text, style);
             discountCount++;
         }
         if (discountCount > 0)
         {
             amount = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
-            text = lines.AlignLeft(Str(-1716904826), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 20);
+            text = lines.FitLeft(Str(-1716904826), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 20);
             lines.AddLine(text, style);
             lines.AddSeparator(20, ItemList.LineStyle.Double, style);
         }
@@ -881,7 +881,7 @@ internal sealed class ReportPrinter3
             amount = BeepPlayer.ToDecimal(head[Str(PaymentKeys[i])]);
             if (amount > decimal.Zero)
             {
-                text = lines.AlignLeft(Str(PaymentLabels[i]), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 20);
+                text = lines.FitLeft(Str(PaymentLabels[i]), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 20);
                 lines.AddLine(text, style);
                 paid += amount;
             }
@@ -889,9 +889,9 @@ internal sealed class ReportPrinter3
         decimal netTotal = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
         decimal change = paid - netTotal;
         lines.AddSeparator(20, ItemList.LineStyle.Double, style);
-        text = lines.AlignLeft(Str(-1716765421), 19) + Str(-1716768230) + lines.AlignRight(change.ToString(Str(-1716767579)), 20);
+        text = lines.FitLeft(Str(-1716765421), 19) + Str(-1716768230) + lines.FitRight(change.ToString(Str(-1716767579)), 20);
         lines.AddLine(text, style);
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, style);
         amount = BeepPlayer.ToDecimal(head[Str(-1716903942)]);
         string kind = BeepPlayer.ToText(head[Str(-1716903977)]);
@@ -906,10 +906,10 @@ internal sealed class ReportPrinter3
             {
                 label = Str(-1716904378);
             }
-            text = lines.AlignLeft(label, 20) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 21);
+            text = lines.FitLeft(label, 20) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 21);
             lines.AddLine(text, style);
         }
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, style);
         string note = BeepPlayer.ToText(head[Str(-1716778506)]);
         if (!note.Trim().Equals(string.Empty))
@@ -930,7 +930,7 @@ internal sealed class ReportPrinter3
         }
         for (int i = 1; i <= feedLines; i++)
         {
-            text = lines.EmptyLine(width);
+            text = lines.BlankLine(width);
             lines.AddLine(text, 0);
         }
     }
@@ -948,7 +948,7 @@ internal sealed class ReportPrinter3
         DataTable details = data.Tables[Str(-1716918623)];
         int width = 48;
         lines = new ItemList(width);
-        lines.Reset();
+        lines.Clear();
         string text;
         ItemList.Alignment titleAlign = ItemList.Alignment.Left;
         ItemList.Alignment textAlign = ItemList.Alignment.Left;
@@ -963,12 +963,12 @@ internal sealed class ReportPrinter3
         else if (headerMode.Equals(Str(-1716522268)))
         {
             titleAlign = ItemList.Alignment.Left;
-            text = lines.InitCommand();
+            text = lines.GetInitCommand();
             lines.AddLine(text, 0);
         }
-        int printMode = lines.ParseStyleCode(Settings2.CodeSlot3);
+        int printMode = lines.ParseFontOption(Settings2.CodeSlot3);
         int style = printMode == 1 ? 1 : (printMode == 2 || printMode == 3 ? 2 : 0);
-        int customerMode = lines.ParseOptionCode(Settings2.CodeSlot6);
+        int customerMode = lines.ParseCustomerOption(Settings2.CodeSlot6);
         if (Settings2.IsHighlighted)
         {
             text = Settings2.CustomName;
@@ -1006,18 +1006,18 @@ internal sealed class ReportPrinter3
         }
         text = part1 + part2 + part3 + part4;
         lines.AddLine(text, ItemList.LineStyle.Wrap, textAlign, style);
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, 0);
 
         DataRow head = header.Rows[0];
         DateTime date = Convert.ToDateTime(BeepPlayer.ToDateValue(head[Str(-1716777468)]));
         string value = BeepPlayer.ToText(head[Str(-1716773040)]);
         string extra = date.ToString(Str(-1716904519));
-        text = lines.AlignLeft(Str(-1716904536) + value, 38) + lines.AlignRight(extra, 10);
+        text = lines.FitLeft(Str(-1716904536) + value, 38) + lines.FitRight(extra, 10);
         lines.AddLine(text, style);
         value = BeepPlayer.ToText(head[Str(-1716757889)]);
         extra = date.ToString(Str(-1716757354));
-        text = lines.AlignLeft(Str(-1716904550) + value, 38) + lines.AlignRight(extra, 10);
+        text = lines.FitLeft(Str(-1716904550) + value, 38) + lines.FitRight(extra, 10);
         lines.AddLine(text, style);
         string commissionKey = BeepPlayer.ToText(head[Str(-1716707029)]);
         decimal totalQuantity = BeepPlayer.ToDecimal(head[Str(-1716904237)]);
@@ -1025,13 +1025,13 @@ internal sealed class ReportPrinter3
         if (customerMode == 1 || customerMode == 3)
         {
             value = BeepPlayer.ToText(head[Str(-1716902366)]);
-            text = lines.AlignLeft(Str(-1716904580) + value, 48);
+            text = lines.FitLeft(Str(-1716904580) + value, 48);
             lines.AddLine(text, style);
         }
         if (customerMode == 2 || customerMode == 3)
         {
             value = BeepPlayer.ToText(head[Str(-1716904594)]);
-            text = lines.AlignLeft(Str(-1716904609) + value, 48);
+            text = lines.FitLeft(Str(-1716904609) + value, 48);
             lines.AddLine(text, style);
         }
         style = printMode == 1 || printMode == 3 ? 1 : (printMode == 2 ? 2 : 0);
@@ -1050,11 +1050,11 @@ internal sealed class ReportPrinter3
             string itemCode = BeepPlayer.ToText(row[Str(-1716729135)]);
             if (numbered)
             {
-                text = lines.AlignLeft(number + prefix + itemCode + Str(-1716777226) + itemName, 48);
+                text = lines.FitLeft(number + prefix + itemCode + Str(-1716777226) + itemName, 48);
             }
             else
             {
-                text = lines.AlignLeft(prefix + itemCode + Str(-1716777226) + itemName, 48);
+                text = lines.FitLeft(prefix + itemCode + Str(-1716777226) + itemName, 48);
             }
             lines.AddLine(text, 0);
             decimal discount1 = BeepPlayer.ToDecimal(row[Str(-1716553792)]);
@@ -1068,28 +1068,28 @@ internal sealed class ReportPrinter3
                 string discounts = FormatDiscounts(discount1, discount2, discount3, discount4, Str(-1716904076));
                 if (numbered)
                 {
-                    text = lines.AlignLeft(string.Empty, number.Length) + lines.AlignLeft(quantity, 10) + lines.AlignLeft(unit, 4) + Str(-1716904051) + lines.AlignRight(price, 14);
+                    text = lines.FitLeft(string.Empty, number.Length) + lines.FitLeft(quantity, 10) + lines.FitLeft(unit, 4) + Str(-1716904051) + lines.FitRight(price, 14);
                 }
                 else
                 {
                     // The unnumbered discounted line gives quantity 20 and price 22 columns, wider
                     // than the undiscounted line below.
-                    text = lines.AlignLeft(quantity, 20) + lines.AlignLeft(unit, 4) + Str(-1716904051) + lines.AlignRight(price, 22);
+                    text = lines.FitLeft(quantity, 20) + lines.FitLeft(unit, 4) + Str(-1716904051) + lines.FitRight(price, 22);
                 }
                 lines.AddLine(text, style);
-                text = lines.AlignLeft(Str(-1716904715) + discounts, 29) + Str(-1716768230) + lines.AlignRight(subtotal, 18);
+                text = lines.FitLeft(Str(-1716904715) + discounts, 29) + Str(-1716768230) + lines.FitRight(subtotal, 18);
                 lines.AddLine(text, style);
             }
             else if (numbered)
             {
                 // Subtotal width is 21 minus the number's length, so the numbered line keeps a
                 // fixed total width.
-                text = lines.AlignLeft(string.Empty, number.Length) + lines.AlignLeft(quantity, 10) + lines.AlignLeft(unit, 4) + Str(-1716904051) + lines.AlignRight(price, 10) + Str(-1716768230) + lines.AlignRight(subtotal, 21 - number.Length);
+                text = lines.FitLeft(string.Empty, number.Length) + lines.FitLeft(quantity, 10) + lines.FitLeft(unit, 4) + Str(-1716904051) + lines.FitRight(price, 10) + Str(-1716768230) + lines.FitRight(subtotal, 21 - number.Length);
                 lines.AddLine(text, style);
             }
             else
             {
-                text = lines.AlignLeft(quantity, 10) + lines.AlignLeft(unit, 4) + Str(-1716904051) + lines.AlignRight(price, 13) + Str(-1716768230) + lines.AlignRight(subtotal, 18);
+                text = lines.FitLeft(quantity, 10) + lines.FitLeft(unit, 4) + Str(-1716904051) + lines.FitRight(price, 13) + Str(-1716768230) + lines.FitRight(subtotal, 18);
                 lines.AddLine(text, style);
             }
         }
@@ -1097,33 +1097,33 @@ internal sealed class ReportPrinter3
         style = printMode == 1 ? 1 : (printMode == 2 || printMode == 3 ? 2 : 0);
 
         decimal amount = BeepPlayer.ToDecimal(head[Str(-1716904258)]);
-        text = Str(-1716904288) + lines.AlignLeft(totalQuantity.ToString(Str(-1716767579)), 16) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 23);
+        text = Str(-1716904288) + lines.FitLeft(totalQuantity.ToString(Str(-1716767579)), 16) + Str(-1716768566) + lines.FitRight(amount.ToString(Str(-1716684279)), 23);
         lines.AddLine(text, style);
         amount = BeepPlayer.ToDecimal(head[Str(-1716904303)]);
-        text = Str(-1716904319) + lines.AlignLeft(totalItems.ToString(Str(-1716767579)), 16) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 23);
+        text = Str(-1716904319) + lines.FitLeft(totalItems.ToString(Str(-1716767579)), 16) + Str(-1716768566) + lines.FitRight(amount.ToString(Str(-1716684279)), 23);
         lines.AddLine(text, style);
         amount = BeepPlayer.ToDecimal(head[Str(-1716904711)]);
-        text = lines.AlignLeft(Str(-1716904334), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716684279)), 28);
+        text = lines.FitLeft(Str(-1716904334), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716684279)), 28);
         lines.AddLine(text, style);
         int discountCount = 0;
         amount = BeepPlayer.ToDecimal(head[Str(-1716904767)]);
         if (amount > decimal.Zero)
         {
-            text = lines.AlignLeft(Str(-1716684197), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
+            text = lines.FitLeft(Str(-1716684197), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 28);
             lines.AddLine(text, style);
             discountCount++;
         }
         amount = BeepPlayer.ToDecimal(head[Str(-1716904770)]);
         if (amount > decimal.Zero)
         {
-            text = lines.AlignLeft(Str(-1716753152), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
+            text = lines.FitLeft(Str(-1716753152), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 28);
             lines.AddLine(text, style);
             discountCount++;
         }
         if (discountCount > 0)
         {
             amount = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
-            text = lines.AlignLeft(Str(-1716904826), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
+            text = lines.FitLeft(Str(-1716904826), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 28);
             lines.AddLine(text, style);
             lines.AddSeparator(20, ItemList.LineStyle.Double, style);
         }
@@ -1133,7 +1133,7 @@ internal sealed class ReportPrinter3
             amount = BeepPlayer.ToDecimal(head[Str(PaymentKeys[i])]);
             if (amount > decimal.Zero)
             {
-                text = lines.AlignLeft(Str(PaymentLabels[i]), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
+                text = lines.FitLeft(Str(PaymentLabels[i]), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 28);
                 lines.AddLine(text, style);
                 paid += amount;
             }
@@ -1141,9 +1141,9 @@ internal sealed class ReportPrinter3
         decimal netTotal = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
         decimal change = paid - netTotal;
         lines.AddSeparator(20, ItemList.LineStyle.Double, style);
-        text = lines.AlignLeft(Str(-1716765421), 19) + Str(-1716768230) + lines.AlignRight(change.ToString(Str(-1716767579)), 28);
+        text = lines.FitLeft(Str(-1716765421), 19) + Str(-1716768230) + lines.FitRight(change.ToString(Str(-1716767579)), 28);
         lines.AddLine(text, style);
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, style);
         amount = BeepPlayer.ToDecimal(head[Str(-1716903942)]);
         string kind = BeepPlayer.ToText(head[Str(-1716903977)]);
@@ -1158,10 +1158,10 @@ internal sealed class ReportPrinter3
             {
                 label = Str(-1716904378);
             }
-            text = lines.AlignLeft(label, 20) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 21);
+            text = lines.FitLeft(label, 20) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 21);
             lines.AddLine(text, style);
         }
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, style);
         string note = BeepPlayer.ToText(head[Str(-1716778506)]);
         if (!note.Trim().Equals(string.Empty))
@@ -1182,7 +1182,7 @@ internal sealed class ReportPrinter3
         }
         for (int i = 1; i <= feedLines; i++)
         {
-            text = lines.EmptyLine(width);
+            text = lines.BlankLine(width);
             lines.AddLine(text, 0);
         }
     }
@@ -1201,7 +1201,7 @@ internal sealed class ReportPrinter3
         DataTable details = data.Tables[Str(-1716918623)];
         int width = 48;
         lines = new ItemList(width);
-        lines.Reset();
+        lines.Clear();
         string text;
         ItemList.Alignment titleAlign = ItemList.Alignment.Left;
         ItemList.Alignment textAlign = ItemList.Alignment.Left;
@@ -1216,12 +1216,12 @@ internal sealed class ReportPrinter3
         else if (headerMode.Equals(Str(-1716522268)))
         {
             titleAlign = ItemList.Alignment.Left;
-            text = lines.InitCommand();
+            text = lines.GetInitCommand();
             lines.AddLine(text, 0);
         }
-        int printMode = lines.ParseStyleCode(Settings2.CodeSlot3);
+        int printMode = lines.ParseFontOption(Settings2.CodeSlot3);
         int style = printMode == 1 ? 1 : (printMode == 2 || printMode == 3 ? 2 : 0);
-        int customerMode = lines.ParseOptionCode(Settings2.CodeSlot6);
+        int customerMode = lines.ParseCustomerOption(Settings2.CodeSlot6);
         if (Settings2.IsHighlighted)
         {
             text = Settings2.CustomName;
@@ -1259,30 +1259,30 @@ internal sealed class ReportPrinter3
         }
         text = part1 + part2 + part3 + part4;
         lines.AddLine(text, ItemList.LineStyle.Wrap, textAlign, style);
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, 0);
 
         DataRow head = header.Rows[0];
         DateTime date = Convert.ToDateTime(BeepPlayer.ToDateValue(head[Str(-1716777468)]));
         string value = BeepPlayer.ToText(head[Str(-1716773040)]);
         string extra = date.ToString(Str(-1716904519));
-        text = lines.AlignLeft(Str(-1716904536) + value, 38) + lines.AlignRight(extra, 10);
+        text = lines.FitLeft(Str(-1716904536) + value, 38) + lines.FitRight(extra, 10);
         lines.AddLine(text, style);
         value = BeepPlayer.ToText(head[Str(-1716757889)]);
         extra = date.ToString(Str(-1716757354));
-        text = lines.AlignLeft(Str(-1716904550) + value, 38) + lines.AlignRight(extra, 10);
+        text = lines.FitLeft(Str(-1716904550) + value, 38) + lines.FitRight(extra, 10);
         lines.AddLine(text, style);
         string commissionKey = BeepPlayer.ToText(head[Str(-1716707029)]);
         if (customerMode == 1 || customerMode == 3)
         {
             value = BeepPlayer.ToText(head[Str(-1716902366)]);
-            text = lines.AlignLeft(Str(-1716904580) + value, 48);
+            text = lines.FitLeft(Str(-1716904580) + value, 48);
             lines.AddLine(text, style);
         }
         if (customerMode == 2 || customerMode == 3)
         {
             value = BeepPlayer.ToText(head[Str(-1716904594)]);
-            text = lines.AlignLeft(Str(-1716904609) + value, 48);
+            text = lines.FitLeft(Str(-1716904609) + value, 48);
             lines.AddLine(text, style);
         }
         style = printMode == 1 || printMode == 3 ? 1 : (printMode == 2 ? 2 : 0);
@@ -1310,16 +1310,16 @@ internal sealed class ReportPrinter3
                 {
                     // The item name is cut to 15 columns, including any number, so long names are
                     // truncated rather than wrapped.
-                    text = lines.AlignLeft(number + itemName, 15) + Str(-1716768566) + lines.AlignLeft(price, 7) + Str(-1716776378) + lines.AlignLeft(quantity, 5) + lines.AlignLeft(unit, 3);
+                    text = lines.FitLeft(number + itemName, 15) + Str(-1716768566) + lines.FitLeft(price, 7) + Str(-1716776378) + lines.FitLeft(quantity, 5) + lines.FitLeft(unit, 3);
                     lines.AddLine(text, style);
-                    text = lines.AlignLeft(Str(-1716904715) + discounts, 32) + Str(-1716768230) + lines.AlignRight(subtotal, 15);
+                    text = lines.FitLeft(Str(-1716904715) + discounts, 32) + Str(-1716768230) + lines.FitRight(subtotal, 15);
                     lines.AddLine(text, style);
                 }
                 else
                 {
-                    text = lines.AlignLeft(itemName, 15) + Str(-1716768566) + lines.AlignLeft(price, 7) + Str(-1716776378) + lines.AlignLeft(quantity, 5) + lines.AlignLeft(unit, 3);
+                    text = lines.FitLeft(itemName, 15) + Str(-1716768566) + lines.FitLeft(price, 7) + Str(-1716776378) + lines.FitLeft(quantity, 5) + lines.FitLeft(unit, 3);
                     lines.AddLine(text, style);
-                    text = lines.AlignLeft(Str(-1716904715) + discounts, 32) + Str(-1716768230) + lines.AlignRight(subtotal, 15);
+                    text = lines.FitLeft(Str(-1716904715) + discounts, 32) + Str(-1716768230) + lines.FitRight(subtotal, 15);
                     lines.AddLine(text, style);
                 }
             }
@@ -1327,13 +1327,13 @@ internal sealed class ReportPrinter3
             {
                 if (numbered)
                 {
-                    text = lines.AlignLeft(number + itemName, 15) + Str(-1716768566) + lines.AlignLeft(price, 7) + Str(-1716776378) + lines.AlignLeft(quantity, 5) + lines.AlignLeft(unit, 3) + Str(-1716768230) + lines.AlignRight(subtotal, 15);
+                    text = lines.FitLeft(number + itemName, 15) + Str(-1716768566) + lines.FitLeft(price, 7) + Str(-1716776378) + lines.FitLeft(quantity, 5) + lines.FitLeft(unit, 3) + Str(-1716768230) + lines.FitRight(subtotal, 15);
                 }
                 else
                 {
                     // The unnumbered subtotal is 14 columns against 15 when numbered, so these two
                     // lines differ in total width by one column.
-                    text = lines.AlignLeft(itemName, 15) + Str(-1716768566) + lines.AlignLeft(price, 7) + Str(-1716776378) + lines.AlignLeft(quantity, 5) + lines.AlignLeft(unit, 3) + Str(-1716768230) + lines.AlignRight(subtotal, 14);
+                    text = lines.FitLeft(itemName, 15) + Str(-1716768566) + lines.FitLeft(price, 7) + Str(-1716776378) + lines.FitLeft(quantity, 5) + lines.FitLeft(unit, 3) + Str(-1716768230) + lines.FitRight(subtotal, 14);
                 }
                 lines.AddLine(text, style);
             }
@@ -1344,35 +1344,35 @@ internal sealed class ReportPrinter3
         decimal totalQuantity = BeepPlayer.ToDecimal(head[Str(-1716904237)]);
         decimal totalItems = BeepPlayer.ToDecimal(head[Str(-1716904255)]);
         decimal amount = BeepPlayer.ToDecimal(head[Str(-1716904258)]);
-        text = Str(-1716904288) + lines.AlignLeft(totalQuantity.ToString(Str(-1716604344)), 15) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716767579)), 24);
+        text = Str(-1716904288) + lines.FitLeft(totalQuantity.ToString(Str(-1716604344)), 15) + Str(-1716768566) + lines.FitRight(amount.ToString(Str(-1716767579)), 24);
         lines.AddLine(text, 0);
         amount = BeepPlayer.ToDecimal(head[Str(-1716904303)]);
         // Item count here is formatted with the same format as the item amounts, while total
         // quantity uses a different one.
-        text = Str(-1716904319) + lines.AlignLeft(totalItems.ToString(Str(-1716684279)), 15) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716767579)), 24);
+        text = Str(-1716904319) + lines.FitLeft(totalItems.ToString(Str(-1716684279)), 15) + Str(-1716768566) + lines.FitRight(amount.ToString(Str(-1716767579)), 24);
         lines.AddLine(text, 0);
         amount = BeepPlayer.ToDecimal(head[Str(-1716904711)]);
-        text = lines.AlignLeft(Str(-1716904334), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
+        text = lines.FitLeft(Str(-1716904334), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 28);
         lines.AddLine(text, 0);
         int discountCount = 0;
         amount = BeepPlayer.ToDecimal(head[Str(-1716904767)]);
         if (amount > decimal.Zero)
         {
-            text = lines.AlignLeft(Str(-1716684197), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
+            text = lines.FitLeft(Str(-1716684197), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 28);
             lines.AddLine(text, style);
             discountCount++;
         }
         amount = BeepPlayer.ToDecimal(head[Str(-1716904770)]);
         if (amount > decimal.Zero)
         {
-            text = lines.AlignLeft(Str(-1716753152), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
+            text = lines.FitLeft(Str(-1716753152), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 28);
             lines.AddLine(text, style);
             discountCount++;
         }
         if (discountCount > 0)
         {
             amount = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
-            text = lines.AlignLeft(Str(-1716904826), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
+            text = lines.FitLeft(Str(-1716904826), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 28);
             lines.AddLine(text, style);
             lines.AddSeparator(20, ItemList.LineStyle.Double, style);
         }
@@ -1382,7 +1382,7 @@ internal sealed class ReportPrinter3
             amount = BeepPlayer.ToDecimal(head[Str(PaymentKeys[i])]);
             if (amount > decimal.Zero)
             {
-                text = lines.AlignLeft(Str(PaymentLabels[i]), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 28);
+                text = lines.FitLeft(Str(PaymentLabels[i]), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 28);
                 lines.AddLine(text, style);
                 paid += amount;
             }
@@ -1390,9 +1390,9 @@ internal sealed class ReportPrinter3
         decimal netTotal = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
         decimal change = paid - netTotal;
         lines.AddSeparator(20, ItemList.LineStyle.Double, style);
-        text = lines.AlignLeft(Str(-1716765421), 19) + Str(-1716768230) + lines.AlignRight(change.ToString(Str(-1716767579)), 28);
+        text = lines.FitLeft(Str(-1716765421), 19) + Str(-1716768230) + lines.FitRight(change.ToString(Str(-1716767579)), 28);
         lines.AddLine(text, style);
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, style);
         amount = BeepPlayer.ToDecimal(head[Str(-1716903942)]);
         string kind = BeepPlayer.ToText(head[Str(-1716903977)]);
@@ -1411,7 +1411,7 @@ internal sealed class ReportPrinter3
             }
             lines.AddLine(label + amount.ToString(Str(-1716767579)), ItemList.LineStyle.Normal, textAlign, style);
         }
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, style);
         string note = BeepPlayer.ToText(head[Str(-1716778506)]);
         if (!note.Trim().Equals(string.Empty))
@@ -1432,7 +1432,7 @@ internal sealed class ReportPrinter3
         }
         for (int i = 1; i <= feedLines; i++)
         {
-            text = lines.EmptyLine(width);
+            text = lines.BlankLine(width);
             lines.AddLine(text, 0);
         }
     }
@@ -1450,7 +1450,7 @@ internal sealed class ReportPrinter3
         DataTable details = data.Tables[Str(-1716918623)];
         int width = 40;
         lines = new ItemList(width);
-        lines.Reset();
+        lines.Clear();
         string text;
         ItemList.Alignment titleAlign = ItemList.Alignment.Left;
         ItemList.Alignment textAlign = ItemList.Alignment.Left;
@@ -1465,12 +1465,12 @@ internal sealed class ReportPrinter3
         else if (headerMode.Equals(Str(-1716522268)))
         {
             titleAlign = ItemList.Alignment.Left;
-            text = lines.InitCommand();
+            text = lines.GetInitCommand();
             lines.AddLine(text, 0);
         }
-        int printMode = lines.ParseStyleCode(Settings2.CodeSlot3);
+        int printMode = lines.ParseFontOption(Settings2.CodeSlot3);
         int style = printMode == 1 ? 1 : (printMode == 2 || printMode == 3 ? 2 : 0);
-        int customerMode = lines.ParseOptionCode(Settings2.CodeSlot6);
+        int customerMode = lines.ParseCustomerOption(Settings2.CodeSlot6);
         if (Settings2.IsHighlighted)
         {
             text = Settings2.CustomName;
@@ -1508,30 +1508,30 @@ internal sealed class ReportPrinter3
         }
         text = part1 + part2 + part3 + part4;
         lines.AddLine(text, ItemList.LineStyle.Wrap, textAlign, style);
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, 0);
 
         DataRow head = header.Rows[0];
         DateTime date = Convert.ToDateTime(BeepPlayer.ToDateValue(head[Str(-1716777468)]));
         string value = BeepPlayer.ToText(head[Str(-1716773040)]);
         string extra = date.ToString(Str(-1716904519));
-        text = lines.AlignLeft(Str(-1716904536) + value, 30) + lines.AlignRight(extra, 10);
+        text = lines.FitLeft(Str(-1716904536) + value, 30) + lines.FitRight(extra, 10);
         lines.AddLine(text, style);
         value = BeepPlayer.ToText(head[Str(-1716757889)]);
         extra = date.ToString(Str(-1716757354));
-        text = lines.AlignLeft(Str(-1716904550) + value, 30) + lines.AlignRight(extra, 10);
+        text = lines.FitLeft(Str(-1716904550) + value, 30) + lines.FitRight(extra, 10);
         lines.AddLine(text, style);
         string commissionKey = BeepPlayer.ToText(head[Str(-1716707029)]);
         if (customerMode == 1 || customerMode == 3)
         {
             value = BeepPlayer.ToText(head[Str(-1716902366)]);
-            text = lines.AlignLeft(Str(-1716904580) + value, 49);
+            text = lines.FitLeft(Str(-1716904580) + value, 49);
             lines.AddLine(text, style);
         }
         if (customerMode == 2 || customerMode == 3)
         {
             value = BeepPlayer.ToText(head[Str(-1716904594)]);
-            text = lines.AlignLeft(Str(-1716904609) + value, 49);
+            text = lines.FitLeft(Str(-1716904609) + value, 49);
             lines.AddLine(text, style);
         }
         style = printMode == 1 || printMode == 3 ? 1 : (printMode == 2 ? 2 : 0);
@@ -1558,16 +1558,16 @@ internal sealed class ReportPrinter3
                 string discounts = FormatDiscounts(discount1, discount2, discount3, discount4, Str(-1716686182));
                 if (numbered)
                 {
-                    text = lines.AlignLeft(number + itemName, 11) + Str(-1716768566) + lines.AlignLeft(price, 7) + Str(-1716776378) + lines.AlignLeft(quantity, 3) + lines.AlignLeft(unit, 3);
+                    text = lines.FitLeft(number + itemName, 11) + Str(-1716768566) + lines.FitLeft(price, 7) + Str(-1716776378) + lines.FitLeft(quantity, 3) + lines.FitLeft(unit, 3);
                     lines.AddLine(text, style);
-                    text = lines.AlignLeft(Str(-1716904715) + discounts, 26) + Str(-1716768230) + lines.AlignRight(subtotal, 13);
+                    text = lines.FitLeft(Str(-1716904715) + discounts, 26) + Str(-1716768230) + lines.FitRight(subtotal, 13);
                     lines.AddLine(text, style);
                 }
                 else
                 {
-                    text = lines.AlignLeft(itemName, 11) + Str(-1716768566) + lines.AlignLeft(price, 7) + Str(-1716776378) + lines.AlignLeft(quantity, 3) + lines.AlignLeft(unit, 3);
+                    text = lines.FitLeft(itemName, 11) + Str(-1716768566) + lines.FitLeft(price, 7) + Str(-1716776378) + lines.FitLeft(quantity, 3) + lines.FitLeft(unit, 3);
                     lines.AddLine(text, style);
-                    text = lines.AlignLeft(Str(-1716904715) + discounts, 26) + Str(-1716768230) + lines.AlignRight(subtotal, 13);
+                    text = lines.FitLeft(Str(-1716904715) + discounts, 26) + Str(-1716768230) + lines.FitRight(subtotal, 13);
                     lines.AddLine(text, style);
                 }
             }
@@ -1575,11 +1575,11 @@ internal sealed class ReportPrinter3
             {
                 if (numbered)
                 {
-                    text = lines.AlignLeft(number + itemName, 11) + Str(-1716768566) + lines.AlignLeft(price, 7) + Str(-1716776378) + lines.AlignLeft(quantity, 3) + lines.AlignLeft(unit, 3) + Str(-1716768230) + lines.AlignRight(subtotal, 13);
+                    text = lines.FitLeft(number + itemName, 11) + Str(-1716768566) + lines.FitLeft(price, 7) + Str(-1716776378) + lines.FitLeft(quantity, 3) + lines.FitLeft(unit, 3) + Str(-1716768230) + lines.FitRight(subtotal, 13);
                 }
                 else
                 {
-                    text = lines.AlignLeft(itemName, 11) + Str(-1716768566) + lines.AlignLeft(price, 7) + Str(-1716776378) + lines.AlignLeft(quantity, 3) + lines.AlignLeft(unit, 3) + Str(-1716768230) + lines.AlignRight(subtotal, 13);
+                    text = lines.FitLeft(itemName, 11) + Str(-1716768566) + lines.FitLeft(price, 7) + Str(-1716776378) + lines.FitLeft(quantity, 3) + lines.FitLeft(unit, 3) + Str(-1716768230) + lines.FitRight(subtotal, 13);
                 }
                 lines.AddLine(text, style);
             }
@@ -1590,33 +1590,33 @@ internal sealed class ReportPrinter3
         decimal totalQuantity = BeepPlayer.ToDecimal(head[Str(-1716904237)]);
         decimal totalItems = BeepPlayer.ToDecimal(head[Str(-1716904255)]);
         decimal amount = BeepPlayer.ToDecimal(head[Str(-1716904258)]);
-        text = Str(-1716904288) + lines.AlignLeft(totalQuantity.ToString(Str(-1716604344)), 11) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 20);
+        text = Str(-1716904288) + lines.FitLeft(totalQuantity.ToString(Str(-1716604344)), 11) + Str(-1716768566) + lines.FitRight(amount.ToString(Str(-1716684279)), 20);
         lines.AddLine(text, 0);
         amount = BeepPlayer.ToDecimal(head[Str(-1716904303)]);
-        text = Str(-1716904319) + lines.AlignLeft(totalItems.ToString(Str(-1716604344)), 11) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 20);
+        text = Str(-1716904319) + lines.FitLeft(totalItems.ToString(Str(-1716604344)), 11) + Str(-1716768566) + lines.FitRight(amount.ToString(Str(-1716684279)), 20);
         lines.AddLine(text, 0);
         amount = BeepPlayer.ToDecimal(head[Str(-1716904711)]);
-        text = lines.AlignLeft(Str(-1716904334), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716684279)), 20);
+        text = lines.FitLeft(Str(-1716904334), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716684279)), 20);
         lines.AddLine(text, 0);
         int discountCount = 0;
         amount = BeepPlayer.ToDecimal(head[Str(-1716904767)]);
         if (amount > decimal.Zero)
         {
-            text = lines.AlignLeft(Str(-1716684197), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 20);
+            text = lines.FitLeft(Str(-1716684197), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 20);
             lines.AddLine(text, style);
             discountCount++;
         }
         amount = BeepPlayer.ToDecimal(head[Str(-1716904770)]);
         if (amount > decimal.Zero)
         {
-            text = lines.AlignLeft(Str(-1716753152), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 20);
+            text = lines.FitLeft(Str(-1716753152), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 20);
             lines.AddLine(text, style);
             discountCount++;
         }
         if (discountCount > 0)
         {
             amount = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
-            text = lines.AlignLeft(Str(-1716904826), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 20);
+            text = lines.FitLeft(Str(-1716904826), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 20);
             lines.AddLine(text, style);
             lines.AddSeparator(20, ItemList.LineStyle.Double, style);
         }
@@ -1626,7 +1626,7 @@ internal sealed class ReportPrinter3
             amount = BeepPlayer.ToDecimal(head[Str(PaymentKeys[i])]);
             if (amount > decimal.Zero)
             {
-                text = lines.AlignLeft(Str(PaymentLabels[i]), 19) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 20);
+                text = lines.FitLeft(Str(PaymentLabels[i]), 19) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 20);
                 lines.AddLine(text, style);
                 paid += amount;
             }
@@ -1634,9 +1634,9 @@ internal sealed class ReportPrinter3
         decimal netTotal = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
         decimal change = paid - netTotal;
         lines.AddSeparator(20, ItemList.LineStyle.Double, style);
-        text = lines.AlignLeft(Str(-1716765421), 19) + Str(-1716768230) + lines.AlignRight(change.ToString(Str(-1716767579)), 20);
+        text = lines.FitLeft(Str(-1716765421), 19) + Str(-1716768230) + lines.FitRight(change.ToString(Str(-1716767579)), 20);
         lines.AddLine(text, style);
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, style);
         amount = BeepPlayer.ToDecimal(head[Str(-1716903942)]);
         string kind = BeepPlayer.ToText(head[Str(-1716903977)]);
@@ -1653,7 +1653,7 @@ internal sealed class ReportPrinter3
             }
             lines.AddLine(label + amount.ToString(Str(-1716767579)), ItemList.LineStyle.Normal, textAlign, style);
         }
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, style);
         string note = BeepPlayer.ToText(head[Str(-1716778506)]);
         if (!note.Trim().Equals(string.Empty))
@@ -1674,7 +1674,7 @@ internal sealed class ReportPrinter3
         }
         for (int i = 1; i <= feedLines; i++)
         {
-            text = lines.EmptyLine(width);
+            text = lines.BlankLine(width);
             lines.AddLine(text, 0);
         }
     }
@@ -1692,7 +1692,7 @@ internal sealed class ReportPrinter3
         DataTable details = data.Tables[Str(-1716918623)];
         int width = 32;
         lines = new ItemList(width);
-        lines.Reset();
+        lines.Clear();
         string text;
         ItemList.Alignment titleAlign = ItemList.Alignment.Left;
         ItemList.Alignment textAlign = ItemList.Alignment.Left;
@@ -1707,7 +1707,7 @@ internal sealed class ReportPrinter3
         else if (headerMode.Equals(Str(-1716522268)))
         {
             titleAlign = ItemList.Alignment.Left;
-            text = lines.InitCommand();
+            text = lines.GetInitCommand();
             lines.AddLine(text, 0);
         }
         if (Settings2.IsHighlighted)
@@ -1747,7 +1747,7 @@ internal sealed class ReportPrinter3
         }
         text = part1 + part2 + part3 + part4;
         lines.AddLine(text, ItemList.LineStyle.Wrap, textAlign, 0);
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, 0);
 
         DataRow head = header.Rows[0];
@@ -1756,26 +1756,26 @@ internal sealed class ReportPrinter3
         // 24 + 8 = 32 columns. The date format and labels differ from the wider layouts so they
         // fit the narrower field.
         string extra = date.ToString(Str(-1716531692));
-        text = lines.AlignLeft(Str(-1716904118) + value, 24) + lines.AlignRight(extra, 8);
+        text = lines.FitLeft(Str(-1716904118) + value, 24) + lines.FitRight(extra, 8);
         lines.AddLine(text, 0);
         value = BeepPlayer.ToText(head[Str(-1716757889)]);
         extra = date.ToString(Str(-1716757354));
-        text = lines.AlignLeft(Str(-1716904130) + value, 24) + lines.AlignRight(extra, 8);
+        text = lines.FitLeft(Str(-1716904130) + value, 24) + lines.FitRight(extra, 8);
         lines.AddLine(text, 0);
         string commissionKey = BeepPlayer.ToText(head[Str(-1716707029)]);
         // Customer mode is parsed here, after the header lines. The 1/2/3 meaning is the same as
         // in the other layouts.
-        int customerMode = lines.ParseOptionCode(Settings2.CodeSlot6);
+        int customerMode = lines.ParseCustomerOption(Settings2.CodeSlot6);
         if (customerMode == 1 || customerMode == 3)
         {
             value = BeepPlayer.ToText(head[Str(-1716902366)]);
-            text = lines.AlignLeft(Str(-1716904158) + value, 28);
+            text = lines.FitLeft(Str(-1716904158) + value, 28);
             lines.AddLine(text, 0);
         }
         if (customerMode == 2 || customerMode == 3)
         {
             value = BeepPlayer.ToText(head[Str(-1716904594)]);
-            text = lines.AlignLeft(Str(-1716904170) + value, 28);
+            text = lines.FitLeft(Str(-1716904170) + value, 28);
             lines.AddLine(text, 0);
         }
         lines.AddSeparator(width, ItemList.LineStyle.Normal, 0);
@@ -1793,11 +1793,11 @@ internal sealed class ReportPrinter3
             {
                 // The unit is right-aligned at the end of the title line instead of the detail
                 // line: 25 + 7 = 32 columns.
-                text = lines.AlignLeft(number + prefix + itemName, 25) + lines.AlignRight(unit, 7);
+                text = lines.FitLeft(number + prefix + itemName, 25) + lines.FitRight(unit, 7);
             }
             else
             {
-                text = lines.AlignLeft(prefix + itemName, 25) + lines.AlignRight(unit, 7);
+                text = lines.FitLeft(prefix + itemName, 25) + lines.FitRight(unit, 7);
             }
             lines.AddLine(text, 0);
             decimal discount1 = BeepPlayer.ToDecimal(row[Str(-1716553792)]);
@@ -1815,26 +1815,26 @@ internal sealed class ReportPrinter3
                 string discounts = FormatDiscounts(discount1, discount2, discount3, discount4, Str(-1716904166));
                 if (numbered)
                 {
-                    text = lines.AlignLeft(string.Empty, number.Length) + lines.AlignLeft(price, 9) + Str(-1716776378) + lines.AlignLeft(quantity, 5);
+                    text = lines.FitLeft(string.Empty, number.Length) + lines.FitLeft(price, 9) + Str(-1716776378) + lines.FitLeft(quantity, 5);
                 }
                 else
                 {
-                    text = lines.AlignLeft(price, 9) + Str(-1716904689) + lines.AlignLeft(quantity, 5);
+                    text = lines.FitLeft(price, 9) + Str(-1716904689) + lines.FitLeft(quantity, 5);
                 }
                 lines.AddLine(text, 0);
-                text = lines.AlignLeft(Str(-1716904069) + discounts, 17) + Str(-1716768230) + lines.AlignRight(subtotal, 14);
+                text = lines.FitLeft(Str(-1716904069) + discounts, 17) + Str(-1716768230) + lines.FitRight(subtotal, 14);
                 lines.AddLine(text, 0);
             }
             else if (numbered)
             {
                 // Subtotal width is 16 minus the number's length, so the numbered line keeps a
                 // fixed total width.
-                text = lines.AlignLeft(string.Empty, number.Length) + lines.AlignLeft(price, 9) + Str(-1716776378) + lines.AlignLeft(quantity, 5) + Str(-1716768230) + lines.AlignRight(subtotal, 16 - number.Length);
+                text = lines.FitLeft(string.Empty, number.Length) + lines.FitLeft(price, 9) + Str(-1716776378) + lines.FitLeft(quantity, 5) + Str(-1716768230) + lines.FitRight(subtotal, 16 - number.Length);
                 lines.AddLine(text, 0);
             }
             else
             {
-                text = lines.AlignLeft(price, 9) + Str(-1716904689) + lines.AlignLeft(quantity, 5) + Str(-1716768230) + lines.AlignRight(subtotal, 14);
+                text = lines.FitLeft(price, 9) + Str(-1716904689) + lines.FitLeft(quantity, 5) + Str(-1716768230) + lines.FitRight(subtotal, 14);
                 lines.AddLine(text, 0);
             }
         }
@@ -1842,33 +1842,33 @@ internal sealed class ReportPrinter3
         decimal totalItems = BeepPlayer.ToDecimal(head[Str(-1716904255)]);
         lines.AddSeparator(width, ItemList.LineStyle.Normal, 0);
         decimal amount = BeepPlayer.ToDecimal(head[Str(-1716904258)]);
-        text = Str(-1716904288) + lines.AlignLeft(totalQuantity.ToString(Str(-1716604344)), 9) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 14);
+        text = Str(-1716904288) + lines.FitLeft(totalQuantity.ToString(Str(-1716604344)), 9) + Str(-1716768566) + lines.FitRight(amount.ToString(Str(-1716684279)), 14);
         lines.AddLine(text, 0);
         amount = BeepPlayer.ToDecimal(head[Str(-1716904303)]);
-        text = Str(-1716904319) + lines.AlignLeft(totalItems.ToString(Str(-1716604344)), 9) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 14);
+        text = Str(-1716904319) + lines.FitLeft(totalItems.ToString(Str(-1716604344)), 9) + Str(-1716768566) + lines.FitRight(amount.ToString(Str(-1716684279)), 14);
         lines.AddLine(text, 0);
         amount = BeepPlayer.ToDecimal(head[Str(-1716904711)]);
-        text = lines.AlignLeft(Str(-1716904334), 13) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716684279)), 18);
+        text = lines.FitLeft(Str(-1716904334), 13) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716684279)), 18);
         lines.AddLine(text, 0);
         int discountCount = 0;
         amount = BeepPlayer.ToDecimal(head[Str(-1716904767)]);
         if (amount > decimal.Zero)
         {
-            text = lines.AlignLeft(Str(-1716684197), 13) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 18);
+            text = lines.FitLeft(Str(-1716684197), 13) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 18);
             lines.AddLine(text, 0);
             discountCount++;
         }
         amount = BeepPlayer.ToDecimal(head[Str(-1716904770)]);
         if (amount > decimal.Zero)
         {
-            text = lines.AlignLeft(Str(-1716753152), 13) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 18);
+            text = lines.FitLeft(Str(-1716753152), 13) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 18);
             lines.AddLine(text, 0);
             discountCount++;
         }
         if (discountCount > 0)
         {
             amount = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
-            text = lines.AlignLeft(Str(-1716904826), 13) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 18);
+            text = lines.FitLeft(Str(-1716904826), 13) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 18);
             lines.AddLine(text, 0);
             // The double rule is 18 columns, matching the width of the amount field.
             lines.AddSeparator(18, ItemList.LineStyle.Double, 0);
@@ -1879,7 +1879,7 @@ internal sealed class ReportPrinter3
             amount = BeepPlayer.ToDecimal(head[Str(PaymentKeys[i])]);
             if (amount > decimal.Zero)
             {
-                text = lines.AlignLeft(Str(PaymentLabels[i]), 13) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716767579)), 18);
+                text = lines.FitLeft(Str(PaymentLabels[i]), 13) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716767579)), 18);
                 lines.AddLine(text, 0);
                 paid += amount;
             }
@@ -1887,9 +1887,9 @@ internal sealed class ReportPrinter3
         decimal netTotal = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
         decimal change = paid - netTotal;
         lines.AddSeparator(18, ItemList.LineStyle.Double, 0);
-        text = lines.AlignLeft(Str(-1716765421), 13) + Str(-1716768230) + lines.AlignRight(change.ToString(Str(-1716767579)), 18);
+        text = lines.FitLeft(Str(-1716765421), 13) + Str(-1716768230) + lines.FitRight(change.ToString(Str(-1716767579)), 18);
         lines.AddLine(text, 0);
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, 0);
         amount = BeepPlayer.ToDecimal(head[Str(-1716903942)]);
         string kind = BeepPlayer.ToText(head[Str(-1716903977)]);
@@ -1906,7 +1906,7 @@ internal sealed class ReportPrinter3
             }
             lines.AddLine(label + amount.ToString(Str(-1716767579)), ItemList.LineStyle.Normal, textAlign, 0);
         }
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, 0);
         string note = BeepPlayer.ToText(head[Str(-1716778506)]);
         // Unlike the wider layouts, the note is not trimmed here. A note of only spaces is still
@@ -1929,7 +1929,7 @@ internal sealed class ReportPrinter3
         }
         for (int i = 1; i <= feedLines; i++)
         {
-            text = lines.EmptyLine(width);
+            text = lines.BlankLine(width);
             lines.AddLine(text, 0);
         }
     }
@@ -1948,7 +1948,7 @@ internal sealed class ReportPrinter3
         DataTable details = data.Tables[Str(-1716918623)];
         int width = 32;
         lines = new ItemList(width);
-        lines.Reset();
+        lines.Clear();
         string text;
         ItemList.Alignment titleAlign = ItemList.Alignment.Left;
         ItemList.Alignment textAlign = ItemList.Alignment.Left;
@@ -1963,7 +1963,7 @@ internal sealed class ReportPrinter3
         else if (headerMode.Equals(Str(-1716522268)))
         {
             titleAlign = ItemList.Alignment.Left;
-            text = lines.InitCommand();
+            text = lines.GetInitCommand();
             lines.AddLine(text, 0);
         }
         if (Settings2.IsHighlighted)
@@ -2003,33 +2003,33 @@ internal sealed class ReportPrinter3
         }
         text = part1 + part2 + part3 + part4;
         lines.AddLine(text, ItemList.LineStyle.Wrap, textAlign, 0);
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, 0);
 
         DataRow head = header.Rows[0];
         DateTime date = Convert.ToDateTime(BeepPlayer.ToDateValue(head[Str(-1716777468)]));
         string value = BeepPlayer.ToText(head[Str(-1716773040)]);
         string extra = date.ToString(Str(-1716531692));
-        text = lines.AlignLeft(Str(-1716904118) + value, 24) + lines.AlignRight(extra, 8);
+        text = lines.FitLeft(Str(-1716904118) + value, 24) + lines.FitRight(extra, 8);
         lines.AddLine(text, 0);
         value = BeepPlayer.ToText(head[Str(-1716757889)]);
         extra = date.ToString(Str(-1716757354));
-        text = lines.AlignLeft(Str(-1716904130) + value, 24) + lines.AlignRight(extra, 8);
+        text = lines.FitLeft(Str(-1716904130) + value, 24) + lines.FitRight(extra, 8);
         lines.AddLine(text, 0);
         string commissionKey = BeepPlayer.ToText(head[Str(-1716707029)]);
         decimal totalQuantity = BeepPlayer.ToDecimal(head[Str(-1716904237)]);
         decimal totalItems = BeepPlayer.ToDecimal(head[Str(-1716904255)]);
-        int customerMode = lines.ParseOptionCode(Settings2.CodeSlot6);
+        int customerMode = lines.ParseCustomerOption(Settings2.CodeSlot6);
         if (customerMode == 1 || customerMode == 3)
         {
             value = BeepPlayer.ToText(head[Str(-1716902366)]);
-            text = lines.AlignLeft(Str(-1716904158) + value, 28);
+            text = lines.FitLeft(Str(-1716904158) + value, 28);
             lines.AddLine(text, 0);
         }
         if (customerMode == 2 || customerMode == 3)
         {
             value = BeepPlayer.ToText(head[Str(-1716904594)]);
-            text = lines.AlignLeft(Str(-1716904170) + value, 28);
+            text = lines.FitLeft(Str(-1716904170) + value, 28);
             lines.AddLine(text, 0);
         }
         lines.AddSeparator(width, ItemList.LineStyle.Normal, 0);
@@ -2055,58 +2055,58 @@ internal sealed class ReportPrinter3
                 string discounts = FormatDiscounts(discount1, discount2, discount3, discount4, Str(-1716904166));
                 if (numbered)
                 {
-                    text = lines.AlignLeft(number + itemName, 8) + Str(-1716768566) + lines.AlignLeft(price, 7) + Str(-1716776378) + lines.AlignLeft(quantity, 3);
+                    text = lines.FitLeft(number + itemName, 8) + Str(-1716768566) + lines.FitLeft(price, 7) + Str(-1716776378) + lines.FitLeft(quantity, 3);
                 }
                 else
                 {
-                    text = lines.AlignLeft(itemName, 8) + Str(-1716768566) + lines.AlignLeft(price, 7) + Str(-1716776378) + lines.AlignLeft(quantity, 3);
+                    text = lines.FitLeft(itemName, 8) + Str(-1716768566) + lines.FitLeft(price, 7) + Str(-1716776378) + lines.FitLeft(quantity, 3);
                 }
                 lines.AddLine(text, 0);
-                text = lines.AlignLeft(Str(-1716904069) + discounts, 20) + Str(-1716768230) + lines.AlignRight(subtotal, 11);
+                text = lines.FitLeft(Str(-1716904069) + discounts, 20) + Str(-1716768230) + lines.FitRight(subtotal, 11);
                 lines.AddLine(text, 0);
             }
             else if (numbered)
             {
                 // The numbered and unnumbered lines both use a fixed 8-column name field, so the
                 // number takes space from the name rather than from the subtotal.
-                text = lines.AlignLeft(number + itemName, 8) + Str(-1716768566) + lines.AlignLeft(price, 7) + Str(-1716776378) + lines.AlignLeft(quantity, 3) + Str(-1716768230) + lines.AlignRight(subtotal, 11);
+                text = lines.FitLeft(number + itemName, 8) + Str(-1716768566) + lines.FitLeft(price, 7) + Str(-1716776378) + lines.FitLeft(quantity, 3) + Str(-1716768230) + lines.FitRight(subtotal, 11);
                 lines.AddLine(text, 0);
             }
             else
             {
-                text = lines.AlignLeft(itemName, 8) + Str(-1716768566) + lines.AlignLeft(price, 7) + Str(-1716776378) + lines.AlignLeft(quantity, 3) + Str(-1716768230) + lines.AlignRight(subtotal, 11);
+                text = lines.FitLeft(itemName, 8) + Str(-1716768566) + lines.FitLeft(price, 7) + Str(-1716776378) + lines.FitLeft(quantity, 3) + Str(-1716768230) + lines.FitRight(subtotal, 11);
                 lines.AddLine(text, 0);
             }
         }
         lines.AddSeparator(width, ItemList.LineStyle.Normal, 0);
         decimal amount = BeepPlayer.ToDecimal(head[Str(-1716904258)]);
-        text = Str(-1716904288) + lines.AlignLeft(totalQuantity.ToString(Str(-1716604344)), 9) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 14);
+        text = Str(-1716904288) + lines.FitLeft(totalQuantity.ToString(Str(-1716604344)), 9) + Str(-1716768566) + lines.FitRight(amount.ToString(Str(-1716684279)), 14);
         lines.AddLine(text, 0);
         amount = BeepPlayer.ToDecimal(head[Str(-1716904303)]);
-        text = Str(-1716904319) + lines.AlignLeft(totalItems.ToString(Str(-1716604344)), 9) + Str(-1716768566) + lines.AlignRight(amount.ToString(Str(-1716684279)), 14);
+        text = Str(-1716904319) + lines.FitLeft(totalItems.ToString(Str(-1716604344)), 9) + Str(-1716768566) + lines.FitRight(amount.ToString(Str(-1716684279)), 14);
         lines.AddLine(text, 0);
         amount = BeepPlayer.ToDecimal(head[Str(-1716904711)]);
-        text = lines.AlignLeft(Str(-1716904334), 13) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716684279)), 18);
+        text = lines.FitLeft(Str(-1716904334), 13) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716684279)), 18);
         lines.AddLine(text, 0);
         int discountCount = 0;
         amount = BeepPlayer.ToDecimal(head[Str(-1716904767)]);
         if (amount > decimal.Zero)
         {
-            text = lines.AlignLeft(Str(-1716684197), 13) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716684279)), 18);
+            text = lines.FitLeft(Str(-1716684197), 13) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716684279)), 18);
             lines.AddLine(text, 0);
             discountCount++;
         }
         amount = BeepPlayer.ToDecimal(head[Str(-1716904770)]);
         if (amount > decimal.Zero)
         {
-            text = lines.AlignLeft(Str(-1716753152), 13) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716684279)), 18);
+            text = lines.FitLeft(Str(-1716753152), 13) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716684279)), 18);
             lines.AddLine(text, 0);
             discountCount++;
         }
         if (discountCount > 0)
         {
             amount = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
-            text = lines.AlignLeft(Str(-1716904826), 13) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716684279)), 18);
+            text = lines.FitLeft(Str(-1716904826), 13) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716684279)), 18);
             lines.AddLine(text, 0);
             lines.AddSeparator(18, ItemList.LineStyle.Double, 0);
         }
@@ -2116,7 +2116,7 @@ internal sealed class ReportPrinter3
             amount = BeepPlayer.ToDecimal(head[Str(PaymentKeys[i])]);
             if (amount > decimal.Zero)
             {
-                text = lines.AlignLeft(Str(PaymentLabels[i]), 13) + Str(-1716768230) + lines.AlignRight(amount.ToString(Str(-1716684279)), 18);
+                text = lines.FitLeft(Str(PaymentLabels[i]), 13) + Str(-1716768230) + lines.FitRight(amount.ToString(Str(-1716684279)), 18);
                 lines.AddLine(text, 0);
                 paid += amount;
             }
@@ -2124,9 +2124,9 @@ internal sealed class ReportPrinter3
         decimal netTotal = BeepPlayer.ToDecimal(head[Str(-1716916345)]);
         decimal change = paid - netTotal;
         lines.AddSeparator(18, ItemList.LineStyle.Double, 0);
-        text = lines.AlignLeft(Str(-1716765421), 13) + Str(-1716768230) + lines.AlignRight(change.ToString(Str(-1716684279)), 18);
+        text = lines.FitLeft(Str(-1716765421), 13) + Str(-1716768230) + lines.FitRight(change.ToString(Str(-1716684279)), 18);
         lines.AddLine(text, 0);
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, 0);
         amount = BeepPlayer.ToDecimal(head[Str(-1716903942)]);
         string kind = BeepPlayer.ToText(head[Str(-1716903977)]);
@@ -2143,7 +2143,7 @@ internal sealed class ReportPrinter3
             }
             lines.AddLine(label + amount.ToString(Str(-1716684279)), ItemList.LineStyle.Normal, textAlign, 0);
         }
-        text = lines.EmptyLine(width);
+        text = lines.BlankLine(width);
         lines.AddLine(text, 0);
         string note = BeepPlayer.ToText(head[Str(-1716778506)]);
         // The note is not trimmed here either, so whitespace-only notes still print.
@@ -2165,7 +2165,7 @@ internal sealed class ReportPrinter3
         }
         for (int i = 1; i <= feedLines; i++)
         {
-            text = lines.EmptyLine(width);
+            text = lines.BlankLine(width);
             lines.AddLine(text, 0);
         }
     }
