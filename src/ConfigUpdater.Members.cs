@@ -8,7 +8,7 @@ internal sealed partial class ConfigUpdater
     private sealed partial class MessageState
     {
         // The setting check stopped the run before any step.
-        public void alhb()
+        public void ShowStopMessage()
         {
             MessageBox.Show(stepState.owner.form, message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
@@ -16,19 +16,13 @@ internal sealed partial class ConfigUpdater
 
     private sealed partial class StepState
     {
-        public void alhh()
+        public void ShowWaitCursor()
         {
             owner.form.Cursor = Cursors.WaitCursor;
         }
 
-        public void alhi() { ShowStep(); }
-
-        public void alhj() { ShowStep(); }
-
-        public void alhk() { ShowStep(); }
-
         // The commit's result; its error text, if any, is shown.
-        public void alhl()
+        public void ShowCommitResult()
         {
             ShowStep();
             if (!string.IsNullOrEmpty(stepStatus))
@@ -37,18 +31,18 @@ internal sealed partial class ConfigUpdater
             }
         }
 
-        public void alhm()
+        public void RestoreCursor()
         {
             owner.form.Cursor = Cursors.Default;
         }
 
-        public void alhn()
+        public void ShowSummary()
         {
             MessageBox.Show(owner.form, summaryText, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         // The form's caption shows the step that has just been queued.
-        private void ShowStep()
+        public void ShowStep()
         {
             owner.form.Text = stepResult;
         }
