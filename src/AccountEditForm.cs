@@ -257,7 +257,7 @@ public sealed class AccountEditForm : XtraForm
 		ReloadReferenceNames();
 		userId = userIdEdit.Text.Trim();
 		editMode = BeepPlayer.EditMode.Edit;
-		EmptyMarker.WriteAuditLog(EmptyMarker.ReportKind.User, userId, action, severity, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, auditNote);
+		EmptyMarker.WriteAudit(EmptyMarker.ReportKind.User, userId, action, severity, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, auditNote);
 		MessageBox.Show(string.Format(StringTable.GetString2(-1717450086), userId), AppInfo.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 	}
 

@@ -1440,7 +1440,7 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
             result = deleteAccess.Execute() == 0;
             if (result)
             {
-                EmptyMarker.wys(EmptyMarker.AuditAction2.iTell_UpdPj, barcode, StringTable.GetString2(-1716537453),
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.iTell_UpdPj, barcode, StringTable.GetString2(-1716537453),
                          EmptyMarker.AuditSeverity.iSystem, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(),
                          Settings2.ActiveScope, DateTime.Now, AppInfo.FifthText, Application.ProductVersion);
             }

@@ -54,7 +54,7 @@ public sealed class AmountEntryForm : DevExpress.XtraEditors.XtraForm {
             System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717436419), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
             return;
         }
-        EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction.Insert, documentNumber, StringTable.GetString2(-1717436459), documentNumber, string.Empty, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, System.Windows.Forms.Application.ProductVersion);
+        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Insert, documentNumber, StringTable.GetString2(-1717436459), documentNumber, string.Empty, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, System.Windows.Forms.Application.ProductVersion);
         saved = 1;
         base.Close();
     }

@@ -507,7 +507,7 @@ public sealed class ApplicationTreeForm : DevExpress.XtraEditors.XtraForm
             {
                 // The audit record is written only after a successful delete, before the tree is
                 // rebuilt.
-                EmptyMarker.wys(EmptyMarker.AuditAction3.Delete, string.Empty, StringTable.GetString2(-1716755877), string.Empty, string.Empty, text2, EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, text);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Delete, string.Empty, StringTable.GetString2(-1716755877), string.Empty, string.Empty, text2, EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, text);
                 this.RefreshTree();
                 // The cache restarts after the refresh, so other users see the removal too.
                 this.RestartCacheSync();

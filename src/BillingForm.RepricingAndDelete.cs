@@ -298,7 +298,7 @@ public sealed partial class BillingForm : XtraForm
                 // succeeded.
                 if (!this.skipRefresh)
                 {
-                    EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction.Delete, this.defaultGroup, StringTable.GetString2(-1717074308), string.Empty,
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, this.defaultGroup, StringTable.GetString2(-1717074308), string.Empty,
                         proid, EmptyMarker.AuditSeverity.High, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, this.authorizedBy);
                 }
                 // Other forms that show this document are closed before the form state is reset

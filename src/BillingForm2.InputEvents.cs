@@ -171,13 +171,13 @@ public sealed partial class BillingForm2 : XtraForm
                 receipt.StartPrint();
                 // After printing, the activity is logged and the group procedure runs; the preview
                 // paths do neither.
-                EmptyMarker.LogActivity(EmptyMarker.ReportKind.Print, this.searchEdit.Text, StringTable.GetString2(-1717537536), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, Notes);
+                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Print, this.searchEdit.Text, StringTable.GetString2(-1717537536), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, Notes);
                 auditLogger.ExecuteSimpleProcedure(groupCode);
             }
             else if (Settings2.CodeSlot4 == StringTable.GetString2(-1716521994)) {
                 ReportPrinter2 printer = new ReportPrinter2();
                 printer.PrintReport(groupCode);
-                EmptyMarker.LogActivity(EmptyMarker.ReportKind.Print, this.searchEdit.Text, StringTable.GetString2(-1717537557), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, Notes);
+                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Print, this.searchEdit.Text, StringTable.GetString2(-1717537557), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, Notes);
                 auditLogger.ExecuteSimpleProcedure(groupCode);
             }
             else {

@@ -312,7 +312,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             if (result == 0) {
                 // The audit entry is written only when the form is not read-only.
                 if (!isReadOnly) {
-                    EmptyMarker.wys(EmptyMarker.AuditAction.Delete, currentCode, StringTable.GetString2(-1717542574), string.Empty, documentCode, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, Notes);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, currentCode, StringTable.GetString2(-1717542574), string.Empty, documentCode, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, Notes);
                 }
                 RefreshOpenForms();
                 if (searchEdit.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269)) {

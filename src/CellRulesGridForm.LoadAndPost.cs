@@ -711,7 +711,7 @@ public sealed partial class CellRulesGridForm : XtraForm
             {
                 if (!isBatchMode)
                 {
-                    EmptyMarker.wys(EmptyMarker.AuditAction.eps, formId, StringTable.GetString2(-1717518644), string.Empty, originalNo, EmptyMarker.AuditSeverity.est, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, ExternalKey);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.eps, formId, StringTable.GetString2(-1717518644), string.Empty, originalNo, EmptyMarker.AuditSeverity.est, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, ExternalKey);
                 }
                 CloseChildForms();
                 if (codeEdit.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))

@@ -96,7 +96,7 @@ public sealed class CodeEditForm : XtraForm
             MessageBox.Show("Error while saving data to database -> " + error, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
-        EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction3.axv, entryId, description, isEdit ? EmptyMarker.AuditSeverity.Update : EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, validationMessage);
+        EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.axv, entryId, description, isEdit ? EmptyMarker.AuditSeverity.Update : EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, validationMessage);
         for (int i = 0; i < Application.OpenForms.Count; i++)
         {
             if (Application.OpenForms[i] is TreeBrowserForm)

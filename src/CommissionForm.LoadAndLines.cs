@@ -637,7 +637,7 @@ public sealed partial class CommissionForm : XtraForm
             query = null;
             if (num4 == 0)
             {
-                EmptyMarker.WriteLog(EmptyMarker.AuditAction.Delete, this.documentType, StringTable.GetString2(-1717545346), string.Empty, transactionId, EmptyMarker.AuditSeverity.Notice, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, this.ReferenceCode);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, this.documentType, StringTable.GetString2(-1717545346), string.Empty, transactionId, EmptyMarker.AuditSeverity.Notice, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, this.ReferenceCode);
                 if (Settings2.CurrentAppMode == Settings2.AppMode.Online)
                 {
                     // The delete is published to other sessions only in online mode; offline, only

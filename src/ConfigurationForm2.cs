@@ -182,7 +182,7 @@ public sealed class ConfigurationForm2 : XtraForm
 		// A result of 0 counts as success. Only then is the audit entry written.
 		if (result == 0)
 		{
-			EmptyMarker.WriteAuditLog(EmptyMarker.ReportKind.Settings, string.Empty, StringTable.GetString2(-1716684331), EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.OutputPath);
+			EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Settings, string.Empty, StringTable.GetString2(-1716684331), EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.OutputPath);
 			MessageBox.Show(StringTable.GetString2(-1716752048), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}

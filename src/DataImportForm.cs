@@ -289,7 +289,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                 importThread.Abort();
                 importThread = null;
                 isRunning = false;
-                EmptyMarker.wys(EmptyMarker.ReportKind.DataImport, string.Empty, StringTable.GetString2(-1716967404), EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, UserName);
+                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.DataImport, string.Empty, StringTable.GetString2(-1716967404), EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, UserName);
                 FinishImport();
             }
             return;
@@ -430,7 +430,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             errorLog = StringTable.GetString2(-1716985329);
         }
 
-        EmptyMarker.wys(EmptyMarker.ReportKind.DataImport, string.Empty, StringTable.GetString2(-1716966832), EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, UserName);
+        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.DataImport, string.Empty, StringTable.GetString2(-1716966832), EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, UserName);
         isRunning = false;
 
         // FinishImport is only reached here through Invoke, because this method always runs off

@@ -185,7 +185,7 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 		// name.
 		if(db.TryExecute(out error)== 0)
 		{
-			EmptyMarker.wys(EmptyMarker.ReportKind.wmz, string.Empty, StringTable.GetString2(-1716949730), EmptyMarker.AuditSeverity.wsm, Bootstrapper.CurrentUser, Settings2.Remarks, 
+			EmptyMarker.WriteAudit(EmptyMarker.ReportKind.wmz, string.Empty, StringTable.GetString2(-1716949730), EmptyMarker.AuditSeverity.wsm, Bootstrapper.CurrentUser, Settings2.Remarks, 
 				BeepPlayer.GetMachineName(), Settings2.ActiveScope, 
 				DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, this.operatorName);
 			// Reloads the list so the dropped table no longer appears.
@@ -194,7 +194,7 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 		} 
 		else 
 		{ 
-			EmptyMarker.wys(EmptyMarker.ReportKind.wmz, string.Empty, StringTable.GetString2(-1716949784), EmptyMarker.AuditSeverity.wsm, Bootstrapper.CurrentUser, Settings2.Remarks, 
+			EmptyMarker.WriteAudit(EmptyMarker.ReportKind.wmz, string.Empty, StringTable.GetString2(-1716949784), EmptyMarker.AuditSeverity.wsm, Bootstrapper.CurrentUser, Settings2.Remarks, 
 				BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now,AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, this.operatorName);
 			ErrorReporter2.nkj(StringTable.GetString2(-1716949811), error);
 		}
@@ -336,14 +336,14 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 		db.Prepare(sqlText);
 		try
 		{
-			EmptyMarker.wys(EmptyMarker.ReportKind.wmz, string.Empty, StringTable.GetString2(-1716622086), EmptyMarker.AuditSeverity.wnz, Bootstrapper.CurrentUser, Settings2.Remarks,
+			EmptyMarker.WriteAudit(EmptyMarker.ReportKind.wmz, string.Empty, StringTable.GetString2(-1716622086), EmptyMarker.AuditSeverity.wnz, Bootstrapper.CurrentUser, Settings2.Remarks,
 				BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now,AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, this.operatorName);
 			db.Execute();
 			MessageBox.Show(StringTable.GetString2(-1716949966),AppInfo.abnd,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Information);
 		}
 		catch(Exception ex)
 		{
-			EmptyMarker.wys(EmptyMarker.ReportKind.wmz, string.Empty, StringTable.GetString2(-1716949973), EmptyMarker.AuditSeverity.wnz, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now,AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, this.operatorName);
+			EmptyMarker.WriteAudit(EmptyMarker.ReportKind.wmz, string.Empty, StringTable.GetString2(-1716949973), EmptyMarker.AuditSeverity.wnz, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now,AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, this.operatorName);
 			MessageBox.Show(StringTable.GetString2(-1716950016) + ex.Message,AppInfo.abnd,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Hand);
 		}
 	}

@@ -159,14 +159,14 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
                 ReceiptPrinter2 restaurentpos40 = new ReceiptPrinter2(pathFileName);
                 restaurentpos40.Print();
                 restaurentpos40.StartPrint();
-                EmptyMarker.WriteLog(EmptyMarker.ReportKind.Print, documentNumber.Text, StringTable.GetString2(-1717537536), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationTitle, Application.ProductVersion, authorizedUser);
+                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Print, documentNumber.Text, StringTable.GetString2(-1717537536), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationTitle, Application.ProductVersion, authorizedUser);
                 auditLog.ExecuteSimpleProcedure(pathFileName);
             }
             else if (Settings2.CodeSlot4 == StringTable.GetString2(-1716521994))
             {
                 ReportPrinter2 restaurentpos80 = new ReportPrinter2();
                 restaurentpos80.PrintReport(pathFileName);
-                EmptyMarker.WriteLog(EmptyMarker.ReportKind.Print, documentNumber.Text, StringTable.GetString2(-1717537557), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationTitle, Application.ProductVersion, authorizedUser);
+                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Print, documentNumber.Text, StringTable.GetString2(-1717537557), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationTitle, Application.ProductVersion, authorizedUser);
                 auditLog.ExecuteSimpleProcedure(pathFileName);
             }
             else

@@ -354,7 +354,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 // The audit entry is written only after a successful save and is skipped while the
                 // form is closing.
                 if (!isClosing)
-                    EmptyMarker.Write(EmptyMarker.AuditAction.Update, fiscalYear, StringTable.GetString2(-1717542574), string.Empty, documentKey, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, authorizedUser);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Update, fiscalYear, StringTable.GetString2(-1717542574), string.Empty, documentKey, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, authorizedUser);
                 CloseDependentForms();
                 if (documentNumber.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
                     connectionHelper.SaveValue(documentText);

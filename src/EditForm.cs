@@ -188,7 +188,7 @@ public sealed class EditForm : DevExpress.XtraEditors.XtraForm
 			// goes to the error report instead.
 			if (num == 0)
 			{
-				EmptyMarker.wys(EmptyMarker.AuditAction2.Gac, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716608137), EmptyMarker.AuditSeverity.Add, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.ExtraInfo);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Gac, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716608137), EmptyMarker.AuditSeverity.Add, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.ExtraInfo);
 				this.RefreshListForms();
 				MessageBox.Show(string.Format(StringTable.GetString2(-1716605450), this.txtCode.Text), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// After an add, the form is cleared and the key reset so the dialog is ready for
@@ -222,7 +222,7 @@ public sealed class EditForm : DevExpress.XtraEditors.XtraForm
 			}
 			if (num == 0)
 			{
-				EmptyMarker.wys(EmptyMarker.AuditAction2.Gac, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716608160), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.ExtraInfo);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Gac, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716608160), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.ExtraInfo);
 				this.RefreshListForms();
 				MessageBox.Show(string.Format(StringTable.GetString2(-1716605450), this.txtCode.Text), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// After an update the key follows the saved code, so a second save in the same

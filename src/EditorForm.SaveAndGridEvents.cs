@@ -395,7 +395,7 @@ public sealed partial class EditorForm : XtraForm
         }
         // Audit entry is written only after every step has succeeded; it records the group name,
         // the acting user and the current local time.
-        EmptyMarker.wys(EmptyMarker.ReportKind.UserGroup, this.CategoryCombo.Text, StringTable.GetString2(-1717420212), EmptyMarker.AuditSeverity.Changed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SearchText);
+        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.UserGroup, this.CategoryCombo.Text, StringTable.GetString2(-1717420212), EmptyMarker.AuditSeverity.Changed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SearchText);
         MessageBox.Show(string.Format(StringTable.GetString2(-1717420243), (object)groupName), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
     /// <summary>
@@ -580,7 +580,7 @@ public sealed partial class EditorForm : XtraForm
                 this.dataLoader.Execute();
                 this.comboRefresher.FillGroupCombo(CategoryCombo);
                 this.CategoryCombo.EditValue = name;
-                EmptyMarker.wys(EmptyMarker.ReportKind.UserGroup, this.CategoryCombo.Text, StringTable.GetString2(-1717420305), EmptyMarker.AuditSeverity.Added, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SearchText);
+                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.UserGroup, this.CategoryCombo.Text, StringTable.GetString2(-1717420305), EmptyMarker.AuditSeverity.Added, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SearchText);
             }
             catch (DataException ex)
             {
@@ -617,7 +617,7 @@ public sealed partial class EditorForm : XtraForm
                 this.CategoryCombo.EditValue = name;
                 // The audit entry is written after the combo is set to the new name, so it records
                 // the new name.
-                EmptyMarker.wys(EmptyMarker.ReportKind.UserGroup, this.CategoryCombo.Text, StringTable.GetString2(-1717420419), EmptyMarker.AuditSeverity.Changed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SearchText);
+                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.UserGroup, this.CategoryCombo.Text, StringTable.GetString2(-1717420419), EmptyMarker.AuditSeverity.Changed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SearchText);
             }
             catch (DataException ex)
             {
@@ -651,7 +651,7 @@ public sealed partial class EditorForm : XtraForm
             // After a delete the combo falls back to the reserved default group, and the audit
             // entry uses the deleted name captured earlier because the combo no longer shows it.
             this.CategoryCombo.EditValue = StringTable.GetString2(-1717176890);
-            EmptyMarker.wys(EmptyMarker.ReportKind.UserGroup, name, StringTable.GetString2(-1717421582), EmptyMarker.AuditSeverity.Removed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SearchText);
+            EmptyMarker.WriteAudit(EmptyMarker.ReportKind.UserGroup, name, StringTable.GetString2(-1717421582), EmptyMarker.AuditSeverity.Removed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SearchText);
         }
         catch (DataException ex)
         {

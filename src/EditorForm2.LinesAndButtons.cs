@@ -432,7 +432,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				// runs after a successful execution.
 				if (isEditing == false)
 				{
-					EmptyMarker.wys(EmptyMarker.AuditAction.Update, (string)branchCode2, @"producttingjia_MASTER", string.Empty, ls_book_id, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, (string)AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, PublicNote);
+					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Update, (string)branchCode2, @"producttingjia_MASTER", string.Empty, ls_book_id, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, (string)AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, PublicNote);
 				}
 				if (Settings2.aiom == Settings2.AppMode.Web)
 				{

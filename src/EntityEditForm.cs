@@ -168,7 +168,7 @@ public sealed class EntityEditForm : DevExpress.XtraEditors.XtraForm
             // written.
             if (DB.Execute(strSQL) == 0)
             {
-                EmptyMarker.WriteAuditLog(EmptyMarker.ReportKind.ClassFood, txtclassname.Text, StringTable.GetString2(-1716522537), EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, userName);
+                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.ClassFood, txtclassname.Text, StringTable.GetString2(-1716522537), EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, userName);
                 MessageBox.Show(StringTable.GetString2(-1716741780), "คำเตือน", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
@@ -197,7 +197,7 @@ public sealed class EntityEditForm : DevExpress.XtraEditors.XtraForm
                 + StringTable.GetString2(-1716770838);
             if (DB.Execute(strSQL) == 0)
             {
-                EmptyMarker.WriteAuditLog(EmptyMarker.ReportKind.ClassFood, txtclassname.Text, StringTable.GetString2(-1716522700), EmptyMarker.AuditSeverity.Edit, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, userName);
+                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.ClassFood, txtclassname.Text, StringTable.GetString2(-1716522700), EmptyMarker.AuditSeverity.Edit, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, userName);
                 MessageBox.Show(StringTable.GetString2(-1716741780), "คำเตือน", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
@@ -250,7 +250,7 @@ public sealed class EntityEditForm : DevExpress.XtraEditors.XtraForm
             {
                 // The audit entry records the text box name, while the delete statement used the
                 // list item's name.
-                EmptyMarker.WriteAuditLog(EmptyMarker.ReportKind.ClassFood, txtclassname.Text, StringTable.GetString2(-1716522780), EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, userName);
+                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.ClassFood, txtclassname.Text, StringTable.GetString2(-1716522780), EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, userName);
                 MessageBox.Show("ลบข้อมูลเรียบร้อยแล้ว !", "คำเตือน", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else

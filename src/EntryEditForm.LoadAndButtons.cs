@@ -450,7 +450,7 @@ public sealed partial class EntryEditForm : XtraForm
             // unchanged, so the user can retry.
             if (result == 0)
             {
-                EmptyMarker.WriteLog(EmptyMarker.AuditAction.Update, string.Empty, "견적서 수정", string.Empty, entryCode, EmptyMarker.AuditSeverity.Normal, Bootstrapper.CurrentUser,
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Update, string.Empty, "견적서 수정", string.Empty, entryCode, EmptyMarker.AuditSeverity.Normal, Bootstrapper.CurrentUser,
                        Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName,
                        Application.ProductVersion, authorizedBy);
                 RefreshOpenParents();

@@ -224,7 +224,7 @@ public sealed class EntryEditForm2 : XtraForm
             // so a failed insert never produces an audit entry.
             if (num == 0)
             {
-                EmptyMarker.wys(EmptyMarker.AuditAction2.Discount, this.numberLabel.Text, StringTable.GetString2(-1716574489), EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Discount, this.numberLabel.Text, StringTable.GetString2(-1716574489), EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion);
                 this.RefreshOpenLists();
                 MessageBox.Show(string.Format(StringTable.GetString2(-1716574501), new object[0]), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 // After the first successful insert, the form switches to Edit and keeps the new
@@ -284,7 +284,7 @@ public sealed class EntryEditForm2 : XtraForm
                 }
                 if (num == 0)
                 {
-                    EmptyMarker.wys(EmptyMarker.AuditAction2.Discount, this.numberLabel.Text, StringTable.GetString2(-1716574556), EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Discount, this.numberLabel.Text, StringTable.GetString2(-1716574556), EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion);
                     this.RefreshOpenLists();
                     MessageBox.Show(string.Format(StringTable.GetString2(-1716574501), new object[0]), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.recordNumber = this.numberLabel.Text;

@@ -227,7 +227,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             if (sqp == 0)
             {
                 // The audit entry is skipped while the form is closing.
-                if(isClosing == false) EmptyMarker.wys(EmptyMarker.AuditAction.  Oa , string.Empty, StringTable.GetString2(-1717069813), string.Empty, nksh, EmptyMarker.AuditSeverity.  E , Bootstrapper.CurrentUser , Settings2.Remarks , BeepPlayer.GetMachineName(), Settings2.ActiveScope , DateTime.Now , AppInfo.abnh , Application.ProductVersion , Reference );
+                if(isClosing == false) EmptyMarker.WriteAudit(EmptyMarker.AuditAction.  Oa , string.Empty, StringTable.GetString2(-1717069813), string.Empty, nksh, EmptyMarker.AuditSeverity.  E , Bootstrapper.CurrentUser , Settings2.Remarks , BeepPlayer.GetMachineName(), Settings2.ActiveScope , DateTime.Now , AppInfo.abnh , Application.ProductVersion , Reference );
                 CloseOpenEditors();
                 if (codeEdit.Text.Trim().ToUpper() != StringTable.GetString2( -1716760269)) SessionState.SaveValue(ysq);
                 currentMode = BeepPlayer.EditMode.  Nav ;

@@ -179,7 +179,7 @@ public sealed class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 // The audit record gives the new code as the new value and leaves the old value
                 // empty.
-                EmptyMarker.WriteLog(EmptyMarker.AuditAction3.Method, StringTable.GetString2(-1716745990), StringTable.GetString2(-1716746030), string.Empty, txtCode.EditValue.ToString(), string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.FifthText, System.Windows.Forms.Application.ProductVersion, operatorName);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Method, StringTable.GetString2(-1716745990), StringTable.GetString2(-1716746030), string.Empty, txtCode.EditValue.ToString(), string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.FifthText, System.Windows.Forms.Application.ProductVersion, operatorName);
                 RefreshListForms();
                 System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716746050), txtCode.Text), AppInfo.MessageTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                 // After an insert the form is cleared for the next entry. The mode stays Tambah,
@@ -214,7 +214,7 @@ public sealed class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             }
             if (result == 0)
             {
-                EmptyMarker.WriteLog(EmptyMarker.AuditAction3.Method, StringTable.GetString2(-1716745990), StringTable.GetString2(-1716746145), string.Empty, txtCode.EditValue.ToString(), string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.FifthText, System.Windows.Forms.Application.ProductVersion, operatorName);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Method, StringTable.GetString2(-1716745990), StringTable.GetString2(-1716746145), string.Empty, txtCode.EditValue.ToString(), string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.FifthText, System.Windows.Forms.Application.ProductVersion, operatorName);
                 RefreshListForms();
                 System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716746050), txtCode.Text), AppInfo.MessageTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 // The original code now follows the saved code, so a second save in the same

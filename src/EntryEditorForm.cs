@@ -595,7 +595,7 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
             }
             // The insert audit entry is written only on the non-dialog path, after the row is
             // stored.
-            EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.cash_back, codeTextEdit.EditValue.ToString(), StringTable.GetString2(-1716536071), EmptyMarker.AuditSeverity.insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, logDetail);
+            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.cash_back, codeTextEdit.EditValue.ToString(), StringTable.GetString2(-1716536071), EmptyMarker.AuditSeverity.insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, logDetail);
             // The default button is No, which closes the form. Yes clears the fields for another
             // insert in the same window.
             if (MessageBox.Show(StringTable.GetString2(-1716536365), AppInfo.AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
@@ -710,7 +710,7 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
                 // The update audit entry is written only when Execute returns 0.
                 if (db.Execute() == 0)
                 {
-                    EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.cash_back, codeTextEdit.EditValue.ToString(), StringTable.GetString2(-1716536427), EmptyMarker.AuditSeverity.update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, logDetail);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.cash_back, codeTextEdit.EditValue.ToString(), StringTable.GetString2(-1716536427), EmptyMarker.AuditSeverity.update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, logDetail);
                 }
                 else
                 {

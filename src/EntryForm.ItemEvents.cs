@@ -403,7 +403,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                     // row is removed either way.
                     if (dataCall.Execute() == 0)
                     {
-                        EmptyMarker.wys(EmptyMarker.AuditAction2.Delete, nameEdit.Text, StringTable.GetString2(-1716601710), EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, CurrentUser);
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Delete, nameEdit.Text, StringTable.GetString2(-1716601710), EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, CurrentUser);
                     }
                     // The database row is deleted at once, not queued in the save batch.
                     itemGridView.DeleteRow(ix);

@@ -683,7 +683,7 @@ public sealed class EntryForm2 : XtraForm
 
             if (result == 0)
             {
-                EmptyMarker.wys(EmptyMarker.AuditAction3.Entry,
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Entry,
                     LookupBinder.TextKeySix,
                     StringTable.GetString2(-1716734625),
                     number,
@@ -916,7 +916,7 @@ public sealed class EntryForm2 : XtraForm
 
             if (result == 0)
             {
-                EmptyMarker.wys(EmptyMarker.AuditAction3.Entry,
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Entry,
                     string.Empty,
                     StringTable.GetString2(-1716734738),
                     number,
@@ -1212,7 +1212,7 @@ public sealed class EntryForm2 : XtraForm
 
             if (query.ExecuteBatch(out error) == 0)
             {
-                EmptyMarker.wys(EmptyMarker.AuditAction3.Entry,
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Entry,
                     LookupBinder.TextKeySix,
                     StringTable.GetString2(-1716734087),
                     string.Empty,

@@ -820,7 +820,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             ReceiptPrinter printer = new ReceiptPrinter(fileName);
             printer.SelectReport();
             printer.StartPrinting();
-            EmptyMarker.wys(EmptyMarker.ReportKind.Document, this.referenceEdit.Text, StringTable.GetString2(-1717549815), EmptyMarker.AuditSeverity.Info,
+            EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Document, this.referenceEdit.Text, StringTable.GetString2(-1717549815), EmptyMarker.AuditSeverity.Info,
                 Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, approver);
             this.accountService.ExecuteSimpleProcedure(fileName);
             return;
@@ -830,7 +830,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         {
             ReportExporter exporter = new ReportExporter();
             exporter.Print(fileName);
-            EmptyMarker.wys(EmptyMarker.ReportKind.Document, this.referenceEdit.Text, StringTable.GetString2(-1717549867), EmptyMarker.AuditSeverity.Info,
+            EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Document, this.referenceEdit.Text, StringTable.GetString2(-1717549867), EmptyMarker.AuditSeverity.Info,
                 Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, approver);
             this.accountService.ExecuteSimpleProcedure(fileName);
             return;

@@ -552,11 +552,11 @@ public sealed partial class EntryForm3 : XtraForm
                 {
                     if (userRole.Equals(StringTable.GetString2(-1717541662)))
                     {
-                        EmptyMarker.wys(EmptyMarker.AuditAction.SaveCancellation, defaultOwner, StringTable.GetString2(-1717536624), string.Empty, spnhap, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, caption);
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.SaveCancellation, defaultOwner, StringTable.GetString2(-1717536624), string.Empty, spnhap, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, caption);
                     }
                     else
                     {
-                        EmptyMarker.wys(EmptyMarker.AuditAction.Save, defaultOwner, StringTable.GetString2(-1717536666), string.Empty, spnhap, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, caption);
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, defaultOwner, StringTable.GetString2(-1717536666), string.Empty, spnhap, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, caption);
                     }
                 }
                 // The session is released only in Network mode.

@@ -149,7 +149,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 string log = string.Format(StringTable.GetString2(-1717536009), ItemID);
                 // The note passed here comes from the last permission check that ran, the edit
                 // check when in edit mode.
-                EmptyMarker.wys(EmptyMarker.AuditAction.DeleteLine, currencyCode, log, string.Empty, docno, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser,
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.DeleteLine, currencyCode, log, string.Empty, docno, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser,
                     Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope,
                     System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, note);
             }

@@ -142,7 +142,7 @@ public sealed partial class EntryForm5
                 // The audit record is written only when isNewRecord is false.
                 if (this.isNewRecord == false)
                 {
-                    EmptyMarker.wys(EmptyMarker.AuditAction.Update, this.currencyCode,
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Update, this.currencyCode,
                                      StringTable.GetString2(-1717523022), string.Empty, number,
                                      EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser,
                                      Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope,

@@ -387,14 +387,14 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
             // incremented count is what triggers the reprint prompt next time.
             printer.PrintDocument();
             printer.Start();
-            EmptyMarker.WriteAuditLog(EmptyMarker.ReportKind.Document, documentNumberEdit.Text, StringTable.GetString2(-1717549815), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.StationId, System.Windows.Forms.Application.ProductVersion, approvedBy);
+            EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Document, documentNumberEdit.Text, StringTable.GetString2(-1717549815), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.StationId, System.Windows.Forms.Application.ProductVersion, approvedBy);
             documentService.ExecuteSimpleProcedure(documentNo);
             return ;
         }
         else if (Settings2.CodeSlot4 == StringTable.GetString2(-1716521994)) {
             ExportRunner exporter = new ExportRunner();
             exporter.Run(documentNo);
-            EmptyMarker.WriteAuditLog(EmptyMarker.ReportKind.Document, documentNumberEdit.Text, StringTable.GetString2(-1717549867), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.StationId, System.Windows.Forms.Application.ProductVersion, approvedBy);
+            EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Document, documentNumberEdit.Text, StringTable.GetString2(-1717549867), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.StationId, System.Windows.Forms.Application.ProductVersion, approvedBy);
             documentService.ExecuteSimpleProcedure(documentNo);
             return ;
         }

@@ -184,7 +184,7 @@ public sealed partial class ExcelImportForm : XtraForm
 				this.workerThread.Abort();
 				this.workerThread = null;
 				this.isBusy = false;
-				EmptyMarker.wys(EmptyMarker.ReportKind.ItemImport, string.Empty, StringTable.GetString2(-1716993713), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.ReportTag);
+				EmptyMarker.WriteAudit(EmptyMarker.ReportKind.ItemImport, string.Empty, StringTable.GetString2(-1716993713), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.ReportTag);
 				this.OnCompleted();
 			}
 		}
@@ -788,7 +788,7 @@ public sealed partial class ExcelImportForm : XtraForm
 				this.errorLog = StringTable.GetString2(-1716982320);
 			}
 		}
-		EmptyMarker.wys(EmptyMarker.ReportKind.ItemImport, string.Empty, StringTable.GetString2(-1716994032), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.ReportTag);
+		EmptyMarker.WriteAudit(EmptyMarker.ReportKind.ItemImport, string.Empty, StringTable.GetString2(-1716994032), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.ReportTag);
 		this.isBusy = false;
 		if (base.InvokeRequired)
 		{

@@ -208,7 +208,7 @@ public sealed partial class ExportSettingsForm : DevExpress.XtraEditors.XtraForm
         if (error_count == 0)
         {
             // The audit log entry is written only when no error was counted.
-            EmptyMarker.WriteLog(EmptyMarker.ReportKind.Edit, string.Empty, StringTable.GetString2(-1716728488), EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, LogFilePath);
+            EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Edit, string.Empty, StringTable.GetString2(-1716728488), EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, LogFilePath);
             if ((int)LicenseInfo.CurrentMode == 0)
             {
                 MessageBox.Show(StringTable.GetString2(-1716752048), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -752,11 +752,11 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 		}
 		if (this.importType.Equals(StringTable.GetString2(-1716759487)))
 		{
-			EmptyMarker.wys(EmptyMarker.AuditAction.aep, string.Empty, StringTable.GetString2(-1716982341), string.Empty, string.Empty, EmptyMarker.AuditSeverity.bek, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.AuditDetail);
+			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.aep, string.Empty, StringTable.GetString2(-1716982341), string.Empty, string.Empty, EmptyMarker.AuditSeverity.bek, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.AuditDetail);
 		}
 		else if (this.importType.Equals(StringTable.GetString2(-1716758612)))
 		{
-			EmptyMarker.wys(EmptyMarker.AuditAction.aer, string.Empty, StringTable.GetString2(-1716982395), string.Empty, string.Empty, EmptyMarker.AuditSeverity.bek, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.AuditDetail);
+			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.aer, string.Empty, StringTable.GetString2(-1716982395), string.Empty, string.Empty, EmptyMarker.AuditSeverity.bek, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.AuditDetail);
 		}
 		// Cleared before the UI callback runs, so the form can close after it finishes.
 		this.isRunning = false;

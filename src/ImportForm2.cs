@@ -470,7 +470,7 @@ public sealed class ImportForm2 : XtraForm
         }
         // The audit entry is written after every run that reaches the end of the loop, including
         // runs where some rows failed.
-        EmptyMarker.WriteAuditLog(EmptyMarker.ReportKind.ImportProduct, string.Empty, StringTable.GetString2(-1716965899), EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, this.OperatorName);
+        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.ImportProduct, string.Empty, StringTable.GetString2(-1716965899), EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, this.OperatorName);
         this.isImporting = false;
         // ImportRows runs on the worker started in StartImport, so the finish handler has to be
         // marshalled back to the UI thread.

@@ -343,7 +343,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
                 }
             }
 
-            EmptyMarker.wys(EmptyMarker.AuditAction.Import, string.Empty, "Importar Existencias de Inventario", string.Empty, string.Empty, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, reportRemark);
+            EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Import, string.Empty, "Importar Existencias de Inventario", string.Empty, string.Empty, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, reportRemark);
 
             // Importando is cleared before the completion handler runs, so the form can be closed
             // once the message box appears.

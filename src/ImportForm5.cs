@@ -652,7 +652,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm
             }
         }
         // The audit entry is written once per completed run, after all rows.
-        EmptyMarker.WriteLog(EmptyMarker.ReportKind.CustomerImport, string.Empty, StringTable.GetString2(-1716986543), EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, ImportNote);
+        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.CustomerImport, string.Empty, StringTable.GetString2(-1716986543), EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, ImportNote);
         // Clearing the flag lets the form close again.
         _MsgShowFlag = false;
         if (this.InvokeRequired)

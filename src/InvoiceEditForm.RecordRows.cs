@@ -324,7 +324,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // not loading, so an internal save during loading leaves no update record.
             if (!isLoading)
             {
-                EmptyMarker.wys(EmptyMarker.AuditAction.Update, String.Empty, StringTable.GetString2(-1717069813), String.Empty, recordKey, EmptyMarker.AuditSeverity.Normal, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, SelectedCode);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Update, String.Empty, StringTable.GetString2(-1717069813), String.Empty, recordKey, EmptyMarker.AuditSeverity.Normal, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, SelectedCode);
             }
 
             CloseMatchingForms();

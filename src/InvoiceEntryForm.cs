@@ -500,7 +500,7 @@ public sealed class InvoiceEntryForm : XtraForm
 				_lineNumber = 0;
 				if (saveResult == 0)
 				{
-					EmptyMarker.wys(EmptyMarker.AuditAction.Post, string.Empty, StringTable.GetString2(-1717490389), entryId, string.Empty, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, off);
+					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Post, string.Empty, StringTable.GetString2(-1717490389), entryId, string.Empty, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, off);
 					_mode = BeepPlayer.EditMode.View;
 					ApplyMode();
 					message = string.Format(StringTable.GetString2(-1717490419));

@@ -274,7 +274,7 @@ public sealed class ItemEditForm : XtraForm
 			// caught, so a failed command always reaches the error branch.
 			if (result == 0)
 			{
-				EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Currency, codeEdit.EditValue.ToString(), StringTable.GetString2(-1716540269), EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Currency, codeEdit.EditValue.ToString(), StringTable.GetString2(-1716540269), EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion);
 				RefreshListForms();
 				MessageBox.Show(string.Format(StringTable.GetString2(-1716539771), codeEdit.Text), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// After an insert the form is reset for the next entry, while an edit keeps the
@@ -313,7 +313,7 @@ public sealed class ItemEditForm : XtraForm
 			}
 			if (result == 0)
 			{
-				EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Currency, codeEdit.EditValue.ToString(), StringTable.GetString2(-1716540275), EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Currency, codeEdit.EditValue.ToString(), StringTable.GetString2(-1716540275), EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion);
 				RefreshListForms();
 				MessageBox.Show(string.Format(StringTable.GetString2(-1716539771), codeEdit.Text), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// After a successful update the new code becomes the key for the next save, so

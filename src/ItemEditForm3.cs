@@ -98,11 +98,11 @@ public sealed class ItemEditForm3 : XtraForm
 		}
 		if (editMode == BeepPlayer.EditMode.Edit)
 		{
-			EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.MasterData, name, StringTable.GetString2(-1716541266), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, ExtraInfo);
+			EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, name, StringTable.GetString2(-1716541266), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, ExtraInfo);
 		}
 		else
 		{
-			EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.MasterData, name, StringTable.GetString2(-1716541258), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, ExtraInfo);
+			EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, name, StringTable.GetString2(-1716541258), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, ExtraInfo);
 		}
 		RefreshListForms();
 		Close();

@@ -71,7 +71,7 @@ public sealed partial class ItemEntryForm : XtraForm
                 // removed whatever result comes back, and is kept only if an exception is thrown.
                 if (pricingService.Execute() == 0)
                 {
-                    EmptyMarker.wys(EmptyMarker.AuditAction2.VanInven, codeTextEdit.Text, StringTable.GetString2(-1716601710), EmptyMarker.AuditSeverity.Khac, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, StatusMessage);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.VanInven, codeTextEdit.Text, StringTable.GetString2(-1716601710), EmptyMarker.AuditSeverity.Khac, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, StatusMessage);
                 }
                 itemsGridView.DeleteRow(rowHandle);
             }

@@ -381,7 +381,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
             if (result == 0)
             {
-                EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Save, codeTextEdit.Text, StringTable.GetString2(-1716604675), EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, StatusMessage);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Save, codeTextEdit.Text, StringTable.GetString2(-1716604675), EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, StatusMessage);
                 string promptText = String.Format(StringTable.GetString2(-1716604693), codeTextEdit.Text);
                 ChoiceDialog choiceDialog = new ChoiceDialog();
                 int choice = choiceDialog.ShowPrompt(promptText);
@@ -552,7 +552,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
                 if (result == 0)
                 {
-                    EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Save,
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Save,
                       codeTextEdit.Text, 
                       StringTable.GetString2(-1716752565), 
                       EmptyMarker.AuditSeverity.Update, 
@@ -572,7 +572,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                     {
                         if (dataLoader.ApplyStatusChange(codeTextEdit.Text.ToString(), currentFilter, Convert.ToBoolean(false)) == 1)
                         {
-                            EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Save,
+                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Save,
                             codeTextEdit.Text,
                             StringTable.GetString2(-1716604859),
                             EmptyMarker.AuditSeverity.Update,
@@ -590,7 +590,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                     {
                         if (dataLoader.ApplyActiveChange(codeTextEdit.Text.ToString(), Convert.ToBoolean(false)) == 1)
                         {
-                            EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Save,
+                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Save,
                             codeTextEdit.Text,
                             StringTable.GetString2(-1716604866),
                             EmptyMarker.AuditSeverity.Update,

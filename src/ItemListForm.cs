@@ -134,7 +134,7 @@ public sealed class ItemListForm : XtraForm
 							database.AddParameter(descriptionField, description);
 						if (database.Execute() == 0)
 						{
-							EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.MasterData, newValue.ToString(), StringTable.GetString2(-1716541258), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion);
+							EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, newValue.ToString(), StringTable.GetString2(-1716541258), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion);
 						}
 					}
 				}
@@ -145,7 +145,7 @@ public sealed class ItemListForm : XtraForm
 					database.AddCondition(nameField, StringTable.GetString2(-1716768230), originalName, string.Empty);
 					if (database.Execute() == 0)
 					{
-						EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.MasterData, newValue.ToString(), StringTable.GetString2(-1716541266), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion);
+						EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, newValue.ToString(), StringTable.GetString2(-1716541266), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion);
 					}
 				}
 				// The hidden original-name cell is brought up to date after the save. The next
@@ -165,7 +165,7 @@ public sealed class ItemListForm : XtraForm
 			database.AddCondition(nameField, StringTable.GetString2(-1716768230), originalName, string.Empty);
 			if (database.Execute() == 0)
 			{
-				EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.MasterData, newValue.ToString(), StringTable.GetString2(-1716541266), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, newValue.ToString(), StringTable.GetString2(-1716541266), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion);
 			}
 		}
 	}
@@ -299,7 +299,7 @@ public sealed class ItemListForm : XtraForm
 			database.AddCondition(nameField, StringTable.GetString2(-1716768230), name, string.Empty);
 			if (database.Execute() == 0)
 			{
-				EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.MasterData, name, StringTable.GetString2(-1716541288), EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, remark);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, name, StringTable.GetString2(-1716541288), EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, remark);
 			}
 			// Only a DataException makes this false. With any other status the row is still
 			// reported as deleted, but the audit entry is written only when the status is 0.

@@ -301,7 +301,7 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
                         if (dataAccess.Execute() == 0)
                         {
                             stored = true;
-                            EmptyMarker.wys(EmptyMarker.AuditAction2.javaData, newValue.ToString(), StringTable.acho(-1716538822), EmptyMarker.AuditSeverity.insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.javaData, newValue.ToString(), StringTable.acho(-1716538822), EmptyMarker.AuditSeverity.insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
                         }
                     }
                 }
@@ -317,7 +317,7 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
                         if (dataAccess.Execute() == 0)
                         {
                             stored = true;
-                            EmptyMarker.wys(EmptyMarker.AuditAction2.javaData, newValue.ToString(), StringTable.acho(-1716538857), EmptyMarker.AuditSeverity.update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.javaData, newValue.ToString(), StringTable.acho(-1716538857), EmptyMarker.AuditSeverity.update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
                         }
                     }
                 }
@@ -338,7 +338,7 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
                 // As with code edits, the audit entry is written only when the call returns 0.
                 if (dataAccess.Execute() == 0)
                 {
-                    EmptyMarker.wys(EmptyMarker.AuditAction2.javaData, newValue.ToString(), StringTable.acho(-1716538857), EmptyMarker.AuditSeverity.update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.javaData, newValue.ToString(), StringTable.acho(-1716538857), EmptyMarker.AuditSeverity.update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
                 }
             }
         }
@@ -420,7 +420,7 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
                 if (dataAccess.Execute() == 0)
                 {
                     // The audit entry is written only when the call returns 0.
-                    EmptyMarker.wys(EmptyMarker.AuditAction2.javaData, textCode, StringTable.acho(-1716535883), EmptyMarker.AuditSeverity.delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.javaData, textCode, StringTable.acho(-1716535883), EmptyMarker.AuditSeverity.delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
                     gridView.DeleteRow(rowHandle);
                 } 
                 // Reloads shared reference data so other screens see the deletion.

@@ -431,7 +431,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
                             _d.AddParameter(_NAMA_KELOMPOK, kelompok);
                         if (_d.Execute() == 0)
                         {
-                            EmptyMarker.mencatat(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis berhasil ditambahkan ...", EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.UserId, Application.ProductVersion);
+                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis berhasil ditambahkan ...", EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.UserId, Application.ProductVersion);
                         }
                     }
                 }
@@ -442,7 +442,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
                     _d.AddCondition(_KODE_PERKIRAAN, StringTable.GetString2(-1716768230), oldValue, string.Empty);
                     if (_d.Execute() == 0)
                     {
-                        EmptyMarker.mencatat(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis telah berhasil dirubah ...", EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.UserId, Application.ProductVersion);
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis telah berhasil dirubah ...", EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.UserId, Application.ProductVersion);
                     }
                 }
 
@@ -465,7 +465,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
                 _d.AddCondition(_KODE_PERKIRAAN, StringTable.GetString2(-1716768230), oldValue, string.Empty);
                 if (_d.Execute() == 0)
                 {
-                    EmptyMarker.mencatat(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis telah berhasil dirubah ...", EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.UserId, Application.ProductVersion);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis telah berhasil dirubah ...", EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.UserId, Application.ProductVersion);
                 }
             }
         }
@@ -480,7 +480,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
                 _d.AddCondition(_KODE_PERKIRAAN, StringTable.GetString2(-1716768230), oldValue, string.Empty);
                 if (_d.Execute() == 0)
                 {
-                    EmptyMarker.mencatat(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis telah berhasil dirubah ...", EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.UserId, Application.ProductVersion);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis telah berhasil dirubah ...", EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.UserId, Application.ProductVersion);
                 }
             }
         }
@@ -498,7 +498,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
             _d.Execute();
             if (_d.Execute() == 0)
             {
-                EmptyMarker.mencatat(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis telah berhasil dirubah ...", EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.UserId, Application.ProductVersion);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis telah berhasil dirubah ...", EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.UserId, Application.ProductVersion);
             }
         }
     }
@@ -584,7 +584,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
 
                 if (_d.Execute() == 0)
                 {
-                    EmptyMarker.mencatat(EmptyMarker.AuditAction2.Deletion, selectedKode, "Data transaksi Rekening Otomatis berhasil dihapus ...", EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.UserId, Application.ProductVersion);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Deletion, selectedKode, "Data transaksi Rekening Otomatis berhasil dihapus ...", EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.UserId, Application.ProductVersion);
                 }
 
                 // Removes the row from the grid directly, without reloading from the database.

@@ -652,7 +652,7 @@ public sealed class ItemPickerForm4 : DevExpress.XtraEditors.XtraForm
             cConn.AddCondition(StringTable.GetString2(-1716776763), StringTable.GetString2(-1716768230), _id, string.Empty);
             if (cConn.Execute() == 0)
             {
-                EmptyMarker.WriteLog(EmptyMarker.AuditAction2.Delete, _id, StringTable.GetString2(-1716549254), EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, _user);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Delete, _id, StringTable.GetString2(-1716549254), EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, _user);
             }
         }
         catch (DataException ex)

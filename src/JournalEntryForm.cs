@@ -369,7 +369,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
             if (result == 0)
             {
                 // The audit record carries the subject code of the last row processed only.
-                EmptyMarker.wys(EmptyMarker.AuditAction.新建, string.Empty, StringTable.GetString2(-1717442919), string.Empty, subjectCode, EmptyMarker.AuditSeverity.凭证, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.operatorName);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.新建, string.Empty, StringTable.GetString2(-1717442919), string.Empty, subjectCode, EmptyMarker.AuditSeverity.凭证, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.operatorName);
                 // The session update runs only for credit and general vouchers in the 万
                 // application mode, and only for rows flagged as balance lines. Debit vouchers
                 // skip it.

@@ -830,7 +830,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
             if (result == 0)
             {
-                EmptyMarker.wys(EmptyMarker.AuditAction.ArSettlement, _kp, StringTable.GetString2(-1717058869),
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.ArSettlement, _kp, StringTable.GetString2(-1717058869),
                     string.Empty, noAR, EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, ApprovalReason);
 
                 if (Settings2.aiom == Settings2.AppMode.Online)
@@ -1106,7 +1106,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
             if (result == 0)
             {
-                EmptyMarker.wys(EmptyMarker.AuditAction.ArSettlement, _kp, StringTable.GetString2(-1717058922),
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.ArSettlement, _kp, StringTable.GetString2(-1717058922),
                     string.Empty, noAR, EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, ApprovalReason);
 
                 if (Settings2.aiom == Settings2.AppMode.Online)
@@ -1461,7 +1461,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             apbf = null;
             if (zaj == 0)
             {
-                EmptyMarker.wys(EmptyMarker.AuditAction.ArSettlement, _kp, StringTable.GetString2(-1717054131),
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.ArSettlement, _kp, StringTable.GetString2(-1717054131),
                     string.Empty, apzr, EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, ApprovalReason);
 
                 if (Settings2.aiom == Settings2.AppMode.Online)

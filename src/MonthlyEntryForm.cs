@@ -480,7 +480,7 @@ public sealed class MonthlyEntryForm : XtraForm
         // insert failed.
         if (x == 0)
         {
-            EmptyMarker.OperationLog(EmptyMarker.AuditAction.Save, lookup1.EditValue.ToString(),
+            EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, lookup1.EditValue.ToString(),
                                      StringTable.GetString2(-1717467325), string.Empty, string.Empty,
                                      EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks,
                                      BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version,
@@ -537,7 +537,7 @@ public sealed class MonthlyEntryForm : XtraForm
             // A log entry is written only when the second command affects no rows.
             if (aheMain.Execute() == 0)
             {
-                EmptyMarker.OperationLog(EmptyMarker.AuditAction.Save, string.Empty,
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, string.Empty,
                                          StringTable.GetString2(-1717468711), string.Empty, string.Empty,
                                          EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks,
                                          BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version,

@@ -372,7 +372,7 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
             // approval code and the list reloaded. On failure the error text is shown and the list
             // is left as it is.
             if (query.ExecuteBatch(out errorText) == 0) {
-                EmptyMarker.wys(EmptyMarker.AuditAction3.Delete, LookupBinder.TextKeySix, "pembelian", string.Empty, faktur, string.Empty, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, approvalCode);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Delete, LookupBinder.TextKeySix, "pembelian", string.Empty, faktur, string.Empty, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, approvalCode);
                 ReloadData();
                 return;
             }

@@ -144,7 +144,7 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
                             dataAccess.AddParameter(UPassword, password);
                         if (dataAccess.Execute() == 0)
                         {
-                            EmptyMarker.wys(EmptyMarker.AuditAction2.CMStaff, NewValue.ToString(), StringTable.GetString2(-1716543684), EmptyMarker.AuditSeverity.Add, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.CMStaff, NewValue.ToString(), StringTable.GetString2(-1716543684), EmptyMarker.AuditSeverity.Add, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
                         }
                     }
                 }
@@ -159,7 +159,7 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
                         dataAccess.AddCondition(UEmpName, StringTable.GetString2(-1716768230), OriEmpNo, string.Empty);
                         if (dataAccess.Execute() == 0)
                         {
-                            EmptyMarker.wys(EmptyMarker.AuditAction2.CMStaff, NewValue.ToString(), StringTable.GetString2(-1716543725), EmptyMarker.AuditSeverity.Alter, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.CMStaff, NewValue.ToString(), StringTable.GetString2(-1716543725), EmptyMarker.AuditSeverity.Alter, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
                         }
                     }
                 }
@@ -181,7 +181,7 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
                 dataAccess.AddCondition(UEmpName, StringTable.GetString2(-1716768230), OriEmpNo, string.Empty);
                 if (dataAccess.Execute() == 0)
                 {
-                    EmptyMarker.wys(EmptyMarker.AuditAction2.CMStaff, NewValue.ToString(), StringTable.GetString2(-1716543725), EmptyMarker.AuditSeverity.Alter, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.CMStaff, NewValue.ToString(), StringTable.GetString2(-1716543725), EmptyMarker.AuditSeverity.Alter, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
                 }
             }
         }
@@ -312,7 +312,7 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
 
             if (dataAccess.Execute() == 0)
             {
-                EmptyMarker.wys(EmptyMarker.AuditAction2.CMStaff, RoleID, StringTable.GetString2(-1716543792), EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, RoleName);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.CMStaff, RoleID, StringTable.GetString2(-1716543792), EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, RoleName);
             }
             // This is reached whenever no DataException is thrown. The audit entry, however, is
             // written only when Execute returns 0.

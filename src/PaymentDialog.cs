@@ -289,7 +289,7 @@ public sealed class PaymentDialog : XtraForm
 		// other value shows the error text instead.
 		if (query.ExecuteBatch(out errorMessage) == 0)
 		{
-			EmptyMarker.WriteLog(EmptyMarker.AuditAction.Insert, string.Empty, StringTable.GetString2(-1717439596), recordId, code, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleName, System.Windows.Forms.Application.ProductVersion);
+			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Insert, string.Empty, StringTable.GetString2(-1717439596), recordId, code, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleName, System.Windows.Forms.Application.ProductVersion);
 			return;
 		}
 		ErrorReporter2.Show(string.Format(StringTable.GetString2(-1717439628), new object[0]), errorMessage);

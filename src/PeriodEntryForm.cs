@@ -474,7 +474,7 @@ public sealed class PeriodEntryForm : XtraForm
 		// and insert succeeded.
 		if (errorCount == 0)
 		{
-			EmptyMarker.LogAudit(EmptyMarker.AuditAction.Update, this.txtBranch.EditValue.ToString(), StringTable.GetString2(-1717465881), string.Empty, string.Empty, EmptyMarker.AuditSeverity.Normal, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.UserName);
+			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Update, this.txtBranch.EditValue.ToString(), StringTable.GetString2(-1717465881), string.Empty, string.Empty, EmptyMarker.AuditSeverity.Normal, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.UserName);
 			BeepPlayer.SetProgress(100);
 			// Set before FetchData so the reload does not ask about discarding changes that were
 			// just saved.
@@ -534,7 +534,7 @@ public sealed class PeriodEntryForm : XtraForm
 			// rows.
 			if (this.database.Execute() == 0)
 			{
-				EmptyMarker.LogAudit(EmptyMarker.AuditAction.Clear, string.Empty, StringTable.GetString2(-1717465221), string.Empty, string.Empty, EmptyMarker.AuditSeverity.Normal, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.UserName);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Clear, string.Empty, StringTable.GetString2(-1717465221), string.Empty, string.Empty, EmptyMarker.AuditSeverity.Normal, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.UserName);
 			}
 		}
 		catch (Exception ex)

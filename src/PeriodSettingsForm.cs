@@ -149,7 +149,7 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
             // selectedDate comes from the last UpdateInvoices call; if that has not run yet, it is
             // default(DateTime).
             savedDate = selectedDate;
-            EmptyMarker.MsgServerShowInfo(EmptyMarker.ReportKind.sales, string.Empty, "發票開立每月報表作業", EmptyMarker.AuditSeverity.CUD, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, AuditNote);
+            EmptyMarker.WriteAudit(EmptyMarker.ReportKind.sales, string.Empty, "發票開立每月報表作業", EmptyMarker.AuditSeverity.CUD, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, AuditNote);
             MessageBox.Show("資料存檔完成!", AppInfo.AppCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         else
@@ -287,7 +287,7 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
         if (cols == 0)
         {
             updatedDate = selectedDate;
-            EmptyMarker.MsgServerShowInfo(EmptyMarker.ReportKind.sales, string.Empty, "更新發票號碼", EmptyMarker.AuditSeverity.CUD, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, AuditNote);
+            EmptyMarker.WriteAudit(EmptyMarker.ReportKind.sales, string.Empty, "更新發票號碼", EmptyMarker.AuditSeverity.CUD, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, AuditNote);
             MessageBox.Show("資料存檔完成!", AppInfo.AppCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         else

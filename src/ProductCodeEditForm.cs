@@ -204,7 +204,7 @@ public sealed class ProductCodeEditForm : XtraForm
             {
                 // The audit entry is written only after a successful save, with the entered ID as
                 // the key.
-                EmptyMarker.cs_InsertUopLog(EmptyMarker.AuditAction2.PosModel, txtModelID.EditValue.ToString(),
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.PosModel, txtModelID.EditValue.ToString(),
                     StringTable.GetString2(-1716605197), EmptyMarker.AuditSeverity.Add, Bootstrapper.CurrentUser,
                     Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleName, System.Windows.Forms.Application.ProductVersion, operatorName);
 
@@ -249,7 +249,7 @@ public sealed class ProductCodeEditForm : XtraForm
 
             if (0 == retValue)
             {
-                EmptyMarker.cs_InsertUopLog(EmptyMarker.AuditAction2.PosModel, txtModelID.EditValue.ToString(),
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.PosModel, txtModelID.EditValue.ToString(),
                     StringTable.GetString2(-1716605814), EmptyMarker.AuditSeverity.Edit, Bootstrapper.CurrentUser,
                     Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleName, System.Windows.Forms.Application.ProductVersion, operatorName);
 

@@ -851,7 +851,7 @@ public sealed class ProductSearchForm : DevExpress.XtraEditors.XtraForm
 				if (_result == 0)
 				{
 					//寫入系统日志
-					EmptyMarker.WriteLog(EmptyMarker.AuditAction2.Delete, qkey, StringTable.GetString2(-1716608843), EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
+					EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Delete, qkey, StringTable.GetString2(-1716608843), EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
 				}
 			}
 			catch (DataException ex)

@@ -160,7 +160,7 @@ public sealed class ProgressForm : DevExpress.XtraEditors.XtraForm
         try
         {
             // The audit entry is written before Execute, so a failed command is still logged.
-            EmptyMarker.WriteLog(EmptyMarker.ReportKind.Maintenance, this.operationTitle, StringTable.GetString2(-1716632980), EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.StationName, Application.ProductVersion, this.reportTag);
+            EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Maintenance, this.operationTitle, StringTable.GetString2(-1716632980), EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.StationName, Application.ProductVersion, this.reportTag);
             this.database.Execute();
             this.operationStatus = 0;
         }

@@ -980,7 +980,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
             if (dbconn.Execute() == 0)
             {
                 #region dellog
-                EmptyMarker.wys(EmptyMarker.AuditAction2.Delete, docnumber, StringTable.GetString2(-1716616622), EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, refsubject);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Delete, docnumber, StringTable.GetString2(-1716616622), EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, refsubject);
                 #endregion
             }
         }

@@ -962,7 +962,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         // entry is written.
         if (executeResult == 0)
         {
-            EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction.Delete, result, StringTable.GetString2(-1717542574), string.Empty, index, EmptyMarker.AuditSeverity.Normal, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, note);
+            EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, result, StringTable.GetString2(-1717542574), string.Empty, index, EmptyMarker.AuditSeverity.Normal, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, note);
 
             if (Settings2.CurrentAppMode == Settings2.AppMode.Headquarters)
             {

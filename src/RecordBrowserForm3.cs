@@ -843,7 +843,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		query = null;
 		if (result == 0)
 		{
-			EmptyMarker.wys(EmptyMarker.AuditAction.SYS, recordType, StringTable.GetString2(-1717074308), string.Empty, recordId, EmptyMarker.AuditSeverity.DELETE, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, auditNote);
+			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.SYS, recordType, StringTable.GetString2(-1717074308), string.Empty, recordId, EmptyMarker.AuditSeverity.DELETE, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, auditNote);
 			BeepPlayer.SetProgress(100);
 			return;
 		}

@@ -691,7 +691,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
         int result = query.ExecuteBatch(out error);
         query = null;
         if (result == 0) {
-            EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction.DeleteDocument, documentKind, StringTable.GetString2(-1717518644), string.Empty, documentCode, EmptyMarker.AuditSeverity.High, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleName, System.Windows.Forms.Application.ProductVersion, authorizedBy);
+            EmptyMarker.WriteAudit(EmptyMarker.AuditAction.DeleteDocument, documentKind, StringTable.GetString2(-1717518644), string.Empty, documentCode, EmptyMarker.AuditSeverity.High, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleName, System.Windows.Forms.Application.ProductVersion, authorizedBy);
             return;
         }
         ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717201973), documentLabel), error);

@@ -166,7 +166,7 @@ public sealed class RecordDialog : XtraForm
 			}
 			if (result == 0)
 			{
-				EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.MasterData, codeEdit.EditValue.ToString(), StringTable.GetString2(-1716560933), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.FifthText, Application.ProductVersion, SourceMenu);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, codeEdit.EditValue.ToString(), StringTable.GetString2(-1716560933), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.FifthText, Application.ProductVersion, SourceMenu);
 				RefreshEditorForms();
 				MessageBox.Show(string.Format(StringTable.GetString2(-1716561142), code), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// After an insert the fields are cleared and the dialog stays open for the next
@@ -197,7 +197,7 @@ public sealed class RecordDialog : XtraForm
 			}
 			if (result == 0)
 			{
-				EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.MasterData, codeEdit.EditValue.ToString(), StringTable.GetString2(-1716560973), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.FifthText, Application.ProductVersion, SourceMenu);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, codeEdit.EditValue.ToString(), StringTable.GetString2(-1716560973), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.FifthText, Application.ProductVersion, SourceMenu);
 				RefreshEditorForms();
 				MessageBox.Show(string.Format(StringTable.GetString2(-1716561142), code), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// The key follows the new code, so later saves in this dialog update the same row.

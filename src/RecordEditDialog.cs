@@ -157,7 +157,7 @@ public sealed class RecordEditDialog : DevExpress.XtraEditors.XtraForm
 
             if (pesan == 0)
             {
-                EmptyMarker.WriteLog(EmptyMarker.AuditAction2.MasterItem, string.Empty, StringTable.GetString2(-1717558208), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.DatabaseName, Application.ProductVersion);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterItem, string.Empty, StringTable.GetString2(-1717558208), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.DatabaseName, Application.ProductVersion);
                 // In replication mode the change is passed to CheckAccess again, after the audit
                 // entry has been written.
                 if (Settings2.CurrentMode == Settings2.AppMode.Replication)

@@ -359,7 +359,7 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
 
                 return;
             }
-            EmptyMarker.WriteDataHistory(EmptyMarker.AuditAction2.SaveF2, txtMa.Text.Trim(), "Thêm mới mã Mode 39 / c.ty",
+            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.SaveF2, txtMa.Text.Trim(), "Thêm mới mã Mode 39 / c.ty",
                                   EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetLocalAddress(),
                                   Settings2.ActiveScope,
                                   DateTime.Now, AppInfo.Version,
@@ -427,7 +427,7 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
             // ends the save.
             if (sql.Execute() == 0)
             {
-                EmptyMarker.WriteDataHistory(EmptyMarker.AuditAction2.SaveF2, txtMa.Text.Trim(), "Chỉnh sửa mode 39 / Cty",
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.SaveF2, txtMa.Text.Trim(), "Chỉnh sửa mode 39 / Cty",
                                     EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetLocalAddress(),
                                     Settings2.ActiveScope,
                                     DateTime.Now, AppInfo.Version,

@@ -1846,7 +1846,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 if (!this.silentMode)
                 {
-                    EmptyMarker.LogAudit(EmptyMarker.AuditAction.Adjustment, this.documentType, StringTable.GetString2(-1717486488), string.Empty, reference, EmptyMarker.AuditSeverity.Created, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.auditNote);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Adjustment, this.documentType, StringTable.GetString2(-1717486488), string.Empty, reference, EmptyMarker.AuditSeverity.Created, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.auditNote);
                 }
 
                 resultMessage = message;
@@ -2312,7 +2312,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 if (!this.silentMode)
                 {
-                    EmptyMarker.LogAudit(EmptyMarker.AuditAction.Adjustment, this.documentType, StringTable.GetString2(-1717485755), string.Empty, reference, EmptyMarker.AuditSeverity.Updated, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.auditNote);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Adjustment, this.documentType, StringTable.GetString2(-1717485755), string.Empty, reference, EmptyMarker.AuditSeverity.Updated, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.auditNote);
                 }
 
                 result = 0;
@@ -3019,7 +3019,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 if (!this.silentMode)
                 {
-                    EmptyMarker.LogAudit(EmptyMarker.AuditAction.Adjustment, string.Empty, StringTable.GetString2(-1717532296), string.Empty, number, EmptyMarker.AuditSeverity.Deleted, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.auditNote);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Adjustment, string.Empty, StringTable.GetString2(-1717532296), string.Empty, number, EmptyMarker.AuditSeverity.Deleted, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.auditNote);
                 }
                 this.RefreshBrowser();
                 if (this.referenceEdit.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))

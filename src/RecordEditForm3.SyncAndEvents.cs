@@ -482,7 +482,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 dataService.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), s, string.Empty);
                 if (dataService.Execute() == 0)
                 {
-                    EmptyMarker.wys(EmptyMarker.AuditAction2.Delete, codeEdit2.Text, StringTable.GetString2(-1716601710), EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SelectedKey);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Delete, codeEdit2.Text, StringTable.GetString2(-1716601710), EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SelectedKey);
                 }
 
                 mainGridView.DeleteRow(i);

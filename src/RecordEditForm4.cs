@@ -315,7 +315,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
             if (resultado == 0)
             {
-                EmptyMarker.RegisterAudit(EmptyMarker.AuditAction2.Catalog, id, StringTable.GetString2(-1716539013), EmptyMarker.AuditSeverity.Created, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Catalog, id, StringTable.GetString2(-1716539013), EmptyMarker.AuditSeverity.Created, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion);
                 this.refrescarListas();
                 MessageBox.Show(string.Format(StringTable.GetString2(-1716539049), this.txtCodigo.Text), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 // Clearing after a successful insert lets the next record be entered without
@@ -358,7 +358,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
             if (resultado == 0)
             {
-                EmptyMarker.RegisterAudit(EmptyMarker.AuditAction2.Catalog, this.tipdoc, StringTable.GetString2(-1716539106), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Catalog, this.tipdoc, StringTable.GetString2(-1716539106), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion);
                 this.refrescarListas();
                 MessageBox.Show(string.Format(StringTable.GetString2(-1716539049), this.txtCodigo.Text), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }

@@ -152,7 +152,7 @@ public sealed class RecordEditForm5 : XtraForm
 			// error report.
 			if (response == 0)
 			{
-                EmptyMarker.wys(EmptyMarker.AuditAction2.Insert, textKode.EditValue.ToString(), StringTable.GetString2(-1716538822),
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Insert, textKode.EditValue.ToString(), StringTable.GetString2(-1716538822),
                     EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, 
                     BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh,
                     Application.ProductVersion);
@@ -195,7 +195,7 @@ public sealed class RecordEditForm5 : XtraForm
 
 			if (response == 0)
 			{
-                EmptyMarker.wys(EmptyMarker.AuditAction2.Insert, textKode.EditValue.ToString(), StringTable.GetString2(-1716538857),
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Insert, textKode.EditValue.ToString(), StringTable.GetString2(-1716538857),
                     EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, 
                     BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh,
                     Application.ProductVersion);

@@ -87,7 +87,7 @@ public sealed class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 			}
 			if (num == 0)
 			{
-				EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.MASTER_EMPLOYEE_POSITION, this.codeTextEdit.Text.Trim(), StringTable.GetString2(-1716525044), EmptyMarker.AuditSeverity.INSERT, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.FifthText, Application.ProductVersion, this.currentUser);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MASTER_EMPLOYEE_POSITION, this.codeTextEdit.Text.Trim(), StringTable.GetString2(-1716525044), EmptyMarker.AuditSeverity.INSERT, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.FifthText, Application.ProductVersion, this.currentUser);
 				this.RefreshOpenForms();
 				MessageBox.Show(string.Format(StringTable.GetString2(-1716524057), this.codeTextEdit.Text), AppInfo.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// After an insert the form stays in new-record mode, cleared and ready for the
@@ -120,7 +120,7 @@ public sealed class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 			if (num == 0)
 			{
 				// The audit entry records the key as it was before this update.
-				EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.MASTER_EMPLOYEE_POSITION, this.recordKey, StringTable.GetString2(-1716524116), EmptyMarker.AuditSeverity.UPDATE, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.FifthText, Application.ProductVersion, this.currentUser);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MASTER_EMPLOYEE_POSITION, this.recordKey, StringTable.GetString2(-1716524116), EmptyMarker.AuditSeverity.UPDATE, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.FifthText, Application.ProductVersion, this.currentUser);
 				this.RefreshOpenForms();
 				MessageBox.Show(string.Format(StringTable.GetString2(-1716524057), this.codeTextEdit.Text), AppInfo.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// The edited code may differ from the old key, so later saves must target the row

@@ -162,7 +162,7 @@ public sealed class RecordEditorForm2 : DevExpress.XtraEditors.XtraForm
             // caught here.
             if (liResult == 0)
             {
-                EmptyMarker.WriteLog(EmptyMarker.AuditAction2.Center, txtCenCode.EditValue.ToString(), StringTable.GetString2(-1716544722), EmptyMarker.AuditSeverity.Added,
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Center, txtCenCode.EditValue.ToString(), StringTable.GetString2(-1716544722), EmptyMarker.AuditSeverity.Added,
                 Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.FifthText, Application.ProductVersion, ScreenName);
 
                 RefreshCenter();
@@ -203,7 +203,7 @@ public sealed class RecordEditorForm2 : DevExpress.XtraEditors.XtraForm
 
             if (liResult == 0)
             {
-                EmptyMarker.WriteLog(EmptyMarker.AuditAction2.Center, txtCenCode.EditValue.ToString(), StringTable.GetString2(-1716544846), EmptyMarker.AuditSeverity.Modified,
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Center, txtCenCode.EditValue.ToString(), StringTable.GetString2(-1716544846), EmptyMarker.AuditSeverity.Modified,
                 Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.FifthText, Application.ProductVersion, ScreenName);
 
                 RefreshCenter();

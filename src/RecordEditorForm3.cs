@@ -909,7 +909,7 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
             oDb.AddCondition(StringTable.GetString2(-1716778585), StringTable.GetString2(-1716768230), cboItemLocation.EditValue, string.Empty);
             oDb.Execute();
 
-            EmptyMarker.WriteLog(EmptyMarker.ReportKind.ItemUnitConvert, cboItemName.Text + StringTable.GetString2(-1716755293) + cboItemLocation.Text
+            EmptyMarker.WriteAudit(EmptyMarker.ReportKind.ItemUnitConvert, cboItemName.Text + StringTable.GetString2(-1716755293) + cboItemLocation.Text
                 , StringTable.GetString2(-1716947283), EmptyMarker.AuditSeverity.Warn, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now
                 , AppInfo.AppCode, Application.ProductVersion, notes);
 

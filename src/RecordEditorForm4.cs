@@ -173,7 +173,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 
 						if (dataAccess.Execute() == 0)
 						{
-							EmptyMarker.WriteLog(EmptyMarker.AuditAction2.MasterData, value.ToString(), "Add Planning Fabric Name", EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, System.Windows.Forms.Application.ProductVersion);
+							EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, value.ToString(), "Add Planning Fabric Name", EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, System.Windows.Forms.Application.ProductVersion);
 						}
 
 					}
@@ -189,7 +189,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 
 						if (dataAccess.Execute() == 0)
 						{
-							EmptyMarker.WriteLog(EmptyMarker.AuditAction2.MasterData, value.ToString(), "Update Planning Fabric Name", EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, System.Windows.Forms.Application.ProductVersion);
+							EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, value.ToString(), "Update Planning Fabric Name", EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, System.Windows.Forms.Application.ProductVersion);
 						}
 
 					}
@@ -209,7 +209,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 				dataAccess.AddCondition("Name", "ID={0}", id, string.Empty);
 				if (dataAccess.Execute() == 0)
 				{
-					EmptyMarker.WriteLog(EmptyMarker.AuditAction2.MasterData, value.ToString(), "Update Planning Fabric Name", EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, System.Windows.Forms.Application.ProductVersion);
+					EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, value.ToString(), "Update Planning Fabric Name", EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, System.Windows.Forms.Application.ProductVersion);
 				}
 			}
 
@@ -412,7 +412,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 			// that case.
 			if (dataAccess.Execute() == 0)
 			{
-				EmptyMarker.WriteLog(EmptyMarker.AuditAction2.MasterData, name, "Delete Planning Fabric Name", EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, System.Windows.Forms.Application.ProductVersion, approver);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, name, "Delete Planning Fabric Name", EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, System.Windows.Forms.Application.ProductVersion, approver);
 			}
 
 			deleted = true;

@@ -401,7 +401,7 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
                             lib.AddParameter(columnTelephone, telephone_value);
                         if (lib.Execute() == 0)
                         {
-                            EmptyMarker.WriteLog(EmptyMarker.AuditAction2.Salesperson, obj_value.ToString(), StringTable.GetString2(-1716548205), EmptyMarker.AuditSeverity.Add, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
+                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Salesperson, obj_value.ToString(), StringTable.GetString2(-1716548205), EmptyMarker.AuditSeverity.Add, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
                             gridView.SetRowCellValue(e.RowHandle, columnCashier_Code, new_value);
                         }
                     }
@@ -416,7 +416,7 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
                         lib.AddCondition(columnCashier_Name, StringTable.GetString2(-1716768230), old_value, string.Empty);
                         if (lib.Execute() == 0)
                         {
-                            EmptyMarker.WriteLog(EmptyMarker.AuditAction2.Salesperson, obj_value.ToString(), StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
+                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Salesperson, obj_value.ToString(), StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
                             gridView.SetRowCellValue(e.RowHandle, columnCashier_Code, new_value);
                         }
                     }
@@ -433,7 +433,7 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
                 lib.AddCondition(columnCashier_Name, StringTable.GetString2(-1716768230), old_value, string.Empty);
                 if (lib.Execute() == 0)
                 {
-                    EmptyMarker.WriteLog(EmptyMarker.AuditAction2.Salesperson, old_value, StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Salesperson, old_value, StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
                 }
             }
 
@@ -447,7 +447,7 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
                 lib.AddCondition(columnCashier_Name, StringTable.GetString2(-1716768230), old_value, string.Empty);
                 if (lib.Execute() == 0)
                 {
-                    EmptyMarker.WriteLog(EmptyMarker.AuditAction2.Salesperson, old_value, StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Salesperson, old_value, StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
                 }
             }
         }
@@ -461,7 +461,7 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
                 lib.AddCondition(columnCashier_Name, StringTable.GetString2(-1716768230), old_value, string.Empty);
                 if (lib.Execute() == 0)
                 {
-                    EmptyMarker.WriteLog(EmptyMarker.AuditAction2.Salesperson, old_value, StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Salesperson, old_value, StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
                 }
             }
         }
@@ -474,7 +474,7 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
                 lib.AddCondition(columnCashier_Name, StringTable.GetString2(-1716768230), old_value, string.Empty);
                 if (lib.Execute() == 0)
                 {
-                    EmptyMarker.WriteLog(EmptyMarker.AuditAction2.Salesperson, old_value, StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Salesperson, old_value, StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
                 }
             }
         }
@@ -583,7 +583,7 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
             if (lib.Execute() == 0)
             {
                 status = true;
-                EmptyMarker.WriteLog(EmptyMarker.AuditAction2.Salesperson, cashier_code, StringTable.GetString2(-1716548342), EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, lastUserName);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Salesperson, cashier_code, StringTable.GetString2(-1716548342), EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, lastUserName);
 
             }
         }

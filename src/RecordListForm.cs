@@ -123,7 +123,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
                     if (!zVod.ToString().Trim().Equals(string.Empty)) {
                         db.Prepare(PostgresAccess.ConnectionPhase.Insert, zTABLE);
                         db.AddParameter(this.zRATE_KEY, zVod);
-                        if (db.Execute() == 0) EmptyMarker.wys(EmptyMarker.AuditAction2.ProductCode, zVod.ToString(), StringTable.GetString2(-1716605804), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks
+                        if (db.Execute() == 0) EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.ProductCode, zVod.ToString(), StringTable.GetString2(-1716605804), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks
                             , BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
                     }
                 }
@@ -135,7 +135,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
                         // key changes.
                         db.AddCondition(this.zRATE_KEY, StringTable.GetString2(-1716768230), zOld, String.Empty);
 
-                        if (db.Execute() == 0) EmptyMarker.wys(EmptyMarker.AuditAction2.ProductCode, zVod.ToString(), StringTable.GetString2(-1716605814), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks
+                        if (db.Execute() == 0) EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.ProductCode, zVod.ToString(), StringTable.GetString2(-1716605814), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks
                             , BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
                     }
                 }
@@ -153,7 +153,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
                 // RATE_KEY has been edited.
                 db.AddCondition(this.zRATE_KEY, StringTable.GetString2(-1716768230), zOld, string.Empty);
 
-                if (db.Execute() == 0) EmptyMarker.wys(EmptyMarker.AuditAction2.ProductCode, zVod.ToString(), StringTable.GetString2(-1716605814), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks
+                if (db.Execute() == 0) EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.ProductCode, zVod.ToString(), StringTable.GetString2(-1716605814), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks
                     , BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
             }
         }
@@ -288,7 +288,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
             db.Prepare(PostgresAccess.ConnectionPhase.Delete, zTABLE);
             db.AddCondition(this.zRATE_KEY, StringTable.GetString2(-1716768230), zCode, string.Empty);
             zIsOk = db.Execute() == 0;
-            if (zIsOk) EmptyMarker.wys(EmptyMarker.AuditAction2.ProductCode, zCode, StringTable.GetString2(-1716605951), EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks
+            if (zIsOk) EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.ProductCode, zCode, StringTable.GetString2(-1716605951), EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks
                                         , BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, zYmd);
         }
         catch (DataException ex) {

@@ -748,7 +748,7 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
                 {
                     // The audit entry records the deleted key and the approval reason from the
                     // permission check.
-                    EmptyMarker.wys(EmptyMarker.AuditAction3.Delete, string.Empty, StringTable.GetString2(-1716757158), string.Empty, pac001, string.Empty, EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, ta);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Delete, string.Empty, StringTable.GetString2(-1716757158), string.Empty, pac001, string.Empty, EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, ta);
                     
                     Locdulieu();
                 }

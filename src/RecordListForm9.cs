@@ -282,7 +282,7 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
                 // The audit entry is written only when Execute returns 0.
                 if((database.Execute()==0))                      
                 {
-                    EmptyMarker.WriteAuditTrail(EmptyMarker.AuditAction2.Maintain, rowkeylive, this.Text, EmptyMarker.AuditSeverity.Removed,
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Maintain, rowkeylive, this.Text, EmptyMarker.AuditSeverity.Removed,
                     Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion);
                 }
 
@@ -342,7 +342,7 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
                         database.AddParameter(fieldTagDesc, gvPackTag.GetRowCellValue(e.RowHandle, fieldTagDesc));
 
                         if ((database.Execute() == 0))
-                            EmptyMarker.WriteAuditTrail(EmptyMarker.AuditAction2.Maintain, rowSel.ToString() , tableName, EmptyMarker.AuditSeverity.Added,
+                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Maintain, rowSel.ToString() , tableName, EmptyMarker.AuditSeverity.Added,
                               Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion);
                     }
                 }
@@ -357,7 +357,7 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
                         database.AddCondition(fieldTagCode, UtpCommand.EqualTo, clGridRowKey , "");
 
                         if ((database.Execute() == 0))
-                            EmptyMarker.WriteAuditTrail(EmptyMarker.AuditAction2.Modify, rowSel.ToString() , tableName, EmptyMarker.AuditSeverity.Changed,
+                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Modify, rowSel.ToString() , tableName, EmptyMarker.AuditSeverity.Changed,
                             Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope , DateTime.Now , AppInfo.ModuleName , Application.ProductVersion);
                     }
                 }
@@ -381,7 +381,7 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
                 database.AddCondition(fieldTagCode, UtpCommand.EqualTo, clGridRowKey , "");
 
                 if ((database.Execute() == 0))
-                    EmptyMarker.WriteAuditTrail(EmptyMarker.AuditAction2.Modify, rowSel.ToString() , tableName, EmptyMarker.AuditSeverity.Changed,
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Modify, rowSel.ToString() , tableName, EmptyMarker.AuditSeverity.Changed,
                           Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope , DateTime.Now , AppInfo.ModuleName ,Application.ProductVersion);
             }
         }

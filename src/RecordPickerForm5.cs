@@ -524,7 +524,7 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
 
             if (access.Execute() == 0)
             {
-                EmptyMarker.wys(EmptyMarker.AuditAction2.Password, recordKey, StringTable.GetString2(-1716525733), EmptyMarker.AuditSeverity.Single, Bootstrapper.LookupKeyA,
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Password, recordKey, StringTable.GetString2(-1716525733), EmptyMarker.AuditSeverity.Single, Bootstrapper.LookupKeyA,
                       Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now,
                     AppInfo.abnh, Application.ProductVersion, FormContext);
             }

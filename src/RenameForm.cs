@@ -78,7 +78,7 @@ public sealed class RenameForm : DevExpress.XtraEditors.XtraForm
         {
             if (da_.Execute() == 0)
             {
-                EmptyMarker.WriteLog(EmptyMarker.AuditAction3.Edit, oldWH, StringTable.GetString2(-1716761971), string.Empty, string.Empty, string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, UserName);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Edit, oldWH, StringTable.GetString2(-1716761971), string.Empty, string.Empty, string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, UserName);
             }
         }
         catch (Exception ex)

@@ -659,7 +659,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
         {
             // An audit entry is written only on a successful local save. The printer kind is the
             // subject of the entry.
-            EmptyMarker.WriteLog(EmptyMarker.ReportKind.Settings,
+            EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Settings,
                 printerKindCombo.Text,
                 StringTable.GetString2(-1716519985),
                 EmptyMarker.AuditSeverity.Info,

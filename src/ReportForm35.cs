@@ -306,7 +306,7 @@ public sealed class ReportForm35 : XtraForm
         // together so the error report is skipped on success.
         if (sqlQuery.ExecuteBatch(out returnValue) == 0)
         {
-            EmptyMarker.wys(EmptyMarker.AuditAction.Edit, string.Empty, StringTable.GetString2(-1717436884), string.Empty, string.Empty, EmptyMarker.AuditSeverity.Info,
+            EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Edit, string.Empty, StringTable.GetString2(-1717436884), string.Empty, string.Empty, EmptyMarker.AuditSeverity.Info,
                 Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(),
                 Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
             return;

@@ -333,7 +333,7 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
             if (flag == 0)
             {
                 //Mencatat Log
-                EmptyMarker.WriteLog(EmptyMarker.AuditAction2.ItemSchedule, txtCode.EditValue.ToString(), StringTable.GetString2(-1716556395), EmptyMarker.AuditSeverity.Insert,
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.ItemSchedule, txtCode.EditValue.ToString(), StringTable.GetString2(-1716556395), EmptyMarker.AuditSeverity.Insert,
                                 Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now,
                                 AppInfo.ApplicationName, System.Windows.Forms.Application.ProductVersion, applicationLabel);
                 RefreshItemsForm();
@@ -424,7 +424,7 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
             if (flag == 0)
             {
                 //Mencatat Log
-                EmptyMarker.WriteLog(EmptyMarker.AuditAction2.ItemSchedule, txtCode.EditValue.ToString(), StringTable.GetString2(-1716556517),
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.ItemSchedule, txtCode.EditValue.ToString(), StringTable.GetString2(-1716556517),
                                 EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now,
                                 AppInfo.ApplicationName, System.Windows.Forms.Application.ProductVersion, applicationLabel);
                 RefreshItemsForm();
@@ -678,7 +678,7 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
         if (sql.ExecuteBatch(out errmsg) == 0)
         {
             //Mencatat Log
-            EmptyMarker.WriteLog(EmptyMarker.AuditAction2.ItemSchedule, txtCode.EditValue.ToString(), StringTable.GetString2(-1716556705), EmptyMarker.AuditSeverity.Delete,
+            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.ItemSchedule, txtCode.EditValue.ToString(), StringTable.GetString2(-1716556705), EmptyMarker.AuditSeverity.Delete,
                             Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now,
                             AppInfo.ApplicationName, System.Windows.Forms.Application.ProductVersion, applicationLabel);
             // Rows are removed from the grid only after the database delete succeeded. On failure

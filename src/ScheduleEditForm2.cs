@@ -373,7 +373,7 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 // The audit entry is written only after a successful insert, with the trimmed code
                 // and the operator name.
-                EmptyMarker.wys(EmptyMarker.AuditAction2.Schedule, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716598206), EmptyMarker.AuditSeverity.Add, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, operatorName);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Schedule, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716598206), EmptyMarker.AuditSeverity.Add, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, operatorName);
                 this.RefreshParentList();
                 // Switching to modify mode and storing the trimmed code makes the next save an
                 // update keyed on this code rather than a second insert.
@@ -438,7 +438,7 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
 
             if (modifyResult == 0)
             {
-                EmptyMarker.wys(EmptyMarker.AuditAction2.Schedule, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716595237), EmptyMarker.AuditSeverity.Modify, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, operatorName);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Schedule, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716595237), EmptyMarker.AuditSeverity.Modify, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, operatorName);
                 this.RefreshParentList();
                 scheduleCode = this.txtCode.EditValue.ToString().Trim();
                 // Reloading after an update re-marks every grid row as loaded. Without this, a
@@ -733,7 +733,7 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
         // shows every selected row.
         if (deleteBuilder.ExecuteBatch(out errorMessage) == 0)
         {
-            EmptyMarker.wys(EmptyMarker.AuditAction2.Schedule, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716598378), EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, operatorName);
+            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Schedule, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716598378), EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, operatorName);
            this.gridViewItems.DeleteSelectedRows();
             
             MessageBox.Show(string.Format(StringTable.GetString2(-1716595480)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -529,7 +529,7 @@ public sealed class SpreadsheetImportForm : XtraForm
             }
         }
 
-        EmptyMarker.wys(EmptyMarker.ReportKind.ProductImport, string.Empty, StringTable.GetString2(-1716965581), EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, reportTag);
+        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.ProductImport, string.Empty, StringTable.GetString2(-1716965581), EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, reportTag);
         bProcessing = false;
         // The worker always needs Invoke here to restore the controls on the UI thread.
         if (base.InvokeRequired)

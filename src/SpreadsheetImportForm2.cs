@@ -206,7 +206,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
                 // Cleared before the completion handler so the form can be closed again once the
                 // cancel is done.
                 isProcessing = false;
-                EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716981054), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWindowsLogin(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716981054), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWindowsLogin(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
                 OnImportCompleted();
                 return;
             }
@@ -810,7 +810,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
         #region << Log >>
         // This audit entry is written only when every row was read. A failed read returns earlier
         // without one.
-        EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716978262), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWindowsLogin(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
+        EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716978262), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWindowsLogin(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
         #endregion
         // Cleared before the callback, so the dialog can close as soon as the completion handler
         // returns.
@@ -1074,7 +1074,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
             }
         }
         #region << Log >>
-        EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716978608), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWindowsLogin(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
+        EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716978608), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWindowsLogin(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
         #endregion
         isProcessing = false;
         if (InvokeRequired)
@@ -1351,7 +1351,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
             }
         }
         #region << Log >>
-        EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716978052), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWindowsLogin(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
+        EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716978052), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWindowsLogin(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
         #endregion
         isProcessing = false;
         if (InvokeRequired)
@@ -1708,7 +1708,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
             }
         }
         #region << Log >>
-        EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716978790), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWindowsLogin(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
+        EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716978790), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWindowsLogin(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
         #endregion
         isProcessing = false;
         if (InvokeRequired)
@@ -2077,7 +2077,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
             }
         }
         #region << Log >>
-        EmptyMarker.WriteAuditLog(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716993024), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWindowsLogin(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
+        EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Import, string.Empty, StringTable.GetString2(-1716993024), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWindowsLogin(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SessionTag);
         #endregion
         isProcessing = false;
         if (InvokeRequired)

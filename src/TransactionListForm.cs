@@ -468,7 +468,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
         // with the error text and nothing is audited.
         if (result == 0)
         {
-            EmptyMarker.wys(EmptyMarker.AuditAction.Void, moduleKey, StringTable.GetString2(-1717489140), string.Empty, transactionId, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, user);
+            EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Void, moduleKey, StringTable.GetString2(-1717489140), string.Empty, transactionId, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, user);
             return;
         }
         ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1717489873)), errorText);

@@ -538,7 +538,7 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
             {
                 // Only a successful delete is written to the audit log, with the deleted id and
                 // the user id returned by the access check.
-                EmptyMarker.wys(EmptyMarker.AuditAction3.axv, string.Empty,
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.axv, string.Empty,
                     "Delete", string.Empty, string.Empty, selectedId, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks,
                     BeepPlayer.GetMachineName(), Settings2.ActiveScope,
                     DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, userId);

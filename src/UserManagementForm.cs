@@ -211,7 +211,7 @@ public sealed class UserManagementForm : XtraForm
         // error.
         RefreshGrid();
 
-        EmptyMarker.UserLogtoLogFile(EmptyMarker.ReportKind.Delete, lsUserName, "AccessRole", EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWindowsLogin(), Settings2.ActiveScope, DateTime.Now, AppInfo.IpMac, Application.ProductVersion, UserContext);
+        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Delete, lsUserName, "AccessRole", EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWindowsLogin(), Settings2.ActiveScope, DateTime.Now, AppInfo.IpMac, Application.ProductVersion, UserContext);
 
         MessageBox.Show(string.Format("Successfully delete user named {0}", lsUserName), AppInfo.MessageBoxHeader, MessageBoxButtons.OK, MessageBoxIcon.Information);
 

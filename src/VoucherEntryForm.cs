@@ -685,7 +685,7 @@ public sealed class VoucherEntryForm : XtraForm
         {
             // The audit record carries movementNumber as it was left by the last row of the loop,
             // not every saved row.
-            EmptyMarker.wys(EmptyMarker.AuditAction.BalanceAdjustment, string.Empty, StringTable.GetString2(-1717490389), movementNumber, string.Empty, EmptyMarker.AuditSeverity.Low, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+            EmptyMarker.WriteAudit(EmptyMarker.AuditAction.BalanceAdjustment, string.Empty, StringTable.GetString2(-1717490389), movementNumber, string.Empty, EmptyMarker.AuditSeverity.Low, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
 
             this.editMode = BeepPlayer.EditMode.Browse;
             ApplyEditMode();
@@ -1523,7 +1523,7 @@ public sealed class VoucherEntryForm : XtraForm
 
             if (result == 0)
             {
-                EmptyMarker.wys(EmptyMarker.AuditAction.BalanceAdjustment, moduleCode, StringTable.GetString2(-1717489844), string.Empty, movementNumber, EmptyMarker.AuditSeverity.High, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.BalanceAdjustment, moduleCode, StringTable.GetString2(-1717489844), string.Empty, movementNumber, EmptyMarker.AuditSeverity.High, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
             }
             else
             {

@@ -212,7 +212,7 @@ public sealed partial class frmProgramUpdate : DevExpress.XtraEditors.XtraForm
         processLogs = updateLog;
         currentMessage = StringTable.GetString2(-1717039497);
         updateStatus(currentMessage);
-        EmptyMarker.WriteAuditLog(EmptyMarker.ReportKind.ProgramUpdate, string.Empty, StringTable.GetString2(-1717039536), EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, reportPath);
+        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.ProgramUpdate, string.Empty, StringTable.GetString2(-1717039536), EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, reportPath);
         if (this.InvokeRequired)
         {
             Invoke(new StepCallback(state.OnUpdateCompleted));
