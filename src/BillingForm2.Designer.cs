@@ -397,7 +397,7 @@ public sealed partial class BillingForm2 : XtraForm {
 				}
 				if (Settings2.CurrentAppMode == Settings2.AppMode.Network) {
 					SessionState sessionState = new SessionState(SharedState.ConnectionString);
-					sessionState.Register(currentCode, editMode, code, code);
+					sessionState.UpdateLock(currentCode, editMode, code, code);
 				}
 				currentGroup = code;
 				baseCurrency = paymentComboBox.Text;
@@ -434,7 +434,7 @@ public sealed partial class BillingForm2 : XtraForm {
 			}
 		} else if (editMode == BeepPlayer.EditMode.Edit) {
 			SessionState session = new SessionState(SharedState.ConnectionString);
-			if (session.TryLock(this, currentCode, editMode, currentGroup) == SessionState.SessionMode.Locked) {
+			if (session.CheckLock(this, currentCode, editMode, currentGroup) == SessionState.SessionMode.Locked) {
 				return result;
 			}
 			if (searchEdit.Text.Trim().ToUpper() == StringTable.GetString2(-1716760269)) {
@@ -799,7 +799,7 @@ public sealed partial class BillingForm2 : XtraForm {
 					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, currentCode, StringTable.GetString2(-1717538950), string.Empty, code, EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, Notes);
 				}
 				if (Settings2.CurrentAppMode == Settings2.AppMode.Network) {
-					session.Register(currentCode, editMode, code, currentGroup);
+					session.UpdateLock(currentCode, editMode, code, currentGroup);
 				}
 				currentGroup = code;
 				baseCurrency = paymentComboBox.Text;

@@ -607,7 +607,7 @@ public sealed partial class CommissionForm : XtraForm
             // The session check runs after the user has confirmed, so a cancelled state aborts
             // with nothing queued or executed.
             SessionState session = new SessionState(SharedState.ConnectionString);
-            if (session.CheckDocumentState(this, this.documentType, BeepPlayer.EditMode.Delete, transactionId) == SessionState.SessionMode.Cancelled)
+            if (session.CheckLock(this, this.documentType, BeepPlayer.EditMode.Delete, transactionId) == SessionState.SessionMode.Cancelled)
             {
                 return;
             }
@@ -642,7 +642,7 @@ public sealed partial class CommissionForm : XtraForm
                 {
                     // The delete is published to other sessions only in online mode; offline, only
                     // the local audit log records it.
-                    session.PublishDocumentState(this.documentType, BeepPlayer.EditMode.Delete, transactionId, string.Empty);
+                    session.UpdateLock(this.documentType, BeepPlayer.EditMode.Delete, transactionId, string.Empty);
                 }
                 this.RefreshOpenForms();
                 // The document number is stored through accessPolicy unless it matches the fixed

@@ -346,7 +346,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			SessionState ilara_cashing = new SessionState(SharedState.ConnectionString);
 			// A second lock check with the Save mode runs before any work is queued. If the record
 			// is locked by another session, nothing is written.
-			if (ilara_cashing.wyq(this, branchCode2, BeepPlayer.EditMode.Save, ls_book_id) == SessionState.SessionMode.Locked)
+			if (ilara_cashing.CheckLock(this, branchCode2, BeepPlayer.EditMode.Save, ls_book_id) == SessionState.SessionMode.Locked)
 			{
 				return;
 			}
@@ -436,7 +436,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				}
 				if (Settings2.aiom == Settings2.AppMode.Web)
 				{
-					ilara_cashing.wyq(branchCode2, BeepPlayer.EditMode.Save, ls_book_id, string.Empty);
+					ilara_cashing.UpdateLock(branchCode2, BeepPlayer.EditMode.Save, ls_book_id, string.Empty);
 				}
 				RefreshOpenForms();
 

@@ -631,7 +631,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 if (Settings2.CurrentAppMode == Settings2.AppMode.Networked)
                 {
                     SessionState session = new SessionState(SharedState.ConnectionString);
-                    session.Register(branchCode2, editMode, voucherCode, voucherCode);
+                    session.UpdateLock(branchCode2, editMode, voucherCode, voucherCode);
                 }
 
                 // The saved code, currency and date become the baseline the next edit compares
@@ -1296,7 +1296,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
                 // Registration passes the old code so the session entry can follow a rename.
                 if (Settings2.CurrentAppMode == Settings2.AppMode.Networked)
-                    session.Register(branchCode2, editMode, voucherCode, defaultName);
+                    session.UpdateLock(branchCode2, editMode, voucherCode, defaultName);
 
                 // The baseline is refreshed only after a successful execution. A failed one keeps
                 // the old values for the retry.

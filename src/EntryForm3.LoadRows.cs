@@ -495,7 +495,7 @@ public sealed partial class EntryForm3 : XtraForm
         {
             SessionState session = new SessionState(SharedState.ConnectionString);
             // A locked session stops the save before any statement is queued.
-            if (session.wyq(this, defaultOwner, BeepPlayer.EditMode.Save, spnhap) == SessionState.SessionMode.Locked)
+            if (session.CheckLock(this, defaultOwner, BeepPlayer.EditMode.Save, spnhap) == SessionState.SessionMode.Locked)
             {
                 return;
             }
@@ -562,7 +562,7 @@ public sealed partial class EntryForm3 : XtraForm
                 // The session is released only in Network mode.
                 if (Settings2.aiom == Settings2.AppMode.Network)
                 {
-                    session.wyq(defaultOwner, BeepPlayer.EditMode.Save, spnhap, string.Empty);
+                    session.UpdateLock(defaultOwner, BeepPlayer.EditMode.Save, spnhap, string.Empty);
                 }
                 ClearPendingState();
                 if (referenceEdit.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))

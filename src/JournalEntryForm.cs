@@ -383,7 +383,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
                                 string code = BeepPlayer.ToText(dataRow3["KMBM"]);
                                 if (BeepPlayer.ToBool(dataRow3["YESL"]))
                                 {
-                                    new SessionState(SharedState.ConnectionString).wyq(this.JFPZ, BeepPlayer.EditMode.若为空, code, code);
+                                    new SessionState(SharedState.ConnectionString).UpdateLock(this.JFPZ, BeepPlayer.EditMode.若为空, code, code);
                                 }
                             }
                         }
@@ -396,7 +396,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
                                 string code = BeepPlayer.ToText(dataRow4["KMBM"]);
                                 if (BeepPlayer.ToBool(dataRow4["YESL"]))
                                 {
-                                    new SessionState(SharedState.ConnectionString).wyq(this.JFPZ, BeepPlayer.EditMode.若为空, code, code);
+                                    new SessionState(SharedState.ConnectionString).UpdateLock(this.JFPZ, BeepPlayer.EditMode.若为空, code, code);
                                 }
                             }
                         }

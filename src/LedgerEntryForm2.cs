@@ -837,7 +837,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     SessionState aqag;
                     aqag = new SessionState(SharedState.CurrentSession);
-                    aqag.wyq(_kp, _mode, noAR, noAR);
+                    aqag.UpdateLock(_kp, _mode, noAR, noAR);
                 }
 
                 // _p is set before LoadData so later edits and deletes use the number just saved.
@@ -882,7 +882,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             SessionState iao;
             iao = new SessionState(SharedState.CurrentSession);
             // Stops if another session holds this entry.
-            if (iao.wyq(this, _kp, _mode, _p) == SessionState.SessionMode.Locked)
+            if (iao.CheckLock(this, _kp, _mode, _p) == SessionState.SessionMode.Locked)
             {
                 return;
             }
@@ -1111,7 +1111,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
                 if (Settings2.aiom == Settings2.AppMode.Online)
                 {
-                    iao.wyq(_kp, _mode, noAR, _p);
+                    iao.UpdateLock(_kp, _mode, noAR, _p);
                 }
 
                 _p = noAR;
@@ -1432,7 +1432,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (_mode == BeepPlayer.EditMode.Edit || _mode == BeepPlayer.EditMode.View)
         {
             SessionState apbh = new SessionState(SharedState.CurrentSession);
-            if (apbh.wyq(this, _kp, BeepPlayer.EditMode.Delete, apzr) == SessionState.SessionMode.Locked)
+            if (apbh.CheckLock(this, _kp, BeepPlayer.EditMode.Delete, apzr) == SessionState.SessionMode.Locked)
             {
                 return;
             }
@@ -1466,7 +1466,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
 
                 if (Settings2.aiom == Settings2.AppMode.Online)
                 {
-                    apbh.wyq(_kp, BeepPlayer.EditMode.Delete, apzr, string.Empty);
+                    apbh.UpdateLock(_kp, BeepPlayer.EditMode.Delete, apzr, string.Empty);
                 }
 
                 RefreshListForms();

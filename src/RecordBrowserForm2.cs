@@ -882,7 +882,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         string gubun = index;
         string result = flag;
         SessionState sessionState = new SessionState(SharedState.ConnectionString);
-        if (sessionState.Synchronize(this, result, BeepPlayer.EditMode.Delete, index) == SessionState.SessionMode.Blocked)
+        if (sessionState.CheckLock(this, result, BeepPlayer.EditMode.Delete, index) == SessionState.SessionMode.Blocked)
         {
             return;
         }
@@ -966,7 +966,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
 
             if (Settings2.CurrentAppMode == Settings2.AppMode.Headquarters)
             {
-                sessionState.Synchronize(flag, BeepPlayer.EditMode.Delete, index, string.Empty);
+                sessionState.UpdateLock(flag, BeepPlayer.EditMode.Delete, index, string.Empty);
             }
 
             BeepPlayer.SetProgress(100);

@@ -117,7 +117,7 @@ public sealed class RecordEditDialog : DevExpress.XtraEditors.XtraForm
 
         // The access check runs before any validation; a result of Lihat means view-only rights,
         // and the method returns without a message or any save.
-        hak = lod.CheckAccess(this, "Obx", req, NoObx);
+        hak = lod.CheckLock(this, "Obx", req, NoObx);
         if (hak == SessionState.SessionMode.Lihat)
             return;
 
@@ -161,7 +161,7 @@ public sealed class RecordEditDialog : DevExpress.XtraEditors.XtraForm
                 // In replication mode the change is passed to CheckAccess again, after the audit
                 // entry has been written.
                 if (Settings2.CurrentMode == Settings2.AppMode.Replication)
-                    lod.CheckAccess("Obx", req, NoObx, NoObx);
+                    lod.UpdateLock("Obx", req, NoObx, NoObx);
 
                 TempKemari();
                 MessageBox.Show(string.Format("Sukses memperbarui data terhadap nama barta master [ {0} ] ", txtNamaObx.Text), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);

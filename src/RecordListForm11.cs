@@ -665,7 +665,7 @@ public sealed class RecordListForm11 : XtraForm
         SessionState session = new SessionState(SharedState.ConnectionString);
         // A Locked result means another session holds the record. Nothing is deleted and no audit
         // entry is written.
-        if (session.TryLock(this, key, BeepPlayer.EditMode.Delete, recordId) == SessionState.SessionMode.Locked)
+        if (session.CheckLock(this, key, BeepPlayer.EditMode.Delete, recordId) == SessionState.SessionMode.Locked)
         {
             return;
         }
@@ -694,7 +694,7 @@ public sealed class RecordListForm11 : XtraForm
             EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, key, StringTable.GetString2(-1717054131), string.Empty, recordId, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, reason);
             if (Settings2.CurrentMode == Settings2.AppMode.Central)
             {
-                session.Release(lockKey, BeepPlayer.EditMode.Delete, recordId, string.Empty);
+                session.UpdateLock(lockKey, BeepPlayer.EditMode.Delete, recordId, string.Empty);
                 return;
             }
         }

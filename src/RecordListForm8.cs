@@ -783,7 +783,7 @@ public sealed class RecordListForm8 : XtraForm
 			// The lock is released here only in terminal mode after a successful batch.
 			if (Settings2.Mode == Settings2.AppMode.Terminal)
 			{
-				session.ReleaseLock(sPostFlag, BeepPlayer.EditMode.Delete, sInvCode, string.Empty);
+				session.UpdateLock(sPostFlag, BeepPlayer.EditMode.Delete, sInvCode, string.Empty);
 				return;
 			}
 		}

@@ -395,7 +395,7 @@ public sealed class SalesLedgerForm : XtraForm
         SessionState session = new SessionState(SharedState.ConnectionString);
         // The record lock is checked before confirmation, so a locked record is never offered for
         // deletion.
-        if (session.CheckRecordLock(this, StringTable.GetString2(-1716688989), BeepPlayer.EditMode.Delete, code) == SessionState.SessionMode.Locked)
+        if (session.CheckLock(this, StringTable.GetString2(-1716688989), BeepPlayer.EditMode.Delete, code) == SessionState.SessionMode.Locked)
         {
             return;
         }
@@ -414,7 +414,7 @@ public sealed class SalesLedgerForm : XtraForm
                     // The lock is released only in multi-user mode.
                     if (Settings2.Mode == Settings2.AppMode.MultiUser)
                     {
-                        session.ReleaseRecordLock(StringTable.GetString2(-1716688989), BeepPlayer.EditMode.Delete, code, string.Empty);
+                        session.UpdateLock(StringTable.GetString2(-1716688989), BeepPlayer.EditMode.Delete, code, string.Empty);
                     }
                 }
                 // The view row is removed even if Execute did not return 0. LoadLedger then

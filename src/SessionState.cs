@@ -93,22 +93,6 @@ internal sealed partial class SessionState
 		database.TryExecute(out error);
 	}
 
-	public SessionState.SessionMode TryLock(IWin32Window owner, string docType, BeepPlayer.EditMode editMode, string number) { return CheckLock(owner, docType, editMode, number); }
-	public SessionState.SessionMode CheckRecordLock(IWin32Window owner, string docType, BeepPlayer.EditMode editMode, string number) { return CheckLock(owner, docType, editMode, number); }
-	public SessionState.SessionMode CheckDocumentState(IWin32Window owner, string docType, BeepPlayer.EditMode editMode, string number) { return CheckLock(owner, docType, editMode, number); }
-	public SessionState.SessionMode wyq(IWin32Window owner, string docType, BeepPlayer.EditMode editMode, string number) { return CheckLock(owner, docType, editMode, number); }
-	public SessionState.SessionMode Synchronize(IWin32Window owner, string docType, BeepPlayer.EditMode editMode, string number) { return CheckLock(owner, docType, editMode, number); }
-	public SessionState.SessionMode CheckAccess(IWin32Window owner, string docType, BeepPlayer.EditMode editMode, string number) { return CheckLock(owner, docType, editMode, number); }
-
-	public void Register(string docType, BeepPlayer.EditMode editMode, string number, string previousNumber) { UpdateLock(docType, editMode, number, previousNumber); }
-	public void Release(string docType, BeepPlayer.EditMode editMode, string number, string previousNumber) { UpdateLock(docType, editMode, number, previousNumber); }
-	public void ReleaseLock(string docType, BeepPlayer.EditMode editMode, string number, string previousNumber) { UpdateLock(docType, editMode, number, previousNumber); }
-	public void ReleaseRecordLock(string docType, BeepPlayer.EditMode editMode, string number, string previousNumber) { UpdateLock(docType, editMode, number, previousNumber); }
-	public void PublishDocumentState(string docType, BeepPlayer.EditMode editMode, string number, string previousNumber) { UpdateLock(docType, editMode, number, previousNumber); }
-	public void wyq(string docType, BeepPlayer.EditMode editMode, string number, string previousNumber) { UpdateLock(docType, editMode, number, previousNumber); }
-	public void Synchronize(string docType, BeepPlayer.EditMode editMode, string number, string previousNumber) { UpdateLock(docType, editMode, number, previousNumber); }
-	public void CheckAccess(string docType, BeepPlayer.EditMode editMode, string number, string previousNumber) { UpdateLock(docType, editMode, number, previousNumber); }
-
 	/// <summary>
 	/// An imported row went in: it leaves the import queue (the queue table and its id column are
 	/// the ones the importer reads).
