@@ -1447,7 +1447,7 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
         }
         catch (DataException ex)
         {
-            ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1716608278), barcode),
+            ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716608278), barcode),
                               ex.Message);
             result = false;
         }

@@ -252,7 +252,7 @@ public sealed partial class BillingForm : XtraForm
             this.ReverseDetailPostings(proid, ref tablelist);
             if (this.detailReadFailed)
             {
-                ErrorReporter2.Report(string.Format(StringTable.GetString2(-1717201973), code), errorText);
+                ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717201973), code), errorText);
                 return;
             }
             decimal balance = 0M;
@@ -319,7 +319,7 @@ public sealed partial class BillingForm : XtraForm
             else
             {
                 string message = string.Format(StringTable.GetString2(-1717201973), code);
-                ErrorReporter2.Report(message, errorText);
+                ErrorReporter2.ShowError(message, errorText);
             }
         }
     }

@@ -603,7 +603,7 @@ using System.Windows.Forms;
 					text = string.Format(StringTable.GetString2(-1717059689), code);
 					if (showMessage)
 					{
-						ErrorReporter2.Show(text, errorText);
+						ErrorReporter2.ShowError(text, errorText);
 					}
 					message = errorText;
 				}
@@ -1177,7 +1177,7 @@ using System.Windows.Forms;
 					text = string.Format(StringTable.GetString2(-1717059689), code);
 					if (showMessage)
 					{
-						ErrorReporter2.Show(text, errorText);
+						ErrorReporter2.ShowError(text, errorText);
 					}
 					message = errorText;
 				}

@@ -430,7 +430,7 @@ public sealed partial class BillingForm2 : XtraForm {
 				result = 1;
 				message = text;
 				text = string.Format(StringTable.GetString2(-1717059689), code);
-				ErrorReporter2.Report(text, errorText);
+				ErrorReporter2.ShowError(text, errorText);
 			}
 		} else if (editMode == BeepPlayer.EditMode.Edit) {
 			SessionState session = new SessionState(SharedState.ConnectionString);
@@ -835,7 +835,7 @@ public sealed partial class BillingForm2 : XtraForm {
 				text = string.Format(StringTable.GetString2(-1717059689), code);
 				message = errorText;
 				if (showMessages) {
-					ErrorReporter2.Report(text, errorText);
+					ErrorReporter2.ShowError(text, errorText);
 				}
 			}
 		}

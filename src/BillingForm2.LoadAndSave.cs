@@ -303,7 +303,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)documentCode, string.Empty);
             query.AddToBatch();
             if (reversalFailed) {
-                ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1717201973), displayCode), error);
+                ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717201973), displayCode), error);
                 return;
             }
             int result = query.ExecuteBatch(out error);
@@ -324,7 +324,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
                 return;
             }
             message = string.Format(StringTable.GetString2(-1717201973), displayCode);
-            ErrorReporter2.nkj(message, error);
+            ErrorReporter2.ShowError(message, error);
         }
     }
 

@@ -724,7 +724,7 @@ public sealed partial class CellRulesGridForm : XtraForm
                 return;
             }
             message = string.Format(StringTable.GetString2(-1717201973), documentNo);
-            ErrorReporter2.nkj(message, error);
+            ErrorReporter2.ShowError(message, error);
         }
     }
 

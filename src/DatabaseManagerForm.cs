@@ -196,7 +196,7 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 		{ 
 			EmptyMarker.WriteAudit(EmptyMarker.ReportKind.wmz, string.Empty, StringTable.GetString2(-1716949784), EmptyMarker.AuditSeverity.wsm, Bootstrapper.CurrentUser, Settings2.Remarks, 
 				BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now,AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, this.operatorName);
-			ErrorReporter2.nkj(StringTable.GetString2(-1716949811), error);
+			ErrorReporter2.ShowError(StringTable.GetString2(-1716949811), error);
 		}
 	}
 	#endregion

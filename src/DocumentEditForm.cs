@@ -566,7 +566,7 @@ public sealed class DocumentEditForm : XtraForm
 			result = 1;
 			resultText = string.Format(StringTable.GetString2(-1717494004), documentCode);
 			message = resultText + StringTable.GetString2(-1716771662) + commitError;
-			ErrorReporter2.Report(resultText, commitError);
+			ErrorReporter2.ShowError(resultText, commitError);
 		}
 		return result;
 	}
@@ -1067,7 +1067,7 @@ public sealed class DocumentEditForm : XtraForm
 				this.ResetForm();
 				return;
 			}
-			ErrorReporter2.Report(string.Format(StringTable.GetString2(-1717201973), documentCode), commitError);
+			ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717201973), documentCode), commitError);
 		}
 	}
 	/// <summary>

@@ -330,7 +330,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             {
                 query = null;
                 message = string.Format(StringTable.GetString2(-1717201973), documentText);
-                ErrorReporter2.Show(message, error);
+                ErrorReporter2.ShowError(message, error);
                 return;
             }
             BeepPlayer.SetProgress(50);
@@ -366,7 +366,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             else
             {
                 message = string.Format(StringTable.GetString2(-1717201973), documentText);
-                ErrorReporter2.Show(message, error);
+                ErrorReporter2.ShowError(message, error);
             }
         }
     }

@@ -674,7 +674,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 result = 1;
                 resultMessage = message;
                 message = string.Format(StringTable.GetString2(-1717059689), number);
-                ErrorReporter2.Report(message, errorText);
+                ErrorReporter2.ShowError(message, errorText);
             }
         }
         else if (this.formMode == BeepPlayer.EditMode.Edit)
@@ -1223,7 +1223,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 resultMessage = errorText;
                 if (interactive)
                 {
-                    ErrorReporter2.Report(message, errorText);
+                    ErrorReporter2.ShowError(message, errorText);
                 }
             }
         }

@@ -198,7 +198,7 @@ public sealed class EditForm : DevExpress.XtraEditors.XtraForm
 			}
 			else
 			{
-				ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1716605486), this.txtCode.Text), text);
+				ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716605486), this.txtCode.Text), text);
 			}
 		}
 		else if (this.editMode == BeepPlayer.EditMode.Edit)
@@ -231,7 +231,7 @@ public sealed class EditForm : DevExpress.XtraEditors.XtraForm
 			}
 			else
 			{
-				ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1716605486), this.txtCode.Text), text);
+				ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716605486), this.txtCode.Text), text);
 			}
 		}
 		this.txtCode.Focus();

@@ -459,7 +459,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				// On failure the form stays in its edit mode, and the builder's message is
 				// reported.
 				ls_caption = string.Format("修改汇率理由 \"{0}\" 失败！ ", ls_producttingjia_code);
-				ErrorReporter2.nkj(ls_caption, ls_msg);
+				ErrorReporter2.ShowError(ls_caption, ls_msg);
 			}
 		}
 	}

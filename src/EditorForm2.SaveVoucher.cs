@@ -677,7 +677,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                     editMode = BeepPlayer.EditMode.Edit;
 
                 myStr = string.Format(StringTable.GetString2(-1717059689), voucherCode);
-                ErrorReporter2.Report(myStr, errorText);
+                ErrorReporter2.ShowError(myStr, errorText);
                 aMessage = errorText;
                 rs = 1;
             }
@@ -1342,7 +1342,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 // Edit failures are reported only when messages are wanted. New-voucher failures
                 // are always reported.
                 if (xMessage)
-                    ErrorReporter2.Report(myStr, errorText);
+                    ErrorReporter2.ShowError(myStr, errorText);
                 rs = 1;
             }
 

@@ -234,7 +234,7 @@ public sealed class EntryEditForm2 : XtraForm
                 this.editMode = BeepPlayer.EditMode.Edit;
                 return;
             }
-            ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1716595534), new object[0]), value);
+            ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716595534), new object[0]), value);
             return;
         }
         else
@@ -291,7 +291,7 @@ public sealed class EntryEditForm2 : XtraForm
                     this.editMode = BeepPlayer.EditMode.Edit;
                     return;
                 }
-                ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1716595534), new object[0]), value);
+                ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716595534), new object[0]), value);
             }
             return;
         }

@@ -237,7 +237,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             else
             {
                 ykq = string.Format(StringTable.GetString2( -1717201973), ysq);
-                ErrorReporter2.nkj(ykq, errStr);
+                ErrorReporter2.ShowError(ykq, errStr);
             }
         }
     }       

@@ -344,7 +344,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             else
             {
                 message = string.Format(StringTable.GetString2(-1716604814), nameEdit.Text);
-                ErrorReporter2.Report(message, errorText);
+                ErrorReporter2.ShowError(message, errorText);
                 return;
             }
             #endregion 添加
@@ -510,7 +510,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             else
             {
                 message = string.Format(StringTable.GetString2(-1716604814), nameEdit.Text);
-                ErrorReporter2.Report(message, errorText);
+                ErrorReporter2.ShowError(message, errorText);
             }
             #endregion 修改
         }

@@ -579,7 +579,7 @@ public sealed partial class EntryForm3 : XtraForm
             // On failure the form stays in its current mode and the error is reported with the
             // document reference.
             sResult = string.Format(StringTable.GetString2(-1717201973), sSoPhieu);
-            ErrorReporter2.nkj(sResult, sError);
+            ErrorReporter2.ShowError(sResult, sError);
         }
     }
 

@@ -783,7 +783,7 @@ using System.Windows.Forms;
                     message = errorText;
                     if (showErrors)
                     {
-                        ErrorReporter2.Show(notice, errorText);
+                        ErrorReporter2.ShowError(notice, errorText);
                     }
                     result = 1;
                 }
@@ -1493,7 +1493,7 @@ using System.Windows.Forms;
                     notice = string.Format(StringTable.GetString2(-1717059689), documentNo);
                     if (showErrors)
                     {
-                        ErrorReporter2.Show(notice, errorText);
+                        ErrorReporter2.ShowError(notice, errorText);
                     }
                     result = 1;
                 }

@@ -165,7 +165,7 @@ public sealed partial class EntryForm5
             else
             {
                 message = string.Format(StringTable.GetString2(-1717201973), displayNumber);
-                ErrorReporter2.nkj(message, error);
+                ErrorReporter2.ShowError(message, error);
             }
         }
     }

@@ -693,7 +693,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 // On insert failure the error is always reported and errMgs is left empty. On edit
                 // failure, errMgs gets the raw error and the report appears only when isMessage is
                 // set.
-                ErrorReporter2.Report(_mess, _errMsg);
+                ErrorReporter2.ShowError(_mess, _errMsg);
                 _ret = 1;
             }
         }
@@ -1381,7 +1381,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 errMgs = _errMsg;
                 if (isMessage)
                 {
-                    ErrorReporter2.Report(_mess, _errMsg);
+                    ErrorReporter2.ShowError(_mess, _errMsg);
                 }
                 _ret = 1;
             }

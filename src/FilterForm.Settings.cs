@@ -150,7 +150,7 @@ public sealed partial class FilterForm : XtraForm
             // A failure in Execute, the audit, the cache restart or the message box ends up here.
             // When the failure comes from the audit or a later step, the write may already have
             // happened.
-            ErrorReporter2.Show(StringTable.GetString2(-1716752065), exception.Message);
+            ErrorReporter2.ShowError(StringTable.GetString2(-1716752065), exception.Message);
         }
     }
 

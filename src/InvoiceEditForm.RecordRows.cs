@@ -316,7 +316,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             if (result != 0)
             {
                 message = String.Format(StringTable.GetString2(-1717201973), code);
-                ErrorReporter2.nkj(message, errorText);
+                ErrorReporter2.ShowError(message, errorText);
                 return;
             }
 

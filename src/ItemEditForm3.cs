@@ -93,7 +93,7 @@ public sealed class ItemEditForm3 : XtraForm
 		}
 		if (database.TryExecute(out error) != 0)
 		{
-			ErrorReporter2.Report(name, error);
+			ErrorReporter2.ShowError(name, error);
 			return;
 		}
 		if (editMode == BeepPlayer.EditMode.Edit)

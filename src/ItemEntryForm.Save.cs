@@ -429,7 +429,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             else
             {
                 message = String.Format(StringTable.GetString2(-1716604814), codeTextEdit.Text);
-                ErrorReporter2.Report(message, errorText);
+                ErrorReporter2.ShowError(message, errorText);
             }
         }
         else if (editMode == BeepPlayer.EditMode.Edit)
@@ -617,7 +617,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 else
                 {
                     message = String.Format(StringTable.GetString2(-1716604814), codeTextEdit.Text);
-                    ErrorReporter2.Report(message, errorText);
+                    ErrorReporter2.ShowError(message, errorText);
                 }
 
             #endregion

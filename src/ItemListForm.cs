@@ -307,7 +307,7 @@ public sealed class ItemListForm : XtraForm
 		}
 		catch (DataException ex)
 		{
-			ErrorReporter2.Report(string.Format(StringTable.GetString2(-1716604936), name), ex.Message);
+			ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716604936), name), ex.Message);
 			result = false;
 		}
 		return result;

@@ -429,7 +429,7 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
             }
             catch (DataException ex) 
             {
-                ErrorReporter2.nkj(string.Format(StringTable.acho(-1716535901), textCode), ex.Message);
+                ErrorReporter2.ShowError(string.Format(StringTable.acho(-1716535901), textCode), ex.Message);
             }   
         } 
     }

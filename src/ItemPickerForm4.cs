@@ -658,7 +658,7 @@ public sealed class ItemPickerForm4 : DevExpress.XtraEditors.XtraForm
         catch (DataException ex)
         {
             pesanError = string.Format(StringTable.GetString2(-1716625977), ex.GetErrorCode(), ex.Message);
-            ErrorReporter2.Report(StringTable.GetString2(-1716626013), pesanError);
+            ErrorReporter2.ShowError(StringTable.GetString2(-1716626013), pesanError);
         }
     }
 

@@ -409,7 +409,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
                 this.LoadVouchers();
                 return;
             }
-            ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1717442972), new object[0]), errorText);
+            ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717442972), new object[0]), errorText);
         }
     }
 

@@ -841,7 +841,7 @@ public sealed class LedgerEntryForm : XtraForm
 				this.mode = BeepPlayer.EditMode.Edit;
 			}
 			message = string.Format(StringTable.GetString2(-1717059689), number);
-			ErrorReporter2.Report(message, error);
+			ErrorReporter2.ShowError(message, error);
 			return;
 		}
 		if (this.mode == BeepPlayer.EditMode.Edit)
@@ -1160,7 +1160,7 @@ public sealed class LedgerEntryForm : XtraForm
 				return;
 			}
 			message = string.Format(StringTable.GetString2(-1717059689), number);
-			ErrorReporter2.Report(message, error);
+			ErrorReporter2.ShowError(message, error);
 		}
 	}
 	/// <summary>
@@ -1564,7 +1564,7 @@ public sealed class LedgerEntryForm : XtraForm
 				return;
 			}
 			message = string.Format(StringTable.GetString2(-1717201973), number);
-			ErrorReporter2.Report(message, error);
+			ErrorReporter2.ShowError(message, error);
 		}
 	}
 	/// <summary>

@@ -873,7 +873,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                 _mode = BeepPlayer.EditMode.Edit;
             }
             apzs = string.Format(StringTable.GetString2(-1717059689), noAR);
-            ErrorReporter2.nkj(apzs, errMsg);
+            ErrorReporter2.ShowError(apzs, errMsg);
             return;
         }
 
@@ -1139,7 +1139,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             }
 
             apzs = string.Format(StringTable.GetString2(-1717059689), noAR);
-            ErrorReporter2.nkj(apzs, errMsg);
+            ErrorReporter2.ShowError(apzs, errMsg);
         }
     }
 
@@ -1484,7 +1484,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             }
 
             zak = string.Format(StringTable.GetString2(-1717201973), apzr);
-            ErrorReporter2.nkj(zak, app);
+            ErrorReporter2.ShowError(zak, app);
         }
     }
 

@@ -298,7 +298,7 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
             else
             {
                 issnote = string.Format(StringTable.GetString2(-1716543435), this.txtkodepelanggan.Text);
-                ErrorReporter2.Report(issnote, strErrorMsg);
+                ErrorReporter2.ShowError(issnote, strErrorMsg);
             }
         }
         else if (this.FORM_STATUS == BeepPlayer.EditMode.edit)
@@ -370,7 +370,7 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
             else
             {
                 issnote = string.Format(StringTable.GetString2(-1716543435), strKodePelanggan);
-                ErrorReporter2.Report(issnote, strErrorMsg);
+                ErrorReporter2.ShowError(issnote, strErrorMsg);
             }
         }
 

@@ -503,7 +503,7 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
         else
         {
             editMode = BeepPlayer.EditMode.Saved;
-            ErrorReporter2.ShowErrors("Guardar Información", errors);
+            ErrorReporter2.ShowError("Guardar Información", errors);
         }
     }
     /// <summary>

@@ -503,7 +503,7 @@ public sealed class MonthlyEntryForm : XtraForm
         // again. The grid keeps the user's rows and markers, so another OK click retries them.
         editMode = BeepPlayer.EditMode.Unchanged;
 
-        ErrorReporter2.fnShowException(StringTable.GetString2(-1716741810), strOrderAd001);
+        ErrorReporter2.ShowError(StringTable.GetString2(-1716741810), strOrderAd001);
     }
 
     /// <summary>

@@ -320,7 +320,7 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
         }
         catch (DataException ex)
         {
-            ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1716543800), RoleID), ex.Message);
+            ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716543800), RoleID), ex.Message);
             BoolRes = false;
         }
         return BoolRes;

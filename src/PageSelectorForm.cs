@@ -700,7 +700,7 @@ public sealed class PageSelectorForm : XtraForm
         catch (DataException ex)
         {
             errorText = string.Format(StringTable.GetString2(-1716625977), ex.GetErrorCode(), ex.Message);
-            ErrorReporter2.LogError(StringTable.GetString2(-1716626013), errorText);
+            ErrorReporter2.Log(StringTable.GetString2(-1716626013), errorText);
         }
     }
 

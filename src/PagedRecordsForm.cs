@@ -1465,7 +1465,7 @@ public sealed class PagedRecordsForm : XtraForm
         // to ErrorReporter2, and nothing is thrown to the caller.
         if (builder.ExecuteBatch(out msgs) != 0)
         {
-            ErrorReporter2.Report(string.Format(StringTable.GetString2(-1716969965), recordId), msgs);
+            ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716969965), recordId), msgs);
         }
     }
 
@@ -1487,7 +1487,7 @@ public sealed class PagedRecordsForm : XtraForm
         builder.AddToBatch();
         if (builder.ExecuteBatch(out msgs) != 0)
         {
-            ErrorReporter2.Report(string.Format(StringTable.GetString2(-1716969965), recordId), msgs);
+            ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716969965), recordId), msgs);
         }
     }
 
@@ -1509,7 +1509,7 @@ public sealed class PagedRecordsForm : XtraForm
         builder.AddToBatch();
         if (builder.ExecuteBatch(out msgs) != 0)
         {
-            ErrorReporter2.Report(string.Format(StringTable.GetString2(-1716969965), recordId), msgs);
+            ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716969965), recordId), msgs);
         }
     }
 
@@ -1531,7 +1531,7 @@ public sealed class PagedRecordsForm : XtraForm
         builder.AddToBatch();
         if (builder.ExecuteBatch(out msgs) != 0)
         {
-            ErrorReporter2.Report(string.Format(StringTable.GetString2(-1716969965), recordId), msgs);
+            ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716969965), recordId), msgs);
         }
     }
 
@@ -1553,7 +1553,7 @@ public sealed class PagedRecordsForm : XtraForm
         builder.AddToBatch();
         if (builder.ExecuteBatch(out msgs) != 0)
         {
-            ErrorReporter2.Report(string.Format(StringTable.GetString2(-1716969965), recordId), msgs);
+            ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716969965), recordId), msgs);
         }
     }
     #endregion

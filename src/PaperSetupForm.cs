@@ -193,7 +193,7 @@ public sealed class PaperSetupForm : XtraForm
 		catch (Exception ex)
 		{
 			// A failed save is only reported; the dialog still closes and returns 1.
-			ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1716704717), nameEdit.Text), ex.Message);
+			ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716704717), nameEdit.Text), ex.Message);
 		}
 		// The result code is set after Close; ShowForResult reads it only once ShowDialog has
 		// returned, so 1 still reaches the caller.

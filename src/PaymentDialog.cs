@@ -292,7 +292,7 @@ public sealed class PaymentDialog : XtraForm
 			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Insert, string.Empty, StringTable.GetString2(-1717439596), recordId, code, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleName, System.Windows.Forms.Application.ProductVersion);
 			return;
 		}
-		ErrorReporter2.Show(string.Format(StringTable.GetString2(-1717439628), new object[0]), errorMessage);
+		ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717439628), new object[0]), errorMessage);
 	}
 
 	private decimal GetSavedTotal()

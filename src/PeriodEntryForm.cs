@@ -489,7 +489,7 @@ public sealed class PeriodEntryForm : XtraForm
 		// After a failed save the mode is reset to Browse, so closing the form no longer prompts
 		// about unsaved changes.
 		this.editMode = BeepPlayer.EditMode.Browse;
-		ErrorReporter2.Show(StringTable.GetString2(-1716741810), errors);
+		ErrorReporter2.ShowError(StringTable.GetString2(-1716741810), errors);
 	}
 
 	private void RefreshLockState()

@@ -516,7 +516,7 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception ex)
         {
-            ErrorReporter2.Report("Insert Error!!", ex.Message);
+            ErrorReporter2.ShowError("Insert Error!!", ex.Message);
         }
 	}
 
@@ -782,7 +782,7 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
 			catch (DataException ex)
 			{
 				str = string.Format("SqlNumber: {0}\n\nSqlMessage: {1}", ex.GetErrorNumber(), ex.Message);
-				ErrorReporter2.Report("DELETE FROM MASTER KATEGORI", str);
+				ErrorReporter2.ShowError("DELETE FROM MASTER KATEGORI", str);
 			}
 		}
 	}

@@ -219,7 +219,7 @@ public sealed class ProductCodeEditForm : XtraForm
             else
             {
                 // 数据保存/更新时失败！
-                ErrorReporter2.cs_ProcessError(String.Format(StringTable.GetString2(-1716605251), txtModelID.Text), msg);
+                ErrorReporter2.ShowError(String.Format(StringTable.GetString2(-1716605251), txtModelID.Text), msg);
             }
 
         }
@@ -261,7 +261,7 @@ public sealed class ProductCodeEditForm : XtraForm
             else
             {
                 // 数据保存/更新时失败！
-                ErrorReporter2.cs_ProcessError(String.Format(StringTable.GetString2(-1716605251), txtModelID.Text), msg);
+                ErrorReporter2.ShowError(String.Format(StringTable.GetString2(-1716605251), txtModelID.Text), msg);
             }
         }
         txtModelID.Focus();

@@ -859,7 +859,7 @@ public sealed class ProductSearchForm : DevExpress.XtraEditors.XtraForm
 				// A DataException is reported with its code and message, and the grid is still
 				// refreshed afterwards.
 				message = string.Format(StringTable.GetString2(-1716625977), ex.GetErrorCode(), ex.Message);
-				ErrorReporter2.Report(StringTable.GetString2(-1716626013), message);
+				ErrorReporter2.ShowError(StringTable.GetString2(-1716626013), message);
 			}
 
 			// Refreshing after the delete also moves back to the first page if the current one has

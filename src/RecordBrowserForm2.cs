@@ -949,7 +949,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
 
         if (reversalFailed)
         {
-            ErrorReporter2.Report(string.Format(StringTable.GetString2(-1717201973), gubun), error);
+            ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717201973), gubun), error);
             return;
         }
 
@@ -973,7 +973,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            ErrorReporter2.Report(string.Format(StringTable.GetString2(-1717201973), gubun), error);
+            ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717201973), gubun), error);
         }
     }
 

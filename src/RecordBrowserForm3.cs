@@ -847,7 +847,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 			BeepPlayer.SetProgress(100);
 			return;
 		}
-		ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1717201973), recordId), error);
+		ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717201973), recordId), error);
 	}
 	/// <summary>
 	/// Queues reversal entries for each detail line of the record onto the shared query. If the

@@ -355,7 +355,7 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
             }
             catch (DataException ex)
             {
-                ErrorReporter2.ExceptionError(string.Format("Lỗi phát sinh khi thêm mode39 / Cty {0}", txtMa.Text), ex.Message);
+                ErrorReporter2.ShowError(string.Format("Lỗi phát sinh khi thêm mode39 / Cty {0}", txtMa.Text), ex.Message);
 
                 return;
             }
@@ -440,7 +440,7 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
         }
         catch (DataException ex)
         {
-            ErrorReporter2.ExceptionError(string.Format("Lỗi phát sinh khi thêm mode39 / Cty {0}", txtMa.Text), ex.Message);
+            ErrorReporter2.ShowError(string.Format("Lỗi phát sinh khi thêm mode39 / Cty {0}", txtMa.Text), ex.Message);
 
             return;
         }

@@ -1895,7 +1895,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                 resultMessage = errorText;
 
                 message = string.Format(StringTable.GetString2(-1717059689), reference);
-                ErrorReporter2.Report(message, errorText);
+                ErrorReporter2.ShowError(message, errorText);
             }
         }
         else if (this.editMode == BeepPlayer.EditMode.Edit)
@@ -2363,7 +2363,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                 message = string.Format(StringTable.GetString2(-1717059689), reference);
                 if (interactive)
                 {
-                    ErrorReporter2.Report(message, errorText);
+                    ErrorReporter2.ShowError(message, errorText);
                 }
             }
         }
@@ -3034,7 +3034,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             else
             {
                 message = string.Format(StringTable.GetString2(-1717201973), reference);
-                ErrorReporter2.Report(message, errorText);
+                ErrorReporter2.ShowError(message, errorText);
             }
         }
     }

@@ -170,7 +170,7 @@ public sealed class RecordEditForm5 : XtraForm
 			}
 			else
 			{
-                ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1716543435), textKode.Text), result);
+                ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716543435), textKode.Text), result);
 			}
 		}
 		else if (activeMode == BeepPlayer.EditMode.Ubah)
@@ -210,7 +210,7 @@ public sealed class RecordEditForm5 : XtraForm
 			}
 			else
 			{
-                ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1716543435), textKode.Text), result);
+                ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716543435), textKode.Text), result);
 			}
 		}
 

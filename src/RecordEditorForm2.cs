@@ -177,7 +177,7 @@ public sealed class RecordEditorForm2 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                ErrorReporter2.ErrorMessageBox(string.Format(StringTable.GetString2(-1716544790), txtCenCode.Text), strMsgError);
+                ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716544790), txtCenCode.Text), strMsgError);
             }
         }
         else if (editMode == BeepPlayer.EditMode.Edit)
@@ -217,7 +217,7 @@ public sealed class RecordEditorForm2 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                ErrorReporter2.ErrorMessageBox(string.Format(StringTable.GetString2(-1716544790), txtCenCode.Text), strMsgError);
+                ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716544790), txtCenCode.Text), strMsgError);
             }
         }
         txtCenCode.Focus();

@@ -419,7 +419,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
         }
         catch (System.Data.DataException ex)
 		{
-			ErrorReporter2.Report(string.Format("Error Name = {0}",name), ex.Message);
+			ErrorReporter2.ShowError(string.Format("Error Name = {0}",name), ex.Message);
 			deleted = false;
 		}
 

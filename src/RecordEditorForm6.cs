@@ -589,7 +589,7 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
         }
         catch (DataException ex)
         {
-            ErrorReporter2.WriteErrorLog(string.Format(StringTable.GetString2(-1716548369), cashier_code), ex.Message);
+            ErrorReporter2.Log(string.Format(StringTable.GetString2(-1716548369), cashier_code), ex.Message);
         }
 
         return status;

@@ -292,7 +292,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
                                         , BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, zYmd);
         }
         catch (DataException ex) {
-            ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1716604936), zCode), ex.Message);
+            ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716604936), zCode), ex.Message);
             zIsOk = false;
         }
 

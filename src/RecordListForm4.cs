@@ -445,7 +445,7 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
       // A row counts as deleted only when Execute returns zero without a DataException; the audit
       // entry is written only in that case too.
     }catch (DataException ex) {
-      ErrorReporter2.Report(string.Format(
+      ErrorReporter2.ShowError(string.Format(
       "Fail code [{0}]", code), ex.Message);
       deleted=false;
     }

@@ -699,7 +699,7 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
             EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, string.Empty, StringTable.GetString2(-1717045965), string.Empty, code, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, note);
             return;
         }
-        ErrorReporter2.Report(string.Format(StringTable.GetString2(-1717201973), code), strResult);
+        ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717201973), code), strResult);
     }
 
     /// <summary>

@@ -762,7 +762,7 @@ public sealed class RecordListForm8 : XtraForm
 		this.AppendDetailReversal(sInvCode, ref builder);
 		if (!this.detailReadSucceeded)
 		{
-			ErrorReporter2.Report(string.Format(StringTable.GetString2(-1717201973), sInvCode), text);
+			ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717201973), sInvCode), text);
 			return;
 		}
 		BeepPlayer.SetProgress(30);
@@ -789,7 +789,7 @@ public sealed class RecordListForm8 : XtraForm
 		}
 		else
 		{
-			ErrorReporter2.Report(string.Format(StringTable.GetString2(-1717201973), sInvCode), text);
+			ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717201973), sInvCode), text);
 		}
 	}
     

@@ -417,7 +417,7 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
         catch (DataException er )
         {
             ret_value = string.Format("Error:{0}; msg->{1}", er.errNumber(), er.Message);
-            ErrorReporter2.Alert("pos", ret_value);
+            ErrorReporter2.ShowError("pos", ret_value);
         }
     }
     /// <summary>

@@ -792,7 +792,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
         query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), code, string.Empty);
 
         query.AddToBatch();
-        if (reversalFailed) { ErrorReporter2.Report(string.Format(StringTable.GetString2(-1717201973), recordCode), error); return; }
+        if (reversalFailed) { ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717201973), recordCode), error); return; }
         int result = query.ExecuteBatch(out error);
         query = null;
         BeepPlayer.SetProgress(100);
@@ -803,7 +803,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            ErrorReporter2.Report(string.Format(StringTable.GetString2(-1717201973), recordCode), error);
+            ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717201973), recordCode), error);
         }
     }
 

@@ -703,7 +703,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception ex)
         {
-            ErrorReporter2.Report(StringTable.GetString2(-1716520052), ex.Message);
+            ErrorReporter2.ShowError(StringTable.GetString2(-1716520052), ex.Message);
         }
     }
 

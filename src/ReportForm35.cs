@@ -312,7 +312,7 @@ public sealed class ReportForm35 : XtraForm
             return;
         }
 
-        ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1717437961)), returnValue);
+        ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717437961)), returnValue);
     }
 
     /// <summary>
@@ -348,7 +348,7 @@ public sealed class ReportForm35 : XtraForm
 
         if (sqlQuery.ExecuteBatch(out returnValue) != 0)
         {
-            ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1717437971)), returnValue);
+            ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717437971)), returnValue);
             return;
         }
     }

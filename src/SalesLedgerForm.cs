@@ -426,7 +426,7 @@ public sealed class SalesLedgerForm : XtraForm
             catch (DataException ex)
             {
                 message = string.Format(StringTable.GetString2(-1716625977), ex.GetErrorCode(), ex.Message);
-                ErrorReporter2.Report(StringTable.GetString2(-1716626013), message);
+                ErrorReporter2.ShowError(StringTable.GetString2(-1716626013), message);
             }
         }
     }

@@ -385,7 +385,7 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
                 MessageBox.Show(string.Format(StringTable.GetString2(-1716598210), this.txtCode.Text), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1716598261), this.txtCode.Text), errorMessage);
+            ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716598261), this.txtCode.Text), errorMessage);
             return;
         }
         if (this.editMode == BeepPlayer.EditMode.ModifyData)
@@ -450,7 +450,7 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
             }
             // On failure, the mode and the grid are left as they were so the user can correct and
             // save again.
-            ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1716598261), this.txtCode.Text), errorMessage);              
+            ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716598261), this.txtCode.Text), errorMessage);              
         }
     }
 
@@ -743,7 +743,7 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
                 editMode = BeepPlayer.EditMode.ModifyData;
             return;
         }
-        ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1716595534)), errorMessage);
+        ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716595534)), errorMessage);
     }
     /// <summary>
     /// 事件 - 列顯示時

@@ -630,7 +630,7 @@ public sealed class ConnectionSetupForm : DevExpress.XtraEditors.XtraForm
 		}
 		catch (Exception ae)
 		{
-			ErrorReporter2.nkj("Insert or Update Machine Setting", ae.Message);
+			ErrorReporter2.ShowError("Insert or Update Machine Setting", ae.Message);
 		}
 
 	}

@@ -471,7 +471,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
             EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Void, moduleKey, StringTable.GetString2(-1717489140), string.Empty, transactionId, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, user);
             return;
         }
-        ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1717489873)), errorText);
+        ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717489873)), errorText);
     }
     private void ButtonPrintClick(object sender, EventArgs e)
     {

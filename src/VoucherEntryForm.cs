@@ -1527,7 +1527,7 @@ public sealed class VoucherEntryForm : XtraForm
             }
             else
             {
-                ErrorReporter2.nkj(string.Format(StringTable.GetString2(-1717489873)), errorText);
+                ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717489873)), errorText);
             }
         }
     }
