@@ -12,14 +12,4 @@ internal sealed class DataException : System.Data.DataException
     {
         return HResult;
     }
-
-    public int GetErrorNumber() { return GetErrorCode(); }
-
-    public int ErrorCode() { return GetErrorCode(); }
-
-    public int GetCode() { return GetErrorCode(); }
-
-    public int errNumber() { return GetErrorCode(); }
-
-    public int ajsn() { return GetErrorCode(); }
 }

@@ -275,7 +275,7 @@ public sealed partial class ExcelImportForm : XtraForm
 		catch (DataException ex)
 		{
 			// The formatted message is built but never used, so a failed delete is not logged.
-			string.Format(StringTable.GetString2(-1716625977), ex.ajsn(), ex.Message);
+			string.Format(StringTable.GetString2(-1716625977), ex.GetErrorCode(), ex.Message);
 		}
 	}
 

@@ -592,7 +592,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
             }
             catch (DataException dbError)
             {
-                pesan = String.Format(StringTable.GetString2(-1716625977), dbError.GetCode(), dbError.Message);
+                pesan = String.Format(StringTable.GetString2(-1716625977), dbError.GetErrorCode(), dbError.Message);
                 ErrorReporter2.Log(StringTable.GetString2(-1716626013), pesan);
             }
         }

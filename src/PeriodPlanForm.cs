@@ -781,7 +781,7 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
 			}
 			catch (DataException ex)
 			{
-				str = string.Format("SqlNumber: {0}\n\nSqlMessage: {1}", ex.GetErrorNumber(), ex.Message);
+				str = string.Format("SqlNumber: {0}\n\nSqlMessage: {1}", ex.GetErrorCode(), ex.Message);
 				ErrorReporter2.ShowError("DELETE FROM MASTER KATEGORI", str);
 			}
 		}

@@ -986,7 +986,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         }
         catch (DataException x)
         {
-            message = string.Format(StringTable.GetString2(-1716625977), x.ajsn(), x.Message);
+            message = string.Format(StringTable.GetString2(-1716625977), x.GetErrorCode(), x.Message);
             ErrorReporter2.ShowError(StringTable.GetString2(-1716626013), message);
         }
     }

@@ -652,7 +652,7 @@ public sealed class RecordListForm12 : XtraForm
         }
         catch (DataException ex)
         {
-            message = String.Format("Error No:[{0}] {1}", ex.GetErrorNumber(), ex.Message);
+            message = String.Format("Error No:[{0}] {1}", ex.GetErrorCode(), ex.Message);
             ErrorReporter2.Log(StringTable.GetString2(-1716626013), message);
             result = false;
         }

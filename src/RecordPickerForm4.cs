@@ -416,7 +416,7 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
         }
         catch (DataException er )
         {
-            ret_value = string.Format("Error:{0}; msg->{1}", er.errNumber(), er.Message);
+            ret_value = string.Format("Error:{0}; msg->{1}", er.GetErrorCode(), er.Message);
             ErrorReporter2.ShowError("pos", ret_value);
         }
     }

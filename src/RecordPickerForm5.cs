@@ -531,7 +531,7 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
         }
         catch (DataException er)
         {
-            errorMsg = string.Format(StringTable.GetString2(-1716625977), er.ajsn(), er.Message);
+            errorMsg = string.Format(StringTable.GetString2(-1716625977), er.GetErrorCode(), er.Message);
             ErrorReporter2.ShowError(StringTable.GetString2(-1716626013), errorMsg);
         }
     }

@@ -141,7 +141,7 @@ public sealed class ReportForm32 : XtraForm
 			}
 			catch (DataException ex)
 			{
-				text2 = string.Format("AddressBook : DeleteData > Error : {0} : {1}", ex.ErrorCode(), ex.Message);
+				text2 = string.Format("AddressBook : DeleteData > Error : {0} : {1}", ex.GetErrorCode(), ex.Message);
 				ErrorReporter2.Log("Con_DataBase", text2);
 			}
 			// The grid reloads after every confirmed delete attempt, whether it succeeded or was
