@@ -483,7 +483,7 @@ using System.Windows.Forms;
 				// saved code, linked records are moved to the new code in the same batch.
 				if (!accountCode.Equals(code))
 				{
-					groupProfile.RenameCode(accountCode, code, ref insertQuery);
+					groupProfile.AppendRecordParams(accountCode, code, ref insertQuery);
 				}
 				SaveRowChanges(ref insertQuery);
 				// savedAdjustment remembers the adjustment now posted to the customer balance. A
@@ -1058,7 +1058,7 @@ using System.Windows.Forms;
 				existingRows = null;
 				if (!accountCode.Equals(code))
 				{
-					groupProfile.RenameCode(accountCode, code, ref updateQuery);
+					groupProfile.AppendRecordParams(accountCode, code, ref updateQuery);
 				}
 				// The previously posted adjustment is reversed before the current one is added, so
 				// the customer balance moves only by the difference. For example, a saved 20 and a

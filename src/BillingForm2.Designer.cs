@@ -364,7 +364,7 @@ public sealed partial class BillingForm2 : XtraForm {
 				}
 			}
 			if (!currentGroup.Equals(code)) {
-				codeRegistry.RenameCode(currentGroup, code, ref insertQuery);
+				codeRegistry.AppendRecordParams(currentGroup, code, ref insertQuery);
 			}
 			PostAllEntries(ref insertQuery);
 			PostTransactions(ref insertQuery, code);
@@ -762,7 +762,7 @@ public sealed partial class BillingForm2 : XtraForm {
 				}
 			}
 			if (!currentGroup.Equals(code)) {
-				codeRegistry.RenameCode(currentGroup, code, ref updateQuery);
+				codeRegistry.AppendRecordParams(currentGroup, code, ref updateQuery);
 			}
 			PostAllEntries(ref updateQuery);
 			PostTransactions(ref updateQuery, code);

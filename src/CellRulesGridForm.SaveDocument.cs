@@ -444,7 +444,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             // code are moved to the new one inside the same batch.
             if (!refNo.Equals(TEME))
             {
-                profileStore.RenameReferences(refNo, TEME, ref insertQuery);
+                profileStore.AppendRecordParams(refNo, TEME, ref insertQuery);
             }
             WriteLedgerLines(ref insertQuery);
             if (Settings2.PostingMode == Settings2.ConfigMode.General)
@@ -1101,7 +1101,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             // update.
             if (!refNo.Equals(TEME))
             {
-                profileStore.RenameReferences(refNo, TEME, ref updateQuery);
+                profileStore.AppendRecordParams(refNo, TEME, ref updateQuery);
             }
             WriteLedgerLines(ref updateQuery);
             if (Settings2.PostingMode == Settings2.ConfigMode.General)

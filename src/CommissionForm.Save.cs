@@ -313,7 +313,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             // one.
             if (!customerName.Equals(inputCode))
             {
-                accessPolicy.UpdateReferences(customerName, inputCode, ref objDataInsert);
+                accessPolicy.AppendRecordParams(customerName, inputCode, ref objDataInsert);
             }
             // The ledger entry is posted only for a positive other amount. Zero posts nothing.
             if (otherAmount > decimal.Zero)
@@ -547,7 +547,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
             if (!customerName.Equals(inputCode))
             {
-                accessPolicy.UpdateReferences(customerName, inputCode, ref objDataUpdate);
+                accessPolicy.AppendRecordParams(customerName, inputCode, ref objDataUpdate);
             }
             // Entries kept under the old number are removed before the other amount is posted
             // again. This keeps the document from holding two entries after repeated saves.

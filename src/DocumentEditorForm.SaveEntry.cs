@@ -574,7 +574,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             // number are renamed inside the same batch.
             if (!this.searchText.Equals(number))
             {
-                this.connectionHelper.RenameReferences(this.searchText, number, ref query);
+                this.connectionHelper.AppendRecordParams(this.searchText, number, ref query);
             }
             this.PostPendingLines(ref query);
             this.PostOpeningBalances(ref query, number);
@@ -1117,7 +1117,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             // used in the header WHERE clause.
             if (!this.searchText.Equals(number))
             {
-                this.connectionHelper.RenameReferences(this.searchText, number, ref query);
+                this.connectionHelper.AppendRecordParams(this.searchText, number, ref query);
             }
             this.PostPendingLines(ref query);
             this.PostOpeningBalances(ref query, number);

@@ -495,7 +495,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
             // A voucher created under a provisional name is renamed in the same batch.
             if (!defaultName.Equals(voucherCode))
-                codeStore.RenameCode(defaultName, voucherCode, ref insertQuery);
+                codeStore.AppendRecordParams(defaultName, voucherCode, ref insertQuery);
 
             // A failed posting returns before Execute, so none of the queued commands are sent.
             if (PostEntries(ref insertQuery) == -1)
@@ -1152,7 +1152,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 BeepPlayer.SetProgress(100);
 
             if (!defaultName.Equals(voucherCode))
-                codeStore.RenameCode(defaultName, voucherCode, ref updateQuery);
+                codeStore.AppendRecordParams(defaultName, voucherCode, ref updateQuery);
 
             // Entries are reposted only when some row change requires it. A failure returns before
             // anything is sent.

@@ -720,7 +720,7 @@ public sealed partial class EditorForm2
     /// </summary>
     private void LoadDefaultCode()
     {
-        codeEdit.Text = codeStore.NextCode();
+        codeEdit.Text = codeStore.ReadStoredValue();
         defaultName = codeEdit.Text;
     }
 

@@ -343,7 +343,7 @@ public sealed partial class EntryEditForm : XtraForm
             // old code are renamed in the same transaction.
             if (!currentCode2.Equals(document))
             {
-                reportPrinter.RenameReferences(currentCode2, document, ref insertBuilder);
+                reportPrinter.AppendRecordParams(currentCode2, document, ref insertBuilder);
             }
 
             // ExecuteBatch returns 0 on success. The builder is dropped afterwards in either case; a
@@ -631,7 +631,7 @@ public sealed partial class EntryEditForm : XtraForm
             // and all of it commits together.
             if (!currentCode2.Equals(document))
             {
-                reportPrinter.RenameReferences(currentCode2, document, ref updateBuilder);
+                reportPrinter.AppendRecordParams(currentCode2, document, ref updateBuilder);
             }
 
             result = updateBuilder.ExecuteBatch(out error);

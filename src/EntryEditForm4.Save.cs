@@ -421,7 +421,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			// the related records are renamed inside the same batch.
 			if (!this.currency.Equals(documentNo))
 			{
-				this.SessionState.RenameDocument(this.currency, documentNo, ref insertQuery);
+				this.SessionState.AppendRecordParams(this.currency, documentNo, ref insertQuery);
 			}
 			this.PostDocumentLines(ref insertQuery);
 			this.SyncAccountBalances(ref insertQuery, documentNo);
@@ -925,7 +925,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			savedLines = null;
 			if (!this.currency.Equals(documentNo))
 			{
-				this.SessionState.RenameDocument(this.currency, documentNo, ref updateQuery);
+				this.SessionState.AppendRecordParams(this.currency, documentNo, ref updateQuery);
 			}
 			this.PostDocumentLines(ref updateQuery);
 			this.SyncAccountBalances(ref updateQuery, documentNo);

@@ -652,7 +652,7 @@ public sealed partial class EntryForm3 : XtraForm
     /// </summary>
     private void AssignNewNumber()
     {
-        this.referenceEdit.Text = this.recordLocker.NextDocumentNumber();
+        this.referenceEdit.Text = this.recordLocker.ReadStoredValue();
         this.currentFile = this.referenceEdit.Text;
     }
 

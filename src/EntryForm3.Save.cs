@@ -432,7 +432,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             // batch.
             if (!currentFile.Equals(documentNumber))
             {
-                recordLocker.ChangeDocumentNumber(currentFile, documentNumber, ref insertQuery);
+                recordLocker.AppendRecordParams(currentFile, documentNumber, ref insertQuery);
             }
 
             // A -1 from the related-records step stops the save before commit, so nothing queued
@@ -1135,7 +1135,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             // the new number.
             if (!currentFile.Equals(documentNumber))
             {
-                recordLocker.ChangeDocumentNumber(currentFile, documentNumber, ref updateQuery);
+                recordLocker.AppendRecordParams(currentFile, documentNumber, ref updateQuery);
             }
 
             if (PostLines(ref updateQuery) == -1)

@@ -608,7 +608,7 @@ using System.Windows.Forms;
                 // the batch.
                 if (!currentFile.Equals(documentNo))
                 {
-                    recordLocker.RenameReferences(currentFile, documentNo, ref insertQuery);
+                    recordLocker.AppendRecordParams(currentFile, documentNo, ref insertQuery);
                 }
                 // AppendStockChecks returns -1 to abort. The half-built batch is then discarded
                 // and nothing is written.
@@ -1321,7 +1321,7 @@ using System.Windows.Forms;
                 savedLines = null;
                 if (!currentFile.Equals(documentNo))
                 {
-                    recordLocker.RenameReferences(currentFile, documentNo, ref updateQuery);
+                    recordLocker.AppendRecordParams(currentFile, documentNo, ref updateQuery);
                 }
                 // The stock check is skipped when no row changed stock, so an unchanged document
                 // can be saved even if stock has since gone short.

@@ -74,7 +74,7 @@ public sealed partial class EntryForm5
 
             if (this.documentNumberEdit.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
             {
-                this.recordLoader.alkb(displayNumber);
+                this.recordLoader.SaveValue(displayNumber);
             }
 
             this.editMode = BeepPlayer.EditMode.View;
@@ -155,7 +155,7 @@ public sealed partial class EntryForm5
 
                 if (this.documentNumberEdit.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
                 {
-                    this.recordLoader.alkb(displayNumber);
+                    this.recordLoader.SaveValue(displayNumber);
                 }
 
                 this.editMode = BeepPlayer.EditMode.View;

@@ -458,7 +458,7 @@ public sealed partial class EntryForm5 : XtraForm
 
 	private void LoadDefaultCode()
 	{
-		documentNumberEdit.Text = recordLoader.NextNumber();
+		documentNumberEdit.Text = recordLoader.ReadStoredValue();
 		documentNumber = documentNumberEdit.Text;
 	}
 

@@ -519,7 +519,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             // related records are renamed within the same batch.
             if (!documentNumber.Equals(_docNo))
             {
-                recordLoader.RenameDocument(documentNumber, _docNo, ref _insert);
+                recordLoader.AppendRecordParams(documentNumber, _docNo, ref _insert);
             }
             PostCalcRows(ref _insert);
             PostDetailRows(ref _insert);
@@ -1225,7 +1225,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 
             if (!documentNumber.Equals(_docNo))
             {
-                recordLoader.RenameDocument(documentNumber, _docNo, ref _update);
+                recordLoader.AppendRecordParams(documentNumber, _docNo, ref _update);
             }
             PostCalcRows(ref _update);
             PostDetailRows(ref _update);

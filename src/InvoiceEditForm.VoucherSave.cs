@@ -465,7 +465,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // generation.
             if (recordCode.Equals(code) == false)
             {
-                codeGenerator.RenameCode(recordCode, code, ref insertQuery);
+                codeGenerator.AppendRecordParams(recordCode, code, ref insertQuery);
             }
             WriteGridChanges(ref insertQuery);
 
@@ -1099,7 +1099,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             savedRows = null;
             if (recordCode.Equals(code) == false)
             {
-                codeGenerator.RenameCode(recordCode, code, ref updateQuery);
+                codeGenerator.AppendRecordParams(recordCode, code, ref updateQuery);
             }
 
             WriteGridChanges(ref updateQuery);

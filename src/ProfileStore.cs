@@ -153,15 +153,4 @@ internal sealed class ProfileStore
         _str = null;
         return _ref;
     }
-
-    // The callers' names for the jobs above.
-    public string NextCode() { return ReadStoredValue(); }
-    public string NextDocumentNumber() { return ReadStoredValue(); }
-    public string NextNumber() { return ReadStoredValue(); }
-    public void alkb(string newValue) { SaveValue(newValue); }
-    public void ChangeDocumentNumber(string oldValue, string newValue, ref QueryBuilder2 dataMgr) { AppendRecordParams(oldValue, newValue, ref dataMgr); }
-    public void RenameCode(string oldValue, string newValue, ref QueryBuilder2 dataMgr) { AppendRecordParams(oldValue, newValue, ref dataMgr); }
-    public void RenameDocument(string oldValue, string newValue, ref QueryBuilder2 dataMgr) { AppendRecordParams(oldValue, newValue, ref dataMgr); }
-    public void RenameReferences(string oldValue, string newValue, ref QueryBuilder2 dataMgr) { AppendRecordParams(oldValue, newValue, ref dataMgr); }
-    public void UpdateReferences(string oldValue, string newValue, ref QueryBuilder2 dataMgr) { AppendRecordParams(oldValue, newValue, ref dataMgr); }
 }
