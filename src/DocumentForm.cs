@@ -397,7 +397,7 @@ public sealed class DocumentForm : DevExpress.XtraEditors.XtraForm
             holdText = holdText + line + Environment.NewLine;
         }
 
-        FileWriter.Send(_getSubPrinterFile, holdText);
+        FileWriter.WriteText(_getSubPrinterFile, holdText);
     }
 
     private void iCancel(object sender, EventArgs e)

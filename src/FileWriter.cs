@@ -18,7 +18,4 @@ public static class FileWriter
         }
     }
 
-    public static void WriteRaw(string port, string text) { WriteText(port, text); }
-    public static void sca(string port, string text) { WriteText(port, text); }
-    public static void Send(string port, string text) { WriteText(port, text); }
 }

@@ -763,7 +763,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
                     if (drawerPortCombo.Text.Equals(StringTable.GetString2(-1716521053)))
                     {
                         celler = ConfigLoader.DecodeFieldOne();
-                        FileWriter.WriteRaw(vtest, celler);
+                        FileWriter.WriteText(vtest, celler);
                     }
                     else
                     {
@@ -880,13 +880,13 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
             // at all.
             if (vm != null)
             {
-                FileWriter.WriteRaw(vtest, vm);
+                FileWriter.WriteText(vtest, vm);
             }
         }
         #endregion
 
         // v2 is written even when no model matched and celler is empty.
-        FileWriter.WriteRaw(vtest, v2);
+        FileWriter.WriteText(vtest, v2);
     }
 
     private void NumeratorEditButtonClick(object sender, System.EventArgs e)

@@ -1099,13 +1099,13 @@ public sealed class ReportForm35 : XtraForm
             strKeluar = strKeluar + intLoop + "\n";
         }
 
-        FileWriter.sca(printerName, strKeluar);
+        FileWriter.WriteText(printerName, strKeluar);
 
         if (printerModel.EndsWith(StringTable.GetString2(-1716521592)))
         {
             string circum = ConfigLoader.DecodeFieldTwo();
 
-            FileWriter.sca(printerName, circum);
+            FileWriter.WriteText(printerName, circum);
         }
     }
 

@@ -2213,13 +2213,13 @@ internal sealed class ReportPrinter3
             printer.SetTargetWidth((double)Settings2.PageSize);
             Image logo = SettingsStore.FooterImage;
             string logoText = printer.ConvertImageToPrintText(logo);
-            FileWriter.WriteRaw(printerName, logoText);
+            FileWriter.WriteText(printerName, logoText);
         }
-        FileWriter.WriteRaw(printerName, output);
+        FileWriter.WriteText(printerName, output);
         if (printerType.EndsWith(Str(-1716521592)))
         {
             string cutCommand = ConfigLoader.DecodeFieldTwo();
-            FileWriter.WriteRaw(printerName, cutCommand);
+            FileWriter.WriteText(printerName, cutCommand);
         }
     }
 

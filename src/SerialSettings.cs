@@ -293,7 +293,7 @@ internal sealed class SerialSettings
 
 			repeat = BuildTemplate() + BuildCommand(LeadingField, leading) + BuildCommand(TrailingField, trailing);
 
-			FileWriter.sca(PortName, repeat);
+			FileWriter.WriteText(PortName, repeat);
 
 			#endregion
 		}
@@ -331,7 +331,7 @@ internal sealed class SerialSettings
 		{
 			#region *** USB ***
 
-			FileWriter.sca(PortName, BuildTemplate());
+			FileWriter.WriteText(PortName, BuildTemplate());
 
 			#endregion
 		}
