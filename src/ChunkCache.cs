@@ -242,7 +242,7 @@ internal sealed partial class ChunkCache
 				// smaller store leaves the old bytes in place.
 				if (w.Data.Length < count)// サイズの変化に合わせて再作成
 				{
-					w.adiz(buffer, offset, count, complete);
+					w.Fill(buffer, offset, count, complete);
 				}
 			}
 			else
@@ -336,10 +336,10 @@ internal sealed partial class ChunkCache
 
 		public CachedBlock(byte[] source, int offset, int count, bool complete)
 		{
-			adiz(source, offset, count, complete);
+			Fill(source, offset, count, complete);
 		}
 
-		public void adiz(byte[] source, int offset, int count, bool complete)
+		public void Fill(byte[] source, int offset, int count, bool complete)
 		{
 			Data = new byte[count];
 			Buffer.BlockCopy(source, offset, Data, 0, count);

@@ -76,7 +76,7 @@ internal sealed partial class StatusUpdater
 		// itself does nothing.
 		if (_statusLabel.InvokeRequired)
 			_statusLabel.Invoke(new
-				StatusUpdateHandler(t.adjq));
+				StatusUpdateHandler(t.ShowText));
 	}
 
 	private sealed partial class UpdateState
@@ -85,7 +85,7 @@ internal sealed partial class StatusUpdater
 		public string Text;
 
 		/// <summary>Shows Text on the owner's status label; runs on the label's thread.</summary>
-		public void adjq()
+		public void ShowText()
 		{
 			Owner._statusLabel.Text = Text;
 		}
