@@ -44,6 +44,6 @@ internal sealed class ThreadExceptionHandler
         lString += StringTable.GetString2(-1717175961) + exception.Message;
         lString += StringTable.GetString2(-1716527371) + exception.GetType();
         lString += StringTable.GetString2(-1717175974) + exception.StackTrace;
-        return new ErrorReporter {edk = lString}.anmv();
+        return new ErrorReporter {ReportText = lString}.ShowReport();
     }
 }
