@@ -41,7 +41,7 @@ internal sealed class BufferSegment
     /// <summary>
     /// The number of bits of the magnitude: 1024 for a 1024-bit modulus, 0 for zero.
     /// </summary>
-    public int anvc()
+    public int BitLength()
     {
         BigInteger magnitude = BigInteger.Abs(value);
         int bits = 0;
@@ -56,17 +56,17 @@ internal sealed class BufferSegment
     /// <summary>
     /// The number of bytes of the unsigned big-endian magnitude, without leading zeros.
     /// </summary>
-    public int lbr()
+    public int ByteLength()
     {
-        return (anvc() + 7) / 8;
+        return (BitLength() + 7) / 8;
     }
 
     /// <summary>
     /// Writes the unsigned big-endian magnitude at offset and returns the number of bytes written.
     /// </summary>
-    public int lbo(byte[] output, int offset)
+    public int WriteTo(byte[] output, int offset)
     {
-        int length = lbr();
+        int length = ByteLength();
         byte[] little = BigInteger.Abs(value).ToByteArray();
         for (int i = 0; i < length; i++)
         {
@@ -78,7 +78,7 @@ internal sealed class BufferSegment
     /// <summary>
     /// This value raised to exponent, modulo modulus.
     /// </summary>
-    public BufferSegment lbo(BufferSegment exponent, BufferSegment modulus)
+    public BufferSegment ModPow(BufferSegment exponent, BufferSegment modulus)
     {
         BigInteger result = BigInteger.ModPow(value, exponent.value, modulus.value);
         if (result.Sign < 0)

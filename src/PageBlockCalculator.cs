@@ -14,7 +14,7 @@ internal sealed class PageBlockCalculator
     public void Initialize(bool forEncryption, CipherParameters parameters)
     {
         this.parameters = parameters;
-        blockBits = this.parameters.GetModulus().anvc();
+        blockBits = this.parameters.GetModulus().BitLength();
         SetHeaderLength(ComputeHeaderLength(blockBits, forEncryption));
         SetTrailerLength(ComputeTrailerLength(blockBits, forEncryption));
     }
@@ -70,15 +70,15 @@ internal sealed class PageBlockCalculator
     /// </summary>
     public int WriteTrailer(BufferSegment segment, byte[] output, int offset)
     {
-        int padding = GetTrailerLength() - segment.lbr();
+        int padding = GetTrailerLength() - segment.ByteLength();
         Array.Clear(output, offset, padding);
         offset += padding;
-        segment.lbo(output, offset);
+        segment.WriteTo(output, offset);
         return GetTrailerLength();
     }
 
     public BufferSegment PadSegment(BufferSegment segment)
     {
-        return segment.lbo(parameters.GetExponent(), parameters.GetModulus());
+        return segment.ModPow(parameters.GetExponent(), parameters.GetModulus());
     }
 }

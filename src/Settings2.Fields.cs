@@ -611,7 +611,7 @@ internal sealed class FallbackTransform : IBlockTransform, IDisposable
         this.useManaged = true;
         // Both block sizes are fixed at construction from this bit count and never change, even
         // after a fallback.
-        int bits = parameters.GetModulus().anvc();
+        int bits = parameters.GetModulus().BitLength();
         inputBlockSize = ComputeInputBlockSize(bits, encrypting);
         outputBlockSize = ComputeOutputBlockSize(bits, encrypting);
     }
