@@ -110,8 +110,8 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
 
         if (Settings2.aiom == Settings2.AppMode.Headquarters || Settings2.aiom == Settings2.AppMode.Branch)
         {
-            lookupBinder.BindLookUpExact(lueSupplierAccount, Settings2.ainu);
-            lookupBinder.BindLookUpExact(lueCustomerAccount, Settings2.ainv);
+            lookupBinder.BindLookUpExact(lueSupplierAccount, Settings2.SupplierLookupCode);
+            lookupBinder.BindLookUpExact(lueCustomerAccount, Settings2.CustomerLookupCode);
             lueSupplierAccount.EditValue = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754376));
             lueCustomerAccount.EditValue = lookupBinder.LookupNameAlias(StringTable.GetString2(-1716750935));
         }

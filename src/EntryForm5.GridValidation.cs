@@ -254,27 +254,27 @@ public sealed partial class EntryForm5 : XtraForm {
 
             String[] sParts = new String[4];
             int[] iStarts = new int[3];
-            // Layout of a prefixed code: three fixed-width fields of lengths aink, ainl and ainm,
-            // then a remainder. For widths 2, 5 and 5 the fields start at 0, 2 and 7, and the
-            // remainder starts at 12.
-            int iPrefixLength = int.Parse(Settings2.aink) + int.Parse(Settings2.ainl) + int.Parse(Settings2.ainm);
+            // Layout of a prefixed code: three fixed-width fields of lengths BarcodePrefixLength,
+            // BarcodeItemCodeLength and BarcodeThirdFieldLength, then a remainder. For widths 2, 5
+            // and 5 the fields start at 0, 2 and 7, and the remainder starts at 12.
+            int iPrefixLength = int.Parse(Settings2.BarcodePrefixLength) + int.Parse(Settings2.BarcodeItemCodeLength) + int.Parse(Settings2.BarcodeThirdFieldLength);
             iStarts[0] = 0;
-            iStarts[1] = int.Parse(Settings2.aink) + iStarts[0];
-            // This equals aink + ainl only because iStarts[0] is 0. If the first start ever moves,
-            // this line must change with it.
-            iStarts[2] = int.Parse(Settings2.aink) + int.Parse(Settings2.ainl);
+            iStarts[1] = int.Parse(Settings2.BarcodePrefixLength) + iStarts[0];
+            // This equals BarcodePrefixLength + BarcodeItemCodeLength only because iStarts[0] is 0.
+            // If the first start ever moves, this line must change with it.
+            iStarts[2] = int.Parse(Settings2.BarcodePrefixLength) + int.Parse(Settings2.BarcodeItemCodeLength);
 
             //  a code with a known prefix carries the item code in its second part
             Boolean bPrefixedCode = false;
             // The length check comes before the splitting so that Substring cannot throw on input
             // shorter than the prefix. Shorter input goes to LoadItemDetailedByPriceKind unsplit, with bPrefixedCode left
             // false.
-            if(Settings2.ainq && sInput.Length >= iPrefixLength) {
-                sParts[0] = sInput.Substring(iStarts[0], int.Parse(Settings2.aink));
-                sParts[1] = sInput.Substring(iStarts[1], int.Parse(Settings2.ainl));
-                sParts[2] = sInput.Substring(iStarts[2], int.Parse(Settings2.ainm));
+            if(Settings2.UsePrefixedBarcode && sInput.Length >= iPrefixLength) {
+                sParts[0] = sInput.Substring(iStarts[0], int.Parse(Settings2.BarcodePrefixLength));
+                sParts[1] = sInput.Substring(iStarts[1], int.Parse(Settings2.BarcodeItemCodeLength));
+                sParts[2] = sInput.Substring(iStarts[2], int.Parse(Settings2.BarcodeThirdFieldLength));
                 sParts[3] = sInput.Substring(iPrefixLength);
-                if(sParts[0].Equals(Settings2.ainn) || sParts[0].Equals(Settings2.aino) || sParts[0].Equals(Settings2.ainp)) {
+                if(sParts[0].Equals(Settings2.BarcodePrefix1) || sParts[0].Equals(Settings2.BarcodePrefix2) || sParts[0].Equals(Settings2.BarcodePrefix3)) {
                     bPrefixedCode = true;
                     sItemCode = sParts[1];
                 }
