@@ -291,7 +291,7 @@ public sealed class AccountingJournalForm : XtraForm
             lookupBinder.BindLookUpWithOptions(lkpAccount, string.Empty, true, true);
         }
 
-        lookupService.FillAaphCombo(cboGroup);
+        lookupService.FillDescriptionCombo(cboGroup);
         cboGroup.Properties.Items.Add(string.Empty);
 
         lookupService.FillComboWithEnable(cboWarehouse, true);

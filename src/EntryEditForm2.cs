@@ -102,9 +102,9 @@ public sealed class EntryEditForm2 : XtraForm
         this.codeToEdit.Text = string.Empty;
         // Each combo's item list is refilled before its value is cleared, so that loaded values
         // can match the current list.
-        this.lookupService.FillAaphCombo(this.firstCategoryCombo);
+        this.lookupService.FillDescriptionCombo(this.firstCategoryCombo);
         this.firstCategoryCombo.EditValue = string.Empty;
-        this.lookupService.FillAaplCombo(this.secondCategoryCombo);
+        this.lookupService.FillCategoryCombo(this.secondCategoryCombo);
         this.secondCategoryCombo.EditValue = string.Empty;
         // All four values start at zero so that an unchanged rule saves zeros, not nulls.
         this.value1Edit.EditValue = 0m;

@@ -345,11 +345,11 @@ public sealed partial class EntryForm : XtraForm
 	}
 	private void FillAaplOptions(object sender, EventArgs e)
 	{
-		this.comboFiller.FillAaplCombo(this.groupComboBox);
+		this.comboFiller.FillCategoryCombo(this.groupComboBox);
 	}
 	private void FillAaphOptions(object sender, EventArgs e)
 	{
-		this.comboFiller.FillAaphCombo(this.categoryComboBox);
+		this.comboFiller.FillDescriptionCombo(this.categoryComboBox);
 	}
 	private void SuspendKeyPreview2(object sender, EventArgs e)
 	{
@@ -394,7 +394,7 @@ public sealed partial class EntryForm : XtraForm
 	}
 	private void FillAaoyOptions(object sender, EventArgs e)
 	{
-		this.comboFiller.FillAaoyCombo(this.codeEdit);
+		this.comboFiller.FillLabelCombo(this.codeEdit);
 	}
 	private void OnFocusedColumnChanged1(object sender, FocusedColumnChangedEventArgs e)
 	{

@@ -245,7 +245,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             }
             RecordEditorForm4 frm = new RecordEditorForm4();
             frm.ShowDialog();
-            comboFiller.FillAaphCombo(categoryComboBox);
+            comboFiller.FillDescriptionCombo(categoryComboBox);
             MarkAsModified();
         }
 
@@ -257,7 +257,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             }
             ItemListForm frm = new ItemListForm();
             frm.ShowDialog();
-            comboFiller.FillAaplCombo(groupComboBox);
+            comboFiller.FillCategoryCombo(groupComboBox);
             MarkAsModified();
         }
 

@@ -192,10 +192,10 @@ public sealed partial class EntryForm
         this.CreateItemTable(StringTable.GetString2(-1716606568));
         this.ApplyTypeLayout();
 
-        this.comboFiller.FillAaphCombo(this.categoryComboBox);
-        this.comboFiller.FillAaplCombo(this.groupComboBox);
+        this.comboFiller.FillDescriptionCombo(this.categoryComboBox);
+        this.comboFiller.FillCategoryCombo(this.groupComboBox);
         this.comboFiller.FillByteMapCombo(this.filterComboBox);
-        this.comboFiller.FillAaoyCombo(this.codeEdit);
+        this.comboFiller.FillLabelCombo(this.codeEdit);
         this.comboFiller.LoadLookupByCode(this.groupLookUp, StringTable.GetString2(-1716758612));
         this.comboFiller.FillComboWithEnable(this.extraComboBox, true);
         // Cleared again after the list is filled, so no entry is left selected on a fresh form.

@@ -134,7 +134,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         
         // The code list is filled before the query, so its effect takes place even when the query fails and the
         // method returns early.
-        comboFiller.FillAaoyCombo(codeEdit);
+        comboFiller.FillLabelCombo(codeEdit);
         
         dataCall=new PostgresAccess(SharedState.ConnectionString);
         

@@ -882,12 +882,12 @@ public sealed partial class ItemEntryForm : XtraForm
 
     private void FocusDetailOnRequest(object sender, EventArgs e)
     {
-        comboFiller.FillAaplCombo(footerStatusComboBox);
+        comboFiller.FillCategoryCombo(footerStatusComboBox);
     }
 
     private void FocusEditorOnRequest(object sender, EventArgs e)
     {
-        comboFiller.FillAaphCombo(categoryComboBox);
+        comboFiller.FillDescriptionCombo(categoryComboBox);
     }
 
     private void OnSecondaryFormEnterSuspendKeys(object sender, EventArgs e)
@@ -1010,12 +1010,12 @@ public sealed partial class ItemEntryForm : XtraForm
 
     private void ClearPrimaryEditor(object sender, EventArgs e)
     {
-        comboFiller.FillAaoyCombo(summaryComboBox);
+        comboFiller.FillLabelCombo(summaryComboBox);
     }
 
     private void ClearSecondaryEditor(object sender, EventArgs e)
     {
-        comboFiller.FillAaoyCombo(statusCombo);
+        comboFiller.FillLabelCombo(statusCombo);
     }
 
     private void OnFocusedColumnChangedActivateCb(object sender, FocusedColumnChangedEventArgs e)

@@ -636,7 +636,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         editorForm.ShowDialog();
         // The combo is refilled after the dialog closes, so entries added there show up right
         // away.
-        this.comboFiller.FillAaphCombo(this.categoryComboBox);
+        this.comboFiller.FillDescriptionCombo(this.categoryComboBox);
         this.RestoreEditState();
     }
 
@@ -650,7 +650,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         ItemListForm listForm = new ItemListForm();
 
         listForm.ShowDialog();
-        this.comboFiller.FillAaplCombo(this.footerStatusComboBox);
+        this.comboFiller.FillCategoryCombo(this.footerStatusComboBox);
         this.RestoreEditState();
     }
 

@@ -496,11 +496,11 @@ public sealed partial class ItemEntryForm : XtraForm
         FirstCheck.Checked = false;
         FifthCheck.Checked = false;
 
-        comboFiller.FillAaphCombo(categoryComboBox);
-        comboFiller.FillAaplCombo(footerStatusComboBox);
+        comboFiller.FillDescriptionCombo(categoryComboBox);
+        comboFiller.FillCategoryCombo(footerStatusComboBox);
         comboFiller.FillByteMapCombo(currencyComboBox);
-        comboFiller.FillAaoyCombo(statusCombo);
-        comboFiller.FillAaoyCombo(summaryComboBox);
+        comboFiller.FillLabelCombo(statusCombo);
+        comboFiller.FillLabelCombo(summaryComboBox);
         comboFiller.LoadLookupByCode(PrimaryLookUp, StringTable.GetString2(-1716758612));
         comboFiller.FillComboWithEnable(footerComboBox, true);
         // The lookup is cleared again after LoadLookupByCode fills it, so a freshly filled list

@@ -196,8 +196,8 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
             comboGroup.Enabled = true;
             comboSubGroup.Enabled = true;
         }
-        lookupService.FillAaphCombo(comboFilterA);
-        lookupService.FillAaplCombo(comboFilterB);
+        lookupService.FillDescriptionCombo(comboFilterA);
+        lookupService.FillCategoryCombo(comboFilterB);
     }
     /// <summary>
     /// Copies the editors into the fields that the queries and the header period use. It must run

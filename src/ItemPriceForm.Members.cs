@@ -17,7 +17,7 @@ public sealed partial class ItemPriceForm
 	{
 		// Refilled on entry with the same list ClearForm loads, as categoryCombo and
 		// contactTypeComboBox are.
-		this.comboBoxLoader.FillAaplCombo(this.departmentComboBox);
+		this.comboBoxLoader.FillCategoryCombo(this.departmentComboBox);
 	}
 
 	// Each lookup's label is the one on the same row of generalTab.

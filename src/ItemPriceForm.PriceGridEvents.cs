@@ -13,7 +13,7 @@ public sealed partial class ItemPriceForm : XtraForm
 {
 	private void ReloadCategories(object as1, EventArgs by)
 	{
-		this.comboBoxLoader.FillAaphCombo(this.categoryCombo);
+		this.comboBoxLoader.FillDescriptionCombo(this.categoryCombo);
 	}
 
 	private void DisableKeyPreview(object as1, EventArgs by)
@@ -69,12 +69,12 @@ public sealed partial class ItemPriceForm : XtraForm
 
 	private void ReloadSourceItems(object as1, EventArgs by)
 	{
-		this.comboBoxLoader.FillAaoyCombo(this.contactTypeComboBox);
+		this.comboBoxLoader.FillLabelCombo(this.contactTypeComboBox);
 	}
 
 	private void ReloadRowTypeItems(object as1, EventArgs by)
 	{
-		this.comboBoxLoader.FillAaoyCombo(this.rowTypeCombo);
+		this.comboBoxLoader.FillLabelCombo(this.rowTypeCombo);
 	}
 
 	private void WatchFocusedColumn(object as1, FocusedColumnChangedEventArgs by)

@@ -685,7 +685,7 @@ public sealed partial class ItemPriceForm : XtraForm
     {
         RecordEditorForm4 frm = new RecordEditorForm4();
         frm.ShowDialog();
-        comboBoxLoader.FillAaphCombo(categoryCombo);
+        comboBoxLoader.FillDescriptionCombo(categoryCombo);
         ResetState();
     }
 
@@ -696,7 +696,7 @@ public sealed partial class ItemPriceForm : XtraForm
     {
         ItemListForm frm = new ItemListForm();
         frm.ShowDialog();
-        comboBoxLoader.FillAaplCombo(departmentComboBox);
+        comboBoxLoader.FillCategoryCombo(departmentComboBox);
         ResetState();
     }
 

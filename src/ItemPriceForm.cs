@@ -421,11 +421,11 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
         this.reviewedCheck.Checked = false;
 
 
-        this.comboBoxLoader.FillAaphCombo(this.categoryCombo);
-        this.comboBoxLoader.FillAaplCombo(this.departmentComboBox);
+        this.comboBoxLoader.FillDescriptionCombo(this.categoryCombo);
+        this.comboBoxLoader.FillCategoryCombo(this.departmentComboBox);
         this.comboBoxLoader.FillByteMapCombo(this.statusComboBox);
-        this.comboBoxLoader.FillAaoyCombo(this.rowTypeCombo);
-        this.comboBoxLoader.FillAaoyCombo(this.contactTypeComboBox);
+        this.comboBoxLoader.FillLabelCombo(this.rowTypeCombo);
+        this.comboBoxLoader.FillLabelCombo(this.contactTypeComboBox);
         this.comboBoxLoader.LoadLookupByCode(this.barcodeLookup, "PELANGGAN");
         this.comboBoxLoader.FillComboWithEnable(this.currencyComboBox, true);
         // Emptied again after the lookup is filled, so no entry from the freshly loaded list

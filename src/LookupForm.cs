@@ -289,7 +289,7 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
         loading.Visible = false;
         txtCode.EditValue = strCode;
         lookupService.FillComboWithEnable(type_object, true);
-        lookupService.FillAaplCombo(att);
+        lookupService.FillCategoryCombo(att);
         att.EditValue = string.Empty;
         type_object.EditValue = Settings2.ActiveScope;
         if (iLoadType == BeepPlayer.EditAction.List)

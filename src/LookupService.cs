@@ -1127,7 +1127,7 @@ sealed class LookupService
         if (!allowed) { combo.Enabled = allowed; }
     }
 
-    public void FillAaoyCombo(ComboBoxEdit combo)
+    public void FillLabelCombo(ComboBoxEdit combo)
     {
         combo.Properties.Items.Clear();
         foreach (KeyValuePair<string, string> pair in ReferenceCache.Labels)
@@ -1153,7 +1153,7 @@ sealed class LookupService
         table = null;
     }
 
-    public void FillAaplCombo(ComboBoxEdit combo)
+    public void FillCategoryCombo(ComboBoxEdit combo)
     {
         combo.Properties.Items.Clear();
         combo.Properties.Items.Add(string.Empty);
@@ -1163,7 +1163,7 @@ sealed class LookupService
         }
     }
 
-    public void FillAaphCombo(ComboBoxEdit combo)
+    public void FillDescriptionCombo(ComboBoxEdit combo)
     {
         combo.Properties.Items.Clear();
         combo.Properties.Items.Add(string.Empty);

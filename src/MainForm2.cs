@@ -116,13 +116,13 @@ public sealed class MainForm2 : DevExpress.XtraEditors.XtraForm
         hintLabel.Text = StringTable.GetString2(-1716726704);
         
         // Filters start empty. An empty combo text leaves that condition out of BuildFilterClause.
-        lookupService.FillAaoyCombo(brandCombo);
+        lookupService.FillLabelCombo(brandCombo);
         brandCombo.EditValue = string.Empty;
 
-        lookupService.FillAaphCombo(categoryCombo);
+        lookupService.FillDescriptionCombo(categoryCombo);
         categoryCombo.EditValue = string.Empty;
 
-        lookupService.FillAaplCombo(groupCombo);
+        lookupService.FillCategoryCombo(groupCombo);
         groupCombo.EditValue = string.Empty;
 
         // Design button only where the footer option is on

@@ -61,12 +61,12 @@ public sealed partial class MonthlyReportForm5 : DevExpress.XtraEditors.XtraForm
 
     this.teTahun.Value = DateTime.Today.Year ;
 
-    this.lookupService.FillAaphCombo(this.cbSuplier);
+    this.lookupService.FillDescriptionCombo(this.cbSuplier);
     this.lookupService.FillComboWithEnable(this.cbCabang, true);
     // The extra item is added after the lookup fill, so a refill would drop it. The getters
     // compare the combo text against this same string.
     this.cbCabang.Properties.Items.Add(StringTable.GetString2(-1716737851));
-    this.lookupService.FillAaplCombo(this.cbHargaJual);
+    this.lookupService.FillCategoryCombo(this.cbHargaJual);
     // An empty price tier means no price filter in getFilterSuplierHarga.
     this.cbHargaJual.EditValue = string.Empty;
 

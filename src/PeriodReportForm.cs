@@ -110,8 +110,8 @@ public sealed class PeriodReportForm : DevExpress.XtraEditors.XtraForm
         this.fromDateEdit.EditValue = this.fromDate;
         this.toDateEdit.EditValue = this.toDate;
         this.lookupService.LoadTwoLookups(this.fromItemLookUp, this.toItemLookUp, StringTable.GetString2(-1716759487));
-        this.lookupService.FillAaphCombo(this.groupCombo);
-        this.lookupService.FillAaplCombo(this.categoryCombo);
+        this.lookupService.FillDescriptionCombo(this.groupCombo);
+        this.lookupService.FillCategoryCombo(this.categoryCombo);
         // Category starts empty so that no category condition is added until the user picks one.
         this.categoryCombo.EditValue = string.Empty;
         this.sortFieldCombo.Properties.Items.Clear();

@@ -104,9 +104,9 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         cboDateRange.EditValue = Settings2.ActiveScope;
         lookupService.FillComboFromData(cboChannel);
         cboChannel.EditValue = string.Empty;
-        lookupService.FillAaphCombo(cboDebtor);
+        lookupService.FillDescriptionCombo(cboDebtor);
         cboDebtor.EditValue = string.Empty;
-        lookupService.FillAaplCombo(cboCreator);
+        lookupService.FillCategoryCombo(cboCreator);
         cboCreator.EditValue = string.Empty;
         cboStatus.Properties.Items.Add(StringTable.GetString2(-1716578735));
         cboStatus.Properties.Items.Add(StringTable.GetString2(-1716606064));

@@ -809,12 +809,12 @@ public sealed partial class RecordEditForm3 : XtraForm
 
     private void LoadSourceCombo(object sender, EventArgs e)
     {
-        this.lookupFiller.FillAaplCombo(this.periodCombo);
+        this.lookupFiller.FillCategoryCombo(this.periodCombo);
     }
 
     private void LoadPickCombo(object sender, EventArgs e)
     {
-        this.lookupFiller.FillAaphCombo(this.categoryCombo);
+        this.lookupFiller.FillDescriptionCombo(this.categoryCombo);
     }
 
     private void DisableKeyPreviewOnGotFocus(object sender, EventArgs e)
@@ -877,12 +877,12 @@ public sealed partial class RecordEditForm3 : XtraForm
 
     private void LoadTargetLookup(object sender, EventArgs e)
     {
-        this.lookupFiller.FillAaoyCombo(this.barcodeTypeCombo);
+        this.lookupFiller.FillLabelCombo(this.barcodeTypeCombo);
     }
 
     private void LoadMainLookup(object sender, EventArgs e)
     {
-        this.lookupFiller.FillAaoyCombo(this.mainCombo);
+        this.lookupFiller.FillLabelCombo(this.mainCombo);
     }
 
     /// <summary>

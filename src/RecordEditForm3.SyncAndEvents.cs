@@ -278,7 +278,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
         // The lookup is refilled after the dialog closes so that items added there show up in the
         // combo.
-        lookupFiller.FillAaphCombo(categoryCombo);
+        lookupFiller.FillDescriptionCombo(categoryCombo);
         ApplyPendingMode();
     }
 
@@ -293,7 +293,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         frm.ShowDialog();
 
         // The period combo is refilled after the dialog closes, for the same reason.
-        lookupFiller.FillAaplCombo(periodCombo);
+        lookupFiller.FillCategoryCombo(periodCombo);
         ApplyPendingMode();
     }
 

@@ -800,11 +800,11 @@ public sealed partial class RecordEditForm3 : XtraForm
 		this.approvedCheck.Checked = false;
 		this.autoRefreshCheck.Checked = false;
 		
-		this.lookupFiller.FillAaphCombo(this.categoryCombo);
-		this.lookupFiller.FillAaplCombo(this.periodCombo);
+		this.lookupFiller.FillDescriptionCombo(this.categoryCombo);
+		this.lookupFiller.FillCategoryCombo(this.periodCombo);
 		this.lookupFiller.FillByteMapCombo(this.priorityCombo);
-		this.lookupFiller.FillAaoyCombo(this.mainCombo);
-		this.lookupFiller.FillAaoyCombo(this.barcodeTypeCombo);
+		this.lookupFiller.FillLabelCombo(this.mainCombo);
+		this.lookupFiller.FillLabelCombo(this.barcodeTypeCombo);
 		this.lookupFiller.LoadLookupByCode(this.contactLookUp, StringTable.GetString2(-1716758612));
 		this.lookupFiller.FillComboWithEnable(this.groupCombo, true);
 		// Cleared again after the list is filled, so no entry is left selected on a fresh form.

@@ -152,7 +152,7 @@ public sealed partial class RecordSearchForm : DevExpress.XtraEditors.XtraForm
         CreateResultTable();
         txtCode.EditValue = code;
         frmCoreBus.FillComboWithEnable(cmbActive, true);
-        frmCoreBus.FillAaplCombo(cmbGroup);
+        frmCoreBus.FillCategoryCombo(cmbGroup);
         frmCoreBus.FillComboFromDataWithBlank(cmbOption);
         cmbOption.EditValue = string.Empty;
         cmbGroup.EditValue = string.Empty;

@@ -67,9 +67,9 @@ public sealed class ReportFilterForm : XtraForm
         this.dateEnd = this.dateEnd.AddMonths(1).AddMilliseconds(-1.0);
         this.dateBeginEdit.EditValue = this.dateBegin;
         this.dateEndEdit.EditValue = this.dateEnd;
-        this.lookupService.FillAaphCombo(this.customerCombo);
+        this.lookupService.FillDescriptionCombo(this.customerCombo);
         this.customerCombo.EditValue = string.Empty;
-        this.lookupService.FillAaplCombo(this.productCombo);
+        this.lookupService.FillCategoryCombo(this.productCombo);
         this.productCombo.EditValue = string.Empty;
         this.groupByCombo.Properties.Items.Clear();
         this.groupByCombo.Properties.Items.Add("Cost Center");

@@ -251,7 +251,7 @@ public sealed class ReportFilterForm12 : XtraForm
 		periodEnd = periodEnd.AddMonths(1).AddMilliseconds(-1.0);
 		resultTable = null;
 		lookupService.LoadLookupByCode(lookUpClient, StringTable.GetString2(-1716758612));
-		lookupService.FillAaphCombo(cboGroup);
+		lookupService.FillDescriptionCombo(cboGroup);
 		lookupService.FillComboWithEnable(cboPeriod, true);
 		BeepPlayer.FormatQuantity(colValue);
 		BeepPlayer.FormatQuantity(colUnit);

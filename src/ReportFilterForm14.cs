@@ -116,7 +116,7 @@ public sealed class ReportFilterForm14 : XtraForm
 
         lookupService.LoadTwoLookups(lookRe, lookSe, StringTable.GetString2(-1716759487));
         lookupService.LoadLookupByCode(lookCh, StringTable.GetString2(-1716535514));
-        lookupService.FillAaphCombo(cboMethod);
+        lookupService.FillDescriptionCombo(cboMethod);
         lookupService.FillComboWithEnable(cboGroup, true);
 
         cboForm.Properties.Items.Clear();

@@ -90,7 +90,7 @@ public sealed class ReportFilterForm16 : DevExpress.XtraEditors.XtraForm
         dt2.EditValue = lastMonthLastDate;
 
         zmes.LoadTwoLookups(txtMesfr, txtMesto, StringTable.GetString2(-1716758612));
-        zmes.FillAaphCombo(cbCHTTYP);
+        zmes.FillDescriptionCombo(cbCHTTYP);
 
         cbRPTTYP.Properties.Items.Clear();
         cbRPTTYP.Properties.Items.Add(StringTable.GetString2(-1716705050));

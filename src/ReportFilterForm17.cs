@@ -95,7 +95,7 @@ public sealed class ReportFilterForm17 : DevExpress.XtraEditors.XtraForm
         startDateEdit.EditValue = startDate;
         endDateEdit.EditValue = endDate;
         lookupService.LoadTwoLookups(terminalFromLookUp, terminalToLookUp, StringTable.GetString2(-1716759487));
-        lookupService.FillAaphCombo(logNameComboBox);
+        lookupService.FillDescriptionCombo(logNameComboBox);
         orderFieldComboBox.Properties.Items.Clear();
         orderFieldComboBox.Properties.Items.Add(StringTable.GetString2(-1716705050));
         orderFieldComboBox.Properties.Items.Add(StringTable.GetString2(-1716700155));

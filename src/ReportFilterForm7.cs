@@ -102,13 +102,13 @@ public sealed class ReportFilterForm7 : XtraForm
         dtpFrom.EditValue = dateFrom;
         dtpTo.EditValue = dateTo;
 
-        lookupService.FillAaphCombo(cboDateFrom);
-        lookupService.FillAaphCombo(cboDateTo);
+        lookupService.FillDescriptionCombo(cboDateFrom);
+        lookupService.FillDescriptionCombo(cboDateTo);
 
         lookupService.LoadTwoLookups(cboDoctorFrom, cboDoctorTo, StringTable.GetString2(-1716758612));
 
-        lookupService.FillAaplCombo(cboUnitFrom);
-        lookupService.FillAaplCombo(cboUnitTo);
+        lookupService.FillCategoryCombo(cboUnitFrom);
+        lookupService.FillCategoryCombo(cboUnitTo);
 
         BeepPlayer.FillMonths(cboMonth);
 

@@ -134,9 +134,9 @@ public sealed partial class ReportFilterForm8 : XtraForm
 		this.deEndTime.EditValue = this.dtEnd;
 		this.lookupService.LoadTwoLookups(this.leClass1From, this.leClass1To, StringTable.GetString2(-1716759487));
 		this.lookupService.LoadLookupByCode(this.leClass2, StringTable.GetString2(-1716535514));
-		this.lookupService.FillAaphCombo(this.cbFromUnit);
+		this.lookupService.FillDescriptionCombo(this.cbFromUnit);
 		this.lookupService.FillComboWithEnable(this.cbCounter, true);
-		this.lookupService.FillAaplCombo(this.cbStockState);
+		this.lookupService.FillCategoryCombo(this.cbStockState);
 		// The stock-state combo starts empty, so its filter is left out until a value is chosen.
 		this.cbStockState.EditValue = string.Empty;
 		this.lookupService.SetupLookupColumns(this.luMaker);

@@ -137,8 +137,8 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
         this.dtpEndDate.EditValue = enDate;
         common.LoadTwoLookups(cboStore, cboOrderStore, StringTable.GetString2(-1716759487));
         common.LoadLookupByCode(cboCategory, StringTable.GetString2(-1716535514));
-        common.FillAaphCombo(cboRankType);
-        common.FillAaplCombo(cboOrderPOS);
+        common.FillDescriptionCombo(cboRankType);
+        common.FillCategoryCombo(cboOrderPOS);
         // Starts empty so that no POS filter is applied until the user picks one.
         cboOrderPOS.EditValue = string.Empty;
         common.FillComboWithEnable(cboOtherOnlyDiscount, true);

@@ -106,8 +106,8 @@ public sealed class ReportForm16 : DevExpress.XtraEditors.XtraForm
 
     private void InitializeData()
     {
-        lookupService.FillAaphCombo(cboCategoryFrom);
-        lookupService.FillAaphCombo(cboCategoryTo);
+        lookupService.FillDescriptionCombo(cboCategoryFrom);
+        lookupService.FillDescriptionCombo(cboCategoryTo);
         lookupService.LoadLookupByCode(lueGroup, StringTable.GetString2(-1716758612));
         cboItemType.Properties.Items.Add(string.Empty);
         lookupService.FillComboFromData(cboItemType);

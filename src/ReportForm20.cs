@@ -47,8 +47,8 @@ public sealed partial class ReportForm20 : DevExpress.XtraEditors.XtraForm
         ctl.SetupLookupColumns(lueGudang);
         ctl.SetupLookupColumnsAlt(lueKategori);
         lueGudang.EditValue = string.Empty;
-        ctl.FillAaphCombo(lePaket);
-        ctl.FillAaplCombo(paketProp);
+        ctl.FillDescriptionCombo(lePaket);
+        ctl.FillCategoryCombo(paketProp);
         paketProp.EditValue = string.Empty;
 
         string connectionString = Settings2.GetLocationReportFile();

@@ -151,9 +151,9 @@ public sealed class ReportForm31 : DevExpress.XtraEditors.XtraForm
 
         cLookup.LoadTwoLookups(lookUpEditGroupFrom, lookUpEditGroupTo, StringTable.GetString2(-1716759487));
         cLookup.LoadLookupByCode(txtSONo, StringTable.GetString2(-1716535514));
-        cLookup.FillAaphCombo(comboBoxAgent);
+        cLookup.FillDescriptionCombo(comboBoxAgent);
         cLookup.FillComboWithEnable(comboBoxBrand, true);
-        cLookup.FillAaplCombo(comboBoxPayment);
+        cLookup.FillCategoryCombo(comboBoxPayment);
         // Payment starts blank, so no payment condition is applied until the user picks one.
         comboBoxPayment.EditValue = string.Empty;
         cBoot.FillUserCombo(comboBoxOption);

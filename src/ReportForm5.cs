@@ -180,7 +180,7 @@ public sealed partial class ReportForm5 : XtraForm
     {
         boolShowPrice = security.HasAccess(StringTable.GetString2(-1716588913), Bootstrapper.AccessLevel.Read, false);
         boolEditMode = security.HasAccess(StringTable.GetString2(-1716588954), Bootstrapper.AccessLevel.Modify, false);
-        lookupService.FillAaplCombo(cboGroup);
+        lookupService.FillCategoryCombo(cboGroup);
         cboGroup.EditValue = string.Empty;
         BeepPlayer.ApplyStyle(gridViewRates);
         BeepPlayer.FormatQuantity(colQuantity);

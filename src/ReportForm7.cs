@@ -130,9 +130,9 @@ public sealed class ReportForm7 : DevExpress.XtraEditors.XtraForm
 		// load data2 referensi
 		lookupService.LoadTwoLookups(lookUpEdit5, lookUpEdit3, StringTable.GetString2(-1716759487));
 		lookupService.LoadLookupByCode(lookUpEdit2, StringTable.GetString2(-1716535514));
-		lookupService.FillAaphCombo(comboBoxEdit3);
+		lookupService.FillDescriptionCombo(comboBoxEdit3);
 		lookupService.FillComboWithEnable(comboBoxEdit1, true);
-		lookupService.FillAaplCombo(comboBoxEdit4);
+		lookupService.FillCategoryCombo(comboBoxEdit4);
 		// An empty value means the filter for this combo is skipped in BuildColumnFilter.
 		comboBoxEdit4.EditValue = string.Empty;
 		bootstrapper.FillUserCombo(comboBoxEdit5);

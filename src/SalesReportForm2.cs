@@ -166,10 +166,10 @@ public sealed class SalesReportForm2 : XtraForm
         { lookupService.LoadTwoLookups(posLookUp, posCodeLookUp, StringTable.GetString2(-1716759487)); }
 
         // Postype
-        lookupService.FillAaphCombo(posTypeCombo);
+        lookupService.FillDescriptionCombo(posTypeCombo);
 
         // Cashiercode
-        lookupService.FillAaplCombo(cashierCombo);
+        lookupService.FillCategoryCombo(cashierCombo);
 
         // Thietbi
         lookupService.FillComboWithEnable(deviceCombo, true);

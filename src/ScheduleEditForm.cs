@@ -168,9 +168,9 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
         dtEnd.DateTime = tanggalMulai;
         tmStart.EditValue = System.DateTime.Today;
         tmEnd.EditValue = System.DateTime.Today;
-        lookupService.FillAaphCombo(cboCategory);
+        lookupService.FillDescriptionCombo(cboCategory);
         cboCategory.EditValue = string.Empty;
-        lookupService.FillAaplCombo(cboGroup);
+        lookupService.FillCategoryCombo(cboGroup);
         cboGroup.EditValue = string.Empty;
         BeepPlayer.FormatQuantity(colItemPrice);
         BeepPlayer.FormatQuantity(colValue);

@@ -180,10 +180,10 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
         this.tmeStartTime.EditValue = DateTime.Today;
         this.tmeEndTime.EditValue = DateTime.Today;
 
-        this.lookupService.FillAaphCombo(this.cboGroup);
+        this.lookupService.FillDescriptionCombo(this.cboGroup);
         this.cboGroup.EditValue = string.Empty;
 
-        this.lookupService.FillAaplCombo(this.cboCategory);
+        this.lookupService.FillCategoryCombo(this.cboCategory);
         this.cboCategory.EditValue = string.Empty;
 
         // The four price columns are passed to ApplyStyle one by one after the grid table is bound.

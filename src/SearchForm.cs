@@ -93,13 +93,13 @@ public sealed class SearchForm : DevExpress.XtraEditors.XtraForm
 
     private void CreateControl()
     {
-        lookupService.FillAaphCombo(cmb_dateform);
-        lookupService.FillAaphCombo(cmb_todate);
+        lookupService.FillDescriptionCombo(cmb_dateform);
+        lookupService.FillDescriptionCombo(cmb_todate);
         lookupService.LoadLookupByCode(cmb_type, StringTable.GetString2(-1716758612));
         // The empty first item lets the user leave the group description unfiltered.
         cmb_groupdescription.Properties.Items.Add(string.Empty);
         lookupService.FillComboFromData(cmb_groupdescription);
-        lookupService.FillAaplCombo(cmb_retailunit);
+        lookupService.FillCategoryCombo(cmb_retailunit);
         lookupService.FillComboWithEnable(cmb_productgroup, true);
         cmb_headerlinetype.Properties.Items.Clear();
         cmb_headerlinetype.Properties.Items.Add("ทุกประเภท");

@@ -335,7 +335,7 @@ namespace calveRen
                 lookupBinder.BindLookUpWithOptions(accountLookUp, string.Empty, true, true);
             }
 
-            lookupService.FillAaphCombo(groupCombo);
+            lookupService.FillDescriptionCombo(groupCombo);
             // The empty item lets the user clear the group filter. BuildFilterClause treats blank
             // as no filter.
             groupCombo.Properties.Items.Add(string.Empty);
