@@ -572,7 +572,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.markupEdit.Enabled = true;
             this.detailPanel.Visible = true;
             // typeComboBox can be edited only when aiok is Master. The last three types always disable it.
-            if(Settings2.aiok==Settings2.ConfigKind.Master)
+            if(Settings2.aiok==Settings2.ConfigMode.Master)
             {
                 this.typeComboBox.Enabled=true;
             }
@@ -615,7 +615,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             this.amountEdit.Enabled = true;
             this.markupEdit.Enabled = true;
             this.detailPanel.Visible = true;
-            if(Settings2.aiok==Settings2.ConfigKind.Master)
+            if(Settings2.aiok==Settings2.ConfigMode.Master)
             {
                 this.typeComboBox.Enabled=true;
             }

@@ -32,12 +32,6 @@ public sealed partial class Settings2
         public const ConfigMode Automatic = ConfigMode.Automatic;
     }
 
-    /// <summary>The mode that aiok is compared with under this name.</summary>
-    public static class ConfigKind
-    {
-        public const ConfigMode Master = ConfigMode.Master;
-    }
-
     /// <summary>
     /// The user's own copies of the configuration and report databases (SQLite files), in the
     /// per-user folder that DatabaseUpdater also writes its log into; DatabaseUpdater copies them
