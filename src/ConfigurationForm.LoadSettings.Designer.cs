@@ -268,7 +268,7 @@ public sealed partial class ConfigurationForm : XtraForm{
             ((BaseEdit)comboBox254).EditValue = StringTable.GetString2(-1716959798);
         ((BaseEdit)limitEdit).EditValue = Settings2.LimitValue;
         checkBox153.Checked = Settings2.Flag10;
-        if (Settings2.CustomTextEnabled) {
+        if (Settings2.UseScaleBarcode) {
             checkBox52.Checked = true;
             ((Control)firstEdit).Enabled = true;
             ((Control)textBox283).Enabled = true;
@@ -307,12 +307,12 @@ public sealed partial class ConfigurationForm : XtraForm{
         label253.Text = StringTable.GetString2(-1716961103);
         label278.Text = StringTable.GetString2(-1716961217);
         label303.Text = StringTable.GetString2(-1716960334);
-        ((BaseEdit)spinEdit56).EditValue = Settings2.CustomText1;
-        ((BaseEdit)spinEdit53).EditValue = Settings2.CustomText2;
-        ((BaseEdit)spinEdit50).EditValue = Settings2.CustomText3;
-        ((BaseEdit)firstEdit).EditValue = Settings2.CustomText4;
-        ((BaseEdit)textBox283).EditValue = Settings2.CustomText5;
-        ((BaseEdit)textBox284).EditValue = Settings2.CustomText6;
+        ((BaseEdit)spinEdit56).EditValue = Settings2.ScaleCodeLength;
+        ((BaseEdit)spinEdit53).EditValue = Settings2.ScaleNameLength;
+        ((BaseEdit)spinEdit50).EditValue = Settings2.ScaleAmountLength;
+        ((BaseEdit)firstEdit).EditValue = Settings2.ScalePrefix1;
+        ((BaseEdit)textBox283).EditValue = Settings2.ScalePrefix2;
+        ((BaseEdit)textBox284).EditValue = Settings2.ScalePrefix3;
         if (Settings2.CustomTextFlag) checkBox179.Checked = true; else checkBox179.Checked = false;
         if (!checkBox75.Checked) {
             ((BaseEdit)comboBox76).EditValue = Settings2.DatabaseHost;

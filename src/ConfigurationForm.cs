@@ -389,19 +389,19 @@ public sealed partial class ConfigurationForm : XtraForm
         postgresAccess.AddParameter(StringTable.GetString2(-1716685059), Settings2.LayoutWidth);
         postgresAccess.AddParameter(StringTable.GetString2(-1716685100), Settings2.MaxRows);
 
-        // The three lengths are stored as text from the spin editors. Only LengthFirst is used by
+        // The three lengths are stored as text from the spin editors. Only ScaleCodeLength is used by
         // the check above.
-        Settings2.LengthFirst = spinEdit56.EditValue.ToString();
-        Settings2.LengthSecond = spinEdit53.EditValue.ToString();
-        Settings2.LengthThird = spinEdit50.EditValue.ToString();
-        postgresAccess.AddParameter(StringTable.GetString2(-1716685467), Settings2.LengthFirst);
-        postgresAccess.AddParameter(StringTable.GetString2(-1716685478), Settings2.LengthSecond);
-        postgresAccess.AddParameter(StringTable.GetString2(-1716685508), Settings2.LengthThird);
+        Settings2.ScaleCodeLength = spinEdit56.EditValue.ToString();
+        Settings2.ScaleNameLength = spinEdit53.EditValue.ToString();
+        Settings2.ScaleAmountLength = spinEdit50.EditValue.ToString();
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685467), Settings2.ScaleCodeLength);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685478), Settings2.ScaleNameLength);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685508), Settings2.ScaleAmountLength);
 
-        Settings2.LengthCheckEnabled = checkBox52.Checked;
+        Settings2.UseScaleBarcode = checkBox52.Checked;
         // Some flags are stored as one of two strings and others as 1 or 0. Each key must keep its
         // own format for the code that reads it.
-        if (Settings2.LengthCheckEnabled)
+        if (Settings2.UseScaleBarcode)
         {
             postgresAccess.AddParameter(StringTable.GetString2(-1716685668), StringTable.GetString2(-1716777903));
         }
@@ -410,12 +410,12 @@ public sealed partial class ConfigurationForm : XtraForm
             postgresAccess.AddParameter(StringTable.GetString2(-1716685668), StringTable.GetString2(-1716772351));
         }
 
-        Settings2.PrefixFirst = firstEdit.EditValue.ToString();
-        Settings2.PrefixSecond = textBox283.EditValue.ToString();
-        Settings2.PrefixThird = textBox284.EditValue.ToString();
-        postgresAccess.AddParameter(StringTable.GetString2(-1716685602), Settings2.PrefixFirst);
-        postgresAccess.AddParameter(StringTable.GetString2(-1716685624), Settings2.PrefixSecond);
-        postgresAccess.AddParameter(StringTable.GetString2(-1716685662), Settings2.PrefixThird);
+        Settings2.ScalePrefix1 = firstEdit.EditValue.ToString();
+        Settings2.ScalePrefix2 = textBox283.EditValue.ToString();
+        Settings2.ScalePrefix3 = textBox284.EditValue.ToString();
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685602), Settings2.ScalePrefix1);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685624), Settings2.ScalePrefix2);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716685662), Settings2.ScalePrefix3);
         postgresAccess.AddParameter(StringTable.GetString2(-1716685712), Settings2.TitleKey);
         postgresAccess.AddParameter(StringTable.GetString2(-1716685716), Settings2.MessageKey);
         postgresAccess.AddParameter(StringTable.GetString2(-1716685734), Settings2.DetailKey);

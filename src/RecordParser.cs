@@ -30,12 +30,12 @@ internal sealed class RecordParser
         // barScan is the minimum length of a barcode: code + name + amount widths. With widths 2,
         // 5, 5 the minimum is 12. The settings are re-read on each parse, so changes take effect
         // at once. int.Parse throws on a non-numeric setting.
-        this.barScan = int.Parse(Settings2.ScanCscLength) + int.Parse(Settings2.ScanCscNameLength) + int.Parse(Settings2.ScanAmtLength);
+        this.barScan = int.Parse(Settings2.ScaleCodeLength) + int.Parse(Settings2.ScaleNameLength) + int.Parse(Settings2.ScaleAmountLength);
         this.position[0] = 0;
-        this.position[1] = int.Parse(Settings2.ScanCscLength) + this.position[0];
+        this.position[1] = int.Parse(Settings2.ScaleCodeLength) + this.position[0];
         // Offsets for widths 2, 5, 5 are 0, 2 and 7, so fields are contiguous from the start.
-        this.position[2] = int.Parse(Settings2.ScanCscLength) + int.Parse(Settings2.ScanCscNameLength);
-        if (Settings2.UseScanBarcode && (this.BarRead.Length >= this.barScan))
+        this.position[2] = int.Parse(Settings2.ScaleCodeLength) + int.Parse(Settings2.ScaleNameLength);
+        if (Settings2.UseScaleBarcode && (this.BarRead.Length >= this.barScan))
         {
             // The flag is set before extraction and cleared again if extraction or the amount
             // conversion fails, though code and name may already be set.
@@ -43,9 +43,9 @@ internal sealed class RecordParser
             string[] strArray = new string[4];
             try
             {
-                strArray[0] = this.BarRead.Substring(this.position[0], int.Parse(Settings2.ScanCscLength));
-                strArray[1] = this.BarRead.Substring(this.position[1], int.Parse(Settings2.ScanCscNameLength));
-                strArray[2] = this.BarRead.Substring(this.position[2], int.Parse(Settings2.ScanAmtLength));
+                strArray[0] = this.BarRead.Substring(this.position[0], int.Parse(Settings2.ScaleCodeLength));
+                strArray[1] = this.BarRead.Substring(this.position[1], int.Parse(Settings2.ScaleNameLength));
+                strArray[2] = this.BarRead.Substring(this.position[2], int.Parse(Settings2.ScaleAmountLength));
                 // Characters past barScan are split out and never used.
                 strArray[3] = this.BarRead.Substring(this.barScan);
                 this.sceneCode = strArray[0];
@@ -86,7 +86,7 @@ internal sealed class RecordParser
     public bool HasKnownCode()
     {
         bool bCheckBarcode = false;
-        if (this.sceneCode.Equals(Settings2.ScanCscCode) || this.sceneCode.Equals(Settings2.ScanCscCode1) || this.sceneCode.Equals(Settings2.ScanCscCode2))
+        if (this.sceneCode.Equals(Settings2.ScalePrefix1) || this.sceneCode.Equals(Settings2.ScalePrefix2) || this.sceneCode.Equals(Settings2.ScalePrefix3))
         {
             bCheckBarcode = true;
         }

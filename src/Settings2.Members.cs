@@ -75,34 +75,21 @@ public sealed partial class Settings2
     public static int FontSize { get { return LayoutHeight; } }
     public static int SecondaryFontSize { get { return LayoutWidth; } }
     public static string FontName { get { return LayoutKey; } }
-    public static string CustomText4 { get { return PrefixFirst; } }
-    public static string CustomText6 { get { return PrefixThird; } }
     public static string GroupName { get { return ModeKey; } }
     public static string OptionKey { get { return SecondChoiceKey; } }
     public static decimal PrimaryLimit { get { return LimitPrimary; } }
     public static decimal SecondaryLimit { get { return LimitSecondary; } }
-    public static string CustomText1 { get { return LengthFirst; } }
-    public static string CustomText2 { get { return LengthSecond; } }
-    public static string CustomText3 { get { return LengthThird; } }
-    public static string CustomText5 { get { return PrefixSecond; } }
-    public static bool CustomTextEnabled { get { return LengthCheckEnabled; } }
     public static bool CustomTextFlag { get { return UseAlternateLayout; } }
     public static string SizeKey { get { return DetailKey; } }
     public static string SubGroupKey { get { return GroupKey2; } }
     public static string ExportTarget { get { return ExportLabel; } }
 
     /// <summary>
-    /// The scale-barcode settings that ConfigurationForm stores (the option, the code, name and
-    /// amount widths, the three accepted codes and the unit code beside MessageKey) and
-    /// RecordParser reads under these names.
+    /// The unit code of the scale barcodes (beside MessageKey) that ConfigurationForm stores as
+    /// DetailKey and RecordParser reads under this name; the option, the code, name and amount
+    /// widths and the three accepted codes are UseScaleBarcode, ScaleCodeLength, ScaleNameLength,
+    /// ScaleAmountLength and ScalePrefix1 to 3.
     /// </summary>
-    public static bool UseScanBarcode { get { return LengthCheckEnabled; } }
-    public static string ScanCscLength { get { return LengthFirst; } }
-    public static string ScanCscNameLength { get { return LengthSecond; } }
-    public static string ScanAmtLength { get { return LengthThird; } }
-    public static string ScanCscCode { get { return PrefixFirst; } }
-    public static string ScanCscCode1 { get { return PrefixSecond; } }
-    public static string ScanCscCode2 { get { return PrefixThird; } }
     public static string TypePayChg { get { return DetailKey; } }
 
     /// <summary>
@@ -229,9 +216,9 @@ public sealed partial class Settings2
     public static string HeadOfficeTitle = string.Empty;
     public static string LaborMode = string.Empty;
     public static string LayoutKey = string.Empty;
-    public static string LengthFirst = "0";
-    public static string LengthSecond = "0";
-    public static string LengthThird = "0";
+    public static string ScaleCodeLength = "0";
+    public static string ScaleNameLength = "0";
+    public static string ScaleAmountLength = "0";
     public static string LimitMode = string.Empty;
     public static string LookupSaveMode = string.Empty;
     public static string MainAccountCode = string.Empty;
@@ -254,9 +241,9 @@ public sealed partial class Settings2
     public static string PeriodFilter = string.Empty;
     public static string PeriodMonth = string.Empty;
     public static string PeriodYear = string.Empty;
-    public static string PrefixFirst = string.Empty;
-    public static string PrefixSecond = string.Empty;
-    public static string PrefixThird = string.Empty;
+    public static string ScalePrefix1 = string.Empty;
+    public static string ScalePrefix2 = string.Empty;
+    public static string ScalePrefix3 = string.Empty;
     public static string PresetCheckCode = string.Empty;
     public static string PresetInvoiceNumber = string.Empty;
     public static string PresetLogisticsNumber = string.Empty;
@@ -349,7 +336,7 @@ public sealed partial class Settings2
     public static bool IsSecretTaxId;
     public static bool IsSuperUser;
     public static bool IsTimeUse;
-    public static bool LengthCheckEnabled;
+    public static bool UseScaleBarcode;
     public static bool LinkAccounts;
     public static bool LogEntryTime;
     public static bool MultiCurrencyEnabled;

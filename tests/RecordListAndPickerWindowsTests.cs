@@ -74,14 +74,14 @@ public class RecordListAndPickerWindowsTests
     [Fact]
     public void ScaleBarcodeWithALetterInItsAmountLeavesTheQuantity()
     {
-        bool enabled = Settings2.LengthCheckEnabled;
-        string first = Settings2.LengthFirst, second = Settings2.LengthSecond, third = Settings2.LengthThird;
-        string prefix = Settings2.PrefixFirst, unit = Settings2.DetailKey;
-        Settings2.LengthCheckEnabled = true;
-        Settings2.LengthFirst = "2";
-        Settings2.LengthSecond = "5";
-        Settings2.LengthThird = "5";
-        Settings2.PrefixFirst = "21";
+        bool enabled = Settings2.UseScaleBarcode;
+        string first = Settings2.ScaleCodeLength, second = Settings2.ScaleNameLength, third = Settings2.ScaleAmountLength;
+        string prefix = Settings2.ScalePrefix1, unit = Settings2.DetailKey;
+        Settings2.UseScaleBarcode = true;
+        Settings2.ScaleCodeLength = "2";
+        Settings2.ScaleNameLength = "5";
+        Settings2.ScaleAmountLength = "5";
+        Settings2.ScalePrefix1 = "21";
         Settings2.DetailKey = "KG";
         try
         {
@@ -94,11 +94,11 @@ public class RecordListAndPickerWindowsTests
         }
         finally
         {
-            Settings2.LengthCheckEnabled = enabled;
-            Settings2.LengthFirst = first;
-            Settings2.LengthSecond = second;
-            Settings2.LengthThird = third;
-            Settings2.PrefixFirst = prefix;
+            Settings2.UseScaleBarcode = enabled;
+            Settings2.ScaleCodeLength = first;
+            Settings2.ScaleNameLength = second;
+            Settings2.ScaleAmountLength = third;
+            Settings2.ScalePrefix1 = prefix;
             Settings2.DetailKey = unit;
         }
     }
