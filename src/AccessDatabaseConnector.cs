@@ -42,7 +42,7 @@ internal sealed class AccessDatabaseConnector {
             result = 0;
         }
         catch(Exception ex) {
-            MessageBox.Show("MDB Reader\n" + ex.Message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show("MDB Reader\n" + ex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             result = 1;
         }
         return result;

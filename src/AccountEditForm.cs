@@ -150,49 +150,49 @@ public sealed class AccountEditForm : XtraForm
 		EmptyMarker.AuditSeverity severity = EmptyMarker.AuditSeverity.Added;
 		if (userIdEdit.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(string.Format(StringTable.GetString2(-1717450720)), AppInfo.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.GetString2(-1717450720)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			userIdEdit.Focus();
 			return;
 		}
 		if (userNameEdit.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(string.Format(StringTable.GetString2(-1717450747)), AppInfo.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.GetString2(-1717450747)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			userNameEdit.Focus();
 			return;
 		}
 		if (groupCombo.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(string.Format(StringTable.GetString2(-1717449736)), AppInfo.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.GetString2(-1717449736)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			groupCombo.Focus();
 			return;
 		}
 		if (levelCombo.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(string.Format(StringTable.GetString2(-1717449785)), AppInfo.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.GetString2(-1717449785)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			levelCombo.Focus();
 			return;
 		}
 		if (levelCombo.Text.Trim().Equals(StringTable.GetString2(-1717481255)) && linkedLookup.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(string.Format(StringTable.GetString2(-1717449821)), AppInfo.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.GetString2(-1717449821)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			levelCombo.Focus();
 			return;
 		}
 		if (passwordEdit.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(string.Format(StringTable.GetString2(-1717449853)), AppInfo.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.GetString2(-1717449853)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			passwordEdit.Focus();
 			return;
 		}
 		if (confirmEdit.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(string.Format(StringTable.GetString2(-1717449886)), AppInfo.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.GetString2(-1717449886)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			confirmEdit.Focus();
 			return;
 		}
 		if (!passwordEdit.Text.Trim().Equals(confirmEdit.Text.Trim()))
 		{
-			MessageBox.Show(string.Format(StringTable.GetString2(-1717449909)), AppInfo.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.GetString2(-1717449909)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			confirmEdit.Focus();
 			return;
 		}
@@ -250,7 +250,7 @@ public sealed class AccountEditForm : XtraForm
 		if (errorCount > 0)
 		{
 			errors = string.Format(StringTable.GetString2(-1717450063), errors);
-			MessageBox.Show(errors, AppInfo.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(errors, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		RefreshUserManagementForms();
@@ -258,7 +258,7 @@ public sealed class AccountEditForm : XtraForm
 		userId = userIdEdit.Text.Trim();
 		editMode = BeepPlayer.EditMode.Edit;
 		EmptyMarker.WriteAudit(EmptyMarker.ReportKind.User, userId, action, severity, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, auditNote);
-		MessageBox.Show(string.Format(StringTable.GetString2(-1717450086), userId), AppInfo.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+		MessageBox.Show(string.Format(StringTable.GetString2(-1717450086), userId), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 	}
 
 	private void ReloadReferenceNames()

@@ -1320,7 +1320,7 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
         if (id.Trim().Equals(string.Empty))
         {
             e.Valid = false;
-            MessageBox.Show("ID不允许空!", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("ID不允许空!", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
     }
@@ -1376,13 +1376,13 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
 
         if (gridView.GetSelectedRows().Length == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
 
         // One confirmation covers every selected row. No cancels the whole deletion.
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716537384), id), AppInfo.abnd, MessageBoxButtons.YesNo,
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716537384), id), AppInfo.ApplicationName, MessageBoxButtons.YesNo,
                             MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
@@ -1416,7 +1416,7 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
 
         if (SelCount == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -1442,7 +1442,7 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.iTell_UpdPj, barcode, StringTable.GetString2(-1716537453),
                          EmptyMarker.AuditSeverity.iSystem, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(),
-                         Settings2.ActiveScope, DateTime.Now, AppInfo.FifthText, Application.ProductVersion);
+                         Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
             }
         }
         catch (DataException ex)
@@ -1485,7 +1485,7 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.GetString2(-1716742821), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716742821), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -1633,7 +1633,7 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 

@@ -409,7 +409,7 @@ public sealed class AccountingJournalForm : XtraForm
         // don't match the selected date, group, category or warehouse.
         if (isFilterChanged)
         {
-            MessageBox.Show(StringTable.GetString2(-1717529133), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1717529133), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             btnGenerate.Focus();
             return;
         }
@@ -419,14 +419,14 @@ public sealed class AccountingJournalForm : XtraForm
         // DataSource must be a DataTable here; ResetForm and LoadJournal always bind journalTable.
         if (table.Rows.Count <= 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1717529169), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1717529169), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             cboGroup.Focus();
             return;
         }
 
         if (!lookupService.HasMatchingRowAlt(cboWarehouse.EditValue.ToString()))
         {
-            MessageBox.Show(StringTable.GetString2(-1717062732) + cboWarehouse.EditValue.ToString() + StringTable.GetString2(-1717062794), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1717062732) + cboWarehouse.EditValue.ToString() + StringTable.GetString2(-1717062794), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
@@ -642,7 +642,7 @@ public sealed class AccountingJournalForm : XtraForm
             editMode = BeepPlayer.EditMode.Browse;
             ApplyEditMode();
 
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717529232)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717529232)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             // Reloads from the database so statuses, keys and linked rows reflect what was stored.
             LoadJournal(GetDocumentNumber());
             return;
@@ -726,7 +726,7 @@ public sealed class AccountingJournalForm : XtraForm
 
         if (errorCount > 0)
         {
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             result = 1;
         }
 
@@ -995,7 +995,7 @@ public sealed class AccountingJournalForm : XtraForm
         // the grid is touched.
         if (cboWarehouse.Text.ToString().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717517267), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1717517267), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             cboWarehouse.Focus();
             return;
         }
@@ -1264,7 +1264,7 @@ public sealed class AccountingJournalForm : XtraForm
 
         // The document number is taken before ResetForm, because ResetForm sets the date back to
         // today.
-        if (askFirst && MessageBox.Show(string.Format(StringTable.GetString2(-1717516504), documentNumber), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (askFirst && MessageBox.Show(string.Format(StringTable.GetString2(-1717516504), documentNumber), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -1364,7 +1364,7 @@ public sealed class AccountingJournalForm : XtraForm
         // is told why.
         if (sourceType.Equals(StringTable.GetString2(-1716767659)) && difference > decimal.Zero && priceCalculator.GetPostingStatus(documentNumber, itemCode, rowKey, profileKey) == 2)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), itemCode), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), itemCode), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -1397,12 +1397,12 @@ public sealed class AccountingJournalForm : XtraForm
             // difference.
             if (quantity == linkedCount)
             {
-                MessageBox.Show(string.Format(StringTable.GetString2(-1717516703), itemCode), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1717516703), itemCode), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
         }
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1717516793), itemCode), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1717516793), itemCode), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             query = new QueryBuilder2();
 
@@ -1487,14 +1487,14 @@ public sealed class AccountingJournalForm : XtraForm
 
         if (itemCode.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717075810)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717075810)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
         // Rows of this source type cannot have linked details edited.
         if (sourceType.Equals(StringTable.GetString2(-1716767579)))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717075869)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717075869)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -1593,7 +1593,7 @@ public sealed class AccountingJournalForm : XtraForm
         }
         else
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717517907)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717517907)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
     }
@@ -1771,7 +1771,7 @@ public sealed class AccountingJournalForm : XtraForm
 
         if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.Add)
         {
-            DialogResult answer = MessageBox.Show(StringTable.GetString2(-1717517981), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult answer = MessageBox.Show(StringTable.GetString2(-1717517981), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
             if (answer == DialogResult.Yes)
             {
@@ -1806,7 +1806,7 @@ public sealed class AccountingJournalForm : XtraForm
     {
         if (journalTable.Rows.Count <= 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1717529169), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1717529169), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             cboGroup.Focus();
             return;
         }
@@ -1878,14 +1878,14 @@ public sealed class AccountingJournalForm : XtraForm
     {
         if (journalTable.Rows.Count <= 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1717529169), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1717529169), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             cboGroup.Focus();
             return;
         }
 
         if (isFilterChanged)
         {
-            MessageBox.Show(StringTable.GetString2(-1717529133), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1717529133), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             btnGenerate.Focus();
             return;
         }
@@ -1900,14 +1900,14 @@ public sealed class AccountingJournalForm : XtraForm
     {
         if (journalTable.Rows.Count <= 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1717529169), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1717529169), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             cboGroup.Focus();
             return;
         }
 
         if (isFilterChanged)
         {
-            MessageBox.Show(StringTable.GetString2(-1717529133), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1717529133), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             btnGenerate.Focus();
             return;
         }
@@ -2083,7 +2083,7 @@ public sealed class AccountingJournalForm : XtraForm
     {
         if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.Add)
         {
-            DialogResult answer = MessageBox.Show(StringTable.GetString2(-1717517981), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult answer = MessageBox.Show(StringTable.GetString2(-1717517981), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
             if (answer == DialogResult.Yes)
             {

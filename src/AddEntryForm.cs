@@ -32,7 +32,7 @@ public sealed class AddEntryForm : DevExpress.XtraEditors.XtraForm
         catch (Exception x)
         {
             ret = 1;
-            MessageBox.Show("cannot update ppf file :" + x.Message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show("cannot update ppf file :" + x.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         return ret;
     }
@@ -40,13 +40,13 @@ public sealed class AddEntryForm : DevExpress.XtraEditors.XtraForm
     {
         if (txtAgencyCode.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show("ไม่พบรายการสาขา", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("ไม่พบรายการสาขา", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             txtAgencyCode.Focus();
             return;
         }
         if (txtPassWord.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show("ไม่พบรายการรหัสผ่าน", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("ไม่พบรายการรหัสผ่าน", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             txtPassWord.Focus();
             return;
         }
@@ -69,12 +69,12 @@ public sealed class AddEntryForm : DevExpress.XtraEditors.XtraForm
         }
         if (ret == 0)
         {
-            MessageBox.Show("แก้ไขรหัสผ่าน เรียบร้อย", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("แก้ไขรหัสผ่าน เรียบร้อย", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             Close();
             return;
         }
-        MessageBox.Show("ไม่สามารถ update ข้อมูล รหัสผ่าน ได้\n" + lmes, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        MessageBox.Show("ไม่สามารถ update ข้อมูล รหัสผ่าน ได้\n" + lmes, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
     }
     private void AddEntryForm_Load(object argo, EventArgs arge)
     {

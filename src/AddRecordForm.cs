@@ -125,13 +125,13 @@ public sealed class AddRecordForm : XtraForm
         // EditValue.
         if (this.codeEdit.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716745886), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716745886), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.codeEdit.Focus();
             return;
         }
         if (this.nameEdit.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716561107), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716561107), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.nameEdit.Focus();
             return;
         }
@@ -166,9 +166,9 @@ public sealed class AddRecordForm : XtraForm
             {
                 // The audit entry is written only after a successful insert, before the list
                 // refresh and the success message.
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.AddBranch, this.codeEdit.EditValue.ToString(), StringTable.GetString2(-1716545034), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.FifthText, Application.ProductVersion, this.SourceInfo);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.AddBranch, this.codeEdit.EditValue.ToString(), StringTable.GetString2(-1716545034), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, this.SourceInfo);
                 this.RefreshOpenPageManagers();
-                MessageBox.Show(string.Format(StringTable.GetString2(-1716545054), this.codeEdit.Text), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1716545054), this.codeEdit.Text), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.ClearFields();
                 // Mode stays AddNew, so the cleared dialog is ready for the next record.
                 this.currentCode = string.Empty;
@@ -209,9 +209,9 @@ public sealed class AddRecordForm : XtraForm
             }
             if (result == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.EditBranch, this.codeEdit.EditValue.ToString(), StringTable.GetString2(-1716545111), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.FifthText, Application.ProductVersion, this.SourceInfo);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.EditBranch, this.codeEdit.EditValue.ToString(), StringTable.GetString2(-1716545111), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, this.SourceInfo);
                 this.RefreshOpenPageManagers();
-                MessageBox.Show(string.Format(StringTable.GetString2(-1716545054), this.codeEdit.Text), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1716545054), this.codeEdit.Text), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 // Follows the new code after a successful update, so a second save targets the
                 // same row again.
                 this.currentCode = this.codeEdit.Text;

@@ -421,7 +421,7 @@ public sealed class AllocationForm : XtraForm
         // refused.
         if (outputPaymentSetAmount > totalCost)
         {
-            MessageBox.Show("Bạn Chưa Nhập Đủ Số Tiền Cần Chi", AppInfo.MessageTitle,
+            MessageBox.Show("Bạn Chưa Nhập Đủ Số Tiền Cần Chi", AppInfo.ApplicationName,
                                                   MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
@@ -607,7 +607,7 @@ public sealed class AllocationForm : XtraForm
     /// </summary>
     private void btnDelete_Click(object sender, System.EventArgs e)
     {
-        if (MessageBox.Show(StringTable.GetString2(-1717454844), AppInfo.MessageTitle,
+        if (MessageBox.Show(StringTable.GetString2(-1717454844), AppInfo.ApplicationName,
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;

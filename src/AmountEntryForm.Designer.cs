@@ -47,11 +47,11 @@ public sealed class AmountEntryForm : DevExpress.XtraEditors.XtraForm {
         return result;
     }
     private void saveButton_Click(object sender, System.EventArgs e) {
-        if (decimal.Parse(amountEdit.EditValue.ToString()) < decimal.One && System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717437395), new object[0]), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Cancel) {
+        if (decimal.Parse(amountEdit.EditValue.ToString()) < decimal.One && System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717437395), new object[0]), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Cancel) {
             return;
         }
         if (SaveAmount() != 0) {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717436419), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717436419), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
             return;
         }
         EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Insert, documentNumber, StringTable.GetString2(-1717436459), documentNumber, string.Empty, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, System.Windows.Forms.Application.ProductVersion);

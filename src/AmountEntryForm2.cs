@@ -105,7 +105,7 @@ public class AmountEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (mode.Equals("2") && entered > 0)
         {
             outcome = BeepPlayer.SelectionResult.CANCEL;
-            MessageBox.Show("Discount tidak bisa nilai lebih dari 0%", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Discount tidak bisa nilai lebih dari 0%", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         amount = entered;

@@ -430,13 +430,13 @@ public sealed class ApplicationTreeForm : DevExpress.XtraEditors.XtraForm
         }
         catch (System.Exception)
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         // A node whose code displays as empty is treated the same as no selection.
         if (text2.Equals(string.Empty))
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         new CodeEditForm(text2)
@@ -466,23 +466,23 @@ public sealed class ApplicationTreeForm : DevExpress.XtraEditors.XtraForm
         }
         catch (System.Exception)
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         if (text2.Equals(string.Empty))
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         // When IsSignedCode reports the code, deletion is refused with a message and nothing is removed.
         if (this.lookupBinder.IsSignedCode(text2))
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755796), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755796), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         // The delete runs only on an explicit Yes. The code is shown in the prompt so the user
         // confirms the exact entry.
-        if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716755849), text2), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+        if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716755849), text2), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
         {
             // The previous sibling takes focus after the deleted node disappears. A first child
             // has no previous sibling, so the earlier remembered node is kept.
@@ -507,13 +507,13 @@ public sealed class ApplicationTreeForm : DevExpress.XtraEditors.XtraForm
             {
                 // The audit record is written only after a successful delete, before the tree is
                 // rebuilt.
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Delete, string.Empty, StringTable.GetString2(-1716755877), string.Empty, string.Empty, text2, EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, text);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Delete, string.Empty, StringTable.GetString2(-1716755877), string.Empty, string.Empty, text2, EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, text);
                 this.RefreshTree();
                 // The cache restarts after the refresh, so other users see the removal too.
                 this.RestartCacheSync();
                 return;
             }
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716755915), err), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716755915), err), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
         }
     }
 

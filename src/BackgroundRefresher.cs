@@ -120,7 +120,7 @@ internal sealed class BackgroundRefresher
                 owner.Invoke(new MethodInvoker(delegate
                 {
                     if (!owner.IsDisposed)
-                        MessageBox.Show(error, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(error, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }));
             return value;
         }

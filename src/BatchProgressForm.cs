@@ -103,7 +103,7 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
         // stopped
         if (this.btnExecute.Text.Equals(StringTable.GetString2(-1716715857)) == true)
         {
-            if (MessageBox.Show(StringTable.GetString2(-1716526309), AppInfo.AppTitle,
+            if (MessageBox.Show(StringTable.GetString2(-1716526309), AppInfo.ApplicationName,
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
             {
                 return;
@@ -113,7 +113,7 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
         // executing
         if (this.btnExecute.Text.Equals(StringTable.GetString2(-1716526384)) == true)
         {
-            if (MessageBox.Show(StringTable.GetString2(-1716526396), AppInfo.AppTitle,
+            if (MessageBox.Show(StringTable.GetString2(-1716526396), AppInfo.ApplicationName,
                 MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
                 // Setting the flag back to false after the abort lets the window be closed again.
@@ -121,7 +121,7 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
                 this.thdDatabaseSync = null;
                 this.isBgSyncExceptionHappened = false;
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction.CashierDataTransferAbnormal, string.Empty, StringTable.GetString2(-1716526418), string.Empty, string.Empty, EmptyMarker.AuditSeverity.schedule,
-                    Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.productVersion);
+                    Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.productVersion);
                 this.SyncCompleted();
                 return;
             }
@@ -254,7 +254,7 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
         }
 
         EmptyMarker.WriteAudit(EmptyMarker.AuditAction.CashierDataTransferAbnormal, string.Empty, StringTable.GetString2(-1716523200), string.Empty, string.Empty, EmptyMarker.AuditSeverity.schedule,
-                    Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.productVersion);
+                    Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.productVersion);
 
         // Cleared before the UI is notified so that the window can close once the message is
         // dismissed.
@@ -301,7 +301,7 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
         this.btnPrint.Visible = true;
         this.btnExecute.Text = StringTable.GetString2(-1716715857);
         this.progressBar.Position = 0;
-        MessageBox.Show(this, StringTable.GetString2(-1716523225), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, StringTable.GetString2(-1716523225), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
     }
 
@@ -315,7 +315,7 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
         this.progressBar.Position = 0;
 
         this.isBgSyncExceptionHappened = false;
-        MessageBox.Show(this, StringTable.GetString2(-1716523304), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, StringTable.GetString2(-1716523304), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     private void btnCancel_Click(object sender, EventArgs e)

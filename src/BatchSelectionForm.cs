@@ -149,7 +149,7 @@ public sealed class BatchSelectionForm : XtraForm
 
     private void HandleFormClosing(object sender, FormClosingEventArgs e)
     {
-        if (MessageBox.Show(this, StringTable.GetString2(-1716938279), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(this, StringTable.GetString2(-1716938279), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             // Only a No answer changes anything; Yes leaves AutoSave as it was, and closing is
             // never cancelled.

@@ -44,7 +44,7 @@ public sealed class BatchSubmitForm : XtraForm
         List<string> codes = GetCodes();
         if (codes.Count == 0)
         {
-            MessageBox.Show("List at least one code.", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("List at least one code.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             codesEdit.Focus();
             return;
         }

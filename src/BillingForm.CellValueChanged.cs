@@ -283,14 +283,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     // check refused: the message is shown and the row is set back to the first
                     // override state. An empty message accepts the override. Answering No also
                     // sets the first state.
-                    if (System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717075895), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+                    if (System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717075895), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
                         // The item cell is read with ToString, so an empty item cell throws here.
                         // The catch then skips the tax update that follows.
                         priceCheckMessage = lookupService.GetNegativeWarning(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436)).ToString());
                         if (priceCheckMessage != String.Empty)
                         {
-                            System.Windows.Forms.MessageBox.Show(priceCheckMessage, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
+                            System.Windows.Forms.MessageBox.Show(priceCheckMessage, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
                             gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063465), StringTable.GetString2(-1716767579));
                         }
                         else
@@ -332,12 +332,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 }
                 if (!isValid)
                 {
-                    if (System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717074982), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+                    if (System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717074982), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
                         discountCheckMessage1 = lookupService.GetNegativeWarning(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436)).ToString());
                         if (discountCheckMessage1 != String.Empty)
                         {
-                            System.Windows.Forms.MessageBox.Show(discountCheckMessage1, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
+                            System.Windows.Forms.MessageBox.Show(discountCheckMessage1, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
                             gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063465), StringTable.GetString2(-1716767579));
                         }
                         else
@@ -383,12 +383,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 }
                 if (!isValid)
                 {
-                    if (System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717074982), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+                    if (System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717074982), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
                         discountCheckMessage2 = lookupService.GetNegativeWarning(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436)).ToString());
                         if (discountCheckMessage2 != String.Empty)
                         {
-                            System.Windows.Forms.MessageBox.Show(discountCheckMessage2, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
+                            System.Windows.Forms.MessageBox.Show(discountCheckMessage2, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
                             gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063465), StringTable.GetString2(-1716767579));
                         }
                         else
@@ -429,12 +429,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 }
                 if (!isValid)
                 {
-                    if (System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717074982), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+                    if (System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717074982), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
                         discountCheckMessage3 = lookupService.GetNegativeWarning(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436)).ToString());
                         if (discountCheckMessage3 != String.Empty)
                         {
-                            System.Windows.Forms.MessageBox.Show(discountCheckMessage3, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
+                            System.Windows.Forms.MessageBox.Show(discountCheckMessage3, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
                             gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063465), StringTable.GetString2(-1716767579));
                         }
                         else
@@ -475,12 +475,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 }
                 if (!isValid)
                 {
-                    if (System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717074982), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+                    if (System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717074982), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
                         discountCheckMessage4 = lookupService.GetNegativeWarning(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729436)).ToString());
                         if (discountCheckMessage4 != String.Empty)
                         {
-                            System.Windows.Forms.MessageBox.Show(discountCheckMessage4, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
+                            System.Windows.Forms.MessageBox.Show(discountCheckMessage4, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
                             gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717063465), StringTable.GetString2(-1716767579));
                         }
                         else

@@ -201,7 +201,7 @@ public sealed partial class BillingForm : XtraForm
                 // A lookup hit with no stock on hand asks the user to confirm. Answering No
                 // cancels the edit with a sent Escape and rejects the value, and the session
                 // fields set just above are left as they are.
-                if (stockQuantity <= 0 && MessageBox.Show(string.Format("{0} 품번의 수량 칸을 0으로 입력해 주십시요.", itemCode), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+                if (stockQuantity <= 0 && MessageBox.Show(string.Format("{0} 품번의 수량 칸을 0으로 입력해 주십시요.", itemCode), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
                 {
                     System.Windows.Forms.SendKeys.Send("{ESC}");
                     e.Valid = false;
@@ -308,7 +308,7 @@ public sealed partial class BillingForm : XtraForm
 
         if (this.editMode == BeepPlayer.EditMode.Edit || this.editMode == BeepPlayer.EditMode.New)
 		{
-            DialogResult answer = MessageBox.Show(string.Format("{0} 전표를 \n\n\n저장하고 빠져 나가시겠습니까?", codeEdit.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult answer = MessageBox.Show(string.Format("{0} 전표를 \n\n\n저장하고 빠져 나가시겠습니까?", codeEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (answer == DialogResult.Yes)
 			{
                 // Choosing Yes saves but still cancels this close, so the form stays open after
@@ -440,7 +440,7 @@ public sealed partial class BillingForm : XtraForm
                 // the first group pair.
                 if (this.customerLookup.Text.Trim().Equals(string.Empty))
                 {
-                    MessageBox.Show("입고 전표번호를 먼저 선택해 주시기 바랍니다.", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("입고 전표번호를 먼저 선택해 주시기 바랍니다.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.customerLookup.Focus();
                     return;
                 }

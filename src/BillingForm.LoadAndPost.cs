@@ -83,14 +83,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 // caller must check the return value.
                 if (skipRefresh == false)
                 {
-                    System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                    System.Windows.Forms.MessageBox.Show(message, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 }
                 result = 1;
 
             }
             else
             {
-                DialogResult answer = System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                DialogResult answer = System.Windows.Forms.MessageBox.Show(message, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 if (answer == System.Windows.Forms.DialogResult.Yes)
                 {
                     result = 0;

@@ -189,7 +189,7 @@ public sealed partial class BillingForm : XtraForm
             if (content)
             {
                 string format = string.Format(StringTable.GetString2(-1717074050), code);
-                MessageBox.Show(format, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(format, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             return;
         }
@@ -216,7 +216,7 @@ public sealed partial class BillingForm : XtraForm
             {
                 data = string.Empty;
             }
-            if (MessageBox.Show(data, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(data, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
@@ -299,7 +299,7 @@ public sealed partial class BillingForm : XtraForm
                 if (!this.skipRefresh)
                 {
                     EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, this.defaultGroup, StringTable.GetString2(-1717074308), string.Empty,
-                        proid, EmptyMarker.AuditSeverity.High, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, this.authorizedBy);
+                        proid, EmptyMarker.AuditSeverity.High, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, this.authorizedBy);
                 }
                 // Other forms that show this document are closed before the form state is reset
                 // and the main forms are refreshed.
@@ -416,7 +416,7 @@ public sealed partial class BillingForm : XtraForm
         }
         if ((this.editMode == BeepPlayer.EditMode.Open) || (this.editMode == BeepPlayer.EditMode.Edit))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), this.codeEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), this.codeEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Question);
         }
         else
         {
@@ -466,9 +466,9 @@ public sealed partial class BillingForm : XtraForm
             }
             if ((this.accountCode.Trim().ToUpper() != StringTable.GetString2(-1716760269)) && (this.calculator.GetRowState(plutype, code, proname2, this.defaultGroup) == 2))
             {
-                MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), code), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), code), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            else if (MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), code), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            else if (MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), code), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 ColumnView view = this.gridView;
                 // The grid row is removed first. Related rows in miscTable that match proname2 are then
@@ -514,11 +514,11 @@ public sealed partial class BillingForm : XtraForm
         }
         if (code.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717075810), new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717075810), new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         else if (barcode.Equals(StringTable.GetString2(-1716767579)))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717075869), new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717075869), new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         else
         {

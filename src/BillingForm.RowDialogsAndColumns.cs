@@ -78,7 +78,7 @@ public sealed partial class BillingForm : XtraForm
         // A message is shown and no dialog opens.
         if (code.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717072497), new object[0]), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717072497), new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         dialog = new PricingDialog(name, code, statusCombo.EditValue.ToString());
@@ -455,7 +455,7 @@ public sealed partial class BillingForm : XtraForm
         decimal amount = Convert.ToDecimal(amountInput.EditValue);
         if (!skipRefresh && !isClosing && Settings2.aiot && amount > decimal.Zero && amount != lastAmount)
         {
-            MessageBox.Show(StringTable.GetString2(-1717072587), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717072587), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             this.lastAmount = amount;
         }
     }

@@ -74,7 +74,7 @@ using System.Windows.Forms;
 			if (codeEdit.Text.Trim().Equals(string.Empty))
 			{
 				text = StringTable.GetString2(-1716758850);
-				MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				codeEdit.Focus();
 				codeEdit.EditValue = code;
 				return result;
@@ -82,7 +82,7 @@ using System.Windows.Forms;
 			if (documentDate.EditValue == null)
 			{
 				text = StringTable.GetString2(-1716758887);
-				MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				documentDate.Focus();
 				return result;
 			}
@@ -91,14 +91,14 @@ using System.Windows.Forms;
 			if (!skipRefresh && customerLookup.Text.Trim().Equals(string.Empty))
 			{
 				text = StringTable.GetString2(-1717062661);
-				MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				customerLookup.Focus();
 				return result;
 			}
 			if (paymentTerms.EditValue == null)
 			{
 				text = StringTable.GetString2(-1716760159);
-				MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				paymentTerms.Focus();
 				return result;
 			}
@@ -108,14 +108,14 @@ using System.Windows.Forms;
 			if (rows == null)
 			{
 				text = StringTable.GetString2(-1716746277);
-				MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				gridControl.Focus();
 				return result;
 			}
 			if (rows.Rows.Count == 0)
 			{
 				text = StringTable.GetString2(-1716746277);
-				MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				gridControl.Focus();
 				return result;
 			}
@@ -133,7 +133,7 @@ using System.Windows.Forms;
 						if (!categoryValid)
 						{
 							text = StringTable.GetString2(-1717062732) + categoryCombo.EditValue.ToString() + StringTable.GetString2(-1717062794);
-							MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+							MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							return result;
 						}
 					}
@@ -145,7 +145,7 @@ using System.Windows.Forms;
 					if (!categoryValid)
 					{
 						text = StringTable.GetString2(-1717062732) + categoryCombo.EditValue.ToString() + StringTable.GetString2(-1717062794);
-						MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return result;
 					}
 				}
@@ -180,7 +180,7 @@ using System.Windows.Forms;
 			if (netTotal < decimal.Zero)
 			{
 				text = StringTable.GetString2(-1717062803);
-				MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return result;
 			}
 			adjustment = Math.Round(adjustment, Settings2.DecimalPlaces);
@@ -190,7 +190,7 @@ using System.Windows.Forms;
 			if (Math.Round(rounding + balance + adjustment + paidAmount, Settings2.DecimalPlaces) < netTotal)
 			{
 				text = StringTable.GetString2(-1717062868);
-				MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return result;
 			}
 			// An adjustment above the net total is allowed only if the user confirms. No is the
@@ -198,7 +198,7 @@ using System.Windows.Forms;
 			if (adjustment > netTotal)
 			{
 				text = StringTable.GetString2(-1717062920);
-				if (MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.No)
+				if (MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.No)
 				{
 					return result;
 				}
@@ -208,7 +208,7 @@ using System.Windows.Forms;
 			if (!skipRefresh && dialogHelper.GetReceivedAmount(code) > paidAmount)
 			{
 				text = StringTable.GetString2(-1717063041);
-				MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return result;
 			}
 			string itemCode, unitCode, detailKey;
@@ -234,14 +234,14 @@ using System.Windows.Forms;
 				if (editMode == BeepPlayer.EditMode.New && calculator.GetRemainingBalance(customerCodeText.Text, Convert.ToDecimal(marginEdit.EditValue)) < decimal.Zero)
 				{
 					text = StringTable.GetString2(-1717060100) + customerCodeText.Text + StringTable.GetString2(-1717060193);
-					MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return result;
 				}
 				decimal coveredAmount = rounding + balance + paidAmount;
 				if (calculator.IsOverCreditLimit(customerCodeText.Text, coveredAmount, adjustment))
 				{
 					text = StringTable.GetString2(-1717060100) + customerCodeText.Text + StringTable.GetString2(-1717060257);
-					MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return result;
 				}
 			}
@@ -276,7 +276,7 @@ using System.Windows.Forms;
 				if (status == 1)
 				{
 					text = string.Format(StringTable.GetString2(-1716760264), code);
-					MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					codeEdit.Focus();
 					return result;
 				}
@@ -284,7 +284,7 @@ using System.Windows.Forms;
 				if (status == 1)
 				{
 					text = string.Format(StringTable.GetString2(-1716760264), code);
-					MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					codeEdit.Focus();
 					return result;
 				}
@@ -578,7 +578,7 @@ using System.Windows.Forms;
 								text += notice;
 							}
 						}
-						MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+						MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					}
 					editMode = BeepPlayer.EditMode.Browse;
 					ApplyModeButtons();
@@ -617,7 +617,7 @@ using System.Windows.Forms;
 					message = text;
 					if (!skipRefresh)
 					{
-						MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						codeEdit.Focus();
 					}
 					return result;
@@ -628,7 +628,7 @@ using System.Windows.Forms;
 				if (status == 0)
 				{
 					text = string.Format(StringTable.GetString2(-1716759656), accountCode);
-					MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					editMode = BeepPlayer.EditMode.Empty;
 					ApplyModeButtons();
 					return result;
@@ -641,7 +641,7 @@ using System.Windows.Forms;
 					if (status == 1)
 					{
 						text = string.Format(StringTable.GetString2(-1716760264), code);
-						MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						codeEdit.Focus();
 						return result;
 					}
@@ -649,14 +649,14 @@ using System.Windows.Forms;
 					if (status == 1)
 					{
 						text = string.Format(StringTable.GetString2(-1716760264), code);
-						MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						codeEdit.Focus();
 						return result;
 					}
 					if (BeepPlayer.HasRows(rows))
 					{
 						text = string.Format(StringTable.GetString2(-1717059717), code);
-						MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						codeEdit.Focus();
 						codeEdit.Text = accountCode;
 						return result;
@@ -687,7 +687,7 @@ using System.Windows.Forms;
 						message = text;
 						if (showMessage)
 						{
-							MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+							MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						}
 						return result;
 					}
@@ -698,7 +698,7 @@ using System.Windows.Forms;
 					message = text;
 					if (showMessage)
 					{
-						MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					}
 					return result;
 				}
@@ -1143,7 +1143,7 @@ using System.Windows.Forms;
 								text += updateNotice;
 							}
 						}
-						MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+						MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					}
 					// The follow-up step run is started only after a successful interactive
 					// OnDemand edit, and only once the batch has committed.

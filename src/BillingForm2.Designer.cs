@@ -25,38 +25,38 @@ public sealed partial class BillingForm2 : XtraForm {
 		}
 		if (searchEdit.Text.Trim().Equals(string.Empty)) {
 			text = StringTable.GetString2(-1716758850);
-			MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			searchEdit.Focus();
 			searchEdit.EditValue = code;
 			return result;
 		}
 		if (dateEdit.EditValue == null) {
 			text = StringTable.GetString2(-1716758887);
-			MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			dateEdit.Focus();
 			return result;
 		}
 		if (Convert.ToString(customerLookUp.EditValue).Trim().Equals(string.Empty)) {
 			text = StringTable.GetString2(-1717567155);
-			MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			customerLookUp.Focus();
 			return result;
 		}
 		if (statusComboBox.EditValue == null) {
 			text = StringTable.GetString2(-1716760159);
-			MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			statusComboBox.Focus();
 			return result;
 		}
 		DataTable lines = (DataTable)gridControl.DataSource;
 		if (lines == null) {
 			text = StringTable.GetString2(-1716746277);
-			MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return result;
 		}
 		if (lines.Rows.Count == 0) {
 			text = StringTable.GetString2(-1716746277);
-			MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return result;
 		}
 		if (!isReadOnly) {
@@ -64,7 +64,7 @@ public sealed partial class BillingForm2 : XtraForm {
 				if (baseCurrency != string.Empty && paymentComboBox.EditValue.ToString() != baseCurrency) {
 					if (!auditLogger.HasMatchingRowAlt(paymentComboBox.EditValue.ToString())) {
 						text = StringTable.GetString2(-1717539366);
-						MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						paymentComboBox.Focus();
 						paymentComboBox.EditValue = baseCurrency;
 						return result;
@@ -73,35 +73,35 @@ public sealed partial class BillingForm2 : XtraForm {
 				if (firstLabel != string.Empty && savedFirstLabel != firstLabel) {
 					if (!auditLogger.HasMatchingRow(firstLabel)) {
 						text = StringTable.GetString2(-1717058765) + firstLabel + StringTable.GetString2(-1717062794);
-						MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return result;
 					}
 				}
 				if (secondLabel != string.Empty && savedSecondLabel != secondLabel) {
 					if (!auditLogger.HasMatchingRow(secondLabel)) {
 						text = StringTable.GetString2(-1717058765) + secondLabel + StringTable.GetString2(-1717062794);
-						MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return result;
 					}
 				}
 				if (thirdLabel != string.Empty && savedThirdLabel != thirdLabel) {
 					if (!auditLogger.HasMatchingRow(thirdLabel)) {
 						text = StringTable.GetString2(-1717058765) + thirdLabel + StringTable.GetString2(-1717062794);
-						MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return result;
 					}
 				}
 				if (fourthLabel != string.Empty && savedFourthLabel != fourthLabel) {
 					if (!auditLogger.HasMatchingRow(fourthLabel)) {
 						text = StringTable.GetString2(-1717058765) + fourthLabel + StringTable.GetString2(-1717062794);
-						MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return result;
 					}
 				}
 			} else {
 				if (!auditLogger.HasMatchingRowAlt(paymentComboBox.EditValue.ToString())) {
 					text = StringTable.GetString2(-1717539366);
-					MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					paymentComboBox.Focus();
 					paymentComboBox.EditValue = baseCurrency;
 					return result;
@@ -109,28 +109,28 @@ public sealed partial class BillingForm2 : XtraForm {
 				if (firstLabel != string.Empty && savedFirstLabel != firstLabel) {
 					if (!auditLogger.HasMatchingRow(firstLabel)) {
 						text = StringTable.GetString2(-1717058765) + firstLabel + StringTable.GetString2(-1717062794);
-						MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return result;
 					}
 				}
 				if (secondLabel != string.Empty && savedSecondLabel != secondLabel) {
 					if (!auditLogger.HasMatchingRow(secondLabel)) {
 						text = StringTable.GetString2(-1717058765) + secondLabel + StringTable.GetString2(-1717062794);
-						MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return result;
 					}
 				}
 				if (thirdLabel != string.Empty) {
 					if (!auditLogger.HasMatchingRow(thirdLabel)) {
 						text = StringTable.GetString2(-1717058765) + thirdLabel + StringTable.GetString2(-1717062794);
-						MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return result;
 					}
 				}
 				if (fourthLabel != string.Empty) {
 					if (!auditLogger.HasMatchingRow(fourthLabel)) {
 						text = StringTable.GetString2(-1717058765) + fourthLabel + StringTable.GetString2(-1717062794);
-						MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return result;
 					}
 				}
@@ -140,7 +140,7 @@ public sealed partial class BillingForm2 : XtraForm {
 			text = StringTable.GetString2(-1717539416);
 			message = text;
 			if (!isReadOnly) {
-				MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				previewButton.Focus();
 			}
 			return result;
@@ -157,12 +157,12 @@ public sealed partial class BillingForm2 : XtraForm {
 		decimal adjustmentAmount = Convert.ToDecimal(adjustmentEdit.EditValue);
 		if (grossAmount < decimal.Zero) {
 			text = StringTable.GetString2(-1717062803);
-			MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return result;
 		}
 		if (changeAmount + barcodeAmount + paidAmount < grossAmount) {
 			text = StringTable.GetString2(-1717062868);
-			MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return result;
 		}
 		if (Settings2.PostingMode == Settings2.ConfigMode.Perpetual) {
@@ -179,7 +179,7 @@ public sealed partial class BillingForm2 : XtraForm {
 			string shortage = balanceService.FindShortage(paymentTable, StringTable.GetString2(-1717004089));
 			if (!string.IsNullOrEmpty(shortage)) {
 				text = StringTable.GetString2(-1717070975) + shortage + StringTable.GetString2(-1717539561);
-				MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return result;
 			}
 		}
@@ -201,14 +201,14 @@ public sealed partial class BillingForm2 : XtraForm {
 			status = database.CheckExists(commitSql, StringTable.GetString2(-1716777434), code);
 			if (status == 1) {
 				text = string.Format(StringTable.GetString2(-1716760264), code);
-				MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				searchEdit.Focus();
 				return result;
 			}
 			status = database.CheckExists(draftTitle, StringTable.GetString2(-1716777434), code);
 			if (status == 1) {
 				text = string.Format(StringTable.GetString2(-1716760264), code);
-				MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				searchEdit.Focus();
 				return result;
 			}
@@ -225,7 +225,7 @@ public sealed partial class BillingForm2 : XtraForm {
 					text = periodError;
 					message = text;
 					if (showMessages) {
-						MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					}
 					return result;
 				}
@@ -234,7 +234,7 @@ public sealed partial class BillingForm2 : XtraForm {
 			if (text != string.Empty) {
 				message = text;
 				if (showMessages) {
-					MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 				return result;
 			}
@@ -393,7 +393,7 @@ public sealed partial class BillingForm2 : XtraForm {
 			status = insertQuery.ExecuteBatch(out errorText);
 			if (status == 0) {
 				if (!isReadOnly) {
-					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, currentCode, StringTable.GetString2(-1717539657), string.Empty, code, EmptyMarker.AuditSeverity.Added, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, Notes);
+					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, currentCode, StringTable.GetString2(-1717539657), string.Empty, code, EmptyMarker.AuditSeverity.Added, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, Notes);
 				}
 				if (Settings2.CurrentAppMode == Settings2.AppMode.Network) {
 					SessionState sessionState = new SessionState(SharedState.ConnectionString);
@@ -414,7 +414,7 @@ public sealed partial class BillingForm2 : XtraForm {
 							text += periodNote;
 						}
 					}
-					MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 				editMode = BeepPlayer.EditMode.View;
 				ApplyFormMode();
@@ -441,7 +441,7 @@ public sealed partial class BillingForm2 : XtraForm {
 				text = string.Format(StringTable.GetString2(-1716759609), code);
 				message = text;
 				if (!isReadOnly) {
-					MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					searchEdit.Focus();
 				}
 				return result;
@@ -449,7 +449,7 @@ public sealed partial class BillingForm2 : XtraForm {
 			status = database.CheckExists(commitSql, StringTable.GetString2(-1716777434), currentGroup);
 			if (status == 0) {
 				text = string.Format(StringTable.GetString2(-1716759656), currentGroup);
-				MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				editMode = BeepPlayer.EditMode.Empty;
 				ApplyFormMode();
 				return result;
@@ -458,20 +458,20 @@ public sealed partial class BillingForm2 : XtraForm {
 				status = database.CheckExists(commitSql, StringTable.GetString2(-1716777434), code);
 				if (status == 1) {
 					text = string.Format(StringTable.GetString2(-1716760264), code);
-					MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					searchEdit.Focus();
 					return result;
 				}
 				status = database.CheckExists(draftTitle, StringTable.GetString2(-1716777434), code);
 				if (status == 1) {
 					text = string.Format(StringTable.GetString2(-1716760264), code);
-					MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					searchEdit.Focus();
 					return result;
 				}
 				if (BeepPlayer.HasRows(lines)) {
 					text = string.Format(StringTable.GetString2(-1717059717), code);
-					MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					searchEdit.Focus();
 					searchEdit.Text = currentGroup;
 					return result;
@@ -485,7 +485,7 @@ public sealed partial class BillingForm2 : XtraForm {
 					text = periodError;
 					message = text;
 					if (showMessages) {
-						MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					}
 					return result;
 				}
@@ -494,7 +494,7 @@ public sealed partial class BillingForm2 : XtraForm {
 			if (text != string.Empty) {
 				message = text;
 				if (showMessages) {
-					MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 				return result;
 			}
@@ -796,7 +796,7 @@ public sealed partial class BillingForm2 : XtraForm {
 			status = updateQuery.ExecuteBatch(out errorText);
 			if (status == 0) {
 				if (!isReadOnly) {
-					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, currentCode, StringTable.GetString2(-1717538950), string.Empty, code, EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, Notes);
+					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, currentCode, StringTable.GetString2(-1717538950), string.Empty, code, EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, Notes);
 				}
 				if (Settings2.CurrentAppMode == Settings2.AppMode.Network) {
 					session.UpdateLock(currentCode, editMode, code, currentGroup);
@@ -816,7 +816,7 @@ public sealed partial class BillingForm2 : XtraForm {
 							text += periodNote;
 						}
 					}
-					MessageBox.Show(text, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 				editMode = BeepPlayer.EditMode.View;
 				ApplyFormMode();

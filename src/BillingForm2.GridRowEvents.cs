@@ -37,7 +37,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm
         // for the customer it was entered under.
         if (table.Rows.Count > 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1717537428), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717537428), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             // The editor is put back to the remembered value as well as cancelled, so the display
             // matches the kept customer.
             this.customerLookUp.EditValue = this.previousCategory;

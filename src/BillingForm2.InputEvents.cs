@@ -78,7 +78,7 @@ public sealed partial class BillingForm2 : XtraForm
             return;
         }
         if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.New) {
-            DialogResult answer = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), this.searchEdit.EditValue), AppInfo.Caption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult answer = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), this.searchEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             // Yes saves but still cancels the close, so the form stays open after saving and the
             // user must close again.
             if (answer == DialogResult.Yes) {
@@ -110,7 +110,7 @@ public sealed partial class BillingForm2 : XtraForm
         // The code may change only while the line grid is empty, because existing lines belong to
         // the current code.
         if (lines.Rows.Count > 0) {
-            MessageBox.Show(StringTable.GetString2(-1717537428), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717537428), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         ItemPickerForm4 picker = new ItemPickerForm4();
@@ -171,13 +171,13 @@ public sealed partial class BillingForm2 : XtraForm
                 receipt.StartPrint();
                 // After printing, the activity is logged and the group procedure runs; the preview
                 // paths do neither.
-                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Print, this.searchEdit.Text, StringTable.GetString2(-1717537536), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, Notes);
+                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Print, this.searchEdit.Text, StringTable.GetString2(-1717537536), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, Notes);
                 auditLogger.ExecuteSimpleProcedure(groupCode);
             }
             else if (Settings2.CodeSlot4 == StringTable.GetString2(-1716521994)) {
                 ReportPrinter2 printer = new ReportPrinter2();
                 printer.PrintReport(groupCode);
-                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Print, this.searchEdit.Text, StringTable.GetString2(-1717537557), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, Notes);
+                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Print, this.searchEdit.Text, StringTable.GetString2(-1717537557), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, Notes);
                 auditLogger.ExecuteSimpleProcedure(groupCode);
             }
             else {
@@ -636,13 +636,13 @@ public sealed partial class BillingForm2 : XtraForm
         decimal paid = Convert.ToDecimal(this.paidEdit.EditValue);
         // A customer and a positive paid amount are required before the allocation dialog opens.
         if (this.customerLookUp.Text.Trim().Equals(string.Empty)) {
-            MessageBox.Show(StringTable.GetString2(-1717537606), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717537606), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.customerLookUp.Focus();
             return;
         }
 
         if (paid <= 0M) {
-            MessageBox.Show(StringTable.GetString2(-1717537640), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717537640), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
@@ -787,11 +787,11 @@ public sealed partial class BillingForm2 : XtraForm
         DataTable lines = (DataTable)this.gridControl.DataSource;
         // Profiles can be chosen only in an editable state and while the grid has no lines.
         if (formState == BeepPlayer.ViewMode.ReadOnly) {
-            MessageBox.Show(StringTable.GetString2(-1717049861), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717049861), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         if (lines.Rows.Count > 0) {
-            MessageBox.Show(StringTable.GetString2(-1717050033), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717050033), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
         else {
             MainForm4 profileForm = new MainForm4(string.Empty);
@@ -808,7 +808,7 @@ public sealed partial class BillingForm2 : XtraForm
     {
         // A balance code is required before document lines can be looked up.
         if (this.balanceEdit2.Text.Trim().Equals(string.Empty)) {
-            MessageBox.Show(StringTable.GetString2(-1717050133), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717050133), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
@@ -826,7 +826,7 @@ public sealed partial class BillingForm2 : XtraForm
         // Skips the item if its key is already in the line table, so a looked-up document line is
         // never added twice.
         if (BeepPlayer.FindRowIndex(lineTable, StringTable.GetString2(-1717148736), itemCode) > -1) {
-            MessageBox.Show(StringTable.GetString2(-1717050204), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717050204), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         database.Prepare(StringTable.GetString2(-1717168050));

@@ -291,10 +291,10 @@ public sealed partial class BillingForm2 : XtraForm
             if (!askToContinue) {
                 // In read-only mode the message is not shown, but the save is still blocked.
                 if (!isReadOnly) {
-                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 result = 1;
-            } else if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes) {
+            } else if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes) {
                 result = 0;
             } else {
                 result = 1;

@@ -241,7 +241,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         if (currentGroup.Trim().ToUpper() != StringTable.GetString2(-1716760269) && calculator.GetDocumentStatus(documentCode, currentCode) == 2) {
             if (interactive) {
                 message = string.Format(StringTable.GetString2(-1717074050), displayCode);
-                System.Windows.Forms.MessageBox.Show(message, AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                System.Windows.Forms.MessageBox.Show(message, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             }
             return;
         }
@@ -257,7 +257,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             } else if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.Amend) {
                 message = string.Format(StringTable.GetString2(-1716630842), displayCode);
             }
-            if (System.Windows.Forms.MessageBox.Show(message, AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No) {
+            if (System.Windows.Forms.MessageBox.Show(message, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No) {
                 return;
             }
         }
@@ -312,7 +312,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             if (result == 0) {
                 // The audit entry is written only when the form is not read-only.
                 if (!isReadOnly) {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, currentCode, StringTable.GetString2(-1717542574), string.Empty, documentCode, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, Notes);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, currentCode, StringTable.GetString2(-1717542574), string.Empty, documentCode, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, Notes);
                 }
                 RefreshOpenForms();
                 if (searchEdit.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269)) {
@@ -449,7 +449,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         }
         // A new document cannot be started while another is being edited or created.
         if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.New) {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), searchEdit.EditValue), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), searchEdit.EditValue), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question);
             return;
         }
         editMode = BeepPlayer.EditMode.New;
@@ -513,10 +513,10 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         // A result of 2 means the line may not be deleted. The check is skipped for the reserved
         // group code.
         if (currentGroup.Trim().ToUpper() != StringTable.GetString2(-1716760269) && calculator.CheckLineStatus(documentCode, itemCode, lineKey, currentCode) == 2) {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), itemCode), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), itemCode), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
-        if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), itemCode), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {
+        if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), itemCode), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {
             gridView.DeleteRow(rowHandle);
             gridView.SelectRow(rowHandle);
             // Newly built rows have nothing posted yet, so only the other rows record an
@@ -564,11 +564,11 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         } catch (System.Exception) {
         }
         if (itemCode.Equals(string.Empty)) {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717075810)), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717075810)), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         if (origin.Equals(StringTable.GetString2(-1716767579))) {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717075869)), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717075869)), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         // The detail table is reloaded for this line's group before the editor opens, because the

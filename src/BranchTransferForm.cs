@@ -192,7 +192,7 @@ public sealed class BranchTransferForm: XtraForm
     {
       DialogResult m = MessageBox.Show(
           StringTable.GetString2(-1716755775),
-          AppInfo.abnd,
+          AppInfo.ApplicationName,
           MessageBoxButtons.OK,
           MessageBoxIcon.Information);
 
@@ -205,7 +205,7 @@ public sealed class BranchTransferForm: XtraForm
     {
       DialogResult dResult = MessageBox.Show(
           StringTable.GetString2(-1717065405),
-          AppInfo.abnd,
+          AppInfo.ApplicationName,
           MessageBoxButtons.OK,
           MessageBoxIcon.Warning);
       BranchCombo.Focus();
@@ -249,7 +249,7 @@ public sealed class BranchTransferForm: XtraForm
         DialogResult dResult = MessageBox.Show(
                       string.Format(
                         StringTable.GetString2(-1717065491), j1),
-            AppInfo.abnd,
+            AppInfo.ApplicationName,
             MessageBoxButtons.OK,
             MessageBoxIcon.Warning);
         return;

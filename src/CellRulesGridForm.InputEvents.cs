@@ -53,12 +53,12 @@ public sealed partial class CellRulesGridForm : XtraForm
 		// partway also leaves every later value at its default.
 		if (itemCode.Equals(string.Empty))
 		{
-			MessageBox.Show(string.Format(StringTable.GetString2(-1717075810), new object[0]), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.GetString2(-1717075810), new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		if (itemKind.Equals(StringTable.GetString2(-1716767579)))
 		{
-			MessageBox.Show(string.Format(StringTable.GetString2(-1717075869), new object[0]), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.GetString2(-1717075869), new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		decimal total = unitFactor * quantity;
@@ -542,7 +542,7 @@ public sealed partial class CellRulesGridForm : XtraForm
 			}
 			if (formMode == BeepPlayer.EditMode.Edit || formMode == BeepPlayer.EditMode.New)
 			{
-				answer = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), codeEdit.EditValue), AppInfo.abnd, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+				answer = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), codeEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 				if (answer == DialogResult.Yes)
 				{
 					string message = string.Empty;

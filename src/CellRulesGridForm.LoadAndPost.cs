@@ -90,11 +90,11 @@ public sealed partial class CellRulesGridForm : XtraForm
             {
                 if (!isBatchMode)
                 {
-                    MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 result = 1;
             }
-            else if (MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+            else if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
             {
                 result = 0;
             }
@@ -650,7 +650,7 @@ public sealed partial class CellRulesGridForm : XtraForm
             {
                 message = string.Format(StringTable.GetString2(-1716630842), documentNo);
             }
-            if (MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
@@ -711,7 +711,7 @@ public sealed partial class CellRulesGridForm : XtraForm
             {
                 if (!isBatchMode)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.eps, formId, StringTable.GetString2(-1717518644), string.Empty, originalNo, EmptyMarker.AuditSeverity.est, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, ExternalKey);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.eps, formId, StringTable.GetString2(-1717518644), string.Empty, originalNo, EmptyMarker.AuditSeverity.est, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, ExternalKey);
                 }
                 CloseChildForms();
                 if (codeEdit.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
@@ -882,7 +882,7 @@ public sealed partial class CellRulesGridForm : XtraForm
         // nothing changes.
         if (formMode == BeepPlayer.EditMode.awf || formMode == BeepPlayer.EditMode.awe)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), codeEdit.EditValue), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), codeEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
         formMode = BeepPlayer.EditMode.awe;
@@ -937,7 +937,7 @@ public sealed partial class CellRulesGridForm : XtraForm
             }
         }
         message = string.Format(StringTable.GetString2(-1716734122), itemName);
-        if (MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             gridView.DeleteRow(rowHandle);
             gridView.SelectRow(rowHandle);

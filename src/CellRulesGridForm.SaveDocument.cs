@@ -70,7 +70,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         if (codeEdit.Text.Trim().Equals(string.Empty))
         {
             YesNo = StringTable.GetString2(-1716758850);
-            System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             codeEdit.Focus();
             codeEdit.EditValue = TEME;
             return Result;
@@ -78,7 +78,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         if (dateEdit.EditValue == null)
         {
             YesNo = StringTable.GetString2(-1716758887);
-            System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             dateEdit.Focus();
             return Result;
         }
@@ -89,7 +89,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             if (typeLookUp.EditValue == null || typeLookUp.EditValue.ToString().Equals(string.Empty))
             {
                 YesNo = StringTable.GetString2(-1717522102);
-                System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 typeLookUp.Focus();
                 return Result;
             }
@@ -97,7 +97,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         if (categoryCombo.EditValue == null || categoryCombo.EditValue.ToString().Equals(string.Empty))
         {
             YesNo = StringTable.GetString2(-1717522136);
-            System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             categoryCombo.Focus();
             return Result;
         }
@@ -106,7 +106,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         if (typeComboBox.EditValue.ToString().Equals(categoryCombo.EditValue.ToString()))
         {
             YesNo = StringTable.GetString2(-1717522185);
-            System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             categoryCombo.Focus();
             return Result;
         }
@@ -120,7 +120,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             if (fallbackName.Equals(string.Empty) || mappedAccount.Equals(string.Empty))
             {
                 YesNo = StringTable.GetString2(-1717522220);
-                System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return Result;
             }
         }
@@ -129,7 +129,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         if (formId.Equals(LocaleAliasTable.ExtraAliasFallback) && statusComboBox.Text.Equals(string.Empty))
         {
             YesNo = StringTable.GetString2(-1717522283);
-            System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return Result;
         }
 
@@ -138,13 +138,13 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
         if (dataTable2 == null)
         {
             YesNo = StringTable.GetString2(-1716746277);
-            System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return Result;
         }
         if (dataTable2.Rows.Count == 0)
         {
             YesNo = StringTable.GetString2(-1716746277);
-            System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return Result;
         }
 
@@ -163,7 +163,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     if (!typeActive)
                     {
                         YesNo = StringTable.GetString2(-1717522319) + typeComboBox.EditValue.ToString() + StringTable.GetString2(-1717062794);
-                        System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return Result;
                     }
                 }
@@ -174,7 +174,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     if (!categoryActive)
                     {
                         YesNo = StringTable.GetString2(-1717522370) + categoryCombo.EditValue.ToString() + StringTable.GetString2(-1717062794);
-                        System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return Result;
                     }
                 }
@@ -187,7 +187,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 if (!typeActive)
                 {
                     YesNo = StringTable.GetString2(-1717522319) + typeComboBox.EditValue.ToString() + StringTable.GetString2(-1717062794);
-                    System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return Result;
                 }
                 bool categoryActive = auditLogger.HasMatchingRowAlt(categoryCombo.EditValue.ToString());
@@ -195,7 +195,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 if (!categoryActive)
                 {
                     YesNo = StringTable.GetString2(-1717522370) + categoryCombo.EditValue.ToString() + StringTable.GetString2(-1717062794);
-                    System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return Result;
                 }
             }
@@ -252,7 +252,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             if (checkResult == 1)
             {
                 YesNo = string.Format(StringTable.GetString2(-1716760264), TEME);
-                System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 codeEdit.Focus();
                 return Result;
             }
@@ -263,7 +263,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             if (checkResult == 1)
             {
                 YesNo = string.Format(StringTable.GetString2(-1716760264), TEME);
-                System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 codeEdit.Focus();
                 return Result;
             }
@@ -302,7 +302,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     resultMeg = YesNo;
                     if (showMessages)
                     {
-                        System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     return Result;
                 }
@@ -547,15 +547,15 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
                     {
-                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, formId, StringTable.GetString2(-1717521448), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version, System.Windows.Forms.Application.ProductVersion, ExternalKey);
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, formId, StringTable.GetString2(-1717521448), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, ExternalKey);
                     }
                     else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
                     {
-                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, formId, StringTable.GetString2(-1717521480), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version, System.Windows.Forms.Application.ProductVersion, ExternalKey);
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, formId, StringTable.GetString2(-1717521480), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, ExternalKey);
                     }
                     else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
                     {
-                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, formId, StringTable.GetString2(-1717521535), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version, System.Windows.Forms.Application.ProductVersion, ExternalKey);
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, formId, StringTable.GetString2(-1717521535), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, ExternalKey);
                     }
                 }
                 // These saved values become the baseline for the next Edit save. They drive the
@@ -578,7 +578,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                             YesNo += periodWarning;
                         }
                     }
-                    System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 // After a successful save the form returns to view mode. A later change must go
                 // through the Edit path and its approval.
@@ -616,7 +616,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 resultMeg = YesNo;
                 if (!isBatchMode)
                 {
-                    System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     codeEdit.Focus();
                 }
                 return Result;
@@ -626,7 +626,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             if (checkResult == 0)
             {
                 YesNo = string.Format(StringTable.GetString2(-1716759656), refNo);
-                System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 formMode = BeepPlayer.EditMode.Deleted;
                 ApplyModeButtons();
                 return Result;
@@ -639,7 +639,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 if (checkResult == 1)
                 {
                     YesNo = string.Format(StringTable.GetString2(-1716760264), TEME);
-                    System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     codeEdit.Focus();
                     return Result;
                 }
@@ -647,7 +647,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 if (checkResult == 1)
                 {
                     YesNo = string.Format(StringTable.GetString2(-1716760264), TEME);
-                    System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     codeEdit.Focus();
                     return Result;
                 }
@@ -656,7 +656,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 if (BeepPlayer.HasRows(dataTable2))
                 {
                     YesNo = string.Format(StringTable.GetString2(-1717059717), TEME);
-                    System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     codeEdit.Focus();
                     codeEdit.Text = refNo;
                     return Result;
@@ -687,7 +687,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     resultMeg = YesNo;
                     if (showMessages)
                     {
-                        System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     return Result;
                 }
@@ -697,7 +697,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     resultMeg = YesNo;
                     if (showMessages)
                     {
-                        System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     return Result;
                 }
@@ -708,7 +708,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 resultMeg = YesNo;
                 if (showMessages)
                 {
-                    System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 return Result;
             }
@@ -719,7 +719,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 string periodWarning = auditLogger.GetYearWarning(docDate);
                 if (periodWarning != string.Empty)
                 {
-                    System.Windows.Forms.MessageBox.Show(periodWarning, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    System.Windows.Forms.MessageBox.Show(periodWarning, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
 
@@ -1197,15 +1197,15 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
                     {
-                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, formId, StringTable.GetString2(-1717521788), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version, System.Windows.Forms.Application.ProductVersion, ExternalKey);
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, formId, StringTable.GetString2(-1717521788), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, ExternalKey);
                     }
                     else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
                     {
-                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, formId, StringTable.GetString2(-1717521818), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version, System.Windows.Forms.Application.ProductVersion, ExternalKey);
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, formId, StringTable.GetString2(-1717521818), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, ExternalKey);
                     }
                     else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
                     {
-                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, formId, StringTable.GetString2(-1717521855), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version, System.Windows.Forms.Application.ProductVersion, ExternalKey);
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, formId, StringTable.GetString2(-1717521855), string.Empty, TEME, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, ExternalKey);
                     }
                 }
                 refNo = TEME;
@@ -1229,7 +1229,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                             YesNo += periodWarning;
                         }
                     }
-                    System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    System.Windows.Forms.MessageBox.Show(YesNo, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 formMode = BeepPlayer.EditMode.View;
                 ApplyModeButtons();

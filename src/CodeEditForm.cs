@@ -76,7 +76,7 @@ public sealed class CodeEditForm : XtraForm
         string description = Convert.ToString(descriptionEdit.EditValue).Trim();
         if (description.Equals(string.Empty))
         {
-            MessageBox.Show("Please fill in the description.", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Please fill in the description.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             descriptionEdit.Focus();
             return;
         }
@@ -93,10 +93,10 @@ public sealed class CodeEditForm : XtraForm
         string error;
         if (database.TryExecute(out error) != 0)
         {
-            MessageBox.Show("Error while saving data to database -> " + error, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Error while saving data to database -> " + error, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
-        EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.axv, entryId, description, isEdit ? EmptyMarker.AuditSeverity.Update : EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, validationMessage);
+        EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.axv, entryId, description, isEdit ? EmptyMarker.AuditSeverity.Update : EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, validationMessage);
         for (int i = 0; i < Application.OpenForms.Count; i++)
         {
             if (Application.OpenForms[i] is TreeBrowserForm)

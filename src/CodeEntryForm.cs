@@ -180,14 +180,14 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
 
         if (code.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717466431)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717466431)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             textEdit2.Focus();
             return;
         }
         if (BeepPlayer.isInList(listBoxControl1, code))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717466457)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717466457)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             textEdit2.Focus();
             textEdit2.Text = string.Empty;
@@ -197,7 +197,7 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
         // No, which returns focus to the amount.
         if (editMode && Math.Abs(Convert.ToDecimal(textEdit7.EditValue)) <= 0)
         {
-            if (MessageBox.Show(string.Format(StringTable.GetString2(-1717466483)), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
+            if (MessageBox.Show(string.Format(StringTable.GetString2(-1717466483)), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
             {
                 textEdit7.Focus();
                 return;
@@ -207,7 +207,7 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
         // with a separate message.
         if (priceCalculator.HasLineEntries(code, labelControl3.Text, documentType))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717466555)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717466555)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             textEdit2.Focus();
             textEdit2.Text = string.Empty;
@@ -215,7 +215,7 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
         }
         if (BeepPlayer.SearchValueInDataTableTwoColumns(codeTable, StringTable.GetString2(-1717147871), StringTable.GetString2(-1716729436), code, labelControl3.Text))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717466457)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717466457)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             textEdit2.Focus();
             textEdit2.Text = string.Empty;
@@ -225,7 +225,7 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
         // codes first.
         if (maxCount <= listBoxControl1.Items.Count)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717466583)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717466583)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             simpleButton3.Focus();
             textEdit2.Text = string.Empty;
             return;
@@ -254,20 +254,20 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
         code = string.Empty;
         if (startText.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717463561)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717463561)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             textEdit6.Focus();
             return;
         }
         if (endText.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717463576)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717463576)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             textEdit5.Focus();
             return;
         }
         //
         if (maxCount <= listBoxControl1.Items.Count)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717466583)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717466583)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             simpleButton3.Focus();
             return;
         }
@@ -292,7 +292,7 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
                 partCount++;
                 if ((partCount > 2) || (isNumber && partCount == 1))
                 {
-                    MessageBox.Show(string.Format(StringTable.GetString2(-1717463622)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(string.Format(StringTable.GetString2(-1717463622)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     textEdit6.Focus();
                     return;
                 }
@@ -309,7 +309,7 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
                 partCount++;
                 if ((partCount > 2) || (isNumber && partCount == 1))
                 {
-                    MessageBox.Show(string.Format(StringTable.GetString2(-1717463726)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(string.Format(StringTable.GetString2(-1717463726)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     textEdit5.Focus();
                     return;
                 }
@@ -346,7 +346,7 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
         // other also counts as a mismatch.
         if (startPrefix != endPrefix)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717463838)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717463838)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             textEdit5.Focus();
             return;
         }
@@ -356,7 +356,7 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
         {
             if (startDigits.Length != endDigits.Length)
             {
-                MessageBox.Show(string.Format(StringTable.GetString2(-1717463879)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1717463879)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 textEdit5.Focus();
                 return;
@@ -368,13 +368,13 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
         //
         if (!startDigitsValid)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717463622)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717463622)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             textEdit6.Focus();
             return;
         }
         if (!endDigitsValid)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717463726)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717463726)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             textEdit5.Focus();
             return;
         }
@@ -383,7 +383,7 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
         // A reversed range is refused. An equal start and end adds exactly one code.
         if (startNumber > endNumber)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717463944)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717463944)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             textEdit6.Focus();
             return;
         }
@@ -412,25 +412,25 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
             //
             if (BeepPlayer.isInList(listBoxControl1, code))
             {
-                MessageBox.Show(string.Format(StringTable.GetString2(-1717466457)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1717466457)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 textEdit6.Focus();
                 return;
             }
             if (priceCalculator.HasLineEntries(code, labelControl3.Text, documentType))
             {
-                MessageBox.Show(string.Format(StringTable.GetString2(-1717466555)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1717466555)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 textEdit6.Focus();
                 return;
             }
             if (BeepPlayer.SearchValueInDataTableTwoColumns(codeTable, StringTable.GetString2(-1717147871), StringTable.GetString2(-1716729436), code, labelControl3.Text))
             {
-                MessageBox.Show(string.Format(StringTable.GetString2(-1717466457)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1717466457)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 textEdit6.Focus();
                 return;
             }
             if (maxCount <= listBoxControl1.Items.Count)
             {
-                MessageBox.Show(string.Format(StringTable.GetString2(-1717466583)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1717466583)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 simpleButton3.Focus();
                 return;
             }
@@ -576,10 +576,10 @@ public sealed class CodeEntryForm : DevExpress.XtraEditors.XtraForm
         // touched.
         if (priceCalculator.CountLineEntries(selected, labelControl3.Text, ownerKey, documentType) == 2)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717464003), selected), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717464003), selected), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1717463064), selected), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1717463064), selected), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             // The selected index is read before RemoveAt, so the amount removed is the one paired
             // with the code.

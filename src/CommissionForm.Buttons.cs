@@ -32,7 +32,7 @@ public sealed partial class CommissionForm : XtraForm
 		// Only a document in an active edit mode may be replaced. In view or none mode the user
 		// gets a message naming the current document number.
 		if (currentMode == BeepPlayer.EditMode.View || currentMode == BeepPlayer.EditMode.None) {
-			MessageBox.Show ( string.Format( StringTable.GetString2(-1716757242) , documentNoEdit.EditValue) , AppInfo.Title , MessageBoxButtons.OK, MessageBoxIcon.Question	);
+			MessageBox.Show ( string.Format( StringTable.GetString2(-1716757242) , documentNoEdit.EditValue) , AppInfo.ApplicationName , MessageBoxButtons.OK, MessageBoxIcon.Question	);
 			return;
 		}
 
@@ -87,10 +87,10 @@ public sealed partial class CommissionForm : XtraForm
         // the confirmation.
         if (dAmt > 0)
         {
-			MessageBox.Show( string.Format( StringTable.GetString2(-1717044581) ), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information );
+			MessageBox.Show( string.Format( StringTable.GetString2(-1717044581) ), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information );
             return;
         }
-        if (MessageBox.Show	( string.Format( StringTable.GetString2(-1716734122) , nCODE), AppInfo.Title , MessageBoxButtons.YesNo	, 
+        if (MessageBox.Show	( string.Format( StringTable.GetString2(-1716734122) , nCODE), AppInfo.ApplicationName , MessageBoxButtons.YesNo	, 
        		MessageBoxIcon.Question)==DialogResult.Yes) {
             lineGridView.DeleteRow(selectedRow);
             lineGridView.SelectRow(selectedRow);

@@ -173,13 +173,13 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                     string message = accountManager.GetShortfallMessage(netAmount, floorPrice, false);
                     if (message != null && message != string.Empty)
                     {
-                        MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         // A second notice appears only when the net amount is at or below the
                         // floor price. Equality counts as a breach, so net 10.00 against a floor
                         // of 10.00 still warns.
                         if (netAmount <= floorPrice)
                         {
-                            MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                     }
                 }
@@ -403,12 +403,12 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                         string message = accountManager.GetShortfallMessage(price, floorPrice, true);
                         if (message != null && message != string.Empty)
                         {
-                            DialogResult answer = MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                            DialogResult answer = MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                             // The second prompt replaces the first answer, so cancelling either
                             // dialog reverts the edit.
                             if (answer == DialogResult.OK && price <= floorPrice)
                             {
-                                answer = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.Caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                answer = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                             }
                             if (answer == DialogResult.Cancel || answer == DialogResult.Ignore)
                             {
@@ -474,10 +474,10 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                         string message = accountManager.GetShortfallMessage(price, floorPrice, true);
                         if (message != null && message != string.Empty)
                         {
-                            DialogResult answer = MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                            DialogResult answer = MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                             if (answer == DialogResult.OK && price <= floorPrice)
                             {
-                                answer = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.Caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                answer = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                             }
                             // Cancel undoes only the price cell, because the discount and unit
                             // were not changed in this edit.
@@ -534,10 +534,10 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                         string message = accountManager.GetShortfallMessage(price, floorPrice, true);
                         if (message != null && message != string.Empty)
                         {
-                            DialogResult answer = MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                            DialogResult answer = MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                             if (answer == DialogResult.OK && price <= floorPrice)
                             {
-                                answer = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.Caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                answer = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                             }
                             if (answer == DialogResult.Cancel || answer == DialogResult.Ignore)
                             {

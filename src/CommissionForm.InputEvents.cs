@@ -530,7 +530,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         // keeps it open. No on a New document calls SaveDocument(false) and then closes.
         if (currentMode == BeepPlayer.EditMode.Edit || currentMode == BeepPlayer.EditMode.New)
         {
-            System.Windows.Forms.DialogResult answer = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), documentNoEdit.EditValue), AppInfo.ProductTitle, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            System.Windows.Forms.DialogResult answer = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), documentNoEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (answer == System.Windows.Forms.DialogResult.Yes)
             {
                 Save();

@@ -73,7 +73,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             // retyped; only a known code is copied, upper-cased, into the customer lookup.
             if (detailsViewer.RecordExistsByName(code, StringTable.GetString2(-1716759487)) == -1)
             {
-                MessageBox.Show(string.Format(StringTable.GetString2(-1717563259), code), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1717563259), code), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 codeBox.SelectAll();
                 return;
             }
@@ -260,7 +260,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         }
         // With auto recalculation on, the user confirms before every row's price is overwritten;
         // answering No leaves the lines untouched.
-        if (Settings2.AutoRecalculate.Equals(StringTable.GetString2(-1716777903)) && MessageBox.Show(StringTable.GetString2(-1717545434), AppInfo.Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
+        if (Settings2.AutoRecalculate.Equals(StringTable.GetString2(-1716777903)) && MessageBox.Show(StringTable.GetString2(-1717545434), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
         {
             return;
         }
@@ -355,7 +355,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         // customer's value.
         if (customerLookUp.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717561672), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717561672), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             customerLookUp.Focus();
             return;
         }
@@ -481,13 +481,13 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         catch (Exception) { }
         if (itemCode.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717072497)), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717072497)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         // Lines with any posted quantity cannot be edited here.
         if (postedQuantity > decimal.Zero)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717058113)), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717058113)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         dialog = new PricingDialog(itemName, itemCode, methodCombo.EditValue.ToString());

@@ -567,7 +567,7 @@ public sealed partial class CommissionForm : XtraForm
             if (num > 0M)
             {
                 str = StringTable.GetString2(-1717044474);
-                MessageBox.Show(str, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(str, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
         }
@@ -584,7 +584,7 @@ public sealed partial class CommissionForm : XtraForm
             {
                 str = string.Format(StringTable.GetString2(-1716744207), rnt);
             }
-            if (MessageBox.Show(str, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(str, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
@@ -637,7 +637,7 @@ public sealed partial class CommissionForm : XtraForm
             query = null;
             if (num4 == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, this.documentType, StringTable.GetString2(-1717545346), string.Empty, transactionId, EmptyMarker.AuditSeverity.Notice, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, this.ReferenceCode);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, this.documentType, StringTable.GetString2(-1717545346), string.Empty, transactionId, EmptyMarker.AuditSeverity.Notice, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, this.ReferenceCode);
                 if (Settings2.CurrentAppMode == Settings2.AppMode.Online)
                 {
                     // The delete is published to other sessions only in online mode; offline, only
@@ -658,7 +658,7 @@ public sealed partial class CommissionForm : XtraForm
             else
             {
                 str = StringTable.GetString2(-1716757194) + errorText;
-                MessageBox.Show(str, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(str, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
     }

@@ -223,7 +223,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         // recalculated.
         if (itemCode.Equals(string.Empty))
         {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717072497)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717072497)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 

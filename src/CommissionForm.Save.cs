@@ -49,7 +49,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         if (documentNoEdit.Text.Trim().Equals(string.Empty))
         {
             strMessage = StringTable.GetString2(-1716758850);
-            System.Windows.Forms.MessageBox.Show(strMessage, AppInfo.Title, MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(strMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             documentNoEdit.Focus();
             // Puts the trimmed number back into the editor after focusing it.
             documentNoEdit.EditValue = inputCode;
@@ -58,21 +58,21 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         else if (dateEditor.EditValue == null)
         {
             strMessage = StringTable.GetString2(-1716758887);
-            System.Windows.Forms.MessageBox.Show(strMessage, AppInfo.Title, MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(strMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             dateEditor.Focus();
             return;
         }
         else if (customerLookUp.Text.Trim().Equals(string.Empty))
         {
             strMessage = StringTable.GetString2(-1717567155);
-            System.Windows.Forms.MessageBox.Show(strMessage, AppInfo.Title, MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(strMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             customerLookUp.Focus();
             return;
         }
         else if (unitCombo.EditValue == null)
         {
             strMessage = StringTable.GetString2(-1716760159);
-            System.Windows.Forms.MessageBox.Show(strMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(strMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             unitCombo.Focus();
             return;
         }
@@ -83,7 +83,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         if (grossAmount < decimal.Zero)
         {
             strMessage = StringTable.GetString2(-1717062803);
-            MessageBox.Show(strMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(strMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
         // The other amount may equal the gross amount but not exceed it. For example, gross 100
@@ -91,7 +91,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         if (otherAmount > grossAmount)
         {
             strMessage = StringTable.GetString2(-1717044819);
-            MessageBox.Show(strMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(strMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             otherEdit.Focus();
             return;
         }
@@ -101,7 +101,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         if (dtDetail == null || dtDetail.Rows.Count == 0)
         {
             strMessage = StringTable.GetString2(-1716746277);
-            MessageBox.Show(strMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(strMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
@@ -139,7 +139,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             if (priceCalculator.GetPendingAmount(documentNoEdit.Text, 1) > decimal.Zero)
             {
                 strMessage = StringTable.GetString2(-1717548391);
-                MessageBox.Show(strMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(strMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
         }
@@ -195,7 +195,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             if (intUpdateResult == 1)
             {
                 strMessage = string.Format(StringTable.GetString2(-1716760264), inputCode);
-                MessageBox.Show(strMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(strMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 documentNoEdit.Focus();
                 return;
             }
@@ -203,7 +203,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             if (intUpdateResult == 1)
             {
                 strMessage = string.Format(StringTable.GetString2(-1716760264), inputCode);
-                MessageBox.Show(strMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(strMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 documentNoEdit.Focus();
                 return;
             }
@@ -328,7 +328,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             if (intUpdateResult == 0)
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Commission, documentType, StringTable.GetString2(-1717548522), string.Empty, inputCode, EmptyMarker.AuditSeverity.Added,
-                    Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, ReferenceCode);
+                    Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, ReferenceCode);
                 // In replication mode the lock is recorded under the new number, which serves as
                 // both the old and the new key.
                 if (Settings2.ApplicationMode == Settings2.AppMode.Replication)
@@ -346,7 +346,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                 currentMode = BeepPlayer.EditMode.FORM_STATE_EDIT;
             }
             strMessage = string.Format(StringTable.GetString2(-1716760573), inputCode, strErrorCode);
-            MessageBox.Show(strMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(strMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
         else if (currentMode == BeepPlayer.EditMode.FORM_STATE_EDIT)
@@ -362,7 +362,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             if (documentNoEdit.Text.Trim().ToUpper() == StringTable.GetString2(-1716760269))
             {
                 strMessage = string.Format(StringTable.GetString2(-1716759609), inputCode);
-                MessageBox.Show(strMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(strMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 documentNoEdit.Focus();
                 return;
             }
@@ -372,7 +372,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             if (intUpdateResult == 0)
             {
                 strMessage = string.Format(StringTable.GetString2(-1716759656), customerName);
-                MessageBox.Show(strMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(strMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 currentMode = BeepPlayer.EditMode.FORM_STATE_NONE;
                 ApplyFormMode();
                 return;
@@ -385,7 +385,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                 if (intUpdateResult == 1)
                 {
                     strMessage = string.Format(StringTable.GetString2(-1716760264), inputCode);
-                    MessageBox.Show(strMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(strMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     documentNoEdit.Focus();
                     return;
                 }
@@ -393,7 +393,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                 if (intUpdateResult == 1)
                 {
                     strMessage = string.Format(StringTable.GetString2(-1716760264), inputCode);
-                    MessageBox.Show(strMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(strMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     documentNoEdit.Focus();
                     return;
                 }
@@ -562,7 +562,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             if (intUpdateResult == 0)
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Commission, documentType, StringTable.GetString2(-1717545691), string.Empty, inputCode, EmptyMarker.AuditSeverity.Modified,
-                    Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, ReferenceCode);
+                    Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, ReferenceCode);
                 if (Settings2.ApplicationMode == Settings2.AppMode.Replication)
                 {
                     // Moves the lock from the old number to the new one.
@@ -572,7 +572,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                 return;
             }
             strMessage = string.Format(StringTable.GetString2(-1716760573), inputCode, strErrorCode);
-            MessageBox.Show(strMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(strMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
     }
 
@@ -587,7 +587,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             return true;
         }
         string strMessage = StringTable.GetString2(prefixId) + code + StringTable.GetString2(-1717062794);
-        MessageBox.Show(strMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        MessageBox.Show(strMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         return false;
     }
 
@@ -654,7 +654,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         {
             strMessage += periodWarning;
         }
-        MessageBox.Show(strMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        MessageBox.Show(strMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         currentMode = BeepPlayer.EditMode.FORM_STATE_VIEW;
         ApplyFormMode();
         RefreshOpenForms();

@@ -77,7 +77,7 @@ internal sealed class ConfigReader {
         return value;
     }
     private void InitLogFile() {
-        logFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + StringTable.GetString2(-1716698629) + AppInfo.abnh + StringTable.GetString2(-1716698666);
+        logFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + StringTable.GetString2(-1716698629) + AppInfo.ProgramName + StringTable.GetString2(-1716698666);
         // The file name includes the current time, so each run that logs anything gets its own
         // file.
         logFilePath = logFolder + StringTable.GetString2(-1717083361) + System.DateTime.Now.ToString(StringTable.GetString2(-1716730113)) + StringTable.GetString2(-1716730153);
@@ -86,7 +86,7 @@ internal sealed class ConfigReader {
     public void AddLogEntries() {
         string entry = StringTable.GetString2(-1717083384) + System.DateTime.Now.ToString(StringTable.GetString2(-1717083420));
         logEntries.Add(entry);
-        entry = StringTable.GetString2(-1717083430) + AppInfo.abnd;
+        entry = StringTable.GetString2(-1717083430) + AppInfo.ApplicationName;
         logEntries.Add(entry);
         entry = StringTable.GetString2(-1717083448) + System.Windows.Forms.Application.ProductVersion;
         logEntries.Add(entry);

@@ -10,7 +10,7 @@ internal sealed partial class ConfigUpdater
         // The setting check stopped the run before any step.
         public void ShowStopMessage()
         {
-            MessageBox.Show(stepState.owner.form, message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(stepState.owner.form, message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
     }
 
@@ -27,7 +27,7 @@ internal sealed partial class ConfigUpdater
             ShowStep();
             if (!string.IsNullOrEmpty(stepStatus))
             {
-                MessageBox.Show(owner.form, stepStatus, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(owner.form, stepStatus, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -38,7 +38,7 @@ internal sealed partial class ConfigUpdater
 
         public void ShowSummary()
         {
-            MessageBox.Show(owner.form, summaryText, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(owner.form, summaryText, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         // The form's caption shows the step that has just been queued.

@@ -152,7 +152,7 @@ public sealed partial class ConfigurationForm : XtraForm
         if (choiceGroup.EditValue.ToString().Equals(StringTable.GetString2(-1716772351)))
         {
             // Only a warning; the choice stays as selected.
-            MessageBox.Show(StringTable.GetString2(-1716957763), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716957763), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
     }
 

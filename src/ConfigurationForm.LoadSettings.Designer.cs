@@ -381,7 +381,7 @@ public sealed partial class ConfigurationForm : XtraForm{
             connection.Open();
         }
         catch (Exception error) {
-            MessageBox.Show(StringTable.GetString2(-1716701100) + error.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(StringTable.GetString2(-1716701100) + error.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
         string query = StringTable.GetString2(-1716701137);
         SQLiteCommand command;

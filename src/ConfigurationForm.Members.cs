@@ -22,9 +22,9 @@ public sealed partial class ConfigurationForm : XtraForm
         }
         if (action != 0)
         {
-            MessageBox.Show(this, StringTable.GetString2(-1716752065), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(this, StringTable.GetString2(-1716752065), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
         }
-        MessageBox.Show(this, StringTable.GetString2(-1716752048), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, StringTable.GetString2(-1716752048), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 }

@@ -24,7 +24,7 @@ public sealed partial class ConfigurationForm : XtraForm
             if (comboBox76.Text.Trim().Equals(string.Empty))
             {
                 msg = StringTable.GetString2(-1716960381);
-                MessageBox.Show(msg, AppInfo.MessageCaption, MessageBoxButtons.OK,
+                MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK,
                                 MessageBoxIcon.Warning);
                 return;
             }
@@ -32,7 +32,7 @@ public sealed partial class ConfigurationForm : XtraForm
             if (comboBox71.Text.Trim().Equals(string.Empty))
             {
                 msg = StringTable.GetString2(-1716960437);
-                MessageBox.Show(msg, AppInfo.MessageCaption, MessageBoxButtons.OK,
+                MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK,
                                 MessageBoxIcon.Warning);
                 return;
             }
@@ -48,7 +48,7 @@ public sealed partial class ConfigurationForm : XtraForm
                     if (!g_sftypeLt.Contains(comboBox71.Text))
                     {
                         msg = StringTable.GetString2(-1716960585);
-                        MessageBox.Show(msg, AppInfo.MessageCaption, MessageBoxButtons.OK,
+                        MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK,
                                         MessageBoxIcon.Warning);
                         return;
                     }
@@ -65,7 +65,7 @@ public sealed partial class ConfigurationForm : XtraForm
                         comboBox76.Text != StringTable.GetString2(-1716618426))
                     {
                         msg = StringTable.GetString2(-1716960624);
-                        MessageBox.Show(msg, AppInfo.MessageCaption, MessageBoxButtons.OK,
+                        MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK,
                                         MessageBoxIcon.Warning);
                         return;
                     }
@@ -73,7 +73,7 @@ public sealed partial class ConfigurationForm : XtraForm
                 else
                 {
                     msg = StringTable.GetString2(-1716960527);
-                    MessageBox.Show(msg, AppInfo.MessageCaption, MessageBoxButtons.OK,
+                    MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK,
                                     MessageBoxIcon.Warning);
                     return;
                 }
@@ -96,7 +96,7 @@ public sealed partial class ConfigurationForm : XtraForm
             // would pass every input here.
             if (m1.Value.Equals(string.Empty))
             {
-                MessageBox.Show(msg, AppInfo.MessageCaption, MessageBoxButtons.OK,
+                MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK,
                                 MessageBoxIcon.Information);
                 tabControl197.SelectedTabPage = tabPage203;
                 firstEdit.Focus();
@@ -105,7 +105,7 @@ public sealed partial class ConfigurationForm : XtraForm
 
             if (m2.Value.Equals(string.Empty))
             {
-                MessageBox.Show(msg, AppInfo.MessageCaption, MessageBoxButtons.OK,
+                MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK,
                                 MessageBoxIcon.Information);
                 tabControl197.SelectedTabPage = tabPage203;
                 textBox283.Focus();
@@ -114,7 +114,7 @@ public sealed partial class ConfigurationForm : XtraForm
 
             if (m3.Value.Equals(string.Empty))
             {
-                MessageBox.Show(msg, AppInfo.MessageCaption, MessageBoxButtons.OK,
+                MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK,
                                 MessageBoxIcon.Information);
                 tabControl197.SelectedTabPage = tabPage203;
                 textBox284.Focus();
@@ -127,7 +127,7 @@ public sealed partial class ConfigurationForm : XtraForm
             // then. The length is compared after Trim, so surrounding spaces do not count.
             if (firstEdit.Text.Trim().Length != Convert.ToInt32(spinEdit56.EditValue))
             {
-                MessageBox.Show(msg, AppInfo.MessageCaption, MessageBoxButtons.OK,
+                MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK,
                                 MessageBoxIcon.Information);
                 tabControl197.SelectedTabPage = tabPage203;
                 firstEdit.Focus();
@@ -136,7 +136,7 @@ public sealed partial class ConfigurationForm : XtraForm
 
             if (textBox283.Text.Trim().Length != Convert.ToInt32(spinEdit56.EditValue))
             {
-                MessageBox.Show(msg, AppInfo.MessageCaption, MessageBoxButtons.OK,
+                MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK,
                                 MessageBoxIcon.Information);
                 tabControl197.SelectedTabPage = tabPage203;
                 textBox283.Focus();
@@ -145,7 +145,7 @@ public sealed partial class ConfigurationForm : XtraForm
 
             if (textBox284.Text.Trim().Length != Convert.ToInt32(spinEdit56.EditValue))
             {
-                MessageBox.Show(msg, AppInfo.MessageCaption, MessageBoxButtons.OK,
+                MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK,
                                 MessageBoxIcon.Information);
                 tabControl197.SelectedTabPage = tabPage203;
                 textBox284.Focus();

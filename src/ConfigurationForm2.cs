@@ -109,28 +109,28 @@ public sealed class ConfigurationForm2 : XtraForm
 	{
 		if (this.portComboBox.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716683121), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716683121), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			this.portComboBox.Focus();
 			this.displayTabControl.SelectedTabPage = this.poleDisplayTabPage;
 			return;
 		}
 		if (this.modelComboBox.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716683166), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716683166), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			this.modelComboBox.Focus();
 			this.displayTabControl.SelectedTabPage = this.poleDisplayTabPage;
 			return;
 		}
 		if (this.baudRateComboBox.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716683195), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716683195), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			this.baudRateComboBox.Focus();
 			this.displayTabControl.SelectedTabPage = this.poleDisplayTabPage;
 			return;
 		}
 		if (this.parityComboBox.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716683203), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716683203), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			this.parityComboBox.Focus();
 			this.displayTabControl.SelectedTabPage = this.poleDisplayTabPage;
 			return;
@@ -139,7 +139,7 @@ public sealed class ConfigurationForm2 : XtraForm
 		// would not cover the cashier's screen.
 		if (this.screenComboBox.Text.Trim().Equals(this.primaryScreenTextEdit.Text))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716683245), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MessageBox.Show(StringTable.GetString2(-1716683245), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			this.screenComboBox.Focus();
 			this.displayTabControl.SelectedTabPage = this.monitorTabPage;
 			return;
@@ -183,10 +183,10 @@ public sealed class ConfigurationForm2 : XtraForm
 		if (result == 0)
 		{
 			EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Settings, string.Empty, StringTable.GetString2(-1716684331), EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.OutputPath);
-			MessageBox.Show(StringTable.GetString2(-1716752048), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716752048), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
-		MessageBox.Show(StringTable.GetString2(-1716752065), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+		MessageBox.Show(StringTable.GetString2(-1716752065), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 	}
 	private void CloseButton_Click(object sender, EventArgs e)
 	{
@@ -265,7 +265,7 @@ public sealed class ConfigurationForm2 : XtraForm
 		// window.
 		if (deviceName.Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716684399), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MessageBox.Show(StringTable.GetString2(-1716684399), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			this.screenComboBox.Focus();
 			return;
 		}

@@ -158,7 +158,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception ex)
         {
-            MessageBox.Show(StringTable.GetString2(-1716701100) + ex.Message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(StringTable.GetString2(-1716701100) + ex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
 
         sql = StringTable.GetString2(-1716701137);
@@ -281,7 +281,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
 
         if (btnStart.Text.Equals(StringTable.GetString2(-1716967335)))
         {
-            if (MessageBox.Show(StringTable.GetString2(-1716967350), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+            if (MessageBox.Show(StringTable.GetString2(-1716967350), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
                 // Thread.Abort raises ThreadAbortException inside RunImport at whatever statement
                 // it is running. A local write in progress may or may not complete, and rows
@@ -289,7 +289,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
                 importThread.Abort();
                 importThread = null;
                 isRunning = false;
-                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.DataImport, string.Empty, StringTable.GetString2(-1716967404), EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, UserName);
+                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.DataImport, string.Empty, StringTable.GetString2(-1716967404), EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, UserName);
                 FinishImport();
             }
             return;
@@ -299,7 +299,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         // connection is still attempted with it.
         if (cboServer.Text.Equals(string.Empty) && cboDatabase.Text.Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716966406), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716966406), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -307,14 +307,14 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         // account is refused before any connection is opened.
         if (customerAccount.Equals(string.Empty) && chkCustomerBalances.Checked)
         {
-            MessageBox.Show(StringTable.GetString2(-1717003997), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717003997), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             lueCustomerAccount.Focus();
             return;
         }
 
         if (supplierAccount.Equals(string.Empty) && chkSupplierBalances.Checked)
         {
-            MessageBox.Show(StringTable.GetString2(-1717004018), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717004018), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             lueSupplierAccount.Focus();
             return;
         }
@@ -339,7 +339,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            MessageBox.Show(StringTable.GetString2(-1716711263), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(StringTable.GetString2(-1716711263), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
         }
 
@@ -430,7 +430,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             errorLog = StringTable.GetString2(-1716985329);
         }
 
-        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.DataImport, string.Empty, StringTable.GetString2(-1716966832), EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, UserName);
+        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.DataImport, string.Empty, StringTable.GetString2(-1716966832), EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, UserName);
         isRunning = false;
 
         // FinishImport is only reached here through Invoke, because this method always runs off
@@ -1478,7 +1478,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             // steps run.
             if (LicenseInfo.CurrentMode == LicenseInfo.AccessLevel.Trial && lookupService.ReadFirstDouble() > LicenseInfo.acfy)
             {
-                MessageBox.Show(StringTable.GetString2(-1716577785), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(StringTable.GetString2(-1716577785), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 break;
             }
 
@@ -2532,7 +2532,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         ReferenceCache cache = new ReferenceCache(localConnection.BuildConnectionString());
         cache.ReloadCodes();
 
-        MessageBox.Show(this, StringTable.GetString2(-1716599685), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, StringTable.GetString2(-1716599685), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     /// <summary>
@@ -2557,7 +2557,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         {
         }
 
-        MessageBox.Show(this, StringTable.GetString2(-1716980061), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        MessageBox.Show(this, StringTable.GetString2(-1716980061), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
     }
     #endregion
 

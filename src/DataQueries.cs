@@ -169,7 +169,7 @@ sealed class DataQueries
         {
             // A failed open only shows a message. Execution continues, and the query after it then
             // fails inside the second try block.
-            MessageBox.Show("Can't open connection in SQLLite due to : " + ex.Message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show("Can't open connection in SQLLite due to : " + ex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         SelectQuery = "Select * from User";

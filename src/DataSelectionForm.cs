@@ -185,7 +185,7 @@ public sealed class DataSelectionForm : XtraForm
             // comes from the view's selected rows, not from the tick column.
             if (gridView.GetSelectedRows().Length == 0)
             {
-                MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);                
+                MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);                
                 return;
             }
         }

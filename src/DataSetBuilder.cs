@@ -211,7 +211,7 @@ internal sealed class DataSetBuilder {
 				recordId = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716773040)).ToString();
 				recordType = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716755260)).ToString();
 			} catch (Exception) {
-				MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 			// Id and type are read from the same row, so the form opened always matches one grid

@@ -90,7 +90,7 @@ internal sealed class DataValidationHelpers {
             String smsg = StringTable.GetString2(-1717116991);
             smsg = String.Format(smsg, date.ToString(StringTable.GetString2(-1716904519)));
             msg = smsg;
-            if (showMessage) { MessageBox.Show(smsg, AppInfo.MessageTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); }
+            if (showMessage) { MessageBox.Show(smsg, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); }
             bResult = false;
         }
         return bResult;
@@ -109,7 +109,7 @@ internal sealed class DataValidationHelpers {
             String smsg = StringTable.GetString2(-1717117083);
             smsg = String.Format(smsg, date.ToString(StringTable.GetString2(-1716904519)));
             msg = smsg;
-            if (showMessage) { MessageBox.Show(smsg, AppInfo.MessageTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); }
+            if (showMessage) { MessageBox.Show(smsg, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); }
             bResult = false;
         }
         return bResult;
@@ -830,7 +830,7 @@ internal sealed class DataValidationHelpers {
                 // pAdjustment is reset to zero. Without confirmation the rounding is applied
                 // silently.
                 if (pConfirm) {
-                    if (MessageBox.Show(smsg, AppInfo.MessageTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
+                    if (MessageBox.Show(smsg, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
                         pAdjustment = difference;
                         iResult = 0;
                     } else {
@@ -843,7 +843,7 @@ internal sealed class DataValidationHelpers {
                 }
             } else if (pConfirm) {
                 smsg = StringTable.GetString2(-1717118269);
-                MessageBox.Show(smsg, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(smsg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         return iResult;

@@ -36,7 +36,7 @@ sealed class DatabaseHelper
             // Returns 0 on success, 1 on failure after showing a message, so the constructor never
             // throws on a bad database.
             result = 1;
-            MessageBox.Show("SQLiteConnection 열기 오류..." + ex.Message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            MessageBox.Show("SQLiteConnection 열기 오류..." + ex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Stop);
         }
         return result;
     }

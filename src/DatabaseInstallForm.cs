@@ -209,7 +209,7 @@ public sealed class DatabaseInstallForm : XtraForm
             this.Invoke(stm3);
         }
 
-        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.DatabaseRestore, string.Empty, aStr, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.StationId, Application.ProductVersion, productCode);
+        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.DatabaseRestore, string.Empty, aStr, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, productCode);
         connection.CloseConnection(true);
         connection = null;
         Settings2.DatabaseRestored = true;
@@ -247,14 +247,14 @@ public sealed class DatabaseInstallForm : XtraForm
         if (restoreLog.IndexOf(StringTable.GetString2(-1717031537)) >= 0)
         {
             _y = StringTable.GetString2(-1717001871);
-            MessageBox.Show(this, _y, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            MessageBox.Show(this, _y, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Stop);
             LogViewer c = new LogViewer(StringTable.GetString2(-1717001934), restoreLog);
             c.ShowDialog();
         }
         else
         {
             _y = StringTable.GetString2(-1717001984);
-            MessageBox.Show(this, _y, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(this, _y, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             LogViewer c = new LogViewer(StringTable.GetString2(-1717001934), restoreLog);
             c.ShowDialog();
         }
@@ -272,7 +272,7 @@ public sealed class DatabaseInstallForm : XtraForm
         ComboBoxEdit1.Enabled = true;
         {
             _y = StringTable.GetString2(-1717002063) + defaultSqlRestore_errmessage;
-            MessageBox.Show(this, _y, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            MessageBox.Show(this, _y, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Stop);
         }
         this.Refresh();
     }
@@ -402,14 +402,14 @@ public sealed class DatabaseInstallForm : XtraForm
         string aStr = string.Empty;
         if (Edit3.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717002172), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717002172), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             aStr = StringTable.GetString2(-1717002213);
             visibleSetting_(aStr);
             return;
         }
         if (ComboBoxEdit1.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717001218), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717001218), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             aStr = StringTable.GetString2(-1717001280);
             visibleSetting_(aStr);
             return;
@@ -419,14 +419,14 @@ public sealed class DatabaseInstallForm : XtraForm
         // password prompt or confirmation.
         if (ComboBoxEdit1.Text.IndexOfAny(UnsafeArgumentChars) >= 0)
         {
-            MessageBox.Show("The database name contains characters that are not allowed.", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show("The database name contains characters that are not allowed.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         if (new PasswordDialog() { promptType = StringTable.GetString2(-1717001312) }.ShowPrompt() != 0)
         {
             return;
         }
-        if (MessageBox.Show(StringTable.GetString2(-1717001322) + ComboBoxEdit1.Text + StringTable.GetString2(-1717001389) + Edit3.Text + StringTable.GetString2(-1716768566), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(StringTable.GetString2(-1717001322) + ComboBoxEdit1.Text + StringTable.GetString2(-1717001389) + Edit3.Text + StringTable.GetString2(-1716768566), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -437,7 +437,7 @@ public sealed class DatabaseInstallForm : XtraForm
         }
         if (ComboBoxEdit1.Text.IndexOfAny(UnsafeArgumentChars) >= 0)
         {
-            MessageBox.Show("The database name contains characters that are not allowed.", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show("The database name contains characters that are not allowed.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
@@ -478,7 +478,7 @@ public sealed class DatabaseInstallForm : XtraForm
     {
         if (restoreDone)
         {
-            if (MessageBox.Show(StringTable.GetString2(-1717036921), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(StringTable.GetString2(-1717036921), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }

@@ -155,7 +155,7 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 	{
 		if (lstTables.SelectedIndex==-1)
 		{
-			MessageBox.Show(StringTable.GetString2(-1716618442),AppInfo.abnd,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Information);
+			MessageBox.Show(StringTable.GetString2(-1716618442),AppInfo.ApplicationName,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Information);
 			return;
 		}
 		string tableName = lstTables.Text;
@@ -169,13 +169,13 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 		if (Settings2.DatabaseName.Equals(tableName))
 		{
 			//** we dont allow to delete master table.
-			MessageBox.Show(StringTable.GetString2(-1716949513), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK,
+			MessageBox.Show(StringTable.GetString2(-1716949513), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK,
 				System.Windows.Forms.MessageBoxIcon.Hand);
 			return;
 		}
 
 		string sql = string.Empty;
-		if (MessageBox.Show(StringTable.GetString2(-1716949569) + tableName + StringTable.GetString2(-1716949620),AppInfo.abnd,System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question)==System.Windows.Forms.DialogResult.No) 
+		if (MessageBox.Show(StringTable.GetString2(-1716949569) + tableName + StringTable.GetString2(-1716949620),AppInfo.ApplicationName,System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question)==System.Windows.Forms.DialogResult.No) 
 		{ return; }
 		
 		sql = StringTable.GetString2(-1716949699) + Settings2.aigg + tableName + StringTable.GetString2(-1716949737);
@@ -187,15 +187,15 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 		{
 			EmptyMarker.WriteAudit(EmptyMarker.ReportKind.wmz, string.Empty, StringTable.GetString2(-1716949730), EmptyMarker.AuditSeverity.wsm, Bootstrapper.CurrentUser, Settings2.Remarks, 
 				BeepPlayer.GetMachineName(), Settings2.ActiveScope, 
-				DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, this.operatorName);
+				DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, this.operatorName);
 			// Reloads the list so the dropped table no longer appears.
 			StartLoading();
-			MessageBox.Show(StringTable.GetString2(-1716949751),AppInfo.abnd,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Information);
+			MessageBox.Show(StringTable.GetString2(-1716949751),AppInfo.ApplicationName,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Information);
 		} 
 		else 
 		{ 
 			EmptyMarker.WriteAudit(EmptyMarker.ReportKind.wmz, string.Empty, StringTable.GetString2(-1716949784), EmptyMarker.AuditSeverity.wsm, Bootstrapper.CurrentUser, Settings2.Remarks, 
-				BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now,AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, this.operatorName);
+				BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now,AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, this.operatorName);
 			ErrorReporter2.ShowError(StringTable.GetString2(-1716949811), error);
 		}
 	}
@@ -241,7 +241,7 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 	{
 		if (lstTables.SelectedIndex==-1)
 		{
-			MessageBox.Show(StringTable.GetString2(-1716618442),AppInfo.abnd,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Information);
+			MessageBox.Show(StringTable.GetString2(-1716618442),AppInfo.ApplicationName,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Information);
 			return;
 		}
 		string server = txtDatabase.Text.Trim();
@@ -258,7 +258,7 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 	{
 		if (lstTables.SelectedIndex==-1)
 		{
-			MessageBox.Show(StringTable.GetString2(-1716618442), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information); return;
+			MessageBox.Show(StringTable.GetString2(-1716618442), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information); return;
 		}
 		string server = txtDatabase.Text.Trim();
 		string tableName = lstTables.Text;
@@ -272,7 +272,7 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 	{
 		if (lstTables.SelectedIndex==-1)
 		{
-			MessageBox.Show(StringTable.GetString2(-1716618442),AppInfo.abnd,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Information); return;
+			MessageBox.Show(StringTable.GetString2(-1716618442),AppInfo.ApplicationName,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Information); return;
 		}
 		string server = txtDatabase.Text.Trim();
 		string tableName = lstTables.Text;
@@ -286,7 +286,7 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 	{
 		if (lstTables.SelectedIndex==-1)
 		{
-			MessageBox.Show(StringTable.GetString2(-1716618442),AppInfo.abnd,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Information); return;
+			MessageBox.Show(StringTable.GetString2(-1716618442),AppInfo.ApplicationName,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Information); return;
 		}
 
 		string fileName=string.Empty;
@@ -311,7 +311,7 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 
 		if(!System.IO.File.Exists(sourceFile))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716949934) + sourceFile + StringTable.GetString2(-1716949948),AppInfo.abnd,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Hand);
+			MessageBox.Show(StringTable.GetString2(-1716949934) + sourceFile + StringTable.GetString2(-1716949948),AppInfo.ApplicationName,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Hand);
 			return;
 		}
 
@@ -321,7 +321,7 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 		generator.aoe(sourceFile, tempFile, key);
 		if (!System.IO.File.Exists(tempFile))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716949934) + tempFile + StringTable.GetString2(-1716949948),AppInfo.abnd,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Hand);
+			MessageBox.Show(StringTable.GetString2(-1716949934) + tempFile + StringTable.GetString2(-1716949948),AppInfo.ApplicationName,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Hand);
 			return;
 		}
 		StreamReader reader=new StreamReader(tempFile);
@@ -337,14 +337,14 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 		try
 		{
 			EmptyMarker.WriteAudit(EmptyMarker.ReportKind.wmz, string.Empty, StringTable.GetString2(-1716622086), EmptyMarker.AuditSeverity.wnz, Bootstrapper.CurrentUser, Settings2.Remarks,
-				BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now,AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, this.operatorName);
+				BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now,AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, this.operatorName);
 			db.Execute();
-			MessageBox.Show(StringTable.GetString2(-1716949966),AppInfo.abnd,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Information);
+			MessageBox.Show(StringTable.GetString2(-1716949966),AppInfo.ApplicationName,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Information);
 		}
 		catch(Exception ex)
 		{
-			EmptyMarker.WriteAudit(EmptyMarker.ReportKind.wmz, string.Empty, StringTable.GetString2(-1716949973), EmptyMarker.AuditSeverity.wnz, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now,AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, this.operatorName);
-			MessageBox.Show(StringTable.GetString2(-1716950016) + ex.Message,AppInfo.abnd,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Hand);
+			EmptyMarker.WriteAudit(EmptyMarker.ReportKind.wmz, string.Empty, StringTable.GetString2(-1716949973), EmptyMarker.AuditSeverity.wnz, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now,AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, this.operatorName);
+			MessageBox.Show(StringTable.GetString2(-1716950016) + ex.Message,AppInfo.ApplicationName,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Hand);
 		}
 	}
 

@@ -88,7 +88,7 @@ internal sealed class DatabaseUpdater
         catch (Exception e)
         {
             lRet = 1;
-            MessageBox.Show("Exception terjadi: " + e.Message, AppInfo.cnMsgBoxCaptionError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show("Exception terjadi: " + e.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         return lRet;
     }
@@ -151,7 +151,7 @@ internal sealed class DatabaseUpdater
     /// version replaces the earlier log, because StreamWriter overwrites by default.
     /// </summary>
     private void SaveLog() {
-        string sPath = Environment.GetFolderPath (Environment.SpecialFolder.LocalApplicationData) + Settings2.FolderSlash + AppInfo.CompanyName + Settings2.FolderSlash + AppInfo.AppName + Settings2.FolderSlash;
+        string sPath = Environment.GetFolderPath (Environment.SpecialFolder.LocalApplicationData) + Settings2.FolderSlash + AppInfo.CompanyName + Settings2.FolderSlash + AppInfo.ApplicationName + Settings2.FolderSlash;
         if (!Directory.Exists(sPath))
         {
             Directory.CreateDirectory(sPath);
@@ -234,7 +234,7 @@ internal sealed class DatabaseUpdater
             sSQL = "INSERT INTO ConfigDB (VersiDB) VALUES (0)";
             if (this.ExecuteNonQuery(sSQL, connConfig, out sError) != 0)
             {
-                MessageBox.Show("Gagal mengubah versi database." + sError, AppInfo.cnMsgBoxCaptionError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Gagal mengubah versi database." + sError, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return 2;
             }
 
@@ -242,7 +242,7 @@ internal sealed class DatabaseUpdater
             sSQL = "update  Config set UseKodeRekeningPajak = true";
             if (this.ExecuteNonQuery(sSQL, connConfig, out sError) != 0)
             {
-                MessageBox.Show("Gagal mengubah versi database." + sError, AppInfo.cnMsgBoxCaptionError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Gagal mengubah versi database." + sError, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return 3;
             }
            
@@ -265,14 +265,14 @@ internal sealed class DatabaseUpdater
             sSQL = "INSERT INTO ConfigDB (VersiDB) VALUES (0)";
             if (this.ExecuteNonQuery(sSQL, connReport, out sError) != 0)
             {
-                MessageBox.Show("Gagal mengubah versi database." + sError, AppInfo.cnMsgBoxCaptionError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Gagal mengubah versi database." + sError, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return 5;
             }
 
             sSQL = "update  Config set UseKodeRekeningPajak = true";
             if (this.ExecuteNonQuery(sSQL, connReport, out sError) != 0)
             {
-                MessageBox.Show("Gagal mengubah versi database." + sError, AppInfo.cnMsgBoxCaptionError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Gagal mengubah versi database." + sError, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return 6;
             }
            

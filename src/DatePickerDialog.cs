@@ -131,7 +131,7 @@ public sealed class DatePickerDialog : DevExpress.XtraEditors.XtraForm
 		//会計日を取得
 		if (this.cbBsDate.Text.Trim().Equals(string.Empty))
 		{
-			System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716737243), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+			System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716737243), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 			this.res = 1;
 			return;
 		}

@@ -170,7 +170,7 @@ public sealed class DateRangeReportForm5 : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            MessageBox.Show(StringTable.GetString2(-1716773202) + R_LabelPeriode.Text, AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716773202) + R_LabelPeriode.Text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             bReturn = false;
         }
         return bReturn;

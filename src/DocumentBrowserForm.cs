@@ -831,7 +831,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
     catch (Exception)
     {
       s = "Tidak ada data dipilih, proses tidak jadi dilakukan";
-      MessageBox.Show(s, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+      MessageBox.Show(s, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
       return;
     }
 
@@ -841,7 +841,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
     // instead.
     if (s != string.Empty)
     {
-      MessageBox.Show(s, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+      MessageBox.Show(s, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
       return;
     }
 
@@ -916,13 +916,13 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
     if (gridViewData.GetSelectedRows().Length == 0)
     {
       s = "maaf, belum ada data yang anda pilih, proses hapus tidak jadi dilakukan";
-      System.Windows.Forms.MessageBox.Show(s, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+      System.Windows.Forms.MessageBox.Show(s, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
       return;
     }
 
     s = string.Format("Anda yakin ingin menghapus data yang anda pilih ?");
 
-    if (System.Windows.Forms.MessageBox.Show(s, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
+    if (System.Windows.Forms.MessageBox.Show(s, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
     {
       return;
     }
@@ -941,7 +941,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
           // and the reload below is skipped.
           if (s != string.Empty)
           {
-            MessageBox.Show(s, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(s, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
           }
 
@@ -961,7 +961,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
       if (aDel == 0)
       {
         s = "Tidak ada data dipilih, proses tidak jadi dilakukan";
-        MessageBox.Show(s, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(s, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         return;
       }
 
@@ -1004,7 +1004,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
       {
         if (showMessage)
         {
-          System.Windows.Forms.MessageBox.Show(string.Format("Maaf nomor transasksi {0} tidak bisa dihapus karena sudah lebih dari 2 hari", sOrderNbr), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+          System.Windows.Forms.MessageBox.Show(string.Format("Maaf nomor transasksi {0} tidak bisa dihapus karena sudah lebih dari 2 hari", sOrderNbr), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
         }
 
         return;
@@ -1069,7 +1069,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
       {
         #region PEMBATALAN PemberitahuanPemesanan
 
-        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.CancelOrder, string.Empty, "PemberitahuanPemesanan", string.Empty, orderNbr, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ComputerName, Application.ProductVersion, menuNote);
+        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.CancelOrder, string.Empty, "PemberitahuanPemesanan", string.Empty, orderNbr, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, menuNote);
 
         #endregion
 
@@ -1079,7 +1079,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
       {
         #region PEMBATALAN PembelianBarang
 
-        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.CancelPurchase, string.Empty, "PembelianBarang", string.Empty, orderNbr, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ComputerName, Application.ProductVersion, menuNote);
+        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.CancelPurchase, string.Empty, "PembelianBarang", string.Empty, orderNbr, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, menuNote);
 
         #endregion
 
@@ -1294,7 +1294,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
     }
     catch (Exception)
     {
-      System.Windows.Forms.MessageBox.Show("Tidak ada data dipilih, proses tidak jadi dilakukan", AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+      System.Windows.Forms.MessageBox.Show("Tidak ada data dipilih, proses tidak jadi dilakukan", AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
       return;
     }
 

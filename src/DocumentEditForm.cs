@@ -522,7 +522,7 @@ public sealed class DocumentEditForm : XtraForm
 		{
 			if (!this.silentMode)
 			{
-				EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Document, this.documentType, StringTable.GetString2(-1717493939), string.Empty, documentCode, EmptyMarker.AuditSeverity.Save, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProductName, System.Windows.Forms.Application.ProductVersion, this.sourceTag);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Document, this.documentType, StringTable.GetString2(-1717493939), string.Empty, documentCode, EmptyMarker.AuditSeverity.Save, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, System.Windows.Forms.Application.ProductVersion, this.sourceTag);
 			}
 			result = 0;
 			resultText = string.Format(StringTable.GetString2(-1717493984));
@@ -541,7 +541,7 @@ public sealed class DocumentEditForm : XtraForm
 				this.OpenDocument(documentCode);
 				if (showMessage)
 				{
-					System.Windows.Forms.MessageBox.Show(resultText, AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+					System.Windows.Forms.MessageBox.Show(resultText, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 					if (Settings2.PostingMethod == Settings2.ConfigMode.Fifo)
 					{
 						StepRunner stepRunner = new StepRunner(this.documentType, documentCode, this);
@@ -603,7 +603,7 @@ public sealed class DocumentEditForm : XtraForm
 	}
 	private void PrepareLogPaths()
 	{
-		this.logFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + StringTable.GetString2(-1716698629) + AppInfo.ProductName + StringTable.GetString2(-1717494053);
+		this.logFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + StringTable.GetString2(-1716698629) + AppInfo.ApplicationName + StringTable.GetString2(-1717494053);
 		this.logFilePath = this.logFolder + StringTable.GetString2(-1717494080);
 	}
 	/// <summary>
@@ -694,14 +694,14 @@ public sealed class DocumentEditForm : XtraForm
 			{
 				if (!this.silentMode)
 				{
-					System.Windows.Forms.MessageBox.Show(text, AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+					System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 					this.WriteLog();
 				}
 				result = 1;
 			}
 			else
 			{
-				if (System.Windows.Forms.MessageBox.Show(text, AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.Yes)
+				if (System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.Yes)
 				{
 					result = 0;
 				}
@@ -1003,7 +1003,7 @@ public sealed class DocumentEditForm : XtraForm
 		{
 			if (askUser)
 			{
-				System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717074050), documentCode), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+				System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717074050), documentCode), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 			}
 			return;
 		}
@@ -1015,7 +1015,7 @@ public sealed class DocumentEditForm : XtraForm
 			{
 				return;
 			}
-			if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717495724)), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
+			if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717495724)), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
 			{
 				return;
 			}
@@ -1058,7 +1058,7 @@ public sealed class DocumentEditForm : XtraForm
 			{
 				if (!this.silentMode)
 				{
-					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Document, this.documentType, StringTable.GetString2(-1717494698), string.Empty, documentCode, EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProductName, System.Windows.Forms.Application.ProductVersion, this.sourceTag);
+					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Document, this.documentType, StringTable.GetString2(-1717494698), string.Empty, documentCode, EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, System.Windows.Forms.Application.ProductVersion, this.sourceTag);
 				}
 				this.editMode = BeepPlayer.EditMode.Idle;
 				this.documentMode = BeepPlayer.EditMode.New;
@@ -1133,7 +1133,7 @@ public sealed class DocumentEditForm : XtraForm
 	private void OnRemoveLinesClick(object sender, System.EventArgs e)
 	{
 		string documentCode = this.GetDocumentCode();
-		if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716595450)), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
+		if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716595450)), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
 		{
 			return;
 		}
@@ -1190,7 +1190,7 @@ public sealed class DocumentEditForm : XtraForm
 			}
 			if (this.priceCalculator.CheckLineStatus(documentCode, itemCode, lineCode, this.documentType) == 2)
 			{
-				System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), itemCode), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+				System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), itemCode), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 				return;
 			}
 		}
@@ -1238,12 +1238,12 @@ public sealed class DocumentEditForm : XtraForm
 		}
 		if (itemCode.Equals(string.Empty))
 		{
-			System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717075810)), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+			System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717075810)), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 			return;
 		}
 		if (itemType.Equals(StringTable.GetString2(-1716767579)))
 		{
-			System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717075869)), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+			System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717075869)), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 			return;
 		}
 		// Expected serial count: for example, quantity 2 with conversion 6 gives 12.
@@ -1595,7 +1595,7 @@ public sealed class DocumentEditForm : XtraForm
 			this.selectedItem.SetTax(stock);
 			this.selectedItem.SetDescription(category);
 			this.selectedItem.SetComment(comment);
-			if (stock <= decimal.Zero && System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717075132) + itemCode + StringTable.GetString2(-1717075151), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.No)
+			if (stock <= decimal.Zero && System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717075132) + itemCode + StringTable.GetString2(-1717075151), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.No)
 			{
 				System.Windows.Forms.SendKeys.Send(StringTable.GetString2(-1716734152));
 				e.Valid = false;
@@ -1626,7 +1626,7 @@ public sealed class DocumentEditForm : XtraForm
 		}
 		if (this.editMode == BeepPlayer.EditMode.Edit || this.editMode == BeepPlayer.EditMode.New)
 		{
-			System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717517981), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);
+			System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717517981), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);
 			if (dialogResult == System.Windows.Forms.DialogResult.Yes)
 			{
 				string text = string.Empty;

@@ -81,7 +81,7 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
 
         if (formMode == BeepPlayer.EditMode.Edit || formMode == BeepPlayer.EditMode.Add)
         {
-            DialogResult res = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), documentNumber.EditValue), AppInfo.MessageCaption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult res = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), documentNumber.EditValue), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (res == DialogResult.Yes)
             {
                 string statusBill = string.Empty;
@@ -110,7 +110,7 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
         if (dt == null) { return; }
         if (dt.Rows.Count > 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1717537428), AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717537428), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
@@ -159,14 +159,14 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
                 ReceiptPrinter2 restaurentpos40 = new ReceiptPrinter2(pathFileName);
                 restaurentpos40.Print();
                 restaurentpos40.StartPrint();
-                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Print, documentNumber.Text, StringTable.GetString2(-1717537536), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationTitle, Application.ProductVersion, authorizedUser);
+                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Print, documentNumber.Text, StringTable.GetString2(-1717537536), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, authorizedUser);
                 auditLog.ExecuteSimpleProcedure(pathFileName);
             }
             else if (Settings2.CodeSlot4 == StringTable.GetString2(-1716521994))
             {
                 ReportPrinter2 restaurentpos80 = new ReportPrinter2();
                 restaurentpos80.PrintReport(pathFileName);
-                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Print, documentNumber.Text, StringTable.GetString2(-1717537557), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationTitle, Application.ProductVersion, authorizedUser);
+                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Print, documentNumber.Text, StringTable.GetString2(-1717537557), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, authorizedUser);
                 auditLog.ExecuteSimpleProcedure(pathFileName);
             }
             else
@@ -617,13 +617,13 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
 
         if (customerLookup.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717537606), AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717537606), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             customerLookup.Focus();
             return;
         }
         if (transAmount <= 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1717537640), AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717537640), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
@@ -775,12 +775,12 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
         DataTable dt = (DataTable)dataGrid.DataSource;
         if (displayMode == BeepPlayer.ViewMode.View)
         {
-            MessageBox.Show(StringTable.GetString2(-1717049861), AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717049861), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         if (dt.Rows.Count > 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1717050033), AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717050033), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
@@ -798,7 +798,7 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
     {
         if (codeEdit.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717050133), AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717050133), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         RecordPickerForm3 customer = new RecordPickerForm3(codeEdit.Text, fiscalYear);
@@ -820,7 +820,7 @@ public sealed partial class DocumentEditorForm : global::DevExpress.XtraEditors.
 
         if (BeepPlayer.FindRowIndex(gridRows, StringTable.GetString2(-1717148736), name) > -1)
         {
-            MessageBox.Show(StringTable.GetString2(-1717050204), AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717050204), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 

@@ -281,7 +281,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             if (confirm)
             {
                 message = string.Format(StringTable.GetString2(-1717074050), documentText);
-                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             return;
         }
@@ -295,7 +295,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 message = string.Format(StringTable.GetString2(-1717074146), documentText);
             else if (formMode == BeepPlayer.EditMode.Insert || formMode == BeepPlayer.EditMode.Update)
                 message = string.Format(StringTable.GetString2(-1716630842), documentText);
-            if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
         }
         // In the initial mode nothing is posted; only the document number is stored and the form
@@ -354,7 +354,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 // The audit entry is written only after a successful save and is skipped while the
                 // form is closing.
                 if (!isClosing)
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Update, fiscalYear, StringTable.GetString2(-1717542574), string.Empty, documentKey, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, authorizedUser);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Update, fiscalYear, StringTable.GetString2(-1717542574), string.Empty, documentKey, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, authorizedUser);
                 CloseDependentForms();
                 if (documentNumber.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
                     connectionHelper.SaveValue(documentText);
@@ -496,7 +496,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             return;
         if (formMode == BeepPlayer.EditMode.Insert || formMode == BeepPlayer.EditMode.Initial)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), documentNumber.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), documentNumber.EditValue), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
 
@@ -572,11 +572,11 @@ public sealed partial class DocumentEditorForm : XtraForm
         // when there is no real document key.
         if (searchText.Trim().ToUpper() != StringTable.GetString2(-1716760269) && calculator.CheckLineLocked(documentKey, itemCode, lineKey, fiscalYear) == 2)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), itemCode), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), itemCode), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         else
         {
-            if (MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), itemCode), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), itemCode), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 gridView.DeleteRow(rowHandle);
                 gridView.SelectRow(rowHandle);
@@ -628,13 +628,13 @@ public sealed partial class DocumentEditorForm : XtraForm
 
         if (itemCode.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717075810)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717075810)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         // This operation code marks lines that cannot be edited, and the user is told why.
         if (operationCode.Equals(StringTable.GetString2(-1716767579)))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717075869)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717075869)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 

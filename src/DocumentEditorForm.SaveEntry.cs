@@ -50,7 +50,7 @@ public sealed partial class DocumentEditorForm : XtraForm
         if (this.documentNumber.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716758850);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.documentNumber.Focus();
             // The trimmed number is written back into the editor, so leading or trailing spaces do
             // not survive a failed attempt.
@@ -60,7 +60,7 @@ public sealed partial class DocumentEditorForm : XtraForm
         if (this.documentDate2.EditValue == null)
         {
             message = StringTable.GetString2(-1716758887);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.documentDate2.Focus();
             return result;
         }
@@ -69,14 +69,14 @@ public sealed partial class DocumentEditorForm : XtraForm
         if (Convert.ToString(this.customerLookup.EditValue).Trim().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1717567155);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.customerLookup.Focus();
             return result;
         }
         if (this.currencyBox.EditValue == null)
         {
             message = StringTable.GetString2(-1716760159);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.currencyBox.Focus();
             return result;
         }
@@ -86,13 +86,13 @@ public sealed partial class DocumentEditorForm : XtraForm
         if (lines == null)
         {
             message = StringTable.GetString2(-1716746277);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return result;
         }
         if (lines.Rows.Count == 0)
         {
             message = StringTable.GetString2(-1716746277);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return result;
         }
         // The gross total must match paid plus credit plus balance after rounding to the
@@ -101,14 +101,14 @@ public sealed partial class DocumentEditorForm : XtraForm
         if (Math.Round(Convert.ToDecimal(this.grossEdit.EditValue), Settings2.DecimalPlaces) != Math.Round(Convert.ToDecimal(this.paidEdit.EditValue) + Convert.ToDecimal(this.creditEdit.EditValue) + Convert.ToDecimal(this.balanceEdit.EditValue), Settings2.DecimalPlaces))
         {
             message = StringTable.GetString2(-1717071732);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.importButton.Focus();
             return result;
         }
         if (Math.Round(Convert.ToDecimal(this.grossEdit.EditValue), Settings2.DecimalPlaces) < Math.Round(Convert.ToDecimal(this.balanceEdit.EditValue) + Convert.ToDecimal(this.paidEdit.EditValue) + Convert.ToDecimal(this.creditEdit.EditValue), Settings2.DecimalPlaces))
         {
             message = StringTable.GetString2(-1717539416);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.importButton.Focus();
             return result;
         }
@@ -121,7 +121,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             resultMessage = message;
             if (!this.isClosing)
             {
-                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.importButton.Focus();
             }
             return result;
@@ -142,7 +142,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                     if (!typeExists)
                     {
                         message = StringTable.GetString2(-1717539366);
-                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         this.typeComboBox.Focus();
                         // On failure the type combo is reset to the stored currency code, so the
                         // form keeps showing a valid type.
@@ -157,7 +157,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                     if (!firstExists)
                     {
                         message = StringTable.GetString2(-1717058765) + this.firstFormula + StringTable.GetString2(-1717062794);
-                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return result;
                     }
                 }
@@ -168,7 +168,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                     if (!secondExists)
                     {
                         message = StringTable.GetString2(-1717058765) + this.secondFormula + StringTable.GetString2(-1717062794);
-                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return result;
                     }
                 }
@@ -179,7 +179,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                     if (!unitExists)
                     {
                         message = StringTable.GetString2(-1717058765) + this.selectedUnit + StringTable.GetString2(-1717062794);
-                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return result;
                     }
                 }
@@ -190,7 +190,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                     if (!fourthExists)
                     {
                         message = StringTable.GetString2(-1717058765) + this.fourthFormula + StringTable.GetString2(-1717062794);
-                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return result;
                     }
                 }
@@ -205,7 +205,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 if (!typeExists)
                 {
                     message = StringTable.GetString2(-1717539366);
-                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.typeComboBox.Focus();
                     this.typeComboBox.EditValue = this.currencyCode;
                     return result;
@@ -217,7 +217,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                     if (!firstExists)
                     {
                         message = StringTable.GetString2(-1717058765) + this.firstFormula + StringTable.GetString2(-1717062794);
-                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return result;
                     }
                 }
@@ -228,7 +228,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                     if (!secondExists)
                     {
                         message = StringTable.GetString2(-1717058765) + this.secondFormula + StringTable.GetString2(-1717062794);
-                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return result;
                     }
                 }
@@ -239,7 +239,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                     if (!unitExists)
                     {
                         message = StringTable.GetString2(-1717058765) + this.selectedUnit + StringTable.GetString2(-1717062794);
-                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return result;
                     }
                 }
@@ -250,7 +250,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                     if (!fourthExists)
                     {
                         message = StringTable.GetString2(-1717058765) + this.fourthFormula + StringTable.GetString2(-1717062794);
-                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return result;
                     }
                 }
@@ -284,13 +284,13 @@ public sealed partial class DocumentEditorForm : XtraForm
         if (grossAmount < 0.00m)
         {
             message = StringTable.GetString2(-1717062803);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return result;
         }
         if (paidAmount + creditAmount + balanceValue < grossAmount)
         {
             message = StringTable.GetString2(-1717062868);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return result;
         }
         // Line validation only runs in Standard configuration. A status of 1 aborts the save.
@@ -317,7 +317,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             if (!string.IsNullOrEmpty(lockedItem))
             {
                 message = StringTable.GetString2(-1717070975) + lockedItem + StringTable.GetString2(-1717539561);
-                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return result;
             }
         }
@@ -352,7 +352,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             if (status == 1)
             {
                 message = string.Format(StringTable.GetString2(-1716760264), number);
-                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.documentNumber.Focus();
                 return result;
             }
@@ -360,7 +360,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             if (status == 1)
             {
                 message = string.Format(StringTable.GetString2(-1716760264), number);
-                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.documentNumber.Focus();
                 return result;
             }
@@ -387,7 +387,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                     resultMessage = message;
                     if (interactive)
                     {
-                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                     return result;
                 }
@@ -400,7 +400,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 resultMessage = message;
                 if (interactive)
                 {
-                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 return result;
             }
@@ -619,7 +619,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             {
                 if (!this.isClosing)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, this.fiscalYear, StringTable.GetString2(-1717539657), string.Empty, number, EmptyMarker.AuditSeverity.Added, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.authorizedUser);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, this.fiscalYear, StringTable.GetString2(-1717539657), string.Empty, number, EmptyMarker.AuditSeverity.Added, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.authorizedUser);
                 }
                 // In multi-user mode the lock record is moved to the saved number. A new voucher
                 // passes the same number as both the old and the new key.
@@ -651,7 +651,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                             message += reminder;
                         }
                     }
-                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 // Switching to View mode happens only after a successful Execute, so a failed save
                 // leaves the form editable.
@@ -690,7 +690,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             if (this.documentNumber.Text.Trim().ToUpper() == StringTable.GetString2(-1716760269))
             {
                 message = string.Format(StringTable.GetString2(-1716759609), number);
-                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.documentNumber.Focus();
                 return result;
             }
@@ -700,7 +700,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             if (status == 0)
             {
                 message = string.Format(StringTable.GetString2(-1716759656), this.searchText);
-                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.formMode = BeepPlayer.EditMode.Blank;
                 this.ApplyModeState();
                 return result;
@@ -714,7 +714,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 if (status == 1)
                 {
                     message = string.Format(StringTable.GetString2(-1716760264), number);
-                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.documentNumber.Focus();
                     return result;
                 }
@@ -722,14 +722,14 @@ public sealed partial class DocumentEditorForm : XtraForm
                 if (status == 1)
                 {
                     message = string.Format(StringTable.GetString2(-1716760264), number);
-                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.documentNumber.Focus();
                     return result;
                 }
                 if (BeepPlayer.HasRows(lines))
                 {
                     message = string.Format(StringTable.GetString2(-1717059717), number);
-                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.documentNumber.Focus();
                     this.documentNumber.Text = this.searchText;
                     return result;
@@ -747,7 +747,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                     resultMessage = message;
                     if (interactive)
                     {
-                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                     return result;
                 }
@@ -758,7 +758,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 resultMessage = message;
                 if (interactive)
                 {
-                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 return result;
             }
@@ -1161,7 +1161,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             {
                 if (!this.isClosing)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, this.fiscalYear, StringTable.GetString2(-1717538950), string.Empty, number, EmptyMarker.AuditSeverity.Modified, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.authorizedUser);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, this.fiscalYear, StringTable.GetString2(-1717538950), string.Empty, number, EmptyMarker.AuditSeverity.Modified, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.authorizedUser);
                 }
                 if (Settings2.CurrentAppMode == Settings2.AppMode.MultiUser)
                 {
@@ -1189,7 +1189,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                             message += reminder;
                         }
                     }
-                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 // A follow-up runner is started only after a successful edit in Standard
                 // configuration, and never during closing.

@@ -154,7 +154,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
 
     private static void ShowWarning(string message)
     {
-        MessageBox.Show(message, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
     }
 
     private void DocumentEntryForm_Load(object sender, EventArgs e)
@@ -665,7 +665,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
             result = query.ExecuteBatch(out errorText);
             if (result == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Transaction, string.Empty, StringTable.GetString2(-1716760507), string.Empty, number, slkSourceAccount.EditValue.ToString(), EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, ApprovalReason);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Transaction, string.Empty, StringTable.GetString2(-1716760507), string.Empty, number, slkSourceAccount.EditValue.ToString(), EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, ApprovalReason);
                 _originalNumber = number;
                 LoadDocument(number);
                 message = string.Format(StringTable.GetString2(-1716760528), number);
@@ -674,7 +674,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
                 {
                     message += yearWarning;
                 }
-                MessageBox.Show(message, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 _editMode = BeepPlayer.EditMode.View;
                 ApplyMode();
                 RefreshListForms();
@@ -770,7 +770,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
             result = query.ExecuteBatch(out errorText);
             if (result == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Transaction, string.Empty, StringTable.GetString2(-1716759805), string.Empty, number, slkSourceAccount.EditValue.ToString(), EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, ApprovalReason);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Transaction, string.Empty, StringTable.GetString2(-1716759805), string.Empty, number, slkSourceAccount.EditValue.ToString(), EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, ApprovalReason);
                 _originalNumber = number;
                 LoadDocument(number);
                 message = string.Format(StringTable.GetString2(-1716760528), number);
@@ -779,7 +779,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
                 {
                     message += yearWarning;
                 }
-                MessageBox.Show(message, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 _editMode = BeepPlayer.EditMode.View;
                 ApplyMode();
                 RefreshListForms();
@@ -863,7 +863,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
             {
                 message = string.Format(StringTable.GetString2(-1716757106), number);
             }
-            if (MessageBox.Show(message, AppInfo.MessageTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
@@ -897,7 +897,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
             int result = query.ExecuteBatch(out errorText);
             if (result == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Transaction, string.Empty, StringTable.GetString2(-1716757158), string.Empty, number, string.Empty, EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, ApprovalReason);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Transaction, string.Empty, StringTable.GetString2(-1716757158), string.Empty, number, string.Empty, EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, ApprovalReason);
                 RefreshListForms();
                 if (txtNumber.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
                 {
@@ -909,7 +909,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
                 return;
             }
             message = StringTable.GetString2(-1716757194) + errorText;
-            MessageBox.Show(message, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
     }
 
@@ -928,7 +928,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
         }
         if (_editMode == BeepPlayer.EditMode.Edit || _editMode == BeepPlayer.EditMode.New)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), txtNumber.EditValue), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), txtNumber.EditValue), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
         ClearFields();
@@ -958,7 +958,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
     {
         if (_editMode == BeepPlayer.EditMode.Edit || _editMode == BeepPlayer.EditMode.New)
         {
-            DialogResult answer = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), txtNumber.EditValue), AppInfo.MessageTitle, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult answer = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), txtNumber.EditValue), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (answer == DialogResult.Yes)
             {
                 SaveDocument();

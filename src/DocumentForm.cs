@@ -362,13 +362,13 @@ public sealed class DocumentForm : DevExpress.XtraEditors.XtraForm
     {
         if (_printControl == null)
         {
-            MessageBox.Show("Please Select The Sub Printer.", AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("Please Select The Sub Printer.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         if (_printControl.GetLineCount() <= 0)
         {
-            MessageBox.Show("Please Select The Sub Printer.", AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("Please Select The Sub Printer.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 

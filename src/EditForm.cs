@@ -144,25 +144,25 @@ public sealed class EditForm : DevExpress.XtraEditors.XtraForm
 		// empty.
 		if (this.txtCode.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716745886), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1716745886), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			this.txtCode.Focus();
 			return;
 		}
 		if (this.txtName.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716745915), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1716745915), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			this.txtName.Focus();
 			return;
 		}
 		if (this.lookUp1.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716608425), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1716608425), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			this.lookUp1.Focus();
 			return;
 		}
 		if (this.lookUp2.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716608473), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1716608473), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			this.lookUp2.Focus();
 			return;
 		}
@@ -188,9 +188,9 @@ public sealed class EditForm : DevExpress.XtraEditors.XtraForm
 			// goes to the error report instead.
 			if (num == 0)
 			{
-				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Gac, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716608137), EmptyMarker.AuditSeverity.Add, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.ExtraInfo);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Gac, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716608137), EmptyMarker.AuditSeverity.Add, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, this.ExtraInfo);
 				this.RefreshListForms();
-				MessageBox.Show(string.Format(StringTable.GetString2(-1716605450), this.txtCode.Text), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(string.Format(StringTable.GetString2(-1716605450), this.txtCode.Text), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// After an add, the form is cleared and the key reset so the dialog is ready for
 				// another new record without being reopened.
 				this.ClearFields();
@@ -222,9 +222,9 @@ public sealed class EditForm : DevExpress.XtraEditors.XtraForm
 			}
 			if (num == 0)
 			{
-				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Gac, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716608160), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.ExtraInfo);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Gac, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716608160), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, this.ExtraInfo);
 				this.RefreshListForms();
-				MessageBox.Show(string.Format(StringTable.GetString2(-1716605450), this.txtCode.Text), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(string.Format(StringTable.GetString2(-1716605450), this.txtCode.Text), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// After an update the key follows the saved code, so a second save in the same
 				// session matches the row under its new code.
 				this.currentKey = this.txtCode.Text;

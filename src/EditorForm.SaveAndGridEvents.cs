@@ -29,14 +29,14 @@ public sealed partial class EditorForm : XtraForm
         // rows are deleted.
         if (this.CategoryCombo.Text.Trim().Equals(String.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717423326)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717423326)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             this.CategoryCombo.Focus();
             return;
         }
         // Saving one reserved group name asks for confirmation first; answering No leaves the
         // database untouched. The name is upper-cased before comparing, so the reserved string
         // must be stored in upper case for this check to match.
-        if (this.CategoryCombo.Text.ToUpper().Equals(StringTable.GetString2(-1717176890)) && MessageBox.Show(StringTable.GetString2(-1717423353), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Hand).Equals(DialogResult.No))
+        if (this.CategoryCombo.Text.ToUpper().Equals(StringTable.GetString2(-1717176890)) && MessageBox.Show(StringTable.GetString2(-1717423353), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Hand).Equals(DialogResult.No))
         {
             return;
         }
@@ -390,13 +390,13 @@ public sealed partial class EditorForm : XtraForm
         // message is produced when any step failed.
         if (errorCount > 0)
         {
-            MessageBox.Show(errors, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(errors, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         // Audit entry is written only after every step has succeeded; it records the group name,
         // the acting user and the current local time.
-        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.UserGroup, this.CategoryCombo.Text, StringTable.GetString2(-1717420212), EmptyMarker.AuditSeverity.Changed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SearchText);
-        MessageBox.Show(string.Format(StringTable.GetString2(-1717420243), (object)groupName), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.UserGroup, this.CategoryCombo.Text, StringTable.GetString2(-1717420212), EmptyMarker.AuditSeverity.Changed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, SearchText);
+        MessageBox.Show(string.Format(StringTable.GetString2(-1717420243), (object)groupName), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
     /// <summary>
     /// Loads the lookups before the reserved group name is selected, so that the combo's value
@@ -580,11 +580,11 @@ public sealed partial class EditorForm : XtraForm
                 this.dataLoader.Execute();
                 this.comboRefresher.FillGroupCombo(CategoryCombo);
                 this.CategoryCombo.EditValue = name;
-                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.UserGroup, this.CategoryCombo.Text, StringTable.GetString2(-1717420305), EmptyMarker.AuditSeverity.Added, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SearchText);
+                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.UserGroup, this.CategoryCombo.Text, StringTable.GetString2(-1717420305), EmptyMarker.AuditSeverity.Added, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, SearchText);
             }
             catch (DataException ex)
             {
-                MessageBox.Show(string.Format(StringTable.GetString2(-1717420348), ex.Message), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1717420348), ex.Message), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
     }
@@ -599,7 +599,7 @@ public sealed partial class EditorForm : XtraForm
         string oldName = name;
         if (name.Equals(StringTable.GetString2(-1717176890)) || name.Equals(StringTable.GetString2(-1717481255)))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717420375), name), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717420375), name), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
         }
         SelectionDialog dialog = new SelectionDialog();
@@ -617,11 +617,11 @@ public sealed partial class EditorForm : XtraForm
                 this.CategoryCombo.EditValue = name;
                 // The audit entry is written after the combo is set to the new name, so it records
                 // the new name.
-                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.UserGroup, this.CategoryCombo.Text, StringTable.GetString2(-1717420419), EmptyMarker.AuditSeverity.Changed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SearchText);
+                EmptyMarker.WriteAudit(EmptyMarker.ReportKind.UserGroup, this.CategoryCombo.Text, StringTable.GetString2(-1717420419), EmptyMarker.AuditSeverity.Changed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, SearchText);
             }
             catch (DataException ex)
             {
-                MessageBox.Show(string.Format(StringTable.GetString2(-1717420348), ex.Message), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1717420348), ex.Message), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
     }
@@ -635,10 +635,10 @@ public sealed partial class EditorForm : XtraForm
         string name = System.Convert.ToString(this.CategoryCombo.EditValue);
         if (name.Equals(StringTable.GetString2(-1717176890)) || name.Equals(StringTable.GetString2(-1717481255)))
         {
-            MessageBox.Show(String.Format(StringTable.GetString2(-1717420460), name), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(String.Format(StringTable.GetString2(-1717420460), name), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
         }
-        if (MessageBox.Show(String.Format(StringTable.GetString2(-1717420505), name), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question).Equals(DialogResult.No))
+        if (MessageBox.Show(String.Format(StringTable.GetString2(-1717420505), name), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question).Equals(DialogResult.No))
         {
             return;
         }
@@ -651,11 +651,11 @@ public sealed partial class EditorForm : XtraForm
             // After a delete the combo falls back to the reserved default group, and the audit
             // entry uses the deleted name captured earlier because the combo no longer shows it.
             this.CategoryCombo.EditValue = StringTable.GetString2(-1717176890);
-            EmptyMarker.WriteAudit(EmptyMarker.ReportKind.UserGroup, name, StringTable.GetString2(-1717421582), EmptyMarker.AuditSeverity.Removed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SearchText);
+            EmptyMarker.WriteAudit(EmptyMarker.ReportKind.UserGroup, name, StringTable.GetString2(-1717421582), EmptyMarker.AuditSeverity.Removed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, SearchText);
         }
         catch (DataException ex)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717420348), ex.Message), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717420348), ex.Message), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
     }
     /// <summary>

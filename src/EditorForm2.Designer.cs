@@ -228,11 +228,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 					
 					if (newItemWarning != null && !newItemWarning.Equals(string.Empty))
 					{
-						MessageBox.Show(newItemWarning, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+						MessageBox.Show(newItemWarning, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 						
 						if (checkPrice <= minimumPrice)
 						{
-							MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+							MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 						}
 					}
 				}
@@ -437,11 +437,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 						
 						if (unitWarning != null && !unitWarning.Equals(string.Empty))
 						{
-							unitAnswer = MessageBox.Show(unitWarning, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+							unitAnswer = MessageBox.Show(unitWarning, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 							
 							if (unitAnswer == DialogResult.OK && price <= minimumPrice)
 							{
-								unitAnswer = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+								unitAnswer = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
 							}
 							
 							if (unitAnswer == DialogResult.Cancel || unitAnswer == DialogResult.Ignore)
@@ -512,11 +512,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 						
 						if (priceWarning != null && !priceWarning.Equals(string.Empty))
 						{
-							priceAnswer = MessageBox.Show(priceWarning, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+							priceAnswer = MessageBox.Show(priceWarning, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 							
 							if (priceAnswer == DialogResult.OK && price <= minimumPrice)
 							{
-								priceAnswer = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+								priceAnswer = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
 							}
 							
 							if (priceAnswer == DialogResult.Cancel || priceAnswer == DialogResult.Ignore)
@@ -585,11 +585,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 						
 						if (discount1Warning != null && !discount1Warning.Equals(string.Empty))
 						{
-							discount1Answer = MessageBox.Show(discount1Warning, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+							discount1Answer = MessageBox.Show(discount1Warning, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 							
 							if (discount1Answer == DialogResult.OK && price <= minimumPrice)
 							{
-								discount1Answer = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+								discount1Answer = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
 							}
 							
 							if (discount1Answer == DialogResult.Cancel || discount1Answer == DialogResult.Ignore)
@@ -658,11 +658,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 						
 						if (discount2Warning != null && !discount2Warning.Equals(string.Empty))
 						{
-							discount2Answer = MessageBox.Show(discount2Warning, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+							discount2Answer = MessageBox.Show(discount2Warning, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 							
 							if (discount2Answer == DialogResult.OK && price <= minimumPrice)
 							{
-								discount2Answer = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+								discount2Answer = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
 							}
 							
 							if (discount2Answer == DialogResult.Cancel || discount2Answer == DialogResult.Ignore)
@@ -731,11 +731,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 						
 						if (discount3Warning != null && !discount3Warning.Equals(string.Empty))
 						{
-							discount3Answer = MessageBox.Show(discount3Warning, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+							discount3Answer = MessageBox.Show(discount3Warning, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 							
 							if (discount3Answer == DialogResult.OK && price <= minimumPrice)
 							{
-								discount3Answer = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+								discount3Answer = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
 							}
 							
 							if (discount3Answer == DialogResult.Cancel || discount3Answer == DialogResult.Ignore)
@@ -804,11 +804,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 						
 						if (discount4Warning != null && !discount4Warning.Equals(string.Empty))
 						{
-							discount4Answer = MessageBox.Show(discount4Warning, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+							discount4Answer = MessageBox.Show(discount4Warning, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 							
 							if (discount4Answer == DialogResult.OK && price <= minimumPrice)
 							{
-								discount4Answer = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+								discount4Answer = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
 							}
 							
 							if (discount4Answer == DialogResult.Cancel || discount4Answer == DialogResult.Ignore)

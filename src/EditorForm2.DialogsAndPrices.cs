@@ -41,7 +41,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
     // Only recordId is tested; docRef, barcode and price keep their defaults if a later cell read
     // threw after recordId was set.
     if (recordId.Equals(string.Empty)) {
-      MessageBox.Show(string.Format("คุณยังไม่ได้เลือก[{0}]ที่จะแก้ไขรายการ", "รายการซื้อ"), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+      MessageBox.Show(string.Format("คุณยังไม่ได้เลือก[{0}]ที่จะแก้ไขรายการ", "รายการซื้อ"), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
       return;
     }
     // @@ Create Object
@@ -126,7 +126,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
     // @@ Test Code
     if (this.accountLookUp.Text.Trim().Equals(string.Empty)) {
 
-      MessageBox.Show("กรุณาระบุ[รหัสสินค้า]ก่อน\r\nอัพเดต", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+      MessageBox.Show("กรุณาระบุ[รหัสสินค้า]ก่อน\r\nอัพเดต", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
       this.accountLookUp.Focus();
       return;
     }

@@ -584,7 +584,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         }
         if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.New)
         {
-            DialogResult answer = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), codeEdit.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult answer = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), codeEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (answer == DialogResult.Yes)
             {
                 string StrNumber = string.Empty;

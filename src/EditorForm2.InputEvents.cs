@@ -12,7 +12,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
     {
         if (this.accountLookUp.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717561672), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717561672), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             this.accountLookUp.Focus();
         }
         else
@@ -732,7 +732,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         bool hasShortfall;
         bool hasBelowCost;
         DataTable dataSource;
-        if (Settings2.aimg.Equals(StringTable.GetString2(-1716777903)) && (MessageBox.Show(StringTable.GetString2(-1717562951), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No))
+        if (Settings2.aimg.Equals(StringTable.GetString2(-1716777903)) && (MessageBox.Show(StringTable.GetString2(-1717562951), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No))
         {
             return;
         }
@@ -862,11 +862,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             // raises at most two message boxes.
             if (hasShortfall)
             {
-                MessageBox.Show(lastMessage + StringTable.GetString2(-1717563069) + shortfallCodes, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(lastMessage + StringTable.GetString2(-1717563069) + shortfallCodes, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             if (hasBelowCost)
             {
-                MessageBox.Show(DataValidationHelpers.StringText64 + StringTable.GetString2(-1717563069) + belowCostCodes, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(DataValidationHelpers.StringText64 + StringTable.GetString2(-1717563069) + belowCostCodes, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
         else
@@ -943,11 +943,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             }
             if (hasShortfall)
             {
-                MessageBox.Show(lastMessage + StringTable.GetString2(-1717563069) + shortfallCodes, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(lastMessage + StringTable.GetString2(-1717563069) + shortfallCodes, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             if (hasBelowCost)
             {
-                MessageBox.Show(DataValidationHelpers.StringText64 + StringTable.GetString2(-1717563069) + belowCostCodes, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(DataValidationHelpers.StringText64 + StringTable.GetString2(-1717563069) + belowCostCodes, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
         // Totals are recalculated whichever branch ran, even when the table has no rows.

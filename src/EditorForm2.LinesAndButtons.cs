@@ -314,7 +314,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				ls_caption = string.Format("您确定要修改汇率理由 ＂{0}＂ ？ ", ls_producttingjia_code);
 			}
 
-			if (MessageBox.Show(ls_caption, AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
+			if (MessageBox.Show(ls_caption, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
 			{
 				return;
 			}
@@ -432,7 +432,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				// runs after a successful execution.
 				if (isEditing == false)
 				{
-					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Update, (string)branchCode2, @"producttingjia_MASTER", string.Empty, ls_book_id, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, (string)AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, PublicNote);
+					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Update, (string)branchCode2, @"producttingjia_MASTER", string.Empty, ls_book_id, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, (string)AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, PublicNote);
 				}
 				if (Settings2.aiom == Settings2.AppMode.Web)
 				{
@@ -582,7 +582,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 		// A new record cannot be started while another is being edited or created.
 		if ((editMode == BeepPlayer.EditMode.Edit) || (editMode == BeepPlayer.EditMode.New))
 		{
-			MessageBox.Show(string.Format("现在正在修改汇率理由 \"{0}\" ，请先保存！ ", codeEdit.EditValue), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Question);
+			MessageBox.Show(string.Format("现在正在修改汇率理由 \"{0}\" ，请先保存！ ", codeEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Question);
 
 			return;
 		}
@@ -639,7 +639,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
 		if (ls_producttingjia_item_id.Equals(string.Empty))
 		{
-			MessageBox.Show(string.Format("请先选择一条明细，再按此删除按钮！"), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			MessageBox.Show(string.Format("请先选择一条明细，再按此删除按钮！"), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 			return;
 		}
@@ -652,7 +652,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				return;
 			}
 		}
-		if (MessageBox.Show(string.Format("您确定要删除费用项目 \"{0}\" 吗？", ls_producttingjia_item_id), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+		if (MessageBox.Show(string.Format("您确定要删除费用项目 \"{0}\" 吗？", ls_producttingjia_item_id), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
 		{
 			// The row index is selected again after the delete, so the selection moves to the row
 			// that takes its place.
@@ -711,7 +711,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
 		if (ls_producttingjia_id.Equals(string.Empty))
 		{
-			MessageBox.Show(string.Format("请先选择一条明细，再按此编辑按钮！"), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			MessageBox.Show(string.Format("请先选择一条明细，再按此编辑按钮！"), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 			return;
 		}
@@ -719,7 +719,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 		// Rows coded "feeEXT" are made by the system and are never opened for editing.
 		if (ls_producttingjia_code.Equals("feeEXT"))
 		{
-			MessageBox.Show(string.Format("该明细项目是系统保留自动产生，无法进行编辑！"), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			MessageBox.Show(string.Format("该明细项目是系统保留自动产生，无法进行编辑！"), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 			return;
 		}

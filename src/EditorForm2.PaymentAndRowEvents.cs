@@ -21,7 +21,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
         // A zero or negative balance leaves nothing to collect, so the payment dialog is never
         // opened.
         if (invBalance <= Decimal.Zero) {
-            MessageBox.Show(StringTable.GetString2(-1717563073), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717563073), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -302,7 +302,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
 
         // An empty item code means there is no usable row to edit.
         if (itemCode.Equals(string.Empty)) {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717072497)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717072497)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -421,7 +421,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
             // A result of -1 means no record has that name. The text stays selected so that it can
             // be retyped.
             if (codeValidator.RecordExistsByName(tax, StringTable.GetString2(-1716759487)) == -1) {
-                MessageBox.Show(String.Format(StringTable.GetString2(-1717563259), tax), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(String.Format(StringTable.GetString2(-1717563259), tax), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 commandBox.SelectAll();
             } else {
                 commandBox.EditValue = String.Empty;
@@ -458,7 +458,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
         // Rows can only be added once the grid is bound to a table.
         table = (DataTable)itemsGrid.DataSource;
         if (table == null) {
-            MessageBox.Show(StringTable.GetString2(-1716746277), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716746277), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         // The new line number is one more than the highest existing one. For example, lines 1, 2
@@ -468,7 +468,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
         // The item to add comes from settings. A blank value stops the add.
         itemCode = Settings2.NoteBeta;
         if (itemCode.Trim().Equals(string.Empty)) {
-            MessageBox.Show(StringTable.GetString2(-1716602843), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716602843), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -641,14 +641,14 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
 
         // An account must be chosen before posting.
         if (accountLookUp.Text.Trim().Equals(string.Empty)) {
-            MessageBox.Show(StringTable.GetString2(-1717561672), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717561672), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             accountLookUp.Focus();
             return;
         }
 
         // In calculation mode 2, an amount above zero needs confirmation. Answering No cancels the
         // post.
-        if (CommissionCalculator.CalcMode == 2 && Convert.ToDecimal(amountBox.EditValue) > decimal.Zero && MessageBox.Show(StringTable.GetString2(-1717563359), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No) {
+        if (CommissionCalculator.CalcMode == 2 && Convert.ToDecimal(amountBox.EditValue) > decimal.Zero && MessageBox.Show(StringTable.GetString2(-1717563359), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No) {
             return;
         }
 

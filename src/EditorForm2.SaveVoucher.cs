@@ -37,7 +37,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
         ResetLayout();
 
-        string title = AppInfo.MessageTitle;
+        string title = AppInfo.ApplicationName;
         voucherCode = codeEdit.Text.Trim();
 
         // A document date before the allowed month stops the save, with the reason returned in

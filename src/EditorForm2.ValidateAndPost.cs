@@ -74,13 +74,13 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 // While editing, the warning is not shown, but the result is still 1.
                 if (!isEditing)
                 {
-                    MessageBox.Show(client, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(client, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 iMsg = 1;
             }
             else
             {
-                if (MessageBox.Show(client, AppInfo.abnd, MessageBoxButtons.YesNo,
+                if (MessageBox.Show(client, AppInfo.ApplicationName, MessageBoxButtons.YesNo,
                         MessageBoxIcon.Exclamation) == DialogResult.Yes)
                 {
                     iMsg = 0;
@@ -206,7 +206,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                         Promo = BeepPlayer.ToText(BeepPlayer.FindRow(itemsTable, StringTable.GetString2(-1717564098), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]))[StringTable.GetString2(-1716737392)]);
                     }
                     MessageBox.Show(StringTable.GetString2(-1717564113) + BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]) + StringTable.GetString2(-1717564216) + Promo,
-                          AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                          AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return -1;
                 }
                 str = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);

@@ -236,11 +236,11 @@ public sealed class EntryDialog2 : XtraForm
         }
         catch (DataException ex)
         {
-            MessageBox.Show(ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(ex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return false;
         }
         EmptyMarker.WriteAudit(EmptyMarker.AuditAction.BalanceAdjustment, string.Empty, "Ledger adjustment", customerCode, code, EmptyMarker.AuditSeverity.Insert,
-                    Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, AuthorizedBy);
+                    Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, AuthorizedBy);
         entryCode = code;
         entryAmount = amount;
         return true;
@@ -255,19 +255,19 @@ public sealed class EntryDialog2 : XtraForm
     {
         if (customerCode.Trim().Equals(string.Empty))
         {
-            MessageBox.Show("No account is chosen.", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("No account is chosen.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         decimal amount = newEdit.Value - currentAmount;
         if (amount == decimal.Zero)
         {
-            MessageBox.Show("The new amount equals the current one; there is nothing to adjust.", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("The new amount equals the current one; there is nothing to adjust.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             newEdit.Focus();
             return;
         }
         if (LimitApplies() && !allowOverride && Math.Abs(amount) > Settings2.LimitValue)
         {
-            MessageBox.Show("The adjustment is larger than the limit of " + Settings2.LimitValue.ToString() + ".", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show("The adjustment is larger than the limit of " + Settings2.LimitValue.ToString() + ".", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             newEdit.Focus();
             return;
         }

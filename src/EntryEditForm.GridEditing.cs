@@ -445,7 +445,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 lineData.SetNotes(notes);
                 // An item with zero or negative tax needs confirmation. Answering No rejects the
                 // cell and keeps the editor open.
-                if (tax <= decimal.Zero && System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717075132) + itemName + StringTable.GetString2(-1717075151), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) == DialogResult.No)
+                if (tax <= decimal.Zero && System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717075132) + itemName + StringTable.GetString2(-1717075151), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) == DialogResult.No)
                 {
                     System.Windows.Forms.SendKeys.Send(StringTable.GetString2(-1716734152));
                     e.Valid = false;
@@ -636,7 +636,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         // away.
         if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.New)
         {
-            System.Windows.Forms.DialogResult answer = System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), (codeEdit.EditValue)), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);
+            System.Windows.Forms.DialogResult answer = System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), (codeEdit.EditValue)), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);
             if (answer == System.Windows.Forms.DialogResult.Yes)
             {
                 // Choosing Yes saves and then cancels the close, so the form stays open after

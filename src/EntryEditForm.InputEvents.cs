@@ -737,14 +737,14 @@ public sealed partial class EntryEditForm : XtraForm
         // shown and nothing opens.
         if (id.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717072497)), AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717072497)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         // Rows that already have a return quantity above zero cannot be edited here.
         if (_ReturnQty > 0)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717058113)), AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717058113)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         _obj = new PricingDialog(code, id, actionComboBox.EditValue.ToString());

@@ -387,7 +387,7 @@ public sealed partial class EntryEditForm : XtraForm
             if (paidAmount > 0)
             {
                 message = "지불금액이 있는 주문서 입니다. 수정,삭제가 불가능합니다.\n[지불액은 지불창에서 삭제가능합니다.]";
-                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
         }
@@ -403,7 +403,7 @@ public sealed partial class EntryEditForm : XtraForm
                 message = string.Format("{0}의 주문서를 수정 하시겠습니까?", codeText);
             }
 
-            if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) ==
+            if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) ==
                 DialogResult.No)
             {
                 return;
@@ -467,7 +467,7 @@ public sealed partial class EntryEditForm : XtraForm
             else
             {
                 message = "견적서가 수정 되지 않았습니다.\n" + errorText;
-                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
     }
@@ -502,7 +502,7 @@ public sealed partial class EntryEditForm : XtraForm
         // A new entry cannot be started while another one is being edited or created.
         if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.New)
         {
-            MessageBox.Show(string.Format("{0}의 내용을 삭제 할 수 없습니다.", codeEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format("{0}의 내용을 삭제 할 수 없습니다.", codeEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
 
@@ -553,10 +553,10 @@ public sealed partial class EntryEditForm : XtraForm
         // Rows with a positive value in this column cannot be deleted.
         if (rowAmount > 0)
         {
-            MessageBox.Show(string.Format("세금계산서가 발행된 건의 행은 삭제할 수 없습니다.", new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format("세금계산서가 발행된 건의 행은 삭제할 수 없습니다.", new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
-        if (MessageBox.Show(string.Format("{0} 행을 삭제하시겠습니까?", rowKey), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format("{0} 행을 삭제하시겠습니까?", rowKey), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             entryGridView.DeleteRow(rowHandle);
             entryGridView.SelectRow(rowHandle);

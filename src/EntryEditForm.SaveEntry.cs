@@ -67,7 +67,7 @@ public sealed partial class EntryEditForm : XtraForm
         if (codeEdit.Text.Trim().Equals(string.Empty))
         {
             msg = StringTable.GetString2(-1716758850);
-            System.Windows.Forms.MessageBox.Show(msg, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             codeEdit.Focus();
             // Writing back the trimmed value clears leading and trailing spaces from the box after
             // the warning.
@@ -78,7 +78,7 @@ public sealed partial class EntryEditForm : XtraForm
         if (dateEdit.EditValue == null)
         {
             msg = StringTable.GetString2(-1716758887);
-            System.Windows.Forms.MessageBox.Show(msg, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             dateEdit.Focus();
             return;
         }
@@ -86,7 +86,7 @@ public sealed partial class EntryEditForm : XtraForm
         if (categoryLookUp.Text.Trim().Equals(string.Empty))
         {
             msg = StringTable.GetString2(-1717062661);
-            System.Windows.Forms.MessageBox.Show(msg, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             categoryLookUp.Focus();
             return;
         }
@@ -94,7 +94,7 @@ public sealed partial class EntryEditForm : XtraForm
         if (categoryBox.EditValue == null)
         {
             msg = StringTable.GetString2(-1716760159);
-            System.Windows.Forms.MessageBox.Show(msg, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             categoryBox.Focus();
             return;
         }
@@ -111,7 +111,7 @@ public sealed partial class EntryEditForm : XtraForm
         if (qty < 0)
         {
             msg = StringTable.GetString2(-1717062803);
-            System.Windows.Forms.MessageBox.Show(msg, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
@@ -120,7 +120,7 @@ public sealed partial class EntryEditForm : XtraForm
         if (insuranceAmount > qty)
         {
             msg = StringTable.GetString2(-1717044819);
-            System.Windows.Forms.MessageBox.Show(msg, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             insuranceEdit.Focus();
             return;
         }
@@ -132,14 +132,14 @@ public sealed partial class EntryEditForm : XtraForm
         if (lines == null)
         {
             msg = StringTable.GetString2(-1716746277);
-            System.Windows.Forms.MessageBox.Show(msg, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
         if (lines.Rows.Count == 0)
         {
             msg = StringTable.GetString2(-1716746277);
-            System.Windows.Forms.MessageBox.Show(msg, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
@@ -155,7 +155,7 @@ public sealed partial class EntryEditForm : XtraForm
                 if (result4 == false)
                 {
                     msg = StringTable.GetString2(-1717062732) + categoryCombo.EditValue.ToString() + StringTable.GetString2(-1717062794);
-                    System.Windows.Forms.MessageBox.Show(msg, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    System.Windows.Forms.MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
             }
@@ -165,7 +165,7 @@ public sealed partial class EntryEditForm : XtraForm
             if (calculator.GetLinkedTotal(codeEdit.Text, 1) > decimal.Zero)
             {
                 msg = StringTable.GetString2(-1717044905);
-                System.Windows.Forms.MessageBox.Show(msg, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                System.Windows.Forms.MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
         }
@@ -179,7 +179,7 @@ public sealed partial class EntryEditForm : XtraForm
             if (result4 == false)
             {
                 msg = StringTable.GetString2(-1717062732) + categoryCombo.EditValue.ToString() + StringTable.GetString2(-1717062794);
-                System.Windows.Forms.MessageBox.Show(msg, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                System.Windows.Forms.MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
         }
@@ -207,7 +207,7 @@ public sealed partial class EntryEditForm : XtraForm
             if (result == 1)
             {
                 msg = string.Format(StringTable.GetString2(-1716760264), document);
-                System.Windows.Forms.MessageBox.Show(msg, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                System.Windows.Forms.MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 codeEdit.Focus();
                 return;
             }
@@ -216,7 +216,7 @@ public sealed partial class EntryEditForm : XtraForm
             if (result == 1)
             {
                 msg = string.Format(StringTable.GetString2(-1716760264), document);
-                System.Windows.Forms.MessageBox.Show(msg, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                System.Windows.Forms.MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 codeEdit.Focus();
                 return;
             }
@@ -353,7 +353,7 @@ public sealed partial class EntryEditForm : XtraForm
 
             if (result == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, string.Empty, StringTable.GetString2(-1717045038), string.Empty, document, EmptyMarker.AuditSeverity.Normal, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, authorizedBy);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, string.Empty, StringTable.GetString2(-1717045038), string.Empty, document, EmptyMarker.AuditSeverity.Normal, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, authorizedBy);
                 // After success, the loaded code becomes the saved code, so a later edit compares
                 // renames and the WHERE clause against it.
                 currentCode2 = document;
@@ -369,7 +369,7 @@ public sealed partial class EntryEditForm : XtraForm
                 {
                     msg += warning;
                 }
-                System.Windows.Forms.MessageBox.Show(msg, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                System.Windows.Forms.MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 editMode = BeepPlayer.EditMode.View;
                 ApplyModeState();
                 RefreshOpenParents();
@@ -384,7 +384,7 @@ public sealed partial class EntryEditForm : XtraForm
                 editMode = BeepPlayer.EditMode.Edit;
             }
             msg = string.Format(StringTable.GetString2(-1716760573), document, error);
-            System.Windows.Forms.MessageBox.Show(msg, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
@@ -395,7 +395,7 @@ public sealed partial class EntryEditForm : XtraForm
             if (codeEdit.Text.Trim().ToUpper() == StringTable.GetString2(-1716760269))
             {
                 msg = string.Format(StringTable.GetString2(-1716759609), document);
-                System.Windows.Forms.MessageBox.Show(msg, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                System.Windows.Forms.MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 codeEdit.Focus();
                 return;
             }
@@ -406,7 +406,7 @@ public sealed partial class EntryEditForm : XtraForm
             if (result == 0)
             {
                 msg = string.Format(StringTable.GetString2(-1716759656), currentCode2);
-                System.Windows.Forms.MessageBox.Show(msg, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                System.Windows.Forms.MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 editMode = BeepPlayer.EditMode.Empty;
                 ApplyModeState();
                 return;
@@ -420,7 +420,7 @@ public sealed partial class EntryEditForm : XtraForm
                 if (result == 1)
                 {
                     msg = string.Format(StringTable.GetString2(-1716760264), document);
-                    System.Windows.Forms.MessageBox.Show(msg, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    System.Windows.Forms.MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     codeEdit.Focus();
                     return;
                 }
@@ -429,7 +429,7 @@ public sealed partial class EntryEditForm : XtraForm
                 if (result == 1)
                 {
                     msg = string.Format(StringTable.GetString2(-1716760264), document);
-                    System.Windows.Forms.MessageBox.Show(msg, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    System.Windows.Forms.MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     codeEdit.Focus();
                     return;
                 }
@@ -641,7 +641,7 @@ public sealed partial class EntryEditForm : XtraForm
             {
                 // The audit record is written only after a successful commit, with the Changed
                 // severity that marks an edit instead of a new entry.
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, string.Empty, StringTable.GetString2(-1717045123), string.Empty, document, EmptyMarker.AuditSeverity.Changed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, authorizedBy);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, string.Empty, StringTable.GetString2(-1717045123), string.Empty, document, EmptyMarker.AuditSeverity.Changed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, authorizedBy);
                 currentCode2 = document;
                 LoadEntry(document);
                 msg = string.Format(StringTable.GetString2(-1716760528), document);
@@ -650,7 +650,7 @@ public sealed partial class EntryEditForm : XtraForm
                 {
                     msg += warning;
                 }
-                System.Windows.Forms.MessageBox.Show(msg, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                System.Windows.Forms.MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 editMode = BeepPlayer.EditMode.View;
                 ApplyModeState();
                 RefreshOpenParents();
@@ -663,7 +663,7 @@ public sealed partial class EntryEditForm : XtraForm
             // On a failed commit the form stays in Edit mode, so the user can correct the entry
             // and save again.
             msg = string.Format(StringTable.GetString2(-1716760573), document, error);
-            System.Windows.Forms.MessageBox.Show(msg, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
     }
 }

@@ -160,25 +160,25 @@ public sealed class EntryEditForm2 : XtraForm
         // the codes, so a reversed range is saved as entered.
         if (this.dateFromEdit.EditValue == null)
         {
-            MessageBox.Show(StringTable.GetString2(-1716574403), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716574403), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.dateFromEdit.Focus();
             return;
         }
         if (this.dateToEdit.EditValue == null)
         {
-            MessageBox.Show(StringTable.GetString2(-1716574403), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716574403), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.dateToEdit.Focus();
             return;
         }
         if (this.codeFromEdit.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716574460), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716574460), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.codeFromEdit.Focus();
             return;
         }
         if (this.codeToEdit.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716574460), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716574460), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.codeToEdit.Focus();
             return;
         }
@@ -224,9 +224,9 @@ public sealed class EntryEditForm2 : XtraForm
             // so a failed insert never produces an audit entry.
             if (num == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Discount, this.numberLabel.Text, StringTable.GetString2(-1716574489), EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Discount, this.numberLabel.Text, StringTable.GetString2(-1716574489), EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                 this.RefreshOpenLists();
-                MessageBox.Show(string.Format(StringTable.GetString2(-1716574501), new object[0]), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1716574501), new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 // After the first successful insert, the form switches to Edit and keeps the new
                 // number. A second Save then updates this same record instead of inserting a
                 // duplicate.
@@ -284,9 +284,9 @@ public sealed class EntryEditForm2 : XtraForm
                 }
                 if (num == 0)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Discount, this.numberLabel.Text, StringTable.GetString2(-1716574556), EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Discount, this.numberLabel.Text, StringTable.GetString2(-1716574556), EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                     this.RefreshOpenLists();
-                    MessageBox.Show(string.Format(StringTable.GetString2(-1716574501), new object[0]), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(string.Format(StringTable.GetString2(-1716574501), new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.recordNumber = this.numberLabel.Text;
                     this.editMode = BeepPlayer.EditMode.Edit;
                     return;

@@ -1545,7 +1545,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
         if (teTransactionNo.Text.Trim().Equals(string.Empty))
         {
             st = StringTable.GetString2(-1716758850);
-            System.Windows.Forms.MessageBox.Show(st, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(st, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             teTransactionNo.Focus();
             teTransactionNo.EditValue = trandesc;
             return;
@@ -1554,7 +1554,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
         if (teTransactionDate.EditValue == null)
         {
             st = StringTable.GetString2(-1716758887);
-            System.Windows.Forms.MessageBox.Show(st, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(st, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             teTransactionDate.Focus();
             return;
         }
@@ -1562,7 +1562,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
         if (lueCustomer.Text.Trim().Equals(string.Empty))
         {
             st = StringTable.GetString2(-1717062661);
-            System.Windows.Forms.MessageBox.Show(st, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(st, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             lueCustomer.Focus();
             return;
         }
@@ -1570,7 +1570,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
         if (lueAccount.EditValue.ToString().Equals(string.Empty))
         {
             st = StringTable.GetString2(-1716746248);
-            System.Windows.Forms.MessageBox.Show(st, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(st, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             lueAccount.Focus();
             return;
         }
@@ -1578,7 +1578,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
         if (lueAccount.Text.Trim().Equals(string.Empty))
         {
             st = StringTable.GetString2(-1716760159);
-            System.Windows.Forms.MessageBox.Show(st, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(st, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             teCurrency.Focus();
             return;
         }
@@ -1588,14 +1588,14 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
         if (dt == null)
         {
             st = StringTable.GetString2(-1717047392);
-            System.Windows.Forms.MessageBox.Show(st, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(st, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
         if (dt.Rows.Count == 0)
         {
             st = StringTable.GetString2(-1717047392);
-            System.Windows.Forms.MessageBox.Show(st, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(st, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
@@ -1603,7 +1603,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             st = StringTable.GetString2(-1717047416);
 
-            if (System.Windows.Forms.MessageBox.Show(st, AppInfo.MessageTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
+            if (System.Windows.Forms.MessageBox.Show(st, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
             {
                 return;
             }
@@ -1629,7 +1629,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
         if (!string.IsNullOrEmpty(failure))
         {
             st = StringTable.GetString2(-1717070975) + failure + StringTable.GetString2(-1717047501);
-            System.Windows.Forms.MessageBox.Show(st, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(st, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
@@ -1656,7 +1656,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                 st = lookupService.BuildDueMessage(dt, tmpdate, StringTable.GetString2(-1717151126));
                 if (st != string.Empty)
                 {
-                    System.Windows.Forms.MessageBox.Show(st, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    System.Windows.Forms.MessageBox.Show(st, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
             }
@@ -1675,7 +1675,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 st = string.Format(StringTable.GetString2(-1716760264), trandesc);
 
-                System.Windows.Forms.MessageBox.Show(st, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                System.Windows.Forms.MessageBox.Show(st, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 teTransactionNo.Focus();
                 return;
             }
@@ -1686,7 +1686,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 st = string.Format(StringTable.GetString2(-1716760264), trandesc);
 
-                System.Windows.Forms.MessageBox.Show(st, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                System.Windows.Forms.MessageBox.Show(st, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 teTransactionNo.Focus();
                 return;
             }
@@ -1818,7 +1818,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                     st = st + yearWarning;
                 }
 
-                System.Windows.Forms.MessageBox.Show(st, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                System.Windows.Forms.MessageBox.Show(st, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 editMode = BeepPlayer.EditMode.Saved;
 
                 ApplyEditMode();
@@ -1848,7 +1848,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
                 if (st != string.Empty)
                 {
-                    System.Windows.Forms.MessageBox.Show(st, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    System.Windows.Forms.MessageBox.Show(st, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
             }
@@ -1858,7 +1858,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 st = string.Format(StringTable.GetString2(-1716759609), trandesc);
 
-                System.Windows.Forms.MessageBox.Show(st, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                System.Windows.Forms.MessageBox.Show(st, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 teTransactionNo.Focus();
                 return;
             }
@@ -1870,7 +1870,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             if (returnValue == 0)
             {
                 st = string.Format(StringTable.GetString2(-1716759656), currentDocNo);
-                System.Windows.Forms.MessageBox.Show(st, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                System.Windows.Forms.MessageBox.Show(st, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                 editMode = BeepPlayer.EditMode.Deleted;
 
@@ -1887,7 +1887,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                 {
                     st = string.Format(StringTable.GetString2(-1716760264), trandesc);
 
-                    System.Windows.Forms.MessageBox.Show(st, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    System.Windows.Forms.MessageBox.Show(st, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     teTransactionNo.Focus();
                     return;
                 }
@@ -1898,7 +1898,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                 {
                     st = string.Format(StringTable.GetString2(-1716760264), trandesc);
 
-                    System.Windows.Forms.MessageBox.Show(st, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    System.Windows.Forms.MessageBox.Show(st, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     teTransactionNo.Focus();
                     return;
                 }
@@ -1909,7 +1909,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             if (tranMode.Equals(StringTable.GetString2(-1716778079)) && ceHasSign.Checked == true && originalAmount != System.Convert.ToDecimal(teTotalSum.EditValue))
             {
                 st = StringTable.GetString2(-1717047665);
-                System.Windows.Forms.MessageBox.Show(st, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                System.Windows.Forms.MessageBox.Show(st, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
@@ -2146,7 +2146,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                     st = st + yearWarning;
                 }
 
-                System.Windows.Forms.MessageBox.Show(st, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                System.Windows.Forms.MessageBox.Show(st, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 editMode = BeepPlayer.EditMode.Saved;
 
                 ApplyEditMode();
@@ -2514,7 +2514,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                 message = string.Format(StringTable.GetString2(-1716630842), typedNo);
             }
 
-            if (System.Windows.Forms.MessageBox.Show(message, AppInfo.MessageTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (System.Windows.Forms.MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
@@ -2706,7 +2706,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
 
         if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.New)
         {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), teTransactionNo.EditValue), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), teTransactionNo.EditValue), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
 
@@ -2752,7 +2752,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717045995), stdesc), AppInfo.MessageTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717045995), stdesc), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             dgTransaction.DeleteRow(selectrow);
 
@@ -2873,7 +2873,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                 System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717046047) +
                                                      StringTable.GetString2(-1717046088) + balance.ToString(amountFormat) + StringTable.GetString2(-1716765719) +
                                                      StringTable.GetString2(-1717046126) + payment.ToString(amountFormat) + StringTable.GetString2(-1716765719) +
-                                                     StringTable.GetString2(-1717046134), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                                     StringTable.GetString2(-1717046134), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 eventArgs.Value = balance;
             }
@@ -2893,7 +2893,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
                 System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717046195) +
                                                      StringTable.GetString2(-1717046088) + balance.ToString(amountFormat) + StringTable.GetString2(-1716765719) +
                                                      StringTable.GetString2(-1717046126) + discount.ToString(amountFormat) + StringTable.GetString2(-1716765719) +
-                                                     StringTable.GetString2(-1717046271), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                                     StringTable.GetString2(-1717046271), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 // A discount above the balance is not capped but reset to 0.
                 eventArgs.Value = 0;
@@ -2912,7 +2912,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             DialogResult rs;
 
-            rs = System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), teTransactionNo.EditValue), AppInfo.MessageTitle, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            rs = System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), teTransactionNo.EditValue), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
             if (rs == DialogResult.Yes)
             {
@@ -3322,7 +3322,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
             // Both allocation actions need an outstanding balance. They act only on a new entry.
             if (totalBalance <= 0)
             {
-                System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717045407), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717045407), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
@@ -3353,7 +3353,7 @@ public sealed class EntryEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             if (totalBalance <= 0)
             {
-                System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717045407), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717045407), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 

@@ -516,7 +516,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
         if (currentMode == BeepPlayer.EditMode.New || currentMode == BeepPlayer.EditMode.None)
         {
-            DialogResult result = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), this.codeEdit.EditValue), AppInfo.abnd, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult result = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), this.codeEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
             // Yes saves and still cancels the close, so the form stays open after saving.
             if (result == System.Windows.Forms.DialogResult.Yes)
@@ -554,7 +554,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         // match the new source.
         if (dataTable.Rows.Count > 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1717069121), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717069121), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 

@@ -294,13 +294,13 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		decimal amount = Convert.ToDecimal(this.GrandTotalEdit.EditValue);
 		if (this.CustomerLookUp.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1717069228), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1717069228), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			this.CustomerLookUp.Focus();
 			return;
 		}
 		if (amount <= decimal.Zero)
 		{
-			MessageBox.Show(StringTable.GetString2(-1717069261), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1717069261), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
 		AllocationForm form;
@@ -584,12 +584,12 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		DataTable lines = (DataTable)this.gridControl.DataSource;
 		if (this.currentStatus == BeepPlayer.ViewMode.Edit)
 		{
-			MessageBox.Show(StringTable.GetString2(-1717049861), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1717049861), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
 		if (lines.Rows.Count > 0)
 		{
-			MessageBox.Show(StringTable.GetString2(-1717051367), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1717051367), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
 		RecordBrowserForm3 browser = new RecordBrowserForm3(StringTable.GetString2(-1716780412));
@@ -605,7 +605,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 	{
 		if (this.SearchTextEdit.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1717050133), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1717050133), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
 		RecordPickerForm3 picker = new RecordPickerForm3(this.SearchTextEdit.Text, this.currentUser);
@@ -624,7 +624,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 	{
 		if (BeepPlayer.FindRowIndex(this.ItemsTable, StringTable.GetString2(-1717148736), itemId) > -1)
 		{
-			MessageBox.Show(StringTable.GetString2(-1717050204), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1717050204), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
 		this.CatalogService.Prepare(StringTable.GetString2(-1717050460));

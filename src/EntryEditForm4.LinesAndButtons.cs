@@ -175,7 +175,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 ykq = string.Format( StringTable.GetString2(-1716630842), ysq);
             }
 
-            if (MessageBox.Show(ykq, AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No) return;
+            if (MessageBox.Show(ykq, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No) return;
         }
         
         // In add mode no database batch is built. The code is remembered for the session, and the
@@ -227,7 +227,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             if (sqp == 0)
             {
                 // The audit entry is skipped while the form is closing.
-                if(isClosing == false) EmptyMarker.WriteAudit(EmptyMarker.AuditAction.  Oa , string.Empty, StringTable.GetString2(-1717069813), string.Empty, nksh, EmptyMarker.AuditSeverity.  E , Bootstrapper.CurrentUser , Settings2.Remarks , BeepPlayer.GetMachineName(), Settings2.ActiveScope , DateTime.Now , AppInfo.abnh , Application.ProductVersion , Reference );
+                if(isClosing == false) EmptyMarker.WriteAudit(EmptyMarker.AuditAction.  Oa , string.Empty, StringTable.GetString2(-1717069813), string.Empty, nksh, EmptyMarker.AuditSeverity.  E , Bootstrapper.CurrentUser , Settings2.Remarks , BeepPlayer.GetMachineName(), Settings2.ActiveScope , DateTime.Now , AppInfo.ProgramName , Application.ProductVersion , Reference );
                 CloseOpenEditors();
                 if (codeEdit.Text.Trim().ToUpper() != StringTable.GetString2( -1716760269)) SessionState.SaveValue(ysq);
                 currentMode = BeepPlayer.EditMode.  Nav ;
@@ -285,7 +285,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         if (!PermissionSet.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.  Nhap , true, out Reference)) return;
         if (currentMode == BeepPlayer.EditMode.  Sua || currentMode == BeepPlayer.EditMode.  Them ) //Neu dang sua - bo qua lenh
         {
-            MessageBox.Show(string.Format( StringTable.GetString2(-1716757242), codeEdit.EditValue), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format( StringTable.GetString2(-1716757242), codeEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Question);
         }
         else
         {
@@ -340,7 +340,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
         if (masp.Equals(string.Empty)) return;
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), masp), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), masp), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
         {
             // The row is removed from the grid before the ledger and line tables are updated. Its
             // values were captured above, so the later steps do not depend on the removed row.
@@ -410,14 +410,14 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
         if (masp.Equals(string.Empty ))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2( -1717075810)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2( -1717075810)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         // Rows with this marker value cannot be opened in the detail editor.
         if (visitID.Equals(  StringTable.GetString2( -1716767579)))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717075869)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717075869)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 

@@ -80,11 +80,11 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 // so the caller stops without a dialog.
                 if (!isClosing)
                 {
-                    MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 result = 1;
             }
-            else if (MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) ==
+            else if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) ==
                      DialogResult.Yes)
             {
                 result = 0;
@@ -642,7 +642,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         // isLocked is reset in RefreshLines, so this check sees the state after the reload.
         if (isLocked && !isClosing)
         {
-            MessageBox.Show(StringTable.GetString2(-1717067954), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717067954), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             ResetState();
         }
     }

@@ -52,7 +52,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		if (documentNo.Equals(string.Empty))
 		{
 			text = StringTable.GetString2(-1716758850);
-			System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+			System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			this.codeEdit.Focus();
 			this.codeEdit.EditValue = documentNo;
 			return result;
@@ -60,21 +60,21 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		if (this.DocumentDateEdit.EditValue == null)
 		{
 			text = StringTable.GetString2(-1716758887);
-			System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+			System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			this.DocumentDateEdit.Focus();
 			return result;
 		}
 		if (Convert.ToString(this.CustomerLookUp.EditValue).Trim().Equals(string.Empty))
 		{
 			text = StringTable.GetString2(-1717062661);
-			System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+			System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			this.CustomerLookUp.Focus();
 			return result;
 		}
 		if (this.TypeCombo.EditValue == null)
 		{
 			text = StringTable.GetString2(-1716760159);
-			System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+			System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			this.TypeCombo.Focus();
 			return result;
 		}
@@ -82,13 +82,13 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		if (lines == null)
 		{
 			text = StringTable.GetString2(-1716746277);
-			System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+			System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			return result;
 		}
 		if (lines.Rows.Count == 0)
 		{
 			text = StringTable.GetString2(-1716746277);
-			System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+			System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			return result;
 		}
 		// The header quantity must equal balance plus serial amount plus grand total, with both
@@ -97,7 +97,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		if (System.Math.Round(Convert.ToDecimal(this.QuantityEdit.EditValue), Settings2.DecimalPlaces) != System.Math.Round(Convert.ToDecimal(this.BalanceEdit.EditValue) + Convert.ToDecimal(this.SerialEdit.EditValue) + Convert.ToDecimal(this.GrandTotalEdit.EditValue), Settings2.DecimalPlaces))
 		{
 			text = StringTable.GetString2(-1717071732);
-			System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+			System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			this.ExportButton.Focus();
 			return result;
 		}
@@ -109,7 +109,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			message = text;
 			if (this.isClosing == false)
 			{
-				System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+				System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 				this.ExportButton.Focus();
 			}
 			return result;
@@ -128,7 +128,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 					if (seriesValid == false)
 					{
 						text = StringTable.GetString2(-1717062732) + this.StatusCombo.EditValue.ToString() + StringTable.GetString2(-1717062794);
-						System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+						System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 						return result;
 					}
 				}
@@ -140,7 +140,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				if (seriesValid == false)
 				{
 					text = StringTable.GetString2(-1717062732) + this.StatusCombo.EditValue.ToString() + StringTable.GetString2(-1717062794);
-					System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+					System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 					return result;
 				}
 			}
@@ -162,7 +162,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		if (Convert.ToDecimal(this.QuantityEdit.EditValue) < decimal.Zero)
 		{
 			text = StringTable.GetString2(-1717062803);
-			System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+			System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			return result;
 		}
 		// A result of 1 from the quantity check blocks the save. While closing there is no dialog,
@@ -184,7 +184,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			if (string.IsNullOrEmpty(missingField) == false)
 			{
 				text = StringTable.GetString2(-1717070975) + missingField + StringTable.GetString2(-1717070992);
-				System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+				System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 				return result;
 			}
 		}
@@ -229,7 +229,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			if (status == 1)
 			{
 				text = string.Format(StringTable.GetString2(-1716760264), documentNo);
-				System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+				System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 				this.codeEdit.Focus();
 				return result;
 			}
@@ -237,7 +237,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			if (status == 1)
 			{
 				text = string.Format(StringTable.GetString2(-1716760264), documentNo);
-				System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+				System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 				this.codeEdit.Focus();
 				return result;
 			}
@@ -272,7 +272,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 					message = text;
 					if (showMessages == true)
 					{
-						System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+						System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 					}
 					return result;
 				}
@@ -465,7 +465,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			{
 				if (this.isClosing == false)
 				{
-					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, this.currentUser, StringTable.GetString2(-1717071105), string.Empty, documentNo, EmptyMarker.AuditSeverity.Added, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ClientName, System.Windows.Forms.Application.ProductVersion, this.Reference);
+					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, this.currentUser, StringTable.GetString2(-1717071105), string.Empty, documentNo, EmptyMarker.AuditSeverity.Added, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, this.Reference);
 				}
 				// After a successful save, series, date and number become the baseline for the
 				// next edit. The series check, the rename and the inventory rewrite compare
@@ -492,7 +492,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 							text += warningText;
 						}
 					}
-					System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+					System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 				}
 				this.currentMode = BeepPlayer.EditMode.View;
 				this.ApplyModeButtons();
@@ -530,7 +530,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				message = text;
 				if (this.isClosing == false)
 				{
-					System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+					System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 					this.codeEdit.Focus();
 				}
 				return result;
@@ -541,7 +541,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			if (status == 0)
 			{
 				text = string.Format(StringTable.GetString2(-1716759656), this.currency);
-				System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+				System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 				this.currentMode = BeepPlayer.EditMode.Closed;
 				this.ApplyModeButtons();
 				return result;
@@ -554,7 +554,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				if (status == 1)
 				{
 					text = string.Format(StringTable.GetString2(-1716760264), documentNo);
-					System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+					System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 					this.codeEdit.Focus();
 					return result;
 				}
@@ -562,7 +562,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				if (status == 1)
 				{
 					text = string.Format(StringTable.GetString2(-1716760264), documentNo);
-					System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+					System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 					this.codeEdit.Focus();
 					return result;
 				}
@@ -571,7 +571,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				if (BeepPlayer.HasRows(lines))
 				{
 					text = string.Format(StringTable.GetString2(-1717059717), documentNo);
-					System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+					System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 					this.codeEdit.Focus();
 					this.codeEdit.Text = this.currency;
 					return result;
@@ -599,7 +599,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 					message = text;
 					if (showMessages == true)
 					{
-						System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+						System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 					}
 					return result;
 				}
@@ -968,7 +968,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			{
 				if (this.isClosing == false)
 				{
-					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, this.currentUser, StringTable.GetString2(-1717068321), string.Empty, documentNo, EmptyMarker.AuditSeverity.Updated, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ClientName, System.Windows.Forms.Application.ProductVersion, this.Reference);
+					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, this.currentUser, StringTable.GetString2(-1717068321), string.Empty, documentNo, EmptyMarker.AuditSeverity.Updated, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, this.Reference);
 				}
 				this.branch = this.StatusCombo.Text;
 				this.documentDate = this.DocumentDateEdit.DateTime;
@@ -989,7 +989,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 							text += updateWarning;
 						}
 					}
-					System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+					System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 				}
 				this.currentMode = BeepPlayer.EditMode.View;
 				this.ApplyModeButtons();

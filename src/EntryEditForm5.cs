@@ -137,20 +137,20 @@ public sealed class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // A value of only spaces counts as empty, but the value saved is the untrimmed EditValue.
         if (txtCode.Text.Trim().Equals(string.Empty))
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716745886), AppInfo.MessageTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716745886), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             txtCode.Focus();
             return;
         }
         if (txtName.Text.Trim().Equals(string.Empty))
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716745915), AppInfo.MessageTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716745915), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             txtName.Focus();
             return;
         }
 
         if (cboType.Text.Trim().Equals(string.Empty))
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716745928), AppInfo.MessageTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716745928), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             cboType.Focus();
             return;
         }
@@ -179,9 +179,9 @@ public sealed class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 // The audit record gives the new code as the new value and leaves the old value
                 // empty.
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Method, StringTable.GetString2(-1716745990), StringTable.GetString2(-1716746030), string.Empty, txtCode.EditValue.ToString(), string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.FifthText, System.Windows.Forms.Application.ProductVersion, operatorName);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Method, StringTable.GetString2(-1716745990), StringTable.GetString2(-1716746030), string.Empty, txtCode.EditValue.ToString(), string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, operatorName);
                 RefreshListForms();
-                System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716746050), txtCode.Text), AppInfo.MessageTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716746050), txtCode.Text), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                 // After an insert the form is cleared for the next entry. The mode stays Tambah,
                 // so the next save inserts again.
                 ResetForm();
@@ -214,9 +214,9 @@ public sealed class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             }
             if (result == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Method, StringTable.GetString2(-1716745990), StringTable.GetString2(-1716746145), string.Empty, txtCode.EditValue.ToString(), string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.FifthText, System.Windows.Forms.Application.ProductVersion, operatorName);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Method, StringTable.GetString2(-1716745990), StringTable.GetString2(-1716746145), string.Empty, txtCode.EditValue.ToString(), string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, operatorName);
                 RefreshListForms();
-                System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716746050), txtCode.Text), AppInfo.MessageTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716746050), txtCode.Text), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 // The original code now follows the saved code, so a second save in the same
                 // dialog targets the renamed row and not the old code.
                 _originalCode = txtCode.Text;

@@ -456,25 +456,25 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
         // focused.
         if (codeTextEdit.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716537164), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716537164), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             codeTextEdit.Focus();
             return;
         }
         if (nameTextEdit.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716537195), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716537195), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             nameTextEdit.Focus();
             return;
         }
         if (posComboBox.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716537226), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716537226), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             posComboBox.Focus();
             return;
         }
         if (empClassComboBox.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716537236), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716537236), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             empClassComboBox.Focus();
             return;
         }
@@ -492,7 +492,7 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
             // query fails. Only 1 stops the insert, so a failed lookup lets the insert go ahead.
             if (RecordExists(codeTextEdit.Text.Trim(), sourceCode) == 1)
             {
-                MessageBox.Show(string.Format(StringTable.GetString2(-1716537280), codeTextEdit.Text), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1716537280), codeTextEdit.Text), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             db.Prepare(PostgresAccess.ConnectionPhase.insert, tableName);
@@ -595,10 +595,10 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
             }
             // The insert audit entry is written only on the non-dialog path, after the row is
             // stored.
-            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.cash_back, codeTextEdit.EditValue.ToString(), StringTable.GetString2(-1716536071), EmptyMarker.AuditSeverity.insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, logDetail);
+            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.cash_back, codeTextEdit.EditValue.ToString(), StringTable.GetString2(-1716536071), EmptyMarker.AuditSeverity.insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, logDetail);
             // The default button is No, which closes the form. Yes clears the fields for another
             // insert in the same window.
-            if (MessageBox.Show(StringTable.GetString2(-1716536365), AppInfo.AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+            if (MessageBox.Show(StringTable.GetString2(-1716536365), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
                 editMode = BeepPlayer.EditMode.insert;
                 ClearFields();
@@ -710,7 +710,7 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
                 // The update audit entry is written only when Execute returns 0.
                 if (db.Execute() == 0)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.cash_back, codeTextEdit.EditValue.ToString(), StringTable.GetString2(-1716536427), EmptyMarker.AuditSeverity.update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, logDetail);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.cash_back, codeTextEdit.EditValue.ToString(), StringTable.GetString2(-1716536427), EmptyMarker.AuditSeverity.update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, logDetail);
                 }
                 else
                 {
@@ -726,7 +726,7 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
             // currentCode follows the saved code. A later reset or save then addresses the row
             // under its new code.
             currentCode = codeTextEdit.Text.Trim();
-            MessageBox.Show(StringTable.GetString2(-1716536448), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716536448), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             RefreshPickerForms();
         }
     }

@@ -515,7 +515,7 @@ public sealed class EntryEditorForm2 : XtraForm
 		if (codeEdit.Text.Trim().Equals(string.Empty))
 		{
 			text = StringTable.GetString2(-1716758850);
-			MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			codeEdit.Focus();
 			codeEdit.EditValue = code;
 			return result;
@@ -523,14 +523,14 @@ public sealed class EntryEditorForm2 : XtraForm
 		if (dateEdit.EditValue == null)
 		{
 			text = StringTable.GetString2(-1716758887);
-			MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			dateEdit.Focus();
 			return result;
 		}
 		if (Convert.ToString(accountLookup.EditValue).Equals(string.Empty))
 		{
 			text = StringTable.GetString2(-1717522102);
-			MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			accountLookup.Focus();
 			return result;
 		}
@@ -538,14 +538,14 @@ public sealed class EntryEditorForm2 : XtraForm
 		if (rows == null)
 		{
 			text = StringTable.GetString2(-1716746277);
-			MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			detailGrid.Focus();
 			return result;
 		}
 		if (rows.Rows.Count == 0)
 		{
 			text = StringTable.GetString2(-1716746277);
-			MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			detailGrid.Focus();
 			return result;
 		}
@@ -562,7 +562,7 @@ public sealed class EntryEditorForm2 : XtraForm
 					if (!found)
 					{
 						text = StringTable.GetString2(-1717062732) + warehouseCombo.EditValue.ToString() + StringTable.GetString2(-1717062794);
-						MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return result;
 					}
 				}
@@ -574,7 +574,7 @@ public sealed class EntryEditorForm2 : XtraForm
 				if (!found)
 				{
 					text = StringTable.GetString2(-1717062732) + warehouseCombo.EditValue.ToString() + StringTable.GetString2(-1717062794);
-					MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return result;
 				}
 			}
@@ -608,7 +608,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			if (status == 1)
 			{
 				text = string.Format(StringTable.GetString2(-1716760264), code);
-				MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				codeEdit.Focus();
 				return result;
 			}
@@ -616,7 +616,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			if (status == 1)
 			{
 				text = string.Format(StringTable.GetString2(-1716760264), code);
-				MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				codeEdit.Focus();
 				return result;
 			}
@@ -765,7 +765,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			{
 				if (!silentMode)
 				{
-					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Transaction, transactionType, StringTable.GetString2(-1717533929), string.Empty, code, EmptyMarker.AuditSeverity.Add, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, sessionNote);
+					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Transaction, transactionType, StringTable.GetString2(-1717533929), string.Empty, code, EmptyMarker.AuditSeverity.Add, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, sessionNote);
 				}
 				result = 0;
 				currentCode = code;
@@ -785,7 +785,7 @@ public sealed class EntryEditorForm2 : XtraForm
 							text += warning;
 						}
 					}
-					MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 				editMode = BeepPlayer.EditMode.Saved;
 				ApplyEditMode();
@@ -818,7 +818,7 @@ public sealed class EntryEditorForm2 : XtraForm
 				message = text;
 				if (!silentMode)
 				{
-					MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					codeEdit.Focus();
 				}
 				return result;
@@ -829,7 +829,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			if (status == 0)
 			{
 				text = string.Format(StringTable.GetString2(-1716759656), currentCode);
-				MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				editMode = BeepPlayer.EditMode.Deleted;
 				ApplyEditMode();
 				return result;
@@ -840,7 +840,7 @@ public sealed class EntryEditorForm2 : XtraForm
 				if (status == 1)
 				{
 					text = string.Format(StringTable.GetString2(-1716760264), code);
-					MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					codeEdit.Focus();
 					return result;
 				}
@@ -848,7 +848,7 @@ public sealed class EntryEditorForm2 : XtraForm
 				if (status == 1)
 				{
 					text = string.Format(StringTable.GetString2(-1716760264), code);
-					MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					codeEdit.Focus();
 					return result;
 				}
@@ -857,7 +857,7 @@ public sealed class EntryEditorForm2 : XtraForm
 				if (BeepPlayer.HasRows(rows))
 				{
 					text = string.Format(StringTable.GetString2(-1717059717), code);
-					MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					codeEdit.Focus();
 					codeEdit.Text = currentCode;
 					return result;
@@ -877,7 +877,7 @@ public sealed class EntryEditorForm2 : XtraForm
 					message = text;
 					if (showMessages)
 					{
-						MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					}
 					return result;
 				}
@@ -890,7 +890,7 @@ public sealed class EntryEditorForm2 : XtraForm
 				message = text;
 				if (showMessages)
 				{
-					MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 				return result;
 			}
@@ -1186,7 +1186,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			{
 				if (!silentMode)
 				{
-					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Transaction, transactionType, StringTable.GetString2(-1717534205), string.Empty, code, EmptyMarker.AuditSeverity.Edit, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, sessionNote);
+					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Transaction, transactionType, StringTable.GetString2(-1717534205), string.Empty, code, EmptyMarker.AuditSeverity.Edit, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, sessionNote);
 				}
 				currentCode = code;
 				currentWarehouse = warehouseCombo.Text;
@@ -1208,7 +1208,7 @@ public sealed class EntryEditorForm2 : XtraForm
 							text += warning;
 						}
 					}
-					MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 				// After an interactive save in Standard mode, StepRunner is started with this
 				// document. Silent saves skip it.
@@ -1299,11 +1299,11 @@ public sealed class EntryEditorForm2 : XtraForm
 				// SaveRecord then puts its own text into `message`.
 				if (!silentMode)
 				{
-					MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 				result = 1;
 			}
-			else if (MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+			else if (MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
 			{
 				result = 0;
 			}
@@ -1637,7 +1637,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			if (confirm)
 			{
 				text = string.Format(StringTable.GetString2(-1717074050), code);
-				MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 			return;
 		}
@@ -1657,7 +1657,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			{
 				text = string.Format(StringTable.GetString2(-1716630842), code);
 			}
-			if (MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+			if (MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 			{
 				return;
 			}
@@ -1703,7 +1703,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			{
 				if (!silentMode)
 				{
-					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Transaction, string.Empty, StringTable.GetString2(-1717530739), string.Empty, oldCode, EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, sessionNote);
+					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Transaction, string.Empty, StringTable.GetString2(-1717530739), string.Empty, oldCode, EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, sessionNote);
 				}
 				RefreshBrowserForms();
 				if (codeEdit.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
@@ -1774,7 +1774,7 @@ public sealed class EntryEditorForm2 : XtraForm
 		}
 		if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.New)
 		{
-			MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), codeEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
+			MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), codeEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Question);
 			return;
 		}
 		editMode = BeepPlayer.EditMode.New;
@@ -1825,10 +1825,10 @@ public sealed class EntryEditorForm2 : XtraForm
 		}
 		if (currentCode.Trim().ToUpper() != StringTable.GetString2(-1716760269) && priceCalculator.GetLineStatus(code, itemCode, detailId, transactionType) == 2)
 		{
-			MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), itemCode), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), itemCode), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
-		if (MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), itemCode), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+		if (MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), itemCode), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 		{
 			detailView.DeleteRow(rowHandle);
 			detailView.SelectRow(rowHandle);
@@ -1865,12 +1865,12 @@ public sealed class EntryEditorForm2 : XtraForm
 		}
 		if (itemCode.Equals(string.Empty))
 		{
-			MessageBox.Show(string.Format(StringTable.GetString2(-1717075810)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.GetString2(-1717075810)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		if (itemType.Equals(StringTable.GetString2(-1716767579)))
 		{
-			MessageBox.Show(string.Format(StringTable.GetString2(-1717075869)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.GetString2(-1717075869)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		// The serial dialog receives the quantity in base units. For example, 2 units with a ratio
@@ -2237,7 +2237,7 @@ public sealed class EntryEditorForm2 : XtraForm
 			selectedItem.SetNotes(info2);
 			// Items with a zero or negative price need the user to confirm before they are
 			// accepted.
-			if (price <= 0m && MessageBox.Show(StringTable.GetString2(-1717075132) + foundCode + StringTable.GetString2(-1717075151), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+			if (price <= 0m && MessageBox.Show(StringTable.GetString2(-1717075132) + foundCode + StringTable.GetString2(-1717075151), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
 			{
 				SendKeys.Send(StringTable.GetString2(-1716734152));
 				e.Valid = false;
@@ -2272,7 +2272,7 @@ public sealed class EntryEditorForm2 : XtraForm
 		}
 		if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.New)
 		{
-			DialogResult answer = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), codeEdit.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+			DialogResult answer = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), codeEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 			if (answer == DialogResult.Yes)
 			{
 				string message = string.Empty;

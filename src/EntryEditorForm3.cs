@@ -229,7 +229,7 @@ public sealed class EntryEditorForm3 : DevExpress.XtraEditors.XtraForm
     {
         try
         {
-            if (MessageBox.Show(StringTable.GetString2(-1716701906), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
+            if (MessageBox.Show(StringTable.GetString2(-1716701906), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
             {
                 return;
             }
@@ -243,7 +243,7 @@ public sealed class EntryEditorForm3 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 
@@ -337,7 +337,7 @@ public sealed class EntryEditorForm3 : DevExpress.XtraEditors.XtraForm
 
         if (txtTicketStockCode.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716726218), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1716726218), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             txtTicketStockCode.Focus();
             return;
         }
@@ -359,7 +359,7 @@ public sealed class EntryEditorForm3 : DevExpress.XtraEditors.XtraForm
 
             if (cboIssuingAirline.Text.Trim().Equals(string.Empty))
             {
-                MessageBox.Show(StringTable.GetString2(-1716726250), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.GetString2(-1716726250), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 cboIssuingAirline.Focus();
                 return;
             }
@@ -529,7 +529,7 @@ public sealed class EntryEditorForm3 : DevExpress.XtraEditors.XtraForm
         // it is cleared only after a successful load.
         if (resultTable.Rows.Count == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716699774), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716699774), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -727,7 +727,7 @@ public sealed class EntryEditorForm3 : DevExpress.XtraEditors.XtraForm
         {
             if (txtTicketStockCode.Text.Trim().Equals(string.Empty))
             {
-                MessageBox.Show(StringTable.GetString2(-1716726218), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.GetString2(-1716726218), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtTicketStockCode.Focus();
             }
             else

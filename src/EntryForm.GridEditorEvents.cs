@@ -195,7 +195,7 @@ public sealed partial class EntryForm : XtraForm
 	{
 		if (this.editMode == BeepPlayer.EditMode.Edit || this.editMode == BeepPlayer.EditMode.New)
 		{
-			DialogResult dialogResult = MessageBox.Show(string.Format(StringTable.GetString2(-1716722519), this.nameEdit.Text), AppInfo.AppTitle, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+			DialogResult dialogResult = MessageBox.Show(string.Format(StringTable.GetString2(-1716722519), this.nameEdit.Text), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 			// Yes saves but still cancels the close, so the form stays open after saving. Cancel
 			// also keeps it open. No falls through and the form closes without saving.
 			if (dialogResult == DialogResult.Yes)
@@ -465,7 +465,7 @@ public sealed partial class EntryForm : XtraForm
 		// anything else.
 		if (Settings2.NoteBeta.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716602843), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716602843), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 	}

@@ -294,7 +294,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         {
             // Answering No leaves the form as it is; otherwise the main view is refreshed, and
             // outside add mode the view is reloaded for the current user.
-            if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601525)), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
+            if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601525)), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
             {
                 return;
             }
@@ -367,7 +367,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             if (s.Trim().Equals(string.Empty))
             {
                 e.Valid = false;
-                MessageBox.Show(StringTable.GetString2(-1716601571), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(StringTable.GetString2(-1716601571), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -389,11 +389,11 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             }
             catch (Exception)
             {
-                MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
 
-            if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601627)), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+            if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601627)), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
             {
                 try
                 {
@@ -403,14 +403,14 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                     // row is removed either way.
                     if (dataCall.Execute() == 0)
                     {
-                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Delete, nameEdit.Text, StringTable.GetString2(-1716601710), EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, CurrentUser);
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Delete, nameEdit.Text, StringTable.GetString2(-1716601710), EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, CurrentUser);
                     }
                     // The database row is deleted at once, not queued in the save batch.
                     itemGridView.DeleteRow(ix);
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(String.Format(StringTable.GetString2(-1716755915), ex.Message), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(String.Format(StringTable.GetString2(-1716755915), ex.Message), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
             MarkAsModified();
@@ -619,13 +619,13 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             }
             catch (Exception)
             {
-                MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
 
             // Unlike item rows, detail rows are removed only from the grid here; the database rows
             // are dropped by the delete pass of the next batch.
-            if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715)), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+            if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715)), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
             {
                 priceGridView.DeleteRow(ix);
             }

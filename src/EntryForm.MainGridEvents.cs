@@ -232,11 +232,11 @@ public sealed partial class EntryForm : XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715), new Object[0]), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715), new Object[0]), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             draftGridView.DeleteRow(rowHandle);
         }
@@ -255,11 +255,11 @@ public sealed partial class EntryForm : XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715), new Object[0]), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715), new Object[0]), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             mainGridView.DeleteRow(rowHandle);
         }

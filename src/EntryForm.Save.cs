@@ -41,7 +41,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         if (nameEdit.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716603035);
-            MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             tabControl.SelectedTabPage = generalTabPage;
             nameEdit.Focus();
             return;
@@ -50,7 +50,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         if (descriptionEdit.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716603045);
-            MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             tabControl.SelectedTabPage = generalTabPage;
             descriptionEdit.Focus();
             return;
@@ -59,7 +59,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         if (categoryComboBox.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716603087);
-            MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             tabControl.SelectedTabPage = generalTabPage;
             categoryComboBox.Focus();
             return;
@@ -70,7 +70,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         if (categoryLookup.EditValue.ToString().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716603119);
-            MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             tabControl.SelectedTabPage = linksTabPage;
             categoryLookup.Focus();
             return;
@@ -79,7 +79,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         if (regionLookup.EditValue.ToString().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716603149);
-            MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             tabControl.SelectedTabPage = linksTabPage;
             regionLookup.Focus();
             return;
@@ -88,7 +88,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         if (categoryLookUp.EditValue.ToString().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716603170);
-            MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             tabControl.SelectedTabPage = linksTabPage;
             categoryLookUp.Focus();
             return;
@@ -97,7 +97,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         if (branchLookUp.EditValue.ToString().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716603207);
-            MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             tabControl.SelectedTabPage = linksTabPage;
             branchLookUp.Focus();
             return;
@@ -106,7 +106,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         if (customerLookUp.EditValue.ToString().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716603249);
-            MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             tabControl.SelectedTabPage = linksTabPage;
             customerLookUp.Focus();
             return;
@@ -115,7 +115,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         if (branchLinkLookUp.EditValue.ToString().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716603310);
-            MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             tabControl.SelectedTabPage = linksTabPage;
             branchLinkLookUp.Focus();
             return;
@@ -124,7 +124,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         if (supplierLinkLookUp.EditValue.ToString().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716603355);
-            MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             tabControl.SelectedTabPage = linksTabPage;
             supplierLinkLookUp.Focus();
             return;
@@ -135,7 +135,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         if (filterComboBox.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716603380);
-            MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             filterComboBox.Focus();
             return;
         }
@@ -149,7 +149,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         if (codeEdit.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716604435);
-            MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             tabControl.SelectedTabPage = generalTabPage;
             codeEdit.Focus();
             return;
@@ -163,7 +163,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             if (dataCall.CheckExists(tableName, StringTable.GetString2(-1716729436), nameEdit.Text) == 1)
             {
                 message = string.Format(StringTable.GetString2(-1716604559), nameEdit.Text);
-                MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
 
@@ -310,7 +310,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
 
             if (result == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Setting, nameEdit.Text, StringTable.GetString2(-1716604675), EmptyMarker.AuditSeverity.Added, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleCode, Application.ProductVersion, CurrentUser);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Setting, nameEdit.Text, StringTable.GetString2(-1716604675), EmptyMarker.AuditSeverity.Added, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, CurrentUser);
                 message = string.Format(StringTable.GetString2(-1716604693), nameEdit.Text);
                 ChoiceDialog choiceDialog = new ChoiceDialog();
                 choice = choiceDialog.ShowPrompt(message);
@@ -482,7 +482,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
 
             if (result == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Setting, nameEdit.Text, StringTable.GetString2(-1716752565), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleCode, Application.ProductVersion, CurrentUser);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Setting, nameEdit.Text, StringTable.GetString2(-1716752565), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, CurrentUser);
 
                 // These follow-up calls run only after the main save succeeded, and only when the
                 // code or the offline flag differs from the value kept at load time. An audit
@@ -490,20 +490,20 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
                 if (codeEdit.EditValue.ToString() != originalType)
                 {
                     if (priceCalculator.UpdatePriceLevel(nameEdit.Text.ToString(), originalType, false) == 1)
-                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Setting, nameEdit.Text, StringTable.GetString2(-1716604859), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleCode, Application.ProductVersion, lastError);
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Setting, nameEdit.Text, StringTable.GetString2(-1716604859), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, lastError);
                 }
 
                 if (activeCheck.Checked != originalOfflineChecked)
                 {
                     if (priceCalculator.UpdateTaxStatus(nameEdit.Text.ToString(), false) == 1)
-                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Setting, nameEdit.Text, StringTable.GetString2(-1716604866), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleCode, Application.ProductVersion, statusNote);
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Setting, nameEdit.Text, StringTable.GetString2(-1716604866), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, statusNote);
                 }
 
                 // From here on the new name identifies the record, so the reload below finds it.
                 currentUserId = nameEdit.Text.Trim();
 
                 message = string.Format(StringTable.GetString2(-1716604905), nameEdit.Text);
-                MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 LoadByCode(currentUserId);
                 RefreshOpenChildForms();
             }

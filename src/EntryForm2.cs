@@ -530,7 +530,7 @@ public sealed class EntryForm2 : XtraForm
         if (numberEdit.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716758850);
-            MessageBox.Show(message, AppInfo.abnd,
+            MessageBox.Show(message, AppInfo.ApplicationName,
                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
             numberEdit.Focus();
             numberEdit.EditValue = number;
@@ -540,7 +540,7 @@ public sealed class EntryForm2 : XtraForm
         if (dateEdit.EditValue == null)
         {
             message = StringTable.GetString2(-1716758887);
-            MessageBox.Show(message, AppInfo.abnd,
+            MessageBox.Show(message, AppInfo.ApplicationName,
                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
             dateEdit.Focus();
             return;
@@ -551,14 +551,14 @@ public sealed class EntryForm2 : XtraForm
         if (rows == null)
         {
             message = StringTable.GetString2(-1716734493);
-            MessageBox.Show(message, AppInfo.abnd,
+            MessageBox.Show(message, AppInfo.ApplicationName,
                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
         if (rows.Rows.Count == 0)
         {
             message = StringTable.GetString2(-1716734493);
-            MessageBox.Show(message, AppInfo.abnd,
+            MessageBox.Show(message, AppInfo.ApplicationName,
                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
@@ -571,7 +571,7 @@ public sealed class EntryForm2 : XtraForm
         if (debitTotal != creditTotal)
         {
             message = StringTable.GetString2(-1716734515);
-            MessageBox.Show(message, AppInfo.abnd,
+            MessageBox.Show(message, AppInfo.ApplicationName,
                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
@@ -581,7 +581,7 @@ public sealed class EntryForm2 : XtraForm
         if (debitTotal == 0 && creditTotal == 0)
         {
             message = StringTable.GetString2(-1716734586);
-            MessageBox.Show(message, AppInfo.abnd,
+            MessageBox.Show(message, AppInfo.ApplicationName,
                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
@@ -608,7 +608,7 @@ public sealed class EntryForm2 : XtraForm
             if (result == 1)
             {
                 message = string.Format(StringTable.GetString2(-1716760264), number);
-                MessageBox.Show(message, AppInfo.abnd,
+                MessageBox.Show(message, AppInfo.ApplicationName,
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 numberEdit.Focus();
                 return;
@@ -695,7 +695,7 @@ public sealed class EntryForm2 : XtraForm
                     BeepPlayer.GetMachineName(),
                     Settings2.ActiveScope,
                     DateTime.Now,
-                    AppInfo.abnh,
+                    AppInfo.ProgramName,
                     Application.ProductVersion,
                     ApprovalCode);
 
@@ -714,7 +714,7 @@ public sealed class EntryForm2 : XtraForm
                     message += yearWarning;
                 }
 
-                MessageBox.Show(message, AppInfo.abnd,
+                MessageBox.Show(message, AppInfo.ApplicationName,
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 editMode = BeepPlayer.EditMode.Modify;
@@ -734,7 +734,7 @@ public sealed class EntryForm2 : XtraForm
             }
 
             message = string.Format(StringTable.GetString2(-1716760573), number, error);
-            MessageBox.Show(message, AppInfo.abnd,
+            MessageBox.Show(message, AppInfo.ApplicationName,
                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
@@ -748,7 +748,7 @@ public sealed class EntryForm2 : XtraForm
             if (numberEdit.Text.Trim().ToUpper() == StringTable.GetString2(-1716760269))
             {
                 message = string.Format(StringTable.GetString2(-1716759609), number);
-                MessageBox.Show(message, AppInfo.abnd,
+                MessageBox.Show(message, AppInfo.ApplicationName,
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 numberEdit.Focus();
                 return;
@@ -762,7 +762,7 @@ public sealed class EntryForm2 : XtraForm
                 if (result == 1)
                 {
                     message = string.Format(StringTable.GetString2(-1716760264), number);
-                    MessageBox.Show(message, AppInfo.abnd,
+                    MessageBox.Show(message, AppInfo.ApplicationName,
                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     numberEdit.Focus();
                     return;
@@ -928,7 +928,7 @@ public sealed class EntryForm2 : XtraForm
                     BeepPlayer.GetMachineName(),
                     Settings2.ActiveScope,
                     DateTime.Now,
-                    AppInfo.abnh,
+                    AppInfo.ProgramName,
                     Application.ProductVersion,
                     ApprovalCode);
 
@@ -943,7 +943,7 @@ public sealed class EntryForm2 : XtraForm
                     message += yearWarning;
                 }
 
-                MessageBox.Show(message, AppInfo.abnd,
+                MessageBox.Show(message, AppInfo.ApplicationName,
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 editMode = BeepPlayer.EditMode.Modify;
@@ -958,7 +958,7 @@ public sealed class EntryForm2 : XtraForm
 
             message = string.Format(StringTable.GetString2(-1716760573), number, error);
 
-            MessageBox.Show(message, AppInfo.abnd,
+            MessageBox.Show(message, AppInfo.ApplicationName,
                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
     }
@@ -1169,7 +1169,7 @@ public sealed class EntryForm2 : XtraForm
                 message = string.Format(StringTable.GetString2(-1716757106), number);
             }
 
-            if (MessageBox.Show(message, AppInfo.abnd,
+            if (MessageBox.Show(message, AppInfo.ApplicationName,
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question)
                     == DialogResult.No)
             {
@@ -1224,7 +1224,7 @@ public sealed class EntryForm2 : XtraForm
                     BeepPlayer.GetMachineName(),
                     Settings2.ActiveScope,
                     DateTime.Now,
-                    AppInfo.abnh,
+                    AppInfo.ProgramName,
                     Application.ProductVersion,
                     ApprovalCode);
 
@@ -1244,7 +1244,7 @@ public sealed class EntryForm2 : XtraForm
             // The delete failed. The form stays in its mode and the error text is appended to the
             // message.
             message = StringTable.GetString2(-1716757194) + error;
-            MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.OK,
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK,
                 MessageBoxIcon.Information);
         }
     }
@@ -1271,7 +1271,7 @@ public sealed class EntryForm2 : XtraForm
             || editMode == BeepPlayer.EditMode.New)
         {
             MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), numberEdit.EditValue),
-                AppInfo.abnd, MessageBoxButtons.OK,
+                AppInfo.ApplicationName, MessageBoxButtons.OK,
                 MessageBoxIcon.Question);
 
             return;
@@ -1330,7 +1330,7 @@ public sealed class EntryForm2 : XtraForm
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), code), AppInfo.abnd,
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), code), AppInfo.ApplicationName,
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             itemsView.DeleteRow(rowHandle);
@@ -1694,7 +1694,7 @@ public sealed class EntryForm2 : XtraForm
                 || editMode == BeepPlayer.EditMode.New)
         {
             DialogResult answer = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), numberEdit.EditValue),
-                AppInfo.abnd, MessageBoxButtons.YesNoCancel,
+                AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel,
                 MessageBoxIcon.Question);
 
             // Yes saves and still cancels the close, so the form stays open to show the save

@@ -92,7 +92,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
         if ((this.formMode == BeepPlayer.EditMode.Edit) || (this.formMode == BeepPlayer.EditMode.New))
         {
-            msg = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), this.referenceEdit.EditValue), AppInfo.abnd, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            msg = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), this.referenceEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
                 // Choosing Yes saves and still cancels this close, so the form stays open after
                 // the save.
@@ -216,7 +216,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         // nothing.
         if (lookupResult != 0 && lookupResult != 1)
         {
-            MessageBox.Show(StringTable.GetString2(-1717549613), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717549613), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -387,7 +387,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                     if (shortfallMessage != null && shortfallMessage != string.Empty)
                     {
                         bool approved = false;
-                        DialogResult answer = MessageBox.Show(shortfallMessage + StringTable.GetString2(-1717536030), AppInfo.abnd, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                        DialogResult answer = MessageBox.Show(shortfallMessage + StringTable.GetString2(-1717536030), AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 
                         if (answer == DialogResult.OK)
                         {
@@ -397,7 +397,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                             // approval, a second warning and a second access check are required.
                             if (approved && checkAmount <= costLimit)
                             {
-                                answer = MessageBox.Show(DataValidationHelpers.StringText63 + StringTable.GetString2(-1717536030), AppInfo.abnd, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                answer = MessageBox.Show(DataValidationHelpers.StringText63 + StringTable.GetString2(-1717536030), AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
 
                                 if (answer == DialogResult.OK)
                                 {
@@ -579,7 +579,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                             promoMessage = StringTable.GetString2(-1717536222) + existingPromoCode + StringTable.GetString2(-1717536188);
                         }
 
-                        if (MessageBox.Show(promoMessage, AppInfo.abnd, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
+                        if (MessageBox.Show(promoMessage, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
                         {
                             promoCode = rowSet.GetPrimaryText();
                             promoValue = rowSet.GetFirstAmount();
@@ -803,7 +803,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         {
             if (this.accountService.ReadIntField(this.referenceEdit.Text) > 0 && Settings2.IsMultiSelect)
             {
-                if (MessageBox.Show(StringTable.GetString2(-1717070975) + this.referenceEdit.Text + StringTable.GetString2(-1717549634), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)
+                if (MessageBox.Show(StringTable.GetString2(-1717070975) + this.referenceEdit.Text + StringTable.GetString2(-1717549634), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)
                 {
                     return;
                 }
@@ -821,7 +821,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             printer.SelectReport();
             printer.StartPrinting();
             EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Document, this.referenceEdit.Text, StringTable.GetString2(-1717549815), EmptyMarker.AuditSeverity.Info,
-                Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, approver);
+                Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, approver);
             this.accountService.ExecuteSimpleProcedure(fileName);
             return;
         }
@@ -831,7 +831,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             ReportExporter exporter = new ReportExporter();
             exporter.Print(fileName);
             EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Document, this.referenceEdit.Text, StringTable.GetString2(-1717549867), EmptyMarker.AuditSeverity.Info,
-                Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, approver);
+                Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, approver);
             this.accountService.ExecuteSimpleProcedure(fileName);
             return;
         }

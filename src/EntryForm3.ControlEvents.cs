@@ -621,7 +621,7 @@ public sealed partial class EntryForm3 : XtraForm
 			}
 			if (num <= 0m)
 			{
-				MessageBox.Show(StringTable.GetString2(-1717563073), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(StringTable.GetString2(-1717563073), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 			SalePaymentForm paymentForm = new SalePaymentForm();

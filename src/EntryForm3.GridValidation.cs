@@ -288,7 +288,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                         {
                             message = StringTable.GetString2(-1717536222) + currentCode + StringTable.GetString2(-1717536188);
                         }
-                        if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
+                        if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
                         {
                             newCode = priceRows.GetPrimaryText();
                             newPrice = priceRows.GetFirstAmount();

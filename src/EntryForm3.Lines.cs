@@ -20,18 +20,18 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         var table = (System.Data.DataTable)gridControl.DataSource;
         if (table == null)
         {
-            MessageBox.Show(StringTable.GetString2(-1717549220), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717549220), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         // A missing table and an empty table show the same message.
         if (table.Rows.Count == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1717549220), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717549220), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         if (customerLookUp.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717535378), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717535378), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             customerLookUp.Focus();
             return;
         }
@@ -41,7 +41,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         {
             if (formMode == BeepPlayer.EditMode.Edit || formMode == BeepPlayer.EditMode.Posted)
             {
-                MessageBox.Show(string.Format(StringTable.GetString2(-1717549283), new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1717549283), new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
         }
@@ -74,12 +74,12 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         {
             // Yes in New mode asks a second confirmation and saves the current document. Yes in
             // Edit mode continues without saving. No aborts.
-            DialogResult answer = MessageBox.Show(string.Format(StringTable.GetString2(-1717549373), referenceEdit.EditValue), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+            DialogResult answer = MessageBox.Show(string.Format(StringTable.GetString2(-1717549373), referenceEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
             if (answer == DialogResult.Yes)
             {
                 if (formMode == BeepPlayer.EditMode.New)
                 {
-                    if (MessageBox.Show(StringTable.GetString2(-1717549431), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1) == DialogResult.No)
+                    if (MessageBox.Show(StringTable.GetString2(-1717549431), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1) == DialogResult.No)
                         return;
                     SaveDocument(false);
                 }
@@ -94,7 +94,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         // When there is nothing to pick, the form's mode is left as it was.
         if (picker.GetRowCount() <= 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1717550594), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717550594), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             picker = null;
             return;
         }
@@ -186,7 +186,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         // An empty itemCode covers both a failed read above and a row that has no item.
         if (itemCode.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717072497), new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717072497), new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         // modeCombo, categoryCombo, rateEdit and customerLookUp must hold values. ToString on a
@@ -299,7 +299,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             return;
         if (customerLookUp.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717561672), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717561672), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             customerLookUp.Focus();
             return;
         }
@@ -309,7 +309,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         {
             if (System.Convert.ToDecimal(amountEdit3.EditValue) > decimal.Zero)
             {
-                if (MessageBox.Show(StringTable.GetString2(-1717563359), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+                if (MessageBox.Show(StringTable.GetString2(-1717563359), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
                     return;
             }
         }
@@ -382,7 +382,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         table = (System.Data.DataTable)gridControl.DataSource;
         if (table == null)
         {
-            MessageBox.Show(StringTable.GetString2(-1716746277), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716746277), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         // The next row number is computed before validation, and it is incremented only when a new
@@ -392,7 +392,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         unitCode = unitCodeIn;
         if (itemCode.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717550626), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717550626), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         result = customerService.LoadItemSummaryByKey(itemCode, unitCodeIn, ref itemName, ref mergedUnit, ref price, ref altCode, ref extraCode, ref note2);
@@ -614,7 +614,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         table = (System.Data.DataTable)gridControl.DataSource;
         if (table == null)
         {
-            MessageBox.Show(StringTable.GetString2(-1716746277), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716746277), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         rowNumber = BeepPlayer.GetRowCount(table);
@@ -622,7 +622,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         unitCode = unitCodeIn;
         if (itemCode.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717550659), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717550659), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         result = customerService.LoadItemSummaryByKey(itemCode, unitCodeIn, ref itemName, ref mergedUnit, ref price, ref altCode, ref extraCode, ref note2);

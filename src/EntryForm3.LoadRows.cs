@@ -469,7 +469,7 @@ public sealed partial class EntryForm3 : XtraForm
 
             // The Yes/No confirmation appears only when bBool is true, so callers passing false
             // save without asking.
-            if (MessageBox.Show(sResult, AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(sResult, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
@@ -552,11 +552,11 @@ public sealed partial class EntryForm3 : XtraForm
                 {
                     if (userRole.Equals(StringTable.GetString2(-1717541662)))
                     {
-                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.SaveCancellation, defaultOwner, StringTable.GetString2(-1717536624), string.Empty, spnhap, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, caption);
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.SaveCancellation, defaultOwner, StringTable.GetString2(-1717536624), string.Empty, spnhap, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, caption);
                     }
                     else
                     {
-                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, defaultOwner, StringTable.GetString2(-1717536666), string.Empty, spnhap, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, caption);
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, defaultOwner, StringTable.GetString2(-1717536666), string.Empty, spnhap, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, caption);
                     }
                 }
                 // The session is released only in Network mode.
@@ -683,7 +683,7 @@ public sealed partial class EntryForm3 : XtraForm
         // only told and nothing changes.
         if (formMode == BeepPlayer.EditMode.Edit || formMode == BeepPlayer.EditMode.New)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), referenceEdit.EditValue), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), referenceEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
         formMode = BeepPlayer.EditMode.New;

@@ -81,11 +81,11 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             {
                 if (!isCopy)
                 {
-                    MessageBox.Show(message, AppInfo.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 result = 1;
             }
-            else if (MessageBox.Show(message, AppInfo.ApplicationTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+            else if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
             {
                 result = 0;
             }
@@ -221,7 +221,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 // -1 is returned.
                 if (formMode == BeepPlayer.EditMode.New)
                 {
-                    MessageBox.Show(StringTable.GetString2(-1717534812), AppInfo.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(StringTable.GetString2(-1717534812), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return -1;
                 }
                 entryCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);

@@ -21,7 +21,7 @@ public sealed partial class EntryForm3 : XtraForm
         // leaves the grid unchanged.
         if (Settings2.PriceChangeMode.Equals("2"))
         {
-            if (MessageBox.Show("Bạn thực sự muốn thay đổi giá bán ?", AppInfo.Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
+            if (MessageBox.Show("Bạn thực sự muốn thay đổi giá bán ?", AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
             {
                 return;
             }
@@ -192,11 +192,11 @@ public sealed partial class EntryForm3 : XtraForm
             }
             if (adsExists)
             {
-                MessageBox.Show(adsAlert + StringTable.GetString2(-1717563069) + adsItemShow, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(adsAlert + StringTable.GetString2(-1717563069) + adsItemShow, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             if (adsIsNotAlert)
             {
-                MessageBox.Show(DataValidationHelpers.StringText64 + StringTable.GetString2(-1717563069) + adsItemHide, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(DataValidationHelpers.StringText64 + StringTable.GetString2(-1717563069) + adsItemHide, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
         else
@@ -309,11 +309,11 @@ public sealed partial class EntryForm3 : XtraForm
             }
             if (adsExists)
             {
-                MessageBox.Show(adsAlert + StringTable.GetString2(-1717563069) + adsItemShow, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(adsAlert + StringTable.GetString2(-1717563069) + adsItemShow, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             if (adsIsNotAlert)
             {
-                MessageBox.Show(DataValidationHelpers.StringText64 + StringTable.GetString2(-1717563069) + adsItemHide, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(DataValidationHelpers.StringText64 + StringTable.GetString2(-1717563069) + adsItemHide, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
         // Totals and selection are refreshed only after all rows are written, so they reflect the

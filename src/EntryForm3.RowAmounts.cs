@@ -157,7 +157,7 @@ public sealed partial class EntryForm3 : XtraForm
 		}
 		if (itemCode.Equals(string.Empty))
 		{
-			MessageBox.Show(string.Format(StringTable.GetString2(-1717072497), new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.GetString2(-1717072497), new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		OptionPickerDialog dialog = new OptionPickerDialog(itemCode);
@@ -189,7 +189,7 @@ public sealed partial class EntryForm3 : XtraForm
 		// A customer must be chosen first, since the dialog is built for that customer's code.
 		if (this.customerLookUp.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1717561672), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1717561672), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			this.customerLookUp.Focus();
 			return;
 		}
@@ -270,7 +270,7 @@ public sealed partial class EntryForm3 : XtraForm
 			// retyped.
 			if (this.customerService.RecordExistsByName(text, StringTable.GetString2(-1716759487)) == -1)
 			{
-				MessageBox.Show(string.Format(StringTable.GetString2(-1717563259), text), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(string.Format(StringTable.GetString2(-1717563259), text), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				this.codeEdit4.SelectAll();
 				return;
 			}

@@ -58,7 +58,7 @@ public sealed partial class EntryForm3 : XtraForm
 		}
 		if (rowKind.Equals(StringTable.GetString2(-1716767659)))
 		{
-			MessageBox.Show(StringTable.GetString2(-1717535961), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1717535961), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
 		// When StockCheckMode is 0, a nonzero result from the reference check blocks the delete.
@@ -66,7 +66,7 @@ public sealed partial class EntryForm3 : XtraForm
 		{
 			return;
 		}
-		if (MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), itemName), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+		if (MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), itemName), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 		{
 			return;
 		}
@@ -105,7 +105,7 @@ public sealed partial class EntryForm3 : XtraForm
 		if (this.formMode != BeepPlayer.EditMode.New)
 		{
 			string auditText = string.Format(StringTable.GetString2(-1717536009), itemName);
-			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, this.defaultOwner, auditText, string.Empty, documentNumber, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, message);
+			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, this.defaultOwner, auditText, string.Empty, documentNumber, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, message);
 		}
 		this.barcodeEdit.Focus();
 	}
@@ -139,12 +139,12 @@ public sealed partial class EntryForm3 : XtraForm
 		// An empty code means no row was selected or a cell read failed.
 		if (itemCode.Equals(string.Empty))
 		{
-			MessageBox.Show(string.Format(StringTable.GetString2(-1717075810), new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.GetString2(-1717075810), new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		if (rowType.Equals(StringTable.GetString2(-1716767579)))
 		{
-			MessageBox.Show(string.Format(StringTable.GetString2(-1717075869), new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.GetString2(-1717075869), new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		// The editor receives the line total, for example a price of 2.50 and a quantity of 4 give

@@ -197,12 +197,12 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                     string warning = accountService.GetShortfallMessage(netPrice, minPrice, false);
                     if (warning != null && warning != string.Empty)
                     {
-                        MessageBox.Show(warning, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(warning, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         // A net price exactly equal to the minimum also gets the second message,
                         // because the test is less than or equal.
                         if (netPrice <= minPrice)
                         {
-                            MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                     }
                 }
@@ -410,7 +410,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                         if (currentPromoCode != priceRows.GetPrimaryText() && currentPromoCode != string.Empty && currentPromoQty > 0m)
                         {
                             string prompt = (currentPromoHasPrice ? StringTable.GetString2(-1717536125) : StringTable.GetString2(-1717536222)) + currentPromoCode + StringTable.GetString2(-1717536188);
-                            if (MessageBox.Show(prompt, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
+                            if (MessageBox.Show(prompt, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
                             {
                                 promoCode = priceRows.GetPrimaryText();
                                 promoQty = priceRows.GetSecondAmount();
@@ -722,7 +722,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             return true;
         }
         bool approved = false;
-        DialogResult answer = MessageBox.Show(warning + StringTable.GetString2(-1717536030), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+        DialogResult answer = MessageBox.Show(warning + StringTable.GetString2(-1717536030), AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
         if (answer == DialogResult.OK)
         {
             approved = accessChecker.HasAccess(StringTable.GetString2(-1717536057), Bootstrapper.AccessLevel.None, true);
@@ -731,7 +731,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             // wording.
             if (approved && price <= minPrice)
             {
-                answer = MessageBox.Show(DataValidationHelpers.StringText63 + StringTable.GetString2(secondPromptKey), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                answer = MessageBox.Show(DataValidationHelpers.StringText63 + StringTable.GetString2(secondPromptKey), AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                 if (answer == DialogResult.OK)
                 {
                     approved = accessChecker.HasAccess(StringTable.GetString2(-1717536088), Bootstrapper.AccessLevel.None, true);

@@ -56,7 +56,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         if (referenceEdit.Text.Trim().Equals(string.Empty))
         {
             text = StringTable.GetString2(-1716758850);
-            MessageBox.Show(text, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             referenceEdit.Focus();
             // Puts the trimmed value back so surrounding spaces do not stay in the editor after
             // the warning.
@@ -67,7 +67,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         if (dateEdit.EditValue == null)
         {
             text = StringTable.GetString2(-1716758887);
-            MessageBox.Show(text, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             dateEdit.Focus();
             return result;
         }
@@ -80,7 +80,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             if (Convert.ToString(customerLookUp.EditValue).Trim().Equals(string.Empty))
             {
                 text = StringTable.GetString2(-1717535378);
-                MessageBox.Show(text, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 customerLookUp.Focus();
                 return result;
             }
@@ -90,7 +90,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             if (customerLookUp.Text.Trim().Equals(string.Empty))
             {
                 text = StringTable.GetString2(-1717535378);
-                MessageBox.Show(text, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 customerLookUp.Focus();
                 return result;
             }
@@ -102,7 +102,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         if (lines == null)
         {
             text = StringTable.GetString2(-1716746277);
-            MessageBox.Show(text, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return result;
         }
 
@@ -113,7 +113,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             if (showMessages)
             {
                 text = StringTable.GetString2(-1716746277);
-                MessageBox.Show(text, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return result;
             }
             else
@@ -149,7 +149,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         if (totalAmount < decimal.Zero)
         {
             text = StringTable.GetString2(-1717062803);
-            MessageBox.Show(text, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return result;
         }
 
@@ -175,7 +175,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             if (status == 1)
             {
                 text = string.Format(StringTable.GetString2(-1716760264), documentNumber);
-                MessageBox.Show(text, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 referenceEdit.Focus();
                 return result;
             }
@@ -184,7 +184,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             if (status == 1)
             {
                 text = string.Format(StringTable.GetString2(-1716760264), documentNumber);
-                MessageBox.Show(text, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 referenceEdit.Focus();
                 return result;
             }
@@ -594,7 +594,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 {
                     // The audit entry is written only for interactive saves and only after a
                     // successful commit. Copies are not audited here.
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.StockDocument, emptyMarker, StringTable.GetString2(-1717549922), string.Empty, documentNumber, EmptyMarker.AuditSeverity.Added, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, caption);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.StockDocument, emptyMarker, StringTable.GetString2(-1717549922), string.Empty, documentNumber, EmptyMarker.AuditSeverity.Added, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, caption);
                 }
 
                 OnEntrySaved(documentNumber);
@@ -604,7 +604,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 message = text;
                 if (showMessages)
                 {
-                    MessageBox.Show(text, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
                 // After a save the form goes back to view mode. Both ApplyFormMode and
@@ -654,7 +654,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 message = text;
                 if (isCopy == false)
                 {
-                    MessageBox.Show(text, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     referenceEdit.Focus();
                 }
                 return result;
@@ -669,7 +669,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 if (status == 1)
                 {
                     text = string.Format(StringTable.GetString2(-1716760264), documentNumber);
-                    MessageBox.Show(text, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     referenceEdit.Focus();
                     return result;
                 }
@@ -678,7 +678,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 if (status == 1)
                 {
                     text = string.Format(StringTable.GetString2(-1716760264), documentNumber);
-                    MessageBox.Show(text, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     referenceEdit.Focus();
                     return result;
                 }
@@ -1271,7 +1271,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 
                 if (isCopy == false)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.StockDocument, emptyMarker, StringTable.GetString2(-1717549195), string.Empty, documentNumber, EmptyMarker.AuditSeverity.Changed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, caption);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.StockDocument, emptyMarker, StringTable.GetString2(-1717549195), string.Empty, documentNumber, EmptyMarker.AuditSeverity.Changed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, caption);
                 }
 
                 OnEntrySaved(documentNumber);
@@ -1281,7 +1281,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 message = text;
                 if (showMessages)
                 {
-                    MessageBox.Show(text, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
                 formMode = BeepPlayer.EditMode.View;

@@ -48,7 +48,7 @@ using System.Windows.Forms;
             if (referenceEdit.Text.Trim().Equals(string.Empty))
             {
                 notice = StringTable.GetString2(-1716758850);
-                MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 referenceEdit.Focus();
                 referenceEdit.EditValue = documentNo;
                 return result;
@@ -56,7 +56,7 @@ using System.Windows.Forms;
             if (dateEdit.EditValue == null)
             {
                 notice = StringTable.GetString2(-1716758887);
-                MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 dateEdit.Focus();
                 return result;
             }
@@ -67,7 +67,7 @@ using System.Windows.Forms;
                 if (Convert.ToString(customerLookUp.EditValue).Trim().Equals(string.Empty))
                 {
                     notice = StringTable.GetString2(-1717535378);
-                    MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     customerLookUp.Focus();
                     return result;
                 }
@@ -75,14 +75,14 @@ using System.Windows.Forms;
             else if (customerLookUp.Text.Trim().Equals(string.Empty))
             {
                 notice = StringTable.GetString2(-1717535378);
-                MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 customerLookUp.Focus();
                 return result;
             }
             if (categoryCombo.EditValue == null)
             {
                 notice = StringTable.GetString2(-1716760159);
-                MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 categoryCombo.Focus();
                 return result;
             }
@@ -90,13 +90,13 @@ using System.Windows.Forms;
             if (lineTable == null)
             {
                 notice = StringTable.GetString2(-1716746277);
-                MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return result;
             }
             if (lineTable.Rows.Count == 0)
             {
                 notice = StringTable.GetString2(-1716746277);
-                MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return result;
             }
             // When editing, a status or code is only rechecked if it differs from the value loaded
@@ -115,7 +115,7 @@ using System.Windows.Forms;
                         if (!isActive)
                         {
                             notice = StringTable.GetString2(-1717062732) + statusCombo.EditValue.ToString() + StringTable.GetString2(-1717062794);
-                            MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             return result;
                         }
                     }
@@ -128,7 +128,7 @@ using System.Windows.Forms;
                         if (!isActive)
                         {
                             notice = StringTable.GetString2(-1717058765) + detailCode + StringTable.GetString2(-1717062794);
-                            MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             return result;
                         }
                     }
@@ -139,7 +139,7 @@ using System.Windows.Forms;
                         if (!isActive)
                         {
                             notice = StringTable.GetString2(-1717058765) + detailGroup + StringTable.GetString2(-1717062794);
-                            MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             return result;
                         }
                     }
@@ -150,7 +150,7 @@ using System.Windows.Forms;
                         if (!isActive)
                         {
                             notice = StringTable.GetString2(-1717058765) + detailRegion + StringTable.GetString2(-1717062794);
-                            MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             return result;
                         }
                     }
@@ -161,7 +161,7 @@ using System.Windows.Forms;
                         if (!isActive)
                         {
                             notice = StringTable.GetString2(-1717058765) + detailZone + StringTable.GetString2(-1717062794);
-                            MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             return result;
                         }
                     }
@@ -173,7 +173,7 @@ using System.Windows.Forms;
                     if (!statusActive)
                     {
                         notice = StringTable.GetString2(-1717062732) + statusCombo.EditValue.ToString() + StringTable.GetString2(-1717062794);
-                        MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return result;
                     }
                     if (detailCode != string.Empty)
@@ -183,7 +183,7 @@ using System.Windows.Forms;
                         if (!isActive)
                         {
                             notice = StringTable.GetString2(-1717058765) + detailCode + StringTable.GetString2(-1717062794);
-                            MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             return result;
                         }
                     }
@@ -194,7 +194,7 @@ using System.Windows.Forms;
                         if (!isActive)
                         {
                             notice = StringTable.GetString2(-1717058765) + detailGroup + StringTable.GetString2(-1717062794);
-                            MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             return result;
                         }
                     }
@@ -205,7 +205,7 @@ using System.Windows.Forms;
                         if (!isActive)
                         {
                             notice = StringTable.GetString2(-1717058765) + detailRegion + StringTable.GetString2(-1717062794);
-                            MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             return result;
                         }
                     }
@@ -216,7 +216,7 @@ using System.Windows.Forms;
                         if (!isActive)
                         {
                             notice = StringTable.GetString2(-1717058765) + detailZone + StringTable.GetString2(-1717062794);
-                            MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             return result;
                         }
                     }
@@ -247,7 +247,7 @@ using System.Windows.Forms;
             if (totalAmount < decimal.Zero)
             {
                 notice = StringTable.GetString2(-1717062803);
-                MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return result;
             }
             // The parts componentAmount2 through componentAmount6 may not add up to more than the
@@ -257,13 +257,13 @@ using System.Windows.Forms;
             if (componentAmount2 + componentAmount3 + componentAmount4 + componentAmount5 + componentAmount6 > totalAmount)
             {
                 notice = StringTable.GetString2(-1717567227);
-                MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return result;
             }
             if (componentAmount2 + componentAmount3 + componentAmount4 + componentAmount5 + componentAmount6 == totalAmount && componentAmount1 > decimal.Zero)
             {
                 notice = StringTable.GetString2(-1717567227);
-                MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return result;
             }
             if (!isCopy)
@@ -274,7 +274,7 @@ using System.Windows.Forms;
                 if (componentAmount3 > creditLimit && creditLimit != decimal.Zero)
                 {
                     notice = StringTable.GetString2(-1717567307);
-                    MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return result;
                 }
                 // The further credit check uses componentAmount3 minus costAmount. Any
@@ -292,7 +292,7 @@ using System.Windows.Forms;
             if (totalAmount <= decimal.Zero)
             {
                 notice = StringTable.GetString2(-1717535433);
-                MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return result;
             }
             // The total may not exceed roundingAmount, which acts as an upper bound on the
@@ -300,7 +300,7 @@ using System.Windows.Forms;
             if (totalAmount > roundingAmount)
             {
                 notice = StringTable.GetString2(-1717062868);
-                MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return result;
             }
             // Amounts already allocated against this document number must still fit within
@@ -308,7 +308,7 @@ using System.Windows.Forms;
             if (!isCopy && auditLog.GetAllocatedAmount(documentNo) > componentAmount3)
             {
                 notice = StringTable.GetString2(-1717063041);
-                MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return result;
             }
             // ValidateLines reports its own errors. A result of 1 stops the save. Copy runs also
@@ -351,14 +351,14 @@ using System.Windows.Forms;
                 if (dataAccess.CheckExists(confirmText, StringTable.GetString2(-1716777434), documentNo) == 1)
                 {
                     notice = string.Format(StringTable.GetString2(-1716760264), documentNo);
-                    MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     referenceEdit.Focus();
                     return result;
                 }
                 if (dataAccess.CheckExists(warningText, StringTable.GetString2(-1716777434), documentNo) == 1)
                 {
                     notice = string.Format(StringTable.GetString2(-1716760264), documentNo);
-                    MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     referenceEdit.Focus();
                     return result;
                 }
@@ -384,7 +384,7 @@ using System.Windows.Forms;
                         message = notice;
                         if (showErrors)
                         {
-                            MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                         return result;
                     }
@@ -753,14 +753,14 @@ using System.Windows.Forms;
                         if (infoText != string.Empty)
                         {
                             notice += infoText;
-                            MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                     }
                     notice = string.Format(StringTable.GetString2(-1716760528), documentNo);
                     message = notice;
                     if (showSuccess)
                     {
-                        MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     formMode = BeepPlayer.EditMode.View;
                     ApplyFormMode();
@@ -808,7 +808,7 @@ using System.Windows.Forms;
                     message = notice;
                     if (!isCopy)
                     {
-                        MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         referenceEdit.Focus();
                     }
                     return result;
@@ -818,7 +818,7 @@ using System.Windows.Forms;
                 if (dataAccess.CheckExists(confirmText, StringTable.GetString2(-1716777434), currentFile).Equals(0))
                 {
                     notice = string.Format(StringTable.GetString2(-1716759656), currentFile);
-                    MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     formMode = BeepPlayer.EditMode.None;
                     ApplyFormMode();
                     return result;
@@ -831,21 +831,21 @@ using System.Windows.Forms;
                     if (dataAccess.CheckExists(confirmText, StringTable.GetString2(-1716777434), documentNo) == 1)
                     {
                         notice = string.Format(StringTable.GetString2(-1716760264), documentNo);
-                        MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         referenceEdit.Focus();
                         return result;
                     }
                     if (dataAccess.CheckExists(warningText, StringTable.GetString2(-1716777434), documentNo) == 1)
                     {
                         notice = string.Format(StringTable.GetString2(-1716760264), documentNo);
-                        MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         referenceEdit.Focus();
                         return result;
                     }
                     if (BeepPlayer.HasRows(lineTable))
                     {
                         notice = string.Format(StringTable.GetString2(-1717059717), documentNo);
-                        MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         referenceEdit.Focus();
                         referenceEdit.Text = currentFile;
                         return result;
@@ -877,7 +877,7 @@ using System.Windows.Forms;
                         message = notice;
                         if (showErrors)
                         {
-                            MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                         return result;
                     }
@@ -1462,14 +1462,14 @@ using System.Windows.Forms;
                         if (infoText != string.Empty)
                         {
                             notice += infoText;
-                            MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                     }
                     notice = string.Format(StringTable.GetString2(-1716760528), documentNo);
                     message = notice;
                     if (showSuccess)
                     {
-                        MessageBox.Show(notice, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     formMode = BeepPlayer.EditMode.View;
                     ApplyFormMode();

@@ -21,7 +21,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         // would discard its entries.
         if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.New)
         {
-                MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), documentNumberEdit.EditValue), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Question);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), documentNumberEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Question);
                 return;
         }
         // The mode is set before the reset so the buttons and defaults are applied for a new
@@ -106,11 +106,11 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         // confirmation is shown.
         if (type.Equals(StringTable.GetString2(-1716736956)) && calculator.CheckLineStatus(docno, ItemID, objid, this.currencyCode) == 2)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), ItemID), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), ItemID), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         else
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), ItemID), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), ItemID), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             // The deleted row is removed before the dependent rows below, so the grid and the
             // detail tables may briefly disagree.
@@ -151,7 +151,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 // check when in edit mode.
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction.DeleteLine, currencyCode, log, string.Empty, docno, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser,
                     Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope,
-                    System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, note);
+                    System.DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, note);
             }
         }
 
@@ -197,12 +197,12 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         // opening an editor.
         if (ItemID.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717075810)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717075810)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         else if( extbrcd.Equals( StringTable.GetString2(-1716767579) ) )
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717075869)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717075869)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         
@@ -270,7 +270,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         }
         if (ItemID.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717523367)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717523367)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 

@@ -94,7 +94,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 
         if (itemCode.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format("پر کردن حداقل یک کالا الزامی است"), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format("پر کردن حداقل یک کالا الزامی است"), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 

@@ -186,12 +186,12 @@ public sealed partial class EntryForm5 : XtraForm
 					shortfallMessage = documentService.GetShortfallMessage(netAmount, limitPrice, false);
 					if (shortfallMessage != null && shortfallMessage != String.Empty)
 					{
-						MessageBox.Show(shortfallMessage, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+						MessageBox.Show(shortfallMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						// A second notice is shown only when the net amount is at or below the
 						// limit. Here both messages are informational and cannot undo the entry.
 						if (netAmount <= limitPrice)
 						{
-							MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+							MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						}
 					}
 				}
@@ -332,13 +332,13 @@ public sealed partial class EntryForm5 : XtraForm
 							unitMessage = documentService.GetShortfallMessage(price, limitPrice, true);
 							if (unitMessage != null && unitMessage != String.Empty)
 							{
-								unitAnswer = MessageBox.Show(unitMessage, AppInfo.abnd, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+								unitAnswer = MessageBox.Show(unitMessage, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 								// The stricter confirmation appears only after OK and only when
 								// the net amount is at or below the limit. Its answer replaces the
 								// first one, so cancelling either dialog restores the row.
 								if (unitAnswer == DialogResult.OK && price <= limitPrice)
 								{
-									unitAnswer = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.abnd, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+									unitAnswer = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
 								}
 								if (unitAnswer == DialogResult.Cancel || unitAnswer == DialogResult.Ignore)
 								{
@@ -449,10 +449,10 @@ public sealed partial class EntryForm5 : XtraForm
 						priceMessage = documentService.GetShortfallMessage(price, limitPrice, true);
 						if (priceMessage != null && priceMessage != String.Empty)
 						{
-							priceAnswer = MessageBox.Show(priceMessage, AppInfo.abnd, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+							priceAnswer = MessageBox.Show(priceMessage, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 							if (priceAnswer == DialogResult.OK && price <= limitPrice)
 							{
-								priceAnswer = MessageBox.Show(DataValidationHelpers.StringText63 + StringTable.GetString2(-1717523420), AppInfo.abnd, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+								priceAnswer = MessageBox.Show(DataValidationHelpers.StringText63 + StringTable.GetString2(-1717523420), AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
 							}
 							if (priceAnswer == DialogResult.Cancel || priceAnswer == DialogResult.Ignore)
 							{
@@ -513,10 +513,10 @@ public sealed partial class EntryForm5 : XtraForm
 						discountMessage = documentService.GetShortfallMessage(price, limitPrice, true);
 						if (discountMessage != null && discountMessage != String.Empty)
 						{
-							discountAnswer = MessageBox.Show(discountMessage, AppInfo.abnd, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+							discountAnswer = MessageBox.Show(discountMessage, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 							if (discountAnswer == DialogResult.OK && price <= limitPrice)
 							{
-								discountAnswer = MessageBox.Show(DataValidationHelpers.StringText63 + StringTable.GetString2(-1717523420), AppInfo.abnd, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+								discountAnswer = MessageBox.Show(DataValidationHelpers.StringText63 + StringTable.GetString2(-1717523420), AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
 							}
 							if (discountAnswer == DialogResult.Cancel || discountAnswer == DialogResult.Ignore)
 							{

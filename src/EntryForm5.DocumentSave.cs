@@ -40,7 +40,7 @@ public sealed partial class EntryForm5
             if (confirm)
             {
                 message = string.Format(StringTable.GetString2(-1717074050), displayNumber);
-                MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.OK,
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK,
                              MessageBoxIcon.Information);
             }
 
@@ -59,7 +59,7 @@ public sealed partial class EntryForm5
             }
 
             // The question text is empty if editMode is neither New, Edit nor Loaded.
-            if (MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) ==
+            if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) ==
                 DialogResult.No)
             {
                 return;
@@ -146,7 +146,7 @@ public sealed partial class EntryForm5
                                      StringTable.GetString2(-1717523022), string.Empty, number,
                                      EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser,
                                      Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope,
-                                     DateTime.Now, AppInfo.abnh,
+                                     DateTime.Now, AppInfo.ProgramName,
                                      System.Windows.Forms.Application.ProductVersion,
                                      this.ExtraNote);
                 }

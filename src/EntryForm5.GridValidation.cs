@@ -365,7 +365,7 @@ public sealed partial class EntryForm5 : XtraForm {
             foreach(DataRow row in calcRows.Rows) {
                 if(BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]).Equals(sLineKey)
                     && !BeepPlayer.ToText(row[StringTable.GetString2(-1717147871)]).Equals(string.Empty)) {
-                    MessageBox.Show(StringTable.GetString2(-1717522452), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(StringTable.GetString2(-1717522452), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     SendKeys.Send(StringTable.GetString2(-1716734152));
                     SendKeys.Send(StringTable.GetString2(-1716734152));
                     e.ErrorText = DataValidationHelpers.StringText02;
@@ -460,7 +460,7 @@ public sealed partial class EntryForm5 : XtraForm {
         }
 
         if(editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.New) {
-            DialogResult result = MessageBox.Show(String.Format(StringTable.GetString2(-1716757369), documentNumberEdit.EditValue), AppInfo.abnd, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult result = MessageBox.Show(String.Format(StringTable.GetString2(-1716757369), documentNumberEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             // Yes builds the status message and keeps the form open. Cancel keeps it open too. No
             // saves only a New document, then the close goes ahead.
             if(result == DialogResult.Yes) {

@@ -206,12 +206,12 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
                             basePrice = calculator.GetBasePrice(itemCode, unitCode, typeComboBox.Text, System.Convert.ToDecimal(rateEdit.EditValue));
                             marginMessage = documentService.GetShortfallMessage(netAmount, basePrice, false);
                             if (marginMessage != null && marginMessage != string.Empty) {
-                                System.Windows.Forms.MessageBox.Show(marginMessage, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                                System.Windows.Forms.MessageBox.Show(marginMessage, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                                 // The second warning appears only when there is a margin message
                                 // and the net amount is not above the base price. Neither warning
                                 // stops the line from being added.
                                 if (netAmount <= basePrice) {
-                                    System.Windows.Forms.MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                                    System.Windows.Forms.MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                                 }
                             }
                         }
@@ -355,7 +355,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
             return ;
         }
         else {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717549613), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717549613), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
         }
     }
     private void OnPrintPreviewClick(object sender, System.EventArgs e) {
@@ -373,7 +373,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
         string approvedBy = string.Empty;
         if (Settings2.CodeSlot4 == StringTable.GetString2(-1716522984) || Settings2.CodeSlot4 == StringTable.GetString2(-1716521994)) {
             if (documentService.ReadIntField(documentNumberEdit.Text) > 0 && Settings2.IsMultiSelect) {
-                if (System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717070975) + documentNumberEdit.Text + StringTable.GetString2(-1717549634), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Hand) == System.Windows.Forms.DialogResult.Yes) {
+                if (System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717070975) + documentNumberEdit.Text + StringTable.GetString2(-1717549634), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Hand) == System.Windows.Forms.DialogResult.Yes) {
                     return ;
                 }
                 else if (!accessChecker.HasAccess(StringTable.GetString2(-1717549808), Bootstrapper.AccessLevel.Supervisor, true, out approvedBy)) {
@@ -387,14 +387,14 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
             // incremented count is what triggers the reprint prompt next time.
             printer.PrintDocument();
             printer.Start();
-            EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Document, documentNumberEdit.Text, StringTable.GetString2(-1717549815), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.StationId, System.Windows.Forms.Application.ProductVersion, approvedBy);
+            EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Document, documentNumberEdit.Text, StringTable.GetString2(-1717549815), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, approvedBy);
             documentService.ExecuteSimpleProcedure(documentNo);
             return ;
         }
         else if (Settings2.CodeSlot4 == StringTable.GetString2(-1716521994)) {
             ExportRunner exporter = new ExportRunner();
             exporter.Run(documentNo);
-            EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Document, documentNumberEdit.Text, StringTable.GetString2(-1717549867), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.StationId, System.Windows.Forms.Application.ProductVersion, approvedBy);
+            EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Document, documentNumberEdit.Text, StringTable.GetString2(-1717549867), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, approvedBy);
             documentService.ExecuteSimpleProcedure(documentNo);
             return ;
         }
@@ -814,7 +814,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
             // A code that is not found shows the error and keeps the editor open with its text
             // selected. Only a code that is found is assigned to the customer, in upper case.
             if (auditLogger.RecordExistsByName(code, StringTable.GetString2(-1716759487)) == -1) {
-                System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717563259), code), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717563259), code), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 departmentTextEdit.SelectAll();
                 return ;
             }

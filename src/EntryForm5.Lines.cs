@@ -26,7 +26,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         // A zero or negative total has nothing to split, so the dialog is not opened at all.
         if (amount <= 0)
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717563073), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717563073), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         SalePaymentForm payment = new SalePaymentForm();
@@ -287,7 +287,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         // discounts are overwritten.
         if (Settings2.aimg.Equals(StringTable.GetString2(-1716777903)))
         {
-            if (System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717562951), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.No)
+            if (System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717562951), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.No)
             {
                 return;
             }
@@ -507,7 +507,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         catch (System.Exception) { }
         if (itemCode.Equals(string.Empty))
         {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717072497)), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717072497)), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         dialog = new PricingDialog(lineKey, itemCode, modeComboBox.EditValue.ToString());
@@ -709,7 +709,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         table = (DataTable)entryGrid.DataSource;
         if (table == null)
         {
-            MessageBox.Show(StringTable.GetString2(-1716746277), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716746277), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         rowCount = BeepPlayer.GetRowCount(table);
@@ -717,7 +717,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         // With no configured item code there is nothing to add, and the user is told.
         if (itemCode.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716602843), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716602843), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         int found = auditLogger.LoadItemSummary(itemCode, ref barcode, ref unitCode, ref price, ref priceGroup, ref note);

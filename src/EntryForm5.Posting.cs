@@ -50,7 +50,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 		// presence is recorded.
 		if ((!calcType.Equals(StringTable.GetString2(-1716736956))) || (!detailType.Equals(StringTable.GetString2(-1716736228))))
 		{
-			MessageBox.Show(StringTable.GetString2(-1717524488), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1717524488), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			result = 1;
 		}
 
@@ -154,14 +154,14 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 			{
 				if (!isNewRecord)
 				{
-					MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 				result = 1;
 			}
 			else
 			{
 				// Yes lets the caller go on despite the mismatches. Any other answer returns 1.
-				if (MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+				if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
 				{
 					result = 0;
 				}

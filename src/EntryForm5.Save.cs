@@ -57,7 +57,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         if (documentNumberEdit.Text.Trim().Equals(string.Empty))
         {
             _mess = StringTable.GetString2(-1716758850);
-            MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             documentNumberEdit.Focus();
             // Writes the trimmed number back into the editor after focusing it.
             documentNumberEdit.EditValue = _docNo;
@@ -66,21 +66,21 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         if (documentDate.EditValue == null)
         {
             _mess = StringTable.GetString2(-1716758887);
-            MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             documentDate.Focus();
             return _ret;
         }
         if (Convert.ToString(customerLookUp.EditValue).Trim().Equals(string.Empty))
         {
             _mess = StringTable.GetString2(-1717567155);
-            MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             customerLookUp.Focus();
             return _ret;
         }
         if (typeComboBox.EditValue == null)
         {
             _mess = StringTable.GetString2(-1716760159);
-            MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             typeComboBox.Focus();
             return _ret;
         }
@@ -92,14 +92,14 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         if (_dataTableSource == null)
         {
             _mess = StringTable.GetString2(-1716746277);
-            MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return _ret;
         }
 
         if (_dataTableSource.Rows.Count == 0)
         {
             _mess = StringTable.GetString2(-1716746277);
-            MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return _ret;
         }
 
@@ -116,7 +116,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                     if (!_valid)
                     {
                         _mess = StringTable.GetString2(-1717062732) + paymentTypeCombo.EditValue.ToString() + StringTable.GetString2(-1717062794);
-                        MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return _ret;
                     }
                 }
@@ -128,7 +128,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                     if (!_validRef)
                     {
                         _mess = StringTable.GetString2(-1717058765) + reasonText + StringTable.GetString2(-1717062794);
-                        MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return _ret;
                     }
                 }
@@ -140,7 +140,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 if (!_valid)
                 {
                     _mess = StringTable.GetString2(-1717062732) + paymentTypeCombo.EditValue.ToString() + StringTable.GetString2(-1717062794);
-                    MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return _ret;
                 }
                 if (reasonText != string.Empty)
@@ -150,7 +150,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                     if (!_validRef)
                     {
                         _mess = StringTable.GetString2(-1717058765) + reasonText + StringTable.GetString2(-1717062794);
-                        MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return _ret;
                     }
                 }
@@ -174,7 +174,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         if (_total < decimal.Zero)
         {
             _mess = StringTable.GetString2(-1717062803);
-            MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return _ret;
         }
         // In this display mode the deduction may not exceed the total. A discount also requires a
@@ -184,13 +184,13 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             if (_total < _deduction)
             {
                 _mess = StringTable.GetString2(-1717544227);
-                MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return _ret;
             }
             if (_discount > decimal.Zero && _deduction <= decimal.Zero)
             {
                 _mess = StringTable.GetString2(-1717544345);
-                MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 markupEdit.Focus();
                 return _ret;
             }
@@ -201,7 +201,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         if (modeComboBox.Text.Equals(StringTable.GetString2(-1716946377)) && _total < _deduction && !isNewRecord && !includeReversals)
         {
             _mess = StringTable.GetString2(-1717544227);
-            MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return _ret;
         }
 
@@ -215,7 +215,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         if (_total <= decimal.Zero && !isNewRecord)
         {
             _mess = StringTable.GetString2(-1717544382);
-            if (MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+            if (MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
             {
                 return _ret;
             }
@@ -224,7 +224,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         if (_total > totalAmount)
         {
             _mess = StringTable.GetString2(-1717062868);
-            MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return _ret;
         }
 
@@ -235,7 +235,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             if (overheadCost > _limit && _limit != decimal.Zero)
             {
                 _mess = StringTable.GetString2(-1717567307);
-                MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return _ret;
             }
             if (overheadCost > decimal.Zero)
@@ -253,7 +253,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             if (changeTracker.GetOutstanding(_docNo) > overheadCost)
             {
                 _mess = StringTable.GetString2(-1717063041);
-                MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return _ret;
             }
         }
@@ -286,14 +286,14 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             if (recordRepository.CheckExists(documentCode, keyDocNo, _docNo) == 1)
             {
                 _mess = string.Format(StringTable.GetString2(-1716760264), _docNo);
-                MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 documentNumberEdit.Focus();
                 return _ret;
             }
             if (recordRepository.CheckExists(defaultTitle, keyDocNo, _docNo) == 1)
             {
                 _mess = string.Format(StringTable.GetString2(-1716760264), _docNo);
-                MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 documentNumberEdit.Focus();
                 return _ret;
             }
@@ -321,7 +321,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                     errMgs = _mess;
                     if (isMessage)
                     {
-                        MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     return _ret;
                 }
@@ -642,7 +642,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             {
                 if (!isNewRecord)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Document, currencyCode, StringTable.GetString2(-1717525198), string.Empty, _docNo, EmptyMarker.AuditSeverity.Create, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, ExtraNote);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Document, currencyCode, StringTable.GetString2(-1717525198), string.Empty, _docNo, EmptyMarker.AuditSeverity.Create, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, ExtraNote);
                 }
                 // The saved number, warehouse and date are copied back into form state only after
                 // a successful ExecuteBatch. Later saves compare against these values (previousKey,
@@ -669,7 +669,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                             _mess += _warning;
                         }
                     }
-                    MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 // After success the form switches to view mode and refreshes its buttons.
                 editMode = BeepPlayer.EditMode.View;
@@ -707,7 +707,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 errMgs = _mess;
                 if (!isNewRecord)
                 {
-                    MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     documentNumberEdit.Focus();
                 }
                 return _ret;
@@ -719,21 +719,21 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 if (recordRepository.CheckExists(documentCode, keyDocNo, _docNo) == 1)
                 {
                     _mess = string.Format(StringTable.GetString2(-1716760264), _docNo);
-                    MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     documentNumberEdit.Focus();
                     return _ret;
                 }
                 if (recordRepository.CheckExists(defaultTitle, keyDocNo, _docNo) == 1)
                 {
                     _mess = string.Format(StringTable.GetString2(-1716760264), _docNo);
-                    MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     documentNumberEdit.Focus();
                     return _ret;
                 }
                 if (BeepPlayer.HasRows(_dataTableSource))
                 {
                     _mess = string.Format(StringTable.GetString2(-1717059717), _docNo);
-                    MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     documentNumberEdit.Focus();
                     documentNumberEdit.Text = documentNumber;
                     return _ret;
@@ -753,7 +753,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                     errMgs = _mess;
                     if (isMessage)
                     {
-                        MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     return _ret;
                 }
@@ -763,7 +763,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                     errMgs = _mess;
                     if (isMessage)
                     {
-                        MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     return _ret;
                 }
@@ -776,7 +776,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 errMgs = _mess;
                 if (isMessage)
                 {
-                    MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 return _ret;
             }
@@ -1336,7 +1336,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             {
                 if (!isNewRecord)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Document, currencyCode, StringTable.GetString2(-1717525499), string.Empty, _docNo, EmptyMarker.AuditSeverity.Modify, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, ExtraNote);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Document, currencyCode, StringTable.GetString2(-1717525499), string.Empty, _docNo, EmptyMarker.AuditSeverity.Modify, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, ExtraNote);
                 }
                 // As on the insert path, this state is refreshed only after success. The next edit
                 // uses it to decide what stock and ledger rows to reverse.
@@ -1359,7 +1359,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                             _mess += _warning;
                         }
                     }
-                    MessageBox.Show(_mess, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 editMode = BeepPlayer.EditMode.View;
                 ApplyModeButtons();

@@ -175,20 +175,20 @@ public sealed class EntryGridDialog : XtraForm
     {
 		if (this.codeEdit.EditValue.ToString().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716557421), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716557421), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			this.codeEdit.Focus();
 			return;
 		}
 		if (this.unitCombo.EditValue.ToString().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716557441), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716557441), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			this.unitCombo.Focus();
 			return;
 		}
 		// Zero and negative quantities are rejected. Price is not checked, so 0 is accepted.
 		if (Convert.ToDecimal(this.quantityEdit.EditValue) <= 0M)
 		{
-			MessageBox.Show(StringTable.GetString2(-1716557474), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716557474), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			this.quantityEdit.Focus();
 			return;
 		}

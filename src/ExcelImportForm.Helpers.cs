@@ -67,7 +67,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
         cache.ReloadCodes();
 
-        MessageBox.Show(this, StringTable.GetString2(-1716599685), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, StringTable.GetString2(-1716599685), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     /// <summary>
@@ -95,7 +95,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         {
         }
 
-        MessageBox.Show(this, StringTable.GetString2(-1716982758), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, StringTable.GetString2(-1716982758), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     /// <summary>
@@ -216,7 +216,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception ex)
         {
-            MessageBox.Show(StringTable.GetString2(-1716990619) + ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(StringTable.GetString2(-1716990619) + ex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
         }
 
@@ -229,7 +229,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception ex)
         {
-            MessageBox.Show(StringTable.GetString2(-1716542735) + ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(StringTable.GetString2(-1716542735) + ex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
     }
 
@@ -250,7 +250,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception ex)
         {
-            MessageBox.Show(StringTable.GetString2(-1716542562) + ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(StringTable.GetString2(-1716542562) + ex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
         }
 
@@ -266,12 +266,12 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditLevel.Normal, string.Empty, StringTable.GetString2(-1716991001), Bootstrapper.LookupKeyA,
                     Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope,
-                    DateTime.Now, AppInfo.Version, Application.ProductVersion, ReportTag);
+                    DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, ReportTag);
             }
         }
         catch (Exception ex)
         {
-            MessageBox.Show(StringTable.GetString2(-1716542684) + ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(StringTable.GetString2(-1716542684) + ex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
     }
 

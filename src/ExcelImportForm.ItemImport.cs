@@ -42,7 +42,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
             // still run.
             if ((LicenseInfo.CurrentMode == LicenseInfo.AccessLevel.Trial) && (this.ledgerHelper.ReadFirstDouble() > LicenseInfo.TrialDays))
             {
-                MessageBox.Show(StringTable.GetString2(-1716577785), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(StringTable.GetString2(-1716577785), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 break;
             }
             try
@@ -875,7 +875,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         }
         // The audit entry is written once, after the loop, including when the loop stopped because
         // the trial had expired. It is not written when an earlier return ended the import.
-        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Import, string.Empty, StringTable.GetString2(-1716993222), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.ReportTag);
+        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Import, string.Empty, StringTable.GetString2(-1716993222), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.ReportTag);
         // isBusy is cleared before the completion callback, so the form is no longer busy by the
         // time that callback runs.
         this.isBusy = false;

@@ -58,7 +58,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
             // after the loop.
             if (LicenseInfo.CurrentMode == LicenseInfo.AccessLevel.Trial && ledgerHelper.aoua() > LicenseInfo.acfy)
             {
-                System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716577785), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716577785), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 break;
             }
 
@@ -1152,7 +1152,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
             if (processed <= 0) errorLog = StringTable.GetString2(-1716982320);
         }
         // One audit entry is written per import run, not per row.
-        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Import, string.Empty, StringTable.GetString2(-1716993423), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, ReportTag);
+        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Import, string.Empty, StringTable.GetString2(-1716993423), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, ReportTag);
         // isBusy is cleared before the completion callback so the form can accept a new import.
         isBusy = false;
         // The completion callback is raised only through Invoke, which means only when running off

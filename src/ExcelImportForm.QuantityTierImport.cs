@@ -44,7 +44,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
             // saved and still writes the audit entry.
             if (LicenseInfo.CurrentMode == LicenseInfo.AccessLevel.Trial && ledgerHelper.CountItems() > LicenseInfo.TrialItemLimit)
             {
-                System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716577785), AppInfo.MessageTitle, MessageBoxButtons.OK,
+                System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716577785), AppInfo.ApplicationName, MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
                 break;
             }
@@ -631,7 +631,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
 
         EmptyMarker.WriteAudit(EmptyMarker.ReportKind.ItemImport, string.Empty, StringTable.GetString2(-1716993536),
             EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(),
-            Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, ReportTag);
+            Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, ReportTag);
 
         isBusy = false;
 

@@ -142,7 +142,7 @@ public sealed partial class ExcelImportForm : XtraForm
 		this.scanner = new WorkbookReader(this.selectedFilePath);
 		if (this.scanner.Open() != 0)
 		{
-			MessageBox.Show(this.scanner.GetStatusMessage(), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(this.scanner.GetStatusMessage(), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			this.filePathEdit.Text = string.Empty;
 			this.selectedFilePath = string.Empty;
 		}
@@ -177,14 +177,14 @@ public sealed partial class ExcelImportForm : XtraForm
 		// runs, and that caption is what is checked here.
 		if (this.runButton.Text.Equals(StringTable.GetString2(-1716526384)))
 		{
-			if (MessageBox.Show(StringTable.GetString2(-1716526396), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+			if (MessageBox.Show(StringTable.GetString2(-1716526396), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
 			{
 				// Thread.Abort stops the worker wherever it is, so an item row may already be
 				// saved while its unit row or ledger entry is not.
 				this.workerThread.Abort();
 				this.workerThread = null;
 				this.isBusy = false;
-				EmptyMarker.WriteAudit(EmptyMarker.ReportKind.ItemImport, string.Empty, StringTable.GetString2(-1716993713), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.ReportTag);
+				EmptyMarker.WriteAudit(EmptyMarker.ReportKind.ItemImport, string.Empty, StringTable.GetString2(-1716993713), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, this.ReportTag);
 				this.OnCompleted();
 			}
 		}
@@ -192,19 +192,19 @@ public sealed partial class ExcelImportForm : XtraForm
 		{
 			if (this.selectedFilePath.Equals(string.Empty))
 			{
-				MessageBox.Show(StringTable.GetString2(-1717003846), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(StringTable.GetString2(-1717003846), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 			else
 			{
 				if (!File.Exists(this.selectedFilePath))
 				{
-					MessageBox.Show(StringTable.GetString2(-1717003910), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show(StringTable.GetString2(-1717003910), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 				else
 				{
 					if (sheetName.Equals(string.Empty))
 					{
-						MessageBox.Show(StringTable.GetString2(-1717003965), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+						MessageBox.Show(StringTable.GetString2(-1717003965), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					}
 					else
 					{
@@ -250,7 +250,7 @@ public sealed partial class ExcelImportForm : XtraForm
 									}
 									else
 									{
-										MessageBox.Show(StringTable.GetString2(-1716993750), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+										MessageBox.Show(StringTable.GetString2(-1716993750), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 										this.OnCancelled();
 									}
 								}
@@ -306,7 +306,7 @@ public sealed partial class ExcelImportForm : XtraForm
 			// Rows already saved stay saved.
 			if (LicenseInfo.CurrentMode == LicenseInfo.AccessLevel.Trial && this.ledgerHelper.ReadFirstDouble() > LicenseInfo.acfy)
 			{
-				MessageBox.Show(StringTable.GetString2(-1716577785), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(StringTable.GetString2(-1716577785), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				break;
 			}
 			try
@@ -788,7 +788,7 @@ public sealed partial class ExcelImportForm : XtraForm
 				this.errorLog = StringTable.GetString2(-1716982320);
 			}
 		}
-		EmptyMarker.WriteAudit(EmptyMarker.ReportKind.ItemImport, string.Empty, StringTable.GetString2(-1716994032), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.ReportTag);
+		EmptyMarker.WriteAudit(EmptyMarker.ReportKind.ItemImport, string.Empty, StringTable.GetString2(-1716994032), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, this.ReportTag);
 		this.isBusy = false;
 		if (base.InvokeRequired)
 		{

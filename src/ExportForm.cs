@@ -201,10 +201,10 @@ public sealed class ExportForm : XtraForm
 		settingsDb.AddBatchEntry(StringTable.GetString2(-1716707005), Settings2.LabelSlot16);
 		if (settingsDb.FlushBatch() == 0)
 		{
-			MessageBox.Show(StringTable.GetString2(-1716752048), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716752048), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
-		MessageBox.Show(StringTable.GetString2(-1716752065), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+		MessageBox.Show(StringTable.GetString2(-1716752065), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 	}
 
 	/// <summary>
@@ -222,7 +222,7 @@ public sealed class ExportForm : XtraForm
 		}
 		catch (Exception ex)
 		{
-			MessageBox.Show(StringTable.GetString2(-1716726150) + ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1716726150) + ex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
 		comboReport.Properties.Items.Clear();

@@ -130,7 +130,7 @@ public sealed class ExportForm3 : DevExpress.XtraEditors.XtraForm {
         // A null sheet means the writer could not create it. The reason comes from the writer's
         // own error text.
         if (this.sheet == null) {
-			MessageBox.Show(this.excelWriter.GetErrorMessage(), AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(this.excelWriter.GetErrorMessage(), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
     }//end of Sub
@@ -144,7 +144,7 @@ public sealed class ExportForm3 : DevExpress.XtraEditors.XtraForm {
             BeepPlayer.OpenFile(this.fileName);
             return;
         }
-        MessageBox.Show(this, @"ไม่พบไฟล์ที่ทำการ Export สินค้า", AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        MessageBox.Show(this, @"ไม่พบไฟล์ที่ทำการ Export สินค้า", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
     }//end of Sub
 
     private void btnSave_Click(object sender, EventArgs e) {
@@ -159,7 +159,7 @@ public sealed class ExportForm3 : DevExpress.XtraEditors.XtraForm {
         // The save button's caption doubles as the running flag. "ยกเลิก" is only set after a
         // worker has been started, so this branch is the cancel path.
         if (this.btnSave.Text.Equals("ยกเลิก")) {
-            if (MessageBox.Show("คุณต้องการยกเลิกการส่งออกข้อมูลการขาย (ใบเสร็จ) หรือไม่?", AppInfo.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.Yes ) {
+            if (MessageBox.Show("คุณต้องการยกเลิกการส่งออกข้อมูลการขาย (ใบเสร็จ) หรือไม่?", AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.Yes ) {
                 this.workerThread.Abort();
                 this.workerThread = null;
                 this.isRunning = false;
@@ -174,22 +174,22 @@ public sealed class ExportForm3 : DevExpress.XtraEditors.XtraForm {
             // Checks the shown box rather than the field. SaveWorkbook clears the box after a
             // failed save, so the user must pick a file again.
             if (this.txtFileName.Text.ToString() == string.Empty) {
-                MessageBox.Show(@"กรุณาเลือกชื่อไฟล์ที่ต้องการ Export ข้อมูลการขาย (ใบเสร็จ)!", AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(@"กรุณาเลือกชื่อไฟล์ที่ต้องการ Export ข้อมูลการขาย (ใบเสร็จ)!", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }//end of if
 
             if (this.cboReceiptType.Text.Trim() == string.Empty) {
-                MessageBox.Show(@"กรุณาเลือกประเภทใบเสร็จที่ต้องการ Export!", AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(@"กรุณาเลือกประเภทใบเสร็จที่ต้องการ Export!", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }//end of if
 
             if (this.cboExcelVersion.Text.Trim() == string.Empty) {
-                MessageBox.Show(@"กรุณาเลือ Version ของ Excel!", AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(@"กรุณาเลือ Version ของ Excel!", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }//end of if
 
             if (this.cboBranchScope.Text.Trim() == string.Empty) {
-                MessageBox.Show(@"กรุณาเลือกว่าต้องการ Export เฉพาะ สาขา หรือ ทั้งหมด!", AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(@"กรุณาเลือกว่าต้องการ Export เฉพาะ สาขา หรือ ทั้งหมด!", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }//end of if
 
@@ -1026,7 +1026,7 @@ public sealed class ExportForm3 : DevExpress.XtraEditors.XtraForm {
             this.excelWriter = null;
         } catch { }
 
-        MessageBox.Show(this, @"ส่งออกรายงานขายข้อมูลการขาย (ใบเสร็จ) ในรูปแบบ Excel ผิดพลาด", AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, @"ส่งออกรายงานขายข้อมูลการขาย (ใบเสร็จ) ในรูปแบบ Excel ผิดพลาด", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }//end of Sub
 
     private delegate void ProgressCallback(int value);
@@ -1052,7 +1052,7 @@ public sealed class ExportForm3 : DevExpress.XtraEditors.XtraForm {
     /// </summary>
     void SaveWorkbook() {
         if (excelWriter.Save() != 0) {
-            MessageBox.Show(this.excelWriter.GetErrorMessage(), AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(this.excelWriter.GetErrorMessage(), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
             this.txtFileName.Text = string.Empty;
             return;
@@ -1091,7 +1091,7 @@ public sealed class ExportForm3 : DevExpress.XtraEditors.XtraForm {
         ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
         cache.ReloadCodes();
 
-        MessageBox.Show(this, @"ส่งออกรายงานขายข้อมูลการขาย (ใบเสร็จ) สำเร็จแล้ว", AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, @"ส่งออกรายงานขายข้อมูลการขาย (ใบเสร็จ) สำเร็จแล้ว", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }//end of Sub
 
     /// <summary>
@@ -1118,7 +1118,7 @@ public sealed class ExportForm3 : DevExpress.XtraEditors.XtraForm {
         }
         catch { }
         
-        MessageBox.Show(this, @"ยกเลิก ส่งออกรายงานขายข้อมูลการขาย (ใบเสร็จ) เสร็จเรียบร้อย", AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, @"ยกเลิก ส่งออกรายงานขายข้อมูลการขาย (ใบเสร็จ) เสร็จเรียบร้อย", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     void btnExit_Click(object sender, EventArgs e) {

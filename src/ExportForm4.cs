@@ -111,7 +111,7 @@ public sealed partial class ExportForm4 : DevExpress.XtraEditors.XtraForm
         sheet = excelWriter.CreateSheet(sheetName);
         if(sheet == null)
         {
-            MessageBox.Show(excelWriter.GetErrorMessage(), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(excelWriter.GetErrorMessage(), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return false;
         }
         return true;
@@ -137,7 +137,7 @@ public sealed partial class ExportForm4 : DevExpress.XtraEditors.XtraForm
         // starting must stay the same string.
         if (btnStart.Text.Equals(StringTable.GetString2(-1716526384)))
         {
-            if (MessageBox.Show(StringTable.GetString2(-1716526396), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
+            if (MessageBox.Show(StringTable.GetString2(-1716526396), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
             {
                 // The worker is stopped mid-row. FinishExport then sees saveStatus 0, set above,
                 // and closes the writer without saving, so a cancelled export writes no workbook.
@@ -154,13 +154,13 @@ public sealed partial class ExportForm4 : DevExpress.XtraEditors.XtraForm
             // never touches the file.
             if (txtFilePath.Text.ToString() == string.Empty)
             {
-                MessageBox.Show(StringTable.GetString2(-1716999883), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(StringTable.GetString2(-1716999883), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
             if(cboType.Text.Trim() == String.Empty)
             {
-                MessageBox.Show(StringTable.GetString2(-1717005081), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(StringTable.GetString2(-1717005081), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
@@ -467,7 +467,7 @@ public sealed partial class ExportForm4 : DevExpress.XtraEditors.XtraForm
         {
         }
 
-        MessageBox.Show(this, StringTable.GetString2(-1717008121), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        MessageBox.Show(this, StringTable.GetString2(-1717008121), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
     }
 
     /// <summary>
@@ -518,7 +518,7 @@ public sealed partial class ExportForm4 : DevExpress.XtraEditors.XtraForm
         
         cache.ReloadCodes();
 
-        MessageBox.Show(this, StringTable.GetString2(-1717008165), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        MessageBox.Show(this, StringTable.GetString2(-1717008165), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
     }
 
     void SaveWorkbook()
@@ -527,7 +527,7 @@ public sealed partial class ExportForm4 : DevExpress.XtraEditors.XtraForm
         // cleared.
         if (excelWriter.Save() != 0)
         {
-            MessageBox.Show(excelWriter.GetErrorMessage(), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(excelWriter.GetErrorMessage(), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             txtFilePath.Text = "";
             return;
         }
@@ -555,7 +555,7 @@ public sealed partial class ExportForm4 : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            MessageBox.Show(this, StringTable.GetString2(-1716999820), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            MessageBox.Show(this, StringTable.GetString2(-1716999820), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Stop);
         }
         
     }
@@ -606,7 +606,7 @@ public sealed partial class ExportForm4 : DevExpress.XtraEditors.XtraForm
         {
         }
 
-        MessageBox.Show(this, "Unable To Import because of an error occurred\n\r Please Check you Excel or Contact administrator !", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        MessageBox.Show(this, "Unable To Import because of an error occurred\n\r Please Check you Excel or Contact administrator !", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
     }
 
     private void OnQueryFailed()

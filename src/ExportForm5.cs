@@ -241,22 +241,22 @@ public sealed class ExportForm5 : DevExpress.XtraEditors.XtraForm
         }
         catch (System.FormatException fex)
         {
-            MessageBox.Show(this, fex.Message, AppInfo.SystemCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(this, fex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
         catch (NullReferenceException rnex)
         {
-            MessageBox.Show(this, rnex.Message, AppInfo.SystemCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(this, rnex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
         catch (WebException wex)
         {
-            MessageBox.Show(this, wex.Message, AppInfo.SystemCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(this, wex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
         catch (Exception ex)
         {
-            MessageBox.Show(this, ex.Message, AppInfo.SystemCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(this, ex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
         finally
@@ -340,7 +340,7 @@ public sealed class ExportForm5 : DevExpress.XtraEditors.XtraForm
         // Clearing this flag allows the dialog to close again.
         m_Is_OnProgress = false;
 
-        MessageBox.Show(this, StringTable.GetString2(-1717036655), AppInfo.SystemCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        MessageBox.Show(this, StringTable.GetString2(-1717036655), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         this.Refresh();
     }
 
@@ -382,7 +382,7 @@ public sealed class ExportForm5 : DevExpress.XtraEditors.XtraForm
         // No update file has been chosen, so nothing starts and the dialog stays open.
         if (txt_Update_Key.Text.Trim().Equals(String.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716731271), AppInfo.SystemCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1716731271), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
             msg = StringTable.GetString2(-1717031788);
             al_set_txt_progress(msg);
@@ -392,7 +392,7 @@ public sealed class ExportForm5 : DevExpress.XtraEditors.XtraForm
         }
 
         // The user must confirm before any setting is reset or any table is cleared.
-        if (MessageBox.Show(StringTable.GetString2(-1717036750), AppInfo.SystemCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(StringTable.GetString2(-1717036750), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
 
             msg = StringTable.GetString2(-1717040896);
@@ -442,7 +442,7 @@ public sealed class ExportForm5 : DevExpress.XtraEditors.XtraForm
         if (m_Ischange_SQlite == true)
         {
             // Answering No keeps both the dialog and the application open.
-            if (MessageBox.Show(StringTable.GetString2(-1717036921), AppInfo.SystemCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(StringTable.GetString2(-1717036921), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
 
             // Closes this dialog, then ends this thread's message loop and the whole application.

@@ -36,7 +36,7 @@ internal sealed class ExportRunner
 
         if (!System.IO.File.Exists(path))
         {
-            MessageBox.Show(StringTable.GetString2(-1716520413), AppInfo.Title
+            MessageBox.Show(StringTable.GetString2(-1716520413), AppInfo.ApplicationName
                           , MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }

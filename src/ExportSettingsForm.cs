@@ -143,7 +143,7 @@ public sealed partial class ExportSettingsForm : DevExpress.XtraEditors.XtraForm
         //ตรวจสอบข้อมูลให้ถูกต้อง
         if (txt_folder.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716731271), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1716731271), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
@@ -211,12 +211,12 @@ public sealed partial class ExportSettingsForm : DevExpress.XtraEditors.XtraForm
             EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Edit, string.Empty, StringTable.GetString2(-1716728488), EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, LogFilePath);
             if ((int)LicenseInfo.CurrentMode == 0)
             {
-                MessageBox.Show(StringTable.GetString2(-1716752048), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(StringTable.GetString2(-1716752048), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             }
             else
             {
-                MessageBox.Show(StringTable.GetString2(-1716728537), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(StringTable.GetString2(-1716728537), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             // Reloading redraws the form from the values just saved and reapplies the licence
             // rules.
@@ -224,7 +224,7 @@ public sealed partial class ExportSettingsForm : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            MessageBox.Show(StringTable.GetString2(-1716728666), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(StringTable.GetString2(-1716728666), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
         }
     }

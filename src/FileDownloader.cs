@@ -68,19 +68,19 @@ internal sealed class FileDownloader
         // expected hash.
         if (hash.Equals(StringTable.GetString2(-1717174309)))
         {
-            MessageBox.Show(StringTable.GetString2(-1717110535) + progressDialog.GetToken() + StringTable.GetString2(-1717110563), AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717110535) + progressDialog.GetToken() + StringTable.GetString2(-1717110563), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         if (expectedHash.Equals(hash))
         {
-            MessageBox.Show(StringTable.GetString2(-1717110578) + progressDialog.GetToken() + StringTable.GetString2(-1717110624), AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717110578) + progressDialog.GetToken() + StringTable.GetString2(-1717110624), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         else
         {
             // A mismatch returns here, so the file is only launched when its hash equals the
             // expected one.
-            MessageBox.Show(StringTable.GetString2(-1717110578) + progressDialog.GetToken() + StringTable.GetString2(-1717110664), AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(StringTable.GetString2(-1717110578) + progressDialog.GetToken() + StringTable.GetString2(-1717110664), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
         }
 

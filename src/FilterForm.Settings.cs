@@ -136,14 +136,14 @@ public sealed partial class FilterForm : XtraForm
                 // The entry is logged as an edit at Information level. It carries the machine
                 // name, the active scope, the local time, the product name, the version and the
                 // report title, so each save can be traced to a workstation and report.
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Edit, string.Empty, StringTable.GetString2(-1716752003), string.Empty, string.Empty, string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProductName, System.Windows.Forms.Application.ProductVersion, this.ReportTitle);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Edit, string.Empty, StringTable.GetString2(-1716752003), string.Empty, string.Empty, string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, System.Windows.Forms.Application.ProductVersion, this.ReportTitle);
             }
             // Restarts the shared cache after the write, so other screens pick up the new values.
             // This runs even when no audit was written.
             this.ReloadData();
             // The confirmation appears whenever Execute returns without throwing, whatever its
             // return value was.
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716752048), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716752048), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
         }
         catch (Exception exception)
         {

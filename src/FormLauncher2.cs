@@ -37,7 +37,7 @@ sealed class FormLauncher2
 
             if (auditNote != string.Empty)
             {
-                System.Windows.Forms.MessageBox.Show(auditNote, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show(auditNote, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -59,7 +59,7 @@ sealed class FormLauncher2
 
                 if (auditNote != string.Empty)
                 {
-                    System.Windows.Forms.MessageBox.Show(auditNote, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    System.Windows.Forms.MessageBox.Show(auditNote, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 
@@ -87,7 +87,7 @@ sealed class FormLauncher2
 
                 if (auditNote != string.Empty)
                 {
-                    System.Windows.Forms.MessageBox.Show(auditNote, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    System.Windows.Forms.MessageBox.Show(auditNote, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 EditorForm2 editorForm = new EditorForm2(kueri, menuName) { Name = StringTable.GetString2(-1717559678)};
@@ -104,7 +104,7 @@ sealed class FormLauncher2
 
                 if (auditNote != string.Empty)
                 {
-                    System.Windows.Forms.MessageBox.Show(auditNote, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    System.Windows.Forms.MessageBox.Show(auditNote, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 
@@ -123,7 +123,7 @@ sealed class FormLauncher2
 
                 if (auditNote != string.Empty)
                 {
-                    System.Windows.Forms.MessageBox.Show(auditNote, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    System.Windows.Forms.MessageBox.Show(auditNote, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 // Same choice as the invoice branch, but reading a different field: a matching
@@ -150,7 +150,7 @@ sealed class FormLauncher2
 
                 if (auditNote != string.Empty)
                 {
-                    System.Windows.Forms.MessageBox.Show(auditNote, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    System.Windows.Forms.MessageBox.Show(auditNote, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
@@ -170,7 +170,7 @@ sealed class FormLauncher2
 
                     if (auditNote != string.Empty)
                     {
-                        System.Windows.Forms.MessageBox.Show(auditNote, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        System.Windows.Forms.MessageBox.Show(auditNote, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
                     EntryEditorForm2 editorForm2 = new EntryEditorForm2(kueri, menuName) { Name = StringTable.GetString2(-1717531106) };
@@ -187,7 +187,7 @@ sealed class FormLauncher2
 
                 if (auditNote != string.Empty)
                 {
-                    System.Windows.Forms.MessageBox.Show(auditNote, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    System.Windows.Forms.MessageBox.Show(auditNote, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 RecordEditForm2 recordForm = new RecordEditForm2(kueri, menuName) { Name = StringTable.GetString2(-1717486831) };
@@ -203,7 +203,7 @@ sealed class FormLauncher2
                 auditNote = lookup.GetAuditNote(kueri, StringTable.GetString2(-1716711293), BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
                 if (auditNote != string.Empty)
                 {
-                    System.Windows.Forms.MessageBox.Show(auditNote, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    System.Windows.Forms.MessageBox.Show(auditNote, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
@@ -268,22 +268,22 @@ sealed class FormLauncher2
             {
                 // These four menu items open no window and skip the access check; they only show
                 // an information message.
-                System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717480656), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717480656), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         else
             if (menuName.Equals(StringTable.GetString2(-1716991272)))
             {
-                System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717480699), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717480699), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         else
             if (menuName.Equals(StringTable.GetString2(-1716740956)))
             {
-                System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717480727), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717480727), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         else
             if (menuName.Equals(StringTable.GetString2(-1716740930)))
             {
-                System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717480794), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717480794), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         // A menu name that matches no branch falls through to here and nothing is shown.
         return;

@@ -162,7 +162,7 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 		// reader are all cleared.
 		if (this.workbook.Open() != 0)
 		{
-			MessageBox.Show(this.workbook.GetStatusMessage(), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(this.workbook.GetStatusMessage(), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			this.filePathEdit.Text = string.Empty;
 			this.workbook = null;
 			this.filePath = string.Empty;
@@ -194,7 +194,7 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 		// While a run is active, the button's caption is the "running" text, so clicking it again
 		// asks whether to stop. Stopping aborts the thread and then resets the form as if the
 		// import had finished.
-		if (this.startButton.Text.Equals(StringTable.GetString2(-1716526384)) && MessageBox.Show(StringTable.GetString2(-1716526396), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+		if (this.startButton.Text.Equals(StringTable.GetString2(-1716526384)) && MessageBox.Show(StringTable.GetString2(-1716526396), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
 		{
 			// Thread.Abort stops the worker wherever it is, so one voucher can be left with a
 			// header and no lines or totals.
@@ -206,17 +206,17 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 		}
 		if (this.filePath.Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1717003846), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1717003846), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		if (!File.Exists(this.filePath))
 		{
-			MessageBox.Show(StringTable.GetString2(-1717003910), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1717003910), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		if (text.Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1717003965), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1717003965), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		if (text2.Equals(string.Empty))
@@ -230,7 +230,7 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 			{
 				text3 = StringTable.GetString2(-1717004018);
 			}
-			MessageBox.Show(text3, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(text3, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			this.lookupEdit.Focus();
 			return;
 		}
@@ -752,11 +752,11 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 		}
 		if (this.importType.Equals(StringTable.GetString2(-1716759487)))
 		{
-			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.aep, string.Empty, StringTable.GetString2(-1716982341), string.Empty, string.Empty, EmptyMarker.AuditSeverity.bek, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.AuditDetail);
+			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.aep, string.Empty, StringTable.GetString2(-1716982341), string.Empty, string.Empty, EmptyMarker.AuditSeverity.bek, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, this.AuditDetail);
 		}
 		else if (this.importType.Equals(StringTable.GetString2(-1716758612)))
 		{
-			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.aer, string.Empty, StringTable.GetString2(-1716982395), string.Empty, string.Empty, EmptyMarker.AuditSeverity.bek, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.AuditDetail);
+			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.aer, string.Empty, StringTable.GetString2(-1716982395), string.Empty, string.Empty, EmptyMarker.AuditSeverity.bek, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, this.AuditDetail);
 		}
 		// Cleared before the UI callback runs, so the form can close after it finishes.
 		this.isRunning = false;
@@ -837,7 +837,7 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 		catch (Exception)
 		{
 		}
-		MessageBox.Show(this, StringTable.GetString2(-1716599685), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+		MessageBox.Show(this, StringTable.GetString2(-1716599685), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 	}
 
 	/// <summary>
@@ -862,7 +862,7 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 		catch (Exception)
 		{
 		}
-		MessageBox.Show(this, StringTable.GetString2(-1716982758), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+		MessageBox.Show(this, StringTable.GetString2(-1716982758), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 	}
 
 	private string BuildVoucherNumber()

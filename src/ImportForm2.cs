@@ -96,7 +96,7 @@ public sealed class ImportForm2 : XtraForm
         // the user has to pick a file again.
         if (this.workbook.Open() != 0)
         {
-            MessageBox.Show(this.workbook.GetStatusMessage(), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(this.workbook.GetStatusMessage(), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             fileTextEdit.Text = string.Empty;
             this.fileName = string.Empty;
             this.workbook = null;
@@ -126,7 +126,7 @@ public sealed class ImportForm2 : XtraForm
         // caption, so a second press asks whether to stop instead of starting a new run.
         if (importButton.Text.Equals(StringTable.GetString2(-1716526384)))
         {
-            if (MessageBox.Show(StringTable.GetString2(-1716526396), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+            if (MessageBox.Show(StringTable.GetString2(-1716526396), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
                 // Rows already written by the worker stay in the database. Nothing here rolls them
                 // back, so a stopped run leaves a partial import.
@@ -139,17 +139,17 @@ public sealed class ImportForm2 : XtraForm
         }
         if (this.fileName.Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717003846), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717003846), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         if (!File.Exists(this.fileName))
         {
-            MessageBox.Show(StringTable.GetString2(-1717003910), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717003910), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         if (text.Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717003965), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717003965), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         this.log = string.Empty;
@@ -470,7 +470,7 @@ public sealed class ImportForm2 : XtraForm
         }
         // The audit entry is written after every run that reaches the end of the loop, including
         // runs where some rows failed.
-        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.ImportProduct, string.Empty, StringTable.GetString2(-1716965899), EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, this.OperatorName);
+        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.ImportProduct, string.Empty, StringTable.GetString2(-1716965899), EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, this.OperatorName);
         this.isImporting = false;
         // ImportRows runs on the worker started in StartImport, so the finish handler has to be
         // marshalled back to the UI thread.
@@ -542,7 +542,7 @@ public sealed class ImportForm2 : XtraForm
         catch (Exception)
         {
         }
-        MessageBox.Show(this, StringTable.GetString2(-1716599685), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, StringTable.GetString2(-1716599685), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
     private void OnImportFailed()
     {
@@ -565,7 +565,7 @@ public sealed class ImportForm2 : XtraForm
         catch (Exception)
         {
         }
-        MessageBox.Show(this, StringTable.GetString2(-1716982758), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, StringTable.GetString2(-1716982758), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     private void ImportButton_Click(object sender, EventArgs e)

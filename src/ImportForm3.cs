@@ -112,7 +112,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
         // the previous sheet list stays in the combo.
         if (Objeto_Importacion.Open() != 0)
         {
-            MessageBox.Show(Objeto_Importacion.GetStatusMessage(), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(Objeto_Importacion.GetStatusMessage(), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             txtCurPath.Text = string.Empty;
             CurPath = string.Empty;
             return;
@@ -155,7 +155,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
         // button cancels it.
         if (btnImportar.Text.Equals("&Cancelar"))
         {
-            if (System.Windows.Forms.MessageBox.Show("¿Está seguro de cancelar la carga de datos?", AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+            if (System.Windows.Forms.MessageBox.Show("¿Está seguro de cancelar la carga de datos?", AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
                 // The worker is aborted wherever it is, so a product may have only part of its
                 // statements sent. The state is then reset as on normal completion.
@@ -169,18 +169,18 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
 
         if (CurPath.Equals(string.Empty))
         {
-            MessageBox.Show("Seleccione un archivo a importar.", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("Seleccione un archivo a importar.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         if (!System.IO.File.Exists(CurPath))
         {
-            MessageBox.Show("El archivo al que hace referencia el campo 'Archivo origen' no ha sido encontrado.", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("El archivo al que hace referencia el campo 'Archivo origen' no ha sido encontrado.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         if (Hoja.Equals(string.Empty))
         {
-            MessageBox.Show("Seleccione una hoja (reporte) a importar.", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("Seleccione una hoja (reporte) a importar.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -343,7 +343,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
                 }
             }
 
-            EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Import, string.Empty, "Importar Existencias de Inventario", string.Empty, string.Empty, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, reportRemark);
+            EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Import, string.Empty, "Importar Existencias de Inventario", string.Empty, string.Empty, EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, reportRemark);
 
             // Importando is cleared before the completion handler runs, so the form can be closed
             // once the message box appears.
@@ -395,7 +395,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception) { }
 
-        MessageBox.Show(this, "La importación de datos se detuvo debido a un error. Para mayor información, de clic a la opción \"Mostrar Registro De La Operación\".", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, "La importación de datos se detuvo debido a un error. Para mayor información, de clic a la opción \"Mostrar Registro De La Operación\".", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     private void Mostrar_Concluido()
@@ -417,7 +417,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception) { }
 
-        MessageBox.Show(this, "La importación de datos ha sido completada.", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, "La importación de datos ha sido completada.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     /// <summary>

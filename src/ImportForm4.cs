@@ -135,13 +135,13 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 	/// </summary>
 	void StartOrCancelImport() {
 		if (startButton.Text.Equals(StringTable.GetString2(-1716526384))) {
-			if (MessageBox.Show(StringTable.GetString2(-1716526396), AppInfo.MessageTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes) {
+			if (MessageBox.Show(StringTable.GetString2(-1716526396), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes) {
 				// Abort ends the worker wherever it is. Rows already written stay written, and the
 				// current part is left partly imported.
 				importThread.Abort();
 				importThread = null;
 				isRunning = false;
-				EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Import, string.Empty, StringTable.GetString2(-1716983751), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppCode, Application.ProductVersion, AuditReference);
+				EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Import, string.Empty, StringTable.GetString2(-1716983751), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, AuditReference);
 				// Cancelling ends through the same path as success, so the Access file is closed
 				// and the reference codes are reloaded.
 				OnImportFinished();
@@ -151,11 +151,11 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 		// The checks run in order: a file is chosen, the file exists, it opens, and its format is
 		// accepted. Only after all of them are the controls locked.
 		if (filePath.Equals(string.Empty)) {
-			MessageBox.Show(StringTable.GetString2(-1717003846), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1717003846), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		if (!File.Exists(filePath)) {
-			MessageBox.Show(StringTable.GetString2(-1716983793), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716983793), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 
@@ -176,7 +176,7 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 			OleDbDataReader dr = cmn.ExecuteReader();
 			dt.Load(dr);
 		}catch (Exception ex) {
-			MessageBox.Show(StringTable.GetString2(-1716982855), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			MessageBox.Show(StringTable.GetString2(-1716982855), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			isRunning = false;
 			ResetControls();
 			return;
@@ -189,7 +189,7 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 		// Only the three accepted format strings let the import go on. Any other value closes the
 		// file and resets the form.
 		if (!version.Equals(validFormat1) && !version.Equals(validFormat2) && !version.Equals(validFormat3)) {
-			MessageBox.Show(StringTable.GetString2(-1716982957), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			MessageBox.Show(StringTable.GetString2(-1716982957), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			isRunning = false;
 			ResetControls();
 			return;
@@ -259,7 +259,7 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 		// A run that logged nothing still leaves a message in importLog, so the log viewer never
 		// opens empty after a clean run.
 		if (importLog.Trim().Equals(string.Empty)) {
-			EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Import, string.Empty, StringTable.GetString2(-1716983131), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppCode, Application.ProductVersion, AuditReference);
+			EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Import, string.Empty, StringTable.GetString2(-1716983131), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, AuditReference);
 			importLog = StringTable.GetString2(-1716985329);
 		}
 		isRunning = false;
@@ -733,7 +733,7 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 			// once and the part still returns 0, so the run reports success.
 			if (LicenseInfo.CurrentMode == LicenseInfo.AccessLevel.Demo) {
 				if (mx > LicenseInfo.MaxRecords) {
-					MessageBox.Show(StringTable.GetString2(-1716577785), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					MessageBox.Show(StringTable.GetString2(-1716577785), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					break;
 				}
 			}
@@ -1049,7 +1049,7 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 		#endregion
 		ReferenceCache cs = new ReferenceCache(dbHelper.BuildConnectionString());
 		cs.ReloadCodes();
-		MessageBox.Show(this, StringTable.GetString2(-1716599685), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+		MessageBox.Show(this, StringTable.GetString2(-1716599685), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 	}
 	/// <summary>
 	/// Like OnImportFinished, but it clears isRunning itself and does not reload the reference
@@ -1068,7 +1068,7 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm {
 			accessConnection = null;
 		} catch (Exception ex) { }
 		#endregion
-		MessageBox.Show(this, StringTable.GetString2(-1716980061), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+		MessageBox.Show(this, StringTable.GetString2(-1716980061), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 	}
 	/// <summary>
 	/// Used before any worker starts, when the file cannot be read or has the wrong format. It

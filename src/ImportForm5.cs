@@ -90,7 +90,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm
         excelHelper = new WorkbookReader(cFile);
         if (excelHelper.Open() != 0)
         {
-            MessageBox.Show(excelHelper.GetStatusMessage(), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(excelHelper.GetStatusMessage(), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             txtFileName.Text = string.Empty;
             return;
         }
@@ -131,7 +131,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm
         // whether to abort the worker thread.
         if (btnOk.Text.Equals(StringTable.GetString2(-1716526384)))
         {
-            if (MessageBox.Show(StringTable.GetString2(-1716526396), AppInfo.AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
+            if (MessageBox.Show(StringTable.GetString2(-1716526396), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
             {
                 // Thread.Abort stops the worker wherever it is, so rows processed before that
                 // point stay written.
@@ -144,17 +144,17 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm
         }
         if (cFile.Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717003846), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1717003846), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         if (!File.Exists(cFile))
         {
-            MessageBox.Show(StringTable.GetString2(-1717003910), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1717003910), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         if (sheetSelect.Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717003965), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1717003965), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         cStatusText = string.Empty;
@@ -652,7 +652,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm
             }
         }
         // The audit entry is written once per completed run, after all rows.
-        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.CustomerImport, string.Empty, StringTable.GetString2(-1716986543), EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, ImportNote);
+        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.CustomerImport, string.Empty, StringTable.GetString2(-1716986543), EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, ImportNote);
         // Clearing the flag lets the form close again.
         _MsgShowFlag = false;
         if (this.InvokeRequired)
@@ -854,7 +854,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm
         }
         // --> End clear object
 
-        MessageBox.Show(this, StringTable.GetString2(-1716599685), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        MessageBox.Show(this, StringTable.GetString2(-1716599685), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
     }
 
     /// <summary>
@@ -884,7 +884,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm
         }
         // --> End clear object
 
-        MessageBox.Show(this, StringTable.GetString2(-1716982758), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        MessageBox.Show(this, StringTable.GetString2(-1716982758), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
     }
 
 

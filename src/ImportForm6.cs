@@ -118,7 +118,7 @@ public sealed partial class ImportForm6 : XtraForm
         // its old entries.
         if (this.workbook.Open() != 0)
         {
-            MessageBox.Show(this.workbook.GetStatusMessage(), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(this.workbook.GetStatusMessage(), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             this.filePathEdit.Text = string.Empty;
             this.filePath = string.Empty;
             this.workbook = null;
@@ -151,7 +151,7 @@ public sealed partial class ImportForm6 : XtraForm
         // abort the worker thread.
         if (this.startButton.Text.Equals(StringTable.GetString2(-1716526384)))
         {
-            if (MessageBox.Show(StringTable.GetString2(-1716526396), AppInfo.Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+            if (MessageBox.Show(StringTable.GetString2(-1716526396), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
                 this.importThread.Abort();
                 this.importThread = null;
@@ -162,22 +162,22 @@ public sealed partial class ImportForm6 : XtraForm
         }
         if (this.filePath.Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717003846), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717003846), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         if (!File.Exists(this.filePath))
         {
-            MessageBox.Show(StringTable.GetString2(-1717003910), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717003910), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         if (text.Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717003965), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717003965), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         if (text.Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717003965), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717003965), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         if (value.Equals(string.Empty))
@@ -195,7 +195,7 @@ public sealed partial class ImportForm6 : XtraForm
             {
                 message = StringTable.GetString2(-1716987193);
             }
-            MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             this.lookupEdit.Focus();
             return;
         }
@@ -424,7 +424,7 @@ public sealed partial class ImportForm6 : XtraForm
             }
         }
         // The audit record is written whether or not any row failed.
-        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Import, string.Empty, StringTable.GetString2(-1716987378), string.Empty, string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductCode, Application.ProductVersion, this.userName);
+        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Import, string.Empty, StringTable.GetString2(-1716987378), string.Empty, string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, this.userName);
         // Cleared before the UI callback so the form can be closed afterwards.
         this.isImporting = false;
         if (base.InvokeRequired)
@@ -591,7 +591,7 @@ public sealed partial class ImportForm6 : XtraForm
                 this.resultLog = StringTable.GetString2(-1716982320);
             }
         }
-        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Import, string.Empty, StringTable.GetString2(-1716967978), string.Empty, string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductCode, Application.ProductVersion, this.userName);
+        EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Import, string.Empty, StringTable.GetString2(-1716967978), string.Empty, string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, this.userName);
         this.isImporting = false;
         if (base.InvokeRequired)
         {
@@ -733,7 +733,7 @@ public sealed partial class ImportForm6 : XtraForm
         catch (Exception)
         {
         }
-        MessageBox.Show(this, StringTable.GetString2(-1716599685), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, StringTable.GetString2(-1716599685), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     /// <summary>
@@ -759,7 +759,7 @@ public sealed partial class ImportForm6 : XtraForm
         catch (Exception)
         {
         }
-        MessageBox.Show(this, StringTable.GetString2(-1716982758), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, StringTable.GetString2(-1716982758), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     private void startButton_Click(object sender, EventArgs e)

@@ -156,7 +156,7 @@ internal sealed partial class ImportProcessor
 
 		public void ShowMessage()
 		{
-			MessageBox.Show(State.Owner.ownerForm, Message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(State.Owner.ownerForm, Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 	}
 
@@ -184,7 +184,7 @@ internal sealed partial class ImportProcessor
 			ShowStep();
 			if (!ErrorMessage.Equals(string.Empty))
 			{
-				MessageBox.Show(Owner.ownerForm, ErrorMessage, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(Owner.ownerForm, ErrorMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -195,7 +195,7 @@ internal sealed partial class ImportProcessor
 
 		public void ShowResult()
 		{
-			MessageBox.Show(Owner.ownerForm, ResultMessage, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(Owner.ownerForm, ResultMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 	}
 
@@ -206,7 +206,7 @@ internal sealed partial class ImportProcessor
 
 		public void ShowError()
 		{
-			MessageBox.Show(Owner.ownerForm, ResultText, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MessageBox.Show(Owner.ownerForm, ResultText, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 	}
 

@@ -181,7 +181,7 @@ internal sealed partial class ImportRunner
         // The dialog is closed right after this, so the text is shown in a message box.
         public void ShowFeedback()
         {
-            MessageBox.Show(Importer.form, Feedback, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(Importer.form, Feedback, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
     }
 

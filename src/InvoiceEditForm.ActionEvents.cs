@@ -274,12 +274,12 @@ public sealed partial class InvoiceEditForm : XtraForm
 		decimal change = Convert.ToDecimal(changeEdit.EditValue);
 		if (customerLookUp.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1717069228), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1717069228), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			customerLookUp.Focus();
 		}
 		else if (change <= decimal.Zero)
 		{
-			MessageBox.Show(StringTable.GetString2(-1717069261), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1717069261), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 		else
 		{
@@ -594,11 +594,11 @@ public sealed partial class InvoiceEditForm : XtraForm
 		// the grid has lines, because it overwrites the header fields.
 		if (paymTypeMode == BeepPlayer.ViewMode.aeud)
 		{
-			MessageBox.Show(StringTable.GetString2(-1717049861), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1717049861), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 		else if (rows.Rows.Count > 0)
 		{
-			MessageBox.Show(StringTable.GetString2(-1717050033), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1717050033), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 		else
 		{
@@ -616,7 +616,7 @@ public sealed partial class InvoiceEditForm : XtraForm
 	{
 		if (codeEdit2.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1717050133), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1717050133), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 		else
 		{
@@ -638,7 +638,7 @@ public sealed partial class InvoiceEditForm : XtraForm
 		// added twice.
 		if (BeepPlayer.FindRowIndex(itemTable, StringTable.GetString2(-1717148736), reference) > -1)
 		{
-			MessageBox.Show(StringTable.GetString2(-1717050204), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1717050204), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 		else
 		{
@@ -756,7 +756,7 @@ public sealed partial class InvoiceEditForm : XtraForm
 		}
 		if (rows.Rows.Count > 0)
 		{
-			MessageBox.Show(StringTable.GetString2(-1717069121), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1717069121), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			customerLookUp.EditValue = lastCode;
 			e.Cancel = true;
 		}

@@ -499,7 +499,7 @@ public sealed partial class InvoiceEditForm : XtraForm
 
         if (formMode == BeepPlayer.EditMode.Editing || formMode == BeepPlayer.EditMode.Adding)
         {
-            DialogResult result = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), codeEdit.EditValue), AppInfo.abnd, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult result = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), codeEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
             if (result == DialogResult.Yes)
             {
@@ -545,7 +545,7 @@ public sealed partial class InvoiceEditForm : XtraForm
         // would leave prices and taxes computed for the previous customer.
         if (mitabla.Rows.Count > 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1717069121), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717069121), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
             return;
         }

@@ -88,7 +88,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             {
                 if (!isLoading)
                 {
-                    MessageBox.Show(data, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(data, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
 
                 rValue = 1;
@@ -97,7 +97,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             {
                 DialogResult result;
 
-                result = MessageBox.Show(data, AppInfo.Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                result = MessageBox.Show(data, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                 if (result == DialogResult.Yes)
                     rValue = 0;
                 else
@@ -723,7 +723,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         // The user is told about it, and the edit state is reverted.
         if (isSaving && !isLoading)
         {
-            MessageBox.Show(StringTable.GetString2(-1717067954), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1717067954), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             RevertEditState();
         }
     }

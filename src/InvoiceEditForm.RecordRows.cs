@@ -250,7 +250,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // Answering No leaves the edit state unchanged, so the user can keep editing. In a
             // state other than New, Edit or Modify, the message is empty but the prompt is still
             // shown.
-            if (MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
@@ -324,7 +324,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // not loading, so an internal save during loading leaves no update record.
             if (!isLoading)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Update, String.Empty, StringTable.GetString2(-1717069813), String.Empty, recordKey, EmptyMarker.AuditSeverity.Normal, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, SelectedCode);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Update, String.Empty, StringTable.GetString2(-1717069813), String.Empty, recordKey, EmptyMarker.AuditSeverity.Normal, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SelectedCode);
             }
 
             CloseMatchingForms();
@@ -404,7 +404,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
       if (formMode == BeepPlayer.EditMode.Edit || formMode == BeepPlayer.EditMode.New)
         {
-            MessageBox.Show(String.Format(StringTable.GetString2(-1716757242), codeEdit.EditValue), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(String.Format(StringTable.GetString2(-1716757242), codeEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
         formMode = BeepPlayer.EditMode.New;
@@ -469,7 +469,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), itemCode), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), itemCode), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             detailView.DeleteRow(rowHandle);
             // The handle that was just deleted is selected again, which moves the selection to the
@@ -562,13 +562,13 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
         if (itemCode.Equals(String.Empty))
         {
-            MessageBox.Show( string.Format( StringTable.GetString2(-1717075810) ), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show( string.Format( StringTable.GetString2(-1717075810) ), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
         if (lineType.Equals(StringTable.GetString2(-1716767579)))
         {
-            MessageBox.Show( string.Format( StringTable.GetString2(-1717075869) ), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show( string.Format( StringTable.GetString2(-1717075869) ), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 

@@ -54,7 +54,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         if (code.Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716758850);
-            MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             codeEdit.Focus();
             // Writes the trimmed value back so the field no longer shows whitespace-only text.
             codeEdit.EditValue = code;
@@ -64,7 +64,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         if (dateEdit.EditValue == null)
         {
             message = StringTable.GetString2(-1716758887);
-            MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             dateEdit.Focus();
             return result;
         }
@@ -73,7 +73,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         if (Convert.ToString(customerLookUp.EditValue).Trim().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1717062661);
-            MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             customerLookUp.Focus();
             return result;
         }
@@ -81,7 +81,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         if (statusCombo.EditValue == null)
         {
             message = StringTable.GetString2(-1716760159);
-            MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             statusCombo.Focus();
             return result;
         }
@@ -92,13 +92,13 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         if (detailRows == null)
         {
             message = StringTable.GetString2(-1716746277);
-            MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return result;
         }
         if (detailRows.Rows.Count == 0)
         {
             message = StringTable.GetString2(-1716746277);
-            MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return result;
         }
 
@@ -110,7 +110,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             if (Math.Round(Convert.ToDecimal(discountEdit.EditValue), Settings2.DecimalPlaces) != Math.Round(Convert.ToDecimal(grossEdit.EditValue) + Convert.ToDecimal(creditEdit.EditValue) + Convert.ToDecimal(changeEdit.EditValue), Settings2.DecimalPlaces))
             {
                 message = StringTable.GetString2(-1717071732);
-                MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 detailButton.Focus();
                 return result;
             }
@@ -126,7 +126,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 resultMessage = message;
                 if (isLoading == false)
                 {
-                    MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     detailButton.Focus();
                 }
                 return result;
@@ -134,7 +134,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             if (Math.Round(Convert.ToDecimal(discountEdit.EditValue), Settings2.DecimalPlaces) != Math.Round(Convert.ToDecimal(grossEdit.EditValue) + Convert.ToDecimal(creditEdit.EditValue) + Convert.ToDecimal(changeEdit.EditValue), Settings2.DecimalPlaces))
             {
                 message = StringTable.GetString2(-1717071732);
-                MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 detailButton.Focus();
                 return result;
             }
@@ -156,7 +156,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                     if (categoryValid == false)
                     {
                         message = StringTable.GetString2(-1717062732) + categoryComboBox.EditValue.ToString() + StringTable.GetString2(-1717062794);
-                        MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return result;
                     }
                 }
@@ -168,7 +168,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 if (categoryValid == false)
                 {
                     message = StringTable.GetString2(-1717062732) + categoryComboBox.EditValue.ToString() + StringTable.GetString2(-1717062794);
-                    MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return result;
                 }
             }
@@ -187,7 +187,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         if (Convert.ToDecimal(discountEdit.EditValue) < 0)
         {
             message = StringTable.GetString2(-1717062803);
-            MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return result;
         }
 
@@ -213,7 +213,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             if (!string.IsNullOrEmpty(unpostedItem))
             {
                 message = StringTable.GetString2(-1717070975) + unpostedItem + StringTable.GetString2(-1717070992);
-                MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return result;
             }
         }
@@ -250,7 +250,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             if (status == 1)
             {
                 message = string.Format(StringTable.GetString2(-1716760264), code);
-                MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 codeEdit.Focus();
                 return result;
             }
@@ -258,7 +258,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             if (status == 1)
             {
                 message = string.Format(StringTable.GetString2(-1716760264), code);
-                MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 codeEdit.Focus();
                 return result;
             }
@@ -287,7 +287,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                     resultMessage = message;
                     if (showMessage == true)
                     {
-                        MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     return result;
                 }
@@ -299,7 +299,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 resultMessage = message;
                 if (showMessage == true)
                 {
-                    MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 return result;
             }
@@ -552,7 +552,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                     // execute.
                     EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, companyCode, StringTable.GetString2(-1717071105), string.Empty, code,
                         EmptyMarker.AuditSeverity.Normal, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope,
-                        DateTime.Now, AppInfo.HostName, Application.ProductVersion, SelectedCode);
+                        DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SelectedCode);
                 }
 
                 // These fields become the saved baseline. The next edit compares against them to
@@ -579,7 +579,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                             message += periodNotice;
                         }
                     }
-                    MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
                 // After a successful add the form switches to view mode. CloseMatchingForms runs
@@ -626,7 +626,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 resultMessage = message;
                 if (isLoading == false)
                 {
-                    MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     codeEdit.Focus();
                 }
                 return result;
@@ -638,7 +638,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             if (status == 0)
             {
                 message = string.Format(StringTable.GetString2(-1716759656), recordCode);
-                MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 formMode = BeepPlayer.EditMode.ReadOnly;
                 ApplyModeState();
                 return result;
@@ -652,7 +652,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 if (status == 1)
                 {
                     message = string.Format(StringTable.GetString2(-1716760264), code);
-                    MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     codeEdit.Focus();
                     return result;
                 }
@@ -660,14 +660,14 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 if (status == 1)
                 {
                     message = string.Format(StringTable.GetString2(-1716760264), code);
-                    MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     codeEdit.Focus();
                     return result;
                 }
                 if (BeepPlayer.HasRows(detailRows))
                 {
                     message = string.Format(StringTable.GetString2(-1717059717), code);
-                    MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     codeEdit.Focus();
                     codeEdit.Text = recordCode;
                     return result;
@@ -687,7 +687,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                     resultMessage = message;
                     if (showMessage == true)
                     {
-                        MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     return result;
                 }
@@ -699,7 +699,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 resultMessage = message;
                 if (showMessage == true)
                 {
-                    MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 return result;
             }
@@ -1179,7 +1179,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                 {
                     EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, companyCode, StringTable.GetString2(-1717068321), string.Empty, code,
                         EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope,
-                        DateTime.Now, AppInfo.HostName, Application.ProductVersion, SelectedCode);
+                        DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SelectedCode);
                 }
 
                 #endregion
@@ -1204,7 +1204,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
                             message += periodNotice;
                         }
                     }
-                    MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
                 formMode = BeepPlayer.EditMode.View;

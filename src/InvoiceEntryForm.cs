@@ -400,7 +400,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		if (!hasCurrency)
 		{
 			message = StringTable.GetString2(-1717062732) + System.Convert.ToString(cboCurrency.EditValue) + StringTable.GetString2(-1717062794);
-			MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
 		// A zero difference would post neither the plus nor the minus branch, so it is refused
@@ -408,7 +408,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		if (actualValue == systemValue)
 		{
 			message = string.Format(StringTable.GetString2(-1717490300));
-			MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			txtActualValue.Focus();
 			return;
 		}
@@ -500,7 +500,7 @@ public sealed class InvoiceEntryForm : XtraForm
 				_lineNumber = 0;
 				if (saveResult == 0)
 				{
-					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Post, string.Empty, StringTable.GetString2(-1717490389), entryId, string.Empty, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, off);
+					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Post, string.Empty, StringTable.GetString2(-1717490389), entryId, string.Empty, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, off);
 					_mode = BeepPlayer.EditMode.View;
 					ApplyMode();
 					message = string.Format(StringTable.GetString2(-1717490419));
@@ -514,7 +514,7 @@ public sealed class InvoiceEntryForm : XtraForm
 							message += warning;
 						}
 					}
-					MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					ResetForm();
 					txtCode.Focus();
 					return;
@@ -528,7 +528,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		else
 		{
 			message = string.Format(StringTable.GetString2(-1717487674));
-			MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 	}
 	
@@ -908,12 +908,12 @@ public sealed class InvoiceEntryForm : XtraForm
 		{
 			if (!askToContinue)
 			{
-				MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				result = 1;
 			}
 			else
 			{
-				if (MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+				if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
 				{
 					result = 0;
 				}
@@ -1214,12 +1214,12 @@ public sealed class InvoiceEntryForm : XtraForm
 		}
 		if (code.Equals(string.Empty))
 		{
-			MessageBox.Show(string.Format(StringTable.GetString2(-1717075810)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.GetString2(-1717075810)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		if (itemType.Equals(StringTable.GetString2(-1716767579)))
 		{
-			MessageBox.Show(string.Format(StringTable.GetString2(-1717075869)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.GetString2(-1717075869)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		quantity = 0m;
@@ -1302,7 +1302,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		}
 		else
 		{
-			MessageBox.Show(string.Format(StringTable.GetString2(-1717517907)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.GetString2(-1717517907)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 	}
 	
@@ -1326,7 +1326,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		}
 		if (_mode == BeepPlayer.EditMode.Edit || _mode == BeepPlayer.EditMode.New)
 		{
-			DialogResult answer = MessageBox.Show(StringTable.GetString2(-1717517981), AppInfo.abnd, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+			DialogResult answer = MessageBox.Show(StringTable.GetString2(-1717517981), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 			if (answer == DialogResult.Yes)
 			{
 				Save();
@@ -1466,7 +1466,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		
 		if (_mode == BeepPlayer.EditMode.Edit || _mode == BeepPlayer.EditMode.New)
 		{
-			DialogResult answer = MessageBox.Show(StringTable.GetString2(-1717517981), AppInfo.abnd, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+			DialogResult answer = MessageBox.Show(StringTable.GetString2(-1717517981), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 			if (answer == DialogResult.Yes)
 			{
 				Save();
@@ -1489,7 +1489,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		
 		if (_mode == BeepPlayer.EditMode.Edit || _mode == BeepPlayer.EditMode.New)
 		{
-			DialogResult answer = MessageBox.Show(StringTable.GetString2(-1717517981), AppInfo.abnd, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+			DialogResult answer = MessageBox.Show(StringTable.GetString2(-1717517981), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 			if (answer == DialogResult.Yes)
 			{
 				Save();
@@ -1580,7 +1580,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		}
 		if (showMessage)
 		{
-			MessageBox.Show(StringTable.GetString2(-1717488075), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1717488075), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 		btnDistribute.Enabled = false;
 	}
@@ -1612,7 +1612,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		{
 			if (cost <= 0m)
 			{
-				if (MessageBox.Show(StringTable.GetString2(-1717075132) + itemCode + StringTable.GetString2(-1717075151), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+				if (MessageBox.Show(StringTable.GetString2(-1717075132) + itemCode + StringTable.GetString2(-1717075151), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
 				{
 					System.Windows.Forms.SendKeys.Send(StringTable.GetString2(-1716734152));
 					txtCode.Text = _lastCode;
@@ -1648,7 +1648,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		}
 		if (showMessage)
 		{
-			MessageBox.Show(StringTable.GetString2(-1717549613), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1717549613), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 		btnDistribute.Enabled = false;
 	}
@@ -1698,7 +1698,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		
 		if (System.Convert.ToString(cboCurrency.EditValue).Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1717517267), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1717517267), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			cboCurrency.Focus();
 			return;
 		}

@@ -205,7 +205,7 @@ public sealed class ItemEditForm : XtraForm
 		string errors = string.Empty;
 		if (codeEdit.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716745886), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1716745886), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			codeEdit.Focus();
 			return;
 		}
@@ -213,7 +213,7 @@ public sealed class ItemEditForm : XtraForm
 		// values with 1.
 		if (Convert.ToDecimal(rateEdit.EditValue) == decimal.Zero)
 		{
-			MessageBox.Show(StringTable.GetString2(-1716539522), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1716539522), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			rateEdit.Focus();
 			return;
 		}
@@ -221,28 +221,28 @@ public sealed class ItemEditForm : XtraForm
 		// checks run in the order account1 to account4 and stop at the first empty one.
 		if (account1Lookup.EditValue.ToString().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716539567), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1716539567), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			tabControl.SelectedTabPage = accountsTab;
 			account1Lookup.Focus();
 			return;
 		}
 		if (account2Lookup.EditValue.ToString().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716539613), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1716539613), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			tabControl.SelectedTabPage = accountsTab;
 			account2Lookup.Focus();
 			return;
 		}
 		if (account3Lookup.EditValue.ToString().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716539660), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1716539660), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			tabControl.SelectedTabPage = accountsTab;
 			account3Lookup.Focus();
 			return;
 		}
 		if (account4Lookup.EditValue.ToString().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716539700), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1716539700), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			tabControl.SelectedTabPage = accountsTab;
 			account4Lookup.Focus();
 			return;
@@ -276,7 +276,7 @@ public sealed class ItemEditForm : XtraForm
 			{
 				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Currency, codeEdit.EditValue.ToString(), StringTable.GetString2(-1716540269), EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion);
 				RefreshListForms();
-				MessageBox.Show(string.Format(StringTable.GetString2(-1716539771), codeEdit.Text), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(string.Format(StringTable.GetString2(-1716539771), codeEdit.Text), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// After an insert the form is reset for the next entry, while an edit keeps the
 				// values on screen.
 				ClearFields();
@@ -315,7 +315,7 @@ public sealed class ItemEditForm : XtraForm
 			{
 				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Currency, codeEdit.EditValue.ToString(), StringTable.GetString2(-1716540275), EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion);
 				RefreshListForms();
-				MessageBox.Show(string.Format(StringTable.GetString2(-1716539771), codeEdit.Text), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(string.Format(StringTable.GetString2(-1716539771), codeEdit.Text), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// After a successful update the new code becomes the key for the next save, so
 				// saving twice does not miss the row.
 				originalCode = codeEdit.Text;

@@ -491,49 +491,49 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
     {
         if (this.nameEdit.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717478364), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1717478364), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             this.nameEdit.Focus();
             return;
         }
         if (this.titleEdit.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717478397), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1717478397), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             this.titleEdit.Focus();
             return;
         }
         if (this.subtitleEdit.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717477404), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1717477404), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             this.subtitleEdit.Focus();
             return;
         }
         if (this.tagEdit.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717477437), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1717477437), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             this.tagEdit.Focus();
             return;
         }
         if (this.nameKey.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716537773), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716537773), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             this.nameEdit.Focus();
             return;
         }
         if (this.tagKey.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716537816), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716537816), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             this.tagEdit.Focus();
             return;
         }
         if (this.codeKey.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716538901), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716538901), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             this.primaryCodeEdit.Focus();
             return;
         }
         if (this.secondaryCodeKey.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716538972), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716538972), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             this.secondaryCodeEdit.Focus();
             return;
         }

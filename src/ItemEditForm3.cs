@@ -73,7 +73,7 @@ public sealed class ItemEditForm3 : XtraForm
 		string name = Convert.ToString(nameEdit.EditValue).Trim();
 		if (name.Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716605854), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716605854), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			nameEdit.Focus();
 			return;
 		}
@@ -98,11 +98,11 @@ public sealed class ItemEditForm3 : XtraForm
 		}
 		if (editMode == BeepPlayer.EditMode.Edit)
 		{
-			EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, name, StringTable.GetString2(-1716541266), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, ExtraInfo);
+			EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, name, StringTable.GetString2(-1716541266), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, ExtraInfo);
 		}
 		else
 		{
-			EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, name, StringTable.GetString2(-1716541258), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, ExtraInfo);
+			EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, name, StringTable.GetString2(-1716541258), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, ExtraInfo);
 		}
 		RefreshListForms();
 		Close();

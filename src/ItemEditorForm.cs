@@ -235,26 +235,26 @@ public sealed class ItemEditorForm : XtraForm {
         }
 
         if (MaHangCM.Equals(string.Empty)) {
-            MessageBox.Show(string.Format("Xin hãy chọn mã hàng", new object[0]), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format("Xin hãy chọn mã hàng", new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             ((Control)this.availableListBox).Focus();
             return;
         }
         if (BeepPlayer.isInList(selectedListBox, MaHangCM)) {
-            MessageBox.Show(string.Format("Mã hàng Mã hàng này đã có." + Environment.NewLine + "Xin hãy chọn mã hàng khác", new object[0]), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format("Mã hàng Mã hàng này đã có." + Environment.NewLine + "Xin hãy chọn mã hàng khác", new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             ((Control)this.availableListBox).Focus();
             return;
         }
         // Also rejects a code that the table already holds for this payment type, even if it is
         // not in the list.
         if (BeepPlayer.SearchValueInDataTableTwoColumns(saleDiscountItems, "MaHang", "LoaiThanhToan", MaHangCM, ((Control)this.paymentTypeLabel).Text)) {
-            MessageBox.Show(string.Format("Mã hàng Mã hàng này đã có." + Environment.NewLine + "Xin hãy chọn mã hàng khác", new object[0]), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format("Mã hàng Mã hàng này đã có." + Environment.NewLine + "Xin hãy chọn mã hàng khác", new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             ((Control)this.availableListBox).Focus();
             return;
         }
         // The limit is checked before adding, so the list never grows past soLuong. With soLuong 2
         // and two picks, a third is refused.
         if (this.soLuong <= (decimal)selectedListBox.Items.Count) {
-            MessageBox.Show(string.Format("Không được nhận nhiều hơn số lượng hàng được tặng" + Environment.NewLine + "Bạn có thể hoàn tất việc chọn hàng mã hàng tặng của bạn", new object[0]), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format("Không được nhận nhiều hơn số lượng hàng được tặng" + Environment.NewLine + "Bạn có thể hoàn tất việc chọn hàng mã hàng tặng của bạn", new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             ((Control)this.okButton).Focus();
             return;
         }
@@ -436,19 +436,19 @@ public sealed class ItemEditorForm : XtraForm {
             return;
         }
         MaHangIn = this.selectedListBox.SelectedItem.ToString();
-        if (MessageBox.Show(string.Format("Bạn muốn bỏ chọn\nHàng '{0}'", MaHangIn), AppInfo.AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
+        if (MessageBox.Show(string.Format("Bạn muốn bỏ chọn\nHàng '{0}'", MaHangIn), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
             if (MaHangIn.Equals(string.Empty)) {
-                MessageBox.Show(string.Format("Xin hãy chọn mã hàng", new object[0]), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(string.Format("Xin hãy chọn mã hàng", new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 ((Control)this.selectedListBox).Focus();
                 return;
             }
             if (BeepPlayer.isInList(availableListBox, MaHangIn)) {
-                MessageBox.Show(string.Format("Mã hàng Mã hàng này đã có." + Environment.NewLine + "Xin hãy chọn mã hàng khác", new object[0]), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(string.Format("Mã hàng Mã hàng này đã có." + Environment.NewLine + "Xin hãy chọn mã hàng khác", new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 ((Control)this.selectedListBox).Focus();
                 return;
             }
             if (BeepPlayer.SearchValueInDataTableTwoColumns(saleDiscountItemGetted, "MaHang", "LoaiThanhToan", MaHangIn, ((Control)this.paymentTypeLabel).Text)) {
-                MessageBox.Show(string.Format("Mã hàng Mã hàng này đã có." + Environment.NewLine + "Xin hãy chọn mã hàng khác", new object[0]), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(string.Format("Mã hàng Mã hàng này đã có." + Environment.NewLine + "Xin hãy chọn mã hàng khác", new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 ((Control)this.selectedListBox).Focus();
                 return;
             }
@@ -496,7 +496,7 @@ public sealed class ItemEditorForm : XtraForm {
             return;
         }
         if (!BeepPlayer.isInList(availableListBox, Maa)) {
-            MessageBox.Show(string.Format("Mã hàng này không có." + Environment.NewLine + "Xin hãy chọn mã hàng chính khác", new object[0]), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format("Mã hàng này không có." + Environment.NewLine + "Xin hãy chọn mã hàng chính khác", new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             this.codeTextEdit.EditValue = string.Empty;
             ((Control)this.codeTextEdit).Focus();
             return;

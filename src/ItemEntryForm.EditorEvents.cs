@@ -661,7 +661,7 @@ public sealed partial class ItemEntryForm : XtraForm
     {
         if ((editMode == BeepPlayer.EditMode.Edit) || (editMode == BeepPlayer.EditMode.New))
         {
-            var result = MessageBox.Show(string.Format(StringTable.GetString2(-1716722519), codeTextEdit.Text), AppInfo.abnd, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            var result = MessageBox.Show(string.Format(StringTable.GetString2(-1716722519), codeTextEdit.Text), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (result == DialogResult.Yes)
             {
                 SaveRecord();
@@ -928,7 +928,7 @@ public sealed partial class ItemEntryForm : XtraForm
             nameItem = BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]);
             if (num <= 0M)
             {
-                MessageBox.Show(string.Format(StringTable.GetString2(-1716604494), nameItem), AppInfo.abnd, MessageBoxButtons.OK,
+                MessageBox.Show(string.Format(StringTable.GetString2(-1716604494), nameItem), AppInfo.ApplicationName, MessageBoxButtons.OK,
                     MessageBoxIcon.Exclamation);
                 return;
             }
@@ -947,7 +947,7 @@ public sealed partial class ItemEntryForm : XtraForm
         // After the loop, nameItem holds the name of the last row scanned, not of the row that set
         // the ratio.
         if (MessageBox.Show(StringTable.GetString2(-1716602638) + nameItem + StringTable.GetString2(-1716602663) + num6.ToString(StringTable.GetString2(-1716767579) + Settings2.DecimalPlaces) + StringTable.GetString2(-1716602773),
-                AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.No)
+                AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.No)
         {
             return;
         }

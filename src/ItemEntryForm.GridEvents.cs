@@ -37,7 +37,7 @@ public sealed partial class ItemEntryForm : XtraForm
         if (groupCode.Trim().Equals(string.Empty))
         {
             e.Valid = false;
-            MessageBox.Show(StringTable.GetString2(-1716601571), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716601571), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
     }
@@ -58,10 +58,10 @@ public sealed partial class ItemEntryForm : XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601627)), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601627)), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             try
             {
@@ -71,13 +71,13 @@ public sealed partial class ItemEntryForm : XtraForm
                 // removed whatever result comes back, and is kept only if an exception is thrown.
                 if (pricingService.Execute() == 0)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.VanInven, codeTextEdit.Text, StringTable.GetString2(-1716601710), EmptyMarker.AuditSeverity.Khac, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, StatusMessage);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.VanInven, codeTextEdit.Text, StringTable.GetString2(-1716601710), EmptyMarker.AuditSeverity.Khac, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, StatusMessage);
                 }
                 itemsGridView.DeleteRow(rowHandle);
             }
             catch (System.Exception ex)
             {
-                MessageBox.Show(string.Format(StringTable.GetString2(-1716755915), ex.Message), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1716755915), ex.Message), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         // Runs even when the user answers No or the delete fails.
@@ -283,10 +283,10 @@ public sealed partial class ItemEntryForm : XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715)), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715)), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             paymentsGridView.DeleteRow(rowHandle);
         }
@@ -507,7 +507,7 @@ public sealed partial class ItemEntryForm : XtraForm
         // An empty key means no row was selected, the mode is not one of the three handled ones,
         // or a lookup threw. In each case the method leaves without asking the question.
         if (key.Equals(string.Empty)) return;
-        if (MessageBox.Show(question, AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(question, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }

@@ -39,7 +39,7 @@ public sealed partial class ItemEntryForm : XtraForm
 	{
 		if (Settings2.NoteBeta.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716602843), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716602843), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 	}
 	
@@ -771,11 +771,11 @@ public sealed partial class ItemEntryForm : XtraForm
 		}
 		catch (Exception)
 		{
-			MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		// Deletes only on Yes, but totals are refreshed either way.
-		if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715)), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+		if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715)), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 		{
 			creditGridView.DeleteRow(untbl);
 		}
@@ -792,10 +792,10 @@ public sealed partial class ItemEntryForm : XtraForm
 		}
 		catch (Exception)
 		{
-			MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
-		if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715)), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+		if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715)), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 		{
 			balanceGridView.DeleteRow(untbl);
 		}

@@ -694,7 +694,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
     private void HandleDeleteClick(object sender, EventArgs e)
     {
         //保存
-        if (MessageBox.Show(string.Format("你确认要保存吗?" , new object[0]), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(string.Format("你确认要保存吗?" , new object[0]), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }

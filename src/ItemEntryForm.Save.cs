@@ -42,7 +42,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         if (codeTextEdit.Text.Trim().Equals(String.Empty))
         {
             message = StringTable.GetString2(-1716603035);
-            MessageBox.Show(message, AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             mainTabs.SelectedTabPage = pagesTab;
             codeTextEdit.Focus();
             return;
@@ -55,7 +55,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         if (nameTextEdit.Text.Trim().Equals(String.Empty))
         {
             message = StringTable.GetString2(-1716603045);
-            MessageBox.Show(message, AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             mainTabs.SelectedTabPage = pagesTab;
             nameTextEdit.Focus();
             return;
@@ -68,7 +68,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         if (categoryComboBox.Text.Trim().Equals(String.Empty))
         {
             message = StringTable.GetString2(-1716603087);
-            MessageBox.Show(message, AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             mainTabs.SelectedTabPage = pagesTab;
             categoryComboBox.Focus();
             return;
@@ -81,7 +81,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         if (LookUpSeven.EditValue.Equals(String.Empty))
         {
             message = StringTable.GetString2(-1716603119);
-            MessageBox.Show(message, AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             mainTabs.SelectedTabPage = attachmentsTab;
             LookUpSeven.Focus();
             return;
@@ -94,7 +94,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         if (LookUpThree.EditValue.ToString().Equals(String.Empty))
         {
             message = StringTable.GetString2(-1716603149);
-            MessageBox.Show(message, AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             mainTabs.SelectedTabPage = attachmentsTab;
             LookUpThree.Focus();
             return;
@@ -106,7 +106,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         if (LookUpTwo.EditValue.ToString().Equals(String.Empty))
         {
             message = StringTable.GetString2(-1716603170);
-            MessageBox.Show(message, AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             mainTabs.SelectedTabPage = attachmentsTab;
             LookUpTwo.Focus();
             return;
@@ -116,7 +116,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         if (LookUpOne.EditValue.ToString().Equals(String.Empty))
         {
             message = StringTable.GetString2(-1716603207);
-            MessageBox.Show(message, AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             mainTabs.SelectedTabPage = attachmentsTab;
             LookUpOne.Focus();
             return;
@@ -125,7 +125,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         if (LookUpFive.EditValue.ToString().Equals(String.Empty))
         {
             message = StringTable.GetString2(-1716603249);
-            MessageBox.Show(message, AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             mainTabs.SelectedTabPage = attachmentsTab;
             LookUpFive.Focus();
             return;
@@ -134,7 +134,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         if (LookUpSix.EditValue.ToString().Equals(String.Empty))
         {
             message = StringTable.GetString2(-1716603310);
-            MessageBox.Show(message, AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             mainTabs.SelectedTabPage = attachmentsTab;
             LookUpSix.Focus();
             return;
@@ -143,7 +143,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         if (LookUpFour.EditValue.ToString().Equals(String.Empty))
         {
             message = StringTable.GetString2(-1716603355);
-            MessageBox.Show(message, AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             mainTabs.SelectedTabPage = attachmentsTab;
             LookUpFour.Focus();
             return;
@@ -156,7 +156,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         if (currencyComboBox.Text.Trim().Equals(String.Empty))
         {
             message = StringTable.GetString2(-1716603380);
-            MessageBox.Show(message, AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             currencyComboBox.Focus();
             return;
         }
@@ -187,7 +187,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         if (statusCombo.Text.Trim().Equals(String.Empty))
         {
             message = StringTable.GetString2(-1716604435);
-            MessageBox.Show(message, AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             // The focus target follows the same mode split as the copy above. In the copied modes
             // the operator has to fix the summary control on pagesTab, because statusCombo was
@@ -230,7 +230,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             // "B" the text "A, B, " would become "A, B".
             pendingNames = pendingNames.Substring(0, pendingNames.Length - 2);
             message = String.Format(StringTable.GetString2(-1716604494), pendingNames);
-            MessageBox.Show(message, AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             mainTabs.SelectedTabPage = TabGrid;
             return;
         }
@@ -246,7 +246,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             if (pricingService.CheckExists(configKey, StringTable.GetString2(-1716729436), codeTextEdit.Text) == 1)
             {
                 String existsMessage = String.Format(StringTable.GetString2(-1716604559), codeTextEdit.Text);
-                MessageBox.Show(existsMessage, AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(existsMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             #endregion
@@ -609,7 +609,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                     // matches the record under its new code.
                     currentCode = codeTextEdit.Text.Trim();
                     message = String.Format(StringTable.GetString2(-1716604905), codeTextEdit.Text);
-                    MessageBox.Show(message, AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     LoadRecord(currentCode);
                     CloseOpenListForms();
                     return;

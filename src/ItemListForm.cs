@@ -134,7 +134,7 @@ public sealed class ItemListForm : XtraForm
 							database.AddParameter(descriptionField, description);
 						if (database.Execute() == 0)
 						{
-							EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, newValue.ToString(), StringTable.GetString2(-1716541258), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion);
+							EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, newValue.ToString(), StringTable.GetString2(-1716541258), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion);
 						}
 					}
 				}
@@ -145,7 +145,7 @@ public sealed class ItemListForm : XtraForm
 					database.AddCondition(nameField, StringTable.GetString2(-1716768230), originalName, string.Empty);
 					if (database.Execute() == 0)
 					{
-						EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, newValue.ToString(), StringTable.GetString2(-1716541266), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion);
+						EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, newValue.ToString(), StringTable.GetString2(-1716541266), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion);
 					}
 				}
 				// The hidden original-name cell is brought up to date after the save. The next
@@ -165,7 +165,7 @@ public sealed class ItemListForm : XtraForm
 			database.AddCondition(nameField, StringTable.GetString2(-1716768230), originalName, string.Empty);
 			if (database.Execute() == 0)
 			{
-				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, newValue.ToString(), StringTable.GetString2(-1716541266), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, newValue.ToString(), StringTable.GetString2(-1716541266), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion);
 			}
 		}
 	}
@@ -185,7 +185,7 @@ public sealed class ItemListForm : XtraForm
 		if (name.Trim().Equals(string.Empty))
 		{
 			e.Valid = false;
-			MessageBox.Show(StringTable.GetString2(-1716605854), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716605854), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 	}
@@ -234,7 +234,7 @@ public sealed class ItemListForm : XtraForm
 		}
 		catch (Exception)
 		{
-			MessageBox.Show(StringTable.GetString2(-1716742821), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716742821), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		new ItemEditForm3(name)
@@ -254,7 +254,7 @@ public sealed class ItemListForm : XtraForm
 		}
 		string text = string.Empty;
 		int num = 0;
-		if (MessageBox.Show(string.Format(StringTable.GetString2(-1716605898), text), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+		if (MessageBox.Show(string.Format(StringTable.GetString2(-1716605898), text), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 		{
 			return;
 		}
@@ -283,7 +283,7 @@ public sealed class ItemListForm : XtraForm
 		}
 		if (num == 0)
 		{
-			MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
@@ -299,7 +299,7 @@ public sealed class ItemListForm : XtraForm
 			database.AddCondition(nameField, StringTable.GetString2(-1716768230), name, string.Empty);
 			if (database.Execute() == 0)
 			{
-				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, name, StringTable.GetString2(-1716541288), EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, remark);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, name, StringTable.GetString2(-1716541288), EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, remark);
 			}
 			// Only a DataException makes this false. With any other status the row is still
 			// reported as deleted, but the audit entry is written only when the status is 0.

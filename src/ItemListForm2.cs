@@ -301,7 +301,7 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
                         if (dataAccess.Execute() == 0)
                         {
                             stored = true;
-                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.javaData, newValue.ToString(), StringTable.acho(-1716538822), EmptyMarker.AuditSeverity.insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.javaData, newValue.ToString(), StringTable.acho(-1716538822), EmptyMarker.AuditSeverity.insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                         }
                     }
                 }
@@ -317,7 +317,7 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
                         if (dataAccess.Execute() == 0)
                         {
                             stored = true;
-                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.javaData, newValue.ToString(), StringTable.acho(-1716538857), EmptyMarker.AuditSeverity.update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.javaData, newValue.ToString(), StringTable.acho(-1716538857), EmptyMarker.AuditSeverity.update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                         }
                     }
                 }
@@ -338,7 +338,7 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
                 // As with code edits, the audit entry is written only when the call returns 0.
                 if (dataAccess.Execute() == 0)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.javaData, newValue.ToString(), StringTable.acho(-1716538857), EmptyMarker.AuditSeverity.update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.javaData, newValue.ToString(), StringTable.acho(-1716538857), EmptyMarker.AuditSeverity.update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                 }
             }
         }
@@ -356,7 +356,7 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
         if (textCode.Trim().Equals(string.Empty))
         {
             e.Valid = false;
-            MessageBox.Show(StringTable.acho(-1716538874), AppInfo.abnd,
+            MessageBox.Show(StringTable.acho(-1716538874), AppInfo.ApplicationName,
                MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
@@ -405,11 +405,11 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception) 
         {
-            MessageBox.Show(StringTable.acho(-1716628947), AppInfo.abnd,
+            MessageBox.Show(StringTable.acho(-1716628947), AppInfo.ApplicationName,
                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }  
-        if (MessageBox.Show(string.Format(StringTable.acho(-1716535838), textCode), AppInfo.abnd,
+        if (MessageBox.Show(string.Format(StringTable.acho(-1716535838), textCode), AppInfo.ApplicationName,
             MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             try
@@ -420,7 +420,7 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
                 if (dataAccess.Execute() == 0)
                 {
                     // The audit entry is written only when the call returns 0.
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.javaData, textCode, StringTable.acho(-1716535883), EmptyMarker.AuditSeverity.delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.javaData, textCode, StringTable.acho(-1716535883), EmptyMarker.AuditSeverity.delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                     gridView.DeleteRow(rowHandle);
                 } 
                 // Reloads shared reference data so other screens see the deletion.
@@ -460,7 +460,7 @@ public sealed class ItemListForm2 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception) 
         {
-            MessageBox.Show(StringTable.acho(-1716742821), AppInfo.abnd,
+            MessageBox.Show(StringTable.acho(-1716742821), AppInfo.ApplicationName,
                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }

@@ -431,7 +431,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
                             _d.AddParameter(_NAMA_KELOMPOK, kelompok);
                         if (_d.Execute() == 0)
                         {
-                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis berhasil ditambahkan ...", EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.UserId, Application.ProductVersion);
+                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis berhasil ditambahkan ...", EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                         }
                     }
                 }
@@ -442,7 +442,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
                     _d.AddCondition(_KODE_PERKIRAAN, StringTable.GetString2(-1716768230), oldValue, string.Empty);
                     if (_d.Execute() == 0)
                     {
-                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis telah berhasil dirubah ...", EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.UserId, Application.ProductVersion);
+                        EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis telah berhasil dirubah ...", EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                     }
                 }
 
@@ -465,7 +465,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
                 _d.AddCondition(_KODE_PERKIRAAN, StringTable.GetString2(-1716768230), oldValue, string.Empty);
                 if (_d.Execute() == 0)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis telah berhasil dirubah ...", EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.UserId, Application.ProductVersion);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis telah berhasil dirubah ...", EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                 }
             }
         }
@@ -480,7 +480,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
                 _d.AddCondition(_KODE_PERKIRAAN, StringTable.GetString2(-1716768230), oldValue, string.Empty);
                 if (_d.Execute() == 0)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis telah berhasil dirubah ...", EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.UserId, Application.ProductVersion);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis telah berhasil dirubah ...", EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                 }
             }
         }
@@ -498,7 +498,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
             _d.Execute();
             if (_d.Execute() == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis telah berhasil dirubah ...", EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.UserId, Application.ProductVersion);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis telah berhasil dirubah ...", EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
             }
         }
     }
@@ -519,7 +519,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
         if (nama.Trim().Equals(string.Empty))
         {
             e.Valid = false;
-            MessageBox.Show(StringTable.GetString2(-1716628919), AppInfo.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716628919), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
 
         }
@@ -569,13 +569,13 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
         catch (Exception)
         {
             pesan = StringTable.GetString2(-1716628947);
-            MessageBox.Show(pesan, AppInfo.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(pesan, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
         pesan = string.Format("Hapus Rekening Otomatis {0} ?", selectedKode);
 
-        if (MessageBox.Show(pesan, AppInfo.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(pesan, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             try
             {
@@ -584,7 +584,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
 
                 if (_d.Execute() == 0)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Deletion, selectedKode, "Data transaksi Rekening Otomatis berhasil dihapus ...", EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.UserId, Application.ProductVersion);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Deletion, selectedKode, "Data transaksi Rekening Otomatis berhasil dihapus ...", EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                 }
 
                 // Removes the row from the grid directly, without reloading from the database.
@@ -673,7 +673,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.GetString2(-1716742821), AppInfo.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716742821), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 

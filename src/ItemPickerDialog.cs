@@ -75,7 +75,7 @@ public sealed class ItemPickerDialog : DevExpress.XtraEditors.XtraForm {
             key = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716773040)).ToString();
         }
         catch (System.Exception ) {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         // The key, result code and close happen only after a value was read, so a failed read

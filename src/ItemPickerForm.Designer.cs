@@ -49,7 +49,7 @@ public sealed partial class ItemPickerForm : DevExpress.XtraEditors.XtraForm {
             result = string.Join(StringTable.GetString2(-1716766670), parts);
         }
         confirmed = true;
-        System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717460432), new object[0]), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+        System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717460432), new object[0]), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
         base.Close();
     }
     protected override void Dispose(bool disposing) {

@@ -189,19 +189,19 @@ public sealed partial class ItemPickerForm2 : DevExpress.XtraEditors.XtraForm
         
         if (sSelect.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717466431)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717466431)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             lstSelectedItems.Focus();
             return;
         }
         if (BeepPlayer.isInList(lstAvailableItems, sSelect))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717466457)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717466457)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             lstSelectedItems.Focus();
             return;
         }
         if (BeepPlayer.SearchValueInDataTableTwoColumns(tblZF, StringTable.GetString2(-1717147871), StringTable.GetString2(-1716729436), sSelect, lblArtNr.Text))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717466555)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717466555)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             lstSelectedItems.Focus();
             return;
         }
@@ -210,7 +210,7 @@ public sealed partial class ItemPickerForm2 : DevExpress.XtraEditors.XtraForm
         // already assigned a fourth is refused.
         if (decMengeMax <= lstAvailableItems.Items.Count) 
         {
-        	MessageBox.Show(string.Format(StringTable.GetString2(-1717466583)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        	MessageBox.Show(string.Format(StringTable.GetString2(-1717466583)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         	cmdRemove.Focus();
             return;
         }
@@ -396,23 +396,23 @@ public sealed partial class ItemPickerForm2 : DevExpress.XtraEditors.XtraForm
 
         sSelect = lstAvailableItems.SelectedItem.ToString();
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1717463064), sSelect), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1717463064), sSelect), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             if (sSelect.Equals(string.Empty))
             {
-                MessageBox.Show(string.Format(StringTable.GetString2(-1717464673)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1717464673)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 lstAvailableItems.Focus();
                 return;
             }
             if (BeepPlayer.isInList(lstSelectedItems, sSelect))
             {
-                MessageBox.Show(string.Format(StringTable.GetString2(-1717466457)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1717466457)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 lstAvailableItems.Focus();
                 return;
             }
             if (BeepPlayer.SearchValueInDataTableTwoColumns(tblZFGewaehlt, StringTable.GetString2(-1717147871), StringTable.GetString2(-1716729436), sSelect, lblArtNr.Text))
             {
-                MessageBox.Show(string.Format(StringTable.GetString2(-1717466555)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1717466555)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 lstAvailableItems.Focus();
                 return;
             }
@@ -467,7 +467,7 @@ public sealed partial class ItemPickerForm2 : DevExpress.XtraEditors.XtraForm
         // shows a notice.
         if (!BeepPlayer.isInList(lstSelectedItems, sSearch))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717464696)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717464696)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             txtSearch.EditValue = String.Empty;
             txtSearch.Focus();
             return;

@@ -584,7 +584,7 @@ public sealed class ItemPickerForm4 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         EntryEditorForm form = new EntryEditorForm(dd);
@@ -614,11 +614,11 @@ public sealed class ItemPickerForm4 : DevExpress.XtraEditors.XtraForm
 
         if (this.gridView.GetSelectedRows().Length == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716549214), gqb), AppInfo.Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No) return;
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716549214), gqb), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No) return;
 
 
         // Rows are deleted one at a time by their key. A failure on one row is reported inside
@@ -631,7 +631,7 @@ public sealed class ItemPickerForm4 : DevExpress.XtraEditors.XtraForm
         }
         if (i == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -652,7 +652,7 @@ public sealed class ItemPickerForm4 : DevExpress.XtraEditors.XtraForm
             cConn.AddCondition(StringTable.GetString2(-1716776763), StringTable.GetString2(-1716768230), _id, string.Empty);
             if (cConn.Execute() == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Delete, _id, StringTable.GetString2(-1716549254), EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, _user);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Delete, _id, StringTable.GetString2(-1716549254), EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, _user);
             }
         }
         catch (DataException ex)
@@ -721,7 +721,7 @@ public sealed class ItemPickerForm4 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
         }
@@ -941,7 +941,7 @@ public sealed class ItemPickerForm4 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         ProductSearchForm form = new ProductSearchForm(dd);

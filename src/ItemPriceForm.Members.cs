@@ -253,7 +253,7 @@ public sealed partial class ItemPriceForm
 		if (name.Trim().Equals(string.Empty))
 		{
 			e.Valid = false;
-			MessageBox.Show(StringTable.GetString2(-1716601571), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716601571), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 	}
 

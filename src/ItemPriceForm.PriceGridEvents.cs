@@ -658,10 +658,10 @@ public sealed partial class ItemPriceForm : XtraForm
 		}
 		catch (Exception)
 		{
-			MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
-		if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715), new object[0]), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+		if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715), new object[0]), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 		{
 			this.itemGridView.DeleteRow(selectedRow);
 		}
@@ -679,10 +679,10 @@ public sealed partial class ItemPriceForm : XtraForm
 		}
 		catch (Exception)
 		{
-			MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
-		if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715), new object[0]), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+		if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715), new object[0]), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 		{
 			this.secondaryGridView.DeleteRow(selectedRow);
 		}

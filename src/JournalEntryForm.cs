@@ -257,12 +257,12 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
         // builder work is done.
         if (rows == null)
         {
-            MessageBox.Show(string.Format("mmm24546", new object[0]), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format("mmm24546", new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         if (rows.Rows.Count <= 0)
         {
-            MessageBox.Show(string.Format("mmm24546", new object[0]), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format("mmm24546", new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -369,7 +369,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
             if (result == 0)
             {
                 // The audit record carries the subject code of the last row processed only.
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.新建, string.Empty, StringTable.GetString2(-1717442919), string.Empty, subjectCode, EmptyMarker.AuditSeverity.凭证, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, this.operatorName);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.新建, string.Empty, StringTable.GetString2(-1717442919), string.Empty, subjectCode, EmptyMarker.AuditSeverity.凭证, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, this.operatorName);
                 // The session update runs only for credit and general vouchers in the 万
                 // application mode, and only for rows flagged as balance lines. Debit vouchers
                 // skip it.
@@ -402,7 +402,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
                         }
                         break;
                 }
-                MessageBox.Show(string.Format("mmmm34567", new object[0]), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(string.Format("mmmm34567", new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 // Back to browse mode before reloading, so the close and refresh prompts no longer
                 // fire for the saved rows.
                 this.XZBZ = BeepPlayer.EditMode.浏览;
@@ -423,7 +423,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
         this.reportData.Tables.Clear();
         if (this.resultTable == null)
         {
-            MessageBox.Show("mmm24857", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show("mmm24857", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         this.reportData.Tables.Add(this.resultTable);
@@ -527,7 +527,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
         // in the grid.
         if (this.XZBZ == BeepPlayer.EditMode.若不为空 || this.XZBZ == BeepPlayer.EditMode.为空)
         {
-            DialogResult dialogResult = MessageBox.Show(string.Format("mmm23457", new object[0]), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult dialogResult = MessageBox.Show(string.Format("mmm23457", new object[0]), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dialogResult == DialogResult.No)
             {
                 return;
@@ -561,7 +561,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
         // so only No closes it.
         if (this.XZBZ == BeepPlayer.EditMode.若不为空 || this.XZBZ == BeepPlayer.EditMode.若为空)
         {
-            DialogResult dialogResult = MessageBox.Show(string.Format("mmm12543", new object[0]), AppInfo.abnd, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult dialogResult = MessageBox.Show(string.Format("mmm12543", new object[0]), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (dialogResult == DialogResult.Yes)
             {
                 e.Cancel = true;
@@ -621,7 +621,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
         // Blocks the preview while the grid may not match the filters.
         if (this.queryStale)
         {
-            MessageBox.Show("打印使用的科目还处于未统计状态,请先统计打印汇总表!", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show("打印使用的科目还处于未统计状态,请先统计打印汇总表!", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.queryButton.Focus();
             return;
         }
@@ -632,7 +632,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
         }
         if (this.resultTable.Rows.Count <= 0)
         {
-            MessageBox.Show("mmm24457", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show("mmm24457", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         // The general voucher reuses the credit output name.
@@ -660,7 +660,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
         string rep = this.XZBL;
         if (this.queryStale)
         {
-            MessageBox.Show("打印使用的科目还处于未统计状态,请先统计打印汇总表!", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show("打印使用的科目还处于未统计状态,请先统计打印汇总表!", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.queryButton.Focus();
             return;
         }

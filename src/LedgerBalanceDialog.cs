@@ -171,7 +171,7 @@ public sealed class LedgerBalanceDialog : XtraForm
         // With no payment method, warn and stop before any query; the balance field stays unset.
         if (bayar_via.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716739560), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716739560), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         // Both amount expressions get the same customer filter, and parameters are bound by name,

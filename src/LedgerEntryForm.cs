@@ -578,7 +578,7 @@ public sealed class LedgerEntryForm : XtraForm
 		if (this.txtNumber.Text.Trim().Equals(string.Empty))
 		{
 			message = StringTable.GetString2(-1716758850);
-			MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			this.txtNumber.Focus();
 			this.txtNumber.EditValue = number;
 			return;
@@ -586,14 +586,14 @@ public sealed class LedgerEntryForm : XtraForm
 		if (this.dateEntry.EditValue == null)
 		{
 			message = StringTable.GetString2(-1716758887);
-			MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			this.dateEntry.Focus();
 			return;
 		}
 		if (this.lookupPartner.Text.Trim().Equals(string.Empty))
 		{
 			message = StringTable.GetString2(-1717062661);
-			MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			this.lookupPartner.Focus();
 			return;
 		}
@@ -602,14 +602,14 @@ public sealed class LedgerEntryForm : XtraForm
 		if (this.lookupAccount.EditValue.ToString().Equals(string.Empty))
 		{
 			message = StringTable.GetString2(-1716746248);
-			MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			this.lookupAccount.Focus();
 			return;
 		}
 		if (this.lookupAccount.Text.Trim().Equals(string.Empty))
 		{
 			message = StringTable.GetString2(-1716760159);
-			MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			this.txtCurrency.Focus();
 			return;
 		}
@@ -617,20 +617,20 @@ public sealed class LedgerEntryForm : XtraForm
 		if (dataTable == null)
 		{
 			message = StringTable.GetString2(-1717047392);
-			MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
 		if (dataTable.Rows.Count == 0)
 		{
 			message = StringTable.GetString2(-1717047392);
-			MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
 		// A zero total is allowed only after explicit confirmation. The default answer is No.
 		if (Convert.ToDecimal(this.txtTotal.EditValue) <= 0m)
 		{
 			message = StringTable.GetString2(-1717047416);
-			if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
+			if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
 			{
 				return;
 			}
@@ -651,7 +651,7 @@ public sealed class LedgerEntryForm : XtraForm
 		if (!string.IsNullOrEmpty(failure))
 		{
 			message = StringTable.GetString2(-1717070975) + failure + StringTable.GetString2(-1717047501);
-			MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
 		// Stays as the local time of the save unless a mode branch below replaces it.
@@ -682,7 +682,7 @@ public sealed class LedgerEntryForm : XtraForm
 				message = this.lookupService.BuildDueMessage(dataTable, entryDate, StringTable.GetString2(-1717151181));
 				if (message != string.Empty)
 				{
-					MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return;
 				}
 			}
@@ -699,7 +699,7 @@ public sealed class LedgerEntryForm : XtraForm
 			if (result == 1)
 			{
 				message = string.Format(StringTable.GetString2(-1716760264), number);
-				MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				this.txtNumber.Focus();
 				return;
 			}
@@ -707,7 +707,7 @@ public sealed class LedgerEntryForm : XtraForm
 			if (result == 1)
 			{
 				message = string.Format(StringTable.GetString2(-1716760264), number);
-				MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				this.txtNumber.Focus();
 				return;
 			}
@@ -826,7 +826,7 @@ public sealed class LedgerEntryForm : XtraForm
 				{
 					message += warning;
 				}
-				MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				this.mode = BeepPlayer.EditMode.Saved;
 				this.ApplyMode();
 				this.RefreshListForms();
@@ -866,7 +866,7 @@ public sealed class LedgerEntryForm : XtraForm
 				message = this.lookupService.BuildDueMessage(dataTable, entryDate, StringTable.GetString2(-1717151181));
 				if (message != string.Empty)
 				{
-					MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return;
 				}
 			}
@@ -874,7 +874,7 @@ public sealed class LedgerEntryForm : XtraForm
 			if (this.txtNumber.Text.Trim().ToUpper() == StringTable.GetString2(-1716760269))
 			{
 				message = string.Format(StringTable.GetString2(-1716759609), number);
-				MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				this.txtNumber.Focus();
 				return;
 			}
@@ -883,7 +883,7 @@ public sealed class LedgerEntryForm : XtraForm
 			if (result == 0)
 			{
 				message = string.Format(StringTable.GetString2(-1716759656), this.currentNumber);
-				MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				this.mode = BeepPlayer.EditMode.Cleared;
 				this.ApplyMode();
 				return;
@@ -895,7 +895,7 @@ public sealed class LedgerEntryForm : XtraForm
 				if (result == 1)
 				{
 					message = string.Format(StringTable.GetString2(-1716760264), number);
-					MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					this.txtNumber.Focus();
 					return;
 				}
@@ -903,7 +903,7 @@ public sealed class LedgerEntryForm : XtraForm
 				if (result == 1)
 				{
 					message = string.Format(StringTable.GetString2(-1716760264), number);
-					MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					this.txtNumber.Focus();
 					return;
 				}
@@ -912,7 +912,7 @@ public sealed class LedgerEntryForm : XtraForm
 			if (paymentType.Equals(StringTable.GetString2(-1716778079)) && this.chkPosted.Checked && this.originalTotal != Convert.ToDecimal(this.txtTotal.EditValue))
 			{
 				message = StringTable.GetString2(-1717047665);
-				MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
 			}
 			QueryBuilder2 query2 = new QueryBuilder2();
@@ -1151,7 +1151,7 @@ public sealed class LedgerEntryForm : XtraForm
 				{
 					message += warning;
 				}
-				MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				this.mode = BeepPlayer.EditMode.Saved;
 				this.ApplyMode();
 				this.RefreshListForms();
@@ -1498,7 +1498,7 @@ public sealed class LedgerEntryForm : XtraForm
 			{
 				message = string.Format(StringTable.GetString2(-1716630842), typedNumber);
 			}
-			if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+			if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 			{
 				return;
 			}
@@ -1649,7 +1649,7 @@ public sealed class LedgerEntryForm : XtraForm
 		// New is refused while there are unsaved changes. The user must save or discard first.
 		if (this.mode == BeepPlayer.EditMode.Edit || this.mode == BeepPlayer.EditMode.New)
 		{
-			MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), this.txtNumber.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
+			MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), this.txtNumber.EditValue), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Question);
 			return;
 		}
 		this.mode = BeepPlayer.EditMode.New;
@@ -1686,7 +1686,7 @@ public sealed class LedgerEntryForm : XtraForm
 		{
 			return;
 		}
-		if (MessageBox.Show(string.Format(StringTable.GetString2(-1717045995), document), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+		if (MessageBox.Show(string.Format(StringTable.GetString2(-1717045995), document), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 		{
 			this.gridViewDetails.DeleteRow(rowHandle);
 			// Keeps a nearby row selected after the delete so repeated deletes walk up the list.
@@ -1768,7 +1768,7 @@ public sealed class LedgerEntryForm : XtraForm
 			decimal remaining = Convert.ToDecimal(this.gridViewDetails.GetRowCellValue(rowHandle, StringTable.GetString2(-1717047318)));
 			if (entered > remaining)
 			{
-				MessageBox.Show(string.Concat(string.Concat(StringTable.GetString2(-1717046047) + StringTable.GetString2(-1717046088) + remaining.ToString(StringTable.GetString2(-1716767579) + Settings2.DecimalPlaces.ToString()) + StringTable.GetString2(-1716765719), StringTable.GetString2(-1717046126), entered.ToString(StringTable.GetString2(-1716767579) + Settings2.DecimalPlaces.ToString()), StringTable.GetString2(-1716765719)), StringTable.GetString2(-1717046134)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(string.Concat(string.Concat(StringTable.GetString2(-1717046047) + StringTable.GetString2(-1717046088) + remaining.ToString(StringTable.GetString2(-1716767579) + Settings2.DecimalPlaces.ToString()) + StringTable.GetString2(-1716765719), StringTable.GetString2(-1717046126), entered.ToString(StringTable.GetString2(-1716767579) + Settings2.DecimalPlaces.ToString()), StringTable.GetString2(-1716765719)), StringTable.GetString2(-1717046134)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				e.Value = remaining;
 			}
 		}
@@ -1778,7 +1778,7 @@ public sealed class LedgerEntryForm : XtraForm
 			decimal remaining = Convert.ToDecimal(this.gridViewDetails.GetRowCellValue(rowHandle, StringTable.GetString2(-1717047318)));
 			if (entered > remaining)
 			{
-				MessageBox.Show(string.Concat(string.Concat(StringTable.GetString2(-1717046195) + StringTable.GetString2(-1717046088) + remaining.ToString(StringTable.GetString2(-1716767579) + Settings2.DecimalPlaces.ToString()) + StringTable.GetString2(-1716765719), StringTable.GetString2(-1717046126), entered.ToString(StringTable.GetString2(-1716767579) + Settings2.DecimalPlaces.ToString()), StringTable.GetString2(-1716765719)), StringTable.GetString2(-1717046271)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(string.Concat(string.Concat(StringTable.GetString2(-1717046195) + StringTable.GetString2(-1717046088) + remaining.ToString(StringTable.GetString2(-1716767579) + Settings2.DecimalPlaces.ToString()) + StringTable.GetString2(-1716765719), StringTable.GetString2(-1717046126), entered.ToString(StringTable.GetString2(-1716767579) + Settings2.DecimalPlaces.ToString()), StringTable.GetString2(-1716765719)), StringTable.GetString2(-1717046271)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				e.Value = 0;
 			}
 		}
@@ -1793,7 +1793,7 @@ public sealed class LedgerEntryForm : XtraForm
 		// result can be seen.
 		if (this.mode == BeepPlayer.EditMode.Edit || this.mode == BeepPlayer.EditMode.New)
 		{
-			DialogResult dialogResult = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), this.txtNumber.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+			DialogResult dialogResult = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), this.txtNumber.EditValue), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 			if (dialogResult == DialogResult.Yes)
 			{
 				this.SaveEntry();
@@ -2113,7 +2113,7 @@ public sealed class LedgerEntryForm : XtraForm
 			decimal amount = 0m;
 			if (this.remainingTotal <= 0m)
 			{
-				MessageBox.Show(StringTable.GetString2(-1717053193), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(StringTable.GetString2(-1717053193), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 			ValueInputDialog dialog = new ValueInputDialog();
@@ -2138,7 +2138,7 @@ public sealed class LedgerEntryForm : XtraForm
 		{
 			if (this.remainingTotal <= 0m)
 			{
-				MessageBox.Show(StringTable.GetString2(-1717053193), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(StringTable.GetString2(-1717053193), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 			if (this.mode == BeepPlayer.EditMode.New)

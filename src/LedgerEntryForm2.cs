@@ -602,7 +602,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (txtNoAR.Text.Trim().Equals(string.Empty))
         {
             apzs = StringTable.GetString2(-1716758850);
-            MessageBox.Show(apzs, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(apzs, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             txtNoAR.Focus();
             txtNoAR.EditValue = noAR;
             return;
@@ -610,28 +610,28 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (deTgl.EditValue == null)
         {
             apzs = StringTable.GetString2(-1716758887);
-            MessageBox.Show(apzs, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(apzs, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             deTgl.Focus();
             return;
         }
         if (lkKontrak.Text.Trim().Equals(string.Empty))
         {
             apzs = StringTable.GetString2(-1717062661);
-            MessageBox.Show(apzs, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(apzs, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             lkKontrak.Focus();
             return;
         }
         if (lkKonsumen.EditValue.ToString().Equals(string.Empty))
         {
             apzs = StringTable.GetString2(-1716746248);
-            MessageBox.Show(apzs, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(apzs, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             lkKonsumen.Focus();
             return;
         }
         if (lkKonsumen.Text.Trim().Equals(string.Empty))
         {
             apzs = StringTable.GetString2(-1716760159);
-            MessageBox.Show(apzs, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(apzs, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             txtMataUang.Focus();
             return;
         }
@@ -640,13 +640,13 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (apzr == null)
         {
             apzs = StringTable.GetString2(-1717047392);
-            MessageBox.Show(apzs, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(apzs, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
         else if (apzr.Rows.Count == 0)
         {
             apzs = StringTable.GetString2(-1717047392);
-            MessageBox.Show(apzs, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(apzs, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
@@ -655,7 +655,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (System.Convert.ToDecimal(txtTotalBayar.EditValue) <= decimal.Zero)
         {
             apzs = StringTable.GetString2(-1717058702);
-            MessageBox.Show(apzs, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(apzs, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
@@ -672,7 +672,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                 if (!apbc)
                 {
                     apzs = StringTable.GetString2(-1717058765) + (lkKontrak.EditValue).ToString() + StringTable.GetString2(-1717062794);
-                    MessageBox.Show(apzs, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(apzs, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
             }
@@ -685,7 +685,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             if (!apbc)
             {
                 apzs = StringTable.GetString2(-1717058765) + (lkKontrak.EditValue).ToString() + StringTable.GetString2(-1717062794);
-                MessageBox.Show(apzs, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(apzs, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
         }
@@ -714,7 +714,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             if (result == 1)
             {
                 apzs = string.Format(StringTable.GetString2(-1716760264), noAR);
-                MessageBox.Show(apzs, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(apzs, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtNoAR.Focus();
                 return;
             }
@@ -722,7 +722,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             if (result == 1)
             {
                 apzs = string.Format(StringTable.GetString2(-1716760264), noAR);
-                MessageBox.Show(apzs, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(apzs, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtNoAR.Focus();
                 return;
             }
@@ -831,7 +831,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             if (result == 0)
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction.ArSettlement, _kp, StringTable.GetString2(-1717058869),
-                    string.Empty, noAR, EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, ApprovalReason);
+                    string.Empty, noAR, EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, ApprovalReason);
 
                 if (Settings2.aiom == Settings2.AppMode.Online)
                 {
@@ -853,7 +853,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                     apzs += warning;
                 }
 
-                MessageBox.Show(apzs, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(apzs, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 _mode = BeepPlayer.EditMode.View;
                 ApplyMode();
 
@@ -891,7 +891,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             if (txtNoAR.Text.Trim().ToUpper() == StringTable.GetString2(-1716760269))
             {
                 apzs = string.Format(StringTable.GetString2(-1716759609), noAR);
-                MessageBox.Show(apzs, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(apzs, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtNoAR.Focus();
                 return;
             }
@@ -902,7 +902,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             if (result == 0)
             {
                 apzs = string.Format(StringTable.GetString2(-1716759656), _p);
-                MessageBox.Show(apzs, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(apzs, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 _mode = BeepPlayer.EditMode.Empty;
                 ApplyMode();
                 return;
@@ -915,7 +915,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                 if (result == 1)
                 {
                     apzs = string.Format(StringTable.GetString2(-1716760264), noAR);
-                    MessageBox.Show(apzs, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(apzs, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     txtNoAR.Focus();
                     return;
                 }
@@ -923,7 +923,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                 if (result == 1)
                 {
                     apzs = string.Format(StringTable.GetString2(-1716760264), noAR);
-                    MessageBox.Show(apzs, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(apzs, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     txtNoAR.Focus();
                     return;
                 }
@@ -1107,7 +1107,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             if (result == 0)
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction.ArSettlement, _kp, StringTable.GetString2(-1717058922),
-                    string.Empty, noAR, EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, ApprovalReason);
+                    string.Empty, noAR, EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, ApprovalReason);
 
                 if (Settings2.aiom == Settings2.AppMode.Online)
                 {
@@ -1125,7 +1125,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
                     apzs += warning;
                 }
 
-                MessageBox.Show(apzs, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(apzs, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 _mode = BeepPlayer.EditMode.View;
                 ApplyMode();
 
@@ -1404,7 +1404,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             {
                 zak = string.Format(StringTable.GetString2(-1716630842), apbg);
             }
-            if (MessageBox.Show(zak, AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(zak, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
@@ -1462,7 +1462,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             if (zaj == 0)
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction.ArSettlement, _kp, StringTable.GetString2(-1717054131),
-                    string.Empty, apzr, EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, ApprovalReason);
+                    string.Empty, apzr, EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, ApprovalReason);
 
                 if (Settings2.aiom == Settings2.AppMode.Online)
                 {
@@ -1565,7 +1565,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (_mode == BeepPlayer.EditMode.Edit || _mode == BeepPlayer.EditMode.Add)
         {
             MessageBox.Show(String.Format(StringTable.GetString2(-1716757242),
-                txtNoAR.EditValue), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Question);
+                txtNoAR.EditValue), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
         ClearForm();
@@ -1608,7 +1608,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
             return;
         }
         if (MessageBox.Show(String.Format(StringTable.GetString2(-1717045995),
-            apbq), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) ==
+            apbq), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) ==
             DialogResult.Yes)
         {
             gridView1.DeleteRow(apbp);
@@ -1621,11 +1621,11 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (gridView1.GetSelectedRows().Length == 0)
         {
             MessageBox.Show(StringTable.GetString2(-1716598283),
-                AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
-        if (MessageBox.Show(String.Format(StringTable.GetString2(-1716548296)), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(String.Format(StringTable.GetString2(-1716548296)), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -1718,7 +1718,7 @@ public sealed class LedgerEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (_mode == BeepPlayer.EditMode.Edit || _mode == BeepPlayer.EditMode.Add)
         {
             DialogResult apca = MessageBox.Show(String.Format(StringTable.GetString2(-1716757369),
-                txtNoAR.EditValue), AppInfo.abnd, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                txtNoAR.EditValue), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
             if (apca == DialogResult.Yes)
             {

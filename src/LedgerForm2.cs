@@ -422,7 +422,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
         // outputs stay 0.
         if (cboStoreCode.Text.ToString().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717517267), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717517267), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             cboStoreCode.Focus();
             return;
         }
@@ -508,10 +508,10 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
         {
             if (!isAsking)
             {
-                MessageBox.Show(sMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(sMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 iResult = 1;
             }
-            else if (MessageBox.Show(sMessage, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+            else if (MessageBox.Show(sMessage, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                 iResult = 0;
             else
                 iResult = 1;
@@ -779,7 +779,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
     {
         string sDocumentNumber = GetDocumentNumber();
         BeepPlayer.SetProgress(0);
-        if (isAsking && MessageBox.Show(string.Format(StringTable.GetString2(-1717515257), sDocumentNumber), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (isAsking && MessageBox.Show(string.Format(StringTable.GetString2(-1717515257), sDocumentNumber), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             return;
 
         // The toggle is remembered because LoadPrepare unchecks it.
@@ -818,7 +818,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
             return;
         if (dtMain.Rows.Count <= 0)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717517813)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717517813)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -826,7 +826,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
         // an empty string.
         if (!mej.HasMatchingRowAlt(Convert.ToString(cboStoreCode.EditValue)))
         {
-            MessageBox.Show(StringTable.GetString2(-1717062732) + Convert.ToString(cboStoreCode.EditValue) + StringTable.GetString2(-1717062794), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717062732) + Convert.ToString(cboStoreCode.EditValue) + StringTable.GetString2(-1717062794), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
@@ -884,7 +884,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
 
         if (iChanged == 0)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717514794)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717514794)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
@@ -894,7 +894,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
         {
             PageState = BeepPlayer.EditMode.Saved;
             ShowButtons();
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717514866)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717514866)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             // The grid is emptied after a successful save, so the same rows cannot be inserted
             // twice.
             dt_Main.Rows.Clear();
@@ -969,14 +969,14 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
         // message.
         if (sKind.Equals(KindTracked) && dDifference > 0 && mqh.CheckCodeUsage(sDocumentNumber, sItemCode, sKey, msLedgerCode) == 2)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), sItemCode), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), sItemCode), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         if (sKind.Equals(KindTracked))
             UpdateStoreComboState();
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1717514327), sItemCode), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1717514327), sItemCode), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             // The grid row is removed before the database statements run, so a database error
             // leaves the row gone from the grid.
@@ -1048,13 +1048,13 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
 
         if (sItemCode.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717075810)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717075810)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         if (sKind.Equals(KindExcluded))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717075869)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717075869)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -1121,7 +1121,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717517907)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717517907)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
     }
     #endregion
@@ -1590,7 +1590,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
                 // Each item may appear only once in the count.
                 if (BeepPlayer.ContainsValue(dt_Main, FieldItemCode, sItemCode))
                 {
-                    MessageBox.Show(string.Format(StringTable.GetString2(-1717514415), sItemCode), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(string.Format(StringTable.GetString2(-1717514415), sItemCode), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     SendKeys.Send(TabKey);
                     SendKeys.Send(TabKey);
                     e.Value = null;
@@ -1626,7 +1626,7 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
         }
         if (PageState == BeepPlayer.EditMode.Editing || PageState == BeepPlayer.EditMode.New)
         {
-            DialogResult result = MessageBox.Show(StringTable.GetString2(-1717517981), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult result = MessageBox.Show(StringTable.GetString2(-1717517981), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (result == DialogResult.Yes)
             {
                 Save_Invoice();

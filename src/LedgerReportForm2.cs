@@ -179,7 +179,7 @@ public sealed partial class LedgerReportForm2 : DevExpress.XtraEditors.XtraForm
 		// The account name is checked only after the dates are built and before any query runs. An
 		// empty selection therefore leaves the grid and tb as they were.
 		if (cmbKodeSupplier.Text.Trim().Equals(string.Empty)) {
-			System.Windows.Forms.MessageBox.Show("Silahkan isi account name yang anda maksud", AppInfo.HeadLine, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+			System.Windows.Forms.MessageBox.Show("Silahkan isi account name yang anda maksud", AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			cmbKodeSupplier.Focus();
 			return;
 		}
@@ -278,7 +278,7 @@ public sealed partial class LedgerReportForm2 : DevExpress.XtraEditors.XtraForm
 		ds1.Tables.Clear();
 
 		if (tb == null) {
-			System.Windows.Forms.MessageBox.Show("Silahkan tekan tombol pilih terlebih dahulu.", AppInfo.HeadLine, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+			System.Windows.Forms.MessageBox.Show("Silahkan tekan tombol pilih terlebih dahulu.", AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			return;
 		}
 
@@ -319,13 +319,13 @@ public sealed partial class LedgerReportForm2 : DevExpress.XtraEditors.XtraForm
 	private bool CanPrint()
 	{
 		if (filterChanged) {
-			System.Windows.Forms.MessageBox.Show("Silahkan tekan Pilih terlebih dahulu.", AppInfo.HeadLine, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+			System.Windows.Forms.MessageBox.Show("Silahkan tekan Pilih terlebih dahulu.", AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			btnPilih.Focus();
 			return false;
 		}
 
 		if (cmbKodeSupplier.Text.Trim().Equals(string.Empty)) {
-			System.Windows.Forms.MessageBox.Show("Silahkan isi supplier terlebih dahulu.", AppInfo.HeadLine, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+			System.Windows.Forms.MessageBox.Show("Silahkan isi supplier terlebih dahulu.", AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			cmbKodeSupplier.Focus();
 			return false;
 		}

@@ -38,7 +38,7 @@ internal sealed class LocalDatabase
         {
             errCode = 1;
             MessageBox.Show(StringTable.GetString2(-1716701100) + ex.Message,
-                AppInfo.AppName,
+                AppInfo.ApplicationName,
                 MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         return errCode;

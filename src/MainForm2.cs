@@ -213,7 +213,7 @@ public sealed class MainForm2 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception ex)
         {
-            MessageBox.Show(StringTable.GetString2(-1716726150) + ex.Message, AppInfo.AppTitle,
+            MessageBox.Show(StringTable.GetString2(-1716726150) + ex.Message, AppInfo.ApplicationName,
                      MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
@@ -622,7 +622,7 @@ public sealed class MainForm2 : DevExpress.XtraEditors.XtraForm
         // A blank code stops with a warning and puts focus back on the box.
         if (codeTextEdit.Text.Trim().Equals(String.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716726218), AppInfo.AppTitle,
+            MessageBox.Show(StringTable.GetString2(-1716726218), AppInfo.ApplicationName,
                      MessageBoxButtons.OK, MessageBoxIcon.Warning);
             codeTextEdit.Focus();
             return;
@@ -644,7 +644,7 @@ public sealed class MainForm2 : DevExpress.XtraEditors.XtraForm
 
             if (secondaryCodeCombo.Text.Trim().Equals(String.Empty))
             {
-                MessageBox.Show(StringTable.GetString2(-1716726250), AppInfo.AppTitle,
+                MessageBox.Show(StringTable.GetString2(-1716726250), AppInfo.ApplicationName,
                          MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 secondaryCodeCombo.Focus();
                 return;
@@ -724,7 +724,7 @@ public sealed class MainForm2 : DevExpress.XtraEditors.XtraForm
         // Confirm Delete
         if (MessageBox.Show(
             StringTable.GetString2(-1716727309) + file + StringTable.GetString2(-1716727320),
-            AppInfo.AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question)
+            AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question)
             == DialogResult.No)
         {
             return;

@@ -233,7 +233,7 @@ public sealed partial class MainRibbonForm
             new MenuEntry("Windows", "Fading Dialog", "FadingDialog", null, true),
             new MenuEntry("Windows", "Info Dialog", "InfoDialog", null, true),
             new MenuEntry("Windows", "Loading Dialog", "LoadingDialog", null, true),
-            new MenuEntry("Windows", "Message Dialog", "MessageDialog", new object[] { AppInfo.AppTitle, string.Empty }, true),
+            new MenuEntry("Windows", "Message Dialog", "MessageDialog", new object[] { AppInfo.ApplicationName, string.Empty }, true),
             new MenuEntry("Windows", "Progress Dialog 2", "ProgressDialog2", null, true),
             new MenuEntry("Windows", "Progress Form 4", "ProgressForm4", new object[] { 1 }, true),
     };

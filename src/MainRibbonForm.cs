@@ -54,7 +54,7 @@ public sealed partial class MainRibbonForm : RibbonForm {
 		InitializeComponent();
 		
 		Settings2.InitializeKunci();
-		AppInfo.checkfilenya();
+		AppInfo.CheckSettingsFile();
 		databaseUpdater.CekLokasiFileConfig();
 		databaseUpdater.OpenConnection();
 		

@@ -195,7 +195,7 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
         if (this.txtkodepelanggan.Text.Trim().Equals(string.Empty))
         {
             issnote = StringTable.GetString2(-1716745886);
-            System.Windows.Forms.MessageBox.Show(issnote, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+            System.Windows.Forms.MessageBox.Show(issnote, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
             this.txtkodepelanggan.Focus();
             return;
         }
@@ -203,7 +203,7 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
         if (this.txtnamapelanggan.Text.Trim().Equals(string.Empty))
         {
             issnote = StringTable.GetString2(-1716543072);
-            System.Windows.Forms.MessageBox.Show(issnote, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK,
+            System.Windows.Forms.MessageBox.Show(issnote, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK,
                 System.Windows.Forms.MessageBoxIcon.Exclamation);
             this.txtnamapelanggan.Focus();
             return;
@@ -212,7 +212,7 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
         if (this.cmbTipe.Text.Trim().Equals(string.Empty))
         {
             issnote = StringTable.GetString2(-1716543096);
-            System.Windows.Forms.MessageBox.Show(issnote, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK,
+            System.Windows.Forms.MessageBox.Show(issnote, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK,
                 System.Windows.Forms.MessageBoxIcon.Exclamation);
             this.cmbTipe.Focus();
             return;
@@ -221,7 +221,7 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
         if (Convert.ToString(this.lkKategori.EditValue).Equals(string.Empty))
         {
             issnote = StringTable.GetString2(-1716543127);
-            System.Windows.Forms.MessageBox.Show(issnote, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+            System.Windows.Forms.MessageBox.Show(issnote, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
             this.txtkodepelanggan.Focus();
             return;
         }
@@ -230,7 +230,7 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
             && this.iHako.HasAnyRow(this.txtkodepelanggan.EditValue.ToString()))
         {
             issnote = StringTable.GetString2(-1716543177) + Settings2.ActiveScope + StringTable.GetString2(-1716543187);
-            System.Windows.Forms.MessageBox.Show(issnote, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK,
+            System.Windows.Forms.MessageBox.Show(issnote, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK,
                 System.Windows.Forms.MessageBoxIcon.Exclamation);
             return;
         }
@@ -239,7 +239,7 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
         {
             if (this.cmbFolio.Text.Equals(string.Empty))
             {
-                System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716762593), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK,
+                System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716762593), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK,
                     System.Windows.Forms.MessageBoxIcon.Exclamation);
                 this.cmbFolio.Focus();
                 return;
@@ -282,14 +282,14 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
             if (intError == 0)
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, this.txtkodepelanggan.EditValue.ToString(), StringTable.GetString2(-1716543349), EmptyMarker.AuditSeverity.Add, Bootstrapper.LookupKeyA, Settings2.Remarks,
-                       BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.LogRemark);
+                       BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.LogRemark);
 
                 this.CommitPelanggan();
                 this.param_pelanggan_detail();
 
                 this.param_pelanggan_surveypoin();
                 issnote = string.Format(StringTable.GetString2(-1716543385), this.txtkodepelanggan.Text);
-                System.Windows.Forms.MessageBox.Show(issnote, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK,
+                System.Windows.Forms.MessageBox.Show(issnote, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK,
                     System.Windows.Forms.MessageBoxIcon.Asterisk);
                 this.prosesNewData();
                 this.kodeAsal = string.Empty;
@@ -350,19 +350,19 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
                     Settings2.ActiveScope = strKodePelanggan;
 
                     EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, this.txtkodepelanggan.EditValue.ToString(), StringTable.GetString2(-1716542560), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks,
-                        BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.LogRemark);
+                        BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.LogRemark);
 
                     MainRibbonForm.GetInstance().NotifyTextChanged(Bootstrapper.LookupKeyA, Settings2.DatabaseHost, Settings2.DatabaseName);
                 }
                 else
                 {
                     EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, this.txtkodepelanggan.EditValue.ToString(), StringTable.GetString2(-1716542560), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks,
-                           BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.LogRemark);
+                           BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.LogRemark);
 
                     issnote = string.Format(StringTable.GetString2(-1716543385), strKodePelanggan);
                 }
 
-                System.Windows.Forms.MessageBox.Show(issnote, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK,
+                System.Windows.Forms.MessageBox.Show(issnote, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK,
                     System.Windows.Forms.MessageBoxIcon.Asterisk);
 
                 this.kodeAsal = strKodePelanggan;
@@ -405,7 +405,7 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception e)
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716761779) + e.Message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716761779) + e.Message, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             return;
         }
         strSQL = StringTable.GetString2(-1716761837) + kode.Replace("'", "''") + StringTable.GetString2(-1716761931);
@@ -418,7 +418,7 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception e)
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716762016) + e.Message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716762016) + e.Message, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
         }
     }
 
@@ -435,7 +435,7 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception e)
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716542562) + e.Message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716542562) + e.Message, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             return;
         }
 
@@ -449,7 +449,7 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception e)
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716542684) + e.Message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716542684) + e.Message, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             return;
         }
 
@@ -463,7 +463,7 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception e)
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716542735) + e.Message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716542735) + e.Message, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
         }
 
     }

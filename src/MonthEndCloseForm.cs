@@ -300,7 +300,7 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
     {
         string sql = string.Empty;
         if (editMode == BeepPlayer.EditMode.Edit)
-            if (MessageBox.Show("Desea cargar los datos del mes seleccionado?", AppInfo.Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show("Desea cargar los datos del mes seleccionado?", AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
 
         editMode = BeepPlayer.EditMode.Saved;
@@ -428,7 +428,7 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
         // the delete runs, so nothing is written.
         if (personalTotal != helperTotal)
         {
-            MessageBox.Show("El Total Trabajado debe serl igal al valor indicado en la factura.", AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show("El Total Trabajado debe serl igal al valor indicado en la factura.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             grvPersonal.Focus();
             return;
         }
@@ -492,13 +492,13 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
         // The audit entry is written only when every row in both loops succeeded.
         if (errorCount == 0)
         {
-            EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Save, string.Empty, "Guardo la Información", string.Empty, string.Empty, string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, reportedBy);
+            EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Save, string.Empty, "Guardo la Información", string.Empty, string.Empty, string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, reportedBy);
             BeepPlayer.SetProgress(100);
             // The mode is set to Saved before LoadData so the reload runs without the confirmation
             // prompt and shows what was stored.
             editMode = BeepPlayer.EditMode.Saved;
             LoadData();
-            MessageBox.Show("Se guardo satisfactoriamente la información.", AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Se guardo satisfactoriamente la información.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         else
         {
@@ -716,7 +716,7 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
     {
         if ((editMode == BeepPlayer.EditMode.Edit) || (editMode == BeepPlayer.EditMode.New))
         {
-            DialogResult answer = MessageBox.Show(string.Format("La información cargada no ha sido guardada.  Está seguro que desea salir de la carga de costos mensuales {0}?", string.Empty), AppInfo.Caption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult answer = MessageBox.Show(string.Format("La información cargada no ha sido guardada.  Está seguro que desea salir de la carga de costos mensuales {0}?", string.Empty), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (answer == DialogResult.No)
             {
                 e.Cancel = true;

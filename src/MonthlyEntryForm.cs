@@ -197,7 +197,7 @@ public sealed class MonthlyEntryForm : XtraForm
         // The account and mode are set back to the ones the rows were loaded for, unless the
         // account was emptied.
         if (editMode == BeepPlayer.EditMode.Modified &&
-            MessageBox.Show(StringTable.GetString2(-1716740097), AppInfo.SysTitle, MessageBoxButtons.YesNo,
+            MessageBox.Show(StringTable.GetString2(-1716740097), AppInfo.ApplicationName, MessageBoxButtons.YesNo,
                             MessageBoxIcon.Question) ==
             DialogResult.No)
         {
@@ -283,7 +283,7 @@ public sealed class MonthlyEntryForm : XtraForm
 
         if (lookup1.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717467862), AppInfo.SysTitle, MessageBoxButtons.OK,
+            MessageBox.Show(StringTable.GetString2(-1717467862), AppInfo.ApplicationName, MessageBoxButtons.OK,
                             MessageBoxIcon.Warning);
             lookup1.Focus();
             return;
@@ -308,7 +308,7 @@ public sealed class MonthlyEntryForm : XtraForm
                     decAmount = BeepPlayer.ToDecimal(dtbGrid.Rows[i][StringTable.GetString2(-1716985780)]);
                     if (aknMain.GetAmount(strPCode) > decAmount)
                     {
-                        MessageBox.Show(StringTable.GetString2(-1717063041), AppInfo.SysTitle, MessageBoxButtons.OK,
+                        MessageBox.Show(StringTable.GetString2(-1717063041), AppInfo.ApplicationName, MessageBoxButtons.OK,
                                         MessageBoxIcon.Warning);
                         return;
                     }
@@ -322,7 +322,7 @@ public sealed class MonthlyEntryForm : XtraForm
                     decAmount = BeepPlayer.ToDecimal(dtbGrid.Rows[j][StringTable.GetString2(-1716985780)]);
                     if (aknMain.GetLimit(strPCode) > decAmount)
                     {
-                        MessageBox.Show(StringTable.GetString2(-1717063041), AppInfo.SysTitle, MessageBoxButtons.OK,
+                        MessageBox.Show(StringTable.GetString2(-1717063041), AppInfo.ApplicationName, MessageBoxButtons.OK,
                                         MessageBoxIcon.Warning);
                         return;
                     }
@@ -483,7 +483,7 @@ public sealed class MonthlyEntryForm : XtraForm
             EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, lookup1.EditValue.ToString(),
                                      StringTable.GetString2(-1717467325), string.Empty, string.Empty,
                                      EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks,
-                                     BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version,
+                                     BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName,
                                      Application.ProductVersion, remarkText);
 
             BeepPlayer.SetProgress(100);
@@ -494,7 +494,7 @@ public sealed class MonthlyEntryForm : XtraForm
             Show_All();
             Parameters();
 
-            MessageBox.Show(StringTable.GetString2(-1716741780), AppInfo.SysTitle, MessageBoxButtons.OK,
+            MessageBox.Show(StringTable.GetString2(-1716741780), AppInfo.ApplicationName, MessageBoxButtons.OK,
                             MessageBoxIcon.Information);
             return;
         }
@@ -540,7 +540,7 @@ public sealed class MonthlyEntryForm : XtraForm
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, string.Empty,
                                          StringTable.GetString2(-1717468711), string.Empty, string.Empty,
                                          EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks,
-                                         BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.Version,
+                                         BeepPlayer.GetLocalAddress(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName,
                                          Application.ProductVersion, remarkText);
             }
         }
@@ -887,7 +887,7 @@ public sealed class MonthlyEntryForm : XtraForm
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1717468740), strADD3), AppInfo.SysTitle,
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1717468740), strADD3), AppInfo.ApplicationName,
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             gvMain.DeleteRow(intRow);
@@ -904,7 +904,7 @@ public sealed class MonthlyEntryForm : XtraForm
         if (editMode == BeepPlayer.EditMode.Modified || editMode == BeepPlayer.EditMode.Added)
         {
             DialogResult oResult = MessageBox.Show(string.Format(StringTable.GetString2(-1716722519), string.Empty),
-                                                   AppInfo.SysTitle,
+                                                   AppInfo.ApplicationName,
                                                    MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             // Choosing Yes saves but still cancels the close, so the user closes again once the
             // save is done.
@@ -943,7 +943,7 @@ public sealed class MonthlyEntryForm : XtraForm
 
     private void btnClear_Click(object sender, EventArgs e)
     {
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1717468787), lookup1.Text), AppInfo.SysTitle,
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1717468787), lookup1.Text), AppInfo.ApplicationName,
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             // Only the grid is cleared. The stored rows are deleted when the user next saves.

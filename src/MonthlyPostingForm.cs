@@ -278,7 +278,7 @@ public sealed class MonthlyPostingForm : XtraForm {
         string strSql = string.Empty;
         // Reloading discards grid edits, so a modified view asks first. Answering No leaves the
         // grids and the state untouched.
-        if (viewStatus == BeepPlayer.EditMode.Modified && MessageBox.Show(StringTable.GetString2(-1716740097), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
+        if (viewStatus == BeepPlayer.EditMode.Modified && MessageBox.Show(StringTable.GetString2(-1716740097), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
             return;
         }
         // The state is set to Saved before the rows are rebuilt, so the CellValueChanged events
@@ -363,7 +363,7 @@ public sealed class MonthlyPostingForm : XtraForm {
         // Totals are compared as read back from the total boxes, so both sides are rounded to
         // Settings2.DecimalPlaces first. Differences below that precision do not block the save.
         if (decTotalDebitAmt != decTotalCreditAmt) {
-            MessageBox.Show(StringTable.GetString2(-1716741647), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1716741647), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             gvDebit.Focus();
             return;
         }
@@ -422,14 +422,14 @@ public sealed class MonthlyPostingForm : XtraForm {
         // The audit entry, the reload and the success message happen only when no insert threw.
         // Otherwise the collected messages are shown instead.
         if (intError == 0) {
-            EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Save, string.Empty, StringTable.GetString2(-1716741748), string.Empty, string.Empty, string.Empty, EmptyMarker.AuditSeverity.MainForm, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, OperatorNote);
+            EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Save, string.Empty, StringTable.GetString2(-1716741748), string.Empty, string.Empty, string.Empty, EmptyMarker.AuditSeverity.MainForm, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, OperatorNote);
             BeepPlayer.SetProgress(100);
 
             // Marking the view Saved before loadData keeps loadData from asking to discard changes
             // that were just stored.
             viewStatus = BeepPlayer.EditMode.Saved;
             loadData();
-            MessageBox.Show(StringTable.GetString2(-1716741780), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716741780), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         // The state is set to Saved on failure as well, so closing the form afterwards does not
@@ -640,7 +640,7 @@ public sealed class MonthlyPostingForm : XtraForm {
         // The None state prompts as well as Modified. Both Yes and Cancel keep the form open; only
         // No lets it close.
         if (viewStatus == BeepPlayer.EditMode.Modified || viewStatus == BeepPlayer.EditMode.None) {
-            DialogResult result = MessageBox.Show(string.Format(StringTable.GetString2(-1716722519), string.Empty), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult result = MessageBox.Show(string.Format(StringTable.GetString2(-1716722519), string.Empty), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (result == DialogResult.Yes) {
                 e.Cancel = true;
                 return;
@@ -732,7 +732,7 @@ public sealed class MonthlyPostingForm : XtraForm {
         _cal.SetStartDate(dtStart);
         // Only a result of 0 from the picker changes the month and reloads.
         if (_cal.ShowPicker() == 0) {
-            if (viewStatus == BeepPlayer.EditMode.Modified && MessageBox.Show(StringTable.GetString2(-1716740097), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
+            if (viewStatus == BeepPlayer.EditMode.Modified && MessageBox.Show(StringTable.GetString2(-1716740097), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
                 return;
             }
             viewStatus = BeepPlayer.EditMode.Saved;

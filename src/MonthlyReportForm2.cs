@@ -188,7 +188,7 @@ public sealed class MonthlyReportForm2 : DevExpress.XtraEditors.XtraForm
                 lb_return = true;
             else
             {
-                MessageBox.Show(StringTable.GetString2(-1716773202) + _periodLabel.Text, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.GetString2(-1716773202) + _periodLabel.Text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 lb_return = false;
             }
         }

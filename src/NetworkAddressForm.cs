@@ -115,11 +115,11 @@ public sealed class NetworkAddressForm : DevExpress.XtraEditors.XtraForm {
             database.UpdateValue(StringTable.GetString2(-1716949415), selectedAddress);
             database.CloseConnection();
 
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716949455), AppInfo.AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716949455), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             this.Close();
         }
         catch(System.Exception) {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
         }
     }
     #endregion

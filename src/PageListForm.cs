@@ -322,7 +322,7 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
             // turns that into a "select data first" message.
             faktur = gridView1.GetRowCellValue(rowHandle, "faktur").ToString();
         }
-        catch (Exception) { System.Windows.Forms.MessageBox.Show("Pilih data terlebih dahulu ", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information); return; }
+        catch (Exception) { System.Windows.Forms.MessageBox.Show("Pilih data terlebih dahulu ", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information); return; }
 
         EntryForm2 editForm = new EntryForm2(faktur);
         editForm.ApprovalCode = approvalCode;
@@ -352,16 +352,16 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
             faktur = gridView1.GetRowCellValue(rowHandle, "faktur").ToString();
             transName = gridView1.GetRowCellValue(rowHandle, "namatrans").ToString();
         }
-        catch (Exception) { System.Windows.Forms.MessageBox.Show("Pilih data terlebih dahulu ", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information); return; }
+        catch (Exception) { System.Windows.Forms.MessageBox.Show("Pilih data terlebih dahulu ", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information); return; }
 
         // Only rows of one transaction name may be deleted. Every other row is refused with a
         // message.
         if (!transName.Equals(StringTable.GetString2(-1716767555))) {
-            System.Windows.Forms.MessageBox.Show("Hanya transaksi pembelian yang boleh dihapus !!", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            System.Windows.Forms.MessageBox.Show("Hanya transaksi pembelian yang boleh dihapus !!", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
-        if (System.Windows.Forms.MessageBox.Show(string.Format("Hapus data pembelian {0} ?", faktur), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {
+        if (System.Windows.Forms.MessageBox.Show(string.Format("Hapus data pembelian {0} ?", faktur), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {
             QueryBuilder2 query = new QueryBuilder2();
             errorText = string.Empty;
             query.BeginStatement(QueryBuilder2.QueryMode.NonQuery, deleteStatement);
@@ -372,11 +372,11 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
             // approval code and the list reloaded. On failure the error text is shown and the list
             // is left as it is.
             if (query.ExecuteBatch(out errorText) == 0) {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Delete, LookupBinder.TextKeySix, "pembelian", string.Empty, faktur, string.Empty, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, approvalCode);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Delete, LookupBinder.TextKeySix, "pembelian", string.Empty, faktur, string.Empty, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, approvalCode);
                 ReloadData();
                 return;
             }
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716755915), errorText), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716755915), errorText), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
     private void awak1_Enter(object sender, EventArgs e) {

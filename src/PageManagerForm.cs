@@ -144,7 +144,7 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
                             dataAccess.AddParameter(UPassword, password);
                         if (dataAccess.Execute() == 0)
                         {
-                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.CMStaff, NewValue.ToString(), StringTable.GetString2(-1716543684), EmptyMarker.AuditSeverity.Add, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.CMStaff, NewValue.ToString(), StringTable.GetString2(-1716543684), EmptyMarker.AuditSeverity.Add, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                         }
                     }
                 }
@@ -159,7 +159,7 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
                         dataAccess.AddCondition(UEmpName, StringTable.GetString2(-1716768230), OriEmpNo, string.Empty);
                         if (dataAccess.Execute() == 0)
                         {
-                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.CMStaff, NewValue.ToString(), StringTable.GetString2(-1716543725), EmptyMarker.AuditSeverity.Alter, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.CMStaff, NewValue.ToString(), StringTable.GetString2(-1716543725), EmptyMarker.AuditSeverity.Alter, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                         }
                     }
                 }
@@ -181,7 +181,7 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
                 dataAccess.AddCondition(UEmpName, StringTable.GetString2(-1716768230), OriEmpNo, string.Empty);
                 if (dataAccess.Execute() == 0)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.CMStaff, NewValue.ToString(), StringTable.GetString2(-1716543725), EmptyMarker.AuditSeverity.Alter, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.CMStaff, NewValue.ToString(), StringTable.GetString2(-1716543725), EmptyMarker.AuditSeverity.Alter, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                 }
             }
         }
@@ -231,7 +231,7 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
         }
         catch
         {
-            MessageBox.Show(StringTable.GetString2(-1716742821), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716742821), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -256,7 +256,7 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
         int iSelectCount = 0;
         // The confirmation is asked before the selection is counted. strRoleID is still empty at
         // this point.
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716605898), strRoleID), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716605898), strRoleID), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -289,7 +289,7 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
         // case the label cache is not reloaded.
         if (iSelectCount == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         ReferenceCache cache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
@@ -312,7 +312,7 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
 
             if (dataAccess.Execute() == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.CMStaff, RoleID, StringTable.GetString2(-1716543792), EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, RoleName);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.CMStaff, RoleID, StringTable.GetString2(-1716543792), EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, RoleName);
             }
             // This is reached whenever no DataException is thrown. The audit entry, however, is
             // written only when Execute returns 0.
@@ -456,7 +456,7 @@ public sealed class PageManagerForm : DevExpress.XtraEditors.XtraForm
         if (NewEmpNo.Trim().Equals(string.Empty))
         {
             e.Valid = false;
-            MessageBox.Show(StringTable.GetString2(-1716543732), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716543732), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
     }

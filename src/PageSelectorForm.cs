@@ -616,7 +616,7 @@ public sealed class PageSelectorForm : XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -653,13 +653,13 @@ public sealed class PageSelectorForm : XtraForm
 
         if (this.gridView.GetSelectedRows().Length == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         // The code is still empty when the confirmation is formatted, so the message does not name
         // a record.
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716526767), code), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716526767), code), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -673,7 +673,7 @@ public sealed class PageSelectorForm : XtraForm
 
         if (count == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -760,7 +760,7 @@ public sealed class PageSelectorForm : XtraForm
             }
             else
             {
-                MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
         }

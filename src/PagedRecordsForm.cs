@@ -1296,11 +1296,11 @@ public sealed class PagedRecordsForm : XtraForm
         // With nothing selected the user is told so and no confirmation is asked.
         if (viewOne.GetSelectedRows().Length == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716595450)), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716595450)), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             return;
 
         // Each row is passed to DeleteRecordOne with askConfirm false, so the one prompt above
@@ -1317,7 +1317,7 @@ public sealed class PagedRecordsForm : XtraForm
 
         if (deletedCount == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         // Reloading after the deletes can shrink the page count, and then the refresh moves back
@@ -1332,11 +1332,11 @@ public sealed class PagedRecordsForm : XtraForm
 
         if (viewTwo.GetSelectedRows().Length == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716595450)), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716595450)), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             return;
 
         foreach (int i in viewTwo.GetSelectedRows())
@@ -1348,7 +1348,7 @@ public sealed class PagedRecordsForm : XtraForm
 
         if (deletedCount == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         RefreshTabTwo();
@@ -1361,11 +1361,11 @@ public sealed class PagedRecordsForm : XtraForm
 
         if (viewThree.GetSelectedRows().Length == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716595450)), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716595450)), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             return;
 
         foreach (int i in viewThree.GetSelectedRows())
@@ -1377,7 +1377,7 @@ public sealed class PagedRecordsForm : XtraForm
 
         if (deletedCount == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         RefreshTabThree();
@@ -1390,11 +1390,11 @@ public sealed class PagedRecordsForm : XtraForm
 
         if (viewFour.GetSelectedRows().Length == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716595450)), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716595450)), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             return;
 
         foreach (int i in viewFour.GetSelectedRows())
@@ -1406,7 +1406,7 @@ public sealed class PagedRecordsForm : XtraForm
 
         if (deletedCount == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         RefreshTabFour();
@@ -1419,11 +1419,11 @@ public sealed class PagedRecordsForm : XtraForm
 
         if (viewFive.GetSelectedRows().Length == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716595450)), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716595450)), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             return;
 
         foreach (int i in viewFive.GetSelectedRows())
@@ -1435,7 +1435,7 @@ public sealed class PagedRecordsForm : XtraForm
 
         if (deletedCount == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         RefreshTabFive();
@@ -1449,7 +1449,7 @@ public sealed class PagedRecordsForm : XtraForm
     void DeleteRecordOne(bool askConfirm, string recordId)
     {
         if (askConfirm)
-            if (MessageBox.Show(string.Format(StringTable.GetString2(-1716630842), recordId), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(string.Format(StringTable.GetString2(-1716630842), recordId), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
 
         QueryBuilder2 builder = new QueryBuilder2();
@@ -1475,7 +1475,7 @@ public sealed class PagedRecordsForm : XtraForm
     void DeleteRecordTwo(bool askConfirm, string recordId)
     {
         if (askConfirm)
-            if (MessageBox.Show(string.Format(StringTable.GetString2(-1716630842), recordId), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(string.Format(StringTable.GetString2(-1716630842), recordId), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
 
         QueryBuilder2 builder = new QueryBuilder2();
@@ -1497,7 +1497,7 @@ public sealed class PagedRecordsForm : XtraForm
     void DeleteRecordThree(bool askConfirm, string recordId)
     {
         if (askConfirm)
-            if (MessageBox.Show(string.Format(StringTable.GetString2(-1716630842), recordId), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(string.Format(StringTable.GetString2(-1716630842), recordId), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
 
         QueryBuilder2 builder = new QueryBuilder2();
@@ -1519,7 +1519,7 @@ public sealed class PagedRecordsForm : XtraForm
     void DeleteRecordFour(bool askConfirm, string recordId)
     {
         if (askConfirm)
-            if (MessageBox.Show(string.Format(StringTable.GetString2(-1716630842), recordId), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(string.Format(StringTable.GetString2(-1716630842), recordId), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
 
         QueryBuilder2 builder = new QueryBuilder2();
@@ -1541,7 +1541,7 @@ public sealed class PagedRecordsForm : XtraForm
     void DeleteRecordFive(bool askConfirm, string recordId)
     {
         if (askConfirm)
-            if (MessageBox.Show(string.Format(StringTable.GetString2(-1716630842), recordId), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(string.Format(StringTable.GetString2(-1716630842), recordId), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
 
         QueryBuilder2 builder = new QueryBuilder2();

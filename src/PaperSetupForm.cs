@@ -126,19 +126,19 @@ public sealed class PaperSetupForm : XtraForm
 		Convert.ToInt32(columnsSpinEdit.EditValue);
 		if (nameEdit.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716704556), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1716704556), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			nameEdit.Focus();
 			result = 3;
 		}
 		else if (new System.Text.RegularExpressions.Regex(StringTable.GetString2(-1716704566)).IsMatch(nameEdit.Text.Trim()))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716704603), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1716704603), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			nameEdit.Focus();
 			result = 3;
 		}
 		else if (num <= 0f || num2 <= 0f)
 		{
-			MessageBox.Show(StringTable.GetString2(-1716704645), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1716704645), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			widthEdit.Focus();
 			result = 3;
 		}

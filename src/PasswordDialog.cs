@@ -75,7 +75,7 @@ public sealed class PasswordDialog : DevExpress.XtraEditors.XtraForm
     {
         if (txtserver.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show("PC Number may not be left in blank.", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("PC Number may not be left in blank.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
             txtserver.Focus();
             return;
@@ -92,7 +92,7 @@ public sealed class PasswordDialog : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            MessageBox.Show("Data is incorrect/not authorize to change it. Unable to proceed.", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show("Data is incorrect/not authorize to change it. Unable to proceed.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
             txtserver.Focus();
         }

@@ -255,7 +255,7 @@ public sealed class PaymentDialog : XtraForm
 		string code = this.accountCode;
 		if (!this.IsAmountAllowed())
 		{
-			System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717439517), new object[0]), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+			System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717439517), new object[0]), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			return;
 		}
 		// The record id joins the account code, the active scope and the current tick count with a
@@ -289,7 +289,7 @@ public sealed class PaymentDialog : XtraForm
 		// other value shows the error text instead.
 		if (query.ExecuteBatch(out errorMessage) == 0)
 		{
-			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Insert, string.Empty, StringTable.GetString2(-1717439596), recordId, code, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleName, System.Windows.Forms.Application.ProductVersion);
+			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Insert, string.Empty, StringTable.GetString2(-1717439596), recordId, code, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion);
 			return;
 		}
 		ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717439628), new object[0]), errorMessage);
@@ -334,7 +334,7 @@ public sealed class PaymentDialog : XtraForm
 		// SavePayment.
 		if (Convert.ToDecimal(this.amountEdit.EditValue) < decimal.One)
 		{
-			System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717439794), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+			System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717439794), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			return;
 		}
 		this.result = 1;
@@ -388,7 +388,7 @@ public sealed class PaymentDialog : XtraForm
 		{
 			if (Convert.ToDecimal(this.amountEdit.EditValue) < decimal.One)
 			{
-				System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717439794), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+				System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717439794), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 				return;
 			}
 			this.result = 1;

@@ -246,7 +246,7 @@ public sealed class PeriodEntryForm : XtraForm
 		}
 		// Answering No keeps the edited rows and skips the reload. The branch and mode are set
 		// back to the ones the rows were loaded for, unless the branch was emptied.
-		if (this.editMode == BeepPlayer.EditMode.Modified && MessageBox.Show(StringTable.GetString2(-1716740097), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+		if (this.editMode == BeepPlayer.EditMode.Modified && MessageBox.Show(StringTable.GetString2(-1716740097), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 		{
 			if (!this.txtBranch.Text.Trim().Equals(string.Empty))
 			{
@@ -314,7 +314,7 @@ public sealed class PeriodEntryForm : XtraForm
 
 		if (this.txtBranch.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1717468465), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1717468465), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			this.txtBranch.Focus();
 			return;
 		}
@@ -335,7 +335,7 @@ public sealed class PeriodEntryForm : XtraForm
 					limit = BeepPlayer.ToDecimal(gridTable.Rows[index][StringTable.GetString2(-1716985780)]);
 					if (this.transactionRepository.GetTotal(stockCode) > limit)
 					{
-						MessageBox.Show(StringTable.GetString2(-1717063041), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(StringTable.GetString2(-1717063041), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return;
 					}
 				}
@@ -348,7 +348,7 @@ public sealed class PeriodEntryForm : XtraForm
 					limit = BeepPlayer.ToDecimal(gridTable.Rows[index][StringTable.GetString2(-1716985780)]);
 					if (this.transactionRepository.GetBalance(stockCode) > limit)
 					{
-						MessageBox.Show(StringTable.GetString2(-1717063041), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(StringTable.GetString2(-1717063041), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return;
 					}
 				}
@@ -474,7 +474,7 @@ public sealed class PeriodEntryForm : XtraForm
 		// and insert succeeded.
 		if (errorCount == 0)
 		{
-			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Update, this.txtBranch.EditValue.ToString(), StringTable.GetString2(-1717465881), string.Empty, string.Empty, EmptyMarker.AuditSeverity.Normal, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.UserName);
+			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Update, this.txtBranch.EditValue.ToString(), StringTable.GetString2(-1717465881), string.Empty, string.Empty, EmptyMarker.AuditSeverity.Normal, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.UserName);
 			BeepPlayer.SetProgress(100);
 			// Set before FetchData so the reload does not ask about discarding changes that were
 			// just saved.
@@ -483,7 +483,7 @@ public sealed class PeriodEntryForm : XtraForm
 			// Runs after the reload and uses the same branch and period date.
 			this.ClearPeriodData();
 
-			MessageBox.Show(StringTable.GetString2(-1716741780), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716741780), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		// After a failed save the mode is reset to Browse, so closing the form no longer prompts
@@ -534,7 +534,7 @@ public sealed class PeriodEntryForm : XtraForm
 			// rows.
 			if (this.database.Execute() == 0)
 			{
-				EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Clear, string.Empty, StringTable.GetString2(-1717465221), string.Empty, string.Empty, EmptyMarker.AuditSeverity.Normal, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.UserName);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Clear, string.Empty, StringTable.GetString2(-1717465221), string.Empty, string.Empty, EmptyMarker.AuditSeverity.Normal, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.UserName);
 			}
 		}
 		catch (Exception ex)
@@ -827,7 +827,7 @@ public sealed class PeriodEntryForm : XtraForm
 		{
 			return;
 		}
-		if (MessageBox.Show(string.Format(StringTable.GetString2(-1717468740), text), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+		if (MessageBox.Show(string.Format(StringTable.GetString2(-1717468740), text), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 		{
 			// This removes the row from the table only; the database record is deleted on the next
 			// save, when its code is no longer found.
@@ -844,7 +844,7 @@ public sealed class PeriodEntryForm : XtraForm
 	{
 		if (this.editMode == BeepPlayer.EditMode.Modified || this.editMode == BeepPlayer.EditMode.New)
 		{
-			DialogResult result = MessageBox.Show(string.Format(StringTable.GetString2(-1716722519), string.Empty), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+			DialogResult result = MessageBox.Show(string.Format(StringTable.GetString2(-1716722519), string.Empty), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 			if (result == DialogResult.Yes)
 			{
 				this.SaveData();
@@ -881,7 +881,7 @@ public sealed class PeriodEntryForm : XtraForm
 
 	private void btnClear_Click(object sender, EventArgs e)
 	{
-		if (MessageBox.Show(string.Format(StringTable.GetString2(-1717465251), this.txtBranch.Text), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+		if (MessageBox.Show(string.Format(StringTable.GetString2(-1717465251), this.txtBranch.Text), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 		{
 			// Only the grid is emptied; the records are deleted by the next save.
 			this.itemTable.Rows.Clear();
@@ -918,17 +918,17 @@ public sealed class PeriodEntryForm : XtraForm
 	{
 		if (this.txtBranch.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1717465339), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1717465339), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		if (this.itemTable.Rows.Count <= 0)
 		{
-			MessageBox.Show(StringTable.GetString2(-1717465368), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1717465368), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		if (this.branchSupplier == string.Empty)
 		{
-			MessageBox.Show(StringTable.GetString2(-1717465435) + this.txtBranch.Text + StringTable.GetString2(-1717079236), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1717465435) + this.txtBranch.Text + StringTable.GetString2(-1717079236), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		UnlockConfirmForm confirmForm = new UnlockConfirmForm(this.txtBranch.Text);
@@ -938,7 +938,7 @@ public sealed class PeriodEntryForm : XtraForm
 		}
 		string supplierName = this.lookupBinder.LookupGroupName(this.branchSupplier);
 		supplierName = this.branchSupplier + StringTable.GetString2(-1716777226) + supplierName;
-		if (MessageBox.Show(string.Format(StringTable.GetString2(-1717465474) + this.txtBranch.Text + StringTable.GetString2(-1717465545) + supplierName + StringTable.GetString2(-1717465597), new object[0]), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+		if (MessageBox.Show(string.Format(StringTable.GetString2(-1717465474) + this.txtBranch.Text + StringTable.GetString2(-1717465545) + supplierName + StringTable.GetString2(-1717465597), new object[0]), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 		{
 			return;
 		}
@@ -954,7 +954,7 @@ public sealed class PeriodEntryForm : XtraForm
 				row[StringTable.GetString2(-1716740405)] = StringTable.GetString2(-1716734730);
 			}
 		}
-		MessageBox.Show(StringTable.GetString2(-1717465591), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+		MessageBox.Show(StringTable.GetString2(-1717465591), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 	}
 
 	protected override void Dispose(bool disposing)

@@ -305,7 +305,7 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
         {
             if (this.txtAwal.Text.Trim().Equals(string.Empty))
             {
-                MessageBox.Show("No. Awal masih kosong. Mohon diisi terlebih dahulu.", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("No. Awal masih kosong. Mohon diisi terlebih dahulu.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 // The serial fields sit on the Setting tab (index 0) and the file name field sits
                 // on Setup (index 1). The focus jumps below rely on these indexes.
                 this.tabMode.SelectedTabPageIndex = 0;
@@ -319,21 +319,21 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
             // rejected before the emptiness checks run.
             if (this.txtAkhir.Text.Equals(this.txtAwal.Text))
             {
-                MessageBox.Show("Serial Angka Awal dan Akhir yang diinput masih sama. Mohon diperiksa Kembali !", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("Serial Angka Awal dan Akhir yang diinput masih sama. Mohon diperiksa Kembali !", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.tabMode.SelectedTabPageIndex = 0;
                 this.txtAkhir.Focus();
                 return;
             }
             if (this.txtAkhir.Text.Trim().Equals(string.Empty))
             {
-                MessageBox.Show("No. Awal masih kosong. Mohon diisi terlebih dahulu.", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("No. Awal masih kosong. Mohon diisi terlebih dahulu.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.tabMode.SelectedTabPageIndex = 0;
                 this.txtAkhir.Focus();
                 return;
             }
             if (this.txtAwal.Text.Trim().Equals(string.Empty))
             {
-                MessageBox.Show("No. awal masih kosong. Mohon diisi terlebih dahulu.", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("No. awal masih kosong. Mohon diisi terlebih dahulu.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.tabMode.SelectedTabPageIndex = 0;
                 this.txtAwal.Focus();
                 return;
@@ -341,14 +341,14 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
         }
         if (this.txtBerlaku.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show("Promo Bisa Digunakan Dimana?", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("Promo Bisa Digunakan Dimana?", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             this.tabMode.SelectedTabPageIndex = 0;
             this.txtBerlaku.Focus();
             return;
         }
         if (this.txtFileDaftar.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show("File formulir pendaftaran belum disetting. Mohon diperiksa Kembali ya...!", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("File formulir pendaftaran belum disetting. Mohon diperiksa Kembali ya...!", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             this.tabMode.SelectedTabPageIndex = 1;
             this.txtFileDaftar.Focus();
             return;
@@ -418,7 +418,7 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
         // stops before any of the later steps.
         if (query.ExecuteBatch(out empty) != 0)
         {
-            MessageBox.Show("Tidak Dapat Menyimpan..\n\r" + empty, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("Tidak Dapat Menyimpan..\n\r" + empty, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         this.ExecuteCaptionCommand();
@@ -510,7 +510,7 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
                 num3++;
             if (num3 == 0)
             {
-                MessageBox.Show("Anda Belum Memiliki Hak Untuk Menyimpan Kategori!", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("Anda Belum Memiliki Hak Untuk Menyimpan Kategori!", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 base.Close();
             }
         }
@@ -529,7 +529,7 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
 		}
 		catch (DataException ex)
 		{
-			MessageBox.Show("Tidak Dapat Menghapus Trigger... \n\n" + ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show("Tidak Dapat Menghapus Trigger... \n\n" + ex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 	}
 	private void ExecuteHeaderCommand(string categoryCode)
@@ -542,7 +542,7 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
 		}
 		catch (DataException ex)
 		{
-			MessageBox.Show("Tidak Dapat Menghapus Trigger... \n\n" + ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show("Tidak Dapat Menghapus Trigger... \n\n" + ex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 	}
 	/// <summary>
@@ -737,7 +737,7 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
 			// Keeps the row open for editing. InvalidRowException is set to NoAction so the grid
 			// adds no dialog of its own after this message.
 			e.Valid = false;
-			MessageBox.Show("Kode Kategori Belum Diisi, Mohon Diisi Terlebih Dahulu", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show("Kode Kategori Belum Diisi, Mohon Diisi Terlebih Dahulu", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
           this.FillComboFromDatabase(this.cmbHari, false);
@@ -763,11 +763,11 @@ public sealed class PeriodPlanForm : DevExpress.XtraEditors.XtraForm
 		catch (Exception)
 		{
             str = "??";
-			MessageBox.Show(str, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(str, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
         str = string.Format("Yakin Anda Akan Menghapus Kategori Help \"{0}\"? \n Anda Harus Melakukan Proses ‘ REFRESH PERMISSION PROMO’ dan ‘ SEND PERMISSION PROMO’  Setelah Menyimpan Perubahan.", text);
-		if (MessageBox.Show(str, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+		if (MessageBox.Show(str, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 		{
 			try
 			{

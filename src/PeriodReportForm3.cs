@@ -204,7 +204,7 @@ public sealed class PeriodReportForm3 : DevExpress.XtraEditors.XtraForm
         {
             // The warning message shows the allowed range taken from the label that UpdatePeriod
             // has just refreshed.
-            MessageBox.Show(StringTable.GetString2(-1716773202) + lblPeriodRange.Text, AppInfo.Title, 
+            MessageBox.Show(StringTable.GetString2(-1716773202) + lblPeriodRange.Text, AppInfo.ApplicationName, 
                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
             isValid = false;
         }

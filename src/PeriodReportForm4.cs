@@ -88,11 +88,11 @@ public sealed class PeriodReportForm4 : XtraForm
         // Years before Settings2.StartYear are refused before the confirmation prompt is shown.
         if (Convert.ToInt32(this.spnTahun.EditValue) < Settings2.StartYear)
         {
-            MessageBox.Show("Awal proses perhitungan laba/rugi bulanan adalah tahun " + Settings2.StartYear.ToString() + ".", AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show("Awal proses perhitungan laba/rugi bulanan adalah tahun " + Settings2.StartYear.ToString() + ".", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
-        if (MessageBox.Show("Menghitung Laba/Rugi " + this.cmbBulan.Text + " " + this.spnTahun.Text, AppInfo.AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show("Menghitung Laba/Rugi " + this.cmbBulan.Text + " " + this.spnTahun.Text, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -506,11 +506,11 @@ public sealed class PeriodReportForm4 : XtraForm
     {
         if (this.intFlagError == 0)
         {
-            MessageBox.Show(this, "Proses Selesai", AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(this, "Proses Selesai", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         else
         {
-            MessageBox.Show(this, "Proses Selesai Dengan Pesan Error\n" + this.strError, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(this, "Proses Selesai Dengan Pesan Error\n" + this.strError, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
         }
 

@@ -149,12 +149,12 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
             // selectedDate comes from the last UpdateInvoices call; if that has not run yet, it is
             // default(DateTime).
             savedDate = selectedDate;
-            EmptyMarker.WriteAudit(EmptyMarker.ReportKind.sales, string.Empty, "發票開立每月報表作業", EmptyMarker.AuditSeverity.CUD, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, AuditNote);
-            MessageBox.Show("資料存檔完成!", AppInfo.AppCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            EmptyMarker.WriteAudit(EmptyMarker.ReportKind.sales, string.Empty, "發票開立每月報表作業", EmptyMarker.AuditSeverity.CUD, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, AuditNote);
+            MessageBox.Show("資料存檔完成!", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         else
         {
-            MessageBox.Show("儲存時錯誤!\n" + errMsg + "請確定資料是否有錯誤!", AppInfo.AppCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show("儲存時錯誤!\n" + errMsg + "請確定資料是否有錯誤!", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 
@@ -287,12 +287,12 @@ public sealed class PeriodSettingsForm : DevExpress.XtraEditors.XtraForm
         if (cols == 0)
         {
             updatedDate = selectedDate;
-            EmptyMarker.WriteAudit(EmptyMarker.ReportKind.sales, string.Empty, "更新發票號碼", EmptyMarker.AuditSeverity.CUD, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, AuditNote);
-            MessageBox.Show("資料存檔完成!", AppInfo.AppCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            EmptyMarker.WriteAudit(EmptyMarker.ReportKind.sales, string.Empty, "更新發票號碼", EmptyMarker.AuditSeverity.CUD, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, AuditNote);
+            MessageBox.Show("資料存檔完成!", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         else
         {
-            MessageBox.Show("儲存時錯誤!\n" + errMsg + "請確定資料是否有錯誤!", AppInfo.AppCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show("儲存時錯誤!\n" + errMsg + "請確定資料是否有錯誤!", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 

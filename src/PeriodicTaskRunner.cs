@@ -85,7 +85,7 @@ internal sealed class PeriodicTaskRunner
             catch
             {
                 MessageBox.Show(StringTable.GetString2(-1716730180),
-                    AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
         }

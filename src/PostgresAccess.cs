@@ -461,7 +461,7 @@ public sealed partial class PostgresAccess
             lastError = ex.Message;
             errorCount++;
             if (showError)
-                MessageBox.Show(lastError, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(lastError, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return 1;
         }
     }

@@ -118,7 +118,7 @@ public sealed class PriceRowSet : DevExpress.XtraEditors.XtraForm
         {
             // Any failed read returns with the dialog still open. The result code and stored
             // values stay unchanged.
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 

@@ -960,7 +960,7 @@ public sealed class PricingDialog : XtraForm
 				if (message != null && message != string.Empty)
 				{
 					bool allowed = true;
-					DialogResult dialogResult = MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+					DialogResult dialogResult = MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 					// For this category an authorisation check runs whatever the answer to the
 					// first prompt was. If it is refused, the save is treated like Cancel.
 					if (this.category.Equals(StringTable.GetString2(-1716778691)))
@@ -973,11 +973,11 @@ public sealed class PricingDialog : XtraForm
 					{
 						if (this.category.Equals(StringTable.GetString2(-1716778691)))
 						{
-							dialogResult = MessageBox.Show(DataValidationHelpers.StringText63 + StringTable.GetString2(-1717459453), AppInfo.abnd, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+							dialogResult = MessageBox.Show(DataValidationHelpers.StringText63 + StringTable.GetString2(-1717459453), AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
 						}
 						else
 						{
-							dialogResult = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.abnd, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+							dialogResult = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
 						}
 						if (dialogResult == DialogResult.OK && this.category.Equals(StringTable.GetString2(-1716778691)))
 						{
@@ -1018,10 +1018,10 @@ public sealed class PricingDialog : XtraForm
 				string message2 = this.lookupService.GetShortfallMessage(netAmount2, minimumAmount2, true);
 				if (message2 != null && message2 != string.Empty)
 				{
-					DialogResult dialogResult2 = MessageBox.Show(message2, AppInfo.abnd, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+					DialogResult dialogResult2 = MessageBox.Show(message2, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 					if (dialogResult2 == DialogResult.OK && netAmount2 <= minimumAmount2)
 					{
-						dialogResult2 = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.abnd, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+						dialogResult2 = MessageBox.Show(DataValidationHelpers.StringText63, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
 					}
 					if (dialogResult2 == DialogResult.Cancel || dialogResult2 == DialogResult.Ignore)
 					{

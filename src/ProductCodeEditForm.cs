@@ -162,19 +162,19 @@ public sealed class ProductCodeEditForm : XtraForm
 
         if (txtModelID.Text.Trim().Equals(string.Empty))//判断机种ID
         {
-            MessageBox.Show(StringTable.GetString2(-1716745886), AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1716745886), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             txtModelID.Focus();
             return;
         }
         if (txtModelName.Text.Trim().Equals(string.Empty))//判断机种名称
         {
-            MessageBox.Show(StringTable.GetString2(-1716745915), AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1716745915), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             txtModelName.Focus();
             return;
         }
         if (cboModelType.Text.Trim().Equals(string.Empty))//判断机种类型
         {
-            MessageBox.Show(StringTable.GetString2(-1716605162), AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1716605162), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             cboModelType.Focus();
             return;
         }
@@ -206,11 +206,11 @@ public sealed class ProductCodeEditForm : XtraForm
                 // the key.
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.PosModel, txtModelID.EditValue.ToString(),
                     StringTable.GetString2(-1716605197), EmptyMarker.AuditSeverity.Add, Bootstrapper.CurrentUser,
-                    Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleName, System.Windows.Forms.Application.ProductVersion, operatorName);
+                    Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, operatorName);
 
                 // Reloads any open list form named ppu001 so it shows the saved row.
                 intiModelORPIType();
-                MessageBox.Show(String.Format(StringTable.GetString2(-1716605229), txtModelID.Text), AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(String.Format(StringTable.GetString2(-1716605229), txtModelID.Text), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // After an add the form is cleared for the next entry, while an edit keeps its
                 // values on screen.
                 pf_ModelReset();
@@ -251,10 +251,10 @@ public sealed class ProductCodeEditForm : XtraForm
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.PosModel, txtModelID.EditValue.ToString(),
                     StringTable.GetString2(-1716605814), EmptyMarker.AuditSeverity.Edit, Bootstrapper.CurrentUser,
-                    Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleName, System.Windows.Forms.Application.ProductVersion, operatorName);
+                    Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, operatorName);
 
                 intiModelORPIType();
-                MessageBox.Show(String.Format(StringTable.GetString2(-1716605229), txtModelID.Text), AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(String.Format(StringTable.GetString2(-1716605229), txtModelID.Text), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // Keeps the next save aimed at the row as it is now stored.
                 _passModelID = txtModelID.Text;
             }

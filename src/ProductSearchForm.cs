@@ -640,7 +640,7 @@ public sealed class ProductSearchForm : DevExpress.XtraEditors.XtraForm
 		}
 		catch (Exception)
 		{
-			MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			return;
 		}
 
@@ -832,14 +832,14 @@ public sealed class ProductSearchForm : DevExpress.XtraEditors.XtraForm
 		catch (Exception)
 		{
 			message = StringTable.GetString2(-1716755775);
-			MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 			return;
 		}
 
 		message = string.Format(StringTable.GetString2(-1716608775), qkey);
 
-		if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+		if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 		{
 			try
 			{

@@ -58,7 +58,7 @@ public sealed class ProgressDialog : DevExpress.XtraEditors.XtraForm {
         } catch (System.ArgumentNullException ex1) {
             // Each retry calls DoDownload recursively, so every Retry adds a stack frame and a new
             // FileDownloader.
-            if (MessageBox.Show(StringTable.GetString2(-1717109871) + ex1.Message, AppInfo.LoadErrorTitle, MessageBoxButtons.RetryCancel, MessageBoxIcon.Stop).Equals(DialogResult.Retry)) {
+            if (MessageBox.Show(StringTable.GetString2(-1717109871) + ex1.Message, AppInfo.ApplicationName, MessageBoxButtons.RetryCancel, MessageBoxIcon.Stop).Equals(DialogResult.Retry)) {
                 DoDownload();
             } else {
                 // Closing must be allowed first, or the FormClosing handler cancels this Close.
@@ -66,14 +66,14 @@ public sealed class ProgressDialog : DevExpress.XtraEditors.XtraForm {
                 this.Close();
             }
         } catch (System.Net.WebException ex2) {
-            if (MessageBox.Show(StringTable.GetString2(-1717109871) + ex2.Message, AppInfo.LoadErrorTitle, MessageBoxButtons.RetryCancel, MessageBoxIcon.Stop).Equals(DialogResult.Retry)) {
+            if (MessageBox.Show(StringTable.GetString2(-1717109871) + ex2.Message, AppInfo.ApplicationName, MessageBoxButtons.RetryCancel, MessageBoxIcon.Stop).Equals(DialogResult.Retry)) {
                 DoDownload();
             } else {
                 SetCanClose(true);
                 this.Close();
             }
         } catch (System.NotSupportedException ex3) {
-            if (MessageBox.Show(StringTable.GetString2(-1717109871) + ex3.Message, AppInfo.LoadErrorTitle, MessageBoxButtons.RetryCancel, MessageBoxIcon.Stop).Equals(DialogResult.Retry)) {
+            if (MessageBox.Show(StringTable.GetString2(-1717109871) + ex3.Message, AppInfo.ApplicationName, MessageBoxButtons.RetryCancel, MessageBoxIcon.Stop).Equals(DialogResult.Retry)) {
                 DoDownload();
             } else {
                 SetCanClose(true);

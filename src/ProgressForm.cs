@@ -77,7 +77,7 @@ public sealed class ProgressForm : DevExpress.XtraEditors.XtraForm
         this.hostTextEdit.Text = host;
         if (this.Connect() != 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716632791), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(StringTable.GetString2(-1716632791), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             databaseTextEdit.Enabled = false;
             processButton.Enabled = false;
             return;
@@ -160,7 +160,7 @@ public sealed class ProgressForm : DevExpress.XtraEditors.XtraForm
         try
         {
             // The audit entry is written before Execute, so a failed command is still logged.
-            EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Maintenance, this.operationTitle, StringTable.GetString2(-1716632980), EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.StationName, Application.ProductVersion, this.reportTag);
+            EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Maintenance, this.operationTitle, StringTable.GetString2(-1716632980), EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, this.reportTag);
             this.database.Execute();
             this.operationStatus = 0;
         }

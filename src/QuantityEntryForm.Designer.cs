@@ -920,7 +920,7 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
         if (itemCode.Equals(string.Empty)) {
             return;
         }
-        if ((System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), itemCode), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) 
+        if ((System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), itemCode), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) 
                     == System.Windows.Forms.DialogResult.Yes)) {
             this.mainView.DeleteRow(rowHandle);
             DataValidationHelpers.DeleteRowsWithValueInColumn(this.detailWorking, rowId, StringTable.GetString2(-1717118314));
@@ -961,11 +961,11 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
         catch (System.Exception) {
         }
         if (itemCode.Equals(string.Empty)) {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717075810)), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717075810)), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         if (itemType.Equals(StringTable.GetString2(-1716767579))) {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717075869)), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717075869)), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         totalQuantity = (conversion * quantity);
@@ -1064,7 +1064,7 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
         }
         message = (message + StringTable.GetString2(-1717061255));
         if ((missingCount > 0)) {
-            System.Windows.Forms.MessageBox.Show(message, AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+            System.Windows.Forms.MessageBox.Show(message, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
             result = 1;
         }
         return result;
@@ -1124,7 +1124,7 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
         if (itemCode.Equals(string.Empty)) {
             return;
         }
-        if ((System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), itemCode), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) 
+        if ((System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), itemCode), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) 
                     == System.Windows.Forms.DialogResult.Yes)) {
             this.secondView.DeleteRow(rowHandle);
             DataValidationHelpers.DeleteRowsWithValueInColumn(this.detailWorking, rowId, StringTable.GetString2(-1717118314));
@@ -1147,7 +1147,7 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
         if (itemCode.Equals(string.Empty)) {
             return;
         }
-        if ((System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), itemCode), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) 
+        if ((System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), itemCode), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) 
                     == System.Windows.Forms.DialogResult.Yes)) {
             this.thirdView.DeleteRow(rowHandle);
             DataValidationHelpers.DeleteRowsWithValueInColumn(this.detailWorking, rowId, StringTable.GetString2(-1717118314));

@@ -132,7 +132,7 @@ public sealed class RecipientSelectionForm : DevExpress.XtraEditors.XtraForm
         {
             if (gvVersion.GetSelectedRows().Length == 0)
             {
-                DialogResult dlrLapLai = MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                DialogResult dlrLapLai = MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
         }

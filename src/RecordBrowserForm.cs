@@ -415,7 +415,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
                 // The error is shown on the window's thread, not this worker's (see BackgroundRefresher).
                 this.Invoke(new UiCallback(delegate
                 {
-                    MessageBox.Show(error, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(error, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     state.OnCountFailed();
                 }));
             }
@@ -764,7 +764,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -798,7 +798,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
                 status.Equals(StringTable.GetString2(-1716766755)) ||
                 status.Equals(StringTable.GetString2(-1716767739)))
             {
-                MessageBox.Show(StringTable.GetString2(-1716577672), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(StringTable.GetString2(-1716577672), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
         }
@@ -857,7 +857,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         }
         if (LicenseInfo.CurrentMode == LicenseInfo.AccessLevel.Demo && lookupService.ReadFirstDouble() >= LicenseInfo.acfy)
         {
-            MessageBox.Show(StringTable.GetString2(-1716577785), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716577785), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
@@ -873,7 +873,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         if (Settings2.aiom == Settings2.AppMode.Branch || Settings2.aiom == Settings2.AppMode.Franchise)
@@ -882,7 +882,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
                 status1.Equals(StringTable.GetString2(-1716766755)) ||
                 status1.Equals(StringTable.GetString2(-1716767739)))
             {
-                MessageBox.Show(StringTable.GetString2(-1716577672), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(StringTable.GetString2(-1716577672), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
         }
@@ -942,11 +942,11 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         selectrow = 0;
         if (gridView.GetSelectedRows().Length == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716558388)), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716558388)), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -958,7 +958,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         }
         if (selectrow == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -980,7 +980,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
             if (dbconn.Execute() == 0)
             {
                 #region dellog
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Delete, docnumber, StringTable.GetString2(-1716616622), EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, refsubject);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Delete, docnumber, StringTable.GetString2(-1716616622), EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, refsubject);
                 #endregion
             }
         }
@@ -1054,7 +1054,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         welsaLio.LedgerReportForm report = new welsaLio.LedgerReportForm(docnumber, cboDateRange.EditValue.ToString());

@@ -200,7 +200,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
             if (query.ExecuteBatch(out error) == 0)
                 ReloadData();
             else
-                MessageBox.Show(indexes[i] + Environment.NewLine + error, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(indexes[i] + Environment.NewLine + error, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             query = null;
         }
     }
@@ -730,7 +730,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         catch (Exception)
         {
             message = StringTable.GetString2(-1716755775);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -738,7 +738,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         auditNote = lookupService.GetAuditNote(index, mainTable, BeepPlayer.GetLocalAddress(), Bootstrapper.CurrentUser);
         if (auditNote != string.Empty)
         {
-            MessageBox.Show(auditNote, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(auditNote, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
 
@@ -795,12 +795,12 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         if (gridView.GetSelectedRows().Length == 0)
         {
             message = StringTable.GetString2(-1716598283);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         message = string.Format(StringTable.GetString2(-1717542512), index);
-        if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -815,7 +815,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
             auditNote = lookupService.GetAuditNote(index, mainTable, BeepPlayer.GetLocalAddress(), Bootstrapper.CurrentUser);
             if (auditNote != string.Empty)
             {
-                MessageBox.Show(auditNote, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(auditNote, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -829,7 +829,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         else
         {
             message = StringTable.GetString2(-1716755775);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         return;
@@ -892,7 +892,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         if (priceCalculator.CheckDuplicate(index, result) == 2)
         {
             if (showMessage)
-                MessageBox.Show(string.Format(StringTable.GetString2(-1717074050), gubun), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1717074050), gubun), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -1200,7 +1200,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 

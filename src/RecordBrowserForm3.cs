@@ -710,14 +710,14 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		catch (Exception)
 		{
 			message = StringTable.GetString2(-1716755775);
-			MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		// A non-empty audit note blocks the edit, and the note is shown as the reason.
 		message = this.lookupService.GetAuditNote(recordId, this.mainTable, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
 		if (message != string.Empty)
 		{
-			MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			return;
 		}
 		BillingForm billingForm = new BillingForm(recordId, recordType);
@@ -750,11 +750,11 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		if (this.gridView.GetSelectedRows().Length == 0)
 		{
 			message = StringTable.GetString2(-1716598283);
-			MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		message = string.Format(StringTable.GetString2(-1716595450), new object[0]);
-		if (MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+		if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 		{
 			return;
 		}
@@ -767,7 +767,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 			message = this.lookupService.GetAuditNote(recordId, this.mainTable, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
 			if (message != string.Empty)
 			{
-				MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 			// DeleteRecord reports its own failures and returns quietly. The loop goes on to the
@@ -778,7 +778,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		if (count == 0)
 		{
 			message = StringTable.GetString2(-1716755775);
-			MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		this.RefreshGrid();
@@ -810,7 +810,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		{
 			if (showMessages)
 			{
-				MessageBox.Show(string.Format(StringTable.GetString2(-1717074050), recordId), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(string.Format(StringTable.GetString2(-1717074050), recordId), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 			return;
 		}
@@ -843,7 +843,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		query = null;
 		if (result == 0)
 		{
-			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.SYS, recordType, StringTable.GetString2(-1717074308), string.Empty, recordId, EmptyMarker.AuditSeverity.DELETE, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, auditNote);
+			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.SYS, recordType, StringTable.GetString2(-1717074308), string.Empty, recordId, EmptyMarker.AuditSeverity.DELETE, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, auditNote);
 			BeepPlayer.SetProgress(100);
 			return;
 		}
@@ -988,7 +988,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		}
 		catch (Exception)
 		{
-			MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		this.selectionResult = 1;

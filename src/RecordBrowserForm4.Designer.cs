@@ -145,7 +145,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
             int result = query.ExecuteBatch(out error);
             query = null;
             if (result != 0) {
-                System.Windows.Forms.MessageBox.Show(codes[index] + System.Environment.NewLine + error, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show(codes[index] + System.Environment.NewLine + error, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
         ReloadRecords();
@@ -565,17 +565,17 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
             }
         } catch (System.Exception) {
             message = StringTable.GetString2(-1716755775);
-            System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(message, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         if (formKind.Equals(FormKinds.Tertiary) && status.Equals(StringTable.GetString2(-1716757594)) && Settings2.CurrentModeKind == Settings2.ModeKind.Restricted) {
             message = StringTable.GetString2(-1717533601);
-            System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+            System.Windows.Forms.MessageBox.Show(message, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
             return;
         }
         message = lookupService.GetAuditNote(code, headerTable, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
         if (message != string.Empty) {
-            System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+            System.Windows.Forms.MessageBox.Show(message, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
             return;
         }
         form = new CellRulesGridForm(code, kind);
@@ -609,11 +609,11 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
         count = 0;
         if (gridView.GetSelectedRows().Length == 0) {
             message = StringTable.GetString2(-1716598283);
-            System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(message, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         message = string.Format(StringTable.GetString2(-1717533650), code);
-        if (System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No) {
+        if (System.Windows.Forms.MessageBox.Show(message, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No) {
             return;
         }
         foreach (int rowHandle in gridView.GetSelectedRows()) {
@@ -623,14 +623,14 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
             location = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716840845)).ToString();
             message = lookupService.GetAuditNote(code, headerTable, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
             if (message != string.Empty) {
-                System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                System.Windows.Forms.MessageBox.Show(message, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 return;
             }
             DeleteDocument(true, code, kind, location, authorizedBy);
         }
         if (count == 0) {
             message = StringTable.GetString2(-1716755775);
-            System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(message, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         ReloadRecords();
@@ -691,7 +691,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
         int result = query.ExecuteBatch(out error);
         query = null;
         if (result == 0) {
-            EmptyMarker.WriteAudit(EmptyMarker.AuditAction.DeleteDocument, documentKind, StringTable.GetString2(-1717518644), string.Empty, documentCode, EmptyMarker.AuditSeverity.High, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ModuleName, System.Windows.Forms.Application.ProductVersion, authorizedBy);
+            EmptyMarker.WriteAudit(EmptyMarker.AuditAction.DeleteDocument, documentKind, StringTable.GetString2(-1717518644), string.Empty, documentCode, EmptyMarker.AuditSeverity.High, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, authorizedBy);
             return;
         }
         ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717201973), documentLabel), error);
@@ -816,7 +816,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
             rowHandle = gridView.GetSelectedRows()[0];
             code = gridView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716773040)).ToString();
         } catch (System.Exception) {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         selectionResult = 1;

@@ -136,13 +136,13 @@ public sealed class RecordDialog : XtraForm
 		// the first empty field.
 		if (codeEdit.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716745886), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1716745886), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			codeEdit.Focus();
 			return;
 		}
 		if (nameEdit.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716561107), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1716561107), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			nameEdit.Focus();
 			return;
 		}
@@ -166,9 +166,9 @@ public sealed class RecordDialog : XtraForm
 			}
 			if (result == 0)
 			{
-				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, codeEdit.EditValue.ToString(), StringTable.GetString2(-1716560933), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.FifthText, Application.ProductVersion, SourceMenu);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, codeEdit.EditValue.ToString(), StringTable.GetString2(-1716560933), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SourceMenu);
 				RefreshEditorForms();
-				MessageBox.Show(string.Format(StringTable.GetString2(-1716561142), code), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(string.Format(StringTable.GetString2(-1716561142), code), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// After an insert the fields are cleared and the dialog stays open for the next
 				// record.
 				ClearFields();
@@ -197,9 +197,9 @@ public sealed class RecordDialog : XtraForm
 			}
 			if (result == 0)
 			{
-				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, codeEdit.EditValue.ToString(), StringTable.GetString2(-1716560973), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.FifthText, Application.ProductVersion, SourceMenu);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, codeEdit.EditValue.ToString(), StringTable.GetString2(-1716560973), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, SourceMenu);
 				RefreshEditorForms();
-				MessageBox.Show(string.Format(StringTable.GetString2(-1716561142), code), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(string.Format(StringTable.GetString2(-1716561142), code), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// The key follows the new code, so later saves in this dialog update the same row.
 				originalCode = code;
 			}

@@ -123,7 +123,7 @@ public sealed class RecordEditDialog : DevExpress.XtraEditors.XtraForm
 
         if (txtNamaObx.Text.Trim().Equals(string.Empty)) 
         {
-            MessageBox.Show("Nama barang master tidak boleh kosong ", AppInfo.Title , MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show("Nama barang master tidak boleh kosong ", AppInfo.ApplicationName , MessageBoxButtons.OK, MessageBoxIcon.Warning);
             txtNamaObx.Focus();
             return;
         }
@@ -157,14 +157,14 @@ public sealed class RecordEditDialog : DevExpress.XtraEditors.XtraForm
 
             if (pesan == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterItem, string.Empty, StringTable.GetString2(-1717558208), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.DatabaseName, Application.ProductVersion);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterItem, string.Empty, StringTable.GetString2(-1717558208), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                 // In replication mode the change is passed to CheckAccess again, after the audit
                 // entry has been written.
                 if (Settings2.CurrentMode == Settings2.AppMode.Replication)
                     lod.UpdateLock("Obx", req, NoObx, NoObx);
 
                 TempKemari();
-                MessageBox.Show(string.Format("Sukses memperbarui data terhadap nama barta master [ {0} ] ", txtNamaObx.Text), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(string.Format("Sukses memperbarui data terhadap nama barta master [ {0} ] ", txtNamaObx.Text), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // NoObx takes the displayed name only after a successful update, so later saves
                 // target that value.
                 NoObx = txtNamaObx.Text;

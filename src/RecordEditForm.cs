@@ -287,21 +287,21 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
 
         if (txtMa.Text.Trim() == "")
         {
-            MessageBox.Show(StringTable.GetString2(-1716547496), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716547496), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             txtMa.Focus();
             return;
         }
 
         if (txtTentax.Text.Trim() == "")
         {
-            MessageBox.Show("Tên mã Mode39/Cty không được rỗng!", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("Tên mã Mode39/Cty không được rỗng!", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             txtTentax.Focus();
             return;
         }
 
         if (txtType.Text.Trim() == "")
         {
-            MessageBox.Show(StringTable.GetString2(-1716547566), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716547566), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             txtType.Focus();
             return;
         }
@@ -319,7 +319,7 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
             // Duplicates are checked per code and key, the same pair the update matches on.
             if (RecordExists(txtMa.Text.Trim(), xkeyname) == 1)
             {
-                MessageBox.Show(string.Format("Mã mode 39 / Cty : {0} đã tồn tại.", txtMa.Text), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(string.Format("Mã mode 39 / Cty : {0} đã tồn tại.", txtMa.Text), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
 
@@ -362,7 +362,7 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
             EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.SaveF2, txtMa.Text.Trim(), "Thêm mới mã Mode 39 / c.ty",
                                   EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetLocalAddress(),
                                   Settings2.ActiveScope,
-                                  DateTime.Now, AppInfo.Version,
+                                  DateTime.Now, AppInfo.ProgramName,
                                   Application.ProductVersion, ApprovalCode);
             // When opened through ShowAndGetCode, the form closes once the insert is recorded and
             // the lists are refreshed, and the caller reads the new code.
@@ -374,7 +374,7 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
             }
             // Yes keeps the form open in add mode for another record. Any other answer clears the
             // fields and closes.
-            if (MessageBox.Show("Đơn vị mode 39 / Cty đã được thêm thành công!\r\n\r\n - Bấm [ Yes ] sẽ tiếp tục thêm mới mode 39 / Cty khác.\r\n - Bấm [ Cancel] sẽ thoát thêm mới mode 39 / Cty.", AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
+            if (MessageBox.Show("Đơn vị mode 39 / Cty đã được thêm thành công!\r\n\r\n - Bấm [ Yes ] sẽ tiếp tục thêm mới mode 39 / Cty khác.\r\n - Bấm [ Cancel] sẽ thoát thêm mới mode 39 / Cty.", AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
             {
                 xmode = BeepPlayer.EditMode.Add;
                 ClearFields();
@@ -430,7 +430,7 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.SaveF2, txtMa.Text.Trim(), "Chỉnh sửa mode 39 / Cty",
                                     EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetLocalAddress(),
                                     Settings2.ActiveScope,
-                                    DateTime.Now, AppInfo.Version,
+                                    DateTime.Now, AppInfo.ProgramName,
                                     Application.ProductVersion, ApprovalCode);
             }
             else
@@ -447,7 +447,7 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
         // modeForm moves to the new code, so a second save or a reset finds the row under its
         // renamed code.
         modeForm = txtMa.Text.Trim();
-        MessageBox.Show("Đơn vị mode 39 / Cty đã được cập nhật thành công", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show("Đơn vị mode 39 / Cty đã được cập nhật thành công", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         UpdateLIST();
         #endregion
     }

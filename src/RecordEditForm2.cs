@@ -1558,7 +1558,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
         if (this.referenceEdit.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716758850);
-            MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.referenceEdit.Focus();
             this.referenceEdit.EditValue = reference;
             return result;
@@ -1567,7 +1567,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
         if (this.dateEdit.EditValue == null)
         {
             message = StringTable.GetString2(-1716758887);
-            MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.dateEdit.Focus();
             return result;
         }
@@ -1577,7 +1577,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
         if (this.costCenterLookup.EditValue.ToString().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1717522102);
-            MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.costCenterLookup.Focus();
             return result;
         }
@@ -1586,13 +1586,13 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
         if (rows == null)
         {
             message = StringTable.GetString2(-1716746277);
-            MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return result;
         }
         if (rows.Rows.Count == 0)
         {
             message = StringTable.GetString2(-1716746277);
-            MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return result;
         }
 
@@ -1607,7 +1607,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                     if (!(hasMatch))
                     {
                         message = StringTable.GetString2(-1717062732) + this.operationCombo.EditValue.ToString() + StringTable.GetString2(-1717062794);
-                        MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return result;
                     }
                 }
@@ -1619,7 +1619,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                 if (!(hasMatch))
                 {
                     message = StringTable.GetString2(-1717062732) + this.operationCombo.EditValue.ToString() + StringTable.GetString2(-1717062794);
-                    MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return result;
                 }
             }
@@ -1666,7 +1666,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             if (status == 1)
             {
                 message = string.Format(StringTable.GetString2(-1716760264), reference);
-                MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.referenceEdit.Focus();
                 return result;
             }
@@ -1676,7 +1676,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             if (status == 1)
             {
                 message = string.Format(StringTable.GetString2(-1716760264), reference);
-                MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.referenceEdit.Focus();
                 return result;
             }
@@ -1713,7 +1713,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                     resultMessage = message;
                     if (interactive)
                     {
-                        System.Windows.Forms.MessageBox.Show(message, AppInfo.AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                        System.Windows.Forms.MessageBox.Show(message, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                     }
                     return result;
                 }
@@ -1846,7 +1846,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 if (!this.silentMode)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Adjustment, this.documentType, StringTable.GetString2(-1717486488), string.Empty, reference, EmptyMarker.AuditSeverity.Created, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.auditNote);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Adjustment, this.documentType, StringTable.GetString2(-1717486488), string.Empty, reference, EmptyMarker.AuditSeverity.Created, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.auditNote);
                 }
 
                 resultMessage = message;
@@ -1871,7 +1871,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                         }
                     }
 
-                    MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
                 this.editMode = BeepPlayer.EditMode.View;
@@ -1911,7 +1911,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                 resultMessage = message;
                 if (!this.silentMode)
                 {
-                    MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.referenceEdit.Focus();
                 }
                 return result;
@@ -1923,7 +1923,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             if (status == 0)
             {
                 message = string.Format(StringTable.GetString2(-1716759656), this.documentNumber);
-                MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.editMode = BeepPlayer.EditMode.Locked;
                 this.ApplyMode();
                 return result;
@@ -1937,7 +1937,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                 if (status == 1)
                 {
                     message = string.Format(StringTable.GetString2(-1716760264), reference);
-                    MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.referenceEdit.Focus();
                     return result;
                 }
@@ -1946,7 +1946,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                 if (status == 1)
                 {
                     message = string.Format(StringTable.GetString2(-1716760264), reference);
-                    MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.referenceEdit.Focus();
                     return result;
                 }
@@ -1954,7 +1954,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                 if (BeepPlayer.HasRows(rows))
                 {
                     message = string.Format(StringTable.GetString2(-1717059717), reference);
-                    MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.referenceEdit.Focus();
                     this.referenceEdit.Text = this.documentNumber;
                     return result;
@@ -1984,7 +1984,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                     resultMessage = message;
                     if (interactive)
                     {
-                        System.Windows.Forms.MessageBox.Show(message, AppInfo.AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                        System.Windows.Forms.MessageBox.Show(message, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                     }
                     return result;
                 }
@@ -2312,7 +2312,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 if (!this.silentMode)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Adjustment, this.documentType, StringTable.GetString2(-1717485755), string.Empty, reference, EmptyMarker.AuditSeverity.Updated, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.auditNote);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Adjustment, this.documentType, StringTable.GetString2(-1717485755), string.Empty, reference, EmptyMarker.AuditSeverity.Updated, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.auditNote);
                 }
 
                 result = 0;
@@ -2337,7 +2337,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                             message += warning;
                         }
                     }
-                    MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
                 this.editMode = BeepPlayer.EditMode.View;
@@ -2443,13 +2443,13 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                 // caller instead.
                 if (!this.silentMode)
                 {
-                    MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 result = 1;
             }
             else
             {
-                if (MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+                if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                 {
                     result = 0;
                 }
@@ -2591,7 +2591,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 if (this.editMode == BeepPlayer.EditMode.New)
                 {
-                    System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717534812), AppInfo.AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                    System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717534812), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     return -1;
                 }
 
@@ -2956,7 +2956,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
                 message = string.Format(StringTable.GetString2(-1716630842), reference);
             }
 
-            if (MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
@@ -3019,7 +3019,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 if (!this.silentMode)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Adjustment, string.Empty, StringTable.GetString2(-1717532296), string.Empty, number, EmptyMarker.AuditSeverity.Deleted, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.auditNote);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Adjustment, string.Empty, StringTable.GetString2(-1717532296), string.Empty, number, EmptyMarker.AuditSeverity.Deleted, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.auditNote);
                 }
                 this.RefreshBrowser();
                 if (this.referenceEdit.Text.Trim().ToUpper() != StringTable.GetString2(-1716760269))
@@ -3096,7 +3096,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
         // another document.
         if (this.editMode == BeepPlayer.EditMode.Edit || this.editMode == BeepPlayer.EditMode.New)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), this.referenceEdit.EditValue), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), this.referenceEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
 
@@ -3139,7 +3139,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), itemCode), AppInfo.AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716734122), itemCode), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             this.detailView.DeleteRow(i);
             this.detailView.SelectRow(i);
@@ -3180,14 +3180,14 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
 
         if (itemCode.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717075810), new object[] { }), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717075810), new object[] { }), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
         // Lines of this kind take no serials, so the editor is not opened for them.
         if (lineKind.Equals(StringTable.GetString2(-1716767579)))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717075869), new object[] { }), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717075869), new object[] { }), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -3719,7 +3719,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
         if (this.editMode == BeepPlayer.EditMode.Edit || this.editMode == BeepPlayer.EditMode.New)
         {
             DialogResult answer;
-            answer = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), this.referenceEdit.EditValue), AppInfo.AppTitle, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            answer = MessageBox.Show(string.Format(StringTable.GetString2(-1716757369), this.referenceEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             // Yes saves but keeps the form open. A failed save is then visible, and the user
             // closes again to leave.
             if (answer == DialogResult.Yes)

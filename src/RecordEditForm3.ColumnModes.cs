@@ -606,7 +606,7 @@ public sealed partial class RecordEditForm3 : XtraForm
     {
         if (this.formMode == BeepPlayer.EditMode.Edit || this.formMode == BeepPlayer.EditMode.New)
         {
-            DialogResult answer = System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716722519), this.codeEdit2.Text), AppInfo.AppTitle, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult answer = System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716722519), this.codeEdit2.Text), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             // Yes saves but still cancels this close, so the form stays open after saving and the
             // user has to close it again.
             if (answer == DialogResult.Yes)

@@ -64,7 +64,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         // there is no row to remove, so the method stops before any permission prompt.
         if (typeNo.Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -90,13 +90,13 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         // chStatus is "0" is refused with a warning and never reaches the delete.
         if (status.Equals("0"))
         {
-            MessageBox.Show(StringTable.GetString2(-1716590878), AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716590878), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
         // The confirmation message places typeNo between two table strings, so the user sees which
         // type is about to be removed.
-        if (MessageBox.Show(StringTable.GetString2(-1716591016) + typeNo + StringTable.GetString2(-1716591043), AppInfo.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(StringTable.GetString2(-1716591016) + typeNo + StringTable.GetString2(-1716591043), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -186,11 +186,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception ex)
         {
-            MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715)), AppInfo.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715)), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             this.firstGridView.DeleteRow(rowHandle);
         }
@@ -215,11 +215,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception ex)
         {
-            MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715)), AppInfo.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716601715)), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             this.auditView.DeleteRow(rowHandle);
         }

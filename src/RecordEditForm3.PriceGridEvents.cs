@@ -363,7 +363,7 @@ public sealed partial class RecordEditForm3 : XtraForm
             // factor of 0.
             if (quantity <= decimal.Zero)
             {
-                MessageBox.Show(string.Format(StringTable.GetString2(-1716604494), code), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1716604494), code), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
             // Only a strictly larger quantity replaces the pick, so among equal maxima the first
@@ -380,7 +380,7 @@ public sealed partial class RecordEditForm3 : XtraForm
         decimal factor = cost / maxQuantity;
         // The code shown is the last row's code from the loop, not the code of the row the factor
         // came from.
-        if (MessageBox.Show(StringTable.GetString2(-1716602638) + code + StringTable.GetString2(-1716602663) + factor.ToString(StringTable.GetString2(-1716767579) + Settings2.DecimalPlaces.ToString()) + StringTable.GetString2(-1716602773), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.No)
+        if (MessageBox.Show(StringTable.GetString2(-1716602638) + code + StringTable.GetString2(-1716602663) + factor.ToString(StringTable.GetString2(-1716767579) + Settings2.DecimalPlaces.ToString()) + StringTable.GetString2(-1716602773), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.No)
         {
             return;
         }

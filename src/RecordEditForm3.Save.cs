@@ -43,7 +43,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         if (codeEdit2.Text.Trim().Equals(string.Empty))
         {
             strErrorMessage = StringTable.GetString2(-1716603035);
-            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(strErrorMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             mainTabControl.SelectedTabPage = auditTab;
             codeEdit2.Focus();
             return;
@@ -52,7 +52,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         if (shortNameEdit.Text.Trim().Equals(string.Empty))
         {
             strErrorMessage = StringTable.GetString2(-1716603045);
-            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(strErrorMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             mainTabControl.SelectedTabPage = auditTab;
             shortNameEdit.Focus();
             return;
@@ -61,7 +61,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         if (categoryCombo.Text.Trim().Equals(string.Empty))
         {
             strErrorMessage = StringTable.GetString2(-1716603087);
-            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(strErrorMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             mainTabControl.SelectedTabPage = auditTab;
             categoryCombo.Focus();
             return;
@@ -71,7 +71,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         if (categoryLookup3.EditValue.ToString().Equals(string.Empty))
         {
             strErrorMessage = StringTable.GetString2(-1716603119);
-            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(strErrorMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             mainTabControl.SelectedTabPage = classificationTabPage;
             categoryLookup3.Focus();
             return;
@@ -80,7 +80,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         if (colorLookup.EditValue.ToString().Equals(string.Empty))
         {
             strErrorMessage = StringTable.GetString2(-1716603149);
-            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(strErrorMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             mainTabControl.SelectedTabPage = classificationTabPage;
             colorLookup.Focus();
             return;
@@ -89,7 +89,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         if (typeLookup.EditValue.ToString().Equals(string.Empty))
         {
             strErrorMessage = StringTable.GetString2(-1716603170);
-            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(strErrorMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             mainTabControl.SelectedTabPage = classificationTabPage;
             typeLookup.Focus();
             return;
@@ -98,7 +98,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         if (brandLookup2.EditValue.ToString().Equals(string.Empty))
         {
             strErrorMessage = StringTable.GetString2(-1716603207);
-            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(strErrorMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             mainTabControl.SelectedTabPage = classificationTabPage;
             brandLookup2.Focus();
             return;
@@ -107,7 +107,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         if (categoryLookup2.EditValue.ToString().Equals(string.Empty))
         {
             strErrorMessage = StringTable.GetString2(-1716603249);
-            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(strErrorMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             mainTabControl.SelectedTabPage = classificationTabPage;
             categoryLookup2.Focus();
             return;
@@ -116,7 +116,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         if (brandLookup.EditValue.ToString().Equals(string.Empty))
         {
             strErrorMessage = StringTable.GetString2(-1716603310);
-            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(strErrorMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             mainTabControl.SelectedTabPage = classificationTabPage;
             brandLookup.Focus();
             return;
@@ -125,7 +125,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         if (categoryLookup.EditValue.ToString().Equals(string.Empty))
         {
             strErrorMessage = StringTable.GetString2(-1716603355);
-            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(strErrorMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             mainTabControl.SelectedTabPage = classificationTabPage;
             categoryLookup.Focus();
             return;
@@ -135,7 +135,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         if (priorityCombo.Text.Trim().Equals(string.Empty))
         {
             strErrorMessage = StringTable.GetString2(-1716603380);
-            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(strErrorMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             priorityCombo.Focus();
             return;
         }
@@ -159,7 +159,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         if (mainCombo.Text.Trim().Equals(string.Empty))
         {
             strErrorMessage = StringTable.GetString2(-1716604435);
-            MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(strErrorMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             // In the copied mode the empty value came from barcodeTypeCombo, so focus goes there
             // rather than to the hidden source.
             if (modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString2(-1716767739)))
@@ -201,7 +201,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // empty here.
                 strBeginingString = strBeginingString.Substring(0, strBeginingString.Length - 2); 
                 strErrorMessage = string.Format(StringTable.GetString2(-1716604494), strBeginingString);
-                MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(strErrorMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 mainTabControl.SelectedTabPage = auditPage;
                 return;
             }
@@ -215,7 +215,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 == 1)
             {
                 strErrorMessage = string.Format(StringTable.GetString2(-1716604559), codeEdit2.Text);
-                MessageBox.Show(strErrorMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(strErrorMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
@@ -363,7 +363,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 // The audit entry is written only after a successful execute.
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, codeEdit2.Text, StringTable.GetString2(-1716604675), EmptyMarker.AuditSeverity.Added, Bootstrapper.CurrentUser,
-                    Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, SelectedKey);
+                    Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, SelectedKey);
 
 
                 stremail =
@@ -549,7 +549,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             if (kpUpdateResult == 0)
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, codeEdit2.Text, StringTable.GetString2(-1716752565), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser,
-                    Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, SelectedKey);
+                    Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, SelectedKey);
 
 
                 // Prices are updated only when the primary value differs from the value held when
@@ -561,7 +561,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     if (this.changeTracker.UpdatePriceLevel(codeEdit2.Text.ToString(), originalPrimary, false) == 1)
                     {
                         EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, codeEdit2.Text, StringTable.GetString2(-1716604859), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser,
-                        Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, errorMessage);
+                        Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, errorMessage);
                     }
                 }
 
@@ -572,7 +572,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     if (this.changeTracker.UpdateTaxStatus(codeEdit2.Text.ToString(), false) == 1)
                     {
                         EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, codeEdit2.Text, StringTable.GetString2(-1716604866), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser,
-                            Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, lastFilter);
+                            Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, lastFilter);
                     }
                 }
                 
@@ -581,7 +581,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 currentKey = codeEdit2.Text.Trim();  
                 stremail =
                     string.Format(StringTable.GetString2(-1716604905), codeEdit2.Text);
-                MessageBox.Show(stremail, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(stremail, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // Reloading refreshes the loaded state that lines 506 and 515 compare against on
                 // the next save.
                 this.LoadDetails(currentKey);

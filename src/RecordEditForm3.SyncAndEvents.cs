@@ -334,7 +334,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
     private void OnConfirmDeleteClick(object sender, System.EventArgs e)
     {
-        if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716601525)), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
+        if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716601525)), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
         {
             return;
         }
@@ -414,7 +414,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         if (s1.Trim().Equals(string.Empty))
         {
             e.Valid = false;
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716601571), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716601571), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
     }
@@ -467,11 +467,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
 
-        if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716601627)), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+        if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716601627)), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
         {
             try
             {
@@ -482,14 +482,14 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 dataService.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), s, string.Empty);
                 if (dataService.Execute() == 0)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Delete, codeEdit2.Text, StringTable.GetString2(-1716601710), EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, SelectedKey);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Delete, codeEdit2.Text, StringTable.GetString2(-1716601710), EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, SelectedKey);
                 }
 
                 mainGridView.DeleteRow(i);
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716755915), ex.Message), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716755915), ex.Message), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             }
         }
         ApplyPendingMode();
@@ -742,12 +742,12 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716630772), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         // Deleting a row here only changes the grid. The database catches up when the save queues
         // changes through QueueChangedRows.
-        if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716601715)), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+        if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716601715)), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
         {
             firstDetailGridView.DeleteRow(i);
         }
@@ -935,7 +935,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         // Edit. Once Loaded has been set, they no longer appear.
         if (formMode == BeepPlayer.EditMode.Edit && currentStage == BeepPlayer.EditMode.Edit)
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716590695), AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716590695), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             BuildSummaryTable();
         }
     }

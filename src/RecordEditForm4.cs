@@ -189,7 +189,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         // loaded record.
         if (this.txtCodigo.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716537529), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716537529), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.txtCodigo.Focus();
 
             return;
@@ -197,7 +197,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
         if (this.txtProv.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716537562), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716537562), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.txtProv.Focus();
 
             return;
@@ -205,7 +205,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
         if (this.txtCliente.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716537600), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716537600), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.txtCliente.Focus();
 
             return;
@@ -213,7 +213,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
         if (this.txtTransp.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716537624), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716537624), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.txtTransp.Focus();
 
             return;
@@ -221,7 +221,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
         if (this.txtConductor.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716537653), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716537653), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.txtConductor.Focus();
 
             return;
@@ -229,7 +229,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
         if (this.txtPlaca.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716537705), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716537705), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.txtPlaca.Focus();
 
             return;
@@ -239,7 +239,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         // non-negative by their change handlers.
         if (this.txtLargo.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716537720), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716537720), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.txtLargo.Focus();
 
             return;
@@ -247,7 +247,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
         if (this.vehiculoprovidx.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716537773), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716537773), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             this.txtProv.Focus();
 
             return;
@@ -255,7 +255,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
         if (this.vehiculocliidx.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716537816), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716537816), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             this.txtCliente.Focus();
 
             return;
@@ -263,7 +263,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
         if (this.vehiculotransportistaidx.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716538901), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716538901), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             this.txtTransp.Focus();
 
             return;
@@ -271,7 +271,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
         if (this.vehiculoconductoridx.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716538972), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716538972), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             this.txtConductor.Focus();
 
             return;
@@ -315,9 +315,9 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
             if (resultado == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Catalog, id, StringTable.GetString2(-1716539013), EmptyMarker.AuditSeverity.Created, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Catalog, id, StringTable.GetString2(-1716539013), EmptyMarker.AuditSeverity.Created, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion);
                 this.refrescarListas();
-                MessageBox.Show(string.Format(StringTable.GetString2(-1716539049), this.txtCodigo.Text), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1716539049), this.txtCodigo.Text), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 // Clearing after a successful insert lets the next record be entered without
                 // reopening the dialog, and it also restarts both list loads.
                 this.cleartxt();
@@ -358,9 +358,9 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
             if (resultado == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Catalog, this.tipdoc, StringTable.GetString2(-1716539106), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Catalog, this.tipdoc, StringTable.GetString2(-1716539106), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion);
                 this.refrescarListas();
-                MessageBox.Show(string.Format(StringTable.GetString2(-1716539049), this.txtCodigo.Text), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1716539049), this.txtCodigo.Text), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {

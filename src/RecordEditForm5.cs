@@ -114,7 +114,7 @@ public sealed class RecordEditForm5 : XtraForm
         // user can correct it.
         if (textKode.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716745886), AppInfo.abnd,
+            MessageBox.Show(StringTable.GetString2(-1716745886), AppInfo.ApplicationName,
                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
             textKode.Focus();
@@ -122,7 +122,7 @@ public sealed class RecordEditForm5 : XtraForm
         }
         if (textNama.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716543072), AppInfo.abnd,
+            MessageBox.Show(StringTable.GetString2(-1716543072), AppInfo.ApplicationName,
                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
             textNama.Focus();
@@ -154,13 +154,13 @@ public sealed class RecordEditForm5 : XtraForm
 			{
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Insert, textKode.EditValue.ToString(), StringTable.GetString2(-1716538822),
                     EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, 
-                    BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh,
+                    BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName,
                     Application.ProductVersion);
 
 				// The list is reloaded before the message box so it is already current while the
 				// user reads the confirmation.
 				GlobalViewClose();
-                MessageBox.Show(string.Format(StringTable.GetString2(-1716535984), textKode.Text), AppInfo.abnd,
+                MessageBox.Show(string.Format(StringTable.GetString2(-1716535984), textKode.Text), AppInfo.ApplicationName,
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 				ClearBox();
@@ -197,11 +197,11 @@ public sealed class RecordEditForm5 : XtraForm
 			{
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Insert, textKode.EditValue.ToString(), StringTable.GetString2(-1716538857),
                     EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, 
-                    BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh,
+                    BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName,
                     Application.ProductVersion);
 
 				GlobalViewClose();
-                MessageBox.Show(string.Format(StringTable.GetString2(-1716535984), textKode.Text), AppInfo.abnd,
+                MessageBox.Show(string.Format(StringTable.GetString2(-1716535984), textKode.Text), AppInfo.ApplicationName,
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 				// Once the update succeeds the edited code becomes the key, so a second save in

@@ -58,13 +58,13 @@ public sealed class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 		string text = string.Empty;
 		if (this.codeTextEdit.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716745886), AppInfo.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1716745886), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			this.codeTextEdit.Focus();
 			return;
 		}
 		if (this.descriptionTextEdit.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716525012), AppInfo.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1716525012), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			this.descriptionTextEdit.Focus();
 			return;
 		}
@@ -87,9 +87,9 @@ public sealed class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 			}
 			if (num == 0)
 			{
-				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MASTER_EMPLOYEE_POSITION, this.codeTextEdit.Text.Trim(), StringTable.GetString2(-1716525044), EmptyMarker.AuditSeverity.INSERT, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.FifthText, Application.ProductVersion, this.currentUser);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MASTER_EMPLOYEE_POSITION, this.codeTextEdit.Text.Trim(), StringTable.GetString2(-1716525044), EmptyMarker.AuditSeverity.INSERT, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, this.currentUser);
 				this.RefreshOpenForms();
-				MessageBox.Show(string.Format(StringTable.GetString2(-1716524057), this.codeTextEdit.Text), AppInfo.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(string.Format(StringTable.GetString2(-1716524057), this.codeTextEdit.Text), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// After an insert the form stays in new-record mode, cleared and ready for the
 				// next entry.
 				this.ClearInputs();
@@ -120,9 +120,9 @@ public sealed class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 			if (num == 0)
 			{
 				// The audit entry records the key as it was before this update.
-				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MASTER_EMPLOYEE_POSITION, this.recordKey, StringTable.GetString2(-1716524116), EmptyMarker.AuditSeverity.UPDATE, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.FifthText, Application.ProductVersion, this.currentUser);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MASTER_EMPLOYEE_POSITION, this.recordKey, StringTable.GetString2(-1716524116), EmptyMarker.AuditSeverity.UPDATE, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, this.currentUser);
 				this.RefreshOpenForms();
-				MessageBox.Show(string.Format(StringTable.GetString2(-1716524057), this.codeTextEdit.Text), AppInfo.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(string.Format(StringTable.GetString2(-1716524057), this.codeTextEdit.Text), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// The edited code may differ from the old key, so later saves must target the row
 				// under its new code.
 				this.recordKey = this.codeTextEdit.Text;

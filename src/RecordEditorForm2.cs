@@ -130,13 +130,13 @@ public sealed class RecordEditorForm2 : DevExpress.XtraEditors.XtraForm
         // without trimming.
         if (txtCenCode.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716745886), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1716745886), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             txtCenCode.Focus();
             return;
         }
         if (txtCenName.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716544702), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1716544702), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             txtCenName.Focus();
             return;
         }
@@ -163,12 +163,12 @@ public sealed class RecordEditorForm2 : DevExpress.XtraEditors.XtraForm
             if (liResult == 0)
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Center, txtCenCode.EditValue.ToString(), StringTable.GetString2(-1716544722), EmptyMarker.AuditSeverity.Added,
-                Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.FifthText, Application.ProductVersion, ScreenName);
+                Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, ScreenName);
 
                 RefreshCenter();
 
                 MessageBox.Show(string.Format(StringTable.GetString2(-1716544763), txtCenCode.Text)
-                    , AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    , AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 ClearData();
 
                 // The dialog stays in Add mode, so clearing the fields and the key readies it for
@@ -204,12 +204,12 @@ public sealed class RecordEditorForm2 : DevExpress.XtraEditors.XtraForm
             if (liResult == 0)
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Center, txtCenCode.EditValue.ToString(), StringTable.GetString2(-1716544846), EmptyMarker.AuditSeverity.Modified,
-                Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.FifthText, Application.ProductVersion, ScreenName);
+                Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, ScreenName);
 
                 RefreshCenter();
 
                 MessageBox.Show(string.Format(StringTable.GetString2(-1716544763), txtCenCode.Text)
-                    , AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    , AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 // This keeps the condition on the renamed row if the user saves again without
                 // closing the dialog.

@@ -856,7 +856,7 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
         if (iUnitNumber == 0)
         {
             RetVal = 1;
-            MessageBox.Show(StringTable.GetString2(-1716947077), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(StringTable.GetString2(-1716947077), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return RetVal;
         }
         else
@@ -869,7 +869,7 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
     {
         if (cboItemName.Text.Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716947166), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716947166), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             cboItemName.Focus();
             return;
         }
@@ -879,7 +879,7 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
             }
         else if (txtItemName.Text.Trim().Equals(string.Empty))
             {
-                MessageBox.Show(StringTable.GetString2(-1716947231), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(StringTable.GetString2(-1716947231), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
@@ -911,13 +911,13 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
 
             EmptyMarker.WriteAudit(EmptyMarker.ReportKind.ItemUnitConvert, cboItemName.Text + StringTable.GetString2(-1716755293) + cboItemLocation.Text
                 , StringTable.GetString2(-1716947283), EmptyMarker.AuditSeverity.Warn, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now
-                , AppInfo.AppCode, Application.ProductVersion, notes);
+                , AppInfo.ProgramName, Application.ProductVersion, notes);
 
-            MessageBox.Show(string.Format(StringTable.GetString2(-1716536448)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716536448)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         catch (DataException ex)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1716947315), ex.Message), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716947315), ex.Message), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
     }
 
@@ -999,7 +999,7 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
 
     private void cmdDelete_Click(object sender, System.EventArgs e)
     {
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716947376), cboItemLocation.Text), AppInfo.Title, MessageBoxButtons.YesNo
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716947376), cboItemLocation.Text), AppInfo.ApplicationName, MessageBoxButtons.YesNo
 			, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.No)
 		{ return; }
 
@@ -1012,17 +1012,17 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
             oDb.Execute();
             RefreshItem();
 
-            MessageBox.Show(string.Format(StringTable.GetString2(-1716948593)), AppInfo.Title,MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716948593)), AppInfo.ApplicationName,MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         catch (DataException ex)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1716948631), ex.Message), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716948631), ex.Message), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
     }
 
     private void cmdUpdate_Click(object sender, System.EventArgs e)
     {
-        MessageBox.Show(StringTable.GetString2(-1716948690), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        MessageBox.Show(StringTable.GetString2(-1716948690), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         DeleteItemLocation(cboItemLocation.EditValue.ToString());
     }
     private void DeleteItemLocation(string mCustomerID)
@@ -1039,7 +1039,7 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
         }
         catch (System.Exception ex)
         {
-            MessageBox.Show(StringTable.GetString2(-1716990619) + ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(StringTable.GetString2(-1716990619) + ex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
        
@@ -1050,12 +1050,12 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
         try
         {
             oDb.Execute();
-            MessageBox.Show(StringTable.GetString2(-1716948797), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716948797), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             RefreshItem();
         }
         catch (System.Exception ex)
         {
-            MessageBox.Show(StringTable.GetString2(-1716542735) + ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(StringTable.GetString2(-1716542735) + ex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
     }

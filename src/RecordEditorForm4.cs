@@ -173,7 +173,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 
 						if (dataAccess.Execute() == 0)
 						{
-							EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, value.ToString(), "Add Planning Fabric Name", EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, System.Windows.Forms.Application.ProductVersion);
+							EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, value.ToString(), "Add Planning Fabric Name", EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, System.Windows.Forms.Application.ProductVersion);
 						}
 
 					}
@@ -189,7 +189,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 
 						if (dataAccess.Execute() == 0)
 						{
-							EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, value.ToString(), "Update Planning Fabric Name", EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, System.Windows.Forms.Application.ProductVersion);
+							EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, value.ToString(), "Update Planning Fabric Name", EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, System.Windows.Forms.Application.ProductVersion);
 						}
 
 					}
@@ -209,7 +209,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 				dataAccess.AddCondition("Name", "ID={0}", id, string.Empty);
 				if (dataAccess.Execute() == 0)
 				{
-					EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, value.ToString(), "Update Planning Fabric Name", EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, System.Windows.Forms.Application.ProductVersion);
+					EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, value.ToString(), "Update Planning Fabric Name", EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, System.Windows.Forms.Application.ProductVersion);
 				}
 			}
 
@@ -240,7 +240,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 			// InvalidRowException handler suppresses the grid's own prompt, so this message is the
 			// only one the user sees.
 			e.Valid = false;
-            System.Windows.Forms.MessageBox.Show("Name cannot be empty.", AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+            System.Windows.Forms.MessageBox.Show("Name cannot be empty.", AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
 			return;
 		}
 	}
@@ -312,7 +312,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
 		{
-			System.Windows.Forms.MessageBox.Show("Please select a row.", AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+			System.Windows.Forms.MessageBox.Show("Please select a row.", AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
 			return;
 		}
 
@@ -347,7 +347,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 		}
 
         // One confirmation covers every selected row. It is asked before the rows are read.
-        if (System.Windows.Forms.MessageBox.Show(string.Format("You are to delete the name  {0}, are you sure?", name), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
+        if (System.Windows.Forms.MessageBox.Show(string.Format("You are to delete the name  {0}, are you sure?", name), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
 		{
 			return;
 		}
@@ -382,7 +382,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 		// at this point. Returning here also skips the cache reload.
 		if (count == 0)
 		{
-			System.Windows.Forms.MessageBox.Show("Please select a row.", AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+			System.Windows.Forms.MessageBox.Show("Please select a row.", AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
 			return;
 		}
 
@@ -412,7 +412,7 @@ public sealed class RecordEditorForm4 : DevExpress.XtraEditors.XtraForm
 			// that case.
 			if (dataAccess.Execute() == 0)
 			{
-				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, name, "Delete Planning Fabric Name", EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, System.Windows.Forms.Application.ProductVersion, approver);
+				EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.MasterData, name, "Delete Planning Fabric Name", EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, System.Windows.Forms.Application.ProductVersion, approver);
 			}
 
 			deleted = true;

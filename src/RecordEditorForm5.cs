@@ -168,7 +168,7 @@ public sealed class RecordEditorForm5 : XtraForm
 			// no audit record. The last argument is the public Remarks field, which a caller can
 			// set before saving.
 			EmptyMarker.WriteAudit(EmptyMarker.ReportKind._207_VELDANIA_Server_Table, string.Empty, "5stLive", EmptyMarker.AuditSeverity.Command, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, System.Windows.Forms.Application.ProductVersion, this.Remarks);
-			System.Windows.Forms.MessageBox.Show("save successfully", AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+			System.Windows.Forms.MessageBox.Show("save successfully", AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 			// Restarts the settings worker only after a successful save, so it works from the
 			// values just written.
 			this.RestartSettingsWorker();

@@ -401,7 +401,7 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
                             lib.AddParameter(columnTelephone, telephone_value);
                         if (lib.Execute() == 0)
                         {
-                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Salesperson, obj_value.ToString(), StringTable.GetString2(-1716548205), EmptyMarker.AuditSeverity.Add, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
+                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Salesperson, obj_value.ToString(), StringTable.GetString2(-1716548205), EmptyMarker.AuditSeverity.Add, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, operatorNote);
                             gridView.SetRowCellValue(e.RowHandle, columnCashier_Code, new_value);
                         }
                     }
@@ -416,7 +416,7 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
                         lib.AddCondition(columnCashier_Name, StringTable.GetString2(-1716768230), old_value, string.Empty);
                         if (lib.Execute() == 0)
                         {
-                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Salesperson, obj_value.ToString(), StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
+                            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Salesperson, obj_value.ToString(), StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, operatorNote);
                             gridView.SetRowCellValue(e.RowHandle, columnCashier_Code, new_value);
                         }
                     }
@@ -433,7 +433,7 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
                 lib.AddCondition(columnCashier_Name, StringTable.GetString2(-1716768230), old_value, string.Empty);
                 if (lib.Execute() == 0)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Salesperson, old_value, StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Salesperson, old_value, StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, operatorNote);
                 }
             }
 
@@ -447,7 +447,7 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
                 lib.AddCondition(columnCashier_Name, StringTable.GetString2(-1716768230), old_value, string.Empty);
                 if (lib.Execute() == 0)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Salesperson, old_value, StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Salesperson, old_value, StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, operatorNote);
                 }
             }
         }
@@ -461,7 +461,7 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
                 lib.AddCondition(columnCashier_Name, StringTable.GetString2(-1716768230), old_value, string.Empty);
                 if (lib.Execute() == 0)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Salesperson, old_value, StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Salesperson, old_value, StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, operatorNote);
                 }
             }
         }
@@ -474,7 +474,7 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
                 lib.AddCondition(columnCashier_Name, StringTable.GetString2(-1716768230), old_value, string.Empty);
                 if (lib.Execute() == 0)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Salesperson, old_value, StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, operatorNote);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Salesperson, old_value, StringTable.GetString2(-1716548233), EmptyMarker.AuditSeverity.Edit, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, operatorNote);
                 }
             }
         }
@@ -499,7 +499,7 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
         
         if (data.Trim().Equals(string.Empty))
         {    e.Valid = false;
-            MessageBox.Show(StringTable.GetString2(-1716548243), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716548243), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return; }
     }
     // -------------------------------------------------------------------------------
@@ -535,11 +535,11 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
         int deleted_count = 0;
         if (gridView.GetSelectedRows().Length == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716548296), cashier_code), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716548296), cashier_code), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -565,7 +565,7 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
 
         if (deleted_count == 0)
         
-        {  MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        {  MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         return;    }
         
 
@@ -583,7 +583,7 @@ public sealed class RecordEditorForm6 : DevExpress.XtraEditors.XtraForm
             if (lib.Execute() == 0)
             {
                 status = true;
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Salesperson, cashier_code, StringTable.GetString2(-1716548342), EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, lastUserName);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Salesperson, cashier_code, StringTable.GetString2(-1716548342), EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, lastUserName);
 
             }
         }

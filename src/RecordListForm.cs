@@ -124,7 +124,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
                         db.Prepare(PostgresAccess.ConnectionPhase.Insert, zTABLE);
                         db.AddParameter(this.zRATE_KEY, zVod);
                         if (db.Execute() == 0) EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.ProductCode, zVod.ToString(), StringTable.GetString2(-1716605804), EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks
-                            , BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                            , BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                     }
                 }
                 else {
@@ -136,7 +136,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
                         db.AddCondition(this.zRATE_KEY, StringTable.GetString2(-1716768230), zOld, String.Empty);
 
                         if (db.Execute() == 0) EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.ProductCode, zVod.ToString(), StringTable.GetString2(-1716605814), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks
-                            , BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                            , BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                     }
                 }
                 // Copying the new key into DOC_NO makes the next edit of this row an update keyed
@@ -154,7 +154,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
                 db.AddCondition(this.zRATE_KEY, StringTable.GetString2(-1716768230), zOld, string.Empty);
 
                 if (db.Execute() == 0) EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.ProductCode, zVod.ToString(), StringTable.GetString2(-1716605814), EmptyMarker.AuditSeverity.Update, Bootstrapper.LookupKeyA, Settings2.Remarks
-                    , BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                    , BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
             }
         }
     }
@@ -177,7 +177,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
 
         if (curCode.Trim().Equals(string.Empty)) {
             e.Valid = false;
-            MessageBox.Show(StringTable.GetString2(-1716605854), AppInfo.abnd
+            MessageBox.Show(StringTable.GetString2(-1716605854), AppInfo.ApplicationName
                             , MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
@@ -223,7 +223,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
             zKey = gridView5.GetRowCellValue(zRow, this.zRATE_KEY).ToString();
         }
         catch (Exception) {
-            MessageBox.Show(StringTable.GetString2(-1716742821), AppInfo.abnd
+            MessageBox.Show(StringTable.GetString2(-1716742821), AppInfo.ApplicationName
             , MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
@@ -242,7 +242,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
         string zKey = string.Empty;
         int zCnt = 0;
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716605898), zKey), AppInfo.abnd
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716605898), zKey), AppInfo.ApplicationName
             , MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
                 return;
         }
@@ -268,7 +268,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
         // zCnt stays 0 only when nothing was selected. In that case a message is shown and the
         // cache reload is skipped.
         if (zCnt == 0) {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName
                 , MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
@@ -289,7 +289,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm {
             db.AddCondition(this.zRATE_KEY, StringTable.GetString2(-1716768230), zCode, string.Empty);
             zIsOk = db.Execute() == 0;
             if (zIsOk) EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.ProductCode, zCode, StringTable.GetString2(-1716605951), EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks
-                                        , BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, zYmd);
+                                        , BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, zYmd);
         }
         catch (DataException ex) {
             ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716604936), zCode), ex.Message);

@@ -164,7 +164,7 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                MessageBox.Show(pac001[i] + Environment.NewLine + msg, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(pac001[i] + Environment.NewLine + msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
@@ -646,7 +646,7 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -721,11 +721,11 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
             }
             catch (Exception)
             {
-                MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
 
-            if (MessageBox.Show(string.Format(StringTable.GetString2(-1716739629), pac001), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (MessageBox.Show(string.Format(StringTable.GetString2(-1716739629), pac001), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 QueryBuilder2 iData = new QueryBuilder2();
                 string msg = String.Empty;
@@ -748,13 +748,13 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
                 {
                     // The audit entry records the deleted key and the approval reason from the
                     // permission check.
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Delete, string.Empty, StringTable.GetString2(-1716757158), string.Empty, pac001, string.Empty, EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion, ta);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Delete, string.Empty, StringTable.GetString2(-1716757158), string.Empty, pac001, string.Empty, EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, ta);
                     
                     Locdulieu();
                 }
                 else
                 {
-                    MessageBox.Show(string.Format(StringTable.GetString2(-1716755915), msg), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(string.Format(StringTable.GetString2(-1716755915), msg), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
     }

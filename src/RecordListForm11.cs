@@ -181,7 +181,7 @@ public sealed class RecordListForm11 : XtraForm
             }
             else
             {
-                MessageBox.Show(ids[index] + Environment.NewLine + error, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ids[index] + Environment.NewLine + error, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
@@ -603,7 +603,7 @@ public sealed class RecordListForm11 : XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         form = new LedgerEntryForm2(recordId, status);
@@ -630,10 +630,10 @@ public sealed class RecordListForm11 : XtraForm
         count = 0;
         if (this.gridView.GetSelectedRows().Length == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1717055203), recordId), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1717055203), recordId), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -648,7 +648,7 @@ public sealed class RecordListForm11 : XtraForm
         }
         if (count == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         this.RefreshData();
@@ -691,7 +691,7 @@ public sealed class RecordListForm11 : XtraForm
         {
             // The audit entry is written only after the whole batch succeeds, and it records the
             // approval reason.
-            EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, key, StringTable.GetString2(-1717054131), string.Empty, recordId, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, reason);
+            EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, key, StringTable.GetString2(-1717054131), string.Empty, recordId, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, reason);
             if (Settings2.CurrentMode == Settings2.AppMode.Central)
             {
                 session.UpdateLock(lockKey, BeepPlayer.EditMode.Delete, recordId, string.Empty);

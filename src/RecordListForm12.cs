@@ -584,11 +584,11 @@ public sealed class RecordListForm12 : XtraForm
         // With no selection the user is told and nothing is asked or deleted.
         if (recordView.GetSelectedRows().Length == 0)
         {
-            MessageBox.Show("ยังไม่ได้เลือกข้อมูล", AppInfo.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("ยังไม่ได้เลือกข้อมูล", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
-        if (MessageBox.Show(String.Format("ยืนยันการลบข้อมูล [{0}]", code), AppInfo.ProductTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(String.Format("ยืนยันการลบข้อมูล [{0}]", code), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -622,7 +622,7 @@ public sealed class RecordListForm12 : XtraForm
 
         if (count == 0)
         {
-            MessageBox.Show("ไม่มีข้อมูลถูกลบ", AppInfo.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("ไม่มีข้อมูลถูกลบ", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -646,7 +646,7 @@ public sealed class RecordListForm12 : XtraForm
             // The audit entry is written only when Execute returns zero.
             if (database.Execute() == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Delete, code, "DELETE", EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, remark);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Delete, code, "DELETE", EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, remark);
                 result = true;
             }
         }
@@ -697,7 +697,7 @@ public sealed class RecordListForm12 : XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show("ยังไม่ได้เลือกข้อมูล", AppInfo.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("ยังไม่ได้เลือกข้อมูล", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 

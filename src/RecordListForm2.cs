@@ -296,7 +296,7 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
                 documentNo, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks,
                 BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName,
                 Application.ProductVersion, MenuName);
-            MessageBox.Show(string.Format(StringTable.GetString2(-1716536448)), AppInfo.Title,
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716536448)), AppInfo.ApplicationName,
                 MessageBoxButtons.OK, MessageBoxIcon.Information);
             // Switching back to View before reloading means closing or refreshing afterwards no
             // longer asks for confirmation.
@@ -318,7 +318,7 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
         // empty.
         if (resultTable == null)
         {
-            MessageBox.Show(StringTable.GetString2(-1717442983), AppInfo.Title,
+            MessageBox.Show(StringTable.GetString2(-1717442983), AppInfo.ApplicationName,
                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
@@ -432,7 +432,7 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
         // directly.
         if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.Delete)
         {
-            if (MessageBox.Show(string.Format(StringTable.GetString2(-1717443037)), AppInfo.Title,
+            if (MessageBox.Show(string.Format(StringTable.GetString2(-1717443037)), AppInfo.ApplicationName,
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
@@ -464,7 +464,7 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
     {
         if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.Add)
         {
-            DialogResult result = MessageBox.Show(string.Format(StringTable.GetString2(-1716599790)), AppInfo.Title,
+            DialogResult result = MessageBox.Show(string.Format(StringTable.GetString2(-1716599790)), AppInfo.ApplicationName,
                 MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             // Both Yes and Cancel keep the form open; only No lets it close with the changes
             // discarded.
@@ -526,7 +526,7 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
         // the report matches the rows on screen.
         if (filterChanged)
         {
-            MessageBox.Show(StringTable.GetString2(-1717444107), AppInfo.Title,
+            MessageBox.Show(StringTable.GetString2(-1717444107), AppInfo.ApplicationName,
                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             btnSearch.Focus();
             return;
@@ -558,7 +558,7 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
         // Same rule as printing: the data must come from the current filter.
         if (filterChanged)
         {
-            MessageBox.Show(StringTable.GetString2(-1717444107), AppInfo.Title,
+            MessageBox.Show(StringTable.GetString2(-1717444107), AppInfo.ApplicationName,
                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             btnSearch.Focus();
             return;

@@ -300,12 +300,12 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         }
         catch (System.Exception)
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         // A flagged record blocks the document view. The box has only an OK button, so dismissing
         // it always ends the method.
-        if (this.lookupService.HasFlagEntry(recordKey) && System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717201356), recordKey), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation) == DialogResult.OK)
+        if (this.lookupService.HasFlagEntry(recordKey) && System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717201356), recordKey), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation) == DialogResult.OK)
             return;
         decimal[] detailValues = this.GetDetailValues(recordKey);
         string[] detailTexts = this.GetDetailTexts(recordKey);
@@ -414,7 +414,7 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         }
         catch (System.Exception)
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         this.DeleteRecord(true, recordKey, reason);
@@ -427,11 +427,11 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
     {
         string str = recordKey;
         // Answering No stops before any lookup or delete is attempted.
-        if (confirm && System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716630842), str), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == DialogResult.No)
+        if (confirm && System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716630842), str), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == DialogResult.No)
             return;
         // A flagged record cannot be deleted. This check runs after the user's confirmation, and
         // the OK-only box always ends the method.
-        if (this.lookupService.HasFlagEntry(recordKey) && System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717202944), recordKey), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation) == DialogResult.OK)
+        if (this.lookupService.HasFlagEntry(recordKey) && System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717202944), recordKey), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation) == DialogResult.OK)
             return;
         QueryBuilder2 builder = new QueryBuilder2();
         string errorMessage = string.Empty;
@@ -449,7 +449,7 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
             // The reason returned by the permission check is stored with the audit entry, together
             // with the user, the machine and the time.
             EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, string.Empty, StringTable.GetString2(-1717202032), recordKey, string.Empty, EmptyMarker.AuditSeverity.valid, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, reason);
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717202037), str), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717202037), str), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
         }
     }
 

@@ -366,7 +366,7 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
     if (code.Trim().Equals(string.Empty)) {
       e.Valid=false;
       System.Windows.Forms.MessageBox.Show(
-      "could not empty...!", AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+      "could not empty...!", AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
       return;
     }
   }
@@ -397,7 +397,7 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
     // The prompt is formatted while code is still empty, so it never names the rows about to be
     // deleted.
     if (System.Windows.Forms.MessageBox.Show(string.Format(
-    "๏ฟฝ๏ฟฝนยนัน๏ฟฝ๏ฟฝกๆก๏ฟฝรก๏ฟฝ๏ฟฝNeop \r\n\r\n๏ฟฝ๏ฟฝ๏ฟฝ{0}๏ฟฝ๏ฟฝ", code), AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question)==System.Windows.Forms.DialogResult.No) {
+    "๏ฟฝ๏ฟฝนยนัน๏ฟฝ๏ฟฝกๆก๏ฟฝรก๏ฟฝ๏ฟฝNeop \r\n\r\n๏ฟฝ๏ฟฝ๏ฟฝ{0}๏ฟฝ๏ฟฝ", code), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question)==System.Windows.Forms.DialogResult.No) {
       return;
     }
     System.Collections.Generic.Dictionary<int, bool> results=new System.Collections.Generic.Dictionary<int, bool>();
@@ -423,7 +423,7 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
     // deleted and the reference cache is not reloaded.
     if (count==0) {
       System.Windows.Forms.MessageBox.Show(
-      "no selected...!", AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+      "no selected...!", AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
       return;
     }
     // The rate cache is rebuilt after every add, open or delete that gets past the access check,
@@ -477,7 +477,7 @@ public sealed class RecordListForm4 : DevExpress.XtraEditors.XtraForm{
       code=gridView.GetRowCellValue(rowHandle, nameField).ToString();
     }catch (System.Exception) {
       System.Windows.Forms.MessageBox.Show(
-      "<< please select one row...! >>.", AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+      "<< please select one row...! >>.", AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
       return;
     }
     new EditForm(code){ExtraInfo=(reason)}.ShowDialog();

@@ -220,7 +220,7 @@ public sealed class RecordListForm8 : XtraForm
 			}
 			else
 			{
-				MessageBox.Show(documentNos[i] + Environment.NewLine + error, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(documentNos[i] + Environment.NewLine + error, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 	}
@@ -682,7 +682,7 @@ public sealed class RecordListForm8 : XtraForm
 		}
 		catch (Exception)
 		{
-			MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		entryForm = new LedgerEntryForm(documentNo, postFlag);
@@ -715,12 +715,12 @@ public sealed class RecordListForm8 : XtraForm
 		num = 0;
 		if (this.grvData.GetSelectedRows().Length == 0)
 		{
-			MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		// At this point documentNo is still empty, so the confirmation text does not name a
 		// document.
-		if (MessageBox.Show(string.Format(StringTable.GetString2(-1717055203), documentNo), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+		if (MessageBox.Show(string.Format(StringTable.GetString2(-1717055203), documentNo), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 		{
 			return;
 		}
@@ -733,7 +733,7 @@ public sealed class RecordListForm8 : XtraForm
 		}
 		if (num == 0)
 		{
-			MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		this.ReloadData();
@@ -779,7 +779,7 @@ public sealed class RecordListForm8 : XtraForm
 		builder = null;
 		if (num == 0)
 		{
-			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.CancelDocument, sPostFlag, StringTable.GetString2(-1717053162), string.Empty, sInvCode, EmptyMarker.AuditSeverity.High, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductCode, Application.ProductVersion, sAccessKey);
+			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.CancelDocument, sPostFlag, StringTable.GetString2(-1717053162), string.Empty, sInvCode, EmptyMarker.AuditSeverity.High, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, sAccessKey);
 			// The lock is released here only in terminal mode after a successful batch.
 			if (Settings2.Mode == Settings2.AppMode.Terminal)
 			{
@@ -1042,7 +1042,7 @@ public sealed class RecordListForm8 : XtraForm
 		catch (Exception)
 		{
 			this.message = StringTable.GetString2(-1716755775);
-			MessageBox.Show(this.message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(this.message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
         // Opens the lookup for the selected document. Without a selection, the message is shown

@@ -270,9 +270,9 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
             rowNo = gvPackTag.GetSelectedRows()[0];
             rowkeylive = gvPackTag.GetRowCellValue(rowNo, fieldTagCode).ToString();
         }
-        catch (Exception) { MessageBox.Show("Tiada Data Dipilih.", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information); return; }
+        catch (Exception) { MessageBox.Show("Tiada Data Dipilih.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information); return; }
 
-        if (MessageBox.Show("Adakah anda pasti untuk hapuskan " + rowkeylive + "?.", AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show("Adakah anda pasti untuk hapuskan " + rowkeylive + "?.", AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             try
             {
@@ -283,7 +283,7 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
                 if((database.Execute()==0))                      
                 {
                     EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Maintain, rowkeylive, this.Text, EmptyMarker.AuditSeverity.Removed,
-                    Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion);
+                    Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                 }
 
                 // The grid row is removed even when the database delete did not return 0.
@@ -313,7 +313,7 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
         if (ThirdCol.Trim().Equals(string.Empty))
         {
             e.Valid = false;
-            MessageBox.Show("Sila masukkan kod Package Tag.", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Sila masukkan kod Package Tag.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         return;
         }
     }
@@ -343,7 +343,7 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
 
                         if ((database.Execute() == 0))
                             EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Maintain, rowSel.ToString() , tableName, EmptyMarker.AuditSeverity.Added,
-                              Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion);
+                              Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                     }
                 }
                 else
@@ -358,7 +358,7 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
 
                         if ((database.Execute() == 0))
                             EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Modify, rowSel.ToString() , tableName, EmptyMarker.AuditSeverity.Changed,
-                            Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope , DateTime.Now , AppInfo.ModuleName , Application.ProductVersion);
+                            Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope , DateTime.Now , AppInfo.ProgramName , Application.ProductVersion);
                     }
                 }
                 // assign nilai baru
@@ -382,7 +382,7 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
 
                 if ((database.Execute() == 0))
                     EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Modify, rowSel.ToString() , tableName, EmptyMarker.AuditSeverity.Changed,
-                          Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope , DateTime.Now , AppInfo.ModuleName ,Application.ProductVersion);
+                          Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope , DateTime.Now , AppInfo.ProgramName ,Application.ProductVersion);
             }
         }
     }

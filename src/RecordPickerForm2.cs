@@ -238,7 +238,7 @@ public sealed class RecordPickerForm2 : DevExpress.XtraEditors.XtraForm {
             dataContent5 = ((gridView.GetRowCellValue(row, StringTable.GetString2(-1717543572))).ToString());
         }
         catch { 
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 

@@ -710,7 +710,7 @@ public sealed class RecordPickerForm3 : DevExpress.XtraEditors.XtraForm
         // is empty is treated the same way.
         if (_stItems.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717075810)), AppInfo.abnd,
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717075810)), AppInfo.ApplicationName,
                 MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
@@ -731,7 +731,7 @@ public sealed class RecordPickerForm3 : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717441942), _stItems), AppInfo.abnd,
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717441942), _stItems), AppInfo.ApplicationName,
             MessageBoxButtons.OK, MessageBoxIcon.Information);
             // The refusal path records 2 but does not close, so the user can pick another line.
             _result = 2;

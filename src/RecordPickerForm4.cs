@@ -357,7 +357,7 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.app_nm, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         new RecordEditorForm(mycode) { currentUser = compo }.ShowDialog();
@@ -373,11 +373,11 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
 
         if (gvListData.GetSelectedRows().Length == 0)
         {
-            MessageBox.Show("กรุณาเลือกรายการที่ต้องการ Export สูตรเคลือบแว่นด้วย", AppInfo.app_nm, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("กรุณาเลือกรายการที่ต้องการ Export สูตรเคลือบแว่นด้วย", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
-        if (MessageBox.Show(string.Format("ต้องการ [ ลบสูตรเคลือบแว่น ] ใช่หรือไม่ ?", my_code_1), AppInfo.app_nm, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(string.Format("ต้องการ [ ลบสูตรเคลือบแว่น ] ใช่หรือไม่ ?", my_code_1), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -389,7 +389,7 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
         }
         if ( ctn == 0 )
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.app_nm, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         RefreshData();
@@ -410,7 +410,7 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
 
             if ( m_sqlite.Execute() == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.kf_rpt_sys_rpt, pm_code , "", EmptyMarker.AuditSeverity.delete_data, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.app_rgt, Application.ProductVersion, compo);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.kf_rpt_sys_rpt, pm_code , "", EmptyMarker.AuditSeverity.delete_data, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, compo);
             }
 
         }
@@ -460,7 +460,7 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.app_nm, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         rpt_command = 1;

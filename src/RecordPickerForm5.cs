@@ -464,7 +464,7 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
         }
         catch (System.Exception)
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -479,11 +479,11 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
 
         if (this.dataGridView.GetSelectedRows().Length == 0)
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716525691), key), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716525691), key), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -502,7 +502,7 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
         // failed inside DeleteRecord.
         if (count == 0)
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -526,7 +526,7 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Password, recordKey, StringTable.GetString2(-1716525733), EmptyMarker.AuditSeverity.Single, Bootstrapper.LookupKeyA,
                       Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now,
-                    AppInfo.abnh, Application.ProductVersion, FormContext);
+                    AppInfo.ProgramName, Application.ProductVersion, FormContext);
             }
         }
         catch (DataException er)
@@ -578,7 +578,7 @@ public sealed class RecordPickerForm5 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 

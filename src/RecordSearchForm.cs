@@ -347,7 +347,7 @@ public sealed partial class RecordSearchForm : DevExpress.XtraEditors.XtraForm
         // and the dialog stays open.
         if (Convert.ToDecimal(txtValue.EditValue) <= decimal.Zero)
         {
-            MessageBox.Show(StringTable.GetString2(-1716594589), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716594589), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             txtValue.Focus();
             return;
         }

@@ -147,7 +147,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
             int result = query.ExecuteBatch(out error);
             query = null;
             if (result == 0) { ReloadRecords(); }
-            else { MessageBox.Show(codes[index] + Environment.NewLine + error, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            else { MessageBox.Show(codes[index] + Environment.NewLine + error, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
     }
 
@@ -660,13 +660,13 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
             documentNo = recordView.GetRowCellValue(rowHandle, StringTable.GetString2(-1716755260)).ToString();
             entryKind = recordView.GetRowCellValue(rowHandle, StringTable.GetString2(-1717140042)).ToString();
         }
-        catch (Exception) { message = StringTable.GetString2(-1716755775); MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return; }
+        catch (Exception) { message = StringTable.GetString2(-1716755775); MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return; }
 
         // A non-empty audit note stops the action and is shown to the user.
         message = lookupService.GetAuditNote(code, detailTable, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
         if (message != string.Empty)
         {
-            MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
         }
 
@@ -703,12 +703,12 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
         if (recordView.GetSelectedRows().Length == 0)
         {
             message = StringTable.GetString2(-1716598283);
-            MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         message = string.Format(StringTable.GetString2(-1716595450), new object[0]);
-        if (MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) { return; }
+        if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) { return; }
 
         // Each row is deleted in its own batch through DeleteRecord. If a later row has an audit
         // note, the loop returns without reloading, and the rows before it are already deleted.
@@ -721,7 +721,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
             message = lookupService.GetAuditNote(code, detailTable, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
             if (message != string.Empty)
             {
-                MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
@@ -730,7 +730,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
         if (count == 0)
         {
             message = StringTable.GetString2(-1716755775);
-            MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         ReloadRecords(); return;
@@ -1017,7 +1017,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -1175,7 +1175,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
             selectedRowHandle = recordView.GetSelectedRows()[0];
             selectedCode = recordView.GetRowCellValue(selectedRowHandle, StringTable.GetString2(-1716773040)).ToString();
         }
-        catch (Exception) { messageText = StringTable.GetString2(-1716755775); MessageBox.Show(messageText, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return; }
+        catch (Exception) { messageText = StringTable.GetString2(-1716755775); MessageBox.Show(messageText, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return; }
 
         LookupLauncher launcher = new LookupLauncher(formKind, selectedCode, this);
         launcher.DispatchCommand();

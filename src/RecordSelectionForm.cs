@@ -103,7 +103,7 @@ public sealed class RecordSelectionForm : XtraForm
 		// check column, not from this row selection.
 		if (this.firstGridView.GetSelectedRows().Length == 0)
 		{
-			MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 		else
 		{
@@ -164,7 +164,7 @@ public sealed class RecordSelectionForm : XtraForm
 		// The count covers both tables, so one checked row in either grid is enough to dispatch.
 		if (count <= 0)
 		{
-			MessageBox.Show(StringTable.GetString2(-1717067611), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1717067611), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 		else
 		{

@@ -232,7 +232,7 @@ public sealed class RecordsForm : DevExpress.XtraEditors.XtraForm
     {
         // Answering No turns off the stored auto-refresh setting; either answer still closes the
         // form, because Cancel is never set.
-        if (System.Windows.Forms.MessageBox.Show(this, StringTable.GetString2(-1716938279), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
+        if (System.Windows.Forms.MessageBox.Show(this, StringTable.GetString2(-1716938279), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
         {
             Settings2.AutoRefresh = false;
         }
@@ -291,7 +291,7 @@ public sealed class RecordsForm : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
             return;
         }
 

@@ -47,7 +47,7 @@ internal sealed class RemoteDataPoller {
         WebUploader formPost;
         string url = Settings2.BaseUrl + "GetMonitoring.php";
         string encodedURL = String.Empty;
-        requestData["MerchantCode"] = (AppInfo.AppMerchantCode);
+        requestData["MerchantCode"] = (AppInfo.ProgramName);
 
         formPost = new WebUploader();
         if (formPost.UploadValuesWithTimeout(url, requestData, 10000, out encodedURL)) {

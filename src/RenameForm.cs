@@ -46,15 +46,15 @@ public sealed class RenameForm : DevExpress.XtraEditors.XtraForm
     {
         if (cmbNewWH.Text.Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716762593), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1716762593), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
         if (oldWH.Equals(cmbNewWH.Text))
         {
-            MessageBox.Show(StringTable.GetString2(-1716761626) + cmbNewWH.Text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1716761626) + cmbNewWH.Text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
-        if (MessageBox.Show(StringTable.GetString2(-1716761679) + cmbNewWH.Text, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(StringTable.GetString2(-1716761679) + cmbNewWH.Text, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -68,7 +68,7 @@ public sealed class RenameForm : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception ex) 
         {
-            MessageBox.Show(StringTable.GetString2(-1716761779) + ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(StringTable.GetString2(-1716761779) + ex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
         sqlString = StringTable.GetString2(-1716761837) + oldWH.Replace("'", "''") + StringTable.GetString2(-1716761931);
@@ -78,12 +78,12 @@ public sealed class RenameForm : DevExpress.XtraEditors.XtraForm
         {
             if (da_.Execute() == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Edit, oldWH, StringTable.GetString2(-1716761971), string.Empty, string.Empty, string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, UserName);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Edit, oldWH, StringTable.GetString2(-1716761971), string.Empty, string.Empty, string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, UserName);
             }
         }
         catch (Exception ex)
         {
-            MessageBox.Show(StringTable.GetString2(-1716762016) + ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(StringTable.GetString2(-1716762016) + ex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         this.Close();
     }

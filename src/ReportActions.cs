@@ -28,7 +28,7 @@ internal sealed class ReportActions
     {
         if (!File.Exists(path))
         {
-            MessageBox.Show(StringTable.GetString2(-1717201576) + path + StringTable.GetString2(-1716728317), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(StringTable.GetString2(-1717201576) + path + StringTable.GetString2(-1716728317), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
         }
         if (Settings2.HintSlot3.Equals(StringTable.GetString2(-1716726646)))
@@ -51,7 +51,7 @@ internal sealed class ReportActions
             }
             catch (Exception ex)
             {
-                MessageBox.Show(StringTable.GetString2(-1717201611) + ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(StringTable.GetString2(-1717201611) + ex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
     }
@@ -63,7 +63,7 @@ internal sealed class ReportActions
     {
         if (!File.Exists(path))
         {
-            MessageBox.Show(StringTable.GetString2(-1717201576) + path + StringTable.GetString2(-1716728317), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(StringTable.GetString2(-1717201576) + path + StringTable.GetString2(-1716728317), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
         }
         if (Settings2.HintSlot3.Equals(StringTable.GetString2(-1716726646)))
@@ -86,7 +86,7 @@ internal sealed class ReportActions
             }
             catch (Exception ex)
             {
-                MessageBox.Show(StringTable.GetString2(-1717201611) + ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(StringTable.GetString2(-1717201611) + ex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
     }
@@ -98,7 +98,7 @@ internal sealed class ReportActions
     {
         if (!File.Exists(path))
         {
-            MessageBox.Show(StringTable.GetString2(-1717201576) + path + StringTable.GetString2(-1716728317), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(StringTable.GetString2(-1717201576) + path + StringTable.GetString2(-1716728317), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
         }
         if (Settings2.HintSlot3.Equals(StringTable.GetString2(-1716726646)))

@@ -46,7 +46,7 @@ internal sealed class ReportBuilder6
         string path = System.Windows.Forms.Application.StartupPath + "\\" + ReportFileName;
         if (!System.IO.File.Exists(path))
         {
-            System.Windows.Forms.MessageBox.Show("ไม่พบโปรแกรม " + path + " คลิกเพื่อยกเลิก", AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            System.Windows.Forms.MessageBox.Show("ไม่พบโปรแกรม " + path + " คลิกเพื่อยกเลิก", AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             return started;
         }
         //เริ่มการทำงาน
@@ -61,7 +61,7 @@ internal sealed class ReportBuilder6
 
         catch (System.Exception ex)
         {
-            System.Windows.Forms.MessageBox.Show("เกิดปัญหาโปรแกรม EN.Cam " + ex.Message, AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            System.Windows.Forms.MessageBox.Show("เกิดปัญหาโปรแกรม EN.Cam " + ex.Message, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             started = false;
         }
         return started;

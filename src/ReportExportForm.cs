@@ -456,14 +456,14 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm {
                     invoices = null;
                     // This shows only after every invoice is written. Early returns on a failed
                     // query skip it.
-                    MessageBox.Show(String.Format(StringTable.GetString2(-1716816851)), AppInfo.abnd,
+                    MessageBox.Show(String.Format(StringTable.GetString2(-1716816851)), AppInfo.ApplicationName,
                         MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
             catch (Exception ex)
             {
                 MessageBox.Show(String.Format(StringTable.GetString2(-1716816887), ex.Message),
-                    AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion
@@ -611,7 +611,7 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm {
                 if (missingCount > 0)
                 {
                     invalidCount = missingCount;
-                    MessageBox.Show(message, AppInfo.abnd,
+                    MessageBox.Show(message, AppInfo.ApplicationName,
                         MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }

@@ -31,7 +31,7 @@ internal sealed class ReportExporter {
         // Past this point the engine connection stays open if an exception is thrown, since no
         // finally calls CloseDB.
         if(!System.IO.File.Exists(reportPath)) {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716520413), AppInfo.AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716520413), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
             return;
         }
 

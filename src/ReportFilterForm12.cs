@@ -330,7 +330,7 @@ public sealed class ReportFilterForm12 : XtraForm
 		reportDataSet.Tables.Clear();
 		if (resultTable == null)
 		{
-			System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717464304), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+			System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717464304), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			return;
 		}
 		reportDataSet.Tables.Add(resultTable);
@@ -488,7 +488,7 @@ public sealed class ReportFilterForm12 : XtraForm
 		string name = reportName;
 		if (filterChanged)
 		{
-			System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716732932), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+			System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716732932), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			btnView.Focus();
 			return;
 		}
@@ -504,7 +504,7 @@ public sealed class ReportFilterForm12 : XtraForm
 		string name = reportName;
 		if (filterChanged)
 		{
-			System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716732932), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+			System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716732932), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			btnView.Focus();
 			return;
 		}

@@ -103,7 +103,7 @@ public sealed partial class ReportFilterForm15 : XtraForm
         }
         else
         {
-            MessageBox.Show("Please check date range " + lbtitleCoverage.Text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show("Please check date range " + lbtitleCoverage.Text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             status = false;
         }
         return status;

@@ -127,7 +127,7 @@ public sealed class ReportFilterForm6 : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            MessageBox.Show(StringTable.GetString2(-1716773202) + lbDateRange.Text, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716773202) + lbDateRange.Text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             bValid = false;
         }
         return bValid;

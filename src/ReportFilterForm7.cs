@@ -449,7 +449,7 @@ public sealed class ReportFilterForm7 : XtraForm
         if (dateFrom.Date < qmonth01.Date)
         {
             MessageBox.Show(StringTable.GetString2(-1717203954) + qmonth01.ToString(StringTable.GetString2(-1716773173)),
-                            AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
@@ -628,7 +628,7 @@ public sealed class ReportFilterForm7 : XtraForm
         if (dateFrom.Date < qmonth01.Date)
         {
             MessageBox.Show(StringTable.GetString2(-1717203954) + qmonth01.ToString(StringTable.GetString2(-1716773173)),
-                            AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 

@@ -130,7 +130,7 @@ public sealed class ReportForm : XtraForm
         else
         {
             MessageBox.Show(StringTable.GetString2(-1716773202) + labelPeriod.Text,
-                AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             isValid = false;
         }
         return isValid;

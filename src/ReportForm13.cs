@@ -666,16 +666,16 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
                 Bootstrapper.LookupKeyA,
                 Settings2.Remarks,
                 BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now,
-                AppInfo.ModuleName,
+                AppInfo.ProgramName,
                 Application.ProductVersion, Remarks
                 );
             MessageBox.Show(StringTable.GetString2(-1716752048),
-                AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         else
         {
             MessageBox.Show(StringTable.GetString2(-1716520017),
-                AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         // The server write runs whether or not the local save succeeded. The same statement text
@@ -746,7 +746,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
             !cashDrawerCombo.Text.Equals(StringTable.GetString2(-1716521592)))
         {
             MessageBox.Show(StringTable.GetString2(-1716520085),
-                AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
         else
@@ -809,7 +809,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
         if (!printerKindCombo.Text.Equals(StringTable.GetString2(-1716522984)))
         {
             MessageBox.Show(StringTable.GetString2(-1716520131),
-                    AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -975,7 +975,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
 
         if (!File.Exists(vopenfer))
         {
-            MessageBox.Show(StringTable.GetString2(-1716520413), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(StringTable.GetString2(-1716520413), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
         
@@ -1085,7 +1085,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
 
         if (!File.Exists(vopenfer))
         {
-            MessageBox.Show(StringTable.GetString2(-1716520413), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(StringTable.GetString2(-1716520413), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
         
@@ -1189,7 +1189,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
 
         if (!File.Exists(vopenfer))
         {
-            MessageBox.Show(StringTable.GetString2(-1716520413), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(StringTable.GetString2(-1716520413), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
 
@@ -1324,7 +1324,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
 
         if (!File.Exists(vopenfer))
         {
-            MessageBox.Show(StringTable.GetString2(-1716520413), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(StringTable.GetString2(-1716520413), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
         
@@ -1440,7 +1440,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
 
         if (!File.Exists(vopenfer))
         {
-            MessageBox.Show(StringTable.GetString2(-1716520413), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(StringTable.GetString2(-1716520413), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
         

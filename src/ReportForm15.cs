@@ -2097,12 +2097,12 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		string text = string.Empty;
 		if (this.backupFileTextEdit.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.GetString2(-1716731271), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.GetString2(-1716731271), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			text = StringTable.GetString2(-1717031788);
 			this.SetStatus(text);
 			return;
 		}
-		if (MessageBox.Show(StringTable.GetString2(-1717019858), AppInfo.Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+		if (MessageBox.Show(StringTable.GetString2(-1717019858), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 		{
 			text = StringTable.GetString2(-1717040896);
 			this.SetStatus(text);
@@ -2121,7 +2121,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 				StringTable.GetString2(-1717019979),
 				Settings2.EndYear.ToString(),
 				StringTable.GetString2(-1717020024)
-			}), AppInfo.Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.No)
+			}), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.No)
 			{
 				this.monthComboBox.EditValue = BeepPlayer.GetMonthName(1);
 				this.yearSpinEdit.EditValue = Settings2.EndYear;
@@ -2135,7 +2135,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 			// An end year in the past is refused outright.
 			if (Settings2.EndYear < DateTime.Now.Year)
 			{
-				MessageBox.Show(StringTable.GetString2(-1717020143) + Settings2.EndYear.ToString() + StringTable.GetString2(-1717000723), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(StringTable.GetString2(-1717020143) + Settings2.EndYear.ToString() + StringTable.GetString2(-1717000723), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				text = StringTable.GetString2(-1717020102);
 				this.SetStatus(text);
 				return;
@@ -2180,7 +2180,7 @@ public sealed class ReportForm15 : DevExpress.XtraEditors.XtraForm
 		// exits. Otherwise only this form closes.
 		if (this.periodClosed)
 		{
-			if (MessageBox.Show(StringTable.GetString2(-1717040983), AppInfo.Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+			if (MessageBox.Show(StringTable.GetString2(-1717040983), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 			{
 				return;
 			}

@@ -558,11 +558,11 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
         try
         {
             gridView1.ExportToXlsx(fileName);
-            MessageBox.Show(string.Format(StringTable.GetString2(-1716598968), new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716598968), new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         catch (Exception ex)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1716599007), ex.Message), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716599007), ex.Message), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
     }
 

@@ -561,12 +561,12 @@ public sealed class ReportForm30 : XtraForm
         try
         {
             gridViewExport.ExportToXlsx(fileName);
-            MessageBox.Show(string.Format(StringTable.GetString2(-1716598968)), AppInfo.Title, MessageBoxButtons.OK,
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716598968)), AppInfo.ApplicationName, MessageBoxButtons.OK,
                 MessageBoxIcon.Information);
         }
         catch (Exception ex)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1716599007), ex.Message), AppInfo.Title, MessageBoxButtons.OK,
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716599007), ex.Message), AppInfo.ApplicationName, MessageBoxButtons.OK,
                 MessageBoxIcon.Hand);
         }
     }

@@ -101,7 +101,7 @@ public sealed class ReportForm32 : XtraForm
 		}
 		catch (Exception)
 		{
-			MessageBox.Show("Please Select Product ...", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show("Please Select Product ...", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		EntryEditForm2 ex = new EntryEditForm2(productCode);
@@ -121,11 +121,11 @@ public sealed class ReportForm32 : XtraForm
 		catch (Exception)
 		{
 			text2 = "Please Select Product ...";
-			MessageBox.Show(text2, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(text2, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		text2 = string.Format("Are you Sure to Delete Product Code : {0}", new object[] { productCode });
-		if (MessageBox.Show(text2, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+		if (MessageBox.Show(text2, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 		{
 			try
 			{
@@ -136,7 +136,7 @@ public sealed class ReportForm32 : XtraForm
 				// the audit silently.
 				if (access.Commit() == 0)
 				{
-					EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.DeleteProduct, productCode, "Delete Product", EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.FifthText, Application.ProductVersion);
+					EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.DeleteProduct, productCode, "Delete Product", EmptyMarker.AuditSeverity.Warning, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
 				}
 			}
 			catch (DataException ex)

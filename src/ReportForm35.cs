@@ -308,7 +308,7 @@ public sealed class ReportForm35 : XtraForm
         {
             EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Edit, string.Empty, StringTable.GetString2(-1717436884), string.Empty, string.Empty, EmptyMarker.AuditSeverity.Info,
                 Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(),
-                Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
             return;
         }
 
@@ -390,7 +390,7 @@ public sealed class ReportForm35 : XtraForm
         DialogResult v_yesno;
 
         string illu = "Anda yakin membatalkan pelunasan nomor " + Bootstrapper.CurrentUser + " ini ??? ";
-        v_yesno = MessageBox.Show(illu, AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+        v_yesno = MessageBox.Show(illu, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
         if (v_yesno == DialogResult.No)
         {
@@ -404,7 +404,7 @@ public sealed class ReportForm35 : XtraForm
 
         if (BeepPlayer.IsAnotherInstanceRunning() == true)
         {
-            MessageBox.Show(StringTable.GetString2(-1717438267), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1717438267), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
             ArrayList tasty = new ArrayList();
             for (int ki = 0; ki < System.Windows.Forms.Application.OpenForms.Count; ki++)
@@ -964,7 +964,7 @@ public sealed class ReportForm35 : XtraForm
         DialogResult digYesNo;
 
         string bilf = "Anda yakin mencetak nota " + Bootstrapper.CurrentUser;
-        digYesNo = MessageBox.Show(bilf, AppInfo.abnd, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+        digYesNo = MessageBox.Show(bilf, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 
         if (digYesNo == DialogResult.Cancel)
         {
@@ -975,7 +975,7 @@ public sealed class ReportForm35 : XtraForm
         // monitor; it saves nothing and prints nothing.
         if (BeepPlayer.IsAnotherInstanceRunning() == true)
         {
-            MessageBox.Show(StringTable.GetString2(-1717438267), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1717438267), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
             //cek jika form apakah sudah terbuka ato belunm
             ArrayList tasty = new ArrayList();
@@ -1016,18 +1016,18 @@ public sealed class ReportForm35 : XtraForm
             BuildReceipt30();
         }
 
-        MessageBox.Show(StringTable.GetString2(-1717437516), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(StringTable.GetString2(-1717437516), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
         if (receipt == null)
         {
-            MessageBox.Show(StringTable.GetString2(-1717199449), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717199449), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         // A receipt with no lines is not printed.
         if (receipt.GetLineCount() <= 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1717199449), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717199449), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -1037,7 +1037,7 @@ public sealed class ReportForm35 : XtraForm
         // whether a receipt was printed.
         completionState = 1;
 
-        MessageBox.Show(StringTable.GetString2(-1717437575), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(StringTable.GetString2(-1717437575), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
         // The form is disposed before Close, and the code after this still runs in the handler, so
         // it must not touch the form's controls.

@@ -94,7 +94,7 @@ public sealed class ReportForm36 : DevExpress.XtraEditors.XtraForm
 
             // Answering No returns before any control is disabled or onayla set, leaving the form
             // usable.
-            if (MessageBox.Show("Yeni bir aya mı Geçmek İstiyorsunuz. ", AppInfo.Title,
+            if (MessageBox.Show("Yeni bir aya mı Geçmek İstiyorsunuz. ", AppInfo.ApplicationName,
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
@@ -188,14 +188,14 @@ public sealed class ReportForm36 : DevExpress.XtraEditors.XtraForm
         {
             MessageBox.Show(this,
             "Dönem Kapatıldı. Artık Muhasebe Debox İşlemlerinizi yapabilirsiniz",
-            AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
         }
         else
         {
             MessageBox.Show(this,
             StringTable.GetString2(-1716930093) + hata,
-            AppInfo.Title,
+            AppInfo.ApplicationName,
             MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
         }

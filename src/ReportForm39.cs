@@ -697,12 +697,12 @@ public sealed class ReportForm39 : DevExpress.XtraEditors.XtraForm
 	{
 	    if (this.printLines == null)
 	    {
-		MessageBox.Show(StringTable.GetString2(-1717199449), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+		MessageBox.Show(StringTable.GetString2(-1717199449), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		return;
 	    }
 	    if (this.printLines.GetLineCount() <= 0)
 	    {
-		MessageBox.Show(StringTable.GetString2(-1717199449), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+		MessageBox.Show(StringTable.GetString2(-1717199449), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		return;
 	    }
 	    this.PrintReport();

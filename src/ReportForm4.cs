@@ -159,7 +159,7 @@ public sealed class ReportForm4 : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            MessageBox.Show(StringTable.GetString2(-1716773202) + periodLabel.Text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1716773202) + periodLabel.Text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             isValid = false;
         }
 

@@ -82,7 +82,7 @@ public sealed class ReportForm47 : XtraForm
 
     private void BtnApplyAll_Click(object sender, EventArgs e)
     {
-        if (MessageBox.Show(string.Format("{0}{0}", ""), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+        if (MessageBox.Show(string.Format("{0}{0}", ""), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
         {
             return;
         }
@@ -106,7 +106,7 @@ public sealed class ReportForm47 : XtraForm
         string panel_type = string.Empty;
         string packName = string.Empty;
 
-        if (MessageBox.Show(string.Format("{0}{0}", ""), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+        if (MessageBox.Show(string.Format("{0}{0}", ""), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
         {
             return;
         }
@@ -121,7 +121,7 @@ public sealed class ReportForm47 : XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(string.Format("{0}", ""), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format("{0}", ""), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -130,7 +130,7 @@ public sealed class ReportForm47 : XtraForm
             return;
         }
 
-        if (MessageBox.Show(string.Format("{0}", gi_n), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format("{0}", gi_n), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             if (panel_type.Equals("p"))
             {

@@ -797,7 +797,7 @@ public sealed partial class ReportForm5 : XtraForm
         }
 
         // Only Edit mode asks for confirmation. Add mode reloads without asking.
-        if (FormMode == BeepPlayer.EditMode.Edit && MessageBox.Show(StringTable.GetString2(-1716589631), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
+        if (FormMode == BeepPlayer.EditMode.Edit && MessageBox.Show(StringTable.GetString2(-1716589631), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
         {
             return;
         }
@@ -910,7 +910,7 @@ public sealed partial class ReportForm5 : XtraForm
                 // The error is shown on the window's thread, not this worker's (see BackgroundRefresher).
                 Invoke(new RefreshCallback(delegate
                 {
-                    MessageBox.Show(error, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(error, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     state.HandleLoadFailure();
                 }));
             }
@@ -1230,7 +1230,7 @@ public sealed partial class ReportForm5 : XtraForm
     {
         if (LicenseInfo.CurrentMode == LicenseInfo.AccessLevel.Demo && lookupService.ReadFirstDouble() > LicenseInfo.RecordLimit)
         {
-            MessageBox.Show(StringTable.GetString2(-1716584510), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716584510), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
@@ -1594,7 +1594,7 @@ public sealed partial class ReportForm5 : XtraForm
 
         // One audit entry is written per save run, whether or not rows failed. strSessionTag is
         // the tag captured by the access check in UpdateRecords.
-        EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.PriceUpdate, string.Empty, StringTable.GetString2(-1716599678), EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, strSessionTag);
+        EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.PriceUpdate, string.Empty, StringTable.GetString2(-1716599678), EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, strSessionTag);
 
         if (InvokeRequired)
         {
@@ -1624,7 +1624,7 @@ public sealed partial class ReportForm5 : XtraForm
         // The reload starts in the background, so the message box below appears while the reload
         // may still be running.
         RefreshRecords();
-        MessageBox.Show(this, StringTable.GetString2(-1716599685), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, StringTable.GetString2(-1716599685), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         UpdateButtonStates();
     }
 
@@ -1647,7 +1647,7 @@ public sealed partial class ReportForm5 : XtraForm
 
         if (FormMode == BeepPlayer.EditMode.Edit || FormMode == BeepPlayer.EditMode.Add)
         {
-            System.Windows.Forms.DialogResult result = MessageBox.Show(string.Format(StringTable.GetString2(-1716599790)), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            System.Windows.Forms.DialogResult result = MessageBox.Show(string.Format(StringTable.GetString2(-1716599790)), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (result == System.Windows.Forms.DialogResult.Yes)
             {
                 // Yes starts a background save and keeps the form open, so the user closes again
@@ -1776,11 +1776,11 @@ public sealed partial class ReportForm5 : XtraForm
         try
         {
             gridViewRates.ExportToXlsx(strPath);
-            MessageBox.Show(string.Format(StringTable.GetString2(-1716598968)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716598968)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         catch (Exception errMsg)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1716599007), errMsg.Message), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716599007), errMsg.Message), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
     }
 

@@ -48,7 +48,7 @@ internal sealed class ReportPrinter
         {
             MessageBox.Show(
                 StringTable.GetString2(-1716520413),
-                AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
         }
 

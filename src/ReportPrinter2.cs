@@ -28,7 +28,7 @@ internal sealed class ReportPrinter2
 
         if (!System.IO.File.Exists(text2))
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716520413), AppInfo.AppTitle,
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716520413), AppInfo.ApplicationName,
                              System.Windows.Forms.MessageBoxButtons.OK,
                              System.Windows.Forms.MessageBoxIcon.Error);
             return;

@@ -62,7 +62,7 @@ internal sealed class ReportWriter2
 
 		if (!System.IO.File.Exists(reportFile))
 		{
-			System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716520413),AppInfo.abnd,System.Windows.Forms.MessageBoxButtons.OK , System.Windows.Forms.MessageBoxIcon.Hand);
+			System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716520413),AppInfo.ApplicationName,System.Windows.Forms.MessageBoxButtons.OK , System.Windows.Forms.MessageBoxIcon.Hand);
 			return;
 		}
 

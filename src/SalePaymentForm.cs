@@ -596,49 +596,49 @@ public sealed class SalePaymentForm : DevExpress.XtraEditors.XtraForm
         // have no such limit, since they can produce change.
         if (Convert.ToDecimal(discountEdit.EditValue) > total)
         {
-            MessageBox.Show(StringTable.GetString2(-1717551011), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717551011), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             discountEdit.Focus();
 
             return result;
         }
         else if (Convert.ToDecimal(voucherEdit.EditValue) > total)
         {
-            MessageBox.Show(StringTable.GetString2(-1717551087), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717551087), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             voucherEdit.Focus();
 
             return result;
         }
         else if (Convert.ToDecimal(creditEdit.EditValue) > total)
         {
-            MessageBox.Show(StringTable.GetString2(-1717550122), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717550122), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             creditEdit.Focus();
 
             return result;
         }
         else if (Convert.ToDecimal(otherEdit.EditValue) > total)
         {
-            MessageBox.Show(StringTable.GetString2(-1717550166), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717550166), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             otherEdit.Focus();
 
             return result;
         }
         else if (Convert.ToDecimal(voucherEdit.EditValue) > 0 && voucherTypeCombo.Text.Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717550237), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717550237), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             voucherEdit.Focus();
 
             return result;
         }
         else if (Convert.ToDecimal(creditEdit.EditValue) > 0 && creditTypeCombo.Text.Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717550285), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717550285), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             creditEdit.Focus();
 
             return result;
         }
         else if (Convert.ToDecimal(otherEdit.EditValue) > 0 && otherTypeCombo.Text.Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717550334), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717550334), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             otherEdit.Focus();
 
             return result;
@@ -651,7 +651,7 @@ public sealed class SalePaymentForm : DevExpress.XtraEditors.XtraForm
         {
             if (showMessage)
             {
-                MessageBox.Show(StringTable.GetString2(-1717550380), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(StringTable.GetString2(-1717550380), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             result = false;
         }
@@ -690,7 +690,7 @@ public sealed class SalePaymentForm : DevExpress.XtraEditors.XtraForm
 
                 if (showMessage)
                 {
-                    if (MessageBox.Show(message, AppInfo.AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+                    if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                     {
                         result = true;
                     }
@@ -737,7 +737,7 @@ public sealed class SalePaymentForm : DevExpress.XtraEditors.XtraForm
 
                     PrintButton_Click(null, null);
                 }
-                else if (MessageBox.Show(StringTable.GetString2(-1717547611), AppInfo.AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                else if (MessageBox.Show(StringTable.GetString2(-1717547611), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     printButton.Focus();
 
@@ -1370,7 +1370,7 @@ public sealed class SalePaymentForm : DevExpress.XtraEditors.XtraForm
             // new kind and amount have already been stored at that point.
             if (Convert.ToDecimal(balanceEdit.EditValue) > Convert.ToDecimal(cashEdit.EditValue))
             {
-                MessageBox.Show(StringTable.GetString2(-1717547953), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(StringTable.GetString2(-1717547953), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             // An empty kind is replaced with the default kind, and a positive amount under that
@@ -1380,7 +1380,7 @@ public sealed class SalePaymentForm : DevExpress.XtraEditors.XtraForm
                 SetSplitKind(StringTable.GetString2(-1716772351));
                 if (GetPaidAmount() > 0)
                 {
-                    MessageBox.Show(StringTable.GetString2(-1717547991), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(StringTable.GetString2(-1717547991), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
             }

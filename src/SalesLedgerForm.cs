@@ -113,7 +113,7 @@ public sealed class SalesLedgerForm : XtraForm
         // Convert.ToString(null) gives an empty string.
         if (Convert.ToString(this.customerLookup.EditValue).Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717543755), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717543755), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.customerLookup.Focus();
             return;
         }
@@ -299,14 +299,14 @@ public sealed class SalesLedgerForm : XtraForm
     {
         if (Convert.ToString(this.customerLookup.EditValue).Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717543755), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717543755), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.customerLookup.Focus();
             return;
         }
         RecordPickerForm2 picker = new RecordPickerForm2(this.customerLookup.EditValue.ToString());
         if (picker.GetRowCount() <= 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1717544528), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1717544528), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             picker = null;
         }
         else if (picker.ShowPicker() == 1)
@@ -374,7 +374,7 @@ public sealed class SalesLedgerForm : XtraForm
         catch (Exception)
         {
             message = StringTable.GetString2(-1717544558);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
         }
         string authorizedBy;
@@ -389,7 +389,7 @@ public sealed class SalesLedgerForm : XtraForm
         if (!entryType.Equals(StringTable.GetString2(-1716688989)))
         {
             message = StringTable.GetString2(-1717544584);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
         }
         SessionState session = new SessionState(SharedState.ConnectionString);
@@ -400,7 +400,7 @@ public sealed class SalesLedgerForm : XtraForm
             return;
         }
         message = string.Format(StringTable.GetString2(-1717544669), code);
-        if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             try
             {
@@ -410,7 +410,7 @@ public sealed class SalesLedgerForm : XtraForm
                 // only then.
                 if (this.database.Execute() == 0)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, string.Empty, StringTable.GetString2(-1717544705), string.Empty, code, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.AppName, Application.ProductVersion, authorizedBy);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Delete, string.Empty, StringTable.GetString2(-1717544705), string.Empty, code, EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, authorizedBy);
                     // The lock is released only in multi-user mode.
                     if (Settings2.Mode == Settings2.AppMode.MultiUser)
                     {

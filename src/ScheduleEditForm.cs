@@ -272,14 +272,14 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
         txtCode.EditValue = txtCode.EditValue.ToString().Trim();
         if (txtCode.Text.Trim().Equals(string.Empty))
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716556363), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716556363), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             txtCode.Focus();
             return;
         }
         // A schedule must have at least one item row before it can be saved.
         if (detailTable.Rows.Count <= 0)
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716598120), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716598120), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             btnAddItem.Focus();
             return;
         }
@@ -346,7 +346,7 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
                 // Reloading replaces the "new" markers with the loaded status, so the same items
                 // are not inserted again on the next save.
                 LoadData();
-                MessageBox.Show(string.Format(StringTable.GetString2(-1716556403), txtCode.Text), AppInfo.MessageTitle, MessageBoxButtons.OK,
+                MessageBox.Show(string.Format(StringTable.GetString2(-1716556403), txtCode.Text), AppInfo.ApplicationName, MessageBoxButtons.OK,
                                 MessageBoxIcon.Information);
             }
             else
@@ -435,7 +435,7 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
                 LoadData();
                 this.editMode = BeepPlayer.EditMode.Edit;
                 MessageBox.Show(string.Format(StringTable.GetString2(-1716556555), txtCode.Text),
-                    AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
@@ -573,7 +573,7 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
         if (detailTable.Rows.Count >= 200)
         {
             System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716556583),
-                AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         RecordSearchForm im = new RecordSearchForm(true, true, true, true, true,
@@ -624,7 +624,7 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
             if (x > 0)
             {
                 System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716595352),
-                    AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return; }
         }
     }
@@ -640,12 +640,12 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
         string jenis; string kode; string satuan;
         if (gridViewItems.GetSelectedRows().Length == 0)
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716742821), AppInfo.MessageTitle,
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716742821), AppInfo.ApplicationName,
                 MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716595450)),
-            AppInfo.MessageTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -685,7 +685,7 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
             // the grid still matches the stored data.
             gridViewItems.DeleteSelectedRows();
             System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1716556746)),
-                AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             if (!string.IsNullOrEmpty(scheduleCode)) editMode = BeepPlayer.EditMode.Edit;
         }
         else

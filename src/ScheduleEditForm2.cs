@@ -309,14 +309,14 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
         // A blank or whitespace-only code blocks saving, and focus returns to the code box.
         if (this.txtCode.Text.Trim().Equals(String.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716598087), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1716598087), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             this.txtCode.Focus();
             return;
         }
         // A schedule with no items is never saved. Focus moves to the add button.
         if (this.itemTable.Rows.Count <= 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716598120), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.GetString2(-1716598120), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             this.btnAddItems.Focus();
             return;
         }
@@ -373,7 +373,7 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 // The audit entry is written only after a successful insert, with the trimmed code
                 // and the operator name.
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Schedule, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716598206), EmptyMarker.AuditSeverity.Add, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, operatorName);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Schedule, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716598206), EmptyMarker.AuditSeverity.Add, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, operatorName);
                 this.RefreshParentList();
                 // Switching to modify mode and storing the trimmed code makes the next save an
                 // update keyed on this code rather than a second insert.
@@ -382,7 +382,7 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
                 // the same items again.
                 this.LoadSchedule();
                 editMode = BeepPlayer.EditMode.ModifyData;
-                MessageBox.Show(string.Format(StringTable.GetString2(-1716598210), this.txtCode.Text), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1716598210), this.txtCode.Text), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1716598261), this.txtCode.Text), errorMessage);
@@ -438,14 +438,14 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
 
             if (modifyResult == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Schedule, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716595237), EmptyMarker.AuditSeverity.Modify, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, operatorName);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Schedule, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716595237), EmptyMarker.AuditSeverity.Modify, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, operatorName);
                 this.RefreshParentList();
                 scheduleCode = this.txtCode.EditValue.ToString().Trim();
                 // Reloading after an update re-marks every grid row as loaded. Without this, a
                 // second save would insert the same items again.
                 this.LoadSchedule();
                 editMode = BeepPlayer.EditMode.ModifyData;
-                MessageBox.Show(string.Format(StringTable.GetString2(-1716598210), this.txtCode.Text), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1716598210), this.txtCode.Text), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             // On failure, the mode and the grid are left as they were so the user can correct and
@@ -633,7 +633,7 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
         // table past 200.
         if (this.itemTable.Rows.Count >= 200)
         {
-            MessageBox.Show(StringTable.GetString2(-1716595279), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716595279), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -676,7 +676,7 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
             // that some were skipped, while the non-duplicates stay added.
             if (duplicateCount > 0)
             {
-                MessageBox.Show(StringTable.GetString2(-1716595352), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(StringTable.GetString2(-1716595352), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
         }
@@ -696,11 +696,11 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
         // An empty selection stops here before the confirmation prompt.
         if (this.gridViewItems.GetSelectedRows().Length == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716742821), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1716742821), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716595450)), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716595450)), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -733,10 +733,10 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
         // shows every selected row.
         if (deleteBuilder.ExecuteBatch(out errorMessage) == 0)
         {
-            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Schedule, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716598378), EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, operatorName);
+            EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Schedule, this.txtCode.EditValue.ToString(), StringTable.GetString2(-1716598378), EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, operatorName);
            this.gridViewItems.DeleteSelectedRows();
             
-            MessageBox.Show(string.Format(StringTable.GetString2(-1716595480)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716595480)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             // After a delete a saved schedule stays in modify mode, so later saves update the
             // header; an unsaved schedule keeps add mode so its header is still inserted.
             if (this.scheduleCode.Length > 0)

@@ -64,7 +64,7 @@ internal sealed partial class SchemaPatcher
 
     void SaveLog()
     {
-        string folder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\" + AppInfo.abnh + @"\logs";
+        string folder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\" + AppInfo.ProgramName + @"\logs";
         if (!System.IO.Directory.Exists(folder))
         {
             System.IO.Directory.CreateDirectory(folder);
@@ -1126,7 +1126,7 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
         string sql = string.Empty;
 
-        if (AppInfo.abnf == "SQLite")
+        if (AppInfo.DatabaseKind == "SQLite")
         {
             sql = "alter table userpass add userfingerprint text";
         }

@@ -394,7 +394,7 @@ public sealed partial class SearchForm2 : DevExpress.XtraEditors.XtraForm {
 			noTran = gridViewDetail.GetRowCellValue(rowDetail, "notran").ToString();
 		}
 		catch (Exception) {
-			MessageBox.Show("Maaf, Terjadi kesalahan, hubungi IT konsultan", AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show("Maaf, Terjadi kesalahan, hubungi IT konsultan", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		FormLauncher2.OpenForm(layanan, noTran);

@@ -260,7 +260,7 @@ public sealed class SearchForm4 : DevExpress.XtraEditors.XtraForm
         {
             // Unlike the selection handler, a failed read here tells the user instead of returning
             // silently.
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775),AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716755775),AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         if (nFocusedRow < 0)  // no rows
@@ -282,7 +282,7 @@ public sealed class SearchForm4 : DevExpress.XtraEditors.XtraForm
         // only opens when every check passes.
         if (!BeepPlayer.CheckAccess(StringTable.GetString2(-1717471660)))
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717471689),AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717471689),AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         if (Settings2.aina == StringTable.GetString2(-1716777903))
@@ -291,7 +291,7 @@ public sealed class SearchForm4 : DevExpress.XtraEditors.XtraForm
             // An empty message or a null both count as success here.
             if (sErr != string.Empty && sErr != null)
             {
-                System.Windows.Forms.MessageBox.Show(sErr,AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                System.Windows.Forms.MessageBox.Show(sErr,AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
         }
@@ -299,7 +299,7 @@ public sealed class SearchForm4 : DevExpress.XtraEditors.XtraForm
         // Any non-empty text from BuildPrintFooter is treated as an error and blocks the transfer.
         if (sErr != string.Empty)
         {
-            System.Windows.Forms.MessageBox.Show(sErr,AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            System.Windows.Forms.MessageBox.Show(sErr,AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
         }
 

@@ -606,7 +606,7 @@ public sealed class ConnectionSetupForm : DevExpress.XtraEditors.XtraForm
 
 		if (cboMachineCommunication.Text.Trim().Equals(string.Empty) || cboPortType.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show("ระบุ Com Port หรือ Port Type ให้ครบถ้วน", AppInfo.abnd,
+			MessageBox.Show("ระบุ Com Port หรือ Port Type ให้ครบถ้วน", AppInfo.ApplicationName,
 				MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
 			cboMachineCommunication.Focus();
@@ -623,7 +623,7 @@ public sealed class ConnectionSetupForm : DevExpress.XtraEditors.XtraForm
 		{
 			access.Execute();
 
-			MessageBox.Show("เปลี่ยน Force Used ระบบ เรียบร้อย", AppInfo.abnd,
+			MessageBox.Show("เปลี่ยน Force Used ระบบ เรียบร้อย", AppInfo.ApplicationName,
 				MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
 			Close();

@@ -479,7 +479,7 @@ internal sealed partial class ServerClient
         dt.Columns.Add(StringTable.GetString2(-1716709873));
 
         DataRow dr = dt.NewRow();
-        dr[StringTable.GetString2(-1716709863)] = AppInfo.ClientId;
+        dr[StringTable.GetString2(-1716709863)] = AppInfo.ProgramName;
         dr[StringTable.GetString2(-1716723057)] = System.Windows.Forms.Application.ProductVersion;
         dr[StringTable.GetString2(-1716709873)] = ConfigDefaults.HeaderText;
 
@@ -540,7 +540,7 @@ internal sealed partial class ServerClient
         dt.Columns.Add(StringTable.GetString2(-1716709873));
 
         DataRow dr = dt.NewRow();
-        dr[StringTable.GetString2(-1716709863)] = AppInfo.ClientId;
+        dr[StringTable.GetString2(-1716709863)] = AppInfo.ProgramName;
         dr[StringTable.GetString2(-1716723057)] = System.Windows.Forms.Application.ProductVersion;
         dr[StringTable.GetString2(-1716709873)] = ConfigDefaults.HeaderText;
 

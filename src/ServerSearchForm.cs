@@ -273,7 +273,7 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 	{
 		if (this.databaseListBox.SelectedIndex == -1)
 		{
-			MessageBox.Show(StringTable.GetString2(-1716618442), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.GetString2(-1716618442), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		if (this.serverComboBox.Text.Trim().Equals(string.Empty))
@@ -347,7 +347,7 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 		{
 			// If opening fails, a message is shown but execution continues; the reader then fails
 			// and the method returns silently.
-			MessageBox.Show(StringTable.GetString2(-1716701100) + ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MessageBox.Show(StringTable.GetString2(-1716701100) + ex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 		DataTable dtMyTable = new DataTable();
 		string strQueryCmd = string.Empty;

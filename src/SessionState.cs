@@ -65,7 +65,7 @@ internal sealed partial class SessionState
 	{
 		this.mode = SessionState.SessionMode.Locked;
 		this.text = message;
-		MessageBox.Show(owner, message, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+		MessageBox.Show(owner, message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		return this.mode;
 	}
 

@@ -49,7 +49,7 @@ public sealed partial class Settings2
 
     private static string UserDataFolder()
     {
-        string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), AppInfo.CompanyName, AppInfo.AppName);
+        string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), AppInfo.CompanyName, AppInfo.ApplicationName);
         Directory.CreateDirectory(folder);
         return folder;
     }

@@ -130,7 +130,7 @@ public sealed class SettingsDialog : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception ex)
         {
-            MessageBox.Show(StringTable.GetString2(-1716999084) + ex.Message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(StringTable.GetString2(-1716999084) + ex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
     private void simpleButton_OK_Click(object sender, EventArgs e)

@@ -102,7 +102,7 @@ public sealed class SpreadsheetImportForm : XtraForm
         o_Workbook = new WorkbookReader(sFName);
         if (o_Workbook.Open() != 0)
         {
-            MessageBox.Show(o_Workbook.GetStatusMessage(), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(o_Workbook.GetStatusMessage(), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             txtFileName.Text = string.Empty;
             sFName = string.Empty;
             o_Workbook = null;
@@ -137,7 +137,7 @@ public sealed class SpreadsheetImportForm : XtraForm
         String sShtName = cmbShtName.Text.Trim();
         if (btnOK.Text.Equals("Dừng"))
         {
-            if (MessageBox.Show("Bạn muốn dừng cập nhật dữ liệu?", AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
+            if (MessageBox.Show("Bạn muốn dừng cập nhật dữ liệu?", AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
             {
                 // Abort raises ThreadAbortException inside the worker wherever it is, so the row
                 // being written may or may not reach the database. The UI is then restored
@@ -150,17 +150,17 @@ public sealed class SpreadsheetImportForm : XtraForm
         }
         if (sFName.Equals(String.Empty))
         {
-            MessageBox.Show("Chưa chỉ đường dẫn file Excel cần nhập.", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Chưa chỉ đường dẫn file Excel cần nhập.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         if (!File.Exists(sFName))
         {
-            MessageBox.Show("Đường dẫn file Excel không tồn tại.", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Đường dẫn file Excel không tồn tại.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         if (sShtName.Equals(String.Empty))
         {
-            MessageBox.Show("Chưa chọn sheet dữ liệu để nhập.", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Chưa chọn sheet dữ liệu để nhập.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -529,7 +529,7 @@ public sealed class SpreadsheetImportForm : XtraForm
             }
         }
 
-        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.ProductImport, string.Empty, StringTable.GetString2(-1716965581), EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, reportTag);
+        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.ProductImport, string.Empty, StringTable.GetString2(-1716965581), EmptyMarker.AuditSeverity.Info, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, reportTag);
         bProcessing = false;
         // The worker always needs Invoke here to restore the controls on the UI thread.
         if (base.InvokeRequired)
@@ -601,7 +601,7 @@ public sealed class SpreadsheetImportForm : XtraForm
         }
         catch (Exception)
         { }
-        MessageBox.Show(this, StringTable.GetString2(-1716982758), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        MessageBox.Show(this, StringTable.GetString2(-1716982758), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
     }
 
     private void ProcessFinished()
@@ -621,7 +621,7 @@ public sealed class SpreadsheetImportForm : XtraForm
         }
         catch (Exception)
         { }
-        MessageBox.Show(this, "Thực hiện nhập file Excel hoàn tất.", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        MessageBox.Show(this, "Thực hiện nhập file Excel hoàn tất.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
     }
 
     private void btnOK_Click(object sender, EventArgs e)

@@ -156,7 +156,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
 
         if (workbookReader.Open() != 0)
         {
-            MessageBox.Show(workbookReader.GetStatusMessage(), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(workbookReader.GetStatusMessage(), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             txtFile.Text = string.Empty;
             workbookReader = null;
             return;
@@ -196,7 +196,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
         // a cancel request rather than a new start.
         if (btnProcess.Text.Equals(StringTable.GetString2(-1716526384)))
         {
-            if (MessageBox.Show(StringTable.GetString2(-1716526396), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
+            if (MessageBox.Show(StringTable.GetString2(-1716526396), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
             {
                 // The worker is stopped where it is, so the result table holds only the rows added
                 // before the abort. The completion handler below then copies those partial rows to
@@ -218,21 +218,21 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
         // message at a time.
         if (fileName.Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717003846), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1717003846), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
         //ตรวจสอบว่ามีไฟล์ Excel ที่เลือกอยู่จริงหรือไม่
         if (!System.IO.File.Exists(fileName))
         {
-            MessageBox.Show(StringTable.GetString2(-1717003910), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1717003910), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
         //ตรวจสอบว่าได้เลือก Sheet แล้วหรือยัง
         if (tableName.Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717003965), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.GetString2(-1717003965), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -337,7 +337,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
         // table the caller already holds.
         sourceTable = resultTable.Copy();
 
-        MessageBox.Show(this, StringTable.GetString2(-1716599685), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        MessageBox.Show(this, StringTable.GetString2(-1716599685), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
     }
 
     /// <summary>
@@ -369,7 +369,7 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
         {
         }
 
-        MessageBox.Show(this, StringTable.GetString2(-1716982758), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        MessageBox.Show(this, StringTable.GetString2(-1716982758), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
     }
     #region *** thread ***
     /// <summary>

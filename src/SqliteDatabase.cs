@@ -37,7 +37,7 @@ class SqliteDatabase
         catch (Exception x)
         {
             ret = 1;
-            System.Windows.Forms.MessageBox.Show("cannot update ppf file :" + x.Message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            System.Windows.Forms.MessageBox.Show("cannot update ppf file :" + x.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         return ret;
     }

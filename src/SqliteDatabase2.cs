@@ -199,7 +199,7 @@ internal sealed class SyncUploader
         }
         catch (System.Exception exception)
         {
-            System.Windows.Forms.MessageBox.Show(exception.Message + StringTable.GetString2(-1716765719) + exception.StackTrace, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+            System.Windows.Forms.MessageBox.Show(exception.Message + StringTable.GetString2(-1716765719) + exception.StackTrace, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
         }
         connectionHelper.CloseConnection(true);
         return count;
@@ -695,7 +695,7 @@ internal sealed class SqliteDatabase2
         catch (System.Exception ex)
         {
             result = 1;
-            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716687250) + databasePath + StringTable.GetString2(-1716780831) + ex.Message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+            System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1716687250) + databasePath + StringTable.GetString2(-1716780831) + ex.Message, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
         }
         return result;
     }

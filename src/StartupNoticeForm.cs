@@ -43,7 +43,7 @@ public sealed class StartupNoticeForm : DevExpress.XtraEditors.XtraForm
 
 	private void LoadAppearance()
 	{
-		this.titleLabel.Text = StringTable.GetString2(-1717413235) + AppInfo.ProductName;
+		this.titleLabel.Text = StringTable.GetString2(-1717413235) + AppInfo.ApplicationName;
 		Image image = null;
 		try
 		{

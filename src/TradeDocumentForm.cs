@@ -162,7 +162,7 @@ public sealed class TradeDocumentForm : XtraForm
 
     private void ShowWarning(string message)
     {
-        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
     }
 
     /// <summary>
@@ -1033,7 +1033,7 @@ public sealed class TradeDocumentForm : XtraForm
         }
         EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Transaction, title, activity, string.Empty, number, accountLookup.EditValue.ToString(),
             severity, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now,
-            AppInfo.AppName, Application.ProductVersion, approvalCode);
+            AppInfo.ApplicationName, Application.ProductVersion, approvalCode);
         documentNumber = number;
         // LoadDocument clears the form and rereads everything. A reload that finds no row leaves
         // the form cleared, but the mode is still set to Saved below.
@@ -1044,7 +1044,7 @@ public sealed class TradeDocumentForm : XtraForm
         {
             message += warning;
         }
-        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         mode = BeepPlayer.EditMode.Saved;
         ApplyMode();
         RefreshListForms();
@@ -1184,7 +1184,7 @@ public sealed class TradeDocumentForm : XtraForm
                     cKodeTmp);
             }
 
-            if (MessageBox.Show(cMsg, AppInfo.Title,
+            if (MessageBox.Show(cMsg, AppInfo.ApplicationName,
                 MessageBoxButtons.YesNo,
                 MessageBoxIcon.Question) == DialogResult.No)
             {
@@ -1244,7 +1244,7 @@ public sealed class TradeDocumentForm : XtraForm
                     EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Transaction, kategori, kegiatan, string.Empty,
                         cKode, string.Empty, EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks,
                         BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now,
-                        AppInfo.AppName, Application.ProductVersion, approvalCode);
+                        AppInfo.ApplicationName, Application.ProductVersion, approvalCode);
 
                     RefreshListForms();
 
@@ -1261,7 +1261,7 @@ public sealed class TradeDocumentForm : XtraForm
                 else
                 {
                     cMsg = StringTable.GetString2(-1716757194) + msg;
-                    MessageBox.Show(cMsg, AppInfo.Title, MessageBoxButtons.OK,
+                    MessageBox.Show(cMsg, AppInfo.ApplicationName, MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);
                 }
             }
@@ -1297,7 +1297,7 @@ public sealed class TradeDocumentForm : XtraForm
         }
         if (mode == BeepPlayer.EditMode.Edit || mode == BeepPlayer.EditMode.New)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), numberEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), numberEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
         // ClearForm runs here and again inside StartNewDocument. The mode must be New before
@@ -1342,7 +1342,7 @@ public sealed class TradeDocumentForm : XtraForm
         }
         if (MessageBox.Show(
             string.Format(StringTable.GetString2(-1716734122), nID),
-            AppInfo.Title,
+            AppInfo.ApplicationName,
             MessageBoxButtons.YesNo,
             MessageBoxIcon.Question) == DialogResult.Yes)
         {
@@ -1608,7 +1608,7 @@ public sealed class TradeDocumentForm : XtraForm
             string.Format(
                 StringTable.GetString2(-1716757369),
                 numberEdit.EditValue),
-                AppInfo.Title, MessageBoxButtons.YesNoCancel,
+                AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel,
                 MessageBoxIcon.Question);
             if (dr == DialogResult.Yes)
             {

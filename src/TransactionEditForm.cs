@@ -406,7 +406,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                 message = string.Format("Update Account ID \'{0}\' ?", storedCode);
             }
 
-            if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
@@ -463,7 +463,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             // failure the form stays in its current mode.
             if (result == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Transaction, StringTable.GetString2(-1716744994), "OLD", string.Empty, code, string.Empty, EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProductName, Application.ProductVersion, ApproverName);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Transaction, StringTable.GetString2(-1716744994), "OLD", string.Empty, code, string.Empty, EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, ApproverName);
 
                 ReloadListForms();
 
@@ -480,7 +480,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             }
 
             message = "Error Execute Transaction. Info : " + info;
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
     }
 
@@ -522,7 +522,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         // A new record cannot be started while one is still unsaved, whether new or edited.
         if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.New)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), codeEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), codeEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
 
@@ -622,7 +622,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         if (codeEdit.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716758850);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             codeEdit.Focus();
             codeEdit.EditValue = code;
             return;
@@ -631,7 +631,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         if (dateEdit.EditValue == null)
         {
             message = StringTable.GetString2(-1716758887);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             dateEdit.Focus();
             return;
         }
@@ -639,7 +639,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         if (accountLookup.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716746248);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             accountLookup.Focus();
             return;
         }
@@ -647,7 +647,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         if (paymentRefLookup.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716744345);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             paymentRefLookup.Focus();
             return;
         }
@@ -655,7 +655,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         if (salesRefLookup.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716744382);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             salesRefLookup.Focus();
             return;
         }
@@ -663,7 +663,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         if (relatedAccountLookup.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.GetString2(-1716744426);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             relatedAccountLookup.Focus();
             return;
         }
@@ -672,7 +672,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         if (currencyCombo.EditValue == null)
         {
             message = StringTable.GetString2(-1716760159);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             currencyCombo.Focus();
             return;
         }
@@ -685,7 +685,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         if (amount <= 0)
         {
             message = StringTable.GetString2(-1716744455);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             amountEdit.Focus();
             return;
         }
@@ -696,7 +696,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         if (amount > originalAmount && lookupBinder.ComputeBalanceAsOf(System.DateTime.Now, Convert.ToString(accountLookup.EditValue)) < amount - originalAmount)
         {
             message = StringTable.GetString2(-1716760177);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             amountEdit.Focus();
             return;
         }
@@ -727,7 +727,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             if (result == 1)
             {
                 message = string.Format("ID Account \'{0}\' sudah ada, silahkan gunakan kata lain. ", code);
-                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 codeEdit.Focus();
                 return;
             }
@@ -737,7 +737,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             if (result == 1)
             {
                 message = string.Format("ID Account \'{0}\' sudah ada, silahkan gunakan kata lain. ", code);
-                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 codeEdit.Focus();
                 return;
             }
@@ -902,7 +902,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             // then.
             if (result == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Transaction, StringTable.GetString2(-1716744994), "NEW", string.Empty, code, accountLookup.EditValue.ToString(), EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProductName, Application.ProductVersion, ApproverName);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Transaction, StringTable.GetString2(-1716744994), "NEW", string.Empty, code, accountLookup.EditValue.ToString(), EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, ApproverName);
 
                 // currentCode is set before the reload so that LoadRecord and later updates work
                 // with the saved code.
@@ -923,7 +923,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                     message += warning;
                 }
 
-                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
                 editMode = BeepPlayer.EditMode.Saved;
                 ApplyEditMode();
@@ -943,7 +943,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             }
 
             message = string.Format("Error Execute Transaction Account ID \'{0}\'. Info : {1}", code, info);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
@@ -955,7 +955,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             {
                 message = string.Format("ID Account \'{0}\' tidak boleh menggunakan kata-kata AUTO, kosongkan atau coba dengan jenis huruf yang berbeda. ", code);
 
-                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 codeEdit.Focus();
                 return;
             }
@@ -967,7 +967,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             if (result == 0)
             {
                 message = string.Format("Tidak ditemukan Account ID \'{0}\' silahkan lakukan proses input baru. ", currentCode);
-                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
                 editMode = BeepPlayer.EditMode.Deleted;
                 ApplyEditMode();
@@ -982,7 +982,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                 if (result == 1)
                 {
                     message = string.Format("ID Account \'{0}\' sudah ada, silahkan gunakan kata lain. ", code);
-                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     codeEdit.Focus();
                     return;
                 }
@@ -992,7 +992,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                 if (result == 1)
                 {
                     message = string.Format("ID Account \'{0}\' sudah ada, silahkan gunakan kata lain. ", code);
-                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     codeEdit.Focus();
                     return;
                 }
@@ -1138,7 +1138,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
             if (result == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Transaction, StringTable.GetString2(-1716744994), "UPD", string.Empty, code, accountLookup.EditValue.ToString(), EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProductName, Application.ProductVersion, ApproverName);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Transaction, StringTable.GetString2(-1716744994), "UPD", string.Empty, code, accountLookup.EditValue.ToString(), EmptyMarker.AuditSeverity.Update, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, ApproverName);
 
                 currentCode = code;
 
@@ -1155,7 +1155,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                     message += warning;
                 }
 
-                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
                 editMode = BeepPlayer.EditMode.Saved;
                 ApplyEditMode();
@@ -1168,7 +1168,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
             }
 
             message = string.Format("Error Execute Transaction Account ID \'{0}\'. Info : {1}", code, info);
-            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
     }
 
@@ -1178,7 +1178,7 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
         if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.New)
         {
             string message = string.Format("Apakah Akan menutup [{0}] ? ", codeEdit.EditValue);
-            DialogResult answer = MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult answer = MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (answer == DialogResult.Yes)
             {
                 e.Cancel = true;

@@ -333,10 +333,10 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
         }
         if (gridViewTransactions.GetSelectedRows().Length == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716598283), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716595450)), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1716595450)), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -349,7 +349,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
         }
         if (count == 0)
         {
-            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         // Reload so that voided rows are no longer shown as they were.
@@ -392,7 +392,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
         // checks and reversals, and zero gets only the base reversal.
         if (customerAccount.Equals(StringTable.GetString2(-1716767659)) && taxAmount > decimal.Zero && priceCalculator.CheckLineStatus(reference, documentNo, transactionId, moduleKey) == 2)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), documentNo), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), documentNo), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -468,7 +468,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
         // with the error text and nothing is audited.
         if (result == 0)
         {
-            EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Void, moduleKey, StringTable.GetString2(-1717489140), string.Empty, transactionId, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.abnh, Application.ProductVersion, user);
+            EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Void, moduleKey, StringTable.GetString2(-1717489140), string.Empty, transactionId, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, user);
             return;
         }
         ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717489873)), errorText);

@@ -766,7 +766,7 @@ sealed internal class TransactionRepository
             }
             if (maximumItems > decimal.Zero && todayTotal + runningTotal + orderCount + amount > maximumItems)
             {
-                System.Windows.Forms.MessageBox.Show("Amaount Limit Reached, You're not allow make this invoice ! ", AppInfo.AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                System.Windows.Forms.MessageBox.Show("Amaount Limit Reached, You're not allow make this invoice ! ", AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 result = 1;
                 return result;
             }
@@ -774,7 +774,7 @@ sealed internal class TransactionRepository
             {
                 if (todayStock > creditBalance || runningStock > creditBalance)
                 {
-                    System.Windows.Forms.MessageBox.Show("Amaount Limit Reached, You're not allow make this invoice ! ", AppInfo.AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                    System.Windows.Forms.MessageBox.Show("Amaount Limit Reached, You're not allow make this invoice ! ", AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                     result = 1;
                     return result;
                 }

@@ -122,7 +122,7 @@ public sealed partial class TransferForm : XtraForm
         bool flag = grdStatusDownload.GetSelectedRows().Length == 0 ? false : true;
         if (grdStatusDownload.GetSelectedRows().Length == 0)
         {
-            DialogResult result = MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            DialogResult result = MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 

@@ -421,13 +421,13 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show("Please, Select The List To Edit !",AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Please, Select The List To Edit !",AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
         if (selectedId.Equals(string.Empty))
         {
-            MessageBox.Show("Please, Select The List To Edit !", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Please, Select The List To Edit !", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -485,24 +485,24 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show("Please, Select The List To Edit !",AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Please, Select The List To Edit !",AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
         if (selectedId.Equals(string.Empty))
         {
-            MessageBox.Show("Please, Select The List To Edit !", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Please, Select The List To Edit !", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
         // Entries referenced by other data are refused before the user is asked to confirm.
         if (lookupBinder.IsSignedCode(selectedId))
         {
-            MessageBox.Show("This data is constained by other data and can not be deleted !", AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("This data is constained by other data and can not be deleted !", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
-        if (MessageBox.Show("Are you sure want to delete ID '" + selectedId + "' ?",AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show("Are you sure want to delete ID '" + selectedId + "' ?",AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             // The previous sibling is remembered so the refresh focuses a neighbour of the deleted
             // entry. If there is none, the earlier lastNode is kept.
@@ -541,13 +541,13 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.axv, string.Empty,
                     "Delete", string.Empty, string.Empty, selectedId, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks,
                     BeepPlayer.GetMachineName(), Settings2.ActiveScope,
-                    DateTime.Now, AppInfo.abnh, System.Windows.Forms.Application.ProductVersion, userId);
+                    DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, userId);
                 RefreshTree();
                 RestartCacheSync();
                 return;
             }
 
-            MessageBox.Show("Error while deleting data from database -> " + errorMessage,AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Error while deleting data from database -> " + errorMessage,AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
     }

@@ -34,7 +34,7 @@ public sealed class UnlockConfirmForm : XtraForm
     {
         if (!Convert.ToString(codeEdit.EditValue).Trim().Equals(branchCode, StringComparison.OrdinalIgnoreCase))
         {
-            MessageBox.Show("The code typed is not " + branchCode + ".", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("The code typed is not " + branchCode + ".", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             codeEdit.Focus();
             return;
         }

@@ -59,7 +59,7 @@ internal sealed partial class UpdateController
 
     private void BuildLogPaths()
     {
-        this.logFolder = Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + StringTable.GetString2(-1716698629) + AppInfo.AppName + StringTable.GetString2(-1716698666);
+        this.logFolder = Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + StringTable.GetString2(-1716698629) + AppInfo.ApplicationName + StringTable.GetString2(-1716698666);
         this.logFilePath = this.logFolder + StringTable.GetString2(-1717471353) + System.DateTime.Now.ToString(StringTable.GetString2(-1716730113)) + StringTable.GetString2(-1716730153);
     }
 
@@ -240,7 +240,7 @@ internal sealed partial class UpdateController
         this.logLines.Clear();
         string line = StringTable.GetString2(-1717083384) + System.DateTime.Now.ToString(StringTable.GetString2(-1717083420));
         this.logLines.Add(line);
-        line = StringTable.GetString2(-1717083430) + AppInfo.Title;
+        line = StringTable.GetString2(-1717083430) + AppInfo.ApplicationName;
         this.logLines.Add(line);
         line = StringTable.GetString2(-1717083448) + Application.ProductVersion;
         this.logLines.Add(line);
@@ -271,14 +271,14 @@ internal sealed partial class UpdateController
         }
         this.logLines.Add(StringTable.GetString2(-1717471496));
         this.ownerForm.Invoke(new UiAction(this.OnStarted));
-        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Update, this.hardwareCode, StringTable.GetString2(-1717471511), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.AuditNote);
+        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Update, this.hardwareCode, StringTable.GetString2(-1717471511), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.AuditNote);
     }
 
     private void OnActivateClick(object sender, EventArgs e)
     {
         if (this.activationForm.GetButtonText() == StringTable.GetString2(-1717471487))
         {
-            if (MessageBox.Show(StringTable.GetString2(-1717471557), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == System.Windows.Forms.DialogResult.Yes)
+            if (MessageBox.Show(StringTable.GetString2(-1717471557), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == System.Windows.Forms.DialogResult.Yes)
             {
                 // ToggleRun is called while the caption still shows the running text, so it pauses
                 // the job before the thread is aborted.
@@ -297,7 +297,7 @@ internal sealed partial class UpdateController
             LookupService lookup = new LookupService(SharedState.ConnectionString);
             if (!BeepPlayer.CheckAccess(StringTable.GetString2(-1717471660)))
             {
-                MessageBox.Show(StringTable.GetString2(-1717471689), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(StringTable.GetString2(-1717471689), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
             // In this check mode, a non-empty note returned by the lookup blocks the start, and
@@ -307,7 +307,7 @@ internal sealed partial class UpdateController
                 note = lookup.GetPositiveAmountNote();
                 if (note != string.Empty && note != null)
                 {
-                    MessageBox.Show(note, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(note, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
             }
@@ -398,7 +398,7 @@ internal sealed partial class UpdateController
         context.owner = this;
         context.message = message;
         this.canClose = true;
-        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Update, this.hardwareCode, StringTable.GetString2(-1717472789), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.AuditNote);
+        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Update, this.hardwareCode, StringTable.GetString2(-1717472789), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.AuditNote);
         this.ownerForm.Invoke(new UiAction(context.ShowMessage));
     }
 
@@ -672,7 +672,7 @@ internal sealed partial class UpdateController
             owner.activationForm.OkButton.Enabled = true;
             owner.activationForm.SetReady(true);
             owner.activationForm.SetStatus(message);
-            MessageBox.Show(owner.activationForm, message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(owner.activationForm, message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
     }
 

@@ -145,7 +145,7 @@ public sealed class UploadProgressForm : XtraForm {
             PrimaryGridView.SelectRow(selectedRow);
             et = null;
         } catch (Exception uo) {
-            MessageBox.Show(uo.Message + Environment.NewLine + uo.StackTrace, AppInfo.abnd, MessageBoxButtons.OK,
+            MessageBox.Show(uo.Message + Environment.NewLine + uo.StackTrace, AppInfo.ApplicationName, MessageBoxButtons.OK,
                 MessageBoxIcon.Error);
         }
         connection.CloseConnection(true);
@@ -194,7 +194,7 @@ public sealed class UploadProgressForm : XtraForm {
             SecondaryGridView.SelectRow(selectedRow);
             et = null;
         } catch (Exception uo) {
-            MessageBox.Show(uo.Message + Environment.NewLine + uo.StackTrace, AppInfo.abnd, MessageBoxButtons.OK,
+            MessageBox.Show(uo.Message + Environment.NewLine + uo.StackTrace, AppInfo.ApplicationName, MessageBoxButtons.OK,
                 MessageBoxIcon.Error);
         }
         connection.CloseConnection(true);

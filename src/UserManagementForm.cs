@@ -127,7 +127,7 @@ public sealed class UserManagementForm : XtraForm
         }
         catch (Exception ex)
         {
-            MessageBox.Show("No row is selected.", AppInfo.MessageBoxHeader, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("No row is selected.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -135,7 +135,7 @@ public sealed class UserManagementForm : XtraForm
         // means the signed-in name must match exactly.
         if (lsUserName.ToUpper().Equals("ADMINISTRATOR") && !lsUserName.Equals(Bootstrapper.CurrentUser))
         {
-            MessageBox.Show(string.Format("The admin user name not allowed to edit."), AppInfo.MessageBoxHeader, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format("The admin user name not allowed to edit."), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -159,14 +159,14 @@ public sealed class UserManagementForm : XtraForm
         }
         catch (Exception ex)
         {
-            MessageBox.Show("No row is selected.", AppInfo.MessageBoxHeader, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("No row is selected.", AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
         // The administrator row cannot be deleted by anyone, including the administrator.
         if (lsUserName.ToUpper().Equals("ADMINISTRATOR"))
         {
-            MessageBox.Show(string.Format("The admin user name not allowed to detele."), AppInfo.MessageBoxHeader, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format("The admin user name not allowed to detele."), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -174,11 +174,11 @@ public sealed class UserManagementForm : XtraForm
         // whatever case CurrentUser is stored in.
         if (string.Equals(lsUserName, Bootstrapper.CurrentUser, StringComparison.OrdinalIgnoreCase))
         {
-            MessageBox.Show(string.Format("The user login not allowed to detele."), AppInfo.MessageBoxHeader, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format("The user login not allowed to detele."), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
-        DialogResult ldr = MessageBox.Show(string.Format("Are you sure to delete {0}?", lsUserName), AppInfo.MessageBoxHeader, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+        DialogResult ldr = MessageBox.Show(string.Format("Are you sure to delete {0}?", lsUserName), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         // Any answer other than No (only Yes can come back from YesNo) goes on to delete the
         // user's rows.
         if (ldr == DialogResult.No)
@@ -203,7 +203,7 @@ public sealed class UserManagementForm : XtraForm
 
         if (liRow > 0)
         {
-            MessageBox.Show(string.Format("Failed to delete this user with {0}", lsMsg), AppInfo.MessageBoxHeader, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format("Failed to delete this user with {0}", lsMsg), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -211,9 +211,9 @@ public sealed class UserManagementForm : XtraForm
         // error.
         RefreshGrid();
 
-        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Delete, lsUserName, "AccessRole", EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWindowsLogin(), Settings2.ActiveScope, DateTime.Now, AppInfo.IpMac, Application.ProductVersion, UserContext);
+        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Delete, lsUserName, "AccessRole", EmptyMarker.AuditSeverity.Warning, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetWindowsLogin(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, UserContext);
 
-        MessageBox.Show(string.Format("Successfully delete user named {0}", lsUserName), AppInfo.MessageBoxHeader, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        MessageBox.Show(string.Format("Successfully delete user named {0}", lsUserName), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
     }
 

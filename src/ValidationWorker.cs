@@ -176,7 +176,7 @@ internal sealed partial class ValidationWorker
 
         public void ShowMessage()
         {
-            System.Windows.Forms.MessageBox.Show(state.owner.form, message, AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+            System.Windows.Forms.MessageBox.Show(state.owner.form, message, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
         }
     }
     private sealed partial class ProcessState
@@ -216,13 +216,13 @@ internal sealed partial class ValidationWorker
 
         public void ShowFailures()
         {
-            System.Windows.Forms.MessageBox.Show(owner.form, stepMessages, AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+            System.Windows.Forms.MessageBox.Show(owner.form, stepMessages, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
         }
 
         public void ShowResult()
         {
             owner.form.Cursor = System.Windows.Forms.Cursors.Default;
-            System.Windows.Forms.MessageBox.Show(owner.form, resultMessage, AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(owner.form, resultMessage, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
         }
     }
     private sealed partial class LookupContext
@@ -232,7 +232,7 @@ internal sealed partial class ValidationWorker
 
         public void ShowError()
         {
-            System.Windows.Forms.MessageBox.Show(owner.form, resultText, AppInfo.abnd, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+            System.Windows.Forms.MessageBox.Show(owner.form, resultText, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
         }
     }
 

@@ -165,7 +165,7 @@ public sealed class ValueInputDialog : DevExpress.XtraEditors.XtraForm
         {
             if (isShowMessageBox)
             {
-                MessageBox.Show("Pembayaran kurang besar, Harap dibayarkan secara cash.", AppInfo.messageBoxCaptionInformation,
+                MessageBox.Show("Pembayaran kurang besar, Harap dibayarkan secara cash.", AppInfo.ApplicationName,
                            MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             

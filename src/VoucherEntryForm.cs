@@ -444,7 +444,7 @@ public sealed class VoucherEntryForm : XtraForm
         // An empty transaction type shows a message and focuses the combo instead of querying.
         if (cboIslemTuru.Text.ToString().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1717517267), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717517267), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
             cboIslemTuru.Focus();
 
@@ -537,7 +537,7 @@ public sealed class VoucherEntryForm : XtraForm
         // method stops with a message and nothing is queued.
         if (lookupService.HasMatchingRowAlt(Convert.ToString(cboIslemTuru.EditValue)) == false)
         {
-            MessageBox.Show(StringTable.GetString2(-1717062732) + Convert.ToString(cboIslemTuru.EditValue) + StringTable.GetString2(-1717062794), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717062732) + Convert.ToString(cboIslemTuru.EditValue) + StringTable.GetString2(-1717062794), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
             return;
         }
@@ -642,7 +642,7 @@ public sealed class VoucherEntryForm : XtraForm
         // was saved. No database call is made in that case.
         if (writtenCount == 0)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717490300)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717490300)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
             query = null;
 
@@ -685,12 +685,12 @@ public sealed class VoucherEntryForm : XtraForm
         {
             // The audit record carries movementNumber as it was left by the last row of the loop,
             // not every saved row.
-            EmptyMarker.WriteAudit(EmptyMarker.AuditAction.BalanceAdjustment, string.Empty, StringTable.GetString2(-1717490389), movementNumber, string.Empty, EmptyMarker.AuditSeverity.Low, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+            EmptyMarker.WriteAudit(EmptyMarker.AuditAction.BalanceAdjustment, string.Empty, StringTable.GetString2(-1717490389), movementNumber, string.Empty, EmptyMarker.AuditSeverity.Low, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
 
             this.editMode = BeepPlayer.EditMode.Browse;
             ApplyEditMode();
 
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717490419)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717490419)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
             // The grid is cleared on both success and failure. Unsaved edits are not kept after a
             // failed save.
@@ -908,7 +908,7 @@ public sealed class VoucherEntryForm : XtraForm
 
         if (errorCount > 0)
         {
-            MessageBox.Show(message, AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
             result = 1;
         }
@@ -1279,7 +1279,7 @@ public sealed class VoucherEntryForm : XtraForm
 
         if (askConfirmation)
         {
-            if (MessageBox.Show(string.Format(StringTable.GetString2(-1717489708), documentNumber), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(string.Format(StringTable.GetString2(-1717489708), documentNumber), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
@@ -1422,7 +1422,7 @@ public sealed class VoucherEntryForm : XtraForm
         {
             if (priceCalculator.CheckLineStatus(documentNumber, itemCode, movementNumber, moduleCode) == 2)
             {
-                MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), itemCode), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), itemCode), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 return;
             }
@@ -1437,7 +1437,7 @@ public sealed class VoucherEntryForm : XtraForm
             }
         }
 
-        if (MessageBox.Show(string.Format(StringTable.GetString2(-1717489798), itemCode), AppInfo.abnd, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.GetString2(-1717489798), itemCode), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             // The row is removed from the grid before the database batch runs, so a failed batch
             // leaves the row gone from the screen while its records remain.
@@ -1523,7 +1523,7 @@ public sealed class VoucherEntryForm : XtraForm
 
             if (result == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.BalanceAdjustment, moduleCode, StringTable.GetString2(-1717489844), string.Empty, movementNumber, EmptyMarker.AuditSeverity.High, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.abnh, Application.ProductVersion);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.BalanceAdjustment, moduleCode, StringTable.GetString2(-1717489844), string.Empty, movementNumber, EmptyMarker.AuditSeverity.High, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
             }
             else
             {
@@ -1577,7 +1577,7 @@ public sealed class VoucherEntryForm : XtraForm
 
         if (itemCode.Equals(string.Empty) == true)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717075810)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717075810)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             return;
         }
@@ -1585,7 +1585,7 @@ public sealed class VoucherEntryForm : XtraForm
         // Rows of this kind have no detail editor.
         if (kind.Equals(StringTable.GetString2(-1716767579)) == true)
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717075869)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717075869)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             return;
         }
@@ -1685,7 +1685,7 @@ public sealed class VoucherEntryForm : XtraForm
         }
         else
         {
-            MessageBox.Show(string.Format(StringTable.GetString2(-1717517907)), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.GetString2(-1717517907)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             return;
         }
@@ -2093,7 +2093,7 @@ public sealed class VoucherEntryForm : XtraForm
                 // item appears at most once in the grid.
                 if (BeepPlayer.ContainsValue(movementTable, StringTable.GetString2(-1716729436), code))
                 {
-                    MessageBox.Show(string.Format(StringTable.GetString2(-1717489929), code), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(string.Format(StringTable.GetString2(-1717489929), code), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
                     SendKeys.Send(StringTable.GetString2(-1716734152));
                     SendKeys.Send(StringTable.GetString2(-1716734152));
@@ -2138,7 +2138,7 @@ public sealed class VoucherEntryForm : XtraForm
 
         if (this.editMode == BeepPlayer.EditMode.Edit || this.editMode == BeepPlayer.EditMode.New)
         {
-            DialogResult answer = MessageBox.Show(StringTable.GetString2(-1717517981), AppInfo.abnd, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult answer = MessageBox.Show(StringTable.GetString2(-1717517981), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
             if (answer == DialogResult.Yes)
             {
@@ -2398,7 +2398,7 @@ public sealed class VoucherEntryForm : XtraForm
     {
         if (this.editMode == BeepPlayer.EditMode.Edit || this.editMode == BeepPlayer.EditMode.New)
         {
-            DialogResult answer = MessageBox.Show(StringTable.GetString2(-1717517981), AppInfo.abnd, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult answer = MessageBox.Show(StringTable.GetString2(-1717517981), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
             if (answer == DialogResult.Yes)
             {
@@ -2423,7 +2423,7 @@ public sealed class VoucherEntryForm : XtraForm
     {
         if (this.editMode == BeepPlayer.EditMode.Edit || this.editMode == BeepPlayer.EditMode.New)
         {
-            DialogResult answer = MessageBox.Show(StringTable.GetString2(-1717517981), AppInfo.abnd, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult answer = MessageBox.Show(StringTable.GetString2(-1717517981), AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
             if (answer == DialogResult.Yes)
             {
@@ -2543,7 +2543,7 @@ public sealed class VoucherEntryForm : XtraForm
         // Only the empty-type check is carried out. A selected type leads to no further action.
         if (cboIslemTuru.Text.ToString().Equals(string.Empty) == true)
         {
-            MessageBox.Show(StringTable.GetString2(-1717517267), AppInfo.abnd, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1717517267), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
             cboIslemTuru.Focus();
 

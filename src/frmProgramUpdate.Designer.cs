@@ -212,7 +212,7 @@ public sealed partial class frmProgramUpdate : DevExpress.XtraEditors.XtraForm
         processLogs = updateLog;
         currentMessage = StringTable.GetString2(-1717039497);
         updateStatus(currentMessage);
-        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.ProgramUpdate, string.Empty, StringTable.GetString2(-1717039536), EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, reportPath);
+        EmptyMarker.WriteAudit(EmptyMarker.ReportKind.ProgramUpdate, string.Empty, StringTable.GetString2(-1717039536), EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, reportPath);
         if (this.InvokeRequired)
         {
             Invoke(new StepCallback(state.OnUpdateCompleted));
@@ -292,12 +292,12 @@ public sealed partial class frmProgramUpdate : DevExpress.XtraEditors.XtraForm
         string currentMessage = string.Empty;
         if (txtAutoFilePath.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.GetString2(-1716731271), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.GetString2(-1716731271), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             currentMessage = StringTable.GetString2(-1717031788);
             updateStatus(currentMessage);
             return;
         }
-        if (MessageBox.Show(StringTable.GetString2(-1717040715), AppInfo.MessageTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(StringTable.GetString2(-1717040715), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             currentMessage = StringTable.GetString2(-1717040896);
             updateStatus(currentMessage);
@@ -333,7 +333,7 @@ public sealed partial class frmProgramUpdate : DevExpress.XtraEditors.XtraForm
     {
         if (allowInternetUpdate)
         {
-            if (MessageBox.Show(StringTable.GetString2(-1717040983), AppInfo.MessageTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(StringTable.GetString2(-1717040983), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }

@@ -479,7 +479,7 @@ namespace calveRen
 
             if (filterChanged)
             {
-                MessageBox.Show(StringTable.GetString2(-1717529133), AppInfo.Title,
+                MessageBox.Show(StringTable.GetString2(-1717529133), AppInfo.ApplicationName,
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                 loadButton.Focus();
@@ -489,7 +489,7 @@ namespace calveRen
             if (!lookupService.HasMatchingRowAlt(warehouseCombo.EditValue.ToString()))
             {
                 MessageBox.Show(StringTable.GetString2(-1717062732) + warehouseCombo.EditValue.ToString() + StringTable.GetString2(-1717062794),
-                    AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                 return;
             }
@@ -498,7 +498,7 @@ namespace calveRen
 
             if (rows.Rows.Count <= 0)
             {
-                MessageBox.Show(StringTable.GetString2(-1717529169), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.GetString2(-1717529169), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 groupCombo.Focus();
                 return;
             }
@@ -710,7 +710,7 @@ namespace calveRen
 
             if (result == 0)
             {
-                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.StockCount, string.Empty, StringTable.GetString2(-1717490389), key, string.Empty, EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion);
+                EmptyMarker.WriteAudit(EmptyMarker.AuditAction.StockCount, string.Empty, StringTable.GetString2(-1717490389), key, string.Empty, EmptyMarker.AuditSeverity.Insert, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion);
 
                 originalDifferences.Clear();
                 savedDifferences.Clear();
@@ -719,7 +719,7 @@ namespace calveRen
 
                 ApplyEditMode();
 
-                MessageBox.Show(string.Format(StringTable.GetString2(-1717529232)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(string.Format(StringTable.GetString2(-1717529232)), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 // The reload gives every posted row the saved status and fresh saved differences,
                 // so a second save does not post the same rows again.
@@ -942,7 +942,7 @@ namespace calveRen
 
             if (mismatches > 0)
             {
-                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                 result = 1;
             }
@@ -1233,7 +1233,7 @@ namespace calveRen
 
             if (warehouseCombo.Text.ToString().Equals(string.Empty))
             {
-                MessageBox.Show(StringTable.GetString2(-1717517267), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.GetString2(-1717517267), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                 warehouseCombo.Focus();
                 return;
@@ -1526,7 +1526,7 @@ namespace calveRen
             BeepPlayer.SetProgress(0);
 
             if (confirm && MessageBox.Show(string.Format(StringTable.GetString2(-1717489708), s),
-                AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
@@ -1674,7 +1674,7 @@ namespace calveRen
                 if (priceCalculator.GetDocumentStatus(documentNo, code, key, documentType) == 2)
                 {
                     MessageBox.Show(string.Format(StringTable.GetString2(-1717075723), code),
-                        AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     return;
                 }
@@ -1714,7 +1714,7 @@ namespace calveRen
                 if (quantity == lotCount)
                 {
                     MessageBox.Show(string.Format(StringTable.GetString2(-1717516703), code),
-                    AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     return;
                 }
@@ -1726,7 +1726,7 @@ namespace calveRen
             }
 
             if (MessageBox.Show(string.Format(StringTable.GetString2(-1717489798), code),
-                AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 query = new QueryBuilder2();
 
@@ -1795,7 +1795,7 @@ namespace calveRen
 
                 if (result == 0)
                 {
-                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.StockCount, documentType, StringTable.GetString2(-1717489844), string.Empty, key, EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProductName, Application.ProductVersion);
+                    EmptyMarker.WriteAudit(EmptyMarker.AuditAction.StockCount, documentType, StringTable.GetString2(-1717489844), string.Empty, key, EmptyMarker.AuditSeverity.Delete, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion);
 
                     LoadLedger(documentNo);
                 }
@@ -1861,7 +1861,7 @@ namespace calveRen
             if (code.Equals(string.Empty))
             {
                 MessageBox.Show(string.Format(StringTable.GetString2(-1717075810)),
-                    AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
@@ -1869,7 +1869,7 @@ namespace calveRen
             if (kind.Equals(StringTable.GetString2(-1716767579)))
             {
                 MessageBox.Show(string.Format(StringTable.GetString2(-1717075869)),
-                    AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 return;
             }
@@ -1967,7 +1967,7 @@ namespace calveRen
             else
             {
                 MessageBox.Show(string.Format(StringTable.GetString2(-1717517907)),
-                    AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 return;
             }
@@ -2228,7 +2228,7 @@ namespace calveRen
             if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.New)
             {
                 DialogResult answer = MessageBox.Show(StringTable.GetString2(-1717517981),
-                    AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                    AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
                 if (answer == DialogResult.Yes)
                 {
@@ -2258,7 +2258,7 @@ namespace calveRen
         {
             if (ledgerTable.Rows.Count <= 0)
             {
-                MessageBox.Show(StringTable.GetString2(-1717529169), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.GetString2(-1717529169), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 groupCombo.Focus();
                 return;
             }
@@ -2328,14 +2328,14 @@ namespace calveRen
         {
             if (ledgerTable.Rows.Count <= 0)
             {
-                MessageBox.Show(StringTable.GetString2(-1717529169), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.GetString2(-1717529169), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 groupCombo.Focus();
                 return;
             }
 
             if (filterChanged)
             {
-                MessageBox.Show(StringTable.GetString2(-1717529133), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.GetString2(-1717529133), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                 loadButton.Focus();
                 return;
@@ -2352,14 +2352,14 @@ namespace calveRen
         {
             if (ledgerTable.Rows.Count <= 0)
             {
-                MessageBox.Show(StringTable.GetString2(-1717529169), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.GetString2(-1717529169), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 groupCombo.Focus();
                 return;
             }
 
             if (filterChanged)
             {
-                MessageBox.Show(StringTable.GetString2(-1717529133), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.GetString2(-1717529133), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                 loadButton.Focus();
                 return;
@@ -2593,7 +2593,7 @@ namespace calveRen
             if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.New)
             {
                 DialogResult answer = MessageBox.Show(StringTable.GetString2(-1717517981),
-                    AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                    AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
                 if (answer == DialogResult.Yes)
                 {
@@ -2618,7 +2618,7 @@ namespace calveRen
             if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.New)
             {
                 DialogResult answer = MessageBox.Show(StringTable.GetString2(-1717517981),
-                AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
                 if (answer == DialogResult.Yes)
                 {
@@ -2656,7 +2656,7 @@ namespace calveRen
             if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.New)
             {
                 DialogResult answer = MessageBox.Show(StringTable.GetString2(-1717517981),
-                AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
                 if (answer == DialogResult.Yes)
                 {
@@ -2820,14 +2820,14 @@ namespace calveRen
         {
             if (ledgerTable.Rows.Count <= 0)
             {
-                MessageBox.Show(StringTable.GetString2(-1717529169), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.GetString2(-1717529169), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 groupCombo.Focus();
                 return;
             }
 
             if (filterChanged)
             {
-                MessageBox.Show(StringTable.GetString2(-1717529133), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.GetString2(-1717529133), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                 loadButton.Focus();
                 return;
@@ -2855,13 +2855,13 @@ namespace calveRen
                 ledgerView.ExportToXls(fileName);
 
                 MessageBox.Show(string.Format(StringTable.GetString2(-1716598968)),
-                    AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
             catch (Exception ex)
             {
                 MessageBox.Show(string.Format(StringTable.GetString2(-1716599007), ex.Message),
-                    AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -2869,14 +2869,14 @@ namespace calveRen
         {
             if (ledgerTable.Rows.Count <= 0)
             {
-                MessageBox.Show(StringTable.GetString2(-1717529169), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.GetString2(-1717529169), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 groupCombo.Focus();
                 return;
             }
 
             if (filterChanged)
             {
-                MessageBox.Show(StringTable.GetString2(-1717529133), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.GetString2(-1717529133), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                 loadButton.Focus();
                 return;

@@ -431,7 +431,7 @@ namespace welsaLio
 			// never reaches the database.
 			if (this.accountCodeEdit.Text.Trim().Equals(string.Empty))
 			{
-				MessageBox.Show(StringTable.GetString2(-1716574111), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(StringTable.GetString2(-1716574111), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				this.accountCodeEdit.Focus();
 				return;
 			}
@@ -524,7 +524,7 @@ namespace welsaLio
 			this.reportData.Tables.Clear();
 			if (this.ledgerTable == null)
 			{
-				MessageBox.Show(StringTable.GetString2(-1716733876), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(StringTable.GetString2(-1716733876), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
 			}
 			this.reportData.Tables.Add(this.ledgerTable);
@@ -592,12 +592,12 @@ namespace welsaLio
 		{
 			if (this.criteriaChanged)
 			{
-				MessageBox.Show(StringTable.GetString2(-1716732932), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(StringTable.GetString2(-1716732932), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				this.viewButton.Focus();
 			}
 			else if (this.accountCodeEdit.Text.Trim().Equals(string.Empty))
 			{
-				MessageBox.Show(StringTable.GetString2(-1716574111), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(StringTable.GetString2(-1716574111), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				this.accountCodeEdit.Focus();
 			}
 			else
@@ -690,7 +690,7 @@ namespace welsaLio
 			}
 			catch (Exception)
 			{
-				MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(StringTable.GetString2(-1716755775), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 			// For the opening row, this passes the blank voucher number it was given.
