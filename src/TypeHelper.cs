@@ -55,15 +55,15 @@ static class TypeHelper
         var t = type;
         while (true)
         {
-            // abms encodes the layer kind: 2 is an array (Height holds its rank), 1 is by-ref and
+            // Kind encodes the layer kind: 2 is an array (Rank holds its rank), 1 is by-ref and
             // 0 is a pointer. ApplyTypeSpec switches on the same three values, so the two must
             // stay in step.
             if (t.IsArray)
-                stack.Push(new Dimensions { abms = 2, Height = t.GetArrayRank() });
+                stack.Push(new Dimensions { Kind = 2, Rank = t.GetArrayRank() });
             else if (t.IsByRef)
-                stack.Push(new Dimensions { abms = 1 });
+                stack.Push(new Dimensions { Kind = 1 });
             else if (t.IsPointer)
-                stack.Push(new Dimensions { abms = 0 });
+                stack.Push(new Dimensions { Kind = 0 });
             else
                 break;
             // For an undecorated type the loop breaks at once and the stack is empty.
@@ -91,19 +91,19 @@ static class TypeHelper
             // when suffixes overlap.
             if (s.EndsWith(StringTable.GetString2(-1716769594), StringComparison.Ordinal))
             {
-                stack.Push(new Dimensions { abms = 1 });
+                stack.Push(new Dimensions { Kind = 1 });
                 s = s.Substring(0, s.Length - 1);
             }
             else if (s.EndsWith(StringTable.GetString2(-1716769586), StringComparison.Ordinal))
             {
-                stack.Push(new Dimensions { abms = 0 });
+                stack.Push(new Dimensions { Kind = 0 });
                 s = s.Substring(0, s.Length - 1);
             }
             else if (s.EndsWith(StringTable.GetString2(-1716769610), StringComparison.Ordinal))
             {
                 // The single-dimension form is recorded as rank 1. ApplyTypeSpec turns rank 1 into
                 // an ordinary vector array, not a multi-dimensional array of rank 1.
-                stack.Push(new Dimensions { abms = 2, Height = 1 });
+                stack.Push(new Dimensions { Kind = 2, Rank = 1 });
                 s = s.Substring(0, s.Length - 2);
             }
             else if (s.EndsWith(StringTable.GetString2(-1716769603), StringComparison.Ordinal))
@@ -135,7 +135,7 @@ static class TypeHelper
                     throw new InvalidOperationException(StringTable.GetString2(-1716769642));
 
                 s = s.Substring(0, lbracket);
-                stack.Push(new Dimensions { abms = 2, Height = rank });
+                stack.Push(new Dimensions { Kind = 2, Rank = rank });
             }
             else
                 break;
@@ -154,17 +154,17 @@ static class TypeHelper
         while (decoration.Count > 0)
         {
             var helper = decoration.Pop();
-            // Any abms value other than 0, 1 or 2 is skipped silently, and that layer is dropped.
-            switch (helper.abms)
+            // Any Kind value other than 0, 1 or 2 is skipped silently, and that layer is dropped.
+            switch (helper.Kind)
             {
                 case 2:
                     // MakeArrayType() builds a vector (T[]). MakeArrayType(1) would build a
                     // distinct rank-1 multi-dimensional array type, so rank 1 must take the
                     // parameterless call to round-trip ordinary arrays.
-                    if (helper.Height == 1)
+                    if (helper.Rank == 1)
                         res = res.MakeArrayType();
                     else
-                        res = res.MakeArrayType(helper.Height);
+                        res = res.MakeArrayType(helper.Rank);
                     break;
                 case 1:
                     res = res.MakeByRefType();
