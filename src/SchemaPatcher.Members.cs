@@ -1,18 +1,18 @@
 internal sealed partial class SchemaPatcher
 {
     /// <summary>
-    /// Values that the schema steps write into their SQL: PREFIX as a number (the module value of
-    /// the Manager group and the default of userpass.mid), abnj and bct as the company code and
+    /// Values that the schema steps write into their SQL: ModuleId as a number (the module value of
+    /// the Manager group and the default of userpass.mid), CompanyCode and CompanyName as the company code and
     /// name of the general supplier row. Nothing in the code shows their values, so they are the
     /// plainest ones the SQL takes: 0 and empty text.
     /// </summary>
     private static class SchemaValues
     {
-        public const int PREFIX = 0;
+        public const int ModuleId = 0;
 
-        public static readonly string abnj = string.Empty;
+        public static readonly string CompanyCode = string.Empty;
 
-        public static readonly string bct = string.Empty;
+        public static readonly string CompanyName = string.Empty;
     }
 
     /// <summary>
@@ -22,6 +22,6 @@ internal sealed partial class SchemaPatcher
     /// </summary>
     private static class AutoCashier
     {
-        public const int _autoCashierId = 0;
+        public const int UserId = 0;
     }
 }

@@ -88,11 +88,11 @@ internal sealed partial class SchemaPatcher
         progressForm = new ProgressForm3();
         progressForm.Text = "Running Patch...";
         progressForm.StartPosition = FormStartPosition.CenterScreen;
-        progressForm.Shown += new EventHandler(fpch_Shown);
+        progressForm.Shown += new EventHandler(ProgressForm_Shown);
         progressForm.ShowDialog();
     }
 
-    void fpch_Shown(object sender, EventArgs e)
+    void ProgressForm_Shown(object sender, EventArgs e)
     {
         logLines = new ArrayList();
         logLines.Add("Run Patch ------------------------------");
@@ -324,8 +324,8 @@ internal sealed partial class SchemaPatcher
         string sql = string.Empty;
         sql = "delete from usrgroup;";
         sql += "INSERT INTO usrgroup (namagrp, ket, nmodul) VALUES ('Manager', 'Semua akses', " +
-        SchemaValues.PREFIX + ");";
-        sql += "UPDATE userpass SET groupid = (SELECT rowid FROM usrgroup) WHERE usrname = " + AutoCashier._autoCashierId + ";";
+        SchemaValues.ModuleId + ");";
+        sql += "UPDATE userpass SET groupid = (SELECT rowid FROM usrgroup) WHERE usrname = " + AutoCashier.UserId + ";";
 
         db.Prepare(sql);
         try
@@ -736,7 +736,7 @@ internal sealed partial class SchemaPatcher
         int version = 16;
         string message = "Eendrpm";
 
-        db.Prepare("alter table userpass add mid integer default " + SchemaValues.PREFIX + " not null");
+        db.Prepare("alter table userpass add mid integer default " + SchemaValues.ModuleId + " not null");
 
         try
         {
@@ -1687,7 +1687,7 @@ internal sealed partial class SchemaPatcher
         string message = "Eendrpm";
 
         result = 0;
-        db.Prepare("insert  into mstsupplier (supcode,supname,term,compcode,compname) values ('NA','GENERAL','NA','" + SchemaValues.abnj + "','" + SchemaValues.bct + "');");
+        db.Prepare("insert  into mstsupplier (supcode,supname,term,compcode,compname) values ('NA','GENERAL','NA','" + SchemaValues.CompanyCode + "','" + SchemaValues.CompanyName + "');");
         try
         {
             db.Execute();
