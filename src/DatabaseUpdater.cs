@@ -16,7 +16,7 @@ internal sealed class DatabaseUpdater
     SQLiteConnection connConfig, connReport;
 
     Thread thPatchProduct;
-    ProgressForm3 fpch;
+    ProgressForm3 progressForm;
 
     /// <summary>
     /// Counts failed steps and failed reflective calls across both databases. It is not reset
@@ -24,10 +24,10 @@ internal sealed class DatabaseUpdater
     /// </summary>
     int totalError;
     /// <summary>
-    /// Lines written to the patch log. It is created in fpch_Shown, so it is null until the dialog
+    /// Lines written to the patch log. It is created in ProgressForm_Shown, so it is null until the dialog
     /// has been shown.
     /// </summary>
-    System.Collections.ArrayList instructions;
+    System.Collections.ArrayList logLines;
     /// <summary>
     /// -2 means the version has not been read. -1 marks an empty ConfigDB table and is replaced by
     /// the 0 inserted in PrepareConfig. Each current value must equal the highest existing step
@@ -160,7 +160,7 @@ internal sealed class DatabaseUpdater
         StreamWriter sw = new StreamWriter(FilePatch);
         try
         {
-            foreach (string inst in instructions)
+            foreach (string inst in logLines)
             {
                 sw.WriteLine(inst);
             }
@@ -371,22 +371,22 @@ internal sealed class DatabaseUpdater
         {
             return;
         }
-        fpch = new ProgressForm3();
-        fpch.Text = "Patch Database";
-        fpch.StartPosition = FormStartPosition.CenterScreen;
+        progressForm = new ProgressForm3();
+        progressForm.Text = "Patch Database";
+        progressForm.StartPosition = FormStartPosition.CenterScreen;
         // The worker starts from Shown, so the form's handle already exists when the thread first
         // calls Invoke.
-        fpch.Shown += new EventHandler(fpch_Shown);
-        fpch.ShowDialog();
+        progressForm.Shown += new EventHandler(ProgressForm_Shown);
+        progressForm.ShowDialog();
     }
 
     /// <summary>
     /// Starts a new log and the worker thread each time the dialog is shown.
     /// </summary>
-    void fpch_Shown(object sender, EventArgs e)
+    void ProgressForm_Shown(object sender, EventArgs e)
     {
-        instructions = new ArrayList();
-        instructions.Add("START PATCHING");
+        logLines = new ArrayList();
+        logLines.Add("START PATCHING");
                     
         thPatchProduct = new Thread(ProcessPatch);
         thPatchProduct.Start();
@@ -410,7 +410,7 @@ internal sealed class DatabaseUpdater
         // progress and runs no step.
         if (start < end)
         {
-            fpch.Invoke(new UiAction(() => fpch.ProgressValueMax = pendingCount));
+            progressForm.Invoke(new UiAction(() => progressForm.ProgressValueMax = pendingCount));
             // The stored version is already applied, so the loop starts at the next number and
             // runs through end inclusive. That is exactly pendingCount iterations.
             start++;
@@ -419,7 +419,7 @@ internal sealed class DatabaseUpdater
             {
                 // The lambda captures step itself, not a copy. Invoke waits for the UI thread, so
                 // the form sees the value from before the increment below.
-                fpch.Invoke(new UiAction(() => { fpch.ProgressValueStep = step; fpch.pstepproductpatchvalue(); }));
+                progressForm.Invoke(new UiAction(() => { progressForm.ProgressValueStep = step; progressForm.pstepproductpatchvalue(); }));
                 step++;
 
                 // The step is found by name through reflection. Steps run in numeric order and
@@ -434,7 +434,7 @@ internal sealed class DatabaseUpdater
 
                 // Advances the bar only for a step that did not break out, so the bar shows how
                 // many steps completed.
-                fpch.Invoke(new UiAction(() => fpch.pincpb()));
+                progressForm.Invoke(new UiAction(() => progressForm.pincpb()));
             }
 
         }
@@ -452,12 +452,12 @@ internal sealed class DatabaseUpdater
         {
             // The maximum is reset for the report run, so the one dialog shows the config run
             // first and then the report run.
-            fpch.Invoke(new UiAction(() => fpch.ProgressValueMax = pendingCount));
+            progressForm.Invoke(new UiAction(() => progressForm.ProgressValueMax = pendingCount));
             start++;
             int step = 0;
             for (int i = start; i <= end; i++)
             {
-                fpch.Invoke(new UiAction(() => { fpch.ProgressValueStep = step; fpch.pstepproductpatchvalue(); }));
+                progressForm.Invoke(new UiAction(() => { progressForm.ProgressValueStep = step; progressForm.pstepproductpatchvalue(); }));
                 step++;
 
                 // Report steps follow the same contract as the config steps: named REP_UpdateTo_n,
@@ -467,7 +467,7 @@ internal sealed class DatabaseUpdater
                     break;
                 }
 
-                fpch.Invoke(new UiAction(() => fpch.pincpb()));
+                progressForm.Invoke(new UiAction(() => progressForm.pincpb()));
             }
 
         }
@@ -477,7 +477,7 @@ internal sealed class DatabaseUpdater
         // result of every step that ran in both databases.
         SaveLog();
         // Closing the form ends the ShowDialog call in PatchDatabase.
-        fpch.Invoke(new UiAction(() => fpch.pclosefrm()));
+        progressForm.Invoke(new UiAction(() => progressForm.pclosefrm()));
     }
 
     /// <summary>
@@ -498,7 +498,7 @@ internal sealed class DatabaseUpdater
         catch (Exception e)
         {
             string inst = "FAILED PATCHING [" + sMethod + "] " + e.Message;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
         }
         return Exitcode;
@@ -526,14 +526,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiConfig(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -561,14 +561,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiConfig(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -592,14 +592,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiConfig(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -623,14 +623,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiConfig(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -654,14 +654,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiConfig(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -685,14 +685,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiConfig(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -716,14 +716,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiConfig(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -747,14 +747,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiConfig(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -778,14 +778,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiConfig(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -809,14 +809,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiConfig(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -844,14 +844,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiConfig(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -872,14 +872,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiConfig(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -900,14 +900,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiConfig(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -928,14 +928,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiConfig(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -960,14 +960,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiConfig(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -997,7 +997,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -1032,14 +1032,14 @@ internal sealed class DatabaseUpdater
             // old number in place, so the same step runs again on the next start.
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -1064,7 +1064,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -1096,14 +1096,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -1125,7 +1125,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -1145,14 +1145,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -1177,7 +1177,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -1200,14 +1200,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -1232,7 +1232,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -1260,14 +1260,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -1289,7 +1289,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -1309,14 +1309,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -1338,7 +1338,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -1358,14 +1358,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -1390,7 +1390,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -1410,14 +1410,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -1439,7 +1439,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -1458,14 +1458,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -1487,7 +1487,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -1506,14 +1506,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -1538,7 +1538,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -1559,14 +1559,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -1588,7 +1588,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -1607,14 +1607,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -1636,7 +1636,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -1655,14 +1655,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -1689,14 +1689,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -1718,7 +1718,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -1740,14 +1740,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -1772,7 +1772,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -1798,14 +1798,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -1831,14 +1831,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -1860,7 +1860,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -1884,14 +1884,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -1913,7 +1913,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -1932,14 +1932,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -1961,7 +1961,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -1980,14 +1980,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -2014,14 +2014,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -2043,7 +2043,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -2064,14 +2064,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -2096,7 +2096,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -2115,14 +2115,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -2147,7 +2147,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -2171,14 +2171,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -2200,7 +2200,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -2222,14 +2222,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -2254,7 +2254,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -2274,14 +2274,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
@@ -2303,7 +2303,7 @@ internal sealed class DatabaseUpdater
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
 
@@ -2325,14 +2325,14 @@ internal sealed class DatabaseUpdater
         {
             UpdateVersiReport(v);
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             lRet = 0;
         }
         else
         {
             sb = sError;
             string inst = "PATCHING versi " + Application.ProductVersion + " Basis Data " + v.ToString() + " - " + sb;
-            instructions.Add(inst);
+            logLines.Add(inst);
             totalError++;
             lRet = 1;
         }
