@@ -419,7 +419,7 @@ internal sealed class DatabaseUpdater
             {
                 // The lambda captures step itself, not a copy. Invoke waits for the UI thread, so
                 // the form sees the value from before the increment below.
-                progressForm.Invoke(new UiAction(() => { progressForm.ProgressValueStep = step; progressForm.pstepproductpatchvalue(); }));
+                progressForm.Invoke(new UiAction(() => { progressForm.ProgressValueStep = step; progressForm.ShowProgressValueStep(); }));
                 step++;
 
                 // The step is found by name through reflection. Steps run in numeric order and
@@ -434,7 +434,7 @@ internal sealed class DatabaseUpdater
 
                 // Advances the bar only for a step that did not break out, so the bar shows how
                 // many steps completed.
-                progressForm.Invoke(new UiAction(() => progressForm.pincpb()));
+                progressForm.Invoke(new UiAction(() => progressForm.StepProgress()));
             }
 
         }
@@ -457,7 +457,7 @@ internal sealed class DatabaseUpdater
             int step = 0;
             for (int i = start; i <= end; i++)
             {
-                progressForm.Invoke(new UiAction(() => { progressForm.ProgressValueStep = step; progressForm.pstepproductpatchvalue(); }));
+                progressForm.Invoke(new UiAction(() => { progressForm.ProgressValueStep = step; progressForm.ShowProgressValueStep(); }));
                 step++;
 
                 // Report steps follow the same contract as the config steps: named REP_UpdateTo_n,
@@ -467,7 +467,7 @@ internal sealed class DatabaseUpdater
                     break;
                 }
 
-                progressForm.Invoke(new UiAction(() => progressForm.pincpb()));
+                progressForm.Invoke(new UiAction(() => progressForm.StepProgress()));
             }
 
         }
@@ -477,7 +477,7 @@ internal sealed class DatabaseUpdater
         // result of every step that ran in both databases.
         SaveLog();
         // Closing the form ends the ShowDialog call in PatchDatabase.
-        progressForm.Invoke(new UiAction(() => progressForm.pclosefrm()));
+        progressForm.Invoke(new UiAction(() => progressForm.CloseForm()));
     }
 
     /// <summary>

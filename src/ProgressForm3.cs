@@ -7,9 +7,9 @@ using System.Windows.Forms;
 /// </summary>
 public class ProgressForm3 : DevExpress.XtraEditors.XtraForm
 {
-    bool rpt = false;
+    bool wasShown = false;
     bool Cancel = false;
-    string url = string.Empty;
+    string copyText = string.Empty;
 
     private System.ComponentModel.IContainer components = null;
     private DevExpress.XtraEditors.ProgressBarControl progressBarControl1;
@@ -62,7 +62,7 @@ public class ProgressForm3 : DevExpress.XtraEditors.XtraForm
 
     public void SetCopyText(string u)
     {
-        url = u;
+        copyText = u;
     }
 
     private void Back_Click(object sender, EventArgs e)
@@ -89,37 +89,37 @@ public class ProgressForm3 : DevExpress.XtraEditors.XtraForm
     {
     }
 
-    // The step a patch run has reached; pstepproductpatchvalue shows it on the bar.
+    // The step a patch run has reached; ShowProgressValueStep shows it on the bar.
     public int ProgressValueStep { get; set; }
 
     public int ProgressValueMax { set { SetProgressMaximum(value); } }
 
-    public void pstepproductpatchvalue()
+    public void ShowProgressValueStep()
     {
         SetProgressValue(ProgressValueStep);
     }
 
     // Moves the bar one step on.
-    public void pincpb()
+    public void StepProgress()
     {
         progressBarControl1.Position = progressBarControl1.Position + 1;
     }
 
-    public void pclosefrm()
+    public void CloseForm()
     {
         this.Close();
     }
 
     private void ProgressForm3_Shown(object sender, EventArgs e)
     {
-        rpt = true;
+        wasShown = true;
     }
 
     private void BtnReport_Click(object sender, EventArgs e)
     {
         // Passes on whatever text was last given to SetCopyText. It is empty if that setter was
         // never called.
-        BeepPlayer.FormatRateEdit(url);
+        BeepPlayer.FormatRateEdit(copyText);
     }
 
     protected override void Dispose(bool disposing)
