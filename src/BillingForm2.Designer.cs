@@ -188,9 +188,9 @@ public sealed partial class BillingForm2 : XtraForm {
 		ArrayList rateEntries = new ArrayList();
 		foreach (DataRow row in lines.Rows) {
 			CommissionCalculator.RateEntry entry = default(CommissionCalculator.RateEntry);
-			entry.ProductCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+			entry.ItemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
 			entry.GroupCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
-			entry.Price = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
+			entry.Amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
 			rateEntries.Add(entry);
 		}
 		if (editMode == BeepPlayer.EditMode.New) {

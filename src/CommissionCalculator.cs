@@ -333,6 +333,7 @@ internal sealed class CommissionCalculator
 
 	public static bool IncludeNoteFirst = false;
 
+	// The flag of the settings row that turns on the commission controls of the entry forms.
 	public static bool ExtraOption = false;
 
 	// How an adjustment in EntryDialog2 is held to the configured limit (Settings2.LimitValue): the
@@ -342,9 +343,6 @@ internal sealed class CommissionCalculator
 	// The kind of limit handed to EntryDialog2 with LimitMode. No settings column for it is shown, so
 	// it keeps its plain value 0 (the limit applies to the size of the adjustment).
 	public static int LimitType = 0;
-
-	// The flag of the settings row that turns on the commission controls of the entry forms.
-	public static bool alic { get { return CommissionCalculator.ExtraOption; } }
 
 	private DateTime baseDate;
 
@@ -362,12 +360,7 @@ internal sealed class CommissionCalculator
 
 		// The names the entry forms fill an entry under.
 		public string ItemCode { get { return itemCode; } set { itemCode = value; } }
-		public string ItemName { get { return itemCode; } set { itemCode = value; } }
-		public string ProductCode { get { return itemCode; } set { itemCode = value; } }
 		public string GroupCode { get { return groupCode; } set { groupCode = value; } }
-		public string Category { get { return groupCode; } set { groupCode = value; } }
-		public string Unit { get { return groupCode; } set { groupCode = value; } }
 		public decimal Amount { get { return amount; } set { amount = value; } }
-		public decimal Price { get { return amount; } set { amount = value; } }
 	}
 }

@@ -331,8 +331,8 @@ public sealed partial class DocumentEditorForm : XtraForm
         foreach (DataRow row in lines.Rows)
         {
             var entry = default(CommissionCalculator.RateEntry);
-            entry.ItemName = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
-            entry.Unit = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
+            entry.ItemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
+            entry.GroupCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729196)]);
             entry.Amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716778572)]);
             rateEntries.Add(entry);
         }

@@ -903,12 +903,12 @@ public sealed partial class EditorForm2 : XtraForm {
     }
 
     /// <summary>
-    /// Shows the lookup search only when CommissionCalculator.alic is set. A non-blank batchId
+    /// Shows the lookup search only when CommissionCalculator.ExtraOption is set. A non-blank batchId
     /// locks the search button. In calc mode 2 it also locks the discount percent and amount
     /// fields, which are unlocked again when batchId is blank.
     /// </summary>
     private void UpdateLookupControls() {
-        if (CommissionCalculator.alic) {
+        if (CommissionCalculator.ExtraOption) {
             lookupSearchButton.Visible = true;
             lookupHintLabel.Visible = true;
             // Trim makes a batchId of only spaces count as empty, so the search stays enabled.

@@ -264,7 +264,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         {
             CommissionCalculator.RateEntry entry = default(CommissionCalculator.RateEntry);
             entry.ItemCode = BeepPlayer.ToText(detailRow[itemColumn]);
-            entry.Category = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729196)]);
+            entry.GroupCode = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1716729196)]);
             entry.Amount = BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716778572)]);
             rateEntries.Add(entry);
         }

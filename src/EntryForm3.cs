@@ -1042,7 +1042,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void UpdateCommissionControls()
 	{
-		if (CommissionCalculator.alic)
+		if (CommissionCalculator.ExtraOption)
 		{
 			cancelWaitButton.Visible = true;
 			ModeCaptionEdit.Visible = true;
