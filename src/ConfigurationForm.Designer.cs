@@ -15,8 +15,8 @@
      private Thread mythread;
      private ConfigurationForm.WorkerCallback callback;
      private bool loaded;
-     private bool agln;
-     private decimal aglo;
+     private bool initialized;
+     private decimal minimumAmount;
      private IContainer components;
      private SimpleButton button10;
      private SimpleButton button11;
@@ -317,7 +317,7 @@
      private LabelControl label306;
      private SqliteDatabase2 sqliteDatabase = new SqliteDatabase2();
      private ArrayList listItems = new ArrayList();
-     private ArrayList g_sftypeLt = new ArrayList();
+     private ArrayList serialTypes = new ArrayList();
 
      public string resultText = string.Empty;
 
@@ -329,6 +329,6 @@
          configuration = new PriceCalculator2(SharedState.CurrentSession);
          sqliteDatabase.OpenConnection();
          callback = PopulateLookupItems;
-         agln = true;
+         initialized = true;
      }
  }

@@ -36,9 +36,9 @@ public sealed partial class ConfigurationForm : XtraForm
     private void RestrictFirstTextLength(object @as, ChangingEventArgs by)
     {
         // Cancelling the change rejects any edit that would push the text past the length held in
-        // spinEdit56, and the check is skipped while agln is false. spinEdit56.EditValue must convert to an
+        // spinEdit56, and the check is skipped while initialized is false. spinEdit56.EditValue must convert to an
         // integer, or Convert.ToInt32 throws inside the event.
-        if (agln && by.NewValue.ToString().Length > Convert.ToInt32(spinEdit56.EditValue))
+        if (initialized && by.NewValue.ToString().Length > Convert.ToInt32(spinEdit56.EditValue))
         {
             by.Cancel = true;
         }
@@ -47,7 +47,7 @@ public sealed partial class ConfigurationForm : XtraForm
     private void RestrictSecondTextLength(object @as, ChangingEventArgs by)
     {
         // Same cap as the first text, also read from spinEdit56, so every capped field shares one limit.
-        if (agln && by.NewValue.ToString().Length > Convert.ToInt32(spinEdit56.EditValue))
+        if (initialized && by.NewValue.ToString().Length > Convert.ToInt32(spinEdit56.EditValue))
         {
             by.Cancel = true;
         }
@@ -55,7 +55,7 @@ public sealed partial class ConfigurationForm : XtraForm
 
     private void RestrictThirdTextLength(object @as, ChangingEventArgs by)
     {
-        if (agln && by.NewValue.ToString().Length > Convert.ToInt32(spinEdit56.EditValue))
+        if (initialized && by.NewValue.ToString().Length > Convert.ToInt32(spinEdit56.EditValue))
         {
             by.Cancel = true;
         }
@@ -162,19 +162,19 @@ public sealed partial class ConfigurationForm : XtraForm
         {
             string strRoundingNumber = DataValidationHelpers.MapStatusCode(comboBox305.Text);
             // This first assignment is always overwritten by one of the branches below.
-            amountEdit.EditValue = DataValidationHelpers.GetAmountForCode(strRoundingNumber,aglo);
+            amountEdit.EditValue = DataValidationHelpers.GetAmountForCode(strRoundingNumber,minimumAmount);
           
-            // If the code maps to nothing, the field stays editable and falls back to aglo.
+            // If the code maps to nothing, the field stays editable and falls back to minimumAmount.
             // Otherwise it is locked to the amount for that code.
             if (string.IsNullOrEmpty(strRoundingNumber))
             {
                 amountEdit.Enabled = true;
-                amountEdit.EditValue = aglo;
+                amountEdit.EditValue = minimumAmount;
             }
             else
             {
                 amountEdit.Enabled = false;
-                amountEdit.EditValue = DataValidationHelpers.GetAmountForCode(strRoundingNumber, aglo);
+                amountEdit.EditValue = DataValidationHelpers.GetAmountForCode(strRoundingNumber, minimumAmount);
             }
           
         }
@@ -197,17 +197,17 @@ public sealed partial class ConfigurationForm : XtraForm
         else if (comboBox156.Text.Equals(StringTable.GetString2(-1716946377)) || comboBox156.Text.Equals(StringTable.GetString2(-1716536163)))
         {
             string strRoundingNumber = DataValidationHelpers.MapStatusCode(comboBox305.Text);
-            amountEdit.EditValue = DataValidationHelpers.GetAmountForCode(strRoundingNumber, aglo);
+            amountEdit.EditValue = DataValidationHelpers.GetAmountForCode(strRoundingNumber, minimumAmount);
 
             if (string.IsNullOrEmpty(strRoundingNumber))
             {
                 amountEdit.Enabled = true;
-                amountEdit.EditValue =  aglo;
+                amountEdit.EditValue =  minimumAmount;
             }
             else
             {
                 amountEdit.Enabled = false;
-                amountEdit.EditValue = DataValidationHelpers.GetAmountForCode(strRoundingNumber, aglo);
+                amountEdit.EditValue = DataValidationHelpers.GetAmountForCode(strRoundingNumber, minimumAmount);
             }
         }
     }

@@ -177,7 +177,7 @@ public sealed partial class ConfigurationForm : XtraForm{
         ((BaseEdit)choiceGroup).EditValue = Settings2.ChoiceKey;
         ((BaseEdit)radioGroup291).EditValue = Settings2.OptionKey;
         ((BaseEdit)amountEdit).EditValue = Settings2.MinimumAmount;
-        aglo = Settings2.MinimumAmount;
+        minimumAmount = Settings2.MinimumAmount;
         ((BaseEdit)minimumEdit).EditValue = Settings2.MaximumAmount;
         ((BaseEdit)radioGroup290).EditValue = Settings2.LookupKey11;
         if (Settings2.LookupKey9.Equals(StringTable.GetString2(-1716777903)))

@@ -43,9 +43,9 @@ public sealed partial class ConfigurationForm : XtraForm
             {
                 // An empty list means the lookup has not run or returned nothing. Any changed code
                 // or type is then rejected.
-                if (g_sftypeLt.Count > 0)
+                if (serialTypes.Count > 0)
                 {
-                    if (!g_sftypeLt.Contains(comboBox71.Text))
+                    if (!serialTypes.Contains(comboBox71.Text))
                     {
                         msg = StringTable.GetString2(-1716960585);
                         MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK,
@@ -381,9 +381,9 @@ public sealed partial class ConfigurationForm : XtraForm
         postgresAccess.AddParameter(StringTable.GetString2(-1716685132), Settings2.LookupKey8);
         postgresAccess.AddParameter(StringTable.GetString2(-1716690386), Settings2.HintSlot2);
         postgresAccess.AddParameter(StringTable.GetString2(-1716688817), Settings2.MinimumAmount);
-        // aglo is updated as soon as the value is queued, whether or not Execute later
+        // minimumAmount is updated as soon as the value is queued, whether or not Execute later
         // succeeds.
-        aglo = Settings2.MinimumAmount;
+        minimumAmount = Settings2.MinimumAmount;
         postgresAccess.AddParameter(StringTable.GetString2(-1716685024), Settings2.LayoutKey);
         postgresAccess.AddParameter(StringTable.GetString2(-1716685049), Settings2.LayoutHeight);
         postgresAccess.AddParameter(StringTable.GetString2(-1716685059), Settings2.LayoutWidth);
@@ -745,20 +745,20 @@ public sealed partial class ConfigurationForm : XtraForm
     }
 
     /// <summary>
-    /// The dropdown is rebuilt from g_sftypeLt and must run on the UI thread. Call it after the
+    /// The dropdown is rebuilt from serialTypes and must run on the UI thread. Call it after the
     /// list is filled.
     /// </summary>
     private void PopulateLookupItems()
     {
         comboBox71.Properties.Items.Clear();
-        foreach (string serialtype in g_sftypeLt)
+        foreach (string serialtype in serialTypes)
         {
             comboBox71.Properties.Items.Add(serialtype);
         }
     }
 
     /// <summary>
-    /// This runs on the worker thread. A null result reports the error and leaves g_sftypeLt as it
+    /// This runs on the worker thread. A null result reports the error and leaves serialTypes as it
     /// was.
     /// </summary>
     private void LoadLookupItems()
@@ -778,10 +778,10 @@ public sealed partial class ConfigurationForm : XtraForm
 
         // The old list is cleared before copying, so a second lookup replaces the types rather
         // than adding to them. The validation reads this same list.
-        g_sftypeLt.Clear();
+        serialTypes.Clear();
         foreach (string sftype in al)
         {
-            g_sftypeLt.Add(sftype);
+            serialTypes.Add(sftype);
         }
         if (InvokeRequired)
         {
