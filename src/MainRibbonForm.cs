@@ -12,7 +12,7 @@ using Newtonsoft.Json;
 using Ionic.Zip;
 
 public sealed partial class MainRibbonForm : RibbonForm {
-	private DbConnectionHelper wili;
+	private DbConnectionHelper connectionHelper;
 	
 	private Boolean izinkanCekUpdate;
 	public Boolean isReady;
@@ -20,20 +20,20 @@ public sealed partial class MainRibbonForm : RibbonForm {
 	
 #region form utama
 	
-	private CacheSynchronizer inspeksiTibPerPeriode;
-	private LookupCache daftarRuasTerimpa;
-	private Bootstrapper daftarFileTerimpa;
-	private ReferenceCache ps;
-	private SettingsStore daftarInspeksiPerRuas;
-	private BackgroundRefresher frmVideo;
-	private AlertMonitor import_data;
+	private CacheSynchronizer cacheSynchronizer;
+	private LookupCache lookupCache;
+	private Bootstrapper bootstrapper;
+	private ReferenceCache referenceCache;
+	private SettingsStore settingsStore;
+	private BackgroundRefresher backgroundRefresher;
+	private AlertMonitor alertMonitor;
 	private PeriodicTaskRunner periodicTask;
 	private SyncUploader syncUploader;
 	private System.Globalization.CultureInfo culture;
-	private PriceCalculator2 daftarVendor;
+	private PriceCalculator2 priceCalculator;
 	private static MainRibbonForm instance;
 	
-    private LocalDatabase fliteR = new LocalDatabase();
+    private LocalDatabase localDatabase = new LocalDatabase();
     
     private BarManager barManager = new BarManager();
     private PopupMenu popupMenu = new PopupMenu();
@@ -42,12 +42,12 @@ public sealed partial class MainRibbonForm : RibbonForm {
     
     SqliteDatabase2 autoupdate;
     SqliteDatabase2 autoupdateMonitor;
-    public static UploadProgressForm globalData;
+    public static UploadProgressForm uploadProgressForm;
 
 	
-	private RemoteProxy2 wmtes;
+	private RemoteProxy2 remoteProxy;
 	
-	private MainRibbonFormHelper wli22;
+	private MainRibbonFormHelper helper;
 	
 	
 	public MainRibbonForm() {
@@ -59,15 +59,15 @@ public sealed partial class MainRibbonForm : RibbonForm {
 		databaseUpdater.OpenConnection();
 		
 		// The caches that the forms read and restart (FilterForm, ApplicationTreeForm, CellRulesGridForm ...).
-		inspeksiTibPerPeriode = new CacheSynchronizer(SharedState.CurrentSession.BuildConnectionString());
-		inspeksiTibPerPeriode.Start();
-		daftarRuasTerimpa = new LookupCache(SharedState.CurrentSession.BuildConnectionString());
-		daftarRuasTerimpa.Start();
-		ps = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
-		ps.Start();
+		cacheSynchronizer = new CacheSynchronizer(SharedState.CurrentSession.BuildConnectionString());
+		cacheSynchronizer.Start();
+		lookupCache = new LookupCache(SharedState.CurrentSession.BuildConnectionString());
+		lookupCache.Start();
+		referenceCache = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
+		referenceCache.Start();
 		// Polls for this month's problem records and opens their list over the main window.
-		frmVideo = new BackgroundRefresher(this);
-		frmVideo.Start();
+		backgroundRefresher = new BackgroundRefresher(this);
+		backgroundRefresher.Start();
 		
 		autoupdate = new SqliteDatabase2();
 		autoupdateMonitor = new SqliteDatabase2();
@@ -153,8 +153,8 @@ public sealed partial class MainRibbonForm : RibbonForm {
 	
 	void ImporToolStripMenuItemClick()
 	{
-		import_data = new AlertMonitor(this);
-		import_data.StartPolling();
+		alertMonitor = new AlertMonitor(this);
+		alertMonitor.StartPolling();
 	}
 	
 	void periksaStatusKegiatan()

@@ -1,5 +1,5 @@
 /// <summary>
-/// A helper that the main window holds in a field (wli22) and never calls; the program uses none of its
+/// A helper that the main window holds in a field (helper) and never calls; the program uses none of its
 /// members, so it has none here.
 /// </summary>
 internal sealed class MainRibbonFormHelper
