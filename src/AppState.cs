@@ -11,6 +11,4 @@ internal static class AppState
     }
 
     public static AppMode CurrentMode;
-
-    public static AppMode rna { get { return CurrentMode; } }
 }

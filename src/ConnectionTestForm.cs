@@ -41,7 +41,7 @@ public class ConnectionTestForm : DevExpress.XtraEditors.XtraForm {
     
     private void CheckButton_Click(object sender, System.EventArgs e) {
         // In UDP mode no worker starts, so running stays false and the form can close freely.
-        if (AppState.rna == AppState.AppMode.UDP) {
+        if (AppState.CurrentMode == AppState.AppMode.UDP) {
             ResultList.Items.Clear();
             ReportStatus(StringTable.GetString2(-1717497173));
             return;
