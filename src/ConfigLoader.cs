@@ -8,7 +8,7 @@ using MRG.Controls.UI;
 /// </summary>
 internal sealed class ConfigLoader
 {
-    private DatabaseHelper bia = new DatabaseHelper();
+    private DatabaseHelper database = new DatabaseHelper();
 
     public static string EncodedFieldOne = string.Empty;
     public static string EncodedFieldTwo = string.Empty;
@@ -21,7 +21,7 @@ internal sealed class ConfigLoader
         _bo = StringTable.GetString2(-1716521780) + (accesstoken ?? string.Empty).Replace("'", "''") + StringTable.GetString2(-1716770838);
         // If several rows match, the last row's values win; with no rows the fields keep their
         // previous values.
-        foreach (DataRow d in this.bia.Query(_bo).Rows) {
+        foreach (DataRow d in this.database.Query(_bo).Rows) {
             EncodedFieldOne = BeepPlayer.ToText(d[StringTable.GetString2(-1716521825)]);
             EncodedFieldTwo = BeepPlayer.ToText(d[StringTable.GetString2(-1716521842)]);
             EncodedFieldThree = BeepPlayer.ToText(d[StringTable.GetString2(-1716521872)]);
