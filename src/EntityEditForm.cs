@@ -14,7 +14,7 @@ public sealed class EntityEditForm : DevExpress.XtraEditors.XtraForm
     private BeepPlayer.EditMode modeUpdate;
     private DatabaseHelper DB = new DatabaseHelper();
     private string namecode = string.Empty;
-    private PriceCalculator2 zap;
+    private PriceCalculator2 priceCalculator;
     public string userName = string.Empty;
 
     private System.ComponentModel.IContainer components = null;
@@ -38,7 +38,7 @@ public sealed class EntityEditForm : DevExpress.XtraEditors.XtraForm
         InitializeComponent();
 
         modeUpdate = BeepPlayer.EditMode.Normal;
-        zap = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
     }
 
     private static string SqlText(string value)
