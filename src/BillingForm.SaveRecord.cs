@@ -205,7 +205,7 @@ using System.Windows.Forms;
 			}
 			// Receipts already taken against this code must not exceed what the bill now shows as
 			// paid. Otherwise an edit could drop the paid amount below money already received.
-			if (!skipRefresh && dialogHelper.GetReceivedAmount(code) > paidAmount)
+			if (!skipRefresh && dialogHelper.GetBalance(code) > paidAmount)
 			{
 				text = StringTable.GetString2(-1717063041);
 				MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -1083,7 +1083,7 @@ using System.Windows.Forms;
 				SaveRowChanges(ref updateQuery);
 				// Receipts and ledger entries under the old code are deleted and then written
 				// again in full below. Deleting them first keeps an edit from doubling the ledger.
-				dialogHelper.DeleteReceipts(accountCode, ref updateQuery);
+				dialogHelper.BuildDeleteCommand(accountCode, ref updateQuery);
 				lookupBinder.WriteSimpleAuditRecord(accountCode, ref updateQuery);
 				netTotal = Convert.ToDecimal(discountEdit.EditValue);
 				rounding = Convert.ToDecimal(roundingEdit.EditValue);

@@ -313,7 +313,7 @@ public sealed partial class DocumentEditorForm : XtraForm
         {
             // An item reported as locked by the balance updater blocks the save. The item's name
             // is placed between the two message parts. This check is skipped when closing.
-            lockedItem = this.balanceUpdater.FindLockedItem(this.summaryTable, StringTable.GetString2(-1717004089));
+            lockedItem = this.balanceUpdater.FindFirstFailure(this.summaryTable, StringTable.GetString2(-1717004089));
             if (!string.IsNullOrEmpty(lockedItem))
             {
                 message = StringTable.GetString2(-1717070975) + lockedItem + StringTable.GetString2(-1717539561);

@@ -189,11 +189,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
             // When the account's credit status check returns zero or more, the save stops without
             // a message here. The check uses the due amount less advanceAmount.
-            if (dueAmount > decimal.Zero && lockService.CheckCreditStatus(account, dueAmount - advanceAmount) >= 0)
+            if (dueAmount > decimal.Zero && lockService.ValidateLimits(account, dueAmount - advanceAmount) >= 0)
                 return rs;
 
             // The minimum payment for this voucher must be covered by the due amount.
-            if (lockService.GetMinimumPayment(voucherCode) > dueAmount)
+            if (lockService.GetBalance(voucherCode) > dueAmount)
             {
                 myStr = StringTable.GetString2(-1717063041);
                 MessageBox.Show(myStr, title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -1197,8 +1197,8 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
             // Old entries, payments and journal lines under the old code are removed first, so the
             // lines below replace them instead of doubling them.
-            lockService.RemoveEntries(defaultName, ref updateQuery);
-            lockService.RemovePayments(defaultName, ref updateQuery);
+            lockService.BuildCloseCommand(defaultName, ref updateQuery);
+            lockService.BuildArchiveCommand(defaultName, ref updateQuery);
             journal.WriteSimpleAuditRecord(defaultName, ref updateQuery);
 
             // The same action rule as for new vouchers keeps the box amount out of the journal.

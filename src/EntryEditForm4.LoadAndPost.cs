@@ -369,7 +369,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             // recorded.
             if (BeepPlayer.FindRowIndex(SummaryTable, StringTable.GetString2(-1717164534), partnerCode) == -1)
             {
-                ReportBuilder.UpdateBalance(partnerCode, accountCode, amount * (-1.0m), (decimal)0, ref query);
+                ReportBuilder.BuildInsertCommand(partnerCode, accountCode, amount * (-1.0m), (decimal)0, ref query);
                 query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));
                 query.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), key, StringTable.GetString2(-1716711917));
                 query.AddCondition(StringTable.GetString2(-1717164534), StringTable.GetString2(-1716768230), partnerCode, string.Empty);
@@ -385,7 +385,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             // not read previous, so the stale value from an earlier partner causes no harm there.
             if (!TryGetBalance(key, partnerCode, ref previous))
             {
-                ReportBuilder.UpdateBalance(partnerCode, accountCode, amount, (decimal)0, ref query);
+                ReportBuilder.BuildInsertCommand(partnerCode, accountCode, amount, (decimal)0, ref query);
                 query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717071728));
                 query.AddValue(StringTable.GetString2(-1717071626), key);
                 query.AddValue(StringTable.GetString2(-1717164534), partnerCode);
@@ -397,7 +397,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 // Only the change is applied to the balance. For example, a stored 100 and a
                 // summary 80 move the balance by -20.
                 difference = amount - previous;
-                ReportBuilder.UpdateBalance(partnerCode, accountCode, difference, (decimal)0, ref query);
+                ReportBuilder.BuildInsertCommand(partnerCode, accountCode, difference, (decimal)0, ref query);
                 query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717071728));
                 query.AddValue(StringTable.GetString2(-1717071624), amount);
                 query.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), key, StringTable.GetString2(-1716711917));
@@ -445,7 +445,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             key = code;
             if (BeepPlayer.FindRowIndex(SummaryTable, StringTable.GetString2(-1717164534), partnerCode) == -1)
             {
-                ReportBuilder.UpdateBalance(partnerCode, accountCode, amount * (-1.0m), (decimal)0, ref query);
+                ReportBuilder.BuildInsertCommand(partnerCode, accountCode, amount * (-1.0m), (decimal)0, ref query);
                 query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));
                 query.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), key, StringTable.GetString2(-1716711917));
                 query.AddCondition(StringTable.GetString2(-1717164534), StringTable.GetString2(-1716768230), partnerCode, string.Empty);
@@ -459,7 +459,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             key = code;
             if (!TryGetBalance(key, partnerCode, ref previous))
             {
-                ReportBuilder.UpdateBalance(partnerCode, accountCode, amount, (decimal)0, ref query);
+                ReportBuilder.BuildInsertCommand(partnerCode, accountCode, amount, (decimal)0, ref query);
                 query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717071728));
                 query.AddValue(StringTable.GetString2(-1717071626), key);
                 query.AddValue(StringTable.GetString2(-1717164534), partnerCode);
@@ -469,7 +469,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             else
             {
                 difference = amount - previous;
-                ReportBuilder.UpdateBalance(partnerCode, accountCode, difference, (decimal)0, ref query);
+                ReportBuilder.BuildInsertCommand(partnerCode, accountCode, difference, (decimal)0, ref query);
                 query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717071728));
                 query.AddValue(StringTable.GetString2(-1717071624), amount);
                 query.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), key, StringTable.GetString2(-1716711917));

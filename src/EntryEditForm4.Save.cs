@@ -180,7 +180,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		string missingField;
 		if (this.isClosing == false)
 		{
-			missingField = this.ReportBuilder.CheckRequiredFields(this.SummaryTable, StringTable.GetString2(-1717004142));
+			missingField = this.ReportBuilder.FindFirstFailure(this.SummaryTable, StringTable.GetString2(-1717004142));
 			if (string.IsNullOrEmpty(missingField) == false)
 			{
 				text = StringTable.GetString2(-1717070975) + missingField + StringTable.GetString2(-1717070992);

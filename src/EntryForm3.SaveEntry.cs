@@ -283,7 +283,7 @@ using System.Windows.Forms;
                 if (componentAmount3 > decimal.Zero)
                 {
                     decimal creditAmount = componentAmount3 - costAmount;
-                    if (auditLog.CheckCreditLimit(customerLookUp.EditValue.ToString(), creditAmount) >= 0)
+                    if (auditLog.ValidateLimits(customerLookUp.EditValue.ToString(), creditAmount) >= 0)
                     {
                         return result;
                     }
@@ -305,7 +305,7 @@ using System.Windows.Forms;
             }
             // Amounts already allocated against this document number must still fit within
             // componentAmount3. Copy runs skip this check.
-            if (!isCopy && auditLog.GetAllocatedAmount(documentNo) > componentAmount3)
+            if (!isCopy && auditLog.GetBalance(documentNo) > componentAmount3)
             {
                 notice = StringTable.GetString2(-1717063041);
                 MessageBox.Show(notice, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -1347,8 +1347,8 @@ using System.Windows.Forms;
                     lineTag = documentNo + StringTable.GetString2(-1717566812);
                     priceCalculator.AppendPaymentEntry(lineTag, invoiceGroup, documentTime, defaultOwner, standardCost, customerLookUp.EditValue.ToString(), codeEdit2.EditValue.ToString(), StringTable.GetString2(-1717541648), ref updateQuery);
                 }
-                auditLog.RemovePayments(currentFile, ref updateQuery);
-                auditLog.RemoveAllocations(currentFile, ref updateQuery);
+                auditLog.BuildArchiveCommand(currentFile, ref updateQuery);
+                auditLog.BuildRestoreCommand(currentFile, ref updateQuery);
                 if (!isCopy)
                 {
                     BeepPlayer.SetProgress(100);

@@ -243,14 +243,14 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 // The amount checked is overheadCost minus exchangeRate2. For example, 500 and 200
                 // check 300. A result of zero or more stops the save with no message shown here.
                 decimal _remain = overheadCost - exchangeRate2;
-                if (changeTracker.CheckCreditBalance(customerLookUp.EditValue.ToString(), _remain) >= 0)
+                if (changeTracker.ValidateLimits(customerLookUp.EditValue.ToString(), _remain) >= 0)
                 {
                     return _ret;
                 }
             }
             // The save is refused when the outstanding amount of this number is greater than
             // overheadCost.
-            if (changeTracker.GetOutstanding(_docNo) > overheadCost)
+            if (changeTracker.GetBalance(_docNo) > overheadCost)
             {
                 _mess = StringTable.GetString2(-1717063041);
                 MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

@@ -446,7 +446,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
             if (!exists)
             {
-                ledgerPoster.UpdateBalance(itemKey, ledgerCode, amount, decimal.Zero, ref ep);
+                ledgerPoster.BuildInsertCommand(itemKey, ledgerCode, amount, decimal.Zero, ref ep);
                 ep.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717071728));
                 ep.AddValue(StringTable.GetString2(-1717071626), recordId);
                 ep.AddValue(StringTable.GetString2(-1717164534), itemKey);
@@ -457,7 +457,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             {
                 // The balance moves by the new amount in both branches, because the stored amount
                 // is increased by that amount rather than replaced with it.
-                ledgerPoster.UpdateBalance(itemKey, ledgerCode, amount, decimal.Zero, ref ep);
+                ledgerPoster.BuildInsertCommand(itemKey, ledgerCode, amount, decimal.Zero, ref ep);
                 ep.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717071728));
                 ep.AddValue(StringTable.GetString2(-1717071624), existingAmount + amount);
                 ep.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), recordId, StringTable.GetString2(-1716711917));
@@ -513,7 +513,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             // undoes the balance it added earlier.
             if (BeepPlayer.FindRowIndex(adjustedRows, StringTable.GetString2(-1717164534), itemKey) == -1)
             {
-                ledgerPoster.UpdateBalance(itemKey, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref ep);
+                ledgerPoster.BuildInsertCommand(itemKey, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref ep);
                 ep.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));
                 ep.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), recordId, StringTable.GetString2(-1716711917));
                 ep.AddCondition(StringTable.GetString2(-1717164534), StringTable.GetString2(-1716768230), itemKey, string.Empty);
@@ -531,7 +531,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
             if (!FindExistingAmount(recordId, itemKey, ref existingAmount))
             {
-                ledgerPoster.UpdateBalance(itemKey, ledgerCode, amount, decimal.Zero, ref ep);
+                ledgerPoster.BuildInsertCommand(itemKey, ledgerCode, amount, decimal.Zero, ref ep);
                 ep.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717071728));
                 ep.AddValue(StringTable.GetString2(-1717071626), recordId);
                 ep.AddValue(StringTable.GetString2(-1717164534), itemKey);
@@ -541,7 +541,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
             else
             {
                 difference = amount - existingAmount;
-                ledgerPoster.UpdateBalance(itemKey, ledgerCode, difference, decimal.Zero, ref ep);
+                ledgerPoster.BuildInsertCommand(itemKey, ledgerCode, difference, decimal.Zero, ref ep);
                 ep.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717071728));
                 ep.AddValue(StringTable.GetString2(-1717071624), amount);
                 ep.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), recordId, StringTable.GetString2(-1716711917));

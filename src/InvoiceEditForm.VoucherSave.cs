@@ -209,7 +209,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
         {
             // Blocks the save when an adjusted row still refers to an item that has not been
             // posted. The item name is placed inside the warning text.
-            string unpostedItem = ledgerPoster.CheckRequiredFields(adjustedRows, StringTable.GetString2(-1717004142));
+            string unpostedItem = ledgerPoster.FindFirstFailure(adjustedRows, StringTable.GetString2(-1717004142));
             if (!string.IsNullOrEmpty(unpostedItem))
             {
                 message = StringTable.GetString2(-1717070975) + unpostedItem + StringTable.GetString2(-1717070992);

@@ -964,22 +964,4 @@ sealed internal class TransactionRepository
 		}
 		return hasCapacity;
 	}
-
-	// The callers' names for the jobs above.
-	public int CheckCreditBalance(string code, decimal amount) { return this.ValidateLimits(code, amount); }
-	public int CheckCreditLimit(string code, decimal amount) { return this.ValidateLimits(code, amount); }
-	public int CheckCreditStatus(string code, decimal amount) { return this.ValidateLimits(code, amount); }
-	public decimal GetAllocatedAmount(string code) { return this.GetBalance(code); }
-	public decimal GetMinimumPayment(string code) { return this.GetBalance(code); }
-	public decimal GetOutstanding(string code) { return this.GetBalance(code); }
-	public decimal GetReceivedAmount(string code) { return this.GetBalance(code); }
-	public string CheckRequiredFields(System.Data.DataTable table, string code) { return this.FindFirstFailure(table, code); }
-	public string FindLockedItem(System.Data.DataTable table, string code) { return this.FindFirstFailure(table, code); }
-	public string FindShortage(System.Data.DataTable table, string code) { return this.FindFirstFailure(table, code); }
-	public int UpdateBalance(string first, string second, decimal amount, decimal other, ref QueryBuilder2 builder) { return this.BuildInsertCommand(first, second, amount, other, ref builder); }
-	public int UpdatePeriodBalance(string first, string second, decimal amount, decimal other, ref QueryBuilder2 builder) { return this.BuildRateCommand(first, second, amount, other, ref builder); }
-	public void DeleteReceipts(string code, ref QueryBuilder2 builder) { this.BuildDeleteCommand(code, ref builder); }
-	public void RemoveEntries(string code, ref QueryBuilder2 builder) { this.BuildCloseCommand(code, ref builder); }
-	public void RemovePayments(string code, ref QueryBuilder2 builder) { this.BuildArchiveCommand(code, ref builder); }
-	public void RemoveAllocations(string code, ref QueryBuilder2 builder) { this.BuildRestoreCommand(code, ref builder); }
 }
