@@ -656,24 +656,24 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm {
         bool canOverride = accessControl2.HasAccess(StringTable.GetString2(-1717562427), Bootstrapper.AccessLevel.Approve, false);
         EntryDialog2 entry = new EntryDialog2();
         if (CommissionCalculator.CalcMode == 2) {
-            entry.SetValue(StringTable.GetString2(-1717562447));
+            entry.SetTitle(StringTable.GetString2(-1717562447));
         } else {
-            entry.SetValue(StringTable.GetString2(-1717562468));
+            entry.SetTitle(StringTable.GetString2(-1717562468));
         }
-        entry.SetAccountId(accountLookUp.EditValue.ToString());
-        entry.SetOption(CommissionCalculator.LimitMode);
-        entry.SetValue(CommissionCalculator.LimitType);
+        entry.SetCustomerCode(accountLookUp.EditValue.ToString());
+        entry.SetLimitMode(CommissionCalculator.LimitMode);
+        entry.SetLimitType(CommissionCalculator.LimitType);
         decimal outstanding = rateCalculator.GetOutstandingAmount(accountLookUp.EditValue.ToString());
-        entry.SetOption(canOverride);
-        entry.SetValue(outstanding);
-        entry.SetOption(outstanding);
+        entry.SetAllowOverride(canOverride);
+        entry.SetCurrentLimit(outstanding);
+        entry.SetNewLimit(outstanding);
 
         if (entry.ShowAndGetResult() == 1) {
             if (CommissionCalculator.CalcMode == 2) {
-                amountBox.EditValue = entry.GetAmount();
+                amountBox.EditValue = entry.GetDepositAmount();
             }
             // The batch id returned by the dialog is shown in the hint label before reloading.
-            batchId = entry.GetBatchId();
+            batchId = entry.GetReference();
             lookupHintLabel.Text = StringTable.GetString2(-1717567023) + batchId;
             UpdateLookupControls();
         }

@@ -56,15 +56,11 @@ public sealed class EntryDialog2 : XtraForm
         Text = title;
     }
 
-    public void SetValue(string title) { SetTitle(title); }
-
     public void SetCustomerCode(string code)
     {
         customerCode = code ?? string.Empty;
         customerLabel.Text = "Account: " + customerCode;
     }
-
-    public void SetAccountId(string code) { SetCustomerCode(code); }
 
     public void SetEntryName(string name)
     {
@@ -88,8 +84,6 @@ public sealed class EntryDialog2 : XtraForm
         limitMode = mode ?? string.Empty;
     }
 
-    public void SetOption(string mode) { SetLimitMode(mode); }
-
     /// <summary>
     /// Kept with the limit mode. How the kind of limit changes the check is not shown, so the
     /// check below holds the size of the adjustment to the limit whatever the kind.
@@ -98,8 +92,6 @@ public sealed class EntryDialog2 : XtraForm
     {
         limitType = type;
     }
-
-    public void SetValue(int type) { SetLimitType(type); }
 
     /// <summary>
     /// The override (approval) right: with it, an adjustment larger than the configured limit is
@@ -110,10 +102,6 @@ public sealed class EntryDialog2 : XtraForm
         allowOverride = allowed;
     }
 
-    public void SetOption(bool allowed) { SetAllowOverride(allowed); }
-
-    public void SetCanApprove(bool allowed) { SetAllowOverride(allowed); }
-
     /// <summary>
     /// The figure before the adjustment (current limit, outstanding amount, calculated balance).
     /// </summary>
@@ -122,10 +110,6 @@ public sealed class EntryDialog2 : XtraForm
         currentAmount = amount;
         ShowCurrent();
     }
-
-    public void SetValue(decimal amount) { SetCurrentLimit(amount); }
-
-    public void SetCalculatedBalance(decimal amount) { SetCurrentLimit(amount); }
 
     /// <summary>
     /// The starting value of the new figure; accepting it unchanged writes no adjustment.
@@ -136,18 +120,12 @@ public sealed class EntryDialog2 : XtraForm
         ShowDifference();
     }
 
-    public void SetOption(decimal amount) { SetNewLimit(amount); }
-
-    public void SetBalance(decimal amount) { SetNewLimit(amount); }
-
     public int ShowAndGetResult()
     {
         result = 2;
         ShowDialog();
         return result;
     }
-
-    public int ShowEntry() { return ShowAndGetResult(); }
 
     /// <summary>
     /// The code of the adjustment row written; empty when none was written.
@@ -157,10 +135,6 @@ public sealed class EntryDialog2 : XtraForm
         return entryCode;
     }
 
-    public string GetBatchId() { return GetReference(); }
-
-    public string GetEntryCode() { return GetReference(); }
-
     /// <summary>
     /// The amount of the adjustment row written: the new figure less the current one.
     /// </summary>
@@ -168,8 +142,6 @@ public sealed class EntryDialog2 : XtraForm
     {
         return entryAmount;
     }
-
-    public decimal GetAmount() { return GetDepositAmount(); }
 
     /// <summary>
     /// The new figure as accepted.

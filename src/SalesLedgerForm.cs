@@ -277,17 +277,17 @@ public sealed class SalesLedgerForm : XtraForm
         dialog.SetCustomerCode(this.customerLookup.EditValue.ToString());
         dialog.SetStartDate(this.startDateEdit.DateTime);
         dialog.SetEndDate(this.endDateEdit.DateTime);
-        dialog.SetBalance(this.balance);
-        dialog.SetCanApprove(canApprove);
-        dialog.SetCalculatedBalance(this.calculatedBalance);
+        dialog.SetNewLimit(this.balance);
+        dialog.SetAllowOverride(canApprove);
+        dialog.SetCurrentLimit(this.calculatedBalance);
         dialog.AuthorizedBy = authorizedBy;
-        if (dialog.ShowEntry() == 1)
+        if (dialog.ShowAndGetResult() == 1)
         {
             // After an accepted adjustment, posting stays disabled and the ledger is reloaded
             // filtered by the new entry code. The shown total comes from the dialog rather than
             // from the query.
             this.SetPostEnabled(false);
-            this.selectedCode = dialog.GetEntryCode();
+            this.selectedCode = dialog.GetReference();
             this.selectedName = dialog.GetEntryName();
             this.totalEdit.EditValue = dialog.GetBalance();
             this.balance = BeepPlayer.ToDecimal(this.totalEdit.EditValue);
