@@ -199,7 +199,7 @@ internal sealed class BatchImporter//T10_I0
 		{
 			NotificationCenter.Default.Show(stepResult, StringTable.GetString2(-1717086660), false, DbConnectionHelper.MessageKind.Information);//T241_I19
 		});
-		stepResult = reader.QueueSubjectRows(ref queries, code);//T243_I0
+		stepResult = reader.ApplyItemsWithValue(ref queries, code);//T243_I0
 		ownerForm.Invoke((UiAction)delegate//T246_I0_Anonymous_Fun
 		{
 			NotificationCenter.Default.Show(stepResult, StringTable.GetString2(-1717085073), false, DbConnectionHelper.MessageKind.Information);//T248_I19
@@ -226,12 +226,12 @@ internal sealed class BatchImporter//T10_I0
 		});
 		// Only this step receives the row table and the counter; rowCount stays 0 unless it raises
 		// it, and that value decides below whether the whole batch is dropped.
-		stepResult = reader.ImportItemRows(ref queries, ref dataTable, ref rowCount, code, aliasGroup);//T278_I0
+		stepResult = reader.ApplyHeaderRows(ref queries, ref dataTable, ref rowCount, code, aliasGroup);//T278_I0
 		ownerForm.Invoke((UiAction)delegate//T281_I0_Anonymous_Fun
 		{
 			NotificationCenter.Default.Show(stepResult, StringTable.GetString2(-1717085124), false, DbConnectionHelper.MessageKind.Information);//T283_I19
 		});
-		stepResult = reader.ApplyDictionaryBatch(ref queries, code);//T285_I0
+		stepResult = reader.QueueNewItemsWithValue(ref queries, code);//T285_I0
 		ownerForm.Invoke((UiAction)delegate//T288_I0_Anonymous_Fun
 		{
 			NotificationCenter.Default.Show(stepResult, StringTable.GetString2(-1717085305), false, DbConnectionHelper.MessageKind.Information);//T290_I19
@@ -240,13 +240,13 @@ internal sealed class BatchImporter//T10_I0
 		// to the final batch.
 		if (Settings2.Edition == Settings2.EditionKind.Standard)//T292_I0
 		{
-			stepResult = reader.ApplyOptionalBatch(ref queries, code, aliasGroup);//T293_I0
+			stepResult = reader.PostAllRecords(ref queries, code, aliasGroup);//T293_I0
 			ownerForm.Invoke((UiAction)delegate//T296_I0_Anonymous_Fun
 			{
 				NotificationCenter.Default.Show(stepResult, StringTable.GetString2(-1717085322), false, DbConnectionHelper.MessageKind.Information);//T298_I19
 			});
 		}
-		stepResult = reader.ApplyFinalBatch(ref queries);//T301_I0
+		stepResult = reader.PostJournalPairs(ref queries);//T301_I0
 		ownerForm.Invoke((UiAction)delegate//T304_I0_Anonymous_Fun
 		{
 			NotificationCenter.Default.Show(stepResult, StringTable.GetString2(-1717085238), false, DbConnectionHelper.MessageKind.Information);//T306_I19
@@ -274,14 +274,14 @@ internal sealed class BatchImporter//T10_I0
 		{
 			// firstValue is saved first, then code; the second notice also formats firstValue, not
 			// code.
-			stepResult = reader.SaveSetting(firstValue);//T335_I0
+			stepResult = reader.RunMonthlyProcedure(firstValue);//T335_I0
 			ownerForm.Invoke((UiAction)delegate//T338_I0_Anonymous_Fun
 			{
 				string message = string.Format(StringTable.GetString2(-1717087094), firstValue);//T340_I0
 				NotificationCenter.Default.Show(message, StringTable.GetString2(-1717086579), false, DbConnectionHelper.MessageKind.Information);//T342_I24
 			});
 			// stepResult from this save is overwritten at once by the success text below.
-			stepResult = reader.SaveSetting(code);//T344_I0
+			stepResult = reader.RunMonthlyProcedure(code);//T344_I0
 			ownerForm.Invoke((UiAction)delegate//T347_I0_Anonymous_Fun
 			{
 				string message = string.Format(StringTable.GetString2(-1717085043), firstValue);//T349_I0

@@ -2349,24 +2349,4 @@ internal sealed class ConfigReader {
         }
         return result;
     }
-    // The callers' names for the steps above.
-    public string QueueSubjectRows(ref QueryBuilder2 builder, string value) { return ApplyItemsWithValue(ref builder, value); }
-    public string LoadFirstFile(ref QueryBuilder2 builder, string value) { return ApplyItemsWithValue(ref builder, value); }
-    public string ApplyDictionaryBatch(ref QueryBuilder2 builder, string value) { return QueueNewItemsWithValue(ref builder, value); }
-    public string LoadSecondFile(ref QueryBuilder2 builder, string location) { return ApplyLinkedRows(ref builder, location); }
-    public string LoadThirdFile(ref QueryBuilder2 builder, string location) { return ApplyLinkedRowsWithPosting(ref builder, location); }
-    public string QueueExtraRows(ref QueryBuilder2 builder) { return QueueMissingRowsWithFlag(ref builder); }
-    public string ApplyFinalBatch(ref QueryBuilder2 builder) { return PostJournalPairs(ref builder); }
-    public string ValidateFirst(ref QueryBuilder2 builder, ref System.Data.DataTable renamed, ref int renamedCount) { return ApplyPrimaryAliasRows(ref builder, ref renamed, ref renamedCount); }
-    public string ValidateSecond(ref QueryBuilder2 builder, ref System.Data.DataTable renamed, ref int renamedCount) { return ApplyTypedAliasRows(ref builder, ref renamed, ref renamedCount); }
-    public string ValidateThird(ref QueryBuilder2 builder, ref System.Data.DataTable renamed, ref int renamedCount) { return ApplyPostedRows(ref builder, ref renamed, ref renamedCount); }
-    public string ValidateFourth(ref QueryBuilder2 builder, ref System.Data.DataTable renamed, ref int renamedCount) { return ApplySecondaryAliasRows(ref builder, ref renamed, ref renamedCount); }
-    public string ImportItemRows(ref QueryBuilder2 builder, ref System.Data.DataTable renamed, ref int renamedCount, string location, string type) { return ApplyHeaderRows(ref builder, ref renamed, ref renamedCount, location, type); }
-    public string ApplyOptionalBatch(ref QueryBuilder2 builder, string location, string type) { return PostAllRecords(ref builder, location, type); }
-    public string MergeFirst(ref QueryBuilder2 builder, string defaultLabel, ref int counter) { return PostSalesJournals(ref builder, defaultLabel, ref counter); }
-    public string MergeSecond(ref QueryBuilder2 builder, string defaultLabel, ref int counter) { return PostPaymentJournals(ref builder, defaultLabel, ref counter); }
-    public string MergeThird(ref QueryBuilder2 builder, string defaultLabel, ref int counter) { return PostPurchaseJournals(ref builder, defaultLabel, ref counter); }
-    public string FinalizeRows(ref QueryBuilder2 builder, ref int counter) { return PostBalanceJournals(ref builder, ref counter); }
-    public string SaveSetting(string code) { return RunMonthlyProcedure(code); }
-    public string ArchiveFile(string code) { return RunMonthlyProcedure(code); }
 }

@@ -180,7 +180,7 @@ internal sealed class ReportBuilder4
         lastResult = mdObj.ApplyThirdBatch(ref sqlObj);
         adminScreen.Invoke(new BuildUiAction(delegate() { ((MainForm)adminScreen).AddLogEntry(lastResult); }));
 
-        lastResult = mdObj.LoadFirstFile(ref sqlObj, dn_filepath);
+        lastResult = mdObj.ApplyItemsWithValue(ref sqlObj, dn_filepath);
         adminScreen.Invoke(new BuildUiAction(delegate() { ((MainForm)adminScreen).AddLogEntry(lastResult); }));
 
         lastResult = mdObj.ApplyDetailBatchAlt(ref sqlObj);
@@ -195,25 +195,25 @@ internal sealed class ReportBuilder4
         lastResult = mdObj.ApplyDetailBatchFourth(ref sqlObj);
         adminScreen.Invoke(new BuildUiAction(delegate() { ((MainForm)adminScreen).AddLogEntry(lastResult); }));
 
-        lastResult = mdObj.ValidateFirst(ref sqlObj, ref mytb, ref err_arr);
+        lastResult = mdObj.ApplyPrimaryAliasRows(ref sqlObj, ref mytb, ref err_arr);
         adminScreen.Invoke(new BuildUiAction(delegate() { ((MainForm)adminScreen).AddLogEntry(lastResult); }));
 
-        lastResult = mdObj.LoadSecondFile(ref sqlObj, dn_filepath);
+        lastResult = mdObj.ApplyLinkedRows(ref sqlObj, dn_filepath);
         adminScreen.Invoke(new BuildUiAction(delegate() { ((MainForm)adminScreen).AddLogEntry(lastResult); }));
 
-        lastResult = mdObj.ValidateSecond(ref sqlObj, ref mytb, ref err_arr);
+        lastResult = mdObj.ApplyTypedAliasRows(ref sqlObj, ref mytb, ref err_arr);
         adminScreen.Invoke(new BuildUiAction(delegate() { ((MainForm)adminScreen).AddLogEntry(lastResult); }));
 
-        lastResult = mdObj.ValidateThird(ref sqlObj, ref mytb, ref err_arr);
+        lastResult = mdObj.ApplyPostedRows(ref sqlObj, ref mytb, ref err_arr);
         adminScreen.Invoke(new BuildUiAction(delegate() { ((MainForm)adminScreen).AddLogEntry(lastResult); }));
 
-        lastResult = mdObj.LoadThirdFile(ref sqlObj, dn_filepath);
+        lastResult = mdObj.ApplyLinkedRowsWithPosting(ref sqlObj, dn_filepath);
         adminScreen.Invoke(new BuildUiAction(delegate() { ((MainForm)adminScreen).AddLogEntry(lastResult); }));
 
-        lastResult = mdObj.ValidateFourth(ref sqlObj, ref mytb, ref err_arr);
+        lastResult = mdObj.ApplySecondaryAliasRows(ref sqlObj, ref mytb, ref err_arr);
         adminScreen.Invoke(new BuildUiAction(delegate() { ((MainForm)adminScreen).AddLogEntry(lastResult); }));
 
-        lastResult = mdObj.QueueExtraRows(ref sqlObj);
+        lastResult = mdObj.QueueMissingRowsWithFlag(ref sqlObj);
         adminScreen.Invoke(new BuildUiAction(delegate() { ((MainForm)adminScreen).AddLogEntry(lastResult); }));
 
         lastResult = mdObj.QueueNameRows(ref sqlObj);
@@ -228,16 +228,16 @@ internal sealed class ReportBuilder4
         lastResult = mdObj.QueueCodeRows(ref sqlObj);
         adminScreen.Invoke(new BuildUiAction(delegate() { ((MainForm)adminScreen).AddLogEntry(lastResult); }));
 
-        lastResult = mdObj.MergeThird(ref sqlObj, tn_filepath, ref err_arr);
+        lastResult = mdObj.PostPurchaseJournals(ref sqlObj, tn_filepath, ref err_arr);
         adminScreen.Invoke(new BuildUiAction(delegate() { ((MainForm)adminScreen).AddLogEntry(lastResult); }));
 
-        lastResult = mdObj.MergeSecond(ref sqlObj, tn_filepath, ref err_arr);
+        lastResult = mdObj.PostPaymentJournals(ref sqlObj, tn_filepath, ref err_arr);
         adminScreen.Invoke(new BuildUiAction(delegate() { ((MainForm)adminScreen).AddLogEntry(lastResult); }));
 
-        lastResult = mdObj.MergeFirst(ref sqlObj, tn_filepath, ref err_arr);
+        lastResult = mdObj.PostSalesJournals(ref sqlObj, tn_filepath, ref err_arr);
         adminScreen.Invoke(new BuildUiAction(delegate() { ((MainForm)adminScreen).AddLogEntry(lastResult); }));
 
-        lastResult = mdObj.FinalizeRows(ref sqlObj, ref err_arr);
+        lastResult = mdObj.PostBalanceJournals(ref sqlObj, ref err_arr);
         adminScreen.Invoke(new BuildUiAction(delegate() { ((MainForm)adminScreen).AddLogEntry(lastResult); }));
 
         // If any row was rejected, the batch is never executed and no file is archived. The user
@@ -263,9 +263,9 @@ internal sealed class ReportBuilder4
             }
             else
             {
-                lastResult = mdObj.ArchiveFile(s);
+                lastResult = mdObj.RunMonthlyProcedure(s);
                 adminScreen.Invoke(new BuildUiAction(delegate() { ((MainForm)adminScreen).AddLogEntry(lastResult); }));
-                lastResult = mdObj.ArchiveFile(dn_filepath);
+                lastResult = mdObj.RunMonthlyProcedure(dn_filepath);
                 adminScreen.Invoke(new BuildUiAction(delegate() { ((MainForm)adminScreen).AddLogEntry(lastResult); }));
                 lastResult = StringTable.GetString2(-1717086648);
 
