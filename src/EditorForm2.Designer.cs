@@ -152,10 +152,10 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			quantity = 1;
 			try
 			{
-				if (recordParser.IsWeighted())
+				if (recordParser.IsEligible())
 				{
-					quantity = recordParser.GetQuantity();
-					recordParser.Adjust(unit, ref price, ref quantity);
+					quantity = recordParser.GetAmount();
+					recordParser.ConvertAmounts(unit, ref price, ref quantity);
 				}
 				else
 				{
@@ -202,7 +202,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			
 			price = Math.Round(price, Convert.ToInt32(Settings2.DecimalPlaces));
 			
-			recordParser.Adjust(unit, ref price, ref quantity);
+			recordParser.ConvertAmounts(unit, ref price, ref quantity);
 			
 			convertedTotal = rateCalculator.CalculateRate(price, rate, rateBasis);
 			calculator.GetAmounts(accountLookUp.EditValue.ToString(), itemId, out discountMode, out discount1, out discount2, out discount3, out discount4);

@@ -112,9 +112,9 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 // Quantity comes from the change tracker when it has one, otherwise from the row.
                 // If reading fails, it stays 1 and the line number stays -1, which treats the row
                 // as new.
-                if (changeTracker.HasQuantity())
+                if (changeTracker.IsEligible())
                 {
-                    qty = changeTracker.GetQuantity();
+                    qty = changeTracker.GetAmount();
                 }
                 else
                 {
@@ -147,7 +147,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             price = Math.Round(price, Settings2.DecimalPlaces);
             // The tracker may change both price and quantity for this unit. ApplyAdjustment and
             // the discount rules then use the adjusted values.
-            changeTracker.Adjust(unit, ref price, ref qty);
+            changeTracker.ConvertAmounts(unit, ref price, ref qty);
             adjustedTotal = priceCalculator.ApplyAdjustment(price, adjustment, adjustmentType);
 
             string discountKind;

@@ -87,8 +87,8 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
         auditLogger.SetScopeCode(paymentTypeCombo.EditValue.ToString());
         // A weighted code carries the item code and the quantity together. Only the item code part
         // is looked up, and the last argument of LookupItem is true only on this path.
-        if (displayOptions.IsWeighted()) {
-            scannedCode = displayOptions.GetItemCode();
+        if (displayOptions.IsEligible()) {
+            scannedCode = displayOptions.GetSubCode();
             lookupResult = auditLogger.LoadItemDetailedByPriceKindAlt(scannedCode, string.Empty, barcodePicture, barcodePicture, ref itemCode, ref barcode, ref itemName, ref unitCode, ref price, ref attribute1, ref attribute2, ref attribute4, ref extraCode, ref itemType, ref itemGroup, ref itemBrand, ref taxRate, ref taxCode, true);
         }
         else {
@@ -109,8 +109,8 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
                     // The weighted quantity from the scanned code is used only on the
                     // batchTextEdit path. The billingTextEdit path always takes its quantity from
                     // the box.
-                    if (displayOptions.IsWeighted()) {
-                        quantity = displayOptions.GetQuantity();
+                    if (displayOptions.IsEligible()) {
+                        quantity = displayOptions.GetAmount();
                     }
                     else {
                         quantity = System.Convert.ToDecimal(batchTextEdit.EditValue);
@@ -131,7 +131,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
                 price = System.Math.Round(price, Settings2.DecimalPlaces);
                 // ApplyPrice can change both price and quantity by reference, so both are read
                 // again after this call and not before it.
-                displayOptions.ApplyPrice(unitCode, ref price, ref quantity);
+                displayOptions.ConvertAmounts(unitCode, ref price, ref quantity);
                 if (entryType.Equals(StringTable.GetString2(-1716736228))) {
                     documentService.GetAmounts(customerLookUp.EditValue.ToString(), itemCode, out discountType, out discount1, out discount2, out discount3, out discount4);
                     // For this discount type, discount1 holds an amount, not a line discount. It
@@ -281,8 +281,8 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
                     quantity = System.Convert.ToDecimal(billingTextEdit.EditValue);
                 }
                 else if (entryType.Equals(StringTable.GetString2(-1716736228))) {
-                    if (displayOptions.IsWeighted()) {
-                        quantity = displayOptions.GetQuantity();
+                    if (displayOptions.IsEligible()) {
+                        quantity = displayOptions.GetAmount();
                     }
                     else {
                         quantity = System.Convert.ToDecimal(batchTextEdit.EditValue);
@@ -313,7 +313,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
                     price = calculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), unitCode, quantity, typeComboBox.Text, System.Convert.ToDecimal(rateEdit.EditValue));
                 }
                 price = System.Math.Round(price, Settings2.DecimalPlaces);
-                displayOptions.ApplyPrice(unitCode, ref price, ref quantity);
+                displayOptions.ConvertAmounts(unitCode, ref price, ref quantity);
                 SerialSettings.SendLeftAligned(itemName, price.ToString(StringTable.GetString2(-1716767579) + Settings2.DecimalPlaces.ToString()));
                 // The adjusted added quantity from ApplyPrice is added to the stored quantity. For
                 // example, 3 plus 2 gives 5. The stored price is replaced by the newly looked-up

@@ -8,7 +8,7 @@ internal sealed class RecordParser
     private int[] position = new int[3];
     private string sceneCode = string.Empty;
     private string sceneName = string.Empty;
-    private decimal sec;
+    private decimal amount;
 
     public RecordParser()
     {
@@ -26,7 +26,7 @@ internal sealed class RecordParser
         Array.Clear(this.position, 0, this.position.Length);
         this.sceneCode = string.Empty;
         this.sceneName = string.Empty;
-        this.sec = default(decimal);
+        this.amount = default(decimal);
         // barScan is the minimum length of a barcode: code + name + amount widths. With widths 2,
         // 5, 5 the minimum is 12. The settings are re-read on each parse, so changes take effect
         // at once. int.Parse throws on a non-numeric setting.
@@ -50,7 +50,7 @@ internal sealed class RecordParser
                 strArray[3] = this.BarRead.Substring(this.barScan);
                 this.sceneCode = strArray[0];
                 this.sceneName = strArray[1];
-                this.sec = Convert.ToDecimal(strArray[2]);
+                this.amount = Convert.ToDecimal(strArray[2]);
             }
             catch (Exception)
             {
@@ -63,7 +63,7 @@ internal sealed class RecordParser
     {
         vSceneCode = this.sceneCode;
         vSceneName = this.sceneName;
-        vSec = this.sec;
+        vSec = this.amount;
     }
 
     public string GetSubCode()
@@ -109,14 +109,14 @@ internal sealed class RecordParser
         else if (Settings2.MessageKey.Equals(vType))
         {
             start = vStart;
-            veryEnd = this.sec / num4;
+            veryEnd = this.amount / num4;
             vStart = start;
             vVeryEnd = veryEnd;
         }
         else if (Settings2.TypePayChg.Equals(vType))
         {
             start = vStart;
-            veryEnd = this.sec;
+            veryEnd = this.amount;
             vStart = start;
             vVeryEnd = veryEnd;
         }
@@ -124,14 +124,6 @@ internal sealed class RecordParser
 
     public decimal GetAmount()
     {
-        return this.sec;
+        return this.amount;
     }
-
-    // The same jobs under the names the entry forms use.
-    public bool IsWeighted() { return IsEligible(); }
-    public bool HasQuantity() { return IsEligible(); }
-    public string GetItemCode() { return GetSubCode(); }
-    public decimal GetQuantity() { return GetAmount(); }
-    public void ApplyPrice(string vType, ref decimal vStart, ref decimal vVeryEnd) { ConvertAmounts(vType, ref vStart, ref vVeryEnd); }
-    public void Adjust(string vType, ref decimal vStart, ref decimal vVeryEnd) { ConvertAmounts(vType, ref vStart, ref vVeryEnd); }
 }
