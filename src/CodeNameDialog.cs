@@ -33,8 +33,6 @@ public class CodeNameDialog : XtraForm
         modeLabel.Text = text;
     }
 
-    public void SetMode(string text) { SetModeLabel(text); }
-
     public string GetFirstValue()
     {
         return Convert.ToString(firstEdit.EditValue);
@@ -44,10 +42,6 @@ public class CodeNameDialog : XtraForm
     {
         return Convert.ToString(secondEdit.EditValue);
     }
-
-    public string GetName() { return GetFirstValue(); }
-
-    public string GetCode() { return GetSecondValue(); }
 
     protected void SetValues(string firstValue, string secondValue)
     {

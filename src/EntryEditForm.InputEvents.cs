@@ -648,11 +648,11 @@ public sealed partial class EntryEditForm : XtraForm
     private void ChangeCodeAndName(object sender, EventArgs e)
     {
         CodeNameDialog frm = new CodeNameDialog(StringTable.GetString2(-1717044664), defaultRate, StringTable.GetString2(-1717044728), defaultTax);
-        frm.SetMode(DataValidationHelpers.GetSelectedModeLabel());
+        frm.SetModeLabel(DataValidationHelpers.GetSelectedModeLabel());
         if (frm.ShowAndGetResult() == 1)
         {
-            defaultTax = frm.GetCode();
-            defaultRate = frm.GetName();
+            defaultTax = frm.GetSecondValue();
+            defaultRate = frm.GetFirstValue();
             ReturnToEditing();
         }
     }
