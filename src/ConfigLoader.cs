@@ -88,7 +88,7 @@ internal sealed class ConfigLoader
                 else
                 {
                     ResultViewer f = new ResultViewer(sal);
-                    f.Show();
+                    f.Open();
                 }
             }
 
@@ -104,7 +104,7 @@ internal sealed class ConfigLoader
                 if (action.Equals(StringTable.GetString2(-1716521067))) {
                     try {
                         ResultViewer f = new ResultViewer(sal);
-                        f.Show(StringTable.GetString2(-1716521085));
+                        f.Open(StringTable.GetString2(-1716521085));
                     } catch (Exception) { }
                 }
         }

@@ -31,8 +31,4 @@ internal sealed class ResultViewer
             port.Write(bytes, 0, bytes.Length);
         }
     }
-
-    public void Show() { Open(); }
-
-    public void Show(string command) { Open(command); }
 }
