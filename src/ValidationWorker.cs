@@ -88,74 +88,74 @@ internal sealed partial class ValidationWorker
         {
             failures += 1;
         }
-        form.Invoke(new UiCallback(state.ShowStep2));
+        form.Invoke(new UiCallback(state.ShowStep));
         state.lastValue = validator.CheckOrphanedGroups(out count);
         if (count > 0)
         {
             failures += 1;
         }
-        form.Invoke(new UiCallback(state.ShowStep3));
+        form.Invoke(new UiCallback(state.ShowStep));
         state.lastValue = validator.CheckOrphanedTypes(out count);
         if (count > 0)
         {
             failures += 1;
         }
-        form.Invoke(new UiCallback(state.ShowStep4));
+        form.Invoke(new UiCallback(state.ShowStep));
         state.lastValue = validator.CheckOrphanedCodes(out count);
         if (count > 0)
         {
             failures += 1;
         }
-        form.Invoke(new UiCallback(state.ShowStep5));
+        form.Invoke(new UiCallback(state.ShowStep));
         state.lastValue = validator.CheckOrphanedUnits(out count);
         if (count > 0)
         {
             failures += 1;
         }
-        form.Invoke(new UiCallback(state.ShowStep6));
+        form.Invoke(new UiCallback(state.ShowStep));
         state.lastValue = validator.CheckOrphanedAccounts(out count);
         if (count > 0)
         {
             failures += 1;
         }
-        form.Invoke(new UiCallback(state.ShowStep7));
+        form.Invoke(new UiCallback(state.ShowStep));
         state.lastValue = validator.CheckOrphanedItems(out count);
         if (count > 0)
         {
             failures += 1;
         }
-        form.Invoke(new UiCallback(state.ShowStep8));
+        form.Invoke(new UiCallback(state.ShowStep));
         // Uses the value loaded at the start of the run.
         state.lastValue = validator.SyncKeyedRecords(out count, text);
         if (count > 0)
         {
             failures += 1;
         }
-        form.Invoke(new UiCallback(state.ShowStep9));
+        form.Invoke(new UiCallback(state.ShowStep));
         state.lastValue = validator.SyncTargetRecords(out count);
         if (count > 0)
         {
             failures += 1;
         }
-        form.Invoke(new UiCallback(state.ShowStep10));
+        form.Invoke(new UiCallback(state.ShowStep));
         state.lastValue = validator.SyncArchiveRecords(out count);
         if (count > 0)
         {
             failures += 1;
         }
-        form.Invoke(new UiCallback(state.ShowStep11));
+        form.Invoke(new UiCallback(state.ShowStep));
         state.lastValue = validator.SyncSourceRecords(out count);
         if (count > 0)
         {
             failures += 1;
         }
-        form.Invoke(new UiCallback(state.ShowStep12));
+        form.Invoke(new UiCallback(state.ShowStep));
         state.lastValue = validator.SyncDeletedRecords(out count);
         if (count > 0)
         {
             failures += 1;
         }
-        form.Invoke(new UiCallback(state.ShowStep13));
+        form.Invoke(new UiCallback(state.ShowStep));
         if (failures == 0)
         {
             state.resultMessage = StringTable.GetString2(-1717086405);
@@ -200,19 +200,6 @@ internal sealed partial class ValidationWorker
             owner.form.Text = lastValue;
             stepMessages = stepMessages + lastValue + Environment.NewLine;
         }
-
-        public void ShowStep2() { ShowStep(); }
-        public void ShowStep3() { ShowStep(); }
-        public void ShowStep4() { ShowStep(); }
-        public void ShowStep5() { ShowStep(); }
-        public void ShowStep6() { ShowStep(); }
-        public void ShowStep7() { ShowStep(); }
-        public void ShowStep8() { ShowStep(); }
-        public void ShowStep9() { ShowStep(); }
-        public void ShowStep10() { ShowStep(); }
-        public void ShowStep11() { ShowStep(); }
-        public void ShowStep12() { ShowStep(); }
-        public void ShowStep13() { ShowStep(); }
 
         public void ShowFailures()
         {
