@@ -67,37 +67,37 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         if (e.Column.FieldName.Equals(StringTable.GetString2(-1716729436)))
         {
             // This value is overwritten on the next line. The code stored in the row comes from
-            // FieldValidator, not from the cell text.
+            // recordData, not from the cell text.
             itemCode = e.Value.ToString();
-            itemCode = FieldValidator.GetName();
-            itemName = FieldValidator.GetReference();
-            unitName = FieldValidator.GetCategory();
-            accountCode = FieldValidator.GetStatus();
-            price = FieldValidator.GetTax();
-            storeCode = FieldValidator.GetDescription();
-            groupCode = FieldValidator.GetComment();
-            categoryCode = FieldValidator.GetNotes();
-            extraName = FieldValidator.GetEmail();
-            extraCode = FieldValidator.GetPhone();
-            altUnitName = FieldValidator.GetCategory();
-            specialPrice = FieldValidator.GetTax();
-            extraAmount = FieldValidator.GetRefund();
-            extraRate = FieldValidator.GetFee();
-            FieldValidator.pfc();
-            discount = FieldValidator.GetSurcharge();
+            itemCode = recordData.GetName();
+            itemName = recordData.GetReference();
+            unitName = recordData.GetCategory();
+            accountCode = recordData.GetStatus();
+            price = recordData.GetTax();
+            storeCode = recordData.GetDescription();
+            groupCode = recordData.GetComment();
+            categoryCode = recordData.GetNotes();
+            extraName = recordData.GetEmail();
+            extraCode = recordData.GetPhone();
+            altUnitName = recordData.GetCategory();
+            specialPrice = recordData.GetTax();
+            extraAmount = recordData.GetRefund();
+            extraRate = recordData.GetFee();
+            recordData.pfc();
+            discount = recordData.GetSurcharge();
 
             // Tax rate and code depend first on the action combo and then on actionType. Every
             // other combo value leaves the rate and tax at zero.
             if (this.actionCombo.Text.Equals(StringTable.GetString2(-1716946377)))
             {
-                taxRate = FieldValidator.GetPrice();
-                taxCode = FieldValidator.GetLink();
+                taxRate = recordData.GetPrice();
+                taxCode = recordData.GetLink();
                 taxAmount = 0;
 
                 if (actionType.Equals(StringTable.GetString2(-1716777903)))
                 {
-                    taxRate = FieldValidator.GetPrice();
-                    taxCode = FieldValidator.GetLink();
+                    taxRate = recordData.GetPrice();
+                    taxCode = recordData.GetLink();
                 }
                 else if (actionType.Equals(StringTable.GetString2(-1716766739)))
                 {
@@ -237,7 +237,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1717126426), extraRate);
             }
 
-            LogService.FillRepositoryComboFromQuery(TypeRepository, itemCode);
+            lookupService.FillRepositoryComboFromQuery(TypeRepository, itemCode);
         }
         else if (e.Column.FieldName.Equals(StringTable.GetString2(-1717079434)))
         {
@@ -538,7 +538,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         }
 
         // Reached only when the close goes ahead.
-        LogService.SaveAuditEntry(currency, logSource, false, string.Empty, string.Empty);
+        lookupService.SaveAuditEntry(currency, logSource, false, string.Empty, string.Empty);
         BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
     }
 
@@ -563,9 +563,9 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         // Any result other than 1 clears the lookup.
         if (selector.ShowSelectionDialog() == 1)
         {
-            LogService.LoadLookupByCode(this.CustomerLookUp, StringTable.GetString2(-1716758612));
+            lookupService.LoadLookupByCode(this.CustomerLookUp, StringTable.GetString2(-1716758612));
             this.CustomerLookUp.EditValue = selector.GetResult();
-            this.TypeCombo.EditValue = LogService.GetCurrencyRate(selector.GetResult());
+            this.TypeCombo.EditValue = lookupService.GetCurrencyRate(selector.GetResult());
             return;
         }
 
@@ -618,7 +618,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
         decimal rate = 0;
         string unused = string.Empty;
-        LogService.ReadRateInfo(this.TypeCombo.Text, ref rate, ref labelDiscount, ref unused, ref dateFilter, ref unused);
+        lookupService.ReadRateInfo(this.TypeCombo.Text, ref rate, ref labelDiscount, ref unused, ref dateFilter, ref unused);
         this.TaxRateEdit.EditValue = rate;
         this.RecalculateRows();
     }
@@ -643,7 +643,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         int number = 0;
         decimal amount = 0;
 
-        LogService.ReadDocumentInfoWithType(this.CustomerLookUp.EditValue.ToString(), out nameText, out memoText, out typeValue, out actionValue, out otherText, out number, out amount, out actionType, out defaultValue, out searchText, out errorMessage);
+        lookupService.ReadDocumentInfoWithType(this.CustomerLookUp.EditValue.ToString(), out nameText, out memoText, out typeValue, out actionValue, out otherText, out number, out amount, out actionType, out defaultValue, out searchText, out errorMessage);
 
         this.TypeCombo.EditValue = typeValue;
         this.MemoEdit.Text = memoText;

@@ -412,32 +412,32 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		_ = LocaleAliasTable.AliasGroup02Primary;
 		// The scope code must be set before the lookup, since the load runs against it.
 		// StatusCombo.EditValue must be non-null here or ToString throws.
-		this.DataAccess.SetScopeCode(this.StatusCombo.EditValue.ToString());
-		int lookupResult = this.DataAccess.LoadItemRowNamed(itemCode, this.PhotoEdit, this.SummaryLabel, ref name, ref code, ref reference, ref category, ref tax, ref status, ref description, ref notes, ref comment, ref link);
+		this.recordLookup.SetScopeCode(this.StatusCombo.EditValue.ToString());
+		int lookupResult = this.recordLookup.LoadItemRowNamed(itemCode, this.PhotoEdit, this.SummaryLabel, ref name, ref code, ref reference, ref category, ref tax, ref status, ref description, ref notes, ref comment, ref link);
 		if (lookupResult == 0 || lookupResult == 1)
 		{
-			this.FieldValidator.SetName(name);
-			this.FieldValidator.SetCode(code);
-			this.FieldValidator.SetReference(reference);
-			this.FieldValidator.SetCategory(category);
-			this.FieldValidator.SetStatus(status);
-			this.FieldValidator.SetTax(tax);
-			this.FieldValidator.SetDescription(description);
-			this.FieldValidator.SetComment(comment);
-			this.FieldValidator.SetNotes(notes);
-			this.FieldValidator.SetEmail(string.Empty);
-			this.FieldValidator.SetPhone(string.Empty);
-			this.FieldValidator.SetFax(string.Empty);
-			this.FieldValidator.SetDeposit(decimal.Zero);
-			this.FieldValidator.SetRefund(decimal.Zero);
-			this.FieldValidator.SetFee(decimal.Zero);
-			this.FieldValidator.SetSurcharge(decimal.Zero);
-			this.FieldValidator.SetRebate(decimal.Zero);
-			this.FieldValidator.SetPrice(decimal.Zero);
+			this.recordData.SetName(name);
+			this.recordData.SetCode(code);
+			this.recordData.SetReference(reference);
+			this.recordData.SetCategory(category);
+			this.recordData.SetStatus(status);
+			this.recordData.SetTax(tax);
+			this.recordData.SetDescription(description);
+			this.recordData.SetComment(comment);
+			this.recordData.SetNotes(notes);
+			this.recordData.SetEmail(string.Empty);
+			this.recordData.SetPhone(string.Empty);
+			this.recordData.SetFax(string.Empty);
+			this.recordData.SetDeposit(decimal.Zero);
+			this.recordData.SetRefund(decimal.Zero);
+			this.recordData.SetFee(decimal.Zero);
+			this.recordData.SetSurcharge(decimal.Zero);
+			this.recordData.SetRebate(decimal.Zero);
+			this.recordData.SetPrice(decimal.Zero);
 			// The link is copied only in the one action mode in which the notes column is shown.
 			if (this.actionCombo.Text.Equals(StringTable.GetString2(-1716946377)))
 			{
-				this.FieldValidator.SetLink(link);
+				this.recordData.SetLink(link);
 			}
 			e.Value = name;
 			return;
@@ -627,10 +627,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			MessageBox.Show(StringTable.GetString2(-1717050204), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
-		this.CatalogService.Prepare(StringTable.GetString2(-1717050460));
-		this.CatalogService.AddParameter(StringTable.GetString2(-1716572510), (object)itemId);
+		this.postgresAccess.Prepare(StringTable.GetString2(-1717050460));
+		this.postgresAccess.AddParameter(StringTable.GetString2(-1716572510), (object)itemId);
 		DataTable result = null;
-		if (this.CatalogService.Fill(StringTable.GetString2(-1716779134), ref result, true) > 0)
+		if (this.postgresAccess.Fill(StringTable.GetString2(-1716779134), ref result, true) > 0)
 		{
 			return;
 		}

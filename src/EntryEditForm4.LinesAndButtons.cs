@@ -152,7 +152,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         // Editing and delete modes need the edit permission level. Add mode skips this check here.
         if (currentMode == BeepPlayer.EditMode.Sua || currentMode == BeepPlayer.EditMode.Xoa)
         {
-            if (!PermissionSet.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Sua, true, out Reference)) return;
+            if (!bootstrapper.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Sua, true, out Reference)) return;
         }
 
         string nksh;
@@ -183,7 +183,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         if (currentMode == BeepPlayer.EditMode.  Them )
         {
             BeepPlayer.SetProgress(50);
-            if (codeEdit.Text.Trim().ToUpper() != StringTable.GetString2( -1716760269)) SessionState.SaveValue(ysq);
+            if (codeEdit.Text.Trim().ToUpper() != StringTable.GetString2( -1716760269)) profileStore.SaveValue(ysq);
             currentMode = BeepPlayer.EditMode.  Nav ;
             ApplyModeButtons();
             BeepPlayer.SetProgress(100);
@@ -196,7 +196,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             // executed together further down, so the order in which they are appended is the order
             // in which they run.
             lq.BeginBatch();
-            ResourceText.WriteSimpleAuditRecord(nksh, ref lq);
+            lookupBinder.WriteSimpleAuditRecord(nksh, ref lq);
 
             SyncBalancesWithoutAllocation(ref lq, nksh);
             BeepPlayer.SetProgress(30);
@@ -229,7 +229,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 // The audit entry is skipped while the form is closing.
                 if(isClosing == false) EmptyMarker.WriteAudit(EmptyMarker.AuditAction.  Oa , string.Empty, StringTable.GetString2(-1717069813), string.Empty, nksh, EmptyMarker.AuditSeverity.  E , Bootstrapper.CurrentUser , Settings2.Remarks , BeepPlayer.GetMachineName(), Settings2.ActiveScope , DateTime.Now , AppInfo.ProgramName , Application.ProductVersion , Reference );
                 CloseOpenEditors();
-                if (codeEdit.Text.Trim().ToUpper() != StringTable.GetString2( -1716760269)) SessionState.SaveValue(ysq);
+                if (codeEdit.Text.Trim().ToUpper() != StringTable.GetString2( -1716760269)) profileStore.SaveValue(ysq);
                 currentMode = BeepPlayer.EditMode.  Nav ;
                 ApplyModeButtons();
                 BeepPlayer.SetProgress(100);
@@ -282,7 +282,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
     private void OnNewClick(object lh, EventArgs by)
     {
-        if (!PermissionSet.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.  Nhap , true, out Reference)) return;
+        if (!bootstrapper.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.  Nhap , true, out Reference)) return;
         if (currentMode == BeepPlayer.EditMode.  Sua || currentMode == BeepPlayer.EditMode.  Them ) //Neu dang sua - bo qua lenh
         {
             MessageBox.Show(string.Format( StringTable.GetString2(-1716757242), codeEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Question);
@@ -480,7 +480,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         // Item name editing is switched off again here, which reasserts the choice above for any
         // row that has a code.
         ItemNameColumn.OptionsColumn.AllowEdit = false;
-        DataAccess.LoadPictureAndText(masp, PhotoEdit, SummaryLabel);
-        LogService.FillRepositoryComboFromQuery(TypeRepository, masp);
+        recordLookup.LoadPictureAndText(masp, PhotoEdit, SummaryLabel);
+        lookupService.FillRepositoryComboFromQuery(TypeRepository, masp);
     }
 }

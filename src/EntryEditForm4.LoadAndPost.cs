@@ -320,12 +320,12 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 // the selected status instead of the one read from the row.
                 if (Settings2.UseStatusAccount && entryType.Equals(StringTable.GetString2(-1716777189)))
                 {
-                    account = ResourceText.QueryDescriptionByCode(StatusCombo.EditValue.ToString());
+                    account = lookupBinder.QueryDescriptionByCode(StatusCombo.EditValue.ToString());
                 }
                 // lineIndex is a form-level counter, so entry numbers keep rising across every
                 // PostLedgerEntry call in the same save.
                 lineIndex++;
-                ResourceText.DistributeAmount(account, amount, reference, lineIndex, documentCode, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), description,
+                lookupBinder.DistributeAmount(account, amount, reference, lineIndex, documentCode, StringTable.GetString2(-1716767587), postingDate, StringTable.GetString2(-1716778092), description,
                     Convert.ToString(CurrencyEdit.EditValue), Convert.ToString(TypeCombo.EditValue), Convert.ToDecimal(TaxRateEdit.EditValue),
                     LookupBinder.DefaultReportOptions, string.Empty, ref query);
             }
@@ -369,7 +369,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             // recorded.
             if (BeepPlayer.FindRowIndex(SummaryTable, StringTable.GetString2(-1717164534), partnerCode) == -1)
             {
-                ReportBuilder.BuildInsertCommand(partnerCode, accountCode, amount * (-1.0m), (decimal)0, ref query);
+                transactionRepository.BuildInsertCommand(partnerCode, accountCode, amount * (-1.0m), (decimal)0, ref query);
                 query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));
                 query.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), key, StringTable.GetString2(-1716711917));
                 query.AddCondition(StringTable.GetString2(-1717164534), StringTable.GetString2(-1716768230), partnerCode, string.Empty);
@@ -385,7 +385,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             // not read previous, so the stale value from an earlier partner causes no harm there.
             if (!TryGetBalance(key, partnerCode, ref previous))
             {
-                ReportBuilder.BuildInsertCommand(partnerCode, accountCode, amount, (decimal)0, ref query);
+                transactionRepository.BuildInsertCommand(partnerCode, accountCode, amount, (decimal)0, ref query);
                 query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717071728));
                 query.AddValue(StringTable.GetString2(-1717071626), key);
                 query.AddValue(StringTable.GetString2(-1717164534), partnerCode);
@@ -397,7 +397,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 // Only the change is applied to the balance. For example, a stored 100 and a
                 // summary 80 move the balance by -20.
                 difference = amount - previous;
-                ReportBuilder.BuildInsertCommand(partnerCode, accountCode, difference, (decimal)0, ref query);
+                transactionRepository.BuildInsertCommand(partnerCode, accountCode, difference, (decimal)0, ref query);
                 query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717071728));
                 query.AddValue(StringTable.GetString2(-1717071624), amount);
                 query.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), key, StringTable.GetString2(-1716711917));
@@ -445,7 +445,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             key = code;
             if (BeepPlayer.FindRowIndex(SummaryTable, StringTable.GetString2(-1717164534), partnerCode) == -1)
             {
-                ReportBuilder.BuildInsertCommand(partnerCode, accountCode, amount * (-1.0m), (decimal)0, ref query);
+                transactionRepository.BuildInsertCommand(partnerCode, accountCode, amount * (-1.0m), (decimal)0, ref query);
                 query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));
                 query.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), key, StringTable.GetString2(-1716711917));
                 query.AddCondition(StringTable.GetString2(-1717164534), StringTable.GetString2(-1716768230), partnerCode, string.Empty);
@@ -459,7 +459,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             key = code;
             if (!TryGetBalance(key, partnerCode, ref previous))
             {
-                ReportBuilder.BuildInsertCommand(partnerCode, accountCode, amount, (decimal)0, ref query);
+                transactionRepository.BuildInsertCommand(partnerCode, accountCode, amount, (decimal)0, ref query);
                 query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717071728));
                 query.AddValue(StringTable.GetString2(-1717071626), key);
                 query.AddValue(StringTable.GetString2(-1717164534), partnerCode);
@@ -469,7 +469,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             else
             {
                 difference = amount - previous;
-                ReportBuilder.BuildInsertCommand(partnerCode, accountCode, difference, (decimal)0, ref query);
+                transactionRepository.BuildInsertCommand(partnerCode, accountCode, difference, (decimal)0, ref query);
                 query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1717071728));
                 query.AddValue(StringTable.GetString2(-1717071624), amount);
                 query.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), key, StringTable.GetString2(-1716711917));
@@ -487,11 +487,11 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
     private bool TryGetBalance(string documentCode, string partnerCode, ref decimal amount)
     {
         bool found = false;
-        CatalogService.Prepare(StringTable.GetString2(-1717068791));
-        CatalogService.AddParameter(StringTable.GetString2(-1717071697), documentCode);
-        CatalogService.AddParameter(StringTable.GetString2(-1717067868), partnerCode);
+        postgresAccess.Prepare(StringTable.GetString2(-1717068791));
+        postgresAccess.AddParameter(StringTable.GetString2(-1717071697), documentCode);
+        postgresAccess.AddParameter(StringTable.GetString2(-1717067868), partnerCode);
         DataTable table = null;
-        if (CatalogService.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (postgresAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return found;
         }
@@ -513,11 +513,11 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
     private bool TryGetPreviousBalance(string documentCode, string partnerCode, ref decimal amount)
     {
         bool found = false;
-        CatalogService.Prepare(StringTable.GetString2(-1717067884));
-        CatalogService.AddParameter(StringTable.GetString2(-1717071697), documentCode);
-        CatalogService.AddParameter(StringTable.GetString2(-1717067868), partnerCode);
+        postgresAccess.Prepare(StringTable.GetString2(-1717067884));
+        postgresAccess.AddParameter(StringTable.GetString2(-1717071697), documentCode);
+        postgresAccess.AddParameter(StringTable.GetString2(-1717067868), partnerCode);
         DataTable table = null;
-        if (CatalogService.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (postgresAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return found;
         }
@@ -553,10 +553,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadDocument(string documentCode)
     {
-        CatalogService.Prepare(StringTable.GetString2(-1717060980));
-        CatalogService.AddParameter(StringTable.GetString2(-1716759929), documentCode);
+        postgresAccess.Prepare(StringTable.GetString2(-1717060980));
+        postgresAccess.AddParameter(StringTable.GetString2(-1716759929), documentCode);
         DataTable header = null;
-        if (CatalogService.Fill(StringTable.GetString2(-1716779134), ref header, true) > 0)
+        if (postgresAccess.Fill(StringTable.GetString2(-1716779134), ref header, true) > 0)
         {
             return;
         }
@@ -564,7 +564,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         // has no rows.
         if (!skipSave)
         {
-            LogService.SaveAuditEntry(documentCode, logSource, true, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
+            lookupService.SaveAuditEntry(documentCode, logSource, true, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
         }
         if (header != null && header.Rows.Count > 0)
         {
@@ -653,10 +653,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadHeaderValues(string code, ref decimal cost, ref string unit, ref decimal conversion)
     {
-        CatalogService.Prepare(StringTable.GetString2(-1717068108));
-        CatalogService.AddParameter(StringTable.GetString2(-1717148343), code);
+        postgresAccess.Prepare(StringTable.GetString2(-1717068108));
+        postgresAccess.AddParameter(StringTable.GetString2(-1717148343), code);
         DataTable table = null;
-        if (CatalogService.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (postgresAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -671,10 +671,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadHeaderValuesAlt(string code, ref decimal cost, ref string unit, ref decimal conversion)
     {
-        CatalogService.Prepare(StringTable.GetString2(-1717068218));
-        CatalogService.AddParameter(StringTable.GetString2(-1717148343), code);
+        postgresAccess.Prepare(StringTable.GetString2(-1717068218));
+        postgresAccess.AddParameter(StringTable.GetString2(-1717148343), code);
         DataTable table = null;
-        if (CatalogService.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (postgresAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -701,10 +701,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         blankValue = 0;
         blankNote = string.Empty;
         isLocked = false;
-        CatalogService.Prepare(StringTable.GetString2(-1717069370));
-        CatalogService.AddParameter(StringTable.GetString2(-1716759929), documentCode);
+        postgresAccess.Prepare(StringTable.GetString2(-1717069370));
+        postgresAccess.AddParameter(StringTable.GetString2(-1716759929), documentCode);
         table = null;
-        if (CatalogService.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (postgresAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -776,10 +776,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
     private void RebuildDetailRows(string documentCode)
     {
-        CatalogService.Prepare(StringTable.GetString2(-1717069598));
-        CatalogService.AddParameter(StringTable.GetString2(-1716759929), documentCode);
+        postgresAccess.Prepare(StringTable.GetString2(-1717069598));
+        postgresAccess.AddParameter(StringTable.GetString2(-1716759929), documentCode);
         DataTable table = null;
-        if (CatalogService.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (postgresAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -804,10 +804,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
     private void RebuildPartnerRows(string documentCode)
     {
-        CatalogService.Prepare(StringTable.GetString2(-1717069670));
-        CatalogService.AddParameter(StringTable.GetString2(-1717024364), StatusCombo.Text);
+        postgresAccess.Prepare(StringTable.GetString2(-1717069670));
+        postgresAccess.AddParameter(StringTable.GetString2(-1717024364), StatusCombo.Text);
         DataTable table = null;
-        if (CatalogService.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (postgresAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -837,11 +837,11 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void RebuildAmountRows(string documentCode)
     {
-        CatalogService.Prepare(StringTable.GetString2(-1717069752));
-        CatalogService.AddParameter(StringTable.GetString2(-1717071697), documentCode);
+        postgresAccess.Prepare(StringTable.GetString2(-1717069752));
+        postgresAccess.AddParameter(StringTable.GetString2(-1717071697), documentCode);
         DataRow newRow;
         DataTable table = null;
-        if (CatalogService.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (postgresAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }

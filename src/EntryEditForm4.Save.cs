@@ -23,7 +23,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		// forced to reload. The first three tests use the non-short-circuit &, so all of them are
 		// evaluated, but && means HasAccess runs only when they all pass. HasAccess also
 		// writes this.Reference, which is later stored with the document and the audit entry.
-		if (this.currentMode == BeepPlayer.EditMode.Edit & this.isClosing == false & this.forceReload == false && this.PermissionSet.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Edit, true, out this.Reference) == false)
+		if (this.currentMode == BeepPlayer.EditMode.Edit & this.isClosing == false & this.forceReload == false && this.bootstrapper.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Edit, true, out this.Reference) == false)
 		{
 			return result;
 		}
@@ -123,7 +123,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			{
 				if (this.branch != string.Empty && this.StatusCombo.EditValue.ToString() != this.branch)
 				{
-					bool seriesValid = this.LogService.HasMatchingRowAlt(this.StatusCombo.EditValue.ToString());
+					bool seriesValid = this.lookupService.HasMatchingRowAlt(this.StatusCombo.EditValue.ToString());
 					text = string.Empty;
 					if (seriesValid == false)
 					{
@@ -135,7 +135,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			}
 			else
 			{
-				bool seriesValid = this.LogService.HasMatchingRowAlt(this.StatusCombo.EditValue.ToString());
+				bool seriesValid = this.lookupService.HasMatchingRowAlt(this.StatusCombo.EditValue.ToString());
 				text = string.Empty;
 				if (seriesValid == false)
 				{
@@ -180,7 +180,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		string missingField;
 		if (this.isClosing == false)
 		{
-			missingField = this.ReportBuilder.FindFirstFailure(this.SummaryTable, StringTable.GetString2(-1717004142));
+			missingField = this.transactionRepository.FindFirstFailure(this.SummaryTable, StringTable.GetString2(-1717004142));
 			if (string.IsNullOrEmpty(missingField) == false)
 			{
 				text = StringTable.GetString2(-1717070975) + missingField + StringTable.GetString2(-1717070992);
@@ -225,7 +225,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			}
 			// The number must be free in both tables checked here, logSource and settingKey. A
 			// match in either one stops the save.
-			status = this.CatalogService.CheckExists(this.logSource, StringTable.GetString2(-1716777434), documentNo);
+			status = this.postgresAccess.CheckExists(this.logSource, StringTable.GetString2(-1716777434), documentNo);
 			if (status == 1)
 			{
 				text = string.Format(StringTable.GetString2(-1716760264), documentNo);
@@ -233,7 +233,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				this.codeEdit.Focus();
 				return result;
 			}
-			status = this.CatalogService.CheckExists(this.settingKey, StringTable.GetString2(-1716777434), documentNo);
+			status = this.postgresAccess.CheckExists(this.settingKey, StringTable.GetString2(-1716777434), documentNo);
 			if (status == 1)
 			{
 				text = string.Format(StringTable.GetString2(-1716760264), documentNo);
@@ -266,7 +266,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			// rejection text and stops the save.
 			if (BeepPlayer.HasRows(lines))
 			{
-				text = this.LogService.BuildDeadlineMessage(this.LinesTable, documentTime);
+				text = this.lookupService.BuildDeadlineMessage(this.LinesTable, documentTime);
 				if (text != string.Empty)
 				{
 					message = text;
@@ -421,7 +421,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			// the related records are renamed inside the same batch.
 			if (!this.currency.Equals(documentNo))
 			{
-				this.SessionState.AppendRecordParams(this.currency, documentNo, ref insertQuery);
+				this.profileStore.AppendRecordParams(this.currency, documentNo, ref insertQuery);
 			}
 			this.PostDocumentLines(ref insertQuery);
 			this.SyncAccountBalances(ref insertQuery, documentNo);
@@ -455,7 +455,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			this.PostLedgerEntry(ref insertQuery, counter, StringTable.GetString2(-1716989468), StringTable.GetString2(-1716767723), documentTime);
 			// PostSummary advances lineIndex by reference. Unused summary slots are passed as
 			// empty strings and zeros.
-			this.ResourceText.PostTransactionEntries(string.Empty, decimal.Zero, string.Empty, ref this.lineIndex, this.labelNumber, amount, StringTable.GetString2(-1716767723), 0, this.labelCustomer, total, StringTable.GetString2(-1716767675), 0, this.calcMode, this.labelTotal, StringTable.GetString2(-1716767723), 0, this.customerFilter, rate, StringTable.GetString2(-1716767675), 0, this.dateFilter, balance, StringTable.GetString2(-1716767675), 0, this.labelDiscount, grandTotal, StringTable.GetString2(-1716767675), 0, this.contactName, serialAmount, StringTable.GetString2(-1716767675), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), counter, System.Convert.ToString(this.CurrencyEdit.EditValue), System.Convert.ToString(this.TypeCombo.EditValue), System.Convert.ToDecimal(this.TaxRateEdit.EditValue), LookupBinder.DefaultReportOptions, this.currentUser, ref insertQuery);
+			this.lookupBinder.PostTransactionEntries(string.Empty, decimal.Zero, string.Empty, ref this.lineIndex, this.labelNumber, amount, StringTable.GetString2(-1716767723), 0, this.labelCustomer, total, StringTable.GetString2(-1716767675), 0, this.calcMode, this.labelTotal, StringTable.GetString2(-1716767723), 0, this.customerFilter, rate, StringTable.GetString2(-1716767675), 0, this.dateFilter, balance, StringTable.GetString2(-1716767675), 0, this.labelDiscount, grandTotal, StringTable.GetString2(-1716767675), 0, this.contactName, serialAmount, StringTable.GetString2(-1716767675), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), counter, System.Convert.ToString(this.CurrencyEdit.EditValue), System.Convert.ToString(this.TypeCombo.EditValue), System.Convert.ToDecimal(this.TaxRateEdit.EditValue), LookupBinder.DefaultReportOptions, this.currentUser, ref insertQuery);
 			// lineIndex is reset so the next save numbers its summary lines from zero.
 			this.lineIndex = 0;
 			// This single call runs every command built above. Status 0 means success.
@@ -486,7 +486,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 					{
 						// A period warning is added to the success text and does not stop the
 						// save.
-						warningText = this.LogService.GetYearWarning(documentTime);
+						warningText = this.lookupService.GetYearWarning(documentTime);
 						if (warningText != string.Empty)
 						{
 							text += warningText;
@@ -537,7 +537,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			}
 			// The document under its last saved number must still exist. If it is gone, the form
 			// switches to Closed and nothing is written.
-			status = this.CatalogService.CheckExists(this.logSource, StringTable.GetString2(-1716777434), this.currency);
+			status = this.postgresAccess.CheckExists(this.logSource, StringTable.GetString2(-1716777434), this.currency);
 			if (status == 0)
 			{
 				text = string.Format(StringTable.GetString2(-1716759656), this.currency);
@@ -550,7 +550,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			// already belongs to this document.
 			if (!documentNo.Equals(this.currency))
 			{
-				status = this.CatalogService.CheckExists(this.logSource, StringTable.GetString2(-1716777434), documentNo);
+				status = this.postgresAccess.CheckExists(this.logSource, StringTable.GetString2(-1716777434), documentNo);
 				if (status == 1)
 				{
 					text = string.Format(StringTable.GetString2(-1716760264), documentNo);
@@ -558,7 +558,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 					this.codeEdit.Focus();
 					return result;
 				}
-				status = this.CatalogService.CheckExists(this.settingKey, StringTable.GetString2(-1716777434), documentNo);
+				status = this.postgresAccess.CheckExists(this.settingKey, StringTable.GetString2(-1716777434), documentNo);
 				if (status == 1)
 				{
 					text = string.Format(StringTable.GetString2(-1716760264), documentNo);
@@ -593,7 +593,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			documentTime = new System.DateTime(year, month, day, hour, minute, date.Second);
 			if (BeepPlayer.HasRows(lines))
 			{
-				text = this.LogService.BuildDeadlineMessage(this.LinesTable, documentTime);
+				text = this.lookupService.BuildDeadlineMessage(this.LinesTable, documentTime);
 				if (text != string.Empty)
 				{
 					message = text;
@@ -925,7 +925,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			savedLines = null;
 			if (!this.currency.Equals(documentNo))
 			{
-				this.SessionState.AppendRecordParams(this.currency, documentNo, ref updateQuery);
+				this.profileStore.AppendRecordParams(this.currency, documentNo, ref updateQuery);
 			}
 			this.PostDocumentLines(ref updateQuery);
 			this.SyncAccountBalances(ref updateQuery, documentNo);
@@ -942,7 +942,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			}
 			// The summary under the old number is cleared first, so PostSummary does not add a
 			// second set of rows.
-			this.ResourceText.WriteSimpleAuditRecord(this.currency, ref updateQuery);
+			this.lookupBinder.WriteSimpleAuditRecord(this.currency, ref updateQuery);
 			if (this.actionCombo.Text.Equals(StringTable.GetString2(-1716946377)) && Settings2.TitleKey.Equals(StringTable.GetString2(-1716772351)))
 			{
 				amount = decimal.Zero;
@@ -958,7 +958,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				this.PostLedgerEntry(ref updateQuery, counterName, StringTable.GetString2(-1716777189), StringTable.GetString2(-1716767723), documentTime);
 			}
 			this.PostLedgerEntry(ref updateQuery, counterName, StringTable.GetString2(-1716989468), StringTable.GetString2(-1716767723), documentTime);
-			this.ResourceText.PostTransactionEntries(string.Empty, decimal.Zero, string.Empty, ref this.lineIndex, this.labelNumber, amount, StringTable.GetString2(-1716767723), 0, this.labelCustomer, total, StringTable.GetString2(-1716767675), 0, this.calcMode, this.labelTotal, StringTable.GetString2(-1716767723), 0, this.customerFilter, rate, StringTable.GetString2(-1716767675), 0, this.dateFilter, balance, StringTable.GetString2(-1716767675), 0, this.labelDiscount, grandTotal, StringTable.GetString2(-1716767675), 0, this.contactName, serialAmount, StringTable.GetString2(-1716767675), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), counterName, System.Convert.ToString(this.CurrencyEdit.EditValue), System.Convert.ToString(this.TypeCombo.EditValue), System.Convert.ToDecimal(this.TaxRateEdit.EditValue), LookupBinder.DefaultReportOptions, this.currentUser, ref updateQuery);
+			this.lookupBinder.PostTransactionEntries(string.Empty, decimal.Zero, string.Empty, ref this.lineIndex, this.labelNumber, amount, StringTable.GetString2(-1716767723), 0, this.labelCustomer, total, StringTable.GetString2(-1716767675), 0, this.calcMode, this.labelTotal, StringTable.GetString2(-1716767723), 0, this.customerFilter, rate, StringTable.GetString2(-1716767675), 0, this.dateFilter, balance, StringTable.GetString2(-1716767675), 0, this.labelDiscount, grandTotal, StringTable.GetString2(-1716767675), 0, this.contactName, serialAmount, StringTable.GetString2(-1716767675), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, documentNo, StringTable.GetString2(-1716767587), documentTime, StringTable.GetString2(-1716778092), counterName, System.Convert.ToString(this.CurrencyEdit.EditValue), System.Convert.ToString(this.TypeCombo.EditValue), System.Convert.ToDecimal(this.TaxRateEdit.EditValue), LookupBinder.DefaultReportOptions, this.currentUser, ref updateQuery);
 			this.lineIndex = 0;
 			// The deletes, updates, inserts and postings built above all run in this one call.
 			// Status 0 means success.
@@ -983,7 +983,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				{
 					if (this.isClosing == false)
 					{
-						updateWarning = this.LogService.GetYearWarning(documentTime);
+						updateWarning = this.lookupService.GetYearWarning(documentTime);
 						if (updateWarning != string.Empty)
 						{
 							text += updateWarning;

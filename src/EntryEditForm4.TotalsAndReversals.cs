@@ -43,7 +43,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
         private void LoadGeneratedCode()
         {
-            codeEdit.Text = SessionState.ReadStoredValue();
+            codeEdit.Text = profileStore.ReadStoredValue();
             currency = codeEdit.Text;
         }
 
@@ -189,13 +189,13 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             string qut_ITM_NME = string.Empty;
             decimal qut_ITM_Q1 = 0.0M;
             
-            CatalogService.Prepare(StringTable.GetString2(-1717071428));
-            CatalogService.AddParameter(StringTable.GetString2(-1717071500), qut_STK);
+            postgresAccess.Prepare(StringTable.GetString2(-1717071428));
+            postgresAccess.AddParameter(StringTable.GetString2(-1717071500), qut_STK);
 
             System.Data.DataTable qut_TBL = null;
             // A positive result from the query ends the method before any reversal or update is
             // queued.
-            if (CatalogService.Fill(StringTable.GetString2(-1716779134), ref qut_TBL, true) > 0)
+            if (postgresAccess.Fill(StringTable.GetString2(-1716779134), ref qut_TBL, true) > 0)
             {
                 return;
             }
@@ -207,7 +207,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
                 // Each stored line is queued as an insert with its quantity negated, cancelling
                 // its earlier effect.
-                ReportBuilder.BuildInsertCommand(qut_ITM_KEY, accountCode, qut_ITM_Q1 * (-1), 0, ref rst);
+                transactionRepository.BuildInsertCommand(qut_ITM_KEY, accountCode, qut_ITM_Q1 * (-1), 0, ref rst);
             }
 
             qut_ITM_NME = StringTable.GetString2(-1717071515);
@@ -229,11 +229,11 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             string qut_DOC_NME = string.Empty;
             decimal qut_DOC_Q1 = 0.0M;
 
-            CatalogService.Prepare(StringTable.GetString2(-1717071637));
-            CatalogService.AddParameter(StringTable.GetString2(-1717071697), qut_STK);
+            postgresAccess.Prepare(StringTable.GetString2(-1717071637));
+            postgresAccess.AddParameter(StringTable.GetString2(-1717071697), qut_STK);
 
             System.Data.DataTable qut_TBL = null;
-            if (CatalogService.Fill(StringTable.GetString2(-1716779134), ref qut_TBL, true) > 0)
+            if (postgresAccess.Fill(StringTable.GetString2(-1716779134), ref qut_TBL, true) > 0)
             {
                 return;
             }
@@ -245,7 +245,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
                 // Document lines are reversed before the delete is queued, so both land in the
                 // same command batch.
-                ReportBuilder.BuildInsertCommand(qut_DOC_NME, accountCode, qut_DOC_Q1 * (-1), 0, ref rst);
+                transactionRepository.BuildInsertCommand(qut_DOC_NME, accountCode, qut_DOC_Q1 * (-1), 0, ref rst);
             }
 
             rst.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717071728));

@@ -11,13 +11,13 @@ using DevExpress.XtraGrid.Views.Grid;
 
 public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 {
-	private PostgresAccess CatalogService;
-	private LookupService LogService;
-	private LookupBinder ResourceText;
-	private ProfileStore SessionState;
+	private PostgresAccess postgresAccess;
+	private LookupService lookupService;
+	private LookupBinder lookupBinder;
+	private ProfileStore profileStore;
 	private PriceCalculator2 priceCalculator;
-	private TransactionRepository ReportBuilder;
-	private RecordLookup DataAccess;
+	private TransactionRepository transactionRepository;
+	private RecordLookup recordLookup;
 	private DataTable ItemsTable;
 	private DataTable LinesTable;
 	private DataTable DetailsTable;
@@ -32,7 +32,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 	private decimal totalAmount;
 	private decimal discount;
 	private decimal defaultValue;
-	private Bootstrapper PermissionSet;
+	private Bootstrapper bootstrapper;
 	private BeepPlayer.EditMode currentMode;
 	private BeepPlayer.ViewMode currentStatus;
 	private bool refreshPending;
@@ -161,7 +161,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 	private GridColumn CostColumn;
 	private GridColumn ProfitColumn;
 
-	private RecordData FieldValidator = new RecordData();
+	private RecordData recordData = new RecordData();
 
 	private string logSource = StringTable.GetString2(-1717014444);
 	private string lookupKey = StringTable.GetString2(-1717063388);
@@ -198,14 +198,14 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		this.InitializeComponent();
 		this.currentMode = BeepPlayer.EditMode.New;
 		this.currentStatus = BeepPlayer.ViewMode.Blank;
-		this.CatalogService = new PostgresAccess(SharedState.CurrentSession);
-		this.PermissionSet = new Bootstrapper();
+		this.postgresAccess = new PostgresAccess(SharedState.CurrentSession);
+		this.bootstrapper = new Bootstrapper();
 		this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
-		this.SessionState = new ProfileStore(userName);
-		this.LogService = new LookupService(SharedState.CurrentSession);
-		this.DataAccess = new RecordLookup(SharedState.CurrentSession);
-		this.ResourceText = new LookupBinder();
-		this.ReportBuilder = new TransactionRepository();
+		this.profileStore = new ProfileStore(userName);
+		this.lookupService = new LookupService(SharedState.CurrentSession);
+		this.recordLookup = new RecordLookup(SharedState.CurrentSession);
+		this.lookupBinder = new LookupBinder();
+		this.transactionRepository = new TransactionRepository();
 		this.ApplyModeButtons();
 		this.currency = string.Empty;
 	}
@@ -220,14 +220,14 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		this.InitializeComponent();
 		this.currentMode = BeepPlayer.EditMode.Edit;
 		this.currentStatus = BeepPlayer.ViewMode.Existing;
-		this.CatalogService = new PostgresAccess(SharedState.CurrentSession);
-		this.PermissionSet = new Bootstrapper();
+		this.postgresAccess = new PostgresAccess(SharedState.CurrentSession);
+		this.bootstrapper = new Bootstrapper();
 		this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
-		this.SessionState = new ProfileStore(userName);
-		this.LogService = new LookupService(SharedState.CurrentSession);
-		this.DataAccess = new RecordLookup(SharedState.CurrentSession);
-		this.ResourceText = new LookupBinder();
-		this.ReportBuilder = new TransactionRepository();
+		this.profileStore = new ProfileStore(userName);
+		this.lookupService = new LookupService(SharedState.CurrentSession);
+		this.recordLookup = new RecordLookup(SharedState.CurrentSession);
+		this.lookupBinder = new LookupBinder();
+		this.transactionRepository = new TransactionRepository();
 		this.ApplyModeButtons();
 		this.currency = documentId;
 	}
@@ -508,18 +508,18 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 	{
 		if (!this.skipSave)
 		{
-			this.LogService.SaveAuditEntry(this.currency, this.logSource, false, string.Empty, string.Empty);
+			this.lookupService.SaveAuditEntry(this.currency, this.logSource, false, string.Empty, string.Empty);
 		}
 		// A new binder is created on each reset, so the captions below are read fresh each time.
-		this.ResourceText = new LookupBinder();
-		this.customerFilter = this.ResourceText.LookupNameAlias(StringTable.GetString2(-1716753550));
-		this.labelNumber = this.ResourceText.LookupNameAlias(StringTable.GetString2(-1716753531));
-		this.labelCustomer = this.ResourceText.LookupNameAlias(StringTable.GetString2(-1716753476));
-		this.dateFilter = this.ResourceText.LookupNameAlias(StringTable.GetString2(-1716753567));
-		this.contactName = this.ResourceText.LookupNameAlias(StringTable.GetString2(-1716753570));
-		this.labelDiscount = this.ResourceText.LookupNameAlias(StringTable.GetString2(-1716753495));
-		this.labelTotal = this.ResourceText.LookupNameAlias(StringTable.GetString2(-1716750783));
-		this.labelNote = this.ResourceText.LookupNameAlias(StringTable.GetString2(-1716754124));
+		this.lookupBinder = new LookupBinder();
+		this.customerFilter = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716753550));
+		this.labelNumber = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716753531));
+		this.labelCustomer = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716753476));
+		this.dateFilter = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716753567));
+		this.contactName = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716753570));
+		this.labelDiscount = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716753495));
+		this.labelTotal = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716750783));
+		this.labelNote = this.lookupBinder.LookupNameAlias(StringTable.GetString2(-1716754124));
 		this.codeEdit.Text = string.Empty;
 		this.CurrencyEdit.EditValue = Settings2.ActiveScope;
 		// The date default depends on the read-only state already applied. An editable date starts
@@ -558,10 +558,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		// Fills the status combo for the current mode and returns isDefault through the out
 		// parameter. The branch value read from this combo further down depends on this fill
 		// happening first.
-		this.LogService.FillComboByMode(this.StatusCombo, this.currentMode, out this.isDefault);
-		this.LogService.FillByteMapCombo(this.TypeCombo);
-		this.LogService.LoadLookupByCode(this.CustomerLookUp, StringTable.GetString2(-1716758612));
-		this.LogService.FillPeriodCombo(this.actionCombo);
+		this.lookupService.FillComboByMode(this.StatusCombo, this.currentMode, out this.isDefault);
+		this.lookupService.FillByteMapCombo(this.TypeCombo);
+		this.lookupService.LoadLookupByCode(this.CustomerLookUp, StringTable.GetString2(-1716758612));
+		this.lookupService.FillPeriodCombo(this.actionCombo);
 		this.BuildItemsTable();
 		this.BuildLinesTable();
 		this.BuildDetailsTable();
@@ -646,7 +646,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void ApplyReadOnlyState(bool readOnly)
 	{
-		if (this.PermissionSet.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Code, true))
+		if (this.bootstrapper.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Code, true))
 		{
 			this.codeEdit.Properties.ReadOnly = true;
 		}
@@ -654,7 +654,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		{
 			this.codeEdit.Properties.ReadOnly = readOnly;
 		}
-		if (this.PermissionSet.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Date, true))
+		if (this.bootstrapper.HasAccess(StringTable.GetString2(-1717071407), Bootstrapper.AccessLevel.Date, true))
 		{
 			this.DocumentDateEdit.Properties.ReadOnly = true;
 		}
@@ -688,7 +688,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		this.ClearButton.Enabled = !readOnly;
 		// The insert/duplicate/move/confirm/view/copy group is governed by this permission first.
 		// When it is restricted, the buttons stay off even with readOnly false.
-		if (this.PermissionSet.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Insert, false))
+		if (this.bootstrapper.HasAccess(StringTable.GetString2(-1717063646), Bootstrapper.AccessLevel.Insert, false))
 		{
 			this.InsertButton.Enabled = false;
 			this.DuplicateButton.Enabled = false;
