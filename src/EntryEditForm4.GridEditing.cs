@@ -442,7 +442,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 decimal amount = unitFactor * quantity;
 
-                ItemEditorForm editor = new ItemEditorForm(itemCode, lineKey, null, extraName, currency, extraCode, amount, currentUser, rowState, LinesTable, DetailsTable);
+                ItemEditorForm editor = new ItemEditorForm(itemCode, lineKey, null, extraName, documentNumber, extraCode, amount, currentUser, rowState, LinesTable, DetailsTable);
                 editor.SetCustomTitle(this.StatusCombo.Text);
                 editor.ShowDialog();
             }
@@ -538,7 +538,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         }
 
         // Reached only when the close goes ahead.
-        lookupService.SaveAuditEntry(currency, logSource, false, string.Empty, string.Empty);
+        lookupService.SaveAuditEntry(documentNumber, logSource, false, string.Empty, string.Empty);
         BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
     }
 
@@ -597,7 +597,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
     private void OpenDetailsDialog(object sender, EventArgs e)
     {
-        QueryResultForm resultForm = new QueryResultForm(currency, currentUser);
+        QueryResultForm resultForm = new QueryResultForm(documentNumber, currentUser);
         resultForm.SetOutputName(StringTable.GetString2(-1717075275));
         resultForm.ShowDialog();
     }

@@ -724,7 +724,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
 	private void CheckCodeMatches(object sender, EventArgs e)
 	{
-		this.codeEdit.Text.Trim().Equals(this.currency);
+		this.codeEdit.Text.Trim().Equals(this.documentNumber);
 	}
 
 	private void OnFormClosing(object sender, System.ComponentModel.CancelEventArgs e)

@@ -158,7 +158,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         string nksh;
         QueryBuilder2 lq;            
         string ykq = string.Empty;
-        nksh = currency;
+        nksh = documentNumber;
         string ysq = codeEdit.Text.Trim();
         BeepPlayer.SetProgress(0);
 
@@ -424,7 +424,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         // The line total passed to the editor is unit price times quantity, for example 12.5 × 4 =
         // 50.
         decimal thanhtien = donGia * soLuong;
-        ItemEditorForm vdu = new ItemEditorForm( masp, ngoaite , null ,tax ,currency, lanChi, thanhtien, currentUser, loaiNoai,LinesTable, DetailsTable);
+        ItemEditorForm vdu = new ItemEditorForm( masp, ngoaite , null ,tax ,documentNumber, lanChi, thanhtien, currentUser, loaiNoai,LinesTable, DetailsTable);
         vdu.SetCustomTitle(StatusCombo.Text);
         vdu.ShowDialog( );
         // The form state is reset only when the editor reports a change.

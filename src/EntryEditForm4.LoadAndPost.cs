@@ -167,12 +167,12 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 query.AddToBatch();
             }
         }
-        // In Edit mode the postings under the previous code (held in currency) are removed before
+        // In Edit mode the postings under the previous code (held in documentNumber) are removed before
         // any re-posting. This keeps a changed document code from leaving the old movements
         // behind.
         if (currentMode == BeepPlayer.EditMode.Edit)
         {
-            documentCode = currency;
+            documentCode = documentNumber;
             if (Settings2.ConnectionMode == Settings2.ConfigMode.Local)
             {
                 AppendPostingLines(documentCode, ref query);

@@ -417,11 +417,11 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 					BeepPlayer.ReportProgress(lines.Rows.Count, processed, 20, 80);
 				}
 			}
-			// this.currency holds the number from the last save. When the current number differs,
+			// this.documentNumber holds the number from the last save. When the current number differs,
 			// the related records are renamed inside the same batch.
-			if (!this.currency.Equals(documentNo))
+			if (!this.documentNumber.Equals(documentNo))
 			{
-				this.profileStore.AppendRecordParams(this.currency, documentNo, ref insertQuery);
+				this.profileStore.AppendRecordParams(this.documentNumber, documentNo, ref insertQuery);
 			}
 			this.PostDocumentLines(ref insertQuery);
 			this.SyncAccountBalances(ref insertQuery, documentNo);
@@ -472,7 +472,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				// against these values.
 				this.branch = this.StatusCombo.Text;
 				this.documentDate = this.DocumentDateEdit.DateTime;
-				this.currency = documentNo;
+				this.documentNumber = documentNo;
 				if (this.isClosing == false)
 				{
 					// The document is reloaded from the database only while the form stays open.
@@ -537,10 +537,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			}
 			// The document under its last saved number must still exist. If it is gone, the form
 			// switches to Closed and nothing is written.
-			status = this.postgresAccess.CheckExists(this.logSource, StringTable.GetString2(-1716777434), this.currency);
+			status = this.postgresAccess.CheckExists(this.logSource, StringTable.GetString2(-1716777434), this.documentNumber);
 			if (status == 0)
 			{
-				text = string.Format(StringTable.GetString2(-1716759656), this.currency);
+				text = string.Format(StringTable.GetString2(-1716759656), this.documentNumber);
 				System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 				this.currentMode = BeepPlayer.EditMode.Closed;
 				this.ApplyModeButtons();
@@ -548,7 +548,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			}
 			// Uniqueness is checked only when the number was changed, because the unchanged number
 			// already belongs to this document.
-			if (!documentNo.Equals(this.currency))
+			if (!documentNo.Equals(this.documentNumber))
 			{
 				status = this.postgresAccess.CheckExists(this.logSource, StringTable.GetString2(-1716777434), documentNo);
 				if (status == 1)
@@ -573,7 +573,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 					text = string.Format(StringTable.GetString2(-1717059717), documentNo);
 					System.Windows.Forms.MessageBox.Show(text, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 					this.codeEdit.Focus();
-					this.codeEdit.Text = this.currency;
+					this.codeEdit.Text = this.documentNumber;
 					return result;
 				}
 			}
@@ -662,7 +662,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			}
 			// The update matches the row by the last saved number, so a renamed document updates
 			// its existing row instead of inserting a new one.
-			updateQuery.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), this.currency, string.Empty);
+			updateQuery.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), this.documentNumber, string.Empty);
 			updateQuery.AddToBatch();
 			if (this.isClosing == false)
 			{
@@ -906,7 +906,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 						currentNetPrice = System.Math.Round(DataValidationHelpers.CalculateNetAmount(decimal.One, currentNetPrice, currentUnitQuantity, decimal.Zero, decimal.Zero, decimal.Zero), Settings2.DecimalPlaces);
 						// The inventory entry is rewritten only when the date or the number
 						// changed since the last save, because the entry carries both.
-						if (!this.documentDate.Equals(this.DocumentDateEdit.DateTime) || !this.currency.Equals(this.codeEdit.Text))
+						if (!this.documentDate.Equals(this.DocumentDateEdit.DateTime) || !this.documentNumber.Equals(this.codeEdit.Text))
 						{
 							if (currentGroup.Equals(StringTable.GetString2(-1716767579)))
 							{
@@ -923,9 +923,9 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			}
 			// The stored-lines table is released before the header-level postings.
 			savedLines = null;
-			if (!this.currency.Equals(documentNo))
+			if (!this.documentNumber.Equals(documentNo))
 			{
-				this.profileStore.AppendRecordParams(this.currency, documentNo, ref updateQuery);
+				this.profileStore.AppendRecordParams(this.documentNumber, documentNo, ref updateQuery);
 			}
 			this.PostDocumentLines(ref updateQuery);
 			this.SyncAccountBalances(ref updateQuery, documentNo);
@@ -933,7 +933,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			{
 				// Existing payments under the old number are removed before the single new payment
 				// entry is written.
-				this.priceCalculator.RemovePayments(this.currency, this.currentUser, ref updateQuery);
+				this.priceCalculator.RemovePayments(this.documentNumber, this.currentUser, ref updateQuery);
 				if (Convert.ToDecimal(this.SerialEdit.EditValue) != decimal.Zero)
 				{
 					this.priceCalculator.WritePaymentEntry(documentNo, this.contactName, documentTime, this.currentUser, Convert.ToDecimal(this.SerialEdit.EditValue), this.CustomerLookUp.EditValue.ToString(), this.CurrencyEdit.EditValue.ToString(), StringTable.GetString2(-1717071094), ref updateQuery);
@@ -942,7 +942,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			}
 			// The summary under the old number is cleared first, so PostSummary does not add a
 			// second set of rows.
-			this.lookupBinder.WriteSimpleAuditRecord(this.currency, ref updateQuery);
+			this.lookupBinder.WriteSimpleAuditRecord(this.documentNumber, ref updateQuery);
 			if (this.actionCombo.Text.Equals(StringTable.GetString2(-1716946377)) && Settings2.TitleKey.Equals(StringTable.GetString2(-1716772351)))
 			{
 				amount = decimal.Zero;
@@ -972,7 +972,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				}
 				this.branch = this.StatusCombo.Text;
 				this.documentDate = this.DocumentDateEdit.DateTime;
-				this.currency = documentNo;
+				this.documentNumber = documentNo;
 				if (this.isClosing == false)
 				{
 					this.LoadDocument(documentNo);

@@ -44,13 +44,13 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         private void LoadGeneratedCode()
         {
             codeEdit.Text = profileStore.ReadStoredValue();
-            currency = codeEdit.Text;
+            documentNumber = codeEdit.Text;
         }
 
         private void ResetCode()
         {
             codeEdit.Text = StringTable.GetString2(-1716758839);
-            currency = codeEdit.Text;
+            documentNumber = codeEdit.Text;
         }
 
         private void RecalculateTotals()

@@ -168,7 +168,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 	private string settingKey = StringTable.GetString2(-1716777383);
 	private string currentUser = string.Empty;
 	private string accountCode = StringTable.GetString2(-1716780412);
-	private string currency = string.Empty;
+	private string documentNumber = string.Empty;
 	private string branch = string.Empty;
 	private string remarks = string.Empty;
 	private DateTime documentDate = DateTime.Now;
@@ -189,7 +189,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 	public string Reference = string.Empty;
 
 	/// <summary>
-	/// Creates the form for a new document. currency is left empty, so no document is loaded and
+	/// Creates the form for a new document. documentNumber is left empty, so no document is loaded and
 	/// the title carries no identifier.
 	/// </summary>
 	public EntryEditForm4(string userName)
@@ -207,11 +207,11 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		this.lookupBinder = new LookupBinder();
 		this.transactionRepository = new TransactionRepository();
 		this.ApplyModeButtons();
-		this.currency = string.Empty;
+		this.documentNumber = string.Empty;
 	}
 
 	/// <summary>
-	/// Creates the form for an existing document. The documentId is stored in currency, which
+	/// Creates the form for an existing document. The documentId is stored in documentNumber, which
 	/// OnLoadForm passes to LoadDocument and ApplyModeButtons shows in the title.
 	/// </summary>
 	public EntryEditForm4(string documentId, string userName)
@@ -229,7 +229,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 		this.lookupBinder = new LookupBinder();
 		this.transactionRepository = new TransactionRepository();
 		this.ApplyModeButtons();
-		this.currency = documentId;
+		this.documentNumber = documentId;
 	}
 
 	/// <summary>
@@ -285,7 +285,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			// The inputs are unlocked before LoadDocument so that the loaded values land in
 			// editable controls. A restricted code or date stays read-only anyway.
 			this.ApplyReadOnlyState(false);
-			this.LoadDocument(this.currency);
+			this.LoadDocument(this.documentNumber);
 		}
 		// When tax is switched off, both the tax type and the tax rate inputs and their labels are
 		// hidden together.
@@ -461,7 +461,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				this.ActionButton.Enabled = true;
 				this.CloseButton.Enabled = true;
 				this.ActionButton.Image = iResLib.Properties.Resources.delete;
-				BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717051101), StringTable.GetString2(-1717051072), this.currency);
+				BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717051101), StringTable.GetString2(-1717051072), this.documentNumber);
 				this.ActionButton.Text = StringTable.GetString2(-1716765309);
 				break;
 			}
@@ -473,7 +473,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 				this.ActionButton.Enabled = true;
 				this.CloseButton.Enabled = false;
 				this.ActionButton.Image = iResLib.Properties.Resources.delete;
-				BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717051101), StringTable.GetString2(-1717051072), this.currency);
+				BeepPlayer.SetFormCaption(this, 2, StringTable.GetString2(-1717051101), StringTable.GetString2(-1717051072), this.documentNumber);
 				this.ActionButton.Text = StringTable.GetString2(-1716765309);
 				break;
 			}
@@ -508,7 +508,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 	{
 		if (!this.skipSave)
 		{
-			this.lookupService.SaveAuditEntry(this.currency, this.logSource, false, string.Empty, string.Empty);
+			this.lookupService.SaveAuditEntry(this.documentNumber, this.logSource, false, string.Empty, string.Empty);
 		}
 		// A new binder is created on each reset, so the captions below are read fresh each time.
 		this.lookupBinder = new LookupBinder();
