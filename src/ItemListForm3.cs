@@ -35,7 +35,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
     private GridView tvPerkiraan;
     private GridColumn colIndex;
     private SimpleButton btKembali;
-    private PriceCalculator2 krypto;
+    private PriceCalculator2 priceCalculator;
     private PostgresAccess _d;
     private GridColumn colDogId;
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit1;
@@ -51,7 +51,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
         //
         InitializeComponent();
         eClass = new Bootstrapper();
-        krypto = new PriceCalculator2(SharedState.CurrentSession);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
 
     /// <summary>
