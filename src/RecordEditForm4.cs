@@ -10,14 +10,14 @@ using Newtonsoft.Json.Linq;
 public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 {
     private PostgresAccess access;
-    private LookupBinder cacsl;
+    private LookupBinder lookupBinder;
     private LookupService functions;
     /// <summary>
     /// Table name only. This table is not used elsewhere in the form.
     /// </summary>
     private DataTable DtPublic = new DataTable(StringTable.GetString2(-1716744698));
     private string tipdoc = string.Empty;
-    private PriceCalculator2 appvfp;
+    private PriceCalculator2 priceCalculator;
     private BeepPlayer.EditMode tip;
     private Thread subproc;
     private int subprocCodigoRetorno;
@@ -72,11 +72,11 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         InitializeComponent();
 
         this.access = new PostgresAccess(SharedState.ConnectionString);
-        this.cacsl = new LookupBinder();
+        this.lookupBinder = new LookupBinder();
         this.functions = new LookupService(SharedState.ConnectionString);
         this.tip = BeepPlayer.EditMode.New;
         this.tipdoc = string.Empty;
-        this.appvfp = new PriceCalculator2(SharedState.ConnectionString);
+        this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
     }
 
     /// <summary>
@@ -86,11 +86,11 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
         this.access = new PostgresAccess(SharedState.ConnectionString);
-        this.cacsl = new LookupBinder();
+        this.lookupBinder = new LookupBinder();
         this.functions = new LookupService(SharedState.ConnectionString);
         this.tip = BeepPlayer.EditMode.Edit;
         this.tipdoc = iddoc;
-        this.appvfp = new PriceCalculator2(SharedState.ConnectionString);
+        this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
     }
 
     private void RecordEditForm4_Load(object sender, EventArgs e)
