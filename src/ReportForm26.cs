@@ -6,8 +6,8 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
 {
     private PostgresAccess NetDB;
     private LookupService conn;
-    private Bootstrapper invcls;
-    private ReportActions pbar;
+    private Bootstrapper bootstrapper;
+    private ReportActions reportActions;
     private DateTime clcDt;
     private DateTime clcDt2;
     private DateTime dte;
@@ -22,9 +22,9 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
         InitializeComponent();
         NetDB = new PostgresAccess(SharedState.ConnectionString);
         conn = new LookupService(SharedState.ConnectionString);
-        invcls = new Bootstrapper();
+        bootstrapper = new Bootstrapper();
         zm = new PriceCalculator2(SharedState.ConnectionString);
-        pbar = new ReportActions();
+        reportActions = new ReportActions();
         frmShowMonth = "01/หน้างาน ปั๊ม/01/หน้างาน ปั๊ม";
         repFormcode = formcode;
         sqliteDb.Connect();
@@ -337,7 +337,7 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
 
     private void simpleButton1_Click(object sender, EventArgs e)
     {
-        pbar.FillFirstLookUp(fromLme);
+        reportActions.FillFirstLookUp(fromLme);
         // The "to" end is set to the edit value of the "from" lookup.
         toLme.EditValue = fromLme.EditValue;
     }
@@ -351,7 +351,7 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
 
     private void simpleButton2_Click(object sender, EventArgs e)
     {
-        pbar.FillFirstLookUp(toLme);
+        reportActions.FillFirstLookUp(toLme);
     }
     #region datasource
     private void freedataSource(string DBName)
