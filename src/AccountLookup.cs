@@ -106,7 +106,7 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
     public AccountLookup()
     {
         InitializeComponent();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         selectedId = string.Empty;
         selectedCode = string.Empty;
         selectedTitle = string.Empty;
@@ -125,7 +125,7 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
     public AccountLookup(string name, string barcode)
     {
         InitializeComponent();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         selectedId = string.Empty;
         selectedCode = string.Empty;
         selectedTitle = string.Empty;
@@ -1009,8 +1009,8 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
         TotalCount = 0;
 
         // New accessors for every reload. Both are set to null again once their query has run.
-        countAccess = new PostgresAccess(SharedState.ConnectionString);
-        queryAccess = new PostgresAccess(SharedState.ConnectionString);
+        countAccess = new PostgresAccess(SharedState.CurrentSession);
+        queryAccess = new PostgresAccess(SharedState.CurrentSession);
 
 
 
@@ -1434,7 +1434,7 @@ public sealed class AccountLookup : DevExpress.XtraEditors.XtraForm
         try
         {
             // A new accessor for each row deleted.
-            deleteAccess = new PostgresAccess(SharedState.ConnectionString);
+            deleteAccess = new PostgresAccess(SharedState.CurrentSession);
             deleteAccess.Prepare(PostgresAccess.ConnectionPhase.Delete, stockTableName);
             deleteAccess.AddCondition(StringTable.GetString2(-1716721456), StringTable.GetString2(-1716768230), barcode, string.Empty);
             result = deleteAccess.Execute() == 0;

@@ -126,9 +126,9 @@ public sealed class AccountingJournalForm : XtraForm
     public AccountingJournalForm()
     {
         InitializeComponent();
-        database = new PostgresAccess(SharedState.ConnectionString);
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         lookupBinder = new LookupBinder();
         bootstrapper = new Bootstrapper();
         profileStore = new ProfileStore(profileKey);

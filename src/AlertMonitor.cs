@@ -34,7 +34,7 @@ internal sealed class AlertMonitor {
 
     public AlertMonitor(Form owner) {
         connection = new DbConnectionHelper();
-        connection.SetConnectionString(SharedState.ConnectionString.BuildConnectionString());
+        connection.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
         connection.OpenConnection(true);
         dataAccess = new PostgresAccess(connection);
         ownerForm = owner;

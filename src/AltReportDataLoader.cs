@@ -13,7 +13,7 @@ internal sealed class AltReportDataLoader
     /// <param name="fpzlmxbh"></param>
     public AltReportDataLoader(string fpzlmxbh)
     {
-        dbAccess = new PostgresAccess(SharedState.ConnectionString);
+        dbAccess = new PostgresAccess(SharedState.CurrentSession);
         invoiceDetailId = fpzlmxbh;
     }
     /// <summary>

@@ -10,12 +10,12 @@ public sealed class AmountEntryForm : DevExpress.XtraEditors.XtraForm {
     public AmountEntryForm() {
         InitializeComponent();
         bootstrapper = new Bootstrapper();
-        lookupService = new LookupService(SharedState.ConnectionString);
-        postgresAccess = new PostgresAccess(SharedState.ConnectionString);
+        lookupService = new LookupService(SharedState.CurrentSession);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
         database.Connect();
         base.Focus();
         amountEdit.Focus();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
     private void AmountEntryForm_Load(object sender, System.EventArgs e) {
         ResetAmount();

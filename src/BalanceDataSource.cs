@@ -13,7 +13,7 @@ internal sealed class BalanceDataSource
 
     public BalanceDataSource(string documentNo)
     {
-        this.db = new PostgresAccess(SharedState.ConnectionString);
+        this.db = new PostgresAccess(SharedState.CurrentSession);
         this.documentNo = documentNo;
     }
 

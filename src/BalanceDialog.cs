@@ -27,9 +27,9 @@ public sealed class BalanceDialog : DevExpress.XtraEditors.XtraForm {
     private DevExpress.XtraEditors.LabelControl lblDate;
     public BalanceDialog(string code, string mode, string caption) {
         InitializeComponent();
-        db = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        db = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
         branchCode = code;
         viewMode = mode;

@@ -57,10 +57,10 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
         InitializeComponent();
 
         // setting class object
-        this.dbMySql = new PostgresAccess(SharedState.ConnectionString);
+        this.dbMySql = new PostgresAccess(SharedState.CurrentSession);
         this.allKeys = new LookupBinder();
-        this.dbMssql = new LookupService(SharedState.ConnectionString);
-        this.dbCenter = new PriceCalculator2(SharedState.ConnectionString);
+        this.dbMssql = new LookupService(SharedState.CurrentSession);
+        this.dbCenter = new PriceCalculator2(SharedState.CurrentSession);
 
         // initial form
         this.PrintTransferRange();

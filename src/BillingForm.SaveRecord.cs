@@ -37,7 +37,7 @@ using System.Windows.Forms;
 			}
 			// This second gate runs for both modes and for every group. A refusal returns -1
 			// before any field is read.
-			AccessChecker accessChecker = new AccessChecker(SharedState.ConnectionString, isFirstLoad);
+			AccessChecker accessChecker = new AccessChecker(SharedState.CurrentSession, isFirstLoad);
 			if (!accessChecker.IsAllowedWithContext(masterTable, StringTable.GetString2(-1716773040), StringTable.GetString2(-1716755260), defaultGroup))
 			{
 				return result;

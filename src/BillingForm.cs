@@ -235,13 +235,13 @@ public sealed partial class BillingForm : XtraForm
         // The mode must be set before ApplyModeButtons below, because that method switches on
         // editMode.
         this.editMode = BeepPlayer.EditMode.New;
-        this.dataAccess = new PostgresAccess(SharedState.ConnectionString);
+        this.dataAccess = new PostgresAccess(SharedState.CurrentSession);
         this.bootstrapper = new Bootstrapper();
-        this.calculator = new PriceCalculator2(SharedState.ConnectionString);
+        this.calculator = new PriceCalculator2(SharedState.CurrentSession);
         this.defaultProfile = new ProfileStore(this.defaultCode);
         this.groupProfile = new ProfileStore(this.defaultGroup);
-        this.lookupService = new LookupService(SharedState.ConnectionString);
-        this.recordLookup = new RecordLookup(SharedState.ConnectionString);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
+        this.recordLookup = new RecordLookup(SharedState.CurrentSession);
         this.lookupBinder = new LookupBinder();
         this.dialogHelper = new TransactionRepository();
         // This runs while accountCode still holds its initial empty string.
@@ -258,13 +258,13 @@ public sealed partial class BillingForm : XtraForm
         this.InitializeComponent();
         this.defaultGroup = group;
         this.editMode = BeepPlayer.EditMode.Edit;
-        this.dataAccess = new PostgresAccess(SharedState.ConnectionString);
+        this.dataAccess = new PostgresAccess(SharedState.CurrentSession);
         this.bootstrapper = new Bootstrapper();
-        this.calculator = new PriceCalculator2(SharedState.ConnectionString);
+        this.calculator = new PriceCalculator2(SharedState.CurrentSession);
         this.defaultProfile = new ProfileStore(this.defaultCode);
         this.groupProfile = new ProfileStore(this.defaultGroup);
-        this.lookupService = new LookupService(SharedState.ConnectionString);
-        this.recordLookup = new RecordLookup(SharedState.ConnectionString);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
+        this.recordLookup = new RecordLookup(SharedState.CurrentSession);
         this.lookupBinder = new LookupBinder();
         this.dialogHelper = new TransactionRepository();
         // ApplyModeButtons runs before accountCode is assigned on the next line, so the Edit

@@ -15,7 +15,7 @@ public sealed partial class BillingForm2 : XtraForm {
 		if (editMode == BeepPlayer.EditMode.Edit && !isReadOnly && !isNewRecord && !accessChecker.HasAccess(StringTable.GetString2(-1717542495), Bootstrapper.AccessLevel.Edit, true, out Notes)) {
 			return result;
 		}
-		AccessChecker checker = new AccessChecker(SharedState.ConnectionString, allowEdit);
+		AccessChecker checker = new AccessChecker(SharedState.CurrentSession, allowEdit);
 		if (!checker.IsAllowedWithContext(commitSql, StringTable.GetString2(-1716773040), StringTable.GetString2(-1716755260), currentCode)) {
 			return result;
 		}
@@ -396,7 +396,7 @@ public sealed partial class BillingForm2 : XtraForm {
 					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Save, currentCode, StringTable.GetString2(-1717539657), string.Empty, code, EmptyMarker.AuditSeverity.Added, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, Notes);
 				}
 				if (Settings2.CurrentAppMode == Settings2.AppMode.Network) {
-					SessionState sessionState = new SessionState(SharedState.ConnectionString);
+					SessionState sessionState = new SessionState(SharedState.CurrentSession);
 					sessionState.UpdateLock(currentCode, editMode, code, code);
 				}
 				currentGroup = code;
@@ -433,7 +433,7 @@ public sealed partial class BillingForm2 : XtraForm {
 				ErrorReporter2.ShowError(text, errorText);
 			}
 		} else if (editMode == BeepPlayer.EditMode.Edit) {
-			SessionState session = new SessionState(SharedState.ConnectionString);
+			SessionState session = new SessionState(SharedState.CurrentSession);
 			if (session.CheckLock(this, currentCode, editMode, currentGroup) == SessionState.SessionMode.Locked) {
 				return result;
 			}

@@ -263,7 +263,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm
     public decimal ComputeAmount(string good, string cust, decimal kcs)
     {
         QueryBuilder2 asr = new QueryBuilder2();
-        PostgresAccess access = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
         access.Prepare(StringTable.GetString2(-1717562546));
         access.AddParameter(StringTable.GetString2(-1716724850), good);
         access.AddParameter(StringTable.GetString2(-1716584852), cust);

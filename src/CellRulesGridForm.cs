@@ -51,11 +51,11 @@ public sealed partial class CellRulesGridForm : XtraForm {
         InitializeComponent();
 
         formMode = BeepPlayer.EditMode.AddMode;
-        dataAccess = new PostgresAccess(SharedState.ConnectionString);
-        amountCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        dataAccess = new PostgresAccess(SharedState.CurrentSession);
+        amountCalculator = new PriceCalculator2(SharedState.CurrentSession);
         profileStore = new ProfileStore(formId);
-        auditLogger = new LookupService(SharedState.ConnectionString);
-        bindingHelper = new RecordLookup(SharedState.ConnectionString);
+        auditLogger = new LookupService(SharedState.CurrentSession);
+        bindingHelper = new RecordLookup(SharedState.CurrentSession);
         lookupBinder = new LookupBinder();
         accessControl = new Bootstrapper();
         ApplyModeButtons();
@@ -71,11 +71,11 @@ public sealed partial class CellRulesGridForm : XtraForm {
 
         formId = pFormID;
         formMode = BeepPlayer.EditMode.EditMode;
-        dataAccess = new PostgresAccess(SharedState.ConnectionString);
-        amountCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        dataAccess = new PostgresAccess(SharedState.CurrentSession);
+        amountCalculator = new PriceCalculator2(SharedState.CurrentSession);
         profileStore = new ProfileStore(formId);
-        auditLogger = new LookupService(SharedState.ConnectionString);
-        bindingHelper = new RecordLookup(SharedState.ConnectionString);
+        auditLogger = new LookupService(SharedState.CurrentSession);
+        bindingHelper = new RecordLookup(SharedState.CurrentSession);
         lookupBinder = new LookupBinder();
         accessControl = new Bootstrapper();
         ApplyModeButtons();

@@ -56,7 +56,7 @@ public sealed class CodeEditForm : XtraForm
         {
             return;
         }
-        PostgresAccess database = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess database = new PostgresAccess(SharedState.CurrentSession);
         database.Prepare("select parent_id, display_position, description, type from " + tableName + " where id = @id");
         database.AddParameter("id", entryId);
         DataTable table = null;
@@ -80,7 +80,7 @@ public sealed class CodeEditForm : XtraForm
             descriptionEdit.Focus();
             return;
         }
-        PostgresAccess database = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess database = new PostgresAccess(SharedState.CurrentSession);
         database.Prepare(isEdit ? PostgresAccess.ConnectionPhase.Update : PostgresAccess.ConnectionPhase.Insert, tableName);
         database.AddParameter("parent_id", Convert.ToString(parentEdit.EditValue).Trim());
         database.AddParameter("display_position", Convert.ToInt32(positionEdit.EditValue));

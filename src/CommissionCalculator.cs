@@ -7,14 +7,14 @@ internal sealed class CommissionCalculator
 {
 	public CommissionCalculator()
 	{
-		this.db = new PostgresAccess(SharedState.ConnectionString);
+		this.db = new PostgresAccess(SharedState.CurrentSession);
 		this.LoadSettings();
 		this.baseDate = DateTime.Today;
 	}
 
 	public void LoadSettings()
 	{
-		this.db = new PostgresAccess(SharedState.ConnectionString);
+		this.db = new PostgresAccess(SharedState.CurrentSession);
 		this.db.Prepare(StringTable.GetString2(-1716549390));
 		DataTable dataTable = null;
 		if (this.db.Fill(StringTable.GetString2(-1716549410), ref dataTable, true) > 0)
@@ -44,7 +44,7 @@ internal sealed class CommissionCalculator
 
 	private decimal LoadRateForCode(string code)
 	{
-		this.db = new PostgresAccess(SharedState.ConnectionString);
+		this.db = new PostgresAccess(SharedState.CurrentSession);
 		this.db.Prepare(StringTable.GetString2(-1717136008));
 		this.db.AddParameter(StringTable.GetString2(-1717185644), code);
 		DataTable dataTable = null;
@@ -57,7 +57,7 @@ internal sealed class CommissionCalculator
 		{
 			text = BeepPlayer.ToText(dataTable.Rows[0][StringTable.GetString2(-1716708609)]);
 		}
-		this.db = new PostgresAccess(SharedState.ConnectionString);
+		this.db = new PostgresAccess(SharedState.CurrentSession);
 		this.db.Prepare(StringTable.GetString2(-1717136105));
 		this.db.AddParameter(StringTable.GetString2(-1717278553), text);
 		dataTable = null;
@@ -268,7 +268,7 @@ internal sealed class CommissionCalculator
 		decimal result = decimal.Zero;
 		DateTime dateTime = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
 		string text = StringTable.GetString2(-1717136241);
-		this.db = new PostgresAccess(SharedState.ConnectionString);
+		this.db = new PostgresAccess(SharedState.CurrentSession);
 		this.db.Prepare(text);
 		this.db.AddParameter(StringTable.GetString2(-1716736315), this.accountCode);
 		this.db.AddParameter(StringTable.GetString2(-1716741106), this.baseDate);
@@ -290,7 +290,7 @@ internal sealed class CommissionCalculator
 	public decimal CalculateRepeatTotal(string itemCode, string groupCode, decimal amount)
 	{
 		new QueryBuilder2();
-		PostgresAccess access = new PostgresAccess(SharedState.ConnectionString);
+		PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
 		access.Prepare(StringTable.GetString2(-1717135586));
 		access.AddParameter(StringTable.GetString2(-1716724850), itemCode);
 		access.AddParameter(StringTable.GetString2(-1716584852), groupCode);

@@ -606,7 +606,7 @@ public sealed partial class CommissionForm : XtraForm
         {
             // The session check runs after the user has confirmed, so a cancelled state aborts
             // with nothing queued or executed.
-            SessionState session = new SessionState(SharedState.ConnectionString);
+            SessionState session = new SessionState(SharedState.CurrentSession);
             if (session.CheckLock(this, this.documentType, BeepPlayer.EditMode.Delete, transactionId) == SessionState.SessionMode.Cancelled)
             {
                 return;

@@ -170,7 +170,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
     public decimal CalculateUnitTotal(string itemCode, string unitCode, decimal quantity)
     {
         // A new connection is opened per call rather than reusing the form's data service.
-        PostgresAccess access = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
 
         access.Prepare(StringTable.GetString2(-1717562546));
         access.AddParameter(StringTable.GetString2(-1716724850), itemCode);

@@ -440,13 +440,13 @@ public sealed partial class CommissionForm : XtraForm
 		// read-only flags from currentMode.
 		this.InitializeComponent();
 		this.currentMode = BeepPlayer.EditMode.New;
-		this.dataService = new PostgresAccess(SharedState.ConnectionString);
-		this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		this.dataService = new PostgresAccess(SharedState.CurrentSession);
+		this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 		// documentType is still empty at this point in the parameterless constructor, so the
 		// profile store is built for an empty form code.
 		this.accessPolicy = new ProfileStore(this.documentType);
-		this.accountManager = new LookupService(SharedState.ConnectionString);
-		this.detailsViewer = new RecordLookup(SharedState.ConnectionString);
+		this.accountManager = new LookupService(SharedState.CurrentSession);
+		this.detailsViewer = new RecordLookup(SharedState.CurrentSession);
 		this.codeGenerator = new LookupBinder();
 		this.accessChecker = new Bootstrapper();
 		this.ApplyFormMode();
@@ -474,11 +474,11 @@ public sealed partial class CommissionForm : XtraForm
 		{
 			this.currentMode = BeepPlayer.EditMode.New;
 		}
-		this.dataService = new PostgresAccess(SharedState.ConnectionString);
-		this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		this.dataService = new PostgresAccess(SharedState.CurrentSession);
+		this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 		this.accessPolicy = new ProfileStore(this.documentType);
-		this.accountManager = new LookupService(SharedState.ConnectionString);
-		this.detailsViewer = new RecordLookup(SharedState.ConnectionString);
+		this.accountManager = new LookupService(SharedState.CurrentSession);
+		this.detailsViewer = new RecordLookup(SharedState.CurrentSession);
 		this.codeGenerator = new LookupBinder();
 		this.accessChecker = new Bootstrapper();
 		this.ApplyFormMode();

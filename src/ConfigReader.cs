@@ -5,7 +5,7 @@ internal sealed class ConfigReader {
     private System.Collections.ArrayList logEntries;
     private SqlSession targetSession = new SqlSession();
     private SqlSession sourceSession = new SqlSession();
-    private PriceCalculator2 priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+    private PriceCalculator2 priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     private string logFolder = string.Empty;
     private string logFilePath = string.Empty;
     public ConfigReader(DbConnectionHelper helper, SqlSession session, string sourcePath) {

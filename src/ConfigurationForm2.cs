@@ -53,7 +53,7 @@ public sealed class ConfigurationForm2 : XtraForm
 	{
 		this.InitializeComponent();
 		this.settingsDatabase.OpenConnection();
-		this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 	}
 	private void LoadSettings()
 	{

@@ -66,7 +66,7 @@ sealed class DataLookup
         string value = string.Empty;
 
         DbConnectionHelper db = new DbConnectionHelper();
-        db.SetConnectionString(SharedState.ConnectionString.BuildConnectionString());
+        db.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
         if (db.OpenConnection(true) != 0)
         {
             return value;

@@ -24,7 +24,7 @@ sealed class DataQueries
         string Value = string.Empty;
 
         DbHelper = new DbConnectionHelper();
-        DbHelper.SetConnectionString(SharedState.ConnectionString.BuildConnectionString());
+        DbHelper.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
 
         // A nonzero result from OpenConnection means the open failed. The method returns the empty
         // string before any query runs.
@@ -70,7 +70,7 @@ sealed class DataQueries
         string Query = string.Empty;
 
         DbConnectionHelper DbHelper = new DbConnectionHelper();
-        DbHelper.SetConnectionString(SharedState.ConnectionString.BuildConnectionString());
+        DbHelper.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
 
         if (DbHelper.OpenConnection(true) != 0)
         {
@@ -108,7 +108,7 @@ sealed class DataQueries
         string Query = string.Empty;
 
         DbConnectionHelper DbHelper = new DbConnectionHelper();
-        DbHelper.SetConnectionString(SharedState.ConnectionString.BuildConnectionString());
+        DbHelper.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
 
         if (DbHelper.OpenConnection(true) != 0)
         {
@@ -196,7 +196,7 @@ sealed class DataQueries
         string Query = string.Empty;
 
         DbConnectionHelper DbHelper = new DbConnectionHelper();
-        DbHelper.SetConnectionString(SharedState.ConnectionString.BuildConnectionString());
+        DbHelper.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
 
         if (DbHelper.OpenConnection(true) != 0)
         {
@@ -232,7 +232,7 @@ sealed class DataQueries
         string Value = string.Empty;
 
         DbHelper = new DbConnectionHelper();
-        DbHelper.SetConnectionString(SharedState.ConnectionString.BuildConnectionString());
+        DbHelper.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
 
         if (DbHelper.OpenConnection(true) != 0)
         {
@@ -268,7 +268,7 @@ sealed class DataQueries
         string Value = string.Empty;
 
         DbHelper = new DbConnectionHelper();
-        DbHelper.SetConnectionString(SharedState.ConnectionString.BuildConnectionString());
+        DbHelper.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
 
         if (DbHelper.OpenConnection(true) != 0)
         {
@@ -304,7 +304,7 @@ sealed class DataQueries
         string Value = string.Empty;
 
         DbHelper = new DbConnectionHelper();
-        DbHelper.SetConnectionString(SharedState.ConnectionString.BuildConnectionString());
+        DbHelper.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
 
         if (DbHelper.OpenConnection(true) != 0)
         {

@@ -58,8 +58,8 @@ public sealed class DataSelectionForm : XtraForm
     public DataSelectionForm()
     {
         InitializeComponent();
-        dbp = new PostgresAccess(SharedState.ConnectionString);
-        dbii = new LookupService(SharedState.ConnectionString);        
+        dbp = new PostgresAccess(SharedState.CurrentSession);
+        dbii = new LookupService(SharedState.CurrentSession);        
         progressBar.EditValue = 0;
     }
 
@@ -116,7 +116,7 @@ public sealed class DataSelectionForm : XtraForm
             return;
         }
         stm = StringTable.GetString2(-1717066964);
-        dbp = new PostgresAccess(SharedState.ConnectionString);
+        dbp = new PostgresAccess(SharedState.CurrentSession);
         dbp.Prepare(stm);
         dbp.AddParameter(StringTable.GetString2(-1717026524), fromDate.DateTime);
         dbp.AddParameter(StringTable.GetString2(-1716870112), toDate.DateTime);

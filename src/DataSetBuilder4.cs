@@ -9,7 +9,7 @@ internal sealed class DataSetBuilder4
 
     public DataSetBuilder4(string CompanyID)
     {
-        _agt = new PostgresAccess(SharedState.ConnectionString);
+        _agt = new PostgresAccess(SharedState.CurrentSession);
         sCompany_id = CompanyID;
     }
 

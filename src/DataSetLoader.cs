@@ -10,7 +10,7 @@ sealed class DataSetLoader
 
 	public DataSetLoader(string SO_PD)
 	{
-		db = new PostgresAccess(SharedState.ConnectionString);
+		db = new PostgresAccess(SharedState.CurrentSession);
 
 		sopd = SO_PD;
 	}

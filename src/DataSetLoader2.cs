@@ -9,7 +9,7 @@ sealed class DataSetLoader2
 
     public DataSetLoader2(string strKioskNumber)
     {
-        database = new PostgresAccess(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
 
         kioskNumber = strKioskNumber;
     }

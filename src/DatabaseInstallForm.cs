@@ -59,7 +59,7 @@ public sealed class DatabaseInstallForm : XtraForm
     {
         InitializeComponent();
 
-        tr = new PostgresAccess(SharedState.ConnectionString);
+        tr = new PostgresAccess(SharedState.CurrentSession);
         setacombobox = new VoidAction(ShowRestoreResult);
         setacombobox2 = new UpdateHandler(cboServer);
     }
@@ -106,7 +106,7 @@ public sealed class DatabaseInstallForm : XtraForm
 
         sep = string.Empty;
         // Connects to the database chosen in ComboBoxEdit1, not to the one in
-        // SharedState.ConnectionString that tr uses.
+        // SharedState.CurrentSession that tr uses.
         connection = new DbConnectionHelper(ComboBoxEdit1.EditValue.ToString(), Settings2.DatabaseUser, Settings2.DatabasePassword, Settings2.DatabaseHost, Settings2.DatabasePort);
         if (connection.OpenConnection(true) != 0)
         {

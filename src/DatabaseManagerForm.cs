@@ -44,9 +44,9 @@ public sealed class DatabaseManagerForm : DevExpress.XtraEditors.XtraForm
 	public DatabaseManagerForm()
 	{
 		InitializeComponent();
-		db = new PostgresAccess(SharedState.ConnectionString);
+		db = new PostgresAccess(SharedState.CurrentSession);
 		refreshCallback = new RefreshCallback(FillTableList);
-		priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 	}
 
 	#region << dynamic code >>

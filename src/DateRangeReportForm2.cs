@@ -46,10 +46,10 @@ public sealed class DateRangeReportForm2 : XtraForm
     public DateRangeReportForm2()
     {
         InitializeComponent();
-        conn = new PostgresAccess(SharedState.ConnectionString);
-        m_json = new LookupService(SharedState.ConnectionString);
+        conn = new PostgresAccess(SharedState.CurrentSession);
+        m_json = new LookupService(SharedState.CurrentSession);
         l_bootstrapper = new Bootstrapper();
-        l_priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        l_priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         m_report = new ReportActions();
         m_header = "Rekap Tag";
         m_sqlite.Connect();

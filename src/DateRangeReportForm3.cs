@@ -40,10 +40,10 @@ public sealed class DateRangeReportForm3 : DevExpress.XtraEditors.XtraForm
     public DateRangeReportForm3()
     {
         InitializeComponent();
-        postgresAccess = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         reportActions = new ReportActions();
         Text = StringTable.GetString2(-1716821359);
         reportTitle = StringTable.GetString2(-1716821393);

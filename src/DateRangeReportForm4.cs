@@ -39,8 +39,8 @@ public sealed class DateRangeReportForm4 : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
 
-        _db = new PostgresAccess(SharedState.ConnectionString);
-        _lookupService = new LookupService(SharedState.ConnectionString);
+        _db = new PostgresAccess(SharedState.CurrentSession);
+        _lookupService = new LookupService(SharedState.CurrentSession);
 
         _reportPath = Application.StartupPath + StringTable.GetString2(-1716772981);
     }

@@ -13,7 +13,7 @@ internal sealed class DetailDataLoader
 
     public DetailDataLoader(string dInterval)
     {
-        _myPosOl = new PostgresAccess(SharedState.ConnectionString);
+        _myPosOl = new PostgresAccess(SharedState.CurrentSession);
         _dInterval = dInterval;
     }
 

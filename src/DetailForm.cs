@@ -28,7 +28,7 @@ public sealed class DetailForm : DevExpress.XtraEditors.XtraForm
     private void LoadItem()
     {
         codeLabel.Text = itemCode;
-        PostgresAccess access = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
         string table = StringTable.GetString2(-1716726847);
         access.Prepare(StringTable.GetString2(-1716767843) + table + StringTable.GetString2(-1716605987));
         access.AddParameter(StringTable.GetString2(-1716777611), itemCode);

@@ -45,7 +45,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
   private MenuManager gridMenu;
   private MenuManager standardMenu;
 
-  private DiagnosticChecker diagnosticChecker = new DiagnosticChecker(SharedState.ConnectionString);
+  private DiagnosticChecker diagnosticChecker = new DiagnosticChecker(SharedState.CurrentSession);
 
   private int selectedRow = -1;
 
@@ -97,14 +97,14 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
     isLoaded = false;
     formKind = kind;
 
-    postgres = new PostgresAccess(SharedState.ConnectionString);
-    priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+    postgres = new PostgresAccess(SharedState.CurrentSession);
+    priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     lookupBinder = new LookupBinder();
     bootstrapper = new Bootstrapper();
 
     btnSelect.Visible = false;
 
-    lookupService = new LookupService(SharedState.ConnectionString);
+    lookupService = new LookupService(SharedState.CurrentSession);
 
     SetupTitle();
   }
@@ -465,8 +465,8 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
     }
 
 
-    countAccess = new PostgresAccess(SharedState.ConnectionString);
-    dataAccess = new PostgresAccess(SharedState.ConnectionString);      
+    countAccess = new PostgresAccess(SharedState.CurrentSession);
+    dataAccess = new PostgresAccess(SharedState.CurrentSession);      
 
     #endregion
 

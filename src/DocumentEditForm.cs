@@ -101,11 +101,11 @@ public sealed class DocumentEditForm : XtraForm
 	public DocumentEditForm()
 	{
 		this.InitializeComponent();
-		this.database = new PostgresAccess(SharedState.ConnectionString);
-		this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		this.database = new PostgresAccess(SharedState.CurrentSession);
+		this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 		this.profileStore = new ProfileStore(this.documentType);
-		this.lookupService = new LookupService(SharedState.ConnectionString);
-		this.recordLookup = new RecordLookup(SharedState.ConnectionString);
+		this.lookupService = new LookupService(SharedState.CurrentSession);
+		this.recordLookup = new RecordLookup(SharedState.CurrentSession);
 		this.lookupBinder = new LookupBinder();
 		this.transactionRepository = new TransactionRepository();
 		this.bootstrapper = new Bootstrapper();
@@ -326,7 +326,7 @@ public sealed class DocumentEditForm : XtraForm
 		// Rebuilt on every save so it holds only the codes of lines modified in this save; after a
 		// FIFO save they are handed to StepRunner.
 		this.CreateSavedCodesTable();
-		AccessChecker accessChecker = new AccessChecker(SharedState.ConnectionString, this.checkAccess);
+		AccessChecker accessChecker = new AccessChecker(SharedState.CurrentSession, this.checkAccess);
 		if (!accessChecker.IsAllowedWithContext(this.lineTable, StringTable.GetString2(-1716773040), StringTable.GetString2(-1716755260), this.documentType))
 		{
 			return result;

@@ -206,7 +206,7 @@ public sealed partial class DocumentEditorForm : XtraForm
 	public decimal ComputeAmount(string firstCode, string secondCode, decimal factor)
 	{
 		new QueryBuilder2();
-		PostgresAccess access = new PostgresAccess(SharedState.ConnectionString);
+		PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
 		access.Prepare(StringTable.GetString2(-1717562546));
 		access.AddParameter(StringTable.GetString2(-1716724850), firstCode);
 		access.AddParameter(StringTable.GetString2(-1716584852), secondCode);

@@ -87,11 +87,11 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
         _editMode = BeepPlayer.EditMode.New;
-        _database = new PostgresAccess(SharedState.ConnectionString);
-        _lookupService = new LookupService(SharedState.ConnectionString);
+        _database = new PostgresAccess(SharedState.CurrentSession);
+        _lookupService = new LookupService(SharedState.CurrentSession);
         _lookupBinder = new LookupBinder();
         _lookupProvider = new LookupProvider();
-        _priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        _priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         _bootstrapper = new Bootstrapper();
         _documentKind = documentKind;
         if (IsFirstGroup())
@@ -110,11 +110,11 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
         _editMode = BeepPlayer.EditMode.Edit;
-        _database = new PostgresAccess(SharedState.ConnectionString);
-        _lookupService = new LookupService(SharedState.ConnectionString);
+        _database = new PostgresAccess(SharedState.CurrentSession);
+        _lookupService = new LookupService(SharedState.CurrentSession);
         _lookupBinder = new LookupBinder();
         _lookupProvider = new LookupProvider();
-        _priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        _priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         _bootstrapper = new Bootstrapper();
         _documentKind = documentKind;
         if (IsFirstGroup())
@@ -509,7 +509,7 @@ public sealed class DocumentEntryForm : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        AccessChecker accessChecker = new AccessChecker(SharedState.ConnectionString, true);
+        AccessChecker accessChecker = new AccessChecker(SharedState.CurrentSession, true);
         if (!accessChecker.IsAllowedWithContext(_headerTable, StringTable.GetString2(-1716773040), StringTable.GetString2(-1716755260), _documentKind))
         {
             return;

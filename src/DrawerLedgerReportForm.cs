@@ -61,8 +61,8 @@ public sealed class DrawerLedgerReportForm : DevExpress.XtraEditors.XtraForm
     public DrawerLedgerReportForm(string reportId)
     {
         InitializeComponent();
-        postgresAccess = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
         reportActions = new ReportActions();
         this.reportId = reportId;

@@ -315,9 +315,9 @@ public sealed partial class EditorForm : XtraForm
 		// Controls must exist before anything below touches them; historyGrid is used two lines
 		// on, so this call has to stay first.
 		InitializeControls();
-		dataLoader = new PostgresAccess(SharedState.ConnectionString);
-		sequenceGenerator = new LookupService(SharedState.ConnectionString);
-		presenter = new PriceCalculator2(SharedState.ConnectionString);
+		dataLoader = new PostgresAccess(SharedState.CurrentSession);
+		sequenceGenerator = new LookupService(SharedState.CurrentSession);
+		presenter = new PriceCalculator2(SharedState.CurrentSession);
 		comboRefresher = new Bootstrapper();
 		lookupBinder = new LookupBinder();
 		// A bare RepositoryItem registered with historyGrid, so it lives in that grid's repository

@@ -515,12 +515,12 @@ public sealed partial class EditorForm2 : XtraForm {
         InitializeComponent();
         branchCode2 = i_pos_transaction_form_no;
         this.editMode = BeepPlayer.EditMode.Add;
-        database = new PostgresAccess(SharedState.ConnectionString);
-        rateCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
+        rateCalculator = new PriceCalculator2(SharedState.CurrentSession);
         codeStore = new ProfileStore(i_pos_transaction_form_no);
         codeProvider = new ProfileStore(secondaryKey);
-        calculator = new LookupService(SharedState.ConnectionString);
-        codeValidator = new RecordLookup(SharedState.ConnectionString);
+        calculator = new LookupService(SharedState.CurrentSession);
+        codeValidator = new RecordLookup(SharedState.CurrentSession);
         journal = new LookupBinder();
         exportService = new LookupProvider();
         lockService = new TransactionRepository();
@@ -542,12 +542,12 @@ public sealed partial class EditorForm2 : XtraForm {
         branchCode2 = refFormNo;
         // The mode must be set before ApplyEditMode and before Load, since both branch on it.
         this.editMode = BeepPlayer.EditMode.Edit;
-        database = new PostgresAccess(SharedState.ConnectionString);
-        rateCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
+        rateCalculator = new PriceCalculator2(SharedState.CurrentSession);
         codeStore = new ProfileStore(refFormNo);
         codeProvider = new ProfileStore(secondaryKey);
-        calculator = new LookupService(SharedState.ConnectionString);
-        codeValidator = new RecordLookup(SharedState.ConnectionString);
+        calculator = new LookupService(SharedState.CurrentSession);
+        codeValidator = new RecordLookup(SharedState.CurrentSession);
         journal = new LookupBinder();
         exportService = new LookupProvider();
         lockService = new TransactionRepository();

@@ -343,7 +343,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 		}
 		else if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.Copy)
 		{
-			SessionState ilara_cashing = new SessionState(SharedState.ConnectionString);
+			SessionState ilara_cashing = new SessionState(SharedState.CurrentSession);
 			// A second lock check with the Save mode runs before any work is queued. If the record
 			// is locked by another session, nothing is written.
 			if (ilara_cashing.CheckLock(this, branchCode2, BeepPlayer.EditMode.Save, ls_book_id) == SessionState.SessionMode.Locked)

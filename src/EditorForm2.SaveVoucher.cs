@@ -31,7 +31,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             return rs;
         }
 
-        AccessChecker checker = new AccessChecker(SharedState.ConnectionString, isAutoRefresh);
+        AccessChecker checker = new AccessChecker(SharedState.CurrentSession, isAutoRefresh);
         if (!checker.IsAllowedWithContext(defaultCaption, StringTable.GetString2(-1716773040), StringTable.GetString2(-1716755260), branchCode2))
             return rs;
 
@@ -630,7 +630,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
                 if (Settings2.CurrentAppMode == Settings2.AppMode.Networked)
                 {
-                    SessionState session = new SessionState(SharedState.ConnectionString);
+                    SessionState session = new SessionState(SharedState.CurrentSession);
                     session.UpdateLock(branchCode2, editMode, voucherCode, voucherCode);
                 }
 
@@ -692,7 +692,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             bool rowsDeleted = false;
             bool rowsModified = false;
 
-            SessionState session = new SessionState(SharedState.ConnectionString);
+            SessionState session = new SessionState(SharedState.CurrentSession);
             if (session.CheckLock(this, branchCode2, editMode, defaultName) == SessionState.SessionMode.Cancelled)
                 return rs;
 

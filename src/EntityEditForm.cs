@@ -38,7 +38,7 @@ public sealed class EntityEditForm : DevExpress.XtraEditors.XtraForm
         InitializeComponent();
 
         modeUpdate = BeepPlayer.EditMode.Normal;
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
 
     private static string SqlText(string value)

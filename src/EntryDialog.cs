@@ -78,7 +78,7 @@ public sealed class EntryDialog : XtraForm
     public EntryDialog()
     {
         this.InitializeComponent();
-        this.lookupService = new LookupService(SharedState.ConnectionString);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
         this.bootstrapper = new Bootstrapper();
     }
 

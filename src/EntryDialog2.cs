@@ -189,11 +189,11 @@ public sealed class EntryDialog2 : XtraForm
     {
         string table = StringTable.GetString2(-1716689084);
         string codeColumn = StringTable.GetString2(-1716773040);
-        LookupService lookup = new LookupService(SharedState.ConnectionString);
+        LookupService lookup = new LookupService(SharedState.CurrentSession);
         string code = lookup.NextDailyRef(table, codeColumn);
         // The row lands in the period the caller shows: at its end when one is given, else now.
         DateTime entryDate = endDate == DateTime.MinValue ? DateTime.Now : endDate;
-        PostgresAccess database = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess database = new PostgresAccess(SharedState.CurrentSession);
         try
         {
             database.Prepare(PostgresAccess.ConnectionPhase.Insert, table);

@@ -27,7 +27,7 @@ public sealed partial class EntryEditForm : XtraForm
 
         // The access check runs before any field is read, so a user without rights is turned away
         // even when the form holds invalid data.
-        AccessChecker permissionCheck = new AccessChecker(SharedState.ConnectionString, true);
+        AccessChecker permissionCheck = new AccessChecker(SharedState.CurrentSession, true);
         if (!permissionCheck.IsAllowedWithContext(auditAction, StringTable.GetString2(-1716773040), StringTable.GetString2(-1716755260), currentCode))
         {
             return;

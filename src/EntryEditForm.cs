@@ -180,12 +180,12 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm {
         InitializeComponent();
         currentCode = formCode;
         editMode = BeepPlayer.EditMode.New;
-        configProvider = new PostgresAccess(SharedState.ConnectionString);
+        configProvider = new PostgresAccess(SharedState.CurrentSession);
         accessChecker = new Bootstrapper();
-        calculator = new PriceCalculator2(SharedState.ConnectionString);
-        dataLoader = new RecordLookup(SharedState.ConnectionString);
+        calculator = new PriceCalculator2(SharedState.CurrentSession);
+        dataLoader = new RecordLookup(SharedState.CurrentSession);
         reportPrinter = new ProfileStore(currentCode);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        lookupService = new LookupService(SharedState.CurrentSession);
         entryRepository = new LookupBinder();
         // ApplyModeState runs before currentCode2 is assigned, so any caption or audit text built
         // here sees the empty initial code and not the document code.
@@ -201,12 +201,12 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm {
         InitializeComponent();
         currentCode = formCode;
         editMode = BeepPlayer.EditMode.Edit;
-        configProvider = new PostgresAccess(SharedState.ConnectionString);
+        configProvider = new PostgresAccess(SharedState.CurrentSession);
         accessChecker = new Bootstrapper();
-        calculator = new PriceCalculator2(SharedState.ConnectionString);
+        calculator = new PriceCalculator2(SharedState.CurrentSession);
         reportPrinter = new ProfileStore(currentCode);
-        lookupService = new LookupService(SharedState.ConnectionString);
-        dataLoader = new RecordLookup(SharedState.ConnectionString);
+        lookupService = new LookupService(SharedState.CurrentSession);
+        dataLoader = new RecordLookup(SharedState.CurrentSession);
         entryRepository = new LookupBinder();
         // currentCode2 is still empty at this point, so the caption set by the Edit branch of
         // ApplyModeState carries an empty code until the mode is applied again.

@@ -49,12 +49,12 @@ public sealed class EntryEditForm2 : XtraForm
     public EntryEditForm2()
     {
         this.InitializeComponent();
-        this.dataAccess = new PostgresAccess(SharedState.ConnectionString);
+        this.dataAccess = new PostgresAccess(SharedState.CurrentSession);
         this.editMode = BeepPlayer.EditMode.Add;
-        this.lookupService = new LookupService(SharedState.ConnectionString);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
         this.reportActions = new ReportActions();
         this.recordNumber = string.Empty;
-        this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
     /// <summary>
     /// This constructor opens the form in Edit mode for an existing record, which is loaded by this
@@ -63,12 +63,12 @@ public sealed class EntryEditForm2 : XtraForm
     public EntryEditForm2(string number)
     {
         this.InitializeComponent();
-        this.dataAccess = new PostgresAccess(SharedState.ConnectionString);
+        this.dataAccess = new PostgresAccess(SharedState.CurrentSession);
         this.editMode = BeepPlayer.EditMode.Edit;
-        this.lookupService = new LookupService(SharedState.ConnectionString);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
         this.reportActions = new ReportActions();
         this.recordNumber = number;
-        this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
     /// <summary>
     /// Defaults are applied first, even in Edit mode, so the combos are filled before LoadRecord
@@ -117,7 +117,7 @@ public sealed class EntryEditForm2 : XtraForm
     private void LoadRecord()
     {
         DataTable dataTable = new DataTable(StringTable.GetString2(-1716771368));
-        this.dataAccess = new PostgresAccess(SharedState.ConnectionString);
+        this.dataAccess = new PostgresAccess(SharedState.CurrentSession);
         this.dataAccess.Prepare(StringTable.GetString2(-1716574329));
         this.dataAccess.AddParameter(StringTable.GetString2(-1716598674), this.recordNumber);
         dataTable = null;

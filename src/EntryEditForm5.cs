@@ -34,13 +34,13 @@ public sealed class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     public EntryEditForm5()
     {
         InitializeComponent();
-        _dataAccess = new PostgresAccess(SharedState.ConnectionString);
+        _dataAccess = new PostgresAccess(SharedState.CurrentSession);
         _lookupBinder = new LookupBinder();
-        _lookupService = new LookupService(SharedState.ConnectionString);
+        _lookupService = new LookupService(SharedState.CurrentSession);
         _editMode = BeepPlayer.EditMode.Tambah;
         _originalCode = string.Empty;
         _isActive = true;
-        _priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        _priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
 
     /// <summary>
@@ -49,13 +49,13 @@ public sealed class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     public EntryEditForm5(string code)
     {
         InitializeComponent();
-        _dataAccess = new PostgresAccess(SharedState.ConnectionString);
+        _dataAccess = new PostgresAccess(SharedState.CurrentSession);
         _lookupBinder = new LookupBinder();
-        _lookupService = new LookupService(SharedState.ConnectionString);
+        _lookupService = new LookupService(SharedState.CurrentSession);
         _editMode = BeepPlayer.EditMode.Edit;
         _originalCode = code;
         _isActive = true;
-        _priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        _priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
     #endregion
 
@@ -98,7 +98,7 @@ public sealed class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     private void LoadData()
     {
         System.Data.DataTable table = new System.Data.DataTable(StringTable.GetString2(-1716771368));
-        _dataAccess = new PostgresAccess(SharedState.ConnectionString);
+        _dataAccess = new PostgresAccess(SharedState.CurrentSession);
         _dataAccess.Prepare(StringTable.GetString2(-1716745737));
         _dataAccess.AddParameter(StringTable.GetString2(-1716745794), _originalCode);
         // Cleared before the fill so the null check below catches a fill that produced no table.

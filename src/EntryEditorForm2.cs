@@ -115,11 +115,11 @@ public sealed class EntryEditorForm2 : XtraForm
 	{
 		InitializeComponent();
 		editMode = BeepPlayer.EditMode.New;
-		database = new PostgresAccess(SharedState.ConnectionString);
-		priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		database = new PostgresAccess(SharedState.CurrentSession);
+		priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 		profileStore = new ProfileStore(transactionType);
-		lookupService = new LookupService(SharedState.ConnectionString);
-		recordLookup = new RecordLookup(SharedState.ConnectionString);
+		lookupService = new LookupService(SharedState.CurrentSession);
+		recordLookup = new RecordLookup(SharedState.CurrentSession);
 		lookupBinder = new LookupBinder();
 		transactionRepository = new TransactionRepository();
 		bootstrapper = new Bootstrapper();
@@ -132,11 +132,11 @@ public sealed class EntryEditorForm2 : XtraForm
 		InitializeComponent();
 		transactionType = type;
 		editMode = BeepPlayer.EditMode.Edit;
-		database = new PostgresAccess(SharedState.ConnectionString);
-		priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		database = new PostgresAccess(SharedState.CurrentSession);
+		priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 		profileStore = new ProfileStore(transactionType);
-		lookupService = new LookupService(SharedState.ConnectionString);
-		recordLookup = new RecordLookup(SharedState.ConnectionString);
+		lookupService = new LookupService(SharedState.CurrentSession);
+		recordLookup = new RecordLookup(SharedState.CurrentSession);
 		lookupBinder = new LookupBinder();
 		transactionRepository = new TransactionRepository();
 		bootstrapper = new Bootstrapper();
@@ -496,7 +496,7 @@ public sealed class EntryEditorForm2 : XtraForm
 		{
 			return result;
 		}
-		AccessChecker accessChecker = new AccessChecker(SharedState.ConnectionString, showAccessMessages);
+		AccessChecker accessChecker = new AccessChecker(SharedState.CurrentSession, showAccessMessages);
 		if (!accessChecker.IsAllowedWithContext(headerTableName, StringTable.GetString2(-1716773040), StringTable.GetString2(-1716755260), transactionType))
 		{
 			return result;

@@ -58,10 +58,10 @@ public sealed class EntryEditorForm3 : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
 
-        database = new PostgresAccess(SharedState.ConnectionString);
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
-        recordLookup = new RecordLookup(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
+        recordLookup = new RecordLookup(SharedState.CurrentSession);
         entryMode = mode;
 
         BuildTables();
@@ -490,7 +490,7 @@ public sealed class EntryEditorForm3 : DevExpress.XtraEditors.XtraForm
 
         // A fresh access object is created for each batch. The query text, the parameters and the
         // execution below all go through this one instance.
-        database = new PostgresAccess(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
 
         // The mode decides the base query, and BuildFilter's clause is appended to it. Two modes
         // also append a trailing part after the clause.
@@ -536,7 +536,7 @@ public sealed class EntryEditorForm3 : DevExpress.XtraEditors.XtraForm
         database = null;
         // A new instance is used for the per-row queries in the loop below, so they start apart
         // from the batch query above.
-        database = new PostgresAccess(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
 
         if (filterMode == StringTable.GetString2(-1716767611))
         {

@@ -322,7 +322,7 @@ public sealed partial class EntryForm : XtraForm
         if (!this.nameEdit.Text.Trim().Equals(currentUserId))
         {
             sql = StringTable.GetString2(-1716604005);
-            this.dataCall = new PostgresAccess(SharedState.ConnectionString);
+            this.dataCall = new PostgresAccess(SharedState.CurrentSession);
             this.dataCall.Prepare(sql);
             this.dataCall.AddParameter(StringTable.GetString2(-1716724850), currentUserId);
 

@@ -5,11 +5,11 @@ public sealed partial class EntryForm
 {
     // Fields the parts use that no part declares. The services are built the way the sibling
     // forms build theirs, so the form works whichever constructor creates it.
-    private PostgresAccess dataCall = new PostgresAccess(SharedState.ConnectionString);
-    private LookupService comboFiller = new LookupService(SharedState.ConnectionString);
+    private PostgresAccess dataCall = new PostgresAccess(SharedState.CurrentSession);
+    private LookupService comboFiller = new LookupService(SharedState.CurrentSession);
     private LookupBinder textFormatter = new LookupBinder();
-    private PriceCalculator2 priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
-    private RecordLookup itemLookup = new RecordLookup(SharedState.ConnectionString);
+    private PriceCalculator2 priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
+    private RecordLookup itemLookup = new RecordLookup(SharedState.CurrentSession);
     private Bootstrapper accessChecker = new Bootstrapper();
     private RecordData itemInfo = new RecordData();
     private BeepPlayer.EditMode editMode;
@@ -237,7 +237,7 @@ public sealed partial class EntryForm
     private void LoadByCode(string code)
     {
         DataTable dt;
-        this.dataCall = new PostgresAccess(SharedState.ConnectionString);
+        this.dataCall = new PostgresAccess(SharedState.CurrentSession);
         this.dataCall.Prepare(StringTable.GetString2(-1716767843) + this.tableName + StringTable.GetString2(-1716605987));
         this.dataCall.AddParameter(StringTable.GetString2(-1716777611), code);
         dt = null;

@@ -693,7 +693,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             sql = StringTable.GetString2(-1716588711);
             // This replaces the dataCall field with a new connection object. Later uses of
             // dataCall, such as the Add-mode duplicate check, go through this instance.
-            dataCall = new PostgresAccess(SharedState.ConnectionString);
+            dataCall = new PostgresAccess(SharedState.CurrentSession);
             dataCall.Prepare(sql);
 
             dataCall.AddParameter(StringTable.GetString2(-1716603502), currentUserId);

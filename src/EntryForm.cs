@@ -74,7 +74,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             deleteflg=StringTable.GetString2(-1716734726);
         }
         
-        dataCall=new PostgresAccess(SharedState.ConnectionString);
+        dataCall=new PostgresAccess(SharedState.CurrentSession);
         // The statement text is set first and the user id parameter second; the final call runs
         // the statement and fills dt.
         dataCall.Prepare(StringTable.GetString2(-1716603438));
@@ -136,7 +136,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         // method returns early.
         comboFiller.FillLabelCombo(codeEdit);
         
-        dataCall=new PostgresAccess(SharedState.ConnectionString);
+        dataCall=new PostgresAccess(SharedState.CurrentSession);
         
         // The statement is built from two string parts joined together before it is passed on.
         sql=StringTable.GetString2(-1716603518);
@@ -249,7 +249,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             deleteflg=StringTable.GetString2(-1716734726);
         }
         
-        dataCall=new PostgresAccess(SharedState.ConnectionString);
+        dataCall=new PostgresAccess(SharedState.CurrentSession);
         dataCall.Prepare(StringTable.GetString2(-1716603639));
 		dataCall.AddParameter(StringTable.GetString2(-1716603502),currentUserId);
         dataCall.AddParameter(StringTable.GetString2(-1716724885),index);
@@ -374,7 +374,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
             deleteflg=StringTable.GetString2(-1716734726);
         }
         
-        dataCall=new PostgresAccess(SharedState.ConnectionString);
+        dataCall=new PostgresAccess(SharedState.CurrentSession);
         dataCall.Prepare(StringTable.GetString2(-1716588622));
 		dataCall.AddParameter(StringTable.GetString2(-1716603502),currentUserId);
         dt=null;
@@ -437,7 +437,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
         System.Data.DataTable dt;
         string sql=StringTable.GetString2(-1716726847);
         
-        dataCall=new PostgresAccess(SharedState.ConnectionString);
+        dataCall=new PostgresAccess(SharedState.CurrentSession);
         
         dataCall.Prepare(StringTable.GetString2(-1716602883));
         dt=null;
@@ -462,7 +462,7 @@ public sealed partial class EntryForm : DevExpress.XtraEditors.XtraForm
     {
         System.Data.DataTable dt;
         string sql=StringTable.GetString2(-1716708605);
-            dataCall=new PostgresAccess(SharedState.ConnectionString);
+            dataCall=new PostgresAccess(SharedState.CurrentSession);
             dataCall.Prepare(StringTable.GetString2(-1716602951));
         dt=null;
         if(dataCall.Fill(sql,ref dt,true)>0)

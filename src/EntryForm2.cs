@@ -118,15 +118,15 @@ public sealed class EntryForm2 : XtraForm
     {
         InitializeComponent();
         editMode = BeepPlayer.EditMode.New;
-        database = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         lookupBinder = new LookupBinder();
         lookupProvider = new LookupProvider();
         bootstrapper = new Bootstrapper();
         currentNumber = string.Empty;
         ApplyEditMode();
 
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
 
     /// <summary>
@@ -137,15 +137,15 @@ public sealed class EntryForm2 : XtraForm
     {
         InitializeComponent();
         editMode = BeepPlayer.EditMode.View;
-        database = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         lookupBinder = new LookupBinder();
         lookupProvider = new LookupProvider();
         bootstrapper = new Bootstrapper();
         currentNumber = entryNumber;
         ApplyEditMode();
 
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
 
     private void EntryForm2_Load(object sender, EventArgs e)
@@ -507,7 +507,7 @@ public sealed class EntryForm2 : XtraForm
             return;
         }
 
-        AccessChecker checker = new AccessChecker(SharedState.ConnectionString, true);
+        AccessChecker checker = new AccessChecker(SharedState.CurrentSession, true);
 
         if (!checker.IsAllowed())
         {

@@ -493,7 +493,7 @@ public sealed partial class EntryForm3 : XtraForm
 
         if (formMode == BeepPlayer.EditMode.Edit || formMode == BeepPlayer.EditMode.Update)
         {
-            SessionState session = new SessionState(SharedState.ConnectionString);
+            SessionState session = new SessionState(SharedState.CurrentSession);
             // A locked session stops the save before any statement is queued.
             if (session.CheckLock(this, defaultOwner, BeepPlayer.EditMode.Save, spnhap) == SessionState.SessionMode.Locked)
             {

@@ -289,7 +289,7 @@ public sealed partial class EntryForm3 : XtraForm
 	public decimal GetUnitValue(string itemCode, string unitName, decimal quantity)
 	{
 		new QueryBuilder2();
-		PostgresAccess access = new PostgresAccess(SharedState.ConnectionString);
+		PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
 		access.Prepare(StringTable.GetString2(-1717562546));
 		access.AddParameter(StringTable.GetString2(-1716724850), itemCode);
 		access.AddParameter(StringTable.GetString2(-1716584852), unitName);

@@ -131,7 +131,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
     public decimal LookupRate(string firstKey, string secondKey, decimal amount)
     {
         new QueryBuilder2();
-        PostgresAccess MyCon = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess MyCon = new PostgresAccess(SharedState.CurrentSession);
         MyCon.Prepare(StringTable.GetString2(-1717562546));
         MyCon.AddParameter(StringTable.GetString2(-1716724850), firstKey);
         MyCon.AddParameter(StringTable.GetString2(-1716584852), secondKey);

@@ -27,7 +27,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         }
         // Returns quietly with -1 when the document is not allowed in this context. No message is
         // shown here.
-        AccessChecker _checker = new AccessChecker(SharedState.ConnectionString, allowEdit);
+        AccessChecker _checker = new AccessChecker(SharedState.CurrentSession, allowEdit);
         if (!_checker.IsAllowedWithContext(documentCode, StringTable.GetString2(-1716773040), StringTable.GetString2(-1716755260), currencyCode))
         {
             return _ret;

@@ -56,9 +56,9 @@ public sealed class EntryGridDialog : XtraForm
     {
         InitializeComponent();
         this.activated = false;
-        this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 		this.bootstrapper = new Bootstrapper();
-        this.lookupService = new LookupService(SharedState.ConnectionString);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
     }
 
     /// <summary>

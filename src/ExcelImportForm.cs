@@ -97,10 +97,10 @@ public sealed partial class ExcelImportForm : XtraForm
 		this.InitializeComponent();
 		// Each helper is given the same shared connection string, so they all read and write one
 		// database.
-		this.database = new PostgresAccess(SharedState.ConnectionString);
+		this.database = new PostgresAccess(SharedState.CurrentSession);
 		this.configStore = new LookupBinder();
-		this.ledgerHelper = new LookupService(SharedState.ConnectionString);
-		this.ledgerPoster = new PriceCalculator2(SharedState.ConnectionString);
+		this.ledgerHelper = new LookupService(SharedState.CurrentSession);
+		this.ledgerPoster = new PriceCalculator2(SharedState.CurrentSession);
 		this.LoadSettings();
 		this.resetCallback = new ExcelImportForm.UiCallback(this.OnCompleted);
 		this.finishCallback = new ExcelImportForm.UiCallback(this.OnCancelled);

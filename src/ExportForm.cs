@@ -104,9 +104,9 @@ public sealed class ExportForm : XtraForm
 	public ExportForm(string itemFilter)
 	{
 		InitializeComponent();
-		postgres = new PostgresAccess(SharedState.ConnectionString);
-		priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
-		lookupService = new LookupService(SharedState.ConnectionString);
+		postgres = new PostgresAccess(SharedState.CurrentSession);
+		priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
+		lookupService = new LookupService(SharedState.CurrentSession);
 		// The settings connection is opened once for the form's lifetime because SaveSettings
 		// reuses it on every click.
 		settingsDb.OpenConnection();
@@ -127,7 +127,7 @@ public sealed class ExportForm : XtraForm
 	{
 		// A fresh access object is created so that parameters queued by an earlier call are not
 		// carried into this query.
-		postgres = new PostgresAccess(SharedState.ConnectionString);
+		postgres = new PostgresAccess(SharedState.CurrentSession);
 		postgres.Prepare(StringTable.GetString2(-1716705511));
 		postgres.AddParameter(StringTable.GetString2(-1716706921), itemFilter);
 		DataTable items = null;
@@ -387,7 +387,7 @@ public sealed class ExportForm : XtraForm
 		priceMode = radioPriceMode.EditValue.ToString();
 		// A new access object is created before each query, and again after each one, so that
 		// parameters from the previous item are not reused.
-		postgres = new PostgresAccess(SharedState.ConnectionString);
+		postgres = new PostgresAccess(SharedState.CurrentSession);
 
 		foreach (DataRow sourceRow in sourceTable.Rows)
 		{
@@ -420,7 +420,7 @@ public sealed class ExportForm : XtraForm
 			// The table reference receives the rows of the statement queued above for this item's
 			// code, barcode and unit.
 			postgres.Fill(tableName, ref priceTable, true);
-			postgres = new PostgresAccess(SharedState.ConnectionString);
+			postgres = new PostgresAccess(SharedState.CurrentSession);
 
 			if (priceMode == StringTable.GetString2(-1716726319))
 			{
@@ -473,7 +473,7 @@ public sealed class ExportForm : XtraForm
 					postgres.AddParameter(StringTable.GetString2(-1716724850), sourceItemCode);
 					DataTable unitTable = null;
 					postgres.Fill(tableName, ref unitTable, true);
-					postgres = new PostgresAccess(SharedState.ConnectionString);
+					postgres = new PostgresAccess(SharedState.CurrentSession);
 					itemCode = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729135)]);
 					itemName = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716729181)]);
 					group = BeepPlayer.ToText(priceRow[StringTable.GetString2(-1716764765)]);

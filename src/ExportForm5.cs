@@ -155,7 +155,7 @@ public sealed class ExportForm5 : DevExpress.XtraEditors.XtraForm
     public ExportForm5()
     {
         InitializeComponent();
-        m_e_Db = new PostgresAccess(SharedState.ConnectionString); // สร้างการติดต่อฐานข้อมูล
+        m_e_Db = new PostgresAccess(SharedState.CurrentSession); // สร้างการติดต่อฐานข้อมูล
         // Bound to up_at_Progress, which restores the controls and stops the progress bar when a
         // run ends.
         m_StartUpdate = new CompletionHandler(up_at_Progress);

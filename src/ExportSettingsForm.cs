@@ -14,8 +14,8 @@ public sealed partial class ExportSettingsForm : DevExpress.XtraEditors.XtraForm
     public ExportSettingsForm()
     {
         InitializeComponent();
-        pgAccess = new PostgresAccess(SharedState.ConnectionString);
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        pgAccess = new PostgresAccess(SharedState.CurrentSession);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         // The SQLite connection is opened once here and stays open for the life of the form; every
         // save below writes through it.
         sqliteDb.OpenConnection();

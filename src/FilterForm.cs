@@ -11,7 +11,7 @@ using Newtonsoft.Json;
 public sealed partial class FilterForm : DevExpress.XtraEditors.XtraForm
 {
     /// <summary>
-    /// Created in the constructor from SharedState.ConnectionString. LoadLookUpData runs its calls
+    /// Created in the constructor from SharedState.CurrentSession. LoadLookUpData runs its calls
     /// through this object.
     /// </summary>
     private PostgresAccess database;
@@ -44,10 +44,10 @@ public sealed partial class FilterForm : DevExpress.XtraEditors.XtraForm
     public FilterForm()
     {
         InitializeComponent();
-        database = new PostgresAccess( SharedState.ConnectionString );
+        database = new PostgresAccess( SharedState.CurrentSession );
         editorValidator = new LookupBinder();
-        comboBoxLoader = new LookupService( SharedState.ConnectionString );
-        serverConnector = new PriceCalculator2( SharedState.ConnectionString );
+        comboBoxLoader = new LookupService( SharedState.CurrentSession );
+        serverConnector = new PriceCalculator2( SharedState.CurrentSession );
         InitializeFilters();
     }
     private System.ComponentModel.IContainer components = null;

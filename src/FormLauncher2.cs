@@ -14,7 +14,7 @@ sealed class FormLauncher2
     public static void OpenForm(string kueri, string menuName)
     {
         Bootstrapper bootstrapper = new Bootstrapper();
-        LookupService lookup = new LookupService(SharedState.ConnectionString);
+        LookupService lookup = new LookupService(SharedState.CurrentSession);
         
         // The menu name is mapped to a form kind first, and the chain below compares against that
         // kind; only the last four information-message branches compare the raw menuName instead,

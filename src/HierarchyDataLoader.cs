@@ -15,7 +15,7 @@ internal sealed class HierarchyDataLoader
     private System.Data.DataSet dataSet = new System.Data.DataSet(StringTable.GetString2(-1716772986));
     public HierarchyDataLoader(string key)
     {
-        this.database = new PostgresAccess(SharedState.ConnectionString);
+        this.database = new PostgresAccess(SharedState.CurrentSession);
         this.key = key;
     }
     /// <summary>

@@ -94,10 +94,10 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
 	public ImportForm(string importType)
 	{
 		this.InitializeComponent();
-		this.db = new PostgresAccess(SharedState.ConnectionString);
+		this.db = new PostgresAccess(SharedState.CurrentSession);
 		this.lookupBinder = new LookupBinder();
-		this.lookupService = new LookupService(SharedState.ConnectionString);
-		this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		this.lookupService = new LookupService(SharedState.CurrentSession);
+		this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 		this.transactionRepository = new TransactionRepository();
 		this.importType = importType;
 		this.InitializeMode();

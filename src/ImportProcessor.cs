@@ -32,7 +32,7 @@ internal sealed partial class ImportProcessor
 	{
 		ErrorHolder holder = new ErrorHolder();
 		holder.Owner = this;
-		PostgresAccess database = new PostgresAccess(SharedState.ConnectionString);
+		PostgresAccess database = new PostgresAccess(SharedState.CurrentSession);
 		database.Prepare(StringTable.GetString2(-1717087194));
 		database.AddParameter(StringTable.GetString2(-1717024364), code);
 		DataTable table = null;

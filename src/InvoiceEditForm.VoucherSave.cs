@@ -25,7 +25,7 @@ public sealed partial class InvoiceEditForm : DevExpress.XtraEditors.XtraForm
 
         // This check runs in every mode, including loading. It uses the connection string directly
         // rather than the batched query.
-        AccessChecker checker = new AccessChecker(SharedState.ConnectionString, showMessages);
+        AccessChecker checker = new AccessChecker(SharedState.CurrentSession, showMessages);
         if (checker.IsAllowedWithContext(lookupKey, StringTable.GetString2(-1716773040), StringTable.GetString2(-1716755260), companyCode) == false)
         {
             return result;

@@ -100,10 +100,10 @@ public sealed class InvoiceEntryForm : XtraForm
 	public InvoiceEntryForm()
 	{
 		InitializeComponent();
-		_db = new PostgresAccess(SharedState.ConnectionString);
-		_priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
-		_lookupService = new LookupService(SharedState.ConnectionString);
-		_recordLookup = new RecordLookup(SharedState.ConnectionString);
+		_db = new PostgresAccess(SharedState.CurrentSession);
+		_priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
+		_lookupService = new LookupService(SharedState.CurrentSession);
+		_recordLookup = new RecordLookup(SharedState.CurrentSession);
 		_lookupBinder = new LookupBinder();
 		_bootstrapper = new Bootstrapper();
 		_profileStore = new ProfileStore(_moduleCode);
@@ -356,7 +356,7 @@ public sealed class InvoiceEntryForm : XtraForm
 	private void Save()
 	{
 		
-		AccessChecker checker = new AccessChecker(SharedState.ConnectionString, true);
+		AccessChecker checker = new AccessChecker(SharedState.CurrentSession, true);
 		if (!checker.IsAllowedForPair(StringTable.GetString2(-1716988042), StringTable.GetString2(-1716777419)))
 		{
 			return;

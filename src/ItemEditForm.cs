@@ -76,15 +76,15 @@ public sealed class ItemEditForm : XtraForm
 	public ItemEditForm()
 	{
 		InitializeComponent();
-		dataAccess = new PostgresAccess(SharedState.ConnectionString);
+		dataAccess = new PostgresAccess(SharedState.CurrentSession);
 		lookupBinder = new LookupBinder();
-		lookupService = new LookupService(SharedState.ConnectionString);
+		lookupService = new LookupService(SharedState.CurrentSession);
 		// Lookups are bound in the constructor so their lists exist before ClearFields and
 		// LoadRecord set values.
 		BindLookups();
 		editMode = BeepPlayer.EditMode.Add;
 		originalCode = string.Empty;
-		priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 	}
 
 	/// <summary>
@@ -93,13 +93,13 @@ public sealed class ItemEditForm : XtraForm
 	public ItemEditForm(string code)
 	{
 		InitializeComponent();
-		dataAccess = new PostgresAccess(SharedState.ConnectionString);
+		dataAccess = new PostgresAccess(SharedState.CurrentSession);
 		lookupBinder = new LookupBinder();
-		lookupService = new LookupService(SharedState.ConnectionString);
+		lookupService = new LookupService(SharedState.CurrentSession);
 		BindLookups();
 		editMode = BeepPlayer.EditMode.Edit;
 		originalCode = code;
-		priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 	}
 
 	/// <summary>
@@ -157,7 +157,7 @@ public sealed class ItemEditForm : XtraForm
 	private void LoadRecord()
 	{
 		DataTable result = new DataTable(StringTable.GetString2(-1716771368));
-		dataAccess = new PostgresAccess(SharedState.ConnectionString);
+		dataAccess = new PostgresAccess(SharedState.CurrentSession);
 		dataAccess.Prepare(StringTable.GetString2(-1716540386));
 		dataAccess.AddParameter(StringTable.GetString2(-1716577495), originalCode);
 		result = null;

@@ -123,9 +123,9 @@ public sealed class ItemEditForm2 : DevExpress.XtraEditors.XtraForm
     public ItemEditForm2(string code)
     {
         this.InitializeComponent();
-        this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
-        this.lookupService = new LookupService(SharedState.ConnectionString);
-        this.postgresAccess = new PostgresAccess(SharedState.ConnectionString);
+        this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
+        this.postgresAccess = new PostgresAccess(SharedState.CurrentSession);
         this.codeLabel.Text = code;
         this.codeNameLabel.Text = this.lookupService.GetNameByCode(code);
         this.descriptionEdit.Text = code + StringTable.GetString2(-1716777226) + this.codeNameLabel.Text;

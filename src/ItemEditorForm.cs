@@ -55,9 +55,9 @@ public sealed class ItemEditorForm : XtraForm {
     /// </summary>
     public ItemEditorForm(string LoaiThanhToan, string MaTro, string MaNVPT, string MaChinhNhanhCungCap, decimal SoLuong, string MaNhom, string Uid, DataTable SaleDiscountItems, DataTable SaleDiscountItemGetted) {
         InitializeComponent();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
-        postgresAccess = new PostgresAccess(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
         this.maNhom = MaNhom;
         ((Control)this.paymentTypeLabel).Text = LoaiThanhToan;
         ((Control)this.descriptionLabel).Text = lookupService.ReadStringByKey(LoaiThanhToan);
@@ -79,9 +79,9 @@ public sealed class ItemEditorForm : XtraForm {
     }
     public ItemEditorForm(string LoaiThanhToan, string MaTro, string MaNVPT, string MaChinh, string MaChinhNhanhCungCap, decimal SoLuong, string MaNhom, string Uid, DataTable SaleDiscountItems, DataTable SaleDiscountItemGetted) {
         InitializeComponent();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
-        postgresAccess = new PostgresAccess(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
         this.maNhom = MaNhom;
         ((Control)this.paymentTypeLabel).Text = LoaiThanhToan;
         ((Control)this.descriptionLabel).Text = lookupService.ReadStringByKey(LoaiThanhToan);
@@ -102,9 +102,9 @@ public sealed class ItemEditorForm : XtraForm {
     }
     public ItemEditorForm(string LoaiThanhToan, string MaTro, string MaNVPT, string MaChinh, string MaChinhNhanhCungCap, string MaPhu, decimal SoLuong, string MaNhom, string Uid, DataTable SaleDiscountItems, DataTable SaleDiscountItemGetted) {
         InitializeComponent();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
-        postgresAccess = new PostgresAccess(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
         this.maNhom = MaNhom;
         ((Control)this.paymentTypeLabel).Text = LoaiThanhToan;
         ((Control)this.descriptionLabel).Text = lookupService.ReadStringByKey(LoaiThanhToan);

@@ -90,7 +90,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadRecord(string code)
     {
-        pricingService = new PostgresAccess(SharedState.ConnectionString);
+        pricingService = new PostgresAccess(SharedState.CurrentSession);
 
 
         // The table name comes from configKey and is joined into the query text. Only the record
@@ -236,7 +236,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             addStr = updateStr;
         }
 
-        pricingService = new PostgresAccess(SharedState.ConnectionString);
+        pricingService = new PostgresAccess(SharedState.CurrentSession);
         pricingService.Prepare(StringTable.GetString2(-1716603438));
         pricingService.AddParameter(StringTable.GetString2(-1716603502), currentCode);
         groupInfo = null;
@@ -315,7 +315,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
 
 
-        pricingService = new PostgresAccess(SharedState.ConnectionString);
+        pricingService = new PostgresAccess(SharedState.CurrentSession);
         stt = StringTable.GetString2(-1716603518);
 
 
@@ -513,7 +513,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         {
             str = StringTable.GetString2(-1716734726);
         }
-        pricingService = new PostgresAccess(SharedState.ConnectionString);
+        pricingService = new PostgresAccess(SharedState.CurrentSession);
         pricingService.Prepare(StringTable.GetString2(-1716603639));
         pricingService.AddParameter(StringTable.GetString2(-1716603502), currentCode);
         pricingService.AddParameter(StringTable.GetString2(-1716724885), kind);
@@ -668,7 +668,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         {
             str = StringTable.GetString2(-1716734726);
         }
-        pricingService = new PostgresAccess(SharedState.ConnectionString);
+        pricingService = new PostgresAccess(SharedState.CurrentSession);
         pricingService.Prepare(StringTable.GetString2(-1716603837));
         pricingService.AddParameter(StringTable.GetString2(-1716603502), currentCode);
         dtSql = null;
@@ -764,7 +764,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
     {
         DataTable dtSql;
         string str = StringTable.GetString2(-1716726847);
-        pricingService = new PostgresAccess(SharedState.ConnectionString);
+        pricingService = new PostgresAccess(SharedState.CurrentSession);
         pricingService.Prepare(StringTable.GetString2(-1716602883));
         dtSql = null;
         if (pricingService.Fill(str, ref dtSql, true) > 0)
@@ -794,7 +794,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
     {
         DataTable dtSql;
         string str = StringTable.GetString2(-1716708605);
-        pricingService = new PostgresAccess(SharedState.ConnectionString);
+        pricingService = new PostgresAccess(SharedState.CurrentSession);
         pricingService.Prepare(StringTable.GetString2(-1716602951));
         dtSql = null;
         if (pricingService.Fill(str, ref dtSql, true) > 0)

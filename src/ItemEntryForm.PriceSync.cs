@@ -239,7 +239,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
             // This creates a new connection object and replaces the one stored in pricingService,
             // so later calls on that field use this connection.
-            this.pricingService = new PostgresAccess(SharedState.ConnectionString);
+            this.pricingService = new PostgresAccess(SharedState.CurrentSession);
             this.pricingService.Prepare(queryName);
             // The lookup uses currentCode, the code before the edit, because the stored rows still
             // carry the old code in their keys.

@@ -15,7 +15,7 @@ using DevExpress.XtraTab;
 public sealed partial class ItemEntryForm : XtraForm
 {
     /// <summary>
-    /// Service and lookup objects created by each constructor from SharedState.ConnectionString;
+    /// Service and lookup objects created by each constructor from SharedState.CurrentSession;
     /// the form holds one instance of each for its lifetime.
     /// </summary>
     private PostgresAccess pricingService;
@@ -322,11 +322,11 @@ public sealed partial class ItemEntryForm : XtraForm
     public ItemEntryForm()
     {
         InitializeComponent();
-        pricingService = new PostgresAccess(SharedState.ConnectionString);
-        comboFiller = new LookupService(SharedState.ConnectionString);
+        pricingService = new PostgresAccess(SharedState.CurrentSession);
+        comboFiller = new LookupService(SharedState.CurrentSession);
         formatter = new LookupBinder();
-        dataLoader = new PriceCalculator2(SharedState.ConnectionString);
-        itemLookup = new RecordLookup(SharedState.ConnectionString);
+        dataLoader = new PriceCalculator2(SharedState.CurrentSession);
+        itemLookup = new RecordLookup(SharedState.CurrentSession);
         currentCode = string.Empty;
         editMode = BeepPlayer.EditMode.Add;
         accessControl = new Bootstrapper();
@@ -340,11 +340,11 @@ public sealed partial class ItemEntryForm : XtraForm
     public ItemEntryForm(string code)
     {
         InitializeComponent();
-        pricingService = new PostgresAccess(SharedState.ConnectionString);
-        comboFiller = new LookupService(SharedState.ConnectionString);
+        pricingService = new PostgresAccess(SharedState.CurrentSession);
+        comboFiller = new LookupService(SharedState.CurrentSession);
         formatter = new LookupBinder();
-        dataLoader = new PriceCalculator2(SharedState.ConnectionString);
-        itemLookup = new RecordLookup(SharedState.ConnectionString);
+        dataLoader = new PriceCalculator2(SharedState.CurrentSession);
+        itemLookup = new RecordLookup(SharedState.CurrentSession);
         currentCode = code;
         editMode = BeepPlayer.EditMode.Edit;
         accessControl = new Bootstrapper();
@@ -359,11 +359,11 @@ public sealed partial class ItemEntryForm : XtraForm
     public ItemEntryForm(string code, bool copyAsNew)
     {
         InitializeComponent();
-        pricingService = new PostgresAccess(SharedState.ConnectionString);
-        comboFiller = new LookupService(SharedState.ConnectionString);
+        pricingService = new PostgresAccess(SharedState.CurrentSession);
+        comboFiller = new LookupService(SharedState.CurrentSession);
         formatter = new LookupBinder();
-        dataLoader = new PriceCalculator2(SharedState.ConnectionString);
-        itemLookup = new RecordLookup(SharedState.ConnectionString);
+        dataLoader = new PriceCalculator2(SharedState.CurrentSession);
+        itemLookup = new RecordLookup(SharedState.CurrentSession);
         currentCode = code;
         editMode = BeepPlayer.EditMode.Edit;
         accessControl = new Bootstrapper();

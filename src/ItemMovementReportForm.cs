@@ -50,9 +50,9 @@ public sealed class ItemMovementReportForm : DevExpress.XtraEditors.XtraForm {
     private DevExpress.XtraEditors.LabelControl labelAccountFrom;
     public ItemMovementReportForm(string reportType) {
         InitializeComponent();
-        database = new PostgresAccess(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
         secondBootstrapper = new Bootstrapper();
-        lookupService = new LookupService(SharedState.ConnectionString);
+        lookupService = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
         reportActions = new ReportActions();
         selectedReportType = reportType;

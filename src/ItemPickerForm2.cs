@@ -42,9 +42,9 @@ public sealed partial class ItemPickerForm2 : DevExpress.XtraEditors.XtraForm
                DataTable rtblZF, DataTable rtblZFGewaehlt)
     {
         InitializeComponent();
-        PriceCalc = new PriceCalculator2(SharedState.ConnectionString);
-        Lookup = new LookupService(SharedState.ConnectionString);
-        Postgres = new PostgresAccess(SharedState.ConnectionString);
+        PriceCalc = new PriceCalculator2(SharedState.CurrentSession);
+        Lookup = new LookupService(SharedState.CurrentSession);
+        Postgres = new PostgresAccess(SharedState.CurrentSession);
         sPrimKeyA = isPrimKeyA;
 
         this.lblArtNr.Text = isArtNr;
@@ -70,9 +70,9 @@ public sealed partial class ItemPickerForm2 : DevExpress.XtraEditors.XtraForm
 	           string isBelegArtTag, decimal idecMenge, string isPrimKeyA, string isBelTyp, 
 	           DataTable rtblZF, DataTable rtblZFGewaehlt, string PrimKeyAufEnt) {
 		InitializeComponent();
-		PriceCalc = new PriceCalculator2(SharedState.ConnectionString);
-		Lookup = new LookupService(SharedState.ConnectionString);
-		Postgres = new PostgresAccess(SharedState.ConnectionString);
+		PriceCalc = new PriceCalculator2(SharedState.CurrentSession);
+		Lookup = new LookupService(SharedState.CurrentSession);
+		Postgres = new PostgresAccess(SharedState.CurrentSession);
 		sPrimKeyA = isPrimKeyA;
 		
 		this.lblArtNr.Text = isArtNr;

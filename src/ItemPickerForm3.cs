@@ -55,7 +55,7 @@ public sealed class ItemPickerForm3 : XtraForm
         codeTable.Columns.Add(codeColumn);
         // CalculateRateForDate compares the trimmed, upper-cased schedule code; each code is listed once.
         System.Collections.Generic.HashSet<string> listed = new System.Collections.Generic.HashSet<string>();
-        PostgresAccess database = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess database = new PostgresAccess(SharedState.CurrentSession);
         database.Prepare("select * from " + Column(-1716708664));
         DataTable table = null;
         if (database.Fill(Column(-1716708664), ref table, true) == 0 && table != null)

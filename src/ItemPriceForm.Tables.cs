@@ -120,7 +120,7 @@ public sealed partial class ItemPriceForm : XtraForm
         {
             ba = StringTable.GetString2(-1716734726);
         }
-        dataAccess = new PostgresAccess(SharedState.ConnectionString);
+        dataAccess = new PostgresAccess(SharedState.CurrentSession);
         dataAccess.Prepare(StringTable.GetString2(-1716603438));
         dataAccess.AddParameter(StringTable.GetString2(-1716603502), currentKey);
         System.Data.DataTable dt = null;
@@ -171,7 +171,7 @@ public sealed partial class ItemPriceForm : XtraForm
         {
             ba = StringTable.GetString2(-1716734726);
         }
-        dataAccess = new PostgresAccess(SharedState.ConnectionString);
+        dataAccess = new PostgresAccess(SharedState.CurrentSession);
         dataAccess.Prepare(StringTable.GetString2(-1716603639));
         dataAccess.AddParameter(StringTable.GetString2(-1716603502), currentKey);
         dataAccess.AddParameter(StringTable.GetString2(-1716724885), lca);
@@ -304,7 +304,7 @@ public sealed partial class ItemPriceForm : XtraForm
 
 
         int lb = 0;
-        dataAccess = new PostgresAccess(SharedState.ConnectionString);
+        dataAccess = new PostgresAccess(SharedState.CurrentSession);
         dataAccess.Prepare(lca);
         dataAccess.AddParameter(StringTable.GetString2(-1716603502), currentKey);
         System.Data.DataTable dt = null;
@@ -417,7 +417,7 @@ public sealed partial class ItemPriceForm : XtraForm
     {
         System.Data.DataTable dt;
         string mcommand = StringTable.GetString2(-1716726847);
-        dataAccess = new PostgresAccess(SharedState.ConnectionString);
+        dataAccess = new PostgresAccess(SharedState.CurrentSession);
         dataAccess.Prepare(StringTable.GetString2(-1716602883));
         dt = null;
         if (dataAccess.Fill(mcommand, ref dt, true) > 0) { return; }
@@ -434,7 +434,7 @@ public sealed partial class ItemPriceForm : XtraForm
     {
         System.Data.DataTable dt;
         string mcommand = StringTable.GetString2(-1716708605);
-        dataAccess = new PostgresAccess(SharedState.ConnectionString);
+        dataAccess = new PostgresAccess(SharedState.CurrentSession);
         dataAccess.Prepare(StringTable.GetString2(-1716602951));
         dt = null;
         // The items are cleared only after the query succeeds, so a failed query leaves the old

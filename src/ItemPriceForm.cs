@@ -261,11 +261,11 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
     {
         this.InitializeComponent();
 
-        this.dataAccess = new PostgresAccess(SharedState.ConnectionString);
-        this.comboBoxLoader = new LookupService(SharedState.ConnectionString);
+        this.dataAccess = new PostgresAccess(SharedState.CurrentSession);
+        this.comboBoxLoader = new LookupService(SharedState.CurrentSession);
         this.binder = new LookupBinder();
-        this.codeProvider = new PriceCalculator2(SharedState.ConnectionString);
-        this.productLookup = new RecordLookup(SharedState.ConnectionString);
+        this.codeProvider = new PriceCalculator2(SharedState.CurrentSession);
+        this.productLookup = new RecordLookup(SharedState.CurrentSession);
         this.currentKey = string.Empty;
 
         this.formMode = BeepPlayer.EditMode.Add;
@@ -281,11 +281,11 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
     public ItemPriceForm(string recordId) : base()
     {
         this.InitializeComponent();
-        this.dataAccess = new PostgresAccess(SharedState.ConnectionString);
-        this.comboBoxLoader = new LookupService(SharedState.ConnectionString);
+        this.dataAccess = new PostgresAccess(SharedState.CurrentSession);
+        this.comboBoxLoader = new LookupService(SharedState.CurrentSession);
         this.binder = new LookupBinder();
-        this.codeProvider = new PriceCalculator2(SharedState.ConnectionString);
-        this.productLookup = new RecordLookup(SharedState.ConnectionString);
+        this.codeProvider = new PriceCalculator2(SharedState.CurrentSession);
+        this.productLookup = new RecordLookup(SharedState.CurrentSession);
         this.currentKey = recordId;
         this.formMode = BeepPlayer.EditMode.Open;
         this.recordContext = new Bootstrapper();
@@ -300,11 +300,11 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
     public ItemPriceForm(string recordId, bool copyAsNew) : base()
     {
         this.InitializeComponent();
-        this.dataAccess = new PostgresAccess(SharedState.ConnectionString);
-        this.comboBoxLoader = new LookupService(SharedState.ConnectionString);
+        this.dataAccess = new PostgresAccess(SharedState.CurrentSession);
+        this.comboBoxLoader = new LookupService(SharedState.CurrentSession);
         this.binder = new LookupBinder();
-        this.codeProvider = new PriceCalculator2(SharedState.ConnectionString);
-        this.productLookup = new RecordLookup(SharedState.ConnectionString);
+        this.codeProvider = new PriceCalculator2(SharedState.CurrentSession);
+        this.productLookup = new RecordLookup(SharedState.CurrentSession);
         this.currentKey = recordId;
         this.formMode = BeepPlayer.EditMode.Open;
         this.recordContext = new Bootstrapper();
@@ -543,7 +543,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 
         // A fresh data-access object is built for each load, so no command text or parameters
         // carry over from an earlier query.
-        this.dataAccess = new PostgresAccess(SharedState.ConnectionString);
+        this.dataAccess = new PostgresAccess(SharedState.CurrentSession);
         this.dataAccess.Prepare(query);
         // Binds the order code to the (?) placeholder instead of putting it into the SQL text.
         this.dataAccess.AddParameter(StringTable.GetString2(-1716777611), recordId);

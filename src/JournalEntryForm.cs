@@ -76,16 +76,16 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
     public JournalEntryForm(string voucherType)
     {
         this.InitializeComponent();
-        this.db = new PostgresAccess(SharedState.ConnectionString);
+        this.db = new PostgresAccess(SharedState.CurrentSession);
         this.JPZB = voucherType;
-        this.ConnDBF = new LookupService(SharedState.ConnectionString);
+        this.ConnDBF = new LookupService(SharedState.CurrentSession);
         this.ZDBMH = new LookupBinder();
         // The form starts in browse mode. Only MarkModified moves it to the edited state, and that
         // state is what triggers the permission check on save and the prompts on refresh and
         // close.
         this.XZBZ = BeepPlayer.EditMode.浏览;
         this.bootstrapper = new Bootstrapper();
-        this.KMMC = new PriceCalculator2(SharedState.ConnectionString);
+        this.KMMC = new PriceCalculator2(SharedState.CurrentSession);
         this.thePublicDB = new TransactionRepository();
     }
 
@@ -383,7 +383,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
                                 string code = BeepPlayer.ToText(dataRow3["KMBM"]);
                                 if (BeepPlayer.ToBool(dataRow3["YESL"]))
                                 {
-                                    new SessionState(SharedState.ConnectionString).UpdateLock(this.JFPZ, BeepPlayer.EditMode.若为空, code, code);
+                                    new SessionState(SharedState.CurrentSession).UpdateLock(this.JFPZ, BeepPlayer.EditMode.若为空, code, code);
                                 }
                             }
                         }
@@ -396,7 +396,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
                                 string code = BeepPlayer.ToText(dataRow4["KMBM"]);
                                 if (BeepPlayer.ToBool(dataRow4["YESL"]))
                                 {
-                                    new SessionState(SharedState.ConnectionString).UpdateLock(this.JFPZ, BeepPlayer.EditMode.若为空, code, code);
+                                    new SessionState(SharedState.CurrentSession).UpdateLock(this.JFPZ, BeepPlayer.EditMode.若为空, code, code);
                                 }
                             }
                         }

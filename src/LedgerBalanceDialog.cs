@@ -51,7 +51,7 @@ public sealed class LedgerBalanceDialog : XtraForm
     public LedgerBalanceDialog(string in_kd, string nm_cust, string kd_cust, string bayar_via)
     {
         InitializeComponent();
-        clsConnection = new PostgresAccess(SharedState.ConnectionString);
+        clsConnection = new PostgresAccess(SharedState.CurrentSession);
         clsMasterData = new LookupBinder();
         res = 0;
         this.in_kd = in_kd;
@@ -125,7 +125,7 @@ public sealed class LedgerBalanceDialog : XtraForm
         cbl = 0;
         cpb = 0;
         awal = 0;
-        LookupService clsMasuk = new LookupService(SharedState.ConnectionString);
+        LookupService clsMasuk = new LookupService(SharedState.CurrentSession);
         txtket.Text = clsMasuk.GetNameByCode(bayar_via);
 
 

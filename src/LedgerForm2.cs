@@ -151,13 +151,13 @@ public sealed class LedgerForm2 : DevExpress.XtraEditors.XtraForm
 
         // All data helpers share the one connection string and are created before the Load event
         // runs LoadPrepare.
-        me = new PostgresAccess(SharedState.ConnectionString);
-        mqh = new PriceCalculator2(SharedState.ConnectionString);
-        mej = new LookupService(SharedState.ConnectionString);
+        me = new PostgresAccess(SharedState.CurrentSession);
+        mqh = new PriceCalculator2(SharedState.CurrentSession);
+        mej = new LookupService(SharedState.CurrentSession);
         mad = new LookupBinder();
         mek = new Bootstrapper();
         makl = new ProfileStore(msLedgerCode);
-        mbo = new RecordLookup(SharedState.ConnectionString);
+        mbo = new RecordLookup(SharedState.CurrentSession);
         // The form starts as Saved so that ShowButtons leaves print and code editing disabled
         // until Load switches to New.
         PageState = BeepPlayer.EditMode.Saved;

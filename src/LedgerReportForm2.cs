@@ -17,9 +17,9 @@ public sealed partial class LedgerReportForm2 : DevExpress.XtraEditors.XtraForm
 	{
 		InitializeComponent();
 
-		XDAH = new PostgresAccess(SharedState.ConnectionString);
-		priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
-		lookupService = new LookupService(SharedState.ConnectionString);
+		XDAH = new PostgresAccess(SharedState.CurrentSession);
+		priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
+		lookupService = new LookupService(SharedState.CurrentSession);
 		bootstrapper = new Bootstrapper();
 	}
 

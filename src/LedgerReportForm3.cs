@@ -20,9 +20,9 @@ public sealed class LedgerReportForm3 : DevExpress.XtraEditors.XtraForm
 	public LedgerReportForm3()
 	{
         InitializeComponent();
-        db = new PostgresAccess(SharedState.ConnectionString);
+        db = new PostgresAccess(SharedState.CurrentSession);
         commissionCalculator = new CommissionCalculator();
-        lookupService = new LookupService(SharedState.ConnectionString);
+        lookupService = new LookupService(SharedState.CurrentSession);
         reportActions = new ReportActions();
 	}
 	PostgresAccess db=null;

@@ -22,7 +22,7 @@ internal sealed partial class LookupBinder
     /// </summary>
     public LookupBinder()
     {
-        this.dataAccess = new PostgresAccess(SharedState.ConnectionString);
+        this.dataAccess = new PostgresAccess(SharedState.CurrentSession);
     }
 
     /// <summary>

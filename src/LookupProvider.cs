@@ -18,7 +18,7 @@ internal sealed  class LookupProvider
 
     public LookupProvider()
     {
-        HelperSQL = new PostgresAccess(SharedState.ConnectionString);
+        HelperSQL = new PostgresAccess(SharedState.CurrentSession);
     }
 
     public LookupProvider(DbConnectionHelper sqlConn)

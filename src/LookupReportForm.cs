@@ -27,8 +27,8 @@ public sealed class LookupReportForm : XtraForm
     public LookupReportForm()
     {
         InitializeComponent();
-        conn = new PostgresAccess(SharedState.ConnectionString);
-        m_json = new LookupService(SharedState.ConnectionString);
+        conn = new PostgresAccess(SharedState.CurrentSession);
+        m_json = new LookupService(SharedState.CurrentSession);
         l_lookupBinder = new LookupBinder();
         m_path = Application.StartupPath + @"\Print\";
     }

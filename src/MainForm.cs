@@ -51,8 +51,8 @@ public sealed class MainForm : XtraForm
 	public MainForm()
 	{
 		this.InitializeComponent();
-		this.database = new PostgresAccess(SharedState.ConnectionString);
-		this.lookupService = new LookupService(SharedState.ConnectionString);
+		this.database = new PostgresAccess(SharedState.CurrentSession);
+		this.lookupService = new LookupService(SharedState.CurrentSession);
 		this.progressBar.EditValue = 0;
 	}
 

@@ -74,10 +74,10 @@ public sealed class MainForm2 : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
 
-        postgres = new PostgresAccess(SharedState.ConnectionString);
-        recordLookup = new RecordLookup(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        postgres = new PostgresAccess(SharedState.CurrentSession);
+        recordLookup = new RecordLookup(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
     /// <summary>
     /// Runs on Load, once the designer controls exist. namefolder must be set before
@@ -971,7 +971,7 @@ public sealed class MainForm2 : DevExpress.XtraEditors.XtraForm
 
         // A fresh access object is made for each call, so the command and parameters start from
         // scratch every time.
-        postgres = new PostgresAccess(SharedState.ConnectionString);
+        postgres = new PostgresAccess(SharedState.CurrentSession);
 
         if (filterKind == StringTable.GetString2(-1716726319))
         {

@@ -37,11 +37,11 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
     public MonthEndCloseForm()
     {
         InitializeComponent();
-        dataAccess = new PostgresAccess(SharedState.ConnectionString);
+        dataAccess = new PostgresAccess(SharedState.CurrentSession);
         lookupBinder = new LookupBinder();
-        lookupService = new LookupService(SharedState.ConnectionString);
-        amountCache = new AmountCache(SharedState.ConnectionString);
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        lookupService = new LookupService(SharedState.CurrentSession);
+        amountCache = new AmountCache(SharedState.CurrentSession);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
 
     /// <summary>

@@ -92,11 +92,11 @@ public sealed class MonthlyPostingForm : XtraForm {
 
     public MonthlyPostingForm() {
         InitializeComponent();
-        _dbAc = new PostgresAccess(SharedState.ConnectionString);
+        _dbAc = new PostgresAccess(SharedState.CurrentSession);
         _lookup = new LookupBinder();
-        _function = new LookupService(SharedState.ConnectionString);
-        _amountCache = new AmountCache(SharedState.ConnectionString);
-        _priceCalc = new PriceCalculator2(SharedState.ConnectionString);
+        _function = new LookupService(SharedState.CurrentSession);
+        _amountCache = new AmountCache(SharedState.CurrentSession);
+        _priceCalc = new PriceCalculator2(SharedState.CurrentSession);
     }
 
     /// <summary>

@@ -43,7 +43,7 @@ public sealed class MonthlyReportForm2 : DevExpress.XtraEditors.XtraForm
         // Required for Windows Form Designer support
         //
         InitializeComponent();
-        _db = new PostgresAccess(SharedState.ConnectionString);
+        _db = new PostgresAccess(SharedState.CurrentSession);
         _lookupBinder = new LookupBinder();
         _bootstrapper = new Bootstrapper();
         _reportDir = Application.StartupPath + StringTable.GetString2(-1716772981);

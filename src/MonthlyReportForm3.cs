@@ -33,8 +33,8 @@ public sealed class MonthlyReportForm3 : XtraForm
     public MonthlyReportForm3()
     {
         InitializeComponent();
-        postgresAccess = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         exportPath = Application.StartupPath + "\\Export";
     }
 

@@ -42,8 +42,8 @@ public sealed class MonthlyReportForm4 : XtraForm
     {
         InitializeComponent();
         //
-        db = new PostgresAccess(SharedState.ConnectionString);
-        lookup = new LookupService(SharedState.ConnectionString);
+        db = new PostgresAccess(SharedState.CurrentSession);
+        lookup = new LookupService(SharedState.CurrentSession);
         //
         reportFolder = Application.StartupPath+ "\\template_report";
     }

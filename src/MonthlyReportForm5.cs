@@ -25,10 +25,10 @@ public sealed partial class MonthlyReportForm5 : DevExpress.XtraEditors.XtraForm
   {
     InitializeComponent();
 
-    this.sqlCommand = new PostgresAccess(SharedState.ConnectionString);
-    this.lookupService = new LookupService(SharedState.ConnectionString);
+    this.sqlCommand = new PostgresAccess(SharedState.CurrentSession);
+    this.lookupService = new LookupService(SharedState.CurrentSession);
     this.bootstrapper = new Bootstrapper();
-    this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+    this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     this.reportActions = new ReportActions();
     this.Text = StringTable.GetString2(-1717234193);
     this.sBandingan = StringTable.GetString2(-1717234239);

@@ -56,13 +56,13 @@ public sealed class MonthlyReportForm6 : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
 
-        sda = new PostgresAccess(SharedState.ConnectionString);
+        sda = new PostgresAccess(SharedState.CurrentSession);
 
-        cu = new LookupService(SharedState.ConnectionString);
+        cu = new LookupService(SharedState.CurrentSession);
 
         cf = new Bootstrapper();
 
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 
         reportActions = new ReportActions();
 

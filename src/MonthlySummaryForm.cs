@@ -25,8 +25,8 @@ public sealed partial class MonthlySummaryForm : DevExpress.XtraEditors.XtraForm
     public MonthlySummaryForm()
     {
         InitializeComponent();
-        st1 = new PostgresAccess(SharedState.ConnectionString);
-        bSQL = new LookupService(SharedState.ConnectionString);
+        st1 = new PostgresAccess(SharedState.CurrentSession);
+        bSQL = new LookupService(SharedState.CurrentSession);
         sRptPath = Application.StartupPath + @"\templatereport\";
     }
     #endregion

@@ -66,10 +66,10 @@ public sealed class MonthlyValuesForm : XtraForm
 		this._sqliteDatabase = new SqliteDatabase();
 		this._localConnectionString = string.Empty;
 		InitializeComponent();
-		this._postgres = new PostgresAccess(SharedState.ConnectionString);
-		this._lookupService = new LookupService(SharedState.ConnectionString);
+		this._postgres = new PostgresAccess(SharedState.CurrentSession);
+		this._lookupService = new LookupService(SharedState.CurrentSession);
 		this._bootstrapper = new Bootstrapper();
-		this._priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		this._priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 		this._reportActions = new ReportActions();
 		this._localConnectionString = StringTable.GetString2(-1716829765);
 		// The local database is connected when the form is constructed, before it is shown.

@@ -24,8 +24,8 @@ public sealed class NetworkAddressForm : DevExpress.XtraEditors.XtraForm {
     #region *** Constructor ***
     public NetworkAddressForm() {
         InitializeComponent();
-        postgresAccess = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
     }
     #endregion
 

@@ -34,7 +34,7 @@ public sealed class OptionsDialog : XtraForm
         InitializeComponent();
         uresp = 0;
 
-        lookup = new LookupService(SharedState.ConnectionString);
+        lookup = new LookupService(SharedState.CurrentSession);
         InitDisplay();
     }
 

@@ -34,9 +34,9 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
         InitializeComponent();
         isLoaded = false;
 
-        database = new PostgresAccess(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
 
     private void jagadatatanggal() {
@@ -114,8 +114,8 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
 
         DateTime endDate = this.tgl.DateTime;
 
-        countQuery = new PostgresAccess(SharedState.ConnectionString);
-        listQuery = new PostgresAccess(SharedState.ConnectionString);
+        countQuery = new PostgresAccess(SharedState.CurrentSession);
+        listQuery = new PostgresAccess(SharedState.CurrentSession);
 
         sql = StringTable.GetString2(-1716735937);
         countSql = StringTable.GetString2(-1716735088);

@@ -22,7 +22,7 @@ sealed class PageMigrator
     public PageMigrator(ConnectionCheckForm form)
     {
         connectionHelper = new DbConnectionHelper();
-        connectionHelper.SetConnectionString(SharedState.ConnectionString.BuildConnectionString());
+        connectionHelper.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
         connectionHelper.OpenConnection(true);
         priceCalculator = new PriceCalculator2(connectionHelper);
         statusForm = form;
@@ -168,7 +168,7 @@ sealed class PageMigrator
         // 9 goes through this new connection. If it fails to open, the method returns the open
         // code and nothing is queued or committed.
         connectionHelper = new DbConnectionHelper();
-        connectionHelper.SetConnectionString(SharedState.ConnectionString.BuildConnectionString());
+        connectionHelper.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
         connectResult = connectionHelper.OpenConnection(true);
         if (connectResult != 0)
         {
@@ -487,7 +487,7 @@ sealed class PageMigrator
     public double ReadScalar(string table, string key, string reference)
     {
         DbConnectionHelper helper = new DbConnectionHelper();
-        helper.SetConnectionString(SharedState.ConnectionString.BuildConnectionString());
+        helper.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
         helper.OpenConnection(true);
         PostgresAccess access = new PostgresAccess(helper);
         double value;

@@ -173,11 +173,11 @@ public sealed class PagedRecordsForm : XtraForm
 
         // lookupQuery is kept for the form's lifetime and is reused by all four unit fills. The
         // page and count queries are created per refresh instead.
-        lookupQuery = new PostgresAccess(SharedState.ConnectionString);
+        lookupQuery = new PostgresAccess(SharedState.CurrentSession);
         StartPosition = FormStartPosition.CenterScreen;
         bootstrapper = new Bootstrapper();
 
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
 
     #region "Grid & Form"
@@ -354,8 +354,8 @@ public sealed class PagedRecordsForm : XtraForm
 
         // Both query objects are created fresh on every refresh, so no command text or parameters
         // carry over from an earlier call.
-        countQuery = new PostgresAccess(SharedState.ConnectionString);
-        pageQuery = new PostgresAccess(SharedState.ConnectionString);
+        countQuery = new PostgresAccess(SharedState.CurrentSession);
+        pageQuery = new PostgresAccess(SharedState.CurrentSession);
 
         zFilterByBarang = StringTable.GetString2(-1716973525);
         pageSql = StringTable.GetString2(-1716972592);
@@ -519,8 +519,8 @@ public sealed class PagedRecordsForm : XtraForm
         long rowCount = 0;
         long pageCount = 0;
 
-        countQuery = new PostgresAccess(SharedState.ConnectionString);
-        pageQuery = new PostgresAccess(SharedState.ConnectionString);
+        countQuery = new PostgresAccess(SharedState.CurrentSession);
+        pageQuery = new PostgresAccess(SharedState.CurrentSession);
 
         zFilterByBarang = StringTable.GetString2(-1716972976);
         pageSql = StringTable.GetString2(-1716973031);
@@ -646,8 +646,8 @@ public sealed class PagedRecordsForm : XtraForm
         long rowCount = 0;
         long pageCount = 0;
 
-        countQuery = new PostgresAccess(SharedState.ConnectionString);
-        pageQuery = new PostgresAccess(SharedState.ConnectionString);
+        countQuery = new PostgresAccess(SharedState.CurrentSession);
+        pageQuery = new PostgresAccess(SharedState.CurrentSession);
 
         zFilterByBarang = StringTable.GetString2(-1716970206);
         pageSql = StringTable.GetString2(-1716970281);
@@ -774,8 +774,8 @@ public sealed class PagedRecordsForm : XtraForm
         long rowCount = 0;
         long pageCount = 0;
 
-        countQuery = new PostgresAccess(SharedState.ConnectionString);
-        pageQuery = new PostgresAccess(SharedState.ConnectionString);
+        countQuery = new PostgresAccess(SharedState.CurrentSession);
+        pageQuery = new PostgresAccess(SharedState.CurrentSession);
 
         countQuery.Prepare(StringTable.GetString2(-1716970462));
 
@@ -861,8 +861,8 @@ public sealed class PagedRecordsForm : XtraForm
         long rowCount = 0;
         long pageCount = 0;
 
-        countQuery = new PostgresAccess(SharedState.ConnectionString);
-        pageQuery = new PostgresAccess(SharedState.ConnectionString);
+        countQuery = new PostgresAccess(SharedState.CurrentSession);
+        pageQuery = new PostgresAccess(SharedState.CurrentSession);
 
         zFilterByBarang = StringTable.GetString2(-1716969555);
         pageSql = StringTable.GetString2(-1716969649);
@@ -991,8 +991,8 @@ public sealed class PagedRecordsForm : XtraForm
         long rowCount = 0;
         long pageCount = 0;
 
-        countQuery = new PostgresAccess(SharedState.ConnectionString);
-        pageQuery = new PostgresAccess(SharedState.ConnectionString);
+        countQuery = new PostgresAccess(SharedState.CurrentSession);
+        pageQuery = new PostgresAccess(SharedState.CurrentSession);
 
         zFilterByBarang = StringTable.GetString2(-1716969779);
         pageSql = StringTable.GetString2(-1716969888);

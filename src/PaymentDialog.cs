@@ -67,9 +67,9 @@ public sealed class PaymentDialog : XtraForm
 	{
 		this.InitializeComponent();
 		this.bootstrapper = new Bootstrapper();
-		this.lookupService = new LookupService(SharedState.ConnectionString);
-		this.database = new PostgresAccess(SharedState.ConnectionString);
-		this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		this.lookupService = new LookupService(SharedState.CurrentSession);
+		this.database = new PostgresAccess(SharedState.CurrentSession);
+		this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 		this.totalAmount = total;
 		this.Focus();
 		this.amountEdit.Focus();
@@ -79,9 +79,9 @@ public sealed class PaymentDialog : XtraForm
 	{
 		this.InitializeComponent();
 		this.bootstrapper = new Bootstrapper();
-		this.lookupService = new LookupService(SharedState.ConnectionString);
-		this.database = new PostgresAccess(SharedState.ConnectionString);
-		this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		this.lookupService = new LookupService(SharedState.CurrentSession);
+		this.database = new PostgresAccess(SharedState.CurrentSession);
+		this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 		this.accountCode = code;
 		this.totalAmount = total;
 		this.extraAmount = extra;

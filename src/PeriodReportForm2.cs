@@ -22,8 +22,8 @@ public sealed class PeriodReportForm2 : DevExpress.XtraEditors.XtraForm {
 
     public PeriodReportForm2() {
         InitializeComponent();
-        database = new PostgresAccess(SharedState.ConnectionString);
-        lookup = new LookupService(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
+        lookup = new LookupService(SharedState.CurrentSession);
         reportFolder = Application.StartupPath + StringTable.GetString2(-1716772981);
     }
 

@@ -11,8 +11,8 @@ using DevExpress.XtraEditors.Repository;
 public sealed class PeriodReportForm3 : DevExpress.XtraEditors.XtraForm
 {
     #region //DefineObject
-    private PostgresAccess dataAccess = new PostgresAccess(SharedState.ConnectionString);
-    private LookupService lookupService = new LookupService(SharedState.ConnectionString);
+    private PostgresAccess dataAccess = new PostgresAccess(SharedState.CurrentSession);
+    private LookupService lookupService = new LookupService(SharedState.CurrentSession);
     private LookupBinder lookupBinder = new LookupBinder();
     private DataSet reportData = new DataSet(StringTable.GetString2(-1716772986));
     private DevExpress.XtraEditors.SimpleButton btnClose;

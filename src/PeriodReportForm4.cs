@@ -47,7 +47,7 @@ public sealed class PeriodReportForm4 : XtraForm
         //
         InitializeComponent();
 
-        sqlOp = new PostgresAccess(SharedState.ConnectionString);
+        sqlOp = new PostgresAccess(SharedState.CurrentSession);
         alaRugi = new LookupBinder();
     }
 

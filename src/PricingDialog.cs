@@ -104,9 +104,9 @@ public sealed class PricingDialog : XtraForm
 	public PricingDialog(string ownerCode, string itemCode)
 	{
 		this.InitializeComponent();
-		this.db = new PostgresAccess(SharedState.ConnectionString);
-		this.lookupService = new LookupService(SharedState.ConnectionString);
-		this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		this.db = new PostgresAccess(SharedState.CurrentSession);
+		this.lookupService = new LookupService(SharedState.CurrentSession);
+		this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 		this.bootstrapper = new Bootstrapper();
 		this.itemCode = itemCode;
 		this.ownerCode = ownerCode;
@@ -116,9 +116,9 @@ public sealed class PricingDialog : XtraForm
 	public PricingDialog(string ownerCode, string itemCode, string mode)
 	{
 		this.InitializeComponent();
-		this.db = new PostgresAccess(SharedState.ConnectionString);
-		this.lookupService = new LookupService(SharedState.ConnectionString);
-		this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		this.db = new PostgresAccess(SharedState.CurrentSession);
+		this.lookupService = new LookupService(SharedState.CurrentSession);
+		this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 		this.bootstrapper = new Bootstrapper();
 		this.itemCode = itemCode;
 		this.ownerCode = ownerCode;

@@ -16,7 +16,7 @@ internal sealed class PrimaryDataSetLoader
 
     public PrimaryDataSetLoader(String value)
     {
-        this.dbAccess = new PostgresAccess(SharedState.ConnectionString);
+        this.dbAccess = new PostgresAccess(SharedState.CurrentSession);
         this.paramValue = value;
     }
 

@@ -37,13 +37,13 @@ public sealed class ProductCodeEditForm : XtraForm
     {
         InitializeComponent();
 
-        _dal = new PostgresAccess(SharedState.ConnectionString);
+        _dal = new PostgresAccess(SharedState.CurrentSession);
         _dalUtil = new LookupBinder();
-        _badal = new LookupService(SharedState.ConnectionString);
+        _badal = new LookupService(SharedState.CurrentSession);
         _actionState = BeepPlayer.EditMode.Add;
         _passModelID = string.Empty;
         _baLMS = new Bootstrapper();
-        _priceCalc = new PriceCalculator2(SharedState.ConnectionString);
+        _priceCalc = new PriceCalculator2(SharedState.CurrentSession);
 
     }
 
@@ -51,14 +51,14 @@ public sealed class ProductCodeEditForm : XtraForm
     {
         InitializeComponent();
 
-        _dal = new PostgresAccess(SharedState.ConnectionString);
+        _dal = new PostgresAccess(SharedState.CurrentSession);
         _dalUtil = new LookupBinder();
-        _badal = new LookupService(SharedState.ConnectionString);
+        _badal = new LookupService(SharedState.CurrentSession);
         _actionState = BeepPlayer.EditMode.Edit;
         _passModelID = modelID;
 
         _baLMS = new Bootstrapper();
-        _priceCalc = new PriceCalculator2(SharedState.ConnectionString);
+        _priceCalc = new PriceCalculator2(SharedState.CurrentSession);
 
     }
     #endregion
@@ -89,7 +89,7 @@ public sealed class ProductCodeEditForm : XtraForm
     private void pf_ModelLoad()
     {
         DataTable dtl = new DataTable("pos_model");
-        _dal = new PostgresAccess(SharedState.ConnectionString);
+        _dal = new PostgresAccess(SharedState.CurrentSession);
 
         _dal.Prepare("pos_model");
         _dal.AddParameter("modelID", _passModelID);

@@ -435,8 +435,8 @@ public sealed class ProgressDialog2 : DevExpress.XtraEditors.XtraForm
     public ProgressDialog2()
     {
         InitializeComponent();
-        database = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         progressBar.EditValue = 0;
     }
 

@@ -223,7 +223,7 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
     
     public QuantityEntryForm(System.Data.DataTable rows, System.Data.DataTable detailRows, System.Data.DataTable extraRows, string documentKey, string accountCode, string description, string formKind, string pricingKey, string pricingMode, decimal pricingFactor, decimal quantityMultiplier, string extraValue, bool readOnlyMode = false) {
         this.InitializeComponent();
-        this.database = new PostgresAccess(SharedState.ConnectionString);
+        this.database = new PostgresAccess(SharedState.CurrentSession);
         this.allRows = rows;
         this.detailSource = detailRows;
         this.extraSource = extraRows;
@@ -237,9 +237,9 @@ public sealed class QuantityEntryForm : DevExpress.XtraEditors.XtraForm {
         this.pricingMode = pricingMode;
         this.extraValue = extraValue;
         this.readOnlyMode = readOnlyMode;
-        this.lookupService = new LookupService(SharedState.ConnectionString);
-        this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
-        this.recordLookup = new RecordLookup(SharedState.ConnectionString);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
+        this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
+        this.recordLookup = new RecordLookup(SharedState.CurrentSession);
         this.ConfigureControls();
         this.CreateModeTable(StringTable.GetString2(-1716773106));
         this.CreateModeTable(StringTable.GetString2(-1716606574));

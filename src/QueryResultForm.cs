@@ -30,7 +30,7 @@ public sealed class QueryResultForm : XtraForm
 	public QueryResultForm(string userAlias)
 	{
 		InitializeComponent();
-		database = new PostgresAccess(SharedState.ConnectionString);
+		database = new PostgresAccess(SharedState.CurrentSession);
 		// The local connection opened here is closed only in FormClosing.
 		localDatabase.Connect();
 		recordKey = string.Empty;
@@ -41,7 +41,7 @@ public sealed class QueryResultForm : XtraForm
 	public QueryResultForm(string recordKey, string userAlias)
 	{
 		InitializeComponent();
-		database = new PostgresAccess(SharedState.ConnectionString);
+		database = new PostgresAccess(SharedState.CurrentSession);
 		localDatabase.Connect();
 		this.recordKey = recordKey;
 		dataSetProvided = false;

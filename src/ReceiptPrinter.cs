@@ -35,7 +35,7 @@ internal sealed class ReceiptPrinter {
     /// StartPrinting.
     /// </summary>
     public ReceiptPrinter(string saleId) {
-        _database = new PostgresAccess(SharedState.ConnectionString);
+        _database = new PostgresAccess(SharedState.CurrentSession);
         _saleId = saleId;
         _commission = new CommissionCalculator();
     }

@@ -21,7 +21,7 @@ internal sealed class ReceiptPrinter2
 
 	public ReceiptPrinter2( string transactionNo )
 	{
-		database = new PostgresAccess( SharedState.ConnectionString );
+		database = new PostgresAccess( SharedState.CurrentSession );
 		this.transactionNo = transactionNo;
 		commissionCalculator = new CommissionCalculator();
 	}

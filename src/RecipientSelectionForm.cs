@@ -54,8 +54,8 @@ public sealed class RecipientSelectionForm : DevExpress.XtraEditors.XtraForm
     public RecipientSelectionForm()
     {
         InitializeComponent();
-        ldb_system = new PostgresAccess(SharedState.ConnectionString);
-        lgl_system = new LookupService(SharedState.ConnectionString);
+        ldb_system = new PostgresAccess(SharedState.CurrentSession);
+        lgl_system = new LookupService(SharedState.CurrentSession);
         progressBarControl1.EditValue = 0;
     }
 
@@ -155,7 +155,7 @@ public sealed class RecipientSelectionForm : DevExpress.XtraEditors.XtraForm
 
         viewWhere += StringTable.GetString2(-1717065835);
         // A new access object is built for each reload and released only after the grid is bound.
-        ldb_system = new PostgresAccess(SharedState.ConnectionString);
+        ldb_system = new PostgresAccess(SharedState.CurrentSession);
         ldb_system.Prepare(viewWhere);
         ldb_system.AddParameter(StringTable.GetString2(-1716586148), true);
         // A result above zero returns before binding, so the grid, multi-select and select-all

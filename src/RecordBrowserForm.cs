@@ -87,11 +87,11 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
     public RecordBrowserForm()
     {
         InitializeComponent();
-        dbAccess = new PostgresAccess(SharedState.ConnectionString);
+        dbAccess = new PostgresAccess(SharedState.CurrentSession);
         isShown = false;
         bootstrapper = new Bootstrapper();
-        lookupService = new LookupService(SharedState.ConnectionString);
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        lookupService = new LookupService(SharedState.CurrentSession);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         localSettings.OpenConnection();
     }
     void RecordBrowserForm_Load(System.Object sender, System.EventArgs e)
@@ -314,7 +314,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
             return;
         }
         DbConnectionHelper wl = new DbConnectionHelper();
-        wl.SetConnectionString(SharedState.ConnectionString.BuildConnectionString());
+        wl.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
         wl.OpenConnection(true);
         string cmdstr = string.Empty;
         string cmdstrCollect = string.Empty;
@@ -974,7 +974,7 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         }
         try
         {
-            PostgresAccess dbconn = new PostgresAccess(SharedState.ConnectionString);
+            PostgresAccess dbconn = new PostgresAccess(SharedState.CurrentSession);
             dbconn.Prepare(PostgresAccess.ConnectionPhase.BeginTransaction, StringTable.GetString2(-1716726847));
             dbconn.AddCondition(StringTable.GetString2(-1716729436), StringTable.GetString2(-1716768230), docnumber, string.Empty);
             if (dbconn.Execute() == 0)

@@ -85,11 +85,11 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
         isLoaded = false;
-        detailDb = new PostgresAccess(SharedState.ConnectionString);
+        detailDb = new PostgresAccess(SharedState.CurrentSession);
         transactionRepository = new TransactionRepository();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
-        lookupService = new LookupService(SharedState.ConnectionString);
+        lookupService = new LookupService(SharedState.CurrentSession);
         lookupBinder = new LookupBinder();
 
         selectButton.Visible = false;
@@ -403,8 +403,8 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
 
         // New connections are created on every reload. countDb and listDb are set to null once
         // their query is done, so no state carries over between reloads.
-        countDb = new PostgresAccess(SharedState.ConnectionString);
-        listDb = new PostgresAccess(SharedState.ConnectionString);
+        countDb = new PostgresAccess(SharedState.CurrentSession);
+        listDb = new PostgresAccess(SharedState.CurrentSession);
 
         listSql = StringTable.GetString2(-1717541192) + tableName + StringTable.GetString2(-1716738973);
         countSql = StringTable.GetString2(-1717560364) + tableName + StringTable.GetString2(-1716738973);
@@ -881,7 +881,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
     {
         string gubun = index;
         string result = flag;
-        SessionState sessionState = new SessionState(SharedState.ConnectionString);
+        SessionState sessionState = new SessionState(SharedState.CurrentSession);
         if (sessionState.CheckLock(this, result, BeepPlayer.EditMode.Delete, index) == SessionState.SessionMode.Blocked)
         {
             return;

@@ -32,12 +32,12 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		// returns at once while it is false, so change events fired by InitializeComponent and
 		// SetupGrid trigger no query.
 		this.isLoaded = false;
-		this.detailDb = new PostgresAccess(SharedState.ConnectionString);
+		this.detailDb = new PostgresAccess(SharedState.CurrentSession);
 		this.transactionRepository = new TransactionRepository();
-		this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 		this.btnSelect.Visible = false;
 		this.bootstrapper = new Bootstrapper();
-		this.lookupService = new LookupService(SharedState.ConnectionString);
+		this.lookupService = new LookupService(SharedState.CurrentSession);
 		this.lookupBinder = new LookupBinder();
 		// localDb is opened here and stays open for the life of the form. The column-layout
 		// handlers write to it without opening it again.
@@ -411,8 +411,8 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		DateTime endDate = this.dteEndDate.DateTime;
 		// Fresh connections are made on each refresh. Both fields are set to null afterwards and
 		// are not reused between calls.
-		this.countDb = new PostgresAccess(SharedState.ConnectionString);
-		this.pageDb = new PostgresAccess(SharedState.ConnectionString);
+		this.countDb = new PostgresAccess(SharedState.CurrentSession);
+		this.pageDb = new PostgresAccess(SharedState.CurrentSession);
 		dataQuery = StringTable.GetString2(-1717073312) + this.typeFilter + StringTable.GetString2(-1717070372);
 		countQuery = StringTable.GetString2(-1717070400) + this.typeFilter + StringTable.GetString2(-1717070372);
 		// The status clause depends on the kind. One chosen status matches a single alias. A blank

@@ -55,17 +55,17 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
     private int selectionResult = -1;
     private string selectedValue = string.Empty;
     private SqlSession sqlSession = new SqlSession();
-    private DiagnosticChecker diagnosticChecker = new DiagnosticChecker(SharedState.ConnectionString);
+    private DiagnosticChecker diagnosticChecker = new DiagnosticChecker(SharedState.CurrentSession);
     private DevExpress.XtraBars.BarManager barManager = new DevExpress.XtraBars.BarManager();
     private DevExpress.XtraBars.PopupMenu markPopup = new DevExpress.XtraBars.PopupMenu();
     public RecordBrowserForm4(string kind) {
         InitializeComponent();
         formKind = kind;
         isShown = false;
-        dataAccess = new PostgresAccess(SharedState.ConnectionString);
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        dataAccess = new PostgresAccess(SharedState.CurrentSession);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
-        lookupService = new LookupService(SharedState.ConnectionString);
+        lookupService = new LookupService(SharedState.CurrentSession);
         selectButton.Visible = false;
         lookupBinder = new LookupBinder();
     }
@@ -343,8 +343,8 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm {
         pages = 0L;
         string tableName = StringTable.GetString2(-1716711293);
         System.DateTime dateTo = dateToEdit.DateTime;
-        countAccess = new PostgresAccess(SharedState.ConnectionString);
-        listAccess = new PostgresAccess(SharedState.ConnectionString);
+        countAccess = new PostgresAccess(SharedState.CurrentSession);
+        listAccess = new PostgresAccess(SharedState.CurrentSession);
         listSql = StringTable.GetString2(-1716767843) + tableName + StringTable.GetString2(-1717533418);
         countSql = StringTable.GetString2(-1717533437) + tableName + StringTable.GetString2(-1717533418);
         if (!daysCombo.EditValue.ToString().Equals(string.Empty)) {

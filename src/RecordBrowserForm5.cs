@@ -48,7 +48,7 @@ public sealed class RecordBrowserForm5 : DevExpress.XtraEditors.XtraForm
     /// <summary>Reads the records again; on a failed read the list keeps its rows.</summary>
     public void ReloadGrid()
     {
-        PostgresAccess access = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
         access.Prepare(StringTable.GetString2(-1716767843) + TableName);
         DataTable table = null;
         if (access.Fill(TableName, ref table, true) > 0)

@@ -45,15 +45,15 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
         InitializeComponent();
         settitle(1, string.Empty);
 
-        sql = new PostgresAccess(SharedState.ConnectionString);
+        sql = new PostgresAccess(SharedState.CurrentSession);
         xmode = BeepPlayer.EditMode.Add;
-        behavior = new LookupService(SharedState.ConnectionString);
+        behavior = new LookupService(SharedState.CurrentSession);
         modeForm = string.Empty;
         behavior.FillByteMapCombo(txtType);
 
         msg = new Bootstrapper();
-        formatNumber = new PriceCalculator2(SharedState.ConnectionString);
-        commonl = new DocumentNumberGenerator(SharedState.ConnectionString, xkeyname);
+        formatNumber = new PriceCalculator2(SharedState.CurrentSession);
+        commonl = new DocumentNumberGenerator(SharedState.CurrentSession, xkeyname);
         ClearFields();
     }
 
@@ -66,16 +66,16 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
         InitializeComponent();
 
         settitle(2, tax);
-        sql = new PostgresAccess(SharedState.ConnectionString);
+        sql = new PostgresAccess(SharedState.CurrentSession);
         xmode = BeepPlayer.EditMode.Edit;
         modeForm = tax;
 
-        behavior = new LookupService(SharedState.ConnectionString);
+        behavior = new LookupService(SharedState.CurrentSession);
         behavior.FillByteMapCombo(txtType);
 
         msg = new Bootstrapper();
-        formatNumber = new PriceCalculator2(SharedState.ConnectionString);
-        commonl = new DocumentNumberGenerator(SharedState.ConnectionString, xkeyname);
+        formatNumber = new PriceCalculator2(SharedState.CurrentSession);
+        commonl = new DocumentNumberGenerator(SharedState.CurrentSession, xkeyname);
         bindingTax(modeForm);
     }
 
@@ -177,7 +177,7 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void bindingTax(string tax)
     {
-        sql = new PostgresAccess(SharedState.ConnectionString);
+        sql = new PostgresAccess(SharedState.CurrentSession);
         sql.Prepare(StringTable.GetString2(-1716767843) + tableName + StringTable.GetString2(-1716535625));
         sql.AddParameter(StringTable.GetString2(-1716777611), tax);
         DataTable lbl = null;

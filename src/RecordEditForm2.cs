@@ -1044,11 +1044,11 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
         this.InitializeComponent();
         this.editMode = BeepPlayer.EditMode.New;
 
-        this.database = new PostgresAccess(SharedState.ConnectionString);
-        this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        this.database = new PostgresAccess(SharedState.CurrentSession);
+        this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         this.profileStore = new ProfileStore(this.documentType);
-        this.lookupService = new LookupService(SharedState.ConnectionString);
-        this.recordLookup = new RecordLookup(SharedState.ConnectionString);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
+        this.recordLookup = new RecordLookup(SharedState.CurrentSession);
 
         this.lookupBinder = new LookupBinder();
         this.transactionRepository = new TransactionRepository();
@@ -1064,11 +1064,11 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
         this.documentType = type;
         this.editMode = BeepPlayer.EditMode.Edit;
 
-        this.database = new PostgresAccess(SharedState.ConnectionString);
-        this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        this.database = new PostgresAccess(SharedState.CurrentSession);
+        this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         this.profileStore = new ProfileStore(this.documentType);
-        this.lookupService = new LookupService(SharedState.ConnectionString);
-        this.recordLookup = new RecordLookup(SharedState.ConnectionString);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
+        this.recordLookup = new RecordLookup(SharedState.CurrentSession);
 
         this.lookupBinder = new LookupBinder();
         this.transactionRepository = new TransactionRepository();
@@ -1531,7 +1531,7 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        AccessChecker checker = new AccessChecker(SharedState.ConnectionString, this.showMessages);
+        AccessChecker checker = new AccessChecker(SharedState.CurrentSession, this.showMessages);
         if (!checker.IsAllowedWithContext(this.headerTableName, StringTable.GetString2(-1716773040), StringTable.GetString2(-1716755260), this.documentType))
         {
             return result;

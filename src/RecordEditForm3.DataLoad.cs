@@ -19,7 +19,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         DataTable detail;
         string sqlDetail = StringTable.GetString2(-1716767843) + currentCode + StringTable.GetString2(-1716605987);
 
-        dataService = new PostgresAccess(SharedState.ConnectionString);
+        dataService = new PostgresAccess(SharedState.CurrentSession);
         dataService.Prepare(sqlDetail);
         dataService.AddParameter(StringTable.GetString2(-1716777611), key);
         detail = null;
@@ -311,7 +311,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             state = StringTable.GetString2(-1716734726);
         }
-        dataService = new PostgresAccess(SharedState.ConnectionString);
+        dataService = new PostgresAccess(SharedState.CurrentSession);
         dataService.Prepare(StringTable.GetString2(-1716603438));
         dataService.AddParameter(StringTable.GetString2(-1716603502), currentKey);
         dt = null;
@@ -365,7 +365,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             state = StringTable.GetString2(-1716734726);
         }
-        dataService = new PostgresAccess(SharedState.ConnectionString);
+        dataService = new PostgresAccess(SharedState.CurrentSession);
         dataService.Prepare(StringTable.GetString2(-1716603639));
         dataService.AddParameter(StringTable.GetString2(-1716603502), currentKey);
         dataService.AddParameter(StringTable.GetString2(-1716724885), name);
@@ -498,7 +498,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             sqlRows = StringTable.GetString2(-1716611053);
         }
-        dataService = new PostgresAccess(SharedState.ConnectionString);
+        dataService = new PostgresAccess(SharedState.CurrentSession);
         dataService.Prepare(sqlRows);
         dataService.AddParameter(StringTable.GetString2(-1716603502), currentKey);
         dt = null;
@@ -643,7 +643,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
     {
         DataTable dt;
         string tableName = StringTable.GetString2(-1716726847);
-        dataService = new PostgresAccess(SharedState.ConnectionString);
+        dataService = new PostgresAccess(SharedState.CurrentSession);
         dataService.Prepare(StringTable.GetString2(-1716602883));
         dt = null;
         if (dataService.Fill(tableName, ref dt, true) > 0)
@@ -665,7 +665,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
     {
         DataTable dt;
         string tableName = StringTable.GetString2(-1716708605);
-        dataService = new PostgresAccess(SharedState.ConnectionString);
+        dataService = new PostgresAccess(SharedState.CurrentSession);
         dataService.Prepare(StringTable.GetString2(-1716602951));
         dt = null;
         if (dataService.Fill(tableName, ref dt, true) > 0)

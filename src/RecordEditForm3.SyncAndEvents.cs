@@ -28,7 +28,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 procName = StringTable.GetString2(-1716604117);
             }
 
-            dataService = new PostgresAccess(SharedState.ConnectionString);
+            dataService = new PostgresAccess(SharedState.CurrentSession);
             dataService.Prepare(procName);
             dataService.AddParameter(StringTable.GetString2(-1716724850), currentKey);
             dataService.AddParameter(StringTable.GetString2(-1716604272), action);
@@ -102,7 +102,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         if (!codeEdit2.Text.Trim().Equals(currentKey))
         {
             procName = StringTable.GetString2(-1716591544);
-            dataService = new PostgresAccess(SharedState.ConnectionString);
+            dataService = new PostgresAccess(SharedState.CurrentSession);
             dataService.Prepare(procName);
             dataService.AddParameter(StringTable.GetString2(-1716603502), currentKey);
             rows = null;

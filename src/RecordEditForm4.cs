@@ -71,12 +71,12 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
 
-        this.access = new PostgresAccess(SharedState.ConnectionString);
+        this.access = new PostgresAccess(SharedState.CurrentSession);
         this.lookupBinder = new LookupBinder();
-        this.functions = new LookupService(SharedState.ConnectionString);
+        this.functions = new LookupService(SharedState.CurrentSession);
         this.tip = BeepPlayer.EditMode.New;
         this.tipdoc = string.Empty;
-        this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
 
     /// <summary>
@@ -85,12 +85,12 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
     public RecordEditForm4(string iddoc)
     {
         InitializeComponent();
-        this.access = new PostgresAccess(SharedState.ConnectionString);
+        this.access = new PostgresAccess(SharedState.CurrentSession);
         this.lookupBinder = new LookupBinder();
-        this.functions = new LookupService(SharedState.ConnectionString);
+        this.functions = new LookupService(SharedState.CurrentSession);
         this.tip = BeepPlayer.EditMode.Edit;
         this.tipdoc = iddoc;
-        this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
 
     private void RecordEditForm4_Load(object sender, EventArgs e)
@@ -127,7 +127,7 @@ public sealed class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
     {
         DataTable table = new DataTable(StringTable.GetString2(-1716771368));
 
-        this.access = new PostgresAccess(SharedState.ConnectionString);
+        this.access = new PostgresAccess(SharedState.CurrentSession);
         this.access.SetProcedure(StringTable.GetString2(-1716537472));
         this.access.AddParameter(StringTable.GetString2(-1716537519), this.tipdoc);
         table = null;

@@ -36,27 +36,27 @@ public sealed class RecordEditForm5 : XtraForm
 	public RecordEditForm5()
 	{
 		InitializeComponent();
-        sql = new PostgresAccess(SharedState.ConnectionString);
-        st = new LookupService(SharedState.ConnectionString);
+        sql = new PostgresAccess(SharedState.CurrentSession);
+        st = new LookupService(SharedState.CurrentSession);
         activeMode = BeepPlayer.EditMode.Tambah;
 		currentKode = string.Empty;
 
         #region Init F1 and F9
-        fq = new PriceCalculator2(SharedState.ConnectionString);
+        fq = new PriceCalculator2(SharedState.CurrentSession);
         #endregion
     }
 
 	public RecordEditForm5(string curkode)
 	{
 		InitializeComponent();
-		sql = new PostgresAccess(SharedState.ConnectionString);
-        st = new LookupService(SharedState.ConnectionString);
+		sql = new PostgresAccess(SharedState.CurrentSession);
+        st = new LookupService(SharedState.CurrentSession);
 
 		activeMode = BeepPlayer.EditMode.Ubah;
 		currentKode = curkode;
 
 		#region Init F1 and F9
-        fq = new PriceCalculator2(SharedState.ConnectionString);
+        fq = new PriceCalculator2(SharedState.CurrentSession);
 		#endregion
 	}
 
@@ -75,7 +75,7 @@ public sealed class RecordEditForm5 : XtraForm
 	{
 		DataTable tbl = new DataTable(StringTable.GetString2(-1716771368));
 
-        sql = new PostgresAccess(SharedState.ConnectionString);
+        sql = new PostgresAccess(SharedState.CurrentSession);
         sql.Prepare(StringTable.GetString2(-1716535934));
         sql.AddParameter(StringTable.GetString2(-1716598674), currentKode);
 

@@ -30,7 +30,7 @@ public sealed class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 	private void LoadRecord()
 	{
 		DataTable dataTable = new DataTable(StringTable.GetString2(-1716771368));
-		this.dataAccess = new PostgresAccess(SharedState.ConnectionString);
+		this.dataAccess = new PostgresAccess(SharedState.CurrentSession);
 		this.dataAccess.Prepare(StringTable.GetString2(-1716524973));
 		this.dataAccess.AddParameter(StringTable.GetString2(-1716598674), this.recordKey);
 		dataTable = null;
@@ -197,10 +197,10 @@ public sealed class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 	public RecordEditorForm()
 	{
 		this.InitializeComponent();
-		this.dataAccess = new PostgresAccess(SharedState.ConnectionString);
+		this.dataAccess = new PostgresAccess(SharedState.CurrentSession);
 		this.editMode = BeepPlayer.EditMode.NOT_EDIT;
 		this.recordKey = string.Empty;
-		this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 	}
 	/// <summary>
 	/// Opens in edit mode, and the record is loaded by this key when the form loads.
@@ -208,10 +208,10 @@ public sealed class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 	public RecordEditorForm(string key)
 	{
 		this.InitializeComponent();
-		this.dataAccess = new PostgresAccess(SharedState.ConnectionString);
+		this.dataAccess = new PostgresAccess(SharedState.CurrentSession);
 		this.editMode = BeepPlayer.EditMode.IS_EDIT;
 		this.recordKey = key;
-		this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 	}
 	private void InitializeComponent()
 	{

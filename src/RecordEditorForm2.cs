@@ -41,10 +41,10 @@ public sealed class RecordEditorForm2 : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
 
-        dbAccess = new PostgresAccess(SharedState.ConnectionString);
+        dbAccess = new PostgresAccess(SharedState.CurrentSession);
         editMode = BeepPlayer.EditMode.Add;
         centerCode = string.Empty;
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
 
     /// <summary>
@@ -55,10 +55,10 @@ public sealed class RecordEditorForm2 : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
 
-        dbAccess = new PostgresAccess(SharedState.ConnectionString);
+        dbAccess = new PostgresAccess(SharedState.CurrentSession);
         editMode = BeepPlayer.EditMode.Edit;
         centerCode = CenSave;
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
     #region Event
     /// <summary>
@@ -96,7 +96,7 @@ public sealed class RecordEditorForm2 : DevExpress.XtraEditors.XtraForm
 
         // This replaces the connection object made in the constructor, and later saves use this
         // one.
-        dbAccess = new PostgresAccess(SharedState.ConnectionString);
+        dbAccess = new PostgresAccess(SharedState.CurrentSession);
         dbAccess.Prepare(StringTable.GetString2(-1716544628));
         dbAccess.AddParameter(StringTable.GetString2(-1716598674), centerCode);
 

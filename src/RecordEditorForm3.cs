@@ -551,9 +551,9 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
     {
         //This call is required by the Windows Form Designer.
         InitializeComponent();
-        oDb = new PostgresAccess(SharedState.ConnectionString);
-        oIT = new LookupService(SharedState.ConnectionString);
-        oUserExe = new PriceCalculator2(SharedState.ConnectionString);
+        oDb = new PostgresAccess(SharedState.CurrentSession);
+        oIT = new LookupService(SharedState.CurrentSession);
+        oUserExe = new PriceCalculator2(SharedState.CurrentSession);
     }
     private void FillLocations()
     {

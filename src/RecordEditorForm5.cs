@@ -47,10 +47,10 @@ public sealed class RecordEditorForm5 : XtraForm
 	public RecordEditorForm5()
 	{
 		this.InitializeComponent();
-		this.database = new PostgresAccess(SharedState.ConnectionString);
+		this.database = new PostgresAccess(SharedState.CurrentSession);
 		this.lookupRepository = new LookupRepository();
 		this.bootstrapper = new Bootstrapper();
-		this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 	}
 	/// <summary>
 	/// Fills the form from the stored settings. In _5st_SPE mode the form is a read-only view that

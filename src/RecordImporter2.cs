@@ -26,7 +26,7 @@ sealed class RecordImporter2
         while (loop)
         {
             db = new DbConnectionHelper();
-            db.SetConnectionString(SharedState.ConnectionString.BuildConnectionString());
+            db.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
             if (db.OpenConnection(true) == 0)
             {
                 PostgresAccess oDB = new PostgresAccess(db);

@@ -19,13 +19,13 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
         isLoaded = false;
-        ketnoi = new PostgresAccess(SharedState.ConnectionString);
+        ketnoi = new PostgresAccess(SharedState.CurrentSession);
         dkct = new LookupBinder();
         // Phanloai must be one of the two FormKinds values for the kind-specific branches to run.
         // Any other value leaves ctgt empty and adds no voucher-type filter.
         phanloai = Phanloai;
         dongbo = new Bootstrapper();
-        ptt = new PriceCalculator2(SharedState.ConnectionString);
+        ptt = new PriceCalculator2(SharedState.CurrentSession);
     }
     #region KHẢI BÁO BIẾN TOÀN CỤC
 
@@ -39,7 +39,7 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
     Bootstrapper dongbo;
     LookupBinder dkct;
     SqlSession copyRight = new SqlSession();
-    DiagnosticChecker xl = new DiagnosticChecker(SharedState.ConnectionString);
+    DiagnosticChecker xl = new DiagnosticChecker(SharedState.CurrentSession);
     int selectedRow = -1;
     
     PriceCalculator2 ptt;
@@ -321,8 +321,8 @@ public sealed class RecordListForm10 : DevExpress.XtraEditors.XtraForm
         // toDate is read once, so both queries bind the same end value.
         DateTime toDate = dateEdit2.DateTime;
 
-        ketpk = new PostgresAccess(SharedState.ConnectionString);
-        dataServer = new PostgresAccess(SharedState.ConnectionString);
+        ketpk = new PostgresAccess(SharedState.CurrentSession);
+        dataServer = new PostgresAccess(SharedState.CurrentSession);
         // Both query texts start from the same voucher-kind prefix built around ctgt. The filter
         // text built in SQLC is then appended to each of them.
         SQLD = StringTable.GetString2(-1716738573) + ctgt + StringTable.GetString2(-1716738809);

@@ -62,7 +62,7 @@ public sealed class RecordListForm11 : XtraForm
     private string secondaryTable = StringTable.GetString2(-1716700613);
     private string sourceTable = StringTable.GetString2(-1716714058);
     private SqlSession sqlSession = new SqlSession();
-    private DiagnosticChecker diagnosticChecker = new DiagnosticChecker(SharedState.ConnectionString);
+    private DiagnosticChecker diagnosticChecker = new DiagnosticChecker(SharedState.CurrentSession);
     private BarManager barManager = new BarManager();
     private PopupMenu postingMenu = new PopupMenu();
 
@@ -70,11 +70,11 @@ public sealed class RecordListForm11 : XtraForm
     {
         InitializeComponent();
         loaded = false;
-        detailAccess = new PostgresAccess(SharedState.ConnectionString);
+        detailAccess = new PostgresAccess(SharedState.CurrentSession);
         transactionRepository = new TransactionRepository();
         lookupBinder = new LookupBinder();
         bootstrapper = new Bootstrapper();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
 
     private void OnFormLoad(object sender, EventArgs e)
@@ -331,8 +331,8 @@ public sealed class RecordListForm11 : XtraForm
         pages = 0L;
         // The end date is read once so that both queries use the same value.
         DateTime endDate = this.dtEnd.DateTime;
-        this.countAccess = new PostgresAccess(SharedState.ConnectionString);
-        this.listAccess = new PostgresAccess(SharedState.ConnectionString);
+        this.countAccess = new PostgresAccess(SharedState.CurrentSession);
+        this.listAccess = new PostgresAccess(SharedState.CurrentSession);
         listSql = StringTable.GetString2(-1717053483) + this.mainTable + StringTable.GetString2(-1717070372);
         countSql = StringTable.GetString2(-1717053722) + this.mainTable + StringTable.GetString2(-1717070372);
         // An empty days choice means no day filter. Otherwise the day condition is appended to
@@ -662,7 +662,7 @@ public sealed class RecordListForm11 : XtraForm
     private void DeleteRecord(bool confirmed, string recordId, string lockKey, string reason)
     {
         string key = lockKey;
-        SessionState session = new SessionState(SharedState.ConnectionString);
+        SessionState session = new SessionState(SharedState.CurrentSession);
         // A Locked result means another session holds the record. Nothing is deleted and no audit
         // entry is written.
         if (session.CheckLock(this, key, BeepPlayer.EditMode.Delete, recordId) == SessionState.SessionMode.Locked)

@@ -61,13 +61,13 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
     public RecordListForm2(string type)
     {
         InitializeComponent();
-        database = new PostgresAccess(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
         recordType = type;
-        lookupService = new LookupService(SharedState.ConnectionString);
+        lookupService = new LookupService(SharedState.CurrentSession);
         lookupBinder = new LookupBinder();
         editMode = BeepPlayer.EditMode.View;
         security = new Bootstrapper();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
 
     private void InitializeMode()

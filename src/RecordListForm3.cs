@@ -49,10 +49,10 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
     {
         this.InitializeComponent();
         this.isShown = false;
-        this.dataAccess = new PostgresAccess(SharedState.ConnectionString);
+        this.dataAccess = new PostgresAccess(SharedState.CurrentSession);
         this.bootstrapper = new Bootstrapper();
-        this.lookupService = new LookupService(SharedState.ConnectionString);
-        this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
+        this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
 
     private void OnFormLoad(object sender, EventArgs e)
@@ -119,8 +119,8 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         pages = 0L;
         // Both data-access objects are created fresh on every refresh. Parameters from an earlier
         // query therefore never carry over.
-        this.countAccess = new PostgresAccess(SharedState.ConnectionString);
-        this.listAccess = new PostgresAccess(SharedState.ConnectionString);
+        this.countAccess = new PostgresAccess(SharedState.CurrentSession);
+        this.listAccess = new PostgresAccess(SharedState.CurrentSession);
         if (this.useDateFilter && this.fromDateEdit.EditValue != null && this.toDateEdit.EditValue != null)
         {
             this.countAccess.Prepare("SELECT COUNT(*) AS " + StringTable.GetString2(-1716738430) + " FROM (" + StringTable.GetString2(-1717201204) + StringTable.GetString2(-1717201237) + StringTable.GetString2(-1717201324) + ") AS filtered_rows");

@@ -23,7 +23,7 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
     private LookupBinder lookupBinder;
     private PriceCalculator2 priceCalculator;
     private Bootstrapper authen;
-    private DiagnosticChecker diagnosticChecker = new DiagnosticChecker(SharedState.ConnectionString);
+    private DiagnosticChecker diagnosticChecker = new DiagnosticChecker(SharedState.CurrentSession);
     private MenuManager gridMenu;
     private MenuManager approveMenu;
     private string tableName = StringTable.GetString2(-1716758612);
@@ -81,11 +81,11 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
         InitializeComponent();
 
         this.vCallFrom = false;
-        DBQ = new PostgresAccess(SharedState.ConnectionString);
+        DBQ = new PostgresAccess(SharedState.CurrentSession);
         transactionRepository = new TransactionRepository();
         lookupBinder = new LookupBinder();
         authen = new Bootstrapper();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         mSettingItem.OpenConnection();
     }
 
@@ -341,8 +341,8 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
         DateTime vDateResult = DateTime.Now;
         DateTime vendpage = dtpEnddate.DateTime;
 
-        countQuery = new PostgresAccess(SharedState.ConnectionString);
-        listQuery = new PostgresAccess(SharedState.ConnectionString);
+        countQuery = new PostgresAccess(SharedState.CurrentSession);
+        listQuery = new PostgresAccess(SharedState.CurrentSession);
 
         strSQL = StringTable.GetString2(-1717047046) + tableName + StringTable.GetString2(-1717070372);
         strCountSQL = StringTable.GetString2(-1717047281) + tableName + StringTable.GetString2(-1717070372);

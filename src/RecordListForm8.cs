@@ -97,11 +97,11 @@ public sealed class RecordListForm8 : XtraForm
 	{
 		this.InitializeComponent();
 		this.isLoaded = false;
-		this.detailAccess = new PostgresAccess(SharedState.ConnectionString);
+		this.detailAccess = new PostgresAccess(SharedState.CurrentSession);
 		this.transactionRepository = new TransactionRepository();
 		this.bootstrapper = new Bootstrapper();
 		this.lookupBinder = new LookupBinder();
-		this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 		// The settings connection stays open for the life of the form so later column changes can
 		// be written without reconnecting.
 		this.settingsDb.OpenConnection();
@@ -397,8 +397,8 @@ public sealed class RecordListForm8 : XtraForm
 		long total = 0L;
 		pages = 0L;
 		DateTime dateTo = this.dtpDateTo.DateTime;
-		this.countQuery = new PostgresAccess(SharedState.ConnectionString);
-		this.listQuery = new PostgresAccess(SharedState.ConnectionString);
+		this.countQuery = new PostgresAccess(SharedState.CurrentSession);
+		this.listQuery = new PostgresAccess(SharedState.CurrentSession);
 		listSql = StringTable.GetString2(-1717053340) + this.tableName + StringTable.GetString2(-1717070372);
 		countSql = StringTable.GetString2(-1717052536) + this.tableName + StringTable.GetString2(-1717070372);
 		if (!this.cboAging.EditValue.ToString().Equals(string.Empty))
@@ -745,7 +745,7 @@ public sealed class RecordListForm8 : XtraForm
 	/// </summary>
 	private void CancelDocument(bool flag, string sInvCode, string sPostFlag, string sAccessKey)
 	{
-		SessionState session = new SessionState(SharedState.ConnectionString);
+		SessionState session = new SessionState(SharedState.CurrentSession);
 		// A document locked elsewhere is skipped silently, and the loop in the caller moves on to
 		// the next row.
 		if (session.CheckLock(this, sPostFlag, BeepPlayer.EditMode.Delete, sInvCode) == SessionState.SessionMode.Locked)

@@ -185,7 +185,7 @@ public sealed class RecordPickerForm2 : DevExpress.XtraEditors.XtraForm {
 
         sql = StringTable.GetString2(-1717543436);
 
-        database = new PostgresAccess(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
         database.Prepare(sql);
 
         database.AddParameter(StringTable.GetString2(-1716850944), (object)selectedKey);

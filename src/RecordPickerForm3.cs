@@ -101,9 +101,9 @@ public sealed class RecordPickerForm3 : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
         _mode = BeepPlayer.EditMode.Buat;
-        _db = new PostgresAccess(SharedState.ConnectionString);
-        _priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
-        _lookup = new LookupService(SharedState.ConnectionString);
+        _db = new PostgresAccess(SharedState.CurrentSession);
+        _priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
+        _lookup = new LookupService(SharedState.CurrentSession);
 
         ApplyMode();
         _recordNo = string.Empty;
@@ -116,9 +116,9 @@ public sealed class RecordPickerForm3 : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
         _mode = BeepPlayer.EditMode.Lihat;
-        _db = new PostgresAccess(SharedState.ConnectionString);
-        _priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
-        _lookup = new LookupService(SharedState.ConnectionString);
+        _db = new PostgresAccess(SharedState.CurrentSession);
+        _priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
+        _lookup = new LookupService(SharedState.CurrentSession);
 
         ApplyMode();
 

@@ -22,7 +22,7 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
     bool isLoaded, reversalFailed; PostgresAccess db; TransactionRepository transactionRepository; PriceCalculator2 priceCalculator; LookupService lookupService;
     LookupBinder lookupBinder; string formKind = FormKinds.Default, schemaName = StringTable.GetString2(-1716758612), detailTable = StringTable.GetString2(-1717014444), itemTable = StringTable.GetString2(-1717063388);
     Bootstrapper bootstrapper; int pickerResult = -1; string selectedValue = string.Empty;
-    bool pickerMode; DiagnosticChecker diagnosticChecker = new DiagnosticChecker(SharedState.ConnectionString);
+    bool pickerMode; DiagnosticChecker diagnosticChecker = new DiagnosticChecker(SharedState.CurrentSession);
     MenuManager gridMenu, flagMenu; int selectedRowHandle = -1; string selectedCode = string.Empty, messageText = string.Empty;
     List<string> hiddenColumns = new List<string>(); BarManager barManager = new BarManager(); PopupMenu flagPopup = new PopupMenu();
 
@@ -32,11 +32,11 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
         isLoaded = false;
-        db = new PostgresAccess(SharedState.ConnectionString);
+        db = new PostgresAccess(SharedState.CurrentSession);
         transactionRepository = new TransactionRepository();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
-        lookupService = new LookupService(SharedState.ConnectionString);
+        lookupService = new LookupService(SharedState.CurrentSession);
         lookupBinder = new LookupBinder();
         selectButton.Visible = false;
 
@@ -371,8 +371,8 @@ public sealed class RecordSearchForm2 : DevExpress.XtraEditors.XtraForm
 
         // Fresh access objects are created for each call, so parameters from an earlier search
         // never carry over.
-        countDb = new PostgresAccess(SharedState.ConnectionString);
-        pageDb = new PostgresAccess(SharedState.ConnectionString);
+        countDb = new PostgresAccess(SharedState.CurrentSession);
+        pageDb = new PostgresAccess(SharedState.CurrentSession);
 
         pageQuery = StringTable.GetString2(-1717050809) + schemaName + StringTable.GetString2(-1717047953);
         countQuery = StringTable.GetString2(-1717070400) + schemaName + StringTable.GetString2(-1717047953);

@@ -40,8 +40,8 @@ public sealed class RecordSelectionForm : XtraForm
 	public RecordSelectionForm()
 	{
 		this.InitializeComponent();
-		this.postgres = new PostgresAccess(SharedState.ConnectionString);
-		this.lookupService = new LookupService(SharedState.ConnectionString);
+		this.postgres = new PostgresAccess(SharedState.CurrentSession);
+		this.lookupService = new LookupService(SharedState.CurrentSession);
 		this.progressBar.EditValue = 0;
 	}
 	public void SetProgressValue(int value)
@@ -114,7 +114,7 @@ public sealed class RecordSelectionForm : XtraForm
 	{
 		string query = string.Empty;
 		query = StringTable.GetString2(-1717067499);
-		this.postgres = new PostgresAccess(SharedState.ConnectionString);
+		this.postgres = new PostgresAccess(SharedState.CurrentSession);
 		this.postgres.Prepare(query);
 		// The grids are bound, and the connection is released, only when neither the first query
 		// nor the second returns a count above zero; otherwise both tables keep whatever the calls

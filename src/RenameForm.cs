@@ -28,10 +28,10 @@ public sealed class RenameForm : DevExpress.XtraEditors.XtraForm
     public RenameForm(string oldWH) 
     {
         InitializeComponent();
-        da_ = new PostgresAccess(SharedState.ConnectionString);
+        da_ = new PostgresAccess(SharedState.CurrentSession);
         bf_ = new LookupBinder();
-        dp_ = new LookupService(SharedState.ConnectionString);
-        kr_ = new PriceCalculator2(SharedState.ConnectionString);
+        dp_ = new LookupService(SharedState.CurrentSession);
+        kr_ = new PriceCalculator2(SharedState.CurrentSession);
         this.oldWH = oldWH;
     }
     #endregion

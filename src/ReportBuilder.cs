@@ -9,7 +9,7 @@ internal sealed class ReportBuilder
     private CommissionCalculator commissionCalculator;
     public ReportBuilder(string cond)
     {
-        dataAccess = new PostgresAccess(SharedState.ConnectionString);
+        dataAccess = new PostgresAccess(SharedState.CurrentSession);
 
         this.condition = cond;
         this.commissionCalculator = new CommissionCalculator();

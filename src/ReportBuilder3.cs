@@ -13,7 +13,7 @@ internal sealed class ReportBuilder3
     private string sortMode = string.Empty;
     public ReportBuilder3(string code)
     {
-        this.database = new PostgresAccess(SharedState.ConnectionString);
+        this.database = new PostgresAccess(SharedState.CurrentSession);
         this.code = code;
     }
     public void SetSearchText(string text)

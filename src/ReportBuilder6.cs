@@ -26,7 +26,7 @@ internal sealed class ReportBuilder6
     {
         // The lookup service is built from the shared connection string when this object is
         // created, so that string must be set first.
-        lookupService = new LookupService(SharedState.ConnectionString);
+        lookupService = new LookupService(SharedState.CurrentSession);
         dataSet = new DataSet("dataset");
         // Both tables are built once here; the fill, append and clear methods depend on them
         // existing.

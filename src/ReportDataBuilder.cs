@@ -15,7 +15,7 @@ internal sealed class ReportDataBuilder
     /// </summary>
     public ReportDataBuilder(string sCODE)
     {
-        database = new PostgresAccess(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
         reportCode = sCODE;
     }
 

@@ -11,7 +11,7 @@ internal sealed class ReportDataLoader2
 
     public ReportDataLoader2(string id)
     {
-        dataAccess = new PostgresAccess(SharedState.ConnectionString);
+        dataAccess = new PostgresAccess(SharedState.CurrentSession);
         documentId = id;
     }
 
@@ -195,13 +195,13 @@ internal sealed class ReportBuilder5
 
     public ReportBuilder5(string id, string flag = "JL")
     {
-        dataAccess = new PostgresAccess(SharedState.ConnectionString);
+        dataAccess = new PostgresAccess(SharedState.CurrentSession);
         documentId = id;
         commissionCalculator = new CommissionCalculator();
 
         reportFlag = flag;
 
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
 
     public DataSet GetReport()

@@ -13,7 +13,7 @@ internal sealed class ReportDataLoader3
     /// <param name="fpzlmxbh"></param>
     public ReportDataLoader3(string fpzlmxbh)
     {
-        dbAccess = new PostgresAccess(SharedState.ConnectionString);
+        dbAccess = new PostgresAccess(SharedState.CurrentSession);
         invoiceDetailId = fpzlmxbh;
     }
 

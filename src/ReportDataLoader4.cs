@@ -10,7 +10,7 @@ internal sealed class ReportDataLoader4
     //- Constructor
     public ReportDataLoader4(string BillNoInSalerePad)
     {
-        _myPosOl = new PostgresAccess(SharedState.ConnectionString);
+        _myPosOl = new PostgresAccess(SharedState.CurrentSession);
         _billNo = BillNoInSalerePad;
     }
 

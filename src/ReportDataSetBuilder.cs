@@ -8,7 +8,7 @@ internal sealed class ReportDataSetBuilder {
     private System.Data.DataSet dataSet = new System.Data.DataSet(StringTable.GetString2(-1716772986));
 
     public ReportDataSetBuilder(string documentId) {
-        database = new PostgresAccess(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
         this.documentId = documentId;
     }
 

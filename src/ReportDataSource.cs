@@ -12,7 +12,7 @@ internal sealed class ReportDataSource
 
     public ReportDataSource(string documentNo)
     {
-        this.db = new PostgresAccess(SharedState.ConnectionString);
+        this.db = new PostgresAccess(SharedState.CurrentSession);
         this.documentNo = documentNo;
     }
 

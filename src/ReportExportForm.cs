@@ -64,10 +64,10 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm {
         {
             InitializeComponent();
             
-            _database = new PostgresAccess(SharedState.ConnectionString);
-            _lookupService = new LookupService(SharedState.ConnectionString);
+            _database = new PostgresAccess(SharedState.CurrentSession);
+            _lookupService = new LookupService(SharedState.CurrentSession);
             _bootstrapper = new Bootstrapper();
-            _priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+            _priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
             _reportActions = new ReportActions();
 
             _mode = mode;

@@ -46,10 +46,10 @@ public sealed class ReportFilterForm : XtraForm
     public ReportFilterForm()
     {
         this.InitializeComponent();
-        this.postgres = new PostgresAccess(SharedState.ConnectionString);
-        this.lookupService = new LookupService(SharedState.ConnectionString);
+        this.postgres = new PostgresAccess(SharedState.CurrentSession);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
         this.bootstrapper = new Bootstrapper();
-        this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         this.reportActions = new ReportActions();
         this.reportUserCode = "TotalSalesRe";
         this.sqliteDatabase.Connect();

@@ -81,8 +81,8 @@ public sealed class ReportFilterForm10 : global::DevExpress.XtraEditors.XtraForm
 	public ReportFilterForm10()
 	{
 		this.InitializeComponent();
-		this.database = new PostgresAccess(SharedState.ConnectionString);
-		this.lookupService = new LookupService(SharedState.ConnectionString);
+		this.database = new PostgresAccess(SharedState.CurrentSession);
+		this.lookupService = new LookupService(SharedState.CurrentSession);
 		this.bootstrapper = new Bootstrapper();
 		this.reportActions = new ReportActions();
 		this.userCode = StringTable.GetString2(-1716839713);

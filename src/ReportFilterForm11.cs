@@ -72,11 +72,11 @@ public sealed class ReportFilterForm11 : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
 
-        objSD = new PostgresAccess(SharedState.ConnectionString);
-        objALU = new LookupService(SharedState.ConnectionString);
+        objSD = new PostgresAccess(SharedState.CurrentSession);
+        objALU = new LookupService(SharedState.CurrentSession);
         objEK = new Bootstrapper();
 
-        objPV = new PriceCalculator2(SharedState.ConnectionString);
+        objPV = new PriceCalculator2(SharedState.CurrentSession);
         objSE = new ReportActions();
 
         this.strType = strType;

@@ -130,7 +130,7 @@ public sealed class ReportFilterForm12 : XtraForm
 	{
 		InitializeComponent();
 		commissionCalculator = new CommissionCalculator();
-		lookupService = new LookupService(SharedState.ConnectionString);
+		lookupService = new LookupService(SharedState.CurrentSession);
 		reportActions = new ReportActions();
 		mode = 1;
 		result = 0;
@@ -276,7 +276,7 @@ public sealed class ReportFilterForm12 : XtraForm
 	{
 		string sql = string.Empty;
 		string filter = string.Empty;
-		dataAccess = new PostgresAccess(SharedState.ConnectionString);
+		dataAccess = new PostgresAccess(SharedState.CurrentSession);
 		sql = StringTable.GetString2(-1717464801) + cboPeriod.Text.Replace("'", "''") + StringTable.GetString2(-1717464092);
 		if (!chkShowAll.Checked)
 		{

@@ -47,10 +47,10 @@ public sealed class ReportFilterForm13 : DevExpress.XtraEditors.XtraForm
     public ReportFilterForm13()
     {
         InitializeComponent();
-        database = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         reportActions = new ReportActions();
         reportKey = StringTable.GetString2(-1716873760);
         sqliteDatabase.Connect();

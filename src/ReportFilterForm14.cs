@@ -62,10 +62,10 @@ public sealed class ReportFilterForm14 : XtraForm
     {
         InitializeComponent();
 
-        database = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         reportActions = new ReportActions();
         tagForm = StringTable.GetString2(-1717296451);
         // The connection opened here is not closed in Dispose.

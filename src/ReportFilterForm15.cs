@@ -20,8 +20,8 @@ public sealed partial class ReportFilterForm15 : XtraForm
     public ReportFilterForm15()
     {
         InitializeComponent();
-        postgres = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        postgres = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
         reportActions = new ReportActions();
         reportName = "report_stock_on_hand_overview";

@@ -47,10 +47,10 @@ public sealed class ReportFilterForm16 : DevExpress.XtraEditors.XtraForm
     public ReportFilterForm16()
     {
         InitializeComponent();
-        zcon = new PostgresAccess(SharedState.ConnectionString);
-        zmes = new LookupService(SharedState.ConnectionString);
+        zcon = new PostgresAccess(SharedState.CurrentSession);
+        zmes = new LookupService(SharedState.CurrentSession);
         boot = new Bootstrapper();
-        calc = new PriceCalculator2(SharedState.ConnectionString);
+        calc = new PriceCalculator2(SharedState.CurrentSession);
         cls = new ReportActions();
         userCode = StringTable.GetString2(-1716797411);
         sqlite.Connect();

@@ -35,8 +35,8 @@ public sealed class ReportFilterForm17 : DevExpress.XtraEditors.XtraForm
     public ReportFilterForm17(string kind)
     {
         InitializeComponent();
-        database = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
         reportActions = new ReportActions();
         logKind = kind;

@@ -71,10 +71,10 @@ public sealed class ReportFilterForm2 : DevExpress.XtraEditors.XtraForm
 	public ReportFilterForm2()
 	{
 		this.InitializeComponent();
-		this.database = new PostgresAccess(SharedState.ConnectionString);
-		this.lookupService = new LookupService(SharedState.ConnectionString);
+		this.database = new PostgresAccess(SharedState.CurrentSession);
+		this.lookupService = new LookupService(SharedState.CurrentSession);
 		this.bootstrapper = new Bootstrapper();
-		this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 		this.reportActions = new ReportActions();
 		this.userCode = StringTable.GetString2(-1716794964);
 		this.sqliteDatabase.Connect();

@@ -21,10 +21,10 @@ public sealed partial class ReportFilterForm3 : DevExpress.XtraEditors.XtraForm
     public ReportFilterForm3()
     {
         InitializeComponent();
-        clsPriceListPromotion = new PostgresAccess(SharedState.ConnectionString);
-        clsCombo = new LookupService(SharedState.ConnectionString);
+        clsPriceListPromotion = new PostgresAccess(SharedState.CurrentSession);
+        clsCombo = new LookupService(SharedState.CurrentSession);
         clsBootstrapper = new Bootstrapper();
-        clsPriceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        clsPriceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         clsPrint = new ReportActions();
         strUserCode = StringTable.GetString2(-1716874385);
         clsLocalDb.Connect();

@@ -73,10 +73,10 @@ public sealed class ReportFilterForm4 : XtraForm
     public ReportFilterForm4()
     {
         InitializeComponent();
-        db = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        db = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         reportActions = new ReportActions();
         // userCode is passed to the picker in LoadDefaults. The defaults set in
         // InitializeComponent are replaced there.

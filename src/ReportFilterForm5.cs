@@ -66,8 +66,8 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
         InitializeComponent();
 
         // These helpers share one connection string, and the form keeps them for its whole life.
-        _sph = new PostgresAccess(SharedState.ConnectionString);
-        _css = new LookupService(SharedState.ConnectionString);
+        _sph = new PostgresAccess(SharedState.CurrentSession);
+        _css = new LookupService(SharedState.CurrentSession);
         _csc = new Bootstrapper();
         _rpt = new ReportActions();
 

@@ -9,10 +9,10 @@ public sealed class ReportFilterForm6 : DevExpress.XtraEditors.XtraForm
     public ReportFilterForm6()
     {
         InitializeComponent();
-        postgresAccess = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         reportActions = new ReportActions();
         pFileName = StringTable.GetString2(-1717286686);
         // The connection is opened in the constructor, before Load runs InitializeForm.

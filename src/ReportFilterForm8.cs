@@ -65,10 +65,10 @@ public sealed partial class ReportFilterForm8 : XtraForm
 	public ReportFilterForm8(string sMode)
 	{
 		this.InitializeComponent();
-		this.postgresAccess = new PostgresAccess(SharedState.ConnectionString);
-		this.lookupService = new LookupService(SharedState.ConnectionString);
+		this.postgresAccess = new PostgresAccess(SharedState.CurrentSession);
+		this.lookupService = new LookupService(SharedState.CurrentSession);
 		this.bootstrapper = new Bootstrapper();
-		this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 		this.reportActions = new ReportActions();
 		this.sReportMode = sMode;
 		// sReportMode chooses the window title and the tables the queries read. Any mode other

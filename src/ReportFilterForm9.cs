@@ -70,11 +70,11 @@ public sealed class ReportFilterForm9 : DevExpress.XtraEditors.XtraForm
         //
         InitializeComponent();
 
-        this.dataAccess = new PostgresAccess(SharedState.ConnectionString);
-        this.lookupService = new LookupService(SharedState.ConnectionString);
+        this.dataAccess = new PostgresAccess(SharedState.CurrentSession);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
         this.bootstrapper = new Bootstrapper();
 
-        this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         this.reportActions = new ReportActions();
         this.Text = StringTable.GetString2(-1716873361);
         this.userCode = StringTable.GetString2(-1716873417);

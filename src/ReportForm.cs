@@ -38,8 +38,8 @@ public sealed class ReportForm : XtraForm
     public ReportForm()
     {
         InitializeComponent();
-        db = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        db = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
         reportActions = new ReportActions();
 

@@ -55,8 +55,8 @@ public sealed class ReportForm10 : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
 
-        mngDb = new PostgresAccess(SharedState.ConnectionString);
-        mngLookup = new LookupService(SharedState.ConnectionString);
+        mngDb = new PostgresAccess(SharedState.CurrentSession);
+        mngLookup = new LookupService(SharedState.CurrentSession);
         mngBoot = new Bootstrapper();
         mngReport = new ReportActions();
         strUserCode = StringTable.GetString2(-1716820310);

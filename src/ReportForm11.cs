@@ -61,10 +61,10 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
     public ReportForm11(string reportModule)
     {
         InitializeComponent();
-        sqlHelper = new PostgresAccess(SharedState.ConnectionString);
-        common = new LookupService(SharedState.ConnectionString);
+        sqlHelper = new PostgresAccess(SharedState.CurrentSession);
+        common = new LookupService(SharedState.CurrentSession);
         account = new Bootstrapper();
-        htmlRender = new PriceCalculator2(SharedState.ConnectionString);
+        htmlRender = new PriceCalculator2(SharedState.CurrentSession);
         other = new ReportActions();
 
         this.reportModule = reportModule;

@@ -17,8 +17,8 @@ public sealed partial class ReportForm14 : XtraForm
     public ReportForm14()
     {
         InitializeComponent();
-        postgresAccess = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         reportActions = new ReportActions();
         sqliteDatabase.Connect();
         userCode = StringTable.GetString2(-1717236722);

@@ -57,8 +57,8 @@ public sealed class ReportForm16 : DevExpress.XtraEditors.XtraForm
     public ReportForm16()
     {
         InitializeComponent();
-        db = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        db = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         reportActions = new ReportActions();
         localDb.Connect();
         appPath = Application.StartupPath + StringTable.GetString2(-1716578478);

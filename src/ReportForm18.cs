@@ -33,10 +33,10 @@ public sealed class ReportForm18 : DevExpress.XtraEditors.XtraForm
     public ReportForm18()
     {
         this.InitializeComponent();
-        this.dataAccess = new PostgresAccess(SharedState.ConnectionString);
-        this.lookupService = new LookupService(SharedState.ConnectionString);
+        this.dataAccess = new PostgresAccess(SharedState.CurrentSession);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
         this.bootstrapper = new Bootstrapper();
-        this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         this.reportActions = new ReportActions();
         this.userCode = StringTable.GetString2(-1716815073);
         // The SQLite connection is opened once, here, for the lifetime of the form.

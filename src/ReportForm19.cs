@@ -76,10 +76,10 @@ public sealed class ReportForm19 : XtraForm
     public ReportForm19()
     {
         this.InitializeComponent();
-        this.database = new PostgresAccess(SharedState.ConnectionString);
-        this.lookupService = new LookupService(SharedState.ConnectionString);
+        this.database = new PostgresAccess(SharedState.CurrentSession);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
         this.bootstrapper = new Bootstrapper();
-        this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         this.reportActions = new ReportActions();
         this.Text = StringTable.GetString2(-1716878838);
         this.userCode = StringTable.GetString2(-1716875798);

@@ -53,10 +53,10 @@ public sealed class ReportForm2 : DevExpress.XtraEditors.XtraForm
     public ReportForm2()
     {
         InitializeComponent();
-        dbAccess = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        dbAccess = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         reportActions = new ReportActions();
 
         userCode = StringTable.GetString2(-1716877909);

@@ -21,10 +21,10 @@ public sealed partial class ReportForm20 : DevExpress.XtraEditors.XtraForm
     public ReportForm20()
     {
         InitializeComponent();
-        dao = new PostgresAccess(SharedState.ConnectionString);
-        ctl = new LookupService(SharedState.ConnectionString);
+        dao = new PostgresAccess(SharedState.CurrentSession);
+        ctl = new LookupService(SharedState.CurrentSession);
         entity = new Bootstrapper();
-        IGFormatRule = new PriceCalculator2(SharedState.ConnectionString);
+        IGFormatRule = new PriceCalculator2(SharedState.CurrentSession);
         sm = new ReportActions();
         // This tag is passed to the picker as its user code to pick the set of templates listed.
         TagFormatRule = "TagRepStkCrd";

@@ -105,10 +105,10 @@ public sealed class ReportForm21 : XtraForm
     public ReportForm21(string action)
     {
         InitializeComponent();
-        _database = new PostgresAccess(SharedState.ConnectionString);
-        _lookupService = new LookupService(SharedState.ConnectionString);
+        _database = new PostgresAccess(SharedState.CurrentSession);
+        _lookupService = new LookupService(SharedState.CurrentSession);
         _bootstrapper = new Bootstrapper();
-        _priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        _priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         _reportActions = new ReportActions();
 
         _action = action;

@@ -55,8 +55,8 @@ public sealed class ReportForm22 : DevExpress.XtraEditors.XtraForm
 	public ReportForm22(string mode)
 	{
 		this.InitializeComponent();
-		this.database = new PostgresAccess(SharedState.ConnectionString);
-		this.lookupService = new LookupService(SharedState.ConnectionString);
+		this.database = new PostgresAccess(SharedState.CurrentSession);
+		this.lookupService = new LookupService(SharedState.CurrentSession);
 		this.bootstrapper = new Bootstrapper();
 		this.reportActions = new ReportActions();
 		this.mode = mode;

@@ -20,10 +20,10 @@ public sealed partial class ReportForm23 : DevExpress.XtraEditors.XtraForm
     public ReportForm23()
     {
         InitializeComponent();
-        database = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         reportActions = new ReportActions();
         reportId = StringTable.GetString2(-1716865073);
         sqliteDb.Connect();

@@ -35,10 +35,10 @@ public sealed class ReportForm24 : DevExpress.XtraEditors.XtraForm
 		//This call is required by the Windows Form Designer.
 		this.InitializeComponent();
 
-		postgres = new PostgresAccess(SharedState.ConnectionString);
-		lookup = new LookupService(SharedState.ConnectionString);
+		postgres = new PostgresAccess(SharedState.CurrentSession);
+		lookup = new LookupService(SharedState.CurrentSession);
 		bootstrapper = new Bootstrapper();
-		priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 
 		reportActions = new ReportActions();
 

@@ -51,10 +51,10 @@ public sealed class ReportForm25 : XtraForm
     public ReportForm25()
     {
         InitializeComponent();
-        dataAccess = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        dataAccess = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         reportActions = new ReportActions();
         reportType = "RANG_TRACKING";
         sqliteDatabase.Connect();

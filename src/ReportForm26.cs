@@ -20,10 +20,10 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
     public ReportForm26(string formcode)
     {
         InitializeComponent();
-        NetDB = new PostgresAccess(SharedState.ConnectionString);
-        conn = new LookupService(SharedState.ConnectionString);
+        NetDB = new PostgresAccess(SharedState.CurrentSession);
+        conn = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
-        zm = new PriceCalculator2(SharedState.ConnectionString);
+        zm = new PriceCalculator2(SharedState.CurrentSession);
         reportActions = new ReportActions();
         frmShowMonth = "01/หน้างาน ปั๊ม/01/หน้างาน ปั๊ม";
         repFormcode = formcode;

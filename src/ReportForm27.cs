@@ -64,10 +64,10 @@ public sealed class ReportForm27 : DevExpress.XtraEditors.XtraForm
 	public ReportForm27()
 	{
 		this.InitializeComponent();
-		this.dataAccess = new PostgresAccess(SharedState.ConnectionString);
-		this.lookupService = new LookupService(SharedState.ConnectionString);
+		this.dataAccess = new PostgresAccess(SharedState.CurrentSession);
+		this.lookupService = new LookupService(SharedState.CurrentSession);
 		this.bootstrapper = new Bootstrapper();
-		this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 		this.reportActions = new ReportActions();
 		// The SQLite connection is opened in the constructor, before the form loads.
 		this.sqliteDatabase.Connect();

@@ -41,8 +41,8 @@ public sealed class ReportForm28 : XtraForm
     public ReportForm28()
     {
         this.InitializeComponent();
-        this.dbManager = new PostgresAccess(SharedState.ConnectionString);
-        this.dbManagerProc = new LookupService(SharedState.ConnectionString);
+        this.dbManager = new PostgresAccess(SharedState.CurrentSession);
+        this.dbManagerProc = new LookupService(SharedState.CurrentSession);
         this.reportActions = new ReportActions();
         this.database.Connect();
         this.strProgramPath = @"\icelink\ij\QMFormReport.ok";

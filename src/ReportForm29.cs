@@ -63,8 +63,8 @@ public sealed class ReportForm29 : DevExpress.XtraEditors.XtraForm
         {
            InitializeComponent();
             
-            db = new PostgresAccess(SharedState.ConnectionString);
-            lookupService =  new LookupService(SharedState.ConnectionString);
+            db = new PostgresAccess(SharedState.CurrentSession);
+            lookupService =  new LookupService(SharedState.CurrentSession);
             bootstrapper = new Bootstrapper();
             reportActions = new ReportActions();
          

@@ -54,8 +54,8 @@ public sealed class ReportForm30 : XtraForm
     public ReportForm30(string mode)
     {
         InitializeComponent();
-        _database = new PostgresAccess(SharedState.ConnectionString);
-        _lookupService = new LookupService(SharedState.ConnectionString);
+        _database = new PostgresAccess(SharedState.CurrentSession);
+        _lookupService = new LookupService(SharedState.CurrentSession);
         _bootstrapper = new Bootstrapper();
         _reportActions = new ReportActions();
         _reportCode = StringTable.GetString2(-1716861044);

@@ -75,10 +75,10 @@ public sealed class ReportForm31 : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
 
-        cSql = new PostgresAccess(SharedState.ConnectionString);
-        cLookup = new LookupService(SharedState.ConnectionString);
+        cSql = new PostgresAccess(SharedState.CurrentSession);
+        cLookup = new LookupService(SharedState.CurrentSession);
         cBoot = new Bootstrapper();
-        cPrice = new PriceCalculator2(SharedState.ConnectionString);
+        cPrice = new PriceCalculator2(SharedState.CurrentSession);
         cReport = new ReportActions();
         strReportType = Report;
         // The report type sets the window title and the picker's user code. The second type also

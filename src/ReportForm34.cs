@@ -85,13 +85,13 @@ public sealed class ReportForm34 : XtraForm
         InitializeComponent();
 
         // Each helper gets its own instance built from the shared connection string.
-        this.clsRegDBClass = new PostgresAccess(SharedState.ConnectionString);
+        this.clsRegDBClass = new PostgresAccess(SharedState.CurrentSession);
 
-        this.clsallFt = new LookupService(SharedState.ConnectionString);
+        this.clsallFt = new LookupService(SharedState.CurrentSession);
 
         this.clsComONFt = new Bootstrapper();
 
-        this.clsB1 = new PriceCalculator2(SharedState.ConnectionString);
+        this.clsB1 = new PriceCalculator2(SharedState.CurrentSession);
 
         this.clsPrn = new ReportActions();
 

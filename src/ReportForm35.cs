@@ -83,12 +83,12 @@ public sealed class ReportForm35 : XtraForm
     {
         InitializeComponent();
         bootstrapper = new Bootstrapper();
-        lookupService = new LookupService(SharedState.ConnectionString);
-        postgresAccess = new PostgresAccess(SharedState.ConnectionString);
+        lookupService = new LookupService(SharedState.CurrentSession);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
         l_logpath.Connect();
         settingsDatabase.OpenConnection();
 
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         // KeyPreview lets the form see F2 before the focused control does, which the KeyDown
         // handler relies on.
         KeyPreview = true;

@@ -45,10 +45,10 @@ public sealed class ReportForm37 : XtraForm
     public ReportForm37()
     {
         InitializeComponent();
-        dbEx = new PostgresAccess(SharedState.ConnectionString);
-        lookupEx = new LookupService(SharedState.ConnectionString);
+        dbEx = new PostgresAccess(SharedState.CurrentSession);
+        lookupEx = new LookupService(SharedState.CurrentSession);
         bootstrapperEx = new Bootstrapper();
-        priceCalculatorEx = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculatorEx = new PriceCalculator2(SharedState.CurrentSession);
         reportEx = new ReportActions();
         reportNameEx = "rptCongNoNhaCungCap";
         // The SQLite connection is opened when the form is built, not when it is shown.

@@ -49,10 +49,10 @@ public sealed class ReportForm38 : XtraForm
     public ReportForm38()
     {
         this.InitializeComponent();
-        this.dataAccess = new PostgresAccess(SharedState.ConnectionString);
-        this.lookupService = new LookupService(SharedState.ConnectionString);
+        this.dataAccess = new PostgresAccess(SharedState.CurrentSession);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
         this.bootstrapper = new Bootstrapper();
-        this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         this.reportActions = new ReportActions();
         this.userCode = StringTable.GetString2(-1717282353);
         this.sqliteDatabase.Connect();

@@ -51,9 +51,9 @@ public sealed class ReportForm39 : DevExpress.XtraEditors.XtraForm
 	public ReportForm39()
 	{
 	    this.InitializeComponent();
-	    this.database = new PostgresAccess(SharedState.ConnectionString);
+	    this.database = new PostgresAccess(SharedState.CurrentSession);
 	    this.permissions = new Bootstrapper();
-	    this.lookupService = new LookupService(SharedState.ConnectionString);
+	    this.lookupService = new LookupService(SharedState.CurrentSession);
 	    // The local settings connection must be open before LoadPrintSettings reads from it on the
 	    // next line.
 	    this.localSettings.OpenConnection();

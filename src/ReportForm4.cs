@@ -46,10 +46,10 @@ public sealed class ReportForm4 : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
 
-        database = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         reportActions = new ReportActions();
 
         reportUserCode = StringTable.GetString2(-1717272616);

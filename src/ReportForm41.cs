@@ -47,10 +47,10 @@ public sealed class ReportForm41 : DevExpress.XtraEditors.XtraForm
     public ReportForm41(string strSource)
     {
         InitializeComponent();
-        db2 = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        db2 = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         reportActions = new ReportActions();
         cmdFromName = "/welsaLio/R001.aspx";
         m_R008FormSource = strSource;

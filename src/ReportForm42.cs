@@ -21,10 +21,10 @@ public sealed partial class ReportForm42 : DevExpress.XtraEditors.XtraForm
     public ReportForm42()
     {
         InitializeComponent();
-        oConnection = new PostgresAccess(SharedState.ConnectionString);
-        root = new LookupService(SharedState.ConnectionString);
+        oConnection = new PostgresAccess(SharedState.CurrentSession);
+        root = new LookupService(SharedState.CurrentSession);
         oTheDateCodePicker = new Bootstrapper();
-        oQueryReference = new PriceCalculator2(SharedState.ConnectionString);
+        oQueryReference = new PriceCalculator2(SharedState.CurrentSession);
         root1 = new ReportActions();
         key = "mPenjualan";
         // Opens the local database when the form is created, before Load runs.

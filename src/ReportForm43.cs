@@ -26,10 +26,10 @@ public sealed partial class ReportForm43
     public ReportForm43(string nbhang)
     {
         InitializeComponent();
-        clsbccmd = new PostgresAccess(SharedState.ConnectionString);
-        clsmain = new LookupService(SharedState.ConnectionString);
+        clsbccmd = new PostgresAccess(SharedState.CurrentSession);
+        clsmain = new LookupService(SharedState.CurrentSession);
         clsmainreport = new Bootstrapper();
-        clsreport = new PriceCalculator2(SharedState.ConnectionString);
+        clsreport = new PriceCalculator2(SharedState.CurrentSession);
         clsuserconfig = new ReportActions();
         // The constructor argument selects the invoice type. Only the two known values change the
         // title; any other value keeps the designer defaults, and every switch in this class then

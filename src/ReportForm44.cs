@@ -48,10 +48,10 @@ public sealed class ReportForm44 : DevExpress.XtraEditors.XtraForm
     public ReportForm44()
     {
         this.InitializeComponent();
-        this.database = new PostgresAccess(SharedState.ConnectionString);
-        this.lookupService = new LookupService(SharedState.ConnectionString);
+        this.database = new PostgresAccess(SharedState.CurrentSession);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
         this.bootstrapper = new Bootstrapper();
-        this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         this.reportActions = new ReportActions();
         // The user code is fixed per form and passed to the picker in InitializeFilters.
         this.reportUserCode = StringTable.GetString2(-1716852827);

@@ -67,10 +67,10 @@ public sealed class ReportForm45 : XtraForm
     public ReportForm45()
     {
         InitializeComponent();
-        dataAccess = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        dataAccess = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         reportActions = new ReportActions();
         reportUserCode = StringTable.GetString2(-1717277777);
         // The SQLite connection is opened once per form instance in the constructor.

@@ -82,9 +82,9 @@ public sealed class ReportForm48 : XtraForm {
         this.InitializeComponent();
         // The query object and the lookup loader open separate access objects on the same
         // connection string.
-        this.db = new PostgresAccess(SharedState.ConnectionString);
+        this.db = new PostgresAccess(SharedState.CurrentSession);
         this.commissionCalculator = new CommissionCalculator();
-        this.lookupService = new LookupService(SharedState.ConnectionString);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
         this.reportActions = new ReportActions();
     }
 

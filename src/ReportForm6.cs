@@ -39,8 +39,8 @@ public sealed class ReportForm6 : DevExpress.XtraEditors.XtraForm
     public ReportForm6()
     {
         InitializeComponent();
-        dataAccess = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        dataAccess = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
         reportActions = new ReportActions();
 

@@ -74,10 +74,10 @@ public sealed class ReportForm7 : DevExpress.XtraEditors.XtraForm
 	public ReportForm7()
 	{
 		InitializeComponent();
-		postgres = new PostgresAccess(SharedState.ConnectionString);
-		lookupService = new LookupService(SharedState.ConnectionString);
+		postgres = new PostgresAccess(SharedState.CurrentSession);
+		lookupService = new LookupService(SharedState.CurrentSession);
 		bootstrapper = new Bootstrapper();
-		priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 		reportActions = new ReportActions();
 
 		// inisialisasi

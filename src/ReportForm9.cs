@@ -34,10 +34,10 @@ public sealed class ReportForm9 : DevExpress.XtraEditors.XtraForm
     public ReportForm9()
     {
         InitializeComponent();
-        database = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         reportActions = new ReportActions();
         txtSource = "RSEMPLOYEE";
         // The local database connection opens here, once per form instance.

@@ -46,7 +46,7 @@ internal sealed class ReportPrinter3
     /// </summary>
     public ReportPrinter3(string transactionId)
     {
-        database = new PostgresAccess(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
         this.transactionId = transactionId;
         commission = new CommissionCalculator();
     }

@@ -33,9 +33,9 @@ public sealed class SalePaymentForm : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
 
-        lookupService = new LookupService(SharedState.ConnectionString);
+        lookupService = new LookupService(SharedState.CurrentSession);
 
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
         transactionRepository = new TransactionRepository();
 

@@ -55,10 +55,10 @@ public sealed class SalesLedgerForm : XtraForm
     public SalesLedgerForm()
     {
         this.InitializeComponent();
-        this.database = new PostgresAccess(SharedState.ConnectionString);
+        this.database = new PostgresAccess(SharedState.CurrentSession);
         this.commissionCalculator = new CommissionCalculator();
-        this.lookupService = new LookupService(SharedState.ConnectionString);
-        this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
+        this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         this.bootstrapper = new Bootstrapper();
     }
 
@@ -392,7 +392,7 @@ public sealed class SalesLedgerForm : XtraForm
             MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
         }
-        SessionState session = new SessionState(SharedState.ConnectionString);
+        SessionState session = new SessionState(SharedState.CurrentSession);
         // The record lock is checked before confirmation, so a locked record is never offered for
         // deletion.
         if (session.CheckLock(this, StringTable.GetString2(-1716688989), BeepPlayer.EditMode.Delete, code) == SessionState.SessionMode.Locked)

@@ -64,10 +64,10 @@ public sealed class SalesReportForm : XtraForm
 	public SalesReportForm()
 	{
 		InitializeComponent();
-		database = new PostgresAccess(SharedState.ConnectionString);
-		lookupService = new LookupService(SharedState.ConnectionString);
+		database = new PostgresAccess(SharedState.CurrentSession);
+		lookupService = new LookupService(SharedState.CurrentSession);
 		bootstrapper = new Bootstrapper();
-		priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+		priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 		reportActions = new ReportActions();
 		userCode = StringTable.GetString2(-1716881862);
 		sqliteDatabase.Connect();

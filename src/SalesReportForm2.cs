@@ -81,8 +81,8 @@ public sealed class SalesReportForm2 : XtraForm
 
         // Both services use the shared connection string, so this form queries the same database
         // as the rest of the program.
-        dataAccess = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        dataAccess = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
         reportActions = new ReportActions();
 

@@ -83,14 +83,14 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
     public ScheduleEditForm2()
     {
         this.InitializeComponent();
-        this.postgresAccess = new PostgresAccess(SharedState.ConnectionString);
+        this.postgresAccess = new PostgresAccess(SharedState.CurrentSession);
         // The parameterless constructor opens the form for a new schedule. scheduleCode stays
         // empty until the first successful save.
         this.editMode = BeepPlayer.EditMode.AddData;
-        this.lookupService = new LookupService(SharedState.ConnectionString);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
         this.reportActions = new ReportActions();
         this.scheduleCode = string.Empty;
-        this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
     /// <summary> 
     /// 方法 - ScheduleEditForm2 - 建構元
@@ -98,14 +98,14 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
     public ScheduleEditForm2(string code)
     {
         this.InitializeComponent();
-        this.postgresAccess = new PostgresAccess(SharedState.ConnectionString);
+        this.postgresAccess = new PostgresAccess(SharedState.CurrentSession);
         // This constructor opens an existing schedule. The code passed in becomes the key for
         // loading and for the update's where clause.
         this.editMode = BeepPlayer.EditMode.ModifyData;
-        this.lookupService = new LookupService(SharedState.ConnectionString);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
         this.reportActions = new ReportActions();
         this.scheduleCode = code;
-        this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
     
     /// <summary>
@@ -216,7 +216,7 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
         System.Data.DataRow newRow;
         System.Data.DataTable result = new System.Data.DataTable(StringTable.GetString2(-1716771368));
 
-        this.postgresAccess = new PostgresAccess(SharedState.ConnectionString);
+        this.postgresAccess = new PostgresAccess(SharedState.CurrentSession);
         this.postgresAccess.Prepare(StringTable.GetString2(-1716598597));
         this.postgresAccess.AddParameter(StringTable.GetString2(-1716598674), this.scheduleCode);
         // result is cleared so the query call fills it through the ref parameter.
@@ -263,7 +263,7 @@ public sealed class ScheduleEditForm2 : DevExpress.XtraEditors.XtraForm
 
             // A fresh access object is used for the detail query, the same way as for the header
             // query.
-            this.postgresAccess = new PostgresAccess(SharedState.ConnectionString);
+            this.postgresAccess = new PostgresAccess(SharedState.CurrentSession);
             this.postgresAccess.Prepare(StringTable.GetString2(-1716597838));
             this.postgresAccess.AddParameter(StringTable.GetString2(-1716598674), this.scheduleCode);
             result = null;

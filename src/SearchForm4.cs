@@ -77,7 +77,7 @@ public sealed class SearchForm4 : DevExpress.XtraEditors.XtraForm
 		//
 		InitializeComponent();
 
-		_toolsdb = new PostgresAccess(SharedState.ConnectionString);
+		_toolsdb = new PostgresAccess(SharedState.CurrentSession);
 
 		_bloaded = false;
 
@@ -276,7 +276,7 @@ public sealed class SearchForm4 : DevExpress.XtraEditors.XtraForm
     private void simpleButtonTransfer_Click(object sender, EventArgs e)
     {
         string sErr = string.Empty;
-        LookupService dbt = new LookupService(SharedState.ConnectionString);
+        LookupService dbt = new LookupService(SharedState.CurrentSession);
 
         // The transfer checks run in order, and each shows its own message and stops. The form
         // only opens when every check passes.

@@ -28,8 +28,8 @@ public sealed class SearchReportForm : DevExpress.XtraEditors.XtraForm
     public SearchReportForm(string kind)
     {
         InitializeComponent();
-        database = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         reportActions = new ReportActions();
         localDatabase.Connect();
         reportKind = kind;

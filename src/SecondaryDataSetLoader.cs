@@ -16,7 +16,7 @@ internal sealed class SecondaryDataSetLoader
 
     public SecondaryDataSetLoader(String value)
     {
-        this.dbAccess = new PostgresAccess(SharedState.ConnectionString);
+        this.dbAccess = new PostgresAccess(SharedState.CurrentSession);
         this.paramValue = value;
     }
 

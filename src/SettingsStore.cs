@@ -30,7 +30,7 @@ internal sealed class SettingsStore
     public void StartWorker()
     {
         if (worker == null)
-            worker = new Timer(state => Load(SharedState.ConnectionString), null, 0, Settings2.RefreshIntervalMs);
+            worker = new Timer(state => Load(SharedState.CurrentSession), null, 0, Settings2.RefreshIntervalMs);
     }
 
     public void StopWorker()
@@ -72,7 +72,7 @@ internal sealed class SettingsStore
     public static string GetSetting(string name)
     {
         if (!loaded)
-            Load(SharedState.ConnectionString);
+            Load(SharedState.CurrentSession);
         DataRow row = settings;
         if (row == null || !row.Table.Columns.Contains(name) || row[name] == DBNull.Value)
             return string.Empty;
@@ -87,7 +87,7 @@ internal sealed class SettingsStore
         get
         {
             if (!loaded)
-                Load(SharedState.ConnectionString);
+                Load(SharedState.CurrentSession);
             return logo;
         }
     }
@@ -98,7 +98,7 @@ internal sealed class SettingsStore
         set
         {
             if (!loaded)
-                Load(SharedState.ConnectionString);
+                Load(SharedState.CurrentSession);
             logo = value;
         }
     }

@@ -14,14 +14,6 @@ internal static class SharedState
 
     public static DbConnectionHelper CurrentSession = CreateSession();
 
-    /// <summary>
-    /// The same connection as CurrentSession, under the name other callers use.
-    /// </summary>
-    public static DbConnectionHelper ConnectionString
-    {
-        get { return CurrentSession; }
-    }
-
     private static DbConnectionHelper CreateSession()
     {
         Dictionary<string, string> database = ReadSection(appInifilePath, "Database");

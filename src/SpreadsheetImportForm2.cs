@@ -57,11 +57,11 @@ public sealed class SpreadsheetImportForm2 : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
 
-        postgresAccess = new PostgresAccess(SharedState.ConnectionString);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
         lookupBinder = new LookupBinder();
-        lookupService = new LookupService(SharedState.ConnectionString);
+        lookupService = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 
         ApplyCaptions();
 

@@ -175,7 +175,7 @@ internal sealed class SyncUploader
     {
         DbConnectionHelper connectionHelper =
         new DbConnectionHelper();
-        connectionHelper.SetConnectionString(SharedState.ConnectionString.BuildConnectionString());
+        connectionHelper.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
         connectionHelper.OpenConnection(true);
         PostgresAccess postgresAccess = new
         PostgresAccess(connectionHelper);

@@ -24,7 +24,7 @@ internal sealed class StepRunner
         _key = key;
         _queue = null;
         _owner = owner;
-        _lookup = new LookupService(SharedState.ConnectionString);
+        _lookup = new LookupService(SharedState.CurrentSession);
         _mainForm = MainRibbonForm.GetInstance();
     }
     private void InitQueue()
@@ -35,7 +35,7 @@ internal sealed class StepRunner
     }
     private void LoadQueue()
     {
-        PostgresAccess db = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess db = new PostgresAccess(SharedState.CurrentSession);
         string query = string.Empty;
         decimal first = 0m;
         decimal second = 0m;
@@ -90,7 +90,7 @@ internal sealed class StepRunner
     /// </summary>
     private void LoadQueue(DataTable source)
     {
-        PostgresAccess db = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess db = new PostgresAccess(SharedState.CurrentSession);
         string query = string.Empty;
         decimal first = 0m;
         decimal second = 0m;
@@ -296,7 +296,7 @@ internal sealed class StepRunner
     }
     private void ProcessLinked(string code)
     {
-        PostgresAccess db = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess db = new PostgresAccess(SharedState.CurrentSession);
         string query = string.Empty;
         string tableName = LocaleAliasTable.BuildAliasEntry(StringTable.GetString2(-1716777999));
         query = StringTable.GetString2(-1717471751) + tableName + StringTable.GetString2(-1716766662);

@@ -23,7 +23,7 @@ public class TableListForm : XtraForm
         this.tableName = tableName;
         InitializeComponent();
         Name = formName;
-        database = new PostgresAccess(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
     }
 
     /// <summary>

@@ -107,8 +107,8 @@ public sealed class TradeDocumentForm : XtraForm
     {
         InitializeComponent();
         mode = BeepPlayer.EditMode.New;
-        db = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        db = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         binder = new LookupBinder();
         provider = new LookupProvider();
         access = new Bootstrapper();
@@ -116,7 +116,7 @@ public sealed class TradeDocumentForm : XtraForm
         SetFormName();
         ApplyMode();
         documentNumber = string.Empty;
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
 
     /// <summary>
@@ -126,8 +126,8 @@ public sealed class TradeDocumentForm : XtraForm
     {
         InitializeComponent();
         mode = BeepPlayer.EditMode.Edit;
-        db = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        db = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         binder = new LookupBinder();
         provider = new LookupProvider();
         access = new Bootstrapper();
@@ -135,7 +135,7 @@ public sealed class TradeDocumentForm : XtraForm
         SetFormName();
         ApplyMode();
         documentNumber = number;
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
 
     private void SetFormName()
@@ -593,7 +593,7 @@ public sealed class TradeDocumentForm : XtraForm
                 }
             }
         }
-        AccessChecker checker = new AccessChecker(SharedState.ConnectionString, true);
+        AccessChecker checker = new AccessChecker(SharedState.CurrentSession, true);
         if (!checker.IsAllowedWithContext(headerTable, StringTable.GetString2(-1716773040), StringTable.GetString2(-1716755260), documentKind))
         {
             return;

@@ -86,10 +86,10 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
 
-        dataAccess = new PostgresAccess(SharedState.ConnectionString);
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
-        recordLookup = new RecordLookup(SharedState.ConnectionString);
+        dataAccess = new PostgresAccess(SharedState.CurrentSession);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
+        recordLookup = new RecordLookup(SharedState.CurrentSession);
         lookupBinder = new LookupBinder();
         bootstrapper = new Bootstrapper();
         profileStore = new ProfileStore(moduleKey);

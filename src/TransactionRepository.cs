@@ -10,7 +10,7 @@ sealed internal class TransactionRepository
 	
 	public TransactionRepository()
 	{
-		this.db = new PostgresAccess(SharedState.ConnectionString);
+		this.db = new PostgresAccess(SharedState.CurrentSession);
 	}
 	
 	public int InsertRecord(string bankName, string branchName, decimal ifsCode, decimal checkDigit)
@@ -231,7 +231,7 @@ sealed internal class TransactionRepository
 		sql += " CreatedDate, LastUpdate ";
 		sql += " FROM ItemCategory ";
 		sql += " WHERE (CategoryCode = @pCategoryCode) ";
-		this.db = new PostgresAccess(SharedState.ConnectionString);
+		this.db = new PostgresAccess(SharedState.CurrentSession);
 		this.db.Prepare(sql);
 		this.db.AddParameter("@pCategoryCode", categoryCode);
 		table = null;
@@ -274,7 +274,7 @@ sealed internal class TransactionRepository
 		sql += " FROM BankBranchLookUp ";
 		sql += " WHERE (BankName +' '+ BranchName = @pBankName) ";
 		sql += StringTable.GetString2(-1717190646);
-		this.db = new PostgresAccess(SharedState.ConnectionString);
+		this.db = new PostgresAccess(SharedState.CurrentSession);
 		this.db.Prepare(sql);
 		this.db.AddParameter("@pBankName", bankBranch);
 		table = null;
@@ -323,7 +323,7 @@ sealed internal class TransactionRepository
 		sql = sql + " '" + luckyDraw + "' AS Luckydraw ";
 		sql += " FROM MasterCard_Personalize ";
 		sql += " WHERE (CardNumber = @pCardNumber) ";
-		this.db = new PostgresAccess(SharedState.ConnectionString);
+		this.db = new PostgresAccess(SharedState.CurrentSession);
 		this.db.Prepare(sql);
 		this.db.AddParameter("@pCardNumber", cardNumber);
 		table = null;
@@ -361,7 +361,7 @@ sealed internal class TransactionRepository
 		string sql = string.Empty;
 		int result = -1;
 		sql = " SELECT * FROM VisaCard_Personalize  WHERE (CardNumber = @pCardNumber) ";
-		this.db = new PostgresAccess(SharedState.ConnectionString);
+		this.db = new PostgresAccess(SharedState.CurrentSession);
 		this.db.Prepare(sql);
 		this.db.AddParameter("@pCardNumber", cardNumber);
 		table = null;
@@ -410,7 +410,7 @@ sealed internal class TransactionRepository
 		sql += " CASE WHEN CardFee_Status = 0 THEN '' WHEN CardFee_Status = 1 THEN 'Card(s) Sales' WHEN CardFee_Status = 2 THEN 'House Keeping' ELSE '' END As IfsCardFee_Status, ";
 		sql = sql + " '" + luckyDraw + "' AS Luckydraw ";
 		sql += " FROM UploadCardMembership  WHERE (CardNo = @pCardNumber) ";
-		this.db = new PostgresAccess(SharedState.ConnectionString);
+		this.db = new PostgresAccess(SharedState.CurrentSession);
 		this.db.Prepare(sql);
 		this.db.AddParameter("@pCardNumber", cardNumber);
 		table = null;
@@ -457,7 +457,7 @@ sealed internal class TransactionRepository
 		result = -1;
 		string accessLevelText = LocaleAliasTable.BuildAliasEntry("Apple iPad");
 		sql = sql + " Select Username, PasswordCode,  CASE WHEN AccessLevel = 0 THEN '" + accessLevelText + "' ELSE '' END AS AccessLevel  From Users WHERE (Username = @pUsername) ";
-		this.db = new PostgresAccess(SharedState.ConnectionString);
+		this.db = new PostgresAccess(SharedState.CurrentSession);
 		this.db.Prepare(sql);
 		this.db.AddParameter("@pUsername", username);
 		table = null;
@@ -501,7 +501,7 @@ sealed internal class TransactionRepository
 		sql += StringTable.GetString2(-1717187689);
 		sql += StringTable.GetString2(-1717187779);
 		sql += " WHERE (CreditNoteCN = @pCreditNoteCN) ";
-		this.db = new PostgresAccess(SharedState.ConnectionString);
+		this.db = new PostgresAccess(SharedState.CurrentSession);
 		this.db.Prepare(sql);
 		this.db.AddParameter("@pCreditNoteCN", creditNote);
 		table = null;
@@ -542,7 +542,7 @@ sealed internal class TransactionRepository
 		sql += " SELECT MaximumItems MaxCredit ";
 		sql += " FROM Settings_Itmes_Limit ";
 		sql += " WHERE (RowIndex = @pRowIndex) ";
-		this.db = new PostgresAccess(SharedState.ConnectionString);
+		this.db = new PostgresAccess(SharedState.CurrentSession);
 		this.db.Prepare(sql);
 		this.db.AddParameter("@pRowIndex", rowIndex);
 		table = null;
@@ -571,7 +571,7 @@ sealed internal class TransactionRepository
 		sql += " SELECT MaximumCustomerOrder MaxCustomerOrd ";
 		sql += " FROM Settings_Itmes_Limit ";
 		sql += " WHERE (RowIndex = @pRowIndex) ";
-		this.db = new PostgresAccess(SharedState.ConnectionString);
+		this.db = new PostgresAccess(SharedState.CurrentSession);
 		this.db.Prepare(sql);
 		this.db.AddParameter("@pRowIndex", rowIndex);
 		table = null;
@@ -600,7 +600,7 @@ sealed internal class TransactionRepository
             sql += " SELECT MaximumSalesOrder MaxSalesOrder ";
             sql += " FROM Settings_Itmes_Limit ";
             sql += " WHERE (RowIndex = @pRowIndex) ";
-            this.db = new PostgresAccess(SharedState.ConnectionString);
+            this.db = new PostgresAccess(SharedState.CurrentSession);
             this.db.Prepare(sql);
             this.db.AddParameter("@pRowIndex", rowIndex);
             table = null;
@@ -629,7 +629,7 @@ sealed internal class TransactionRepository
             sql += " SELECT MaximumCustomerPickup MaxCustomerPickup ";
             sql += " FROM Settings_Itmes_Limit ";
             sql += " WHERE (RowIndex = @pRowIndex) ";
-            this.db = new PostgresAccess(SharedState.ConnectionString);
+            this.db = new PostgresAccess(SharedState.CurrentSession);
             this.db.Prepare(sql);
             this.db.AddParameter("@pRowIndex", rowIndex);
             table = null;
@@ -658,7 +658,7 @@ sealed internal class TransactionRepository
             sql += " SELECT MaximumInvoice MaxInv ";
             sql += " FROM Settings_Itmes_Limit ";
             sql += " WHERE (RowIndex = @pRowIndex) ";
-            this.db = new PostgresAccess(SharedState.ConnectionString);
+            this.db = new PostgresAccess(SharedState.CurrentSession);
             this.db.Prepare(sql);
             this.db.AddParameter("@pRowIndex", rowIndex);
             table = null;
@@ -701,7 +701,7 @@ sealed internal class TransactionRepository
             runningStock = default(decimal);
             checkCustomerOrders = false;
             sql = " Select MaximumItems, CreditBalance, MaximumCustomerOrder From Settings_Itmes_Limit Where RowIndex = @pRowIndex ";
-            this.db = new PostgresAccess(SharedState.ConnectionString);
+            this.db = new PostgresAccess(SharedState.CurrentSession);
             this.db.Prepare(sql);
             this.db.AddParameter("@pRowIndex", rowIndex);
             table = null;
@@ -720,7 +720,7 @@ sealed internal class TransactionRepository
                 return result;
             }
             sql = " Select CreditAmt1 + CreditAmt2 +  CreditAmt3 + HCreditAmt4 + UCreditAmt4 A FROM Invoice Where Credit = 1 AND InvDate = '" + today + "' ";
-            this.db = new PostgresAccess(SharedState.ConnectionString);
+            this.db = new PostgresAccess(SharedState.CurrentSession);
             this.db.Prepare(sql);
             this.db.AddParameter("@pRowIndex", rowIndex);
             table = null;
@@ -734,7 +734,7 @@ sealed internal class TransactionRepository
                 todayStock += BeepPlayer.ToDecimal(dataRow2["A"]);
             }
             sql = " Select CreditAmt1 + CreditAmt2 +  CreditAmt3 + HCreditAmt4 + UCreditAmt4 A From Invoice Where Credit = 1 AND InvDate <= '" + today + "'  ";
-            this.db = new PostgresAccess(SharedState.ConnectionString);
+            this.db = new PostgresAccess(SharedState.CurrentSession);
             this.db.Prepare(sql);
             this.db.AddParameter("@pRowIndex", rowIndex);
             table = null;
@@ -750,7 +750,7 @@ sealed internal class TransactionRepository
             if (checkCustomerOrders)
             {
                 sql = " Select Count (*) A From OrderMaster Where CustomerOrder = 1 AND OrderDate = @pOrderDate ";
-                this.db = new PostgresAccess(SharedState.ConnectionString);
+                this.db = new PostgresAccess(SharedState.CurrentSession);
                 this.db.Prepare(sql);
                 this.db.AddParameter("@pOrderDate", System.DateTime.Today);
                 this.db.AddParameter("@pRowIndex", rowIndex);
@@ -792,7 +792,7 @@ sealed internal class TransactionRepository
 		System.DateTime monthStart, monthEnd;
 		SettingsStore.GetMonthBounds(today, out monthStart, out monthEnd);
 		sql = " SELECT MaximumItems FROM Settings_Itmes_Limit WHERE RowIndex = " + Settings2.DecimalPlaces.ToString() + " AND InvDate = @pInvDate AND Terminal != @pTerminal";
-		this.db = new PostgresAccess(SharedState.ConnectionString);
+		this.db = new PostgresAccess(SharedState.CurrentSession);
 		this.db.Prepare(sql);
 		this.db.AddParameter("@pInvDate", today);
 		table = null;
@@ -937,7 +937,7 @@ sealed internal class TransactionRepository
 		}
 		decimal available;
 		System.Data.DataTable table = null;
-		this.db = new PostgresAccess(SharedState.ConnectionString);
+		this.db = new PostgresAccess(SharedState.CurrentSession);
 		this.db.Prepare(sql);
 		this.db.AddParameter("@pIfsCode", bankName);
 		table = null;

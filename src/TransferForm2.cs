@@ -56,8 +56,8 @@ public sealed class TransferForm2 : XtraForm
     {
         InitializeComponent();
 
-        database = new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
 
         // Initial the progressbar.
         progressBar.EditValue = 0;
@@ -190,7 +190,7 @@ public sealed class TransferForm2 : XtraForm
 
         // A fresh connection is made on every load because the field is set to null at the end of
         // a successful load; without this line a second refresh would use a null field.
-        database = new PostgresAccess(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
 
         // Prepare the sql
         sql = StringTable.GetString2(-1717064021) + LocaleAliasTable.AliasGroup23Primary + StringTable.GetString2(-1716739072) + LocaleAliasTable.AliasGroup24Primary + StringTable.GetString2(-1717064083);

@@ -50,8 +50,8 @@ public sealed class TransferForm3 : XtraForm
 	public TransferForm3()
 	{
 		InitializeComponent();
-		postgresAccess = new PostgresAccess(SharedState.ConnectionString);
-		lookupService = new LookupService(SharedState.ConnectionString);
+		postgresAccess = new PostgresAccess(SharedState.CurrentSession);
+		lookupService = new LookupService(SharedState.CurrentSession);
 		ProgressBar.EditValue = 0;
 	}
 

@@ -51,11 +51,11 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
 		//
         InitializeComponent();
 
-		db	= new PostgresAccess(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
+		db	= new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         lookupBinder = new LookupBinder();
 		bootstrapper = new Bootstrapper();
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 	}
 
     void OnFormLoad(object sender, EventArgs e)

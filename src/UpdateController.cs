@@ -30,7 +30,7 @@ internal sealed partial class UpdateController
         this.ownerForm = owner;
         this.mainForm = MainRibbonForm.GetInstance();
         this.canClose = true;
-        this.lookupService = new LookupService(SharedState.ConnectionString);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
     }
 
     private void CreateRowsTable()
@@ -294,7 +294,7 @@ internal sealed partial class UpdateController
         else
         {
             string note = string.Empty;
-            LookupService lookup = new LookupService(SharedState.ConnectionString);
+            LookupService lookup = new LookupService(SharedState.CurrentSession);
             if (!BeepPlayer.CheckAccess(StringTable.GetString2(-1717471660)))
             {
                 MessageBox.Show(StringTable.GetString2(-1717471689), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -472,7 +472,7 @@ internal sealed partial class UpdateController
     private int ExecutePrepareScript(out string error)
     {
         string sql = StringTable.GetString2(-1717472983);
-        PostgresAccess access = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
         access.Prepare(sql);
         return access.TryExecute(out error);
     }
@@ -484,7 +484,7 @@ internal sealed partial class UpdateController
         sql += StringTable.GetString2(-1717472290);
         sql += StringTable.GetString2(-1717472511);
         sql += StringTable.GetString2(-1717472686);
-        PostgresAccess access = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
         access.Prepare(sql);
         return access.TryExecute(out error);
     }
@@ -508,7 +508,7 @@ internal sealed partial class UpdateController
         // result is the 1st of that month, and an out-of-range value throws.
         DateTime periodStart = new System.DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         sql = StringTable.GetString2(-1717469794);
-        access = new PostgresAccess(SharedState.ConnectionString);
+        access = new PostgresAccess(SharedState.CurrentSession);
         access.Prepare(sql);
         table = null;
         status = access.Fill(StringTable.GetString2(-1716708560), ref table, true);
@@ -552,9 +552,9 @@ internal sealed partial class UpdateController
         error = string.Empty;
         string sql = string.Empty;
         int result;
-        new PostgresAccess(SharedState.ConnectionString);
+        new PostgresAccess(SharedState.CurrentSession);
         sql = StringTable.GetString2(-1717469825);
-        PostgresAccess reader = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess reader = new PostgresAccess(SharedState.CurrentSession);
         reader.Prepare(sql);
         DataTable table = null;
         result = reader.Fill(StringTable.GetString2(-1716578428), ref table, true);
@@ -577,7 +577,7 @@ internal sealed partial class UpdateController
             return result;
         }
         sql = StringTable.GetString2(-1717469905);
-        PostgresAccess writer = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess writer = new PostgresAccess(SharedState.CurrentSession);
         writer.Prepare(sql);
         result = writer.TryExecute(out error);
         return result;
@@ -593,9 +593,9 @@ internal sealed partial class UpdateController
         string sql = string.Empty;
         this.rowsTable = null;
         new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
-        new PostgresAccess(SharedState.ConnectionString);
+        new PostgresAccess(SharedState.CurrentSession);
         sql = StringTable.GetString2(-1717470036);
-        PostgresAccess access = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
         access.Prepare(sql);
         result = access.Fill(StringTable.GetString2(-1716578428), ref this.rowsTable, true);
         return result;

@@ -31,7 +31,7 @@ public sealed class UserManagementForm : XtraForm
     {
         InitializeComponent();
 
-        loMisLib = new PriceCalculator2(SharedState.ConnectionString);
+        loMisLib = new PriceCalculator2(SharedState.CurrentSession);
     }
 
     #region Method
@@ -46,7 +46,7 @@ public sealed class UserManagementForm : XtraForm
         dt.Columns.Add("FormID");
         dt.Columns.Add("FormName");
 
-        objUPGSQL = new PostgresAccess(SharedState.ConnectionString);
+        objUPGSQL = new PostgresAccess(SharedState.CurrentSession);
 
         objUPGSQL.Prepare("select * from s_role_access_list(0)");
 

@@ -42,7 +42,7 @@ public sealed class ValidityForm : DevExpress.XtraEditors.XtraForm
         InitializeComponent();
 
         // Database Access Instance
-        dbAccess = new PostgresAccess(SharedState.ConnectionString);
+        dbAccess = new PostgresAccess(SharedState.CurrentSession);
         // Form Start Position
         StartPosition = FormStartPosition.CenterScreen;
 

@@ -93,10 +93,10 @@ public sealed class VoucherEntryForm : XtraForm
     public VoucherEntryForm()
     {
         InitializeComponent();
-        database = new PostgresAccess(SharedState.ConnectionString);
-        priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
-        lookupService = new LookupService(SharedState.ConnectionString);
-        recordLookup = new RecordLookup(SharedState.ConnectionString);
+        database = new PostgresAccess(SharedState.CurrentSession);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
+        recordLookup = new RecordLookup(SharedState.CurrentSession);
 
         lookupBinder = new LookupBinder();
         bootstrapper = new Bootstrapper();

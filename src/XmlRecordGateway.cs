@@ -27,7 +27,7 @@ internal sealed  class XmlRecordGateway
     /// <returns>Matched Or UnMatched</returns>
     public bool RecordExists(string TableName, string KeyField, string DocID)
     {
-        PostgresAccess ModMgr = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess ModMgr = new PostgresAccess(SharedState.CurrentSession);
         bool _isMatch = false;
         int rowCount;
         string sqlStr = "select count(" + KeyField + ") as Qty from " + TableName + " Where " + KeyField + " = @DocID group by " + KeyField;
@@ -57,7 +57,7 @@ internal sealed  class XmlRecordGateway
     /// <returns>Description</returns>
     public string LookupText(string PrdtCode)
     {
-        PostgresAccess ModMgr = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess ModMgr = new PostgresAccess(SharedState.CurrentSession);
         string sqlStr = "select Descrip from Prdt Where Prdtcode = @PrdtCode";
         ModMgr.Prepare(sqlStr);
         ModMgr.AddParameter("PrdtCode", PrdtCode);
@@ -79,7 +79,7 @@ internal sealed  class XmlRecordGateway
     /// <returns>MyDesk</returns>
     public string LookupTitle(string PrdtCode)
     {
-        PostgresAccess ModMgr = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess ModMgr = new PostgresAccess(SharedState.CurrentSession);
         string sqlStr = "select MyDesk from Prdt Where Prdtcode = @PrdtCode";
         ModMgr.Prepare(sqlStr);
         ModMgr.AddParameter("PrdtCode", PrdtCode);
@@ -101,7 +101,7 @@ internal sealed  class XmlRecordGateway
     /// <returns>FacRate</returns>
     public decimal LookupAmount(string PrdtCode)
     {
-        PostgresAccess ModMgr = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess ModMgr = new PostgresAccess(SharedState.CurrentSession);
         string sqlStr = "select FacRate from Prdt Where Prdtcode = @PrdtCode";
         ModMgr.Prepare(sqlStr);
         ModMgr.AddParameter("PrdtCode", PrdtCode);
@@ -123,7 +123,7 @@ internal sealed  class XmlRecordGateway
     /// <returns>VchType</returns>
     public string LookupOwner(string PrdtCode)
     {
-        PostgresAccess ModMgr = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess ModMgr = new PostgresAccess(SharedState.CurrentSession);
         string sqlStr = "select VchType from Prdt Where Prdtcode = @PrdtCode";
         ModMgr.Prepare(sqlStr);
         ModMgr.AddParameter("PrdtCode", PrdtCode);
@@ -148,7 +148,7 @@ internal sealed  class XmlRecordGateway
     /// <returns>MyGroup</returns>
     public string LookupValue(string Code,string DocID)
     {
-        PostgresAccess ModMgr = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess ModMgr = new PostgresAccess(SharedState.CurrentSession);
         string sqlStr = "select MyGroup from Prdt_M Where Code = @Code and Ccode = @DocID";
         ModMgr.Prepare(sqlStr);
         ModMgr.AddParameter("Code", Code);
@@ -475,7 +475,7 @@ internal sealed  class XmlRecordGateway
         string version = root.Attributes["Version"].Value;
         string docType = root.Attributes["Type"].Value;
         sqlStr = root.FirstChild.InnerText;
-        PostgresAccess ModMgr = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess ModMgr = new PostgresAccess(SharedState.CurrentSession);
         ModMgr.Prepare(sqlStr);
         if (ModMgr.Fill("Result", ref dtResult, true) == 0 && dtResult.Rows.Count != 0)
         {
@@ -521,7 +521,7 @@ internal sealed  class XmlRecordGateway
         XmlElement root = xmlDoc.DocumentElement;
         string version = root.Attributes["Version"].Value;
         sqlStr = root.FirstChild.InnerText;
-        PostgresAccess ModMgr = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess ModMgr = new PostgresAccess(SharedState.CurrentSession);
         ModMgr.Prepare(sqlStr);
         if (ModMgr.Fill("Result", ref dtResult, true) == 0)
         {
@@ -585,7 +585,7 @@ internal sealed  class XmlRecordGateway
         string version = root.Attributes["Version"].Value;
         string docType = root.Attributes["Type"].Value;
         sqlStr = root.FirstChild.InnerText;
-        PostgresAccess ModMgr = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess ModMgr = new PostgresAccess(SharedState.CurrentSession);
         ModMgr.Prepare(sqlStr);
         if (ModMgr.Fill("Result", ref dtResult, true) == 0)
         {
@@ -651,7 +651,7 @@ internal sealed  class XmlRecordGateway
         string version = root.Attributes["Version"].Value;
         string docType = root.Attributes["Type"].Value;
         sqlStr = root.FirstChild.InnerText;
-        PostgresAccess ModMgr = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess ModMgr = new PostgresAccess(SharedState.CurrentSession);
         ModMgr.Prepare(sqlStr);
         if (ModMgr.Fill("Result", ref dtResult, true) == 0)
         {
@@ -705,7 +705,7 @@ internal sealed  class XmlRecordGateway
         bool isLocked;
         string status;
         bool isValid = SiteUserAttempt.ValidateUser(userCode.Trim(), password.Trim());
-        PostgresAccess ModMgr = new PostgresAccess(SharedState.ConnectionString);
+        PostgresAccess ModMgr = new PostgresAccess(SharedState.CurrentSession);
         ModMgr.Prepare("select Locked, Status from SysUser Where UserCode = @UserCode");
         ModMgr.AddParameter("UserCode", userCode);
         DataTable dtUser = null;

@@ -55,8 +55,8 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
 	public YearlyReportForm()
 	{
 		this.InitializeComponent();
-		this.database = new PostgresAccess(SharedState.ConnectionString);
-		this.lookupService = new LookupService(SharedState.ConnectionString);
+		this.database = new PostgresAccess(SharedState.CurrentSession);
+		this.lookupService = new LookupService(SharedState.CurrentSession);
 		this.reportFolder = System.Windows.Forms.Application.StartupPath + StringTable.GetString2(-1716772981);
 	}
 

@@ -41,8 +41,8 @@ public sealed partial class frmProgramUpdate : DevExpress.XtraEditors.XtraForm
     public frmProgramUpdate()
     {
         InitializeComponent();
-        dbAccess = new PostgresAccess(SharedState.ConnectionString);
-        adjustmentData = new PriceCalculator2(SharedState.ConnectionString);
+        dbAccess = new PostgresAccess(SharedState.CurrentSession);
+        adjustmentData = new PriceCalculator2(SharedState.CurrentSession);
         newMethodOperationObj = new StepCallback(finishOperation);
     }
     #region User Defined Functions

@@ -146,9 +146,9 @@ namespace calveRen
         {
             InitializeComponent();
 
-            dataAccess = new PostgresAccess(SharedState.ConnectionString);
-            priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
-            lookupService = new LookupService(SharedState.ConnectionString);
+            dataAccess = new PostgresAccess(SharedState.CurrentSession);
+            priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
+            lookupService = new LookupService(SharedState.CurrentSession);
             lookupBinder = new LookupBinder();
             bootstrapper = new Bootstrapper();
             profileStore = new ProfileStore(documentType);

@@ -118,10 +118,10 @@ namespace welsaLio
 		public LedgerReportForm()
 		{
 			this.InitializeComponent();
-			this.database = new PostgresAccess(SharedState.ConnectionString);
-			this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
-			this.lookupService = new LookupService(SharedState.ConnectionString);
-			this.recordLookup = new RecordLookup(SharedState.ConnectionString);
+			this.database = new PostgresAccess(SharedState.CurrentSession);
+			this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
+			this.lookupService = new LookupService(SharedState.CurrentSession);
+			this.recordLookup = new RecordLookup(SharedState.CurrentSession);
 			this.bootstrapper = new Bootstrapper();
 			this.initialLoadDone = false;
 		}
@@ -133,10 +133,10 @@ namespace welsaLio
 		public LedgerReportForm(string accountCode, string branch)
 		{
 			this.InitializeComponent();
-			this.database = new PostgresAccess(SharedState.ConnectionString);
-			this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
-			this.lookupService = new LookupService(SharedState.ConnectionString);
-			this.recordLookup = new RecordLookup(SharedState.ConnectionString);
+			this.database = new PostgresAccess(SharedState.CurrentSession);
+			this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
+			this.lookupService = new LookupService(SharedState.CurrentSession);
+			this.recordLookup = new RecordLookup(SharedState.CurrentSession);
 			this.bootstrapper = new Bootstrapper();
 			this.initialAccountCode = accountCode;
 			this.initialBranch = branch;
@@ -149,10 +149,10 @@ namespace welsaLio
 		public LedgerReportForm(string accountCode, string branch, int month)
 		{
 			this.InitializeComponent();
-			this.database = new PostgresAccess(SharedState.ConnectionString);
-			this.priceCalculator = new PriceCalculator2(SharedState.ConnectionString);
-			this.lookupService = new LookupService(SharedState.ConnectionString);
-			this.recordLookup = new RecordLookup(SharedState.ConnectionString);
+			this.database = new PostgresAccess(SharedState.CurrentSession);
+			this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
+			this.lookupService = new LookupService(SharedState.CurrentSession);
+			this.recordLookup = new RecordLookup(SharedState.CurrentSession);
 			this.bootstrapper = new Bootstrapper();
 			this.initialAccountCode = accountCode;
 			this.initialBranch = branch;
