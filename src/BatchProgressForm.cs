@@ -16,9 +16,9 @@ using Newtonsoft.Json.Linq;
 public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
 {
     // class object
-    private PostgresAccess dbMySql = null;
+    private PostgresAccess postgresAccess = null;
     private LookupBinder allKeys = null;
-    private LookupService dbMssql = null;
+    private LookupService lookupService = null;
 
     // working variable
     private Thread thdDatabaseSync = null;
@@ -57,9 +57,9 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
         InitializeComponent();
 
         // setting class object
-        this.dbMySql = new PostgresAccess(SharedState.CurrentSession);
+        this.postgresAccess = new PostgresAccess(SharedState.CurrentSession);
         this.allKeys = new LookupBinder();
-        this.dbMssql = new LookupService(SharedState.CurrentSession);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
         this.dbCenter = new PriceCalculator2(SharedState.CurrentSession);
 
         // initial form
@@ -162,11 +162,11 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
         // outside 1 to 12 throws here.
         DateTime runnd = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         strSQL = StringTable.GetString2(-1716526449);
-        dbMySql.Prepare(strSQL);
+        postgresAccess.Prepare(strSQL);
         dt = null;
         // A nonzero result from the account query ends the run at this point, before any audit
         // entry, and shows the failure message.
-        if (dbMySql.Fill(StringTable.GetString2(-1716526519), ref dt, true) != 0) { this.Invoke(this.syncCompletedDelegate); return; }
+        if (postgresAccess.Fill(StringTable.GetString2(-1716526519), ref dt, true) != 0) { this.Invoke(this.syncCompletedDelegate); return; }
         // The loop counter is a double, so the division below yields a percentage, not an integer
         // quotient. For example, row 3 of 12 gives 25.
         currProgress = dt.Rows.Count;
@@ -185,12 +185,12 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
             this.DatabaseSyncSetting(Convert.ToInt32(ratio));
             syscode = BeepPlayer.ToText(drDataRow[StringTable.GetString2(-1716708578)]);
             strSQL = StringTable.GetString2(-1716526530);
-            dbMySql.Prepare(strSQL);
-            dbMySql.AddParameter(StringTable.GetString2(-1716523680), syscode);
-            dbMySql.AddParameter(StringTable.GetString2(-1716523691), runnd);
+            postgresAccess.Prepare(strSQL);
+            postgresAccess.AddParameter(StringTable.GetString2(-1716523680), syscode);
+            postgresAccess.AddParameter(StringTable.GetString2(-1716523691), runnd);
             dt = null;
             // A positive query result stops the whole batch, not just this account.
-            if (dbMySql.Fill(StringTable.GetString2(-1716523705), ref dt, true) > 0)
+            if (postgresAccess.Fill(StringTable.GetString2(-1716523705), ref dt, true) > 0)
             {
                 this.Invoke(this.syncCompletedDelegate);
                 return;
@@ -202,11 +202,11 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
                 ttlsqamt = BeepPlayer.ToDecimal(prdDataRow[StringTable.GetString2(-1716775270)]);
             }
             strSQL = StringTable.GetString2(-1716523703);
-            dbMySql.Prepare(strSQL);
-            dbMySql.AddParameter(StringTable.GetString2(-1716523680), syscode);
-            dbMySql.AddParameter(StringTable.GetString2(-1716523009), datCurrent);
+            postgresAccess.Prepare(strSQL);
+            postgresAccess.AddParameter(StringTable.GetString2(-1716523680), syscode);
+            postgresAccess.AddParameter(StringTable.GetString2(-1716523009), datCurrent);
             dt = null;
-            if (dbMySql.Fill(StringTable.GetString2(-1716523705), ref dt, true) > 0)
+            if (postgresAccess.Fill(StringTable.GetString2(-1716523705), ref dt, true) > 0)
             {
                 this.Invoke(this.syncCompletedDelegate);
                 return;
@@ -224,17 +224,17 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
             {
                 // The daily reference is taken before the insert, so each posted account gets its
                 // own number.
-                opath = this.dbMssql.NextDailyRef(StringTable.GetString2(-1716689084), StringTable.GetString2(-1716773040)) + StringTable.GetString2(-1716523038);
+                opath = this.lookupService.NextDailyRef(StringTable.GetString2(-1716689084), StringTable.GetString2(-1716773040)) + StringTable.GetString2(-1716523038);
                 try
                 {
-                    dbMySql.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716689084));
-                    dbMySql.AddParameter(StringTable.GetString2(-1716773040), opath);
-                    dbMySql.AddParameter(StringTable.GetString2(-1716523032), ttlamt);
-                    dbMySql.AddParameter(StringTable.GetString2(-1716778506), StringTable.GetString2(-1716523047) + datCurrent.ToString(StringTable.GetString2(-1716523078)));
-                    dbMySql.AddParameter(StringTable.GetString2(-1716707029), syscode);
-                    dbMySql.AddParameter(StringTable.GetString2(-1716777468), datCurrent);
-                    dbMySql.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716523093));
-                    dbMySql.Execute();
+                    postgresAccess.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716689084));
+                    postgresAccess.AddParameter(StringTable.GetString2(-1716773040), opath);
+                    postgresAccess.AddParameter(StringTable.GetString2(-1716523032), ttlamt);
+                    postgresAccess.AddParameter(StringTable.GetString2(-1716778506), StringTable.GetString2(-1716523047) + datCurrent.ToString(StringTable.GetString2(-1716523078)));
+                    postgresAccess.AddParameter(StringTable.GetString2(-1716707029), syscode);
+                    postgresAccess.AddParameter(StringTable.GetString2(-1716777468), datCurrent);
+                    postgresAccess.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716523093));
+                    postgresAccess.Execute();
                 }
                 catch (DataException exception)
                 {
