@@ -7,7 +7,7 @@ public sealed partial class ReportForm42 : DevExpress.XtraEditors.XtraForm
     String key;
     private PostgresAccess oConnection;
     private LookupService root;
-    private Bootstrapper oTheDateCodePicker;
+    private Bootstrapper bootstrapper;
     private ReportActions root1;
     private DateTime dSTART_DATE;
     private DateTime dEND_DATE;
@@ -23,7 +23,7 @@ public sealed partial class ReportForm42 : DevExpress.XtraEditors.XtraForm
         InitializeComponent();
         oConnection = new PostgresAccess(SharedState.CurrentSession);
         root = new LookupService(SharedState.CurrentSession);
-        oTheDateCodePicker = new Bootstrapper();
+        bootstrapper = new Bootstrapper();
         oQueryReference = new PriceCalculator2(SharedState.CurrentSession);
         root1 = new ReportActions();
         key = "mPenjualan";
@@ -44,7 +44,7 @@ public sealed partial class ReportForm42 : DevExpress.XtraEditors.XtraForm
         dtpStartDate.EditValue = dEND_DATE;
         root.LoadTwoLookups(cmbEndUser, cmbNamaPelanggan, "SP_GET_LIST_END_USER");
         root.FillComboWithEnable(cmbPembayaran, true);
-        oTheDateCodePicker.FillUserCombo(cmbPelanggan);
+        bootstrapper.FillUserCombo(cmbPelanggan);
 
         String platform = Settings2.GetLocationReportFile();
         String applicationBase = Application.StartupPath + @"\Report";
