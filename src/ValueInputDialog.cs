@@ -17,8 +17,8 @@ public sealed class ValueInputDialog : DevExpress.XtraEditors.XtraForm
     private decimal nilaiBelanja = 0;
 
     private PriceCalculator2 modCust;
-    private Bootstrapper constMainServer;
-    private LookupService dbPesanMasuk;
+    private Bootstrapper bootstrapper;
+    private LookupService lookupService;
 
     private System.ComponentModel.IContainer components = null;
     private DevExpress.XtraEditors.TextEdit textEditNominalGilirTeimaBeli;
@@ -31,9 +31,9 @@ public sealed class ValueInputDialog : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
 
-        dbPesanMasuk = new LookupService(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         modCust = new PriceCalculator2(SharedState.CurrentSession);
-        constMainServer = new Bootstrapper();
+        bootstrapper = new Bootstrapper();
 
     }
 
