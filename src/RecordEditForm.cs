@@ -33,8 +33,8 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
     private BeepPlayer.EditMode xmode;
 
     private DocumentNumberGenerator commonl;
-    private Bootstrapper msg;
-    private PriceCalculator2 formatNumber;
+    private Bootstrapper bootstrapper;
+    private PriceCalculator2 priceCalculator;
 
     /// <summary>
     /// Add mode. ClearFields runs after behavior is created because it refills the txtType combo
@@ -51,8 +51,8 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
         modeForm = string.Empty;
         behavior.FillByteMapCombo(txtType);
 
-        msg = new Bootstrapper();
-        formatNumber = new PriceCalculator2(SharedState.CurrentSession);
+        bootstrapper = new Bootstrapper();
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         commonl = new DocumentNumberGenerator(SharedState.CurrentSession, xkeyname);
         ClearFields();
     }
@@ -73,8 +73,8 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
         behavior = new LookupService(SharedState.CurrentSession);
         behavior.FillByteMapCombo(txtType);
 
-        msg = new Bootstrapper();
-        formatNumber = new PriceCalculator2(SharedState.CurrentSession);
+        bootstrapper = new Bootstrapper();
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         commonl = new DocumentNumberGenerator(SharedState.CurrentSession, xkeyname);
         bindingTax(modeForm);
     }
@@ -278,11 +278,11 @@ public sealed class RecordEditForm : DevExpress.XtraEditors.XtraForm
     {
         if (xmode == BeepPlayer.EditMode.Add)
         {
-            if (!msg.HasAccess(StringTable.GetString2(-1716547499), Bootstrapper.AccessLevel.Add, true, out ApprovalCode)) return;
+            if (!bootstrapper.HasAccess(StringTable.GetString2(-1716547499), Bootstrapper.AccessLevel.Add, true, out ApprovalCode)) return;
         }
         else
         {
-            if (!msg.HasAccess(StringTable.GetString2(-1716547499), Bootstrapper.AccessLevel.Edit, true, out ApprovalCode)) return;
+            if (!bootstrapper.HasAccess(StringTable.GetString2(-1716547499), Bootstrapper.AccessLevel.Edit, true, out ApprovalCode)) return;
         }
 
         if (txtMa.Text.Trim() == "")
