@@ -20,7 +20,7 @@ public sealed partial class FilterForm : DevExpress.XtraEditors.XtraForm
     /// <summary>
     /// Built from the same connection string as the other helpers. Nothing shown here calls it.
     /// </summary>
-    private PriceCalculator2 serverConnector;
+    private PriceCalculator2 priceCalculator;
     /// <summary>
     /// Upper bound, exclusive, on stored rows before button3 is disabled. See LoadLookUpData.
     /// </summary>
@@ -47,7 +47,7 @@ public sealed partial class FilterForm : DevExpress.XtraEditors.XtraForm
         database = new PostgresAccess( SharedState.CurrentSession );
         editorValidator = new LookupBinder();
         comboBoxLoader = new LookupService( SharedState.CurrentSession );
-        serverConnector = new PriceCalculator2( SharedState.CurrentSession );
+        priceCalculator = new PriceCalculator2( SharedState.CurrentSession );
         InitializeFilters();
     }
     private System.ComponentModel.IContainer components = null;
