@@ -19,7 +19,7 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
     private bool has_load;
     private bool has_cmd;
     private Bootstrapper myFunc = null;
-    private PriceCalculator2 frmDatetimePick = null;
+    private PriceCalculator2 priceCalculator = null;
     private MenuManager myMenu = null;
     private string rpt_code = string.Empty;
     private int rpt_command = -1;
@@ -34,7 +34,7 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
         btnOK.Visible = false;
         has_cmd = false;
         myFunc = new Bootstrapper();
-        frmDatetimePick = new PriceCalculator2(SharedState.CurrentSession);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
     /// <summary>
     /// ChkDB must run before has_load is set, so the columns and combo items exist. Setting cc2
