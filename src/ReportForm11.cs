@@ -14,7 +14,7 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
     private Bootstrapper account;
     private ReportActions other;
     private DateTime stDate, enDate;
-    private PriceCalculator2 htmlRender;
+    private PriceCalculator2 priceCalculator;
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.GroupBox groupControl1;
     private DevExpress.XtraEditors.DateEdit dtpEndDate;
@@ -64,7 +64,7 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
         sqlHelper = new PostgresAccess(SharedState.CurrentSession);
         common = new LookupService(SharedState.CurrentSession);
         account = new Bootstrapper();
-        htmlRender = new PriceCalculator2(SharedState.CurrentSession);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         other = new ReportActions();
 
         this.reportModule = reportModule;
