@@ -90,19 +90,19 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadRecord(string code)
     {
-        pricingService = new PostgresAccess(SharedState.CurrentSession);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
 
 
         // The table name comes from configKey and is joined into the query text. Only the record
         // code is passed as a bound parameter.
         string query = StringTable.GetString2(-1716767843) + configKey + StringTable.GetString2(-1716605987);
-        pricingService.Prepare(query);
-        pricingService.AddParameter(StringTable.GetString2(-1716777611), code);
+        postgresAccess.Prepare(query);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716777611), code);
 
         DataTable record = null;
         // A result greater than zero from this call is treated as failure throughout this form.
         // Each loader returns without touching its table, so the grid keeps its old rows.
-        if (pricingService.Fill(configKey, ref record, true) > 0)
+        if (postgresAccess.Fill(configKey, ref record, true) > 0)
         {
             return;
         }
@@ -236,11 +236,11 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             addStr = updateStr;
         }
 
-        pricingService = new PostgresAccess(SharedState.CurrentSession);
-        pricingService.Prepare(StringTable.GetString2(-1716603438));
-        pricingService.AddParameter(StringTable.GetString2(-1716603502), currentCode);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
+        postgresAccess.Prepare(StringTable.GetString2(-1716603438));
+        postgresAccess.AddParameter(StringTable.GetString2(-1716603502), currentCode);
         groupInfo = null;
-        if (pricingService.Fill(StringTable.GetString2(-1716711177), ref groupInfo, true) > 0)
+        if (postgresAccess.Fill(StringTable.GetString2(-1716711177), ref groupInfo, true) > 0)
         {
             return;
         }
@@ -315,7 +315,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
 
 
-        pricingService = new PostgresAccess(SharedState.CurrentSession);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
         stt = StringTable.GetString2(-1716603518);
 
 
@@ -323,10 +323,10 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
         stt += StringTable.GetString2(-1716603578);
 
-        pricingService.Prepare(stt);
-        pricingService.AddParameter(StringTable.GetString2(-1716603502), currentCode);
+        postgresAccess.Prepare(stt);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716603502), currentCode);
         groupInfo = null;
-        if (pricingService.Fill(StringTable.GetString2(-1716711208), ref groupInfo, true) > 0)
+        if (postgresAccess.Fill(StringTable.GetString2(-1716711208), ref groupInfo, true) > 0)
         {
             return;
         }
@@ -513,14 +513,14 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         {
             str = StringTable.GetString2(-1716734726);
         }
-        pricingService = new PostgresAccess(SharedState.CurrentSession);
-        pricingService.Prepare(StringTable.GetString2(-1716603639));
-        pricingService.AddParameter(StringTable.GetString2(-1716603502), currentCode);
-        pricingService.AddParameter(StringTable.GetString2(-1716724885), kind);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
+        postgresAccess.Prepare(StringTable.GetString2(-1716603639));
+        postgresAccess.AddParameter(StringTable.GetString2(-1716603502), currentCode);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716724885), kind);
 
 
         dtSql = null;
-        if (pricingService.Fill(StringTable.GetString2(-1716711241), ref dtSql, true) > 0)
+        if (postgresAccess.Fill(StringTable.GetString2(-1716711241), ref dtSql, true) > 0)
         {
             return;
         }
@@ -668,11 +668,11 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         {
             str = StringTable.GetString2(-1716734726);
         }
-        pricingService = new PostgresAccess(SharedState.CurrentSession);
-        pricingService.Prepare(StringTable.GetString2(-1716603837));
-        pricingService.AddParameter(StringTable.GetString2(-1716603502), currentCode);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
+        postgresAccess.Prepare(StringTable.GetString2(-1716603837));
+        postgresAccess.AddParameter(StringTable.GetString2(-1716603502), currentCode);
         dtSql = null;
-        if (pricingService.Fill(StringTable.GetString2(-1716711200), ref dtSql, true) > 0)
+        if (postgresAccess.Fill(StringTable.GetString2(-1716711200), ref dtSql, true) > 0)
         {
             return;
         }
@@ -764,10 +764,10 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
     {
         DataTable dtSql;
         string str = StringTable.GetString2(-1716726847);
-        pricingService = new PostgresAccess(SharedState.CurrentSession);
-        pricingService.Prepare(StringTable.GetString2(-1716602883));
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
+        postgresAccess.Prepare(StringTable.GetString2(-1716602883));
         dtSql = null;
-        if (pricingService.Fill(str, ref dtSql, true) > 0)
+        if (postgresAccess.Fill(str, ref dtSql, true) > 0)
         {
             return;
         }
@@ -794,10 +794,10 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
     {
         DataTable dtSql;
         string str = StringTable.GetString2(-1716708605);
-        pricingService = new PostgresAccess(SharedState.CurrentSession);
-        pricingService.Prepare(StringTable.GetString2(-1716602951));
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
+        postgresAccess.Prepare(StringTable.GetString2(-1716602951));
         dtSql = null;
-        if (pricingService.Fill(str, ref dtSql, true) > 0)
+        if (postgresAccess.Fill(str, ref dtSql, true) > 0)
         {
             return;
         }

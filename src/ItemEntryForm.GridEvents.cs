@@ -65,11 +65,11 @@ public sealed partial class ItemEntryForm : XtraForm
         {
             try
             {
-                pricingService.Prepare(PostgresAccess.ConnectionPhase.DELETE, StringTable.GetString2(-1716711177));
-                pricingService.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), recordId, string.Empty);
+                postgresAccess.Prepare(PostgresAccess.ConnectionPhase.DELETE, StringTable.GetString2(-1716711177));
+                postgresAccess.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), recordId, string.Empty);
                 // The audit entry is written only when the delete call reports 0. The grid row is
                 // removed whatever result comes back, and is kept only if an exception is thrown.
-                if (pricingService.Execute() == 0)
+                if (postgresAccess.Execute() == 0)
                 {
                     EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.VanInven, codeTextEdit.Text, StringTable.GetString2(-1716601710), EmptyMarker.AuditSeverity.Khac, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, StatusMessage);
                 }

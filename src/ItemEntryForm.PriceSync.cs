@@ -96,12 +96,12 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             query.AddToBatch();
         }
 
-        this.pricingService.Prepare("SelectStockItem");
-        this.pricingService.AddParameter(StringTable.GetString2(-1716603502), this.codeTextEdit.Text.Trim());
+        this.postgresAccess.Prepare("SelectStockItem");
+        this.postgresAccess.AddParameter(StringTable.GetString2(-1716603502), this.codeTextEdit.Text.Trim());
         DataTable existingTable = null;
         // A result above 0 ends the save before any delete or row statement is queued. The
         // statements already added for the main record stay in query.
-        if (this.pricingService.Fill(StringTable.GetString2(-1716711200), ref existingTable, true) > 0)
+        if (this.postgresAccess.Fill(StringTable.GetString2(-1716711200), ref existingTable, true) > 0)
         {
             return 0;
         }
@@ -237,18 +237,18 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             }
 
 
-            // This creates a new connection object and replaces the one stored in pricingService,
+            // This creates a new connection object and replaces the one stored in postgresAccess,
             // so later calls on that field use this connection.
-            this.pricingService = new PostgresAccess(SharedState.CurrentSession);
-            this.pricingService.Prepare(queryName);
+            this.postgresAccess = new PostgresAccess(SharedState.CurrentSession);
+            this.postgresAccess.Prepare(queryName);
             // The lookup uses currentCode, the code before the edit, because the stored rows still
             // carry the old code in their keys.
-            this.pricingService.AddParameter(StringTable.GetString2(-1716724850), this.currentCode);
-            this.pricingService.AddParameter(StringTable.GetString2(-1716604272), priceKind);
+            this.postgresAccess.AddParameter(StringTable.GetString2(-1716724850), this.currentCode);
+            this.postgresAccess.AddParameter(StringTable.GetString2(-1716604272), priceKind);
 
             DataTable dtd = null;
             // If the select fails, the method returns -1 before touching currentRowNumber.
-            if (this.pricingService.Fill(StringTable.GetString2(-1716711208), ref dtd, true) > 0)
+            if (this.postgresAccess.Fill(StringTable.GetString2(-1716711208), ref dtd, true) > 0)
             {   
                 return number;
             }
@@ -322,12 +322,12 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         string rowFlag = String.Empty;
         itemCode = String.Empty;
         linkedCode = String.Empty;
-        this.pricingService.Prepare(StringTable.GetString2(-1716604356));
-        this.pricingService.AddParameter(StringTable.GetString2(-1716603502), this.codeTextEdit.Text.Trim());
-        this.pricingService.AddParameter(StringTable.GetString2(-1716724885), priceKind);
+        this.postgresAccess.Prepare(StringTable.GetString2(-1716604356));
+        this.postgresAccess.AddParameter(StringTable.GetString2(-1716603502), this.codeTextEdit.Text.Trim());
+        this.postgresAccess.AddParameter(StringTable.GetString2(-1716724885), priceKind);
         DataTable existingTable = null;
         // A failed select returns 0 with nothing queued.
-        if (this.pricingService.Fill(StringTable.GetString2(-1716711241), ref existingTable, true) > 0)
+        if (this.postgresAccess.Fill(StringTable.GetString2(-1716711241), ref existingTable, true) > 0)
         {
             return 0;
         }
@@ -429,12 +429,12 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         String itemCode = String.Empty;
         String newCode = String.Empty;
 
-        this.pricingService.Prepare("DeleteStockItemByBarcode");
-        this.pricingService.AddParameter(StringTable.GetString2(-1716603502), this.codeTextEdit.Text.Trim());
+        this.postgresAccess.Prepare("DeleteStockItemByBarcode");
+        this.postgresAccess.AddParameter(StringTable.GetString2(-1716603502), this.codeTextEdit.Text.Trim());
         string existingCode, kind;
         System.Data.DataTable existingTable = null;
         // A failed select skips all three grids and the re-key step.
-        if (this.pricingService.Fill(StringTable.GetString2(-1716711241), ref existingTable, true) > 0)
+        if (this.postgresAccess.Fill(StringTable.GetString2(-1716711241), ref existingTable, true) > 0)
         {   
             return 0;
         }

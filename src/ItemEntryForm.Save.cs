@@ -243,7 +243,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             #region Semak Wujud Rekod
             // The existence check runs only for new records, and only a result of exactly 1 stops
             // the insert. In edit mode a renamed code is not checked here.
-            if (pricingService.CheckExists(configKey, StringTable.GetString2(-1716729436), codeTextEdit.Text) == 1)
+            if (postgresAccess.CheckExists(configKey, StringTable.GetString2(-1716729436), codeTextEdit.Text) == 1)
             {
                 String existsMessage = String.Format(StringTable.GetString2(-1716604559), codeTextEdit.Text);
                 MessageBox.Show(existsMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);

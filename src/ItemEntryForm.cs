@@ -18,7 +18,7 @@ public sealed partial class ItemEntryForm : XtraForm
     /// Service and lookup objects created by each constructor from SharedState.CurrentSession;
     /// the form holds one instance of each for its lifetime.
     /// </summary>
-    private PostgresAccess pricingService;
+    private PostgresAccess postgresAccess;
     private LookupService comboFiller;
     private LookupBinder formatter;
     private PriceCalculator2 dataLoader;
@@ -322,7 +322,7 @@ public sealed partial class ItemEntryForm : XtraForm
     public ItemEntryForm()
     {
         InitializeComponent();
-        pricingService = new PostgresAccess(SharedState.CurrentSession);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
         comboFiller = new LookupService(SharedState.CurrentSession);
         formatter = new LookupBinder();
         dataLoader = new PriceCalculator2(SharedState.CurrentSession);
@@ -340,7 +340,7 @@ public sealed partial class ItemEntryForm : XtraForm
     public ItemEntryForm(string code)
     {
         InitializeComponent();
-        pricingService = new PostgresAccess(SharedState.CurrentSession);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
         comboFiller = new LookupService(SharedState.CurrentSession);
         formatter = new LookupBinder();
         dataLoader = new PriceCalculator2(SharedState.CurrentSession);
@@ -359,7 +359,7 @@ public sealed partial class ItemEntryForm : XtraForm
     public ItemEntryForm(string code, bool copyAsNew)
     {
         InitializeComponent();
-        pricingService = new PostgresAccess(SharedState.CurrentSession);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
         comboFiller = new LookupService(SharedState.CurrentSession);
         formatter = new LookupBinder();
         dataLoader = new PriceCalculator2(SharedState.CurrentSession);
