@@ -13,11 +13,11 @@ public sealed partial class EntryEditForm : XtraForm
     /// </summary>
     private void LoadEntry(string entryNo)
     {
-        configProvider.Prepare(StringTable.GetString2(-1717045155));
-        configProvider.AddParameter(StringTable.GetString2(-1716759929), entryNo);
+        postgresAccess.Prepare(StringTable.GetString2(-1717045155));
+        postgresAccess.AddParameter(StringTable.GetString2(-1716759929), entryNo);
 
         System.Data.DataTable table = null;
-        if (configProvider.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (postgresAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -118,11 +118,11 @@ public sealed partial class EntryEditForm : XtraForm
     /// </summary>
     private void LoadEntryItems(string entryNo)
     {
-        configProvider.Prepare(StringTable.GetString2(-1717044255));
-        configProvider.AddParameter(StringTable.GetString2(-1716759929), entryNo);
+        postgresAccess.Prepare(StringTable.GetString2(-1717044255));
+        postgresAccess.AddParameter(StringTable.GetString2(-1716759929), entryNo);
 
         System.Data.DataTable table = null;
-        if (configProvider.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
+        if (postgresAccess.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0)
         {
             return;
         }
@@ -376,7 +376,7 @@ public sealed partial class EntryEditForm : XtraForm
             {
                 // Payments are read again from storage instead of from the form, so a payment made
                 // since loading still blocks the change.
-                paymentTable = configProvider.SelectTable(StringTable.GetString2(-1716714882), StringTable.GetString2(-1716777434), currentCode2);
+                paymentTable = postgresAccess.SelectTable(StringTable.GetString2(-1716714882), StringTable.GetString2(-1716777434), currentCode2);
 
                 if (paymentTable != null)
                 {
@@ -418,7 +418,7 @@ public sealed partial class EntryEditForm : XtraForm
 
             if (codeEdit.Text.Trim().ToUpper() != "AUTO")
             {
-                reportPrinter.SaveValue(codeText);
+                profileStore.SaveValue(codeText);
             }
 
             editMode = BeepPlayer.EditMode.Saved;
@@ -456,7 +456,7 @@ public sealed partial class EntryEditForm : XtraForm
                 RefreshOpenParents();
                 if (codeEdit.Text.Trim().ToUpper() != "AUTO")
                 {
-                    reportPrinter.SaveValue(codeText);
+                    profileStore.SaveValue(codeText);
                 }
 
                 editMode = BeepPlayer.EditMode.Saved;

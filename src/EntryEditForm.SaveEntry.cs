@@ -203,7 +203,7 @@ public sealed partial class EntryEditForm : XtraForm
             }
             // A new code must be free in both the header table and the second table checked after
             // it. A clash in either one stops the save before anything is written.
-            result = configProvider.CheckExists(auditAction, StringTable.GetString2(-1716777434), document);
+            result = postgresAccess.CheckExists(auditAction, StringTable.GetString2(-1716777434), document);
             if (result == 1)
             {
                 msg = string.Format(StringTable.GetString2(-1716760264), document);
@@ -212,7 +212,7 @@ public sealed partial class EntryEditForm : XtraForm
                 return;
             }
 
-            result = configProvider.CheckExists(defaultType, StringTable.GetString2(-1716777434), document);
+            result = postgresAccess.CheckExists(defaultType, StringTable.GetString2(-1716777434), document);
             if (result == 1)
             {
                 msg = string.Format(StringTable.GetString2(-1716760264), document);
@@ -343,7 +343,7 @@ public sealed partial class EntryEditForm : XtraForm
             // old code are renamed in the same transaction.
             if (!currentCode2.Equals(document))
             {
-                reportPrinter.AppendRecordParams(currentCode2, document, ref insertBuilder);
+                profileStore.AppendRecordParams(currentCode2, document, ref insertBuilder);
             }
 
             // ExecuteBatch returns 0 on success. The builder is dropped afterwards in either case; a
@@ -402,7 +402,7 @@ public sealed partial class EntryEditForm : XtraForm
 
             // The entry must still exist under the code it was loaded with. If another user
             // removed it, the form is emptied rather than recreating the entry through an update.
-            result = configProvider.CheckExists(auditAction, StringTable.GetString2(-1716777434), currentCode2);
+            result = postgresAccess.CheckExists(auditAction, StringTable.GetString2(-1716777434), currentCode2);
             if (result == 0)
             {
                 msg = string.Format(StringTable.GetString2(-1716759656), currentCode2);
@@ -416,7 +416,7 @@ public sealed partial class EntryEditForm : XtraForm
             // not collide with the entry itself.
             if (!document.Equals(currentCode2))
             {
-                result = configProvider.CheckExists(auditAction, StringTable.GetString2(-1716777434), document);
+                result = postgresAccess.CheckExists(auditAction, StringTable.GetString2(-1716777434), document);
                 if (result == 1)
                 {
                     msg = string.Format(StringTable.GetString2(-1716760264), document);
@@ -425,7 +425,7 @@ public sealed partial class EntryEditForm : XtraForm
                     return;
                 }
 
-                result = configProvider.CheckExists(defaultType, StringTable.GetString2(-1716777434), document);
+                result = postgresAccess.CheckExists(defaultType, StringTable.GetString2(-1716777434), document);
                 if (result == 1)
                 {
                     msg = string.Format(StringTable.GetString2(-1716760264), document);
@@ -631,7 +631,7 @@ public sealed partial class EntryEditForm : XtraForm
             // and all of it commits together.
             if (!currentCode2.Equals(document))
             {
-                reportPrinter.AppendRecordParams(currentCode2, document, ref updateBuilder);
+                profileStore.AppendRecordParams(currentCode2, document, ref updateBuilder);
             }
 
             result = updateBuilder.ExecuteBatch(out error);

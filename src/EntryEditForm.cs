@@ -21,10 +21,10 @@ using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
 public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm {
-    private PostgresAccess configProvider;
+    private PostgresAccess postgresAccess;
     private LookupService lookupService;
     private LookupBinder entryRepository;
-    private ProfileStore reportPrinter;
+    private ProfileStore profileStore;
     private PriceCalculator2 calculator;
     private DataTable itemTable;
     private DataTable lookupTable;
@@ -180,11 +180,11 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm {
         InitializeComponent();
         currentCode = formCode;
         editMode = BeepPlayer.EditMode.New;
-        configProvider = new PostgresAccess(SharedState.CurrentSession);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
         accessChecker = new Bootstrapper();
         calculator = new PriceCalculator2(SharedState.CurrentSession);
         dataLoader = new RecordLookup(SharedState.CurrentSession);
-        reportPrinter = new ProfileStore(currentCode);
+        profileStore = new ProfileStore(currentCode);
         lookupService = new LookupService(SharedState.CurrentSession);
         entryRepository = new LookupBinder();
         // ApplyModeState runs before currentCode2 is assigned, so any caption or audit text built
@@ -201,10 +201,10 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm {
         InitializeComponent();
         currentCode = formCode;
         editMode = BeepPlayer.EditMode.Edit;
-        configProvider = new PostgresAccess(SharedState.CurrentSession);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
         accessChecker = new Bootstrapper();
         calculator = new PriceCalculator2(SharedState.CurrentSession);
-        reportPrinter = new ProfileStore(currentCode);
+        profileStore = new ProfileStore(currentCode);
         lookupService = new LookupService(SharedState.CurrentSession);
         dataLoader = new RecordLookup(SharedState.CurrentSession);
         entryRepository = new LookupBinder();
@@ -726,7 +726,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm {
     /// loads and audit entries use the same code that is shown.
     /// </summary>
     private void LoadCodeFromSequence() {
-        this.codeEdit.Text = this.reportPrinter.ReadStoredValue();
+        this.codeEdit.Text = this.profileStore.ReadStoredValue();
         this.currentCode2 = this.codeEdit.Text;
     }
     /// <summary>
