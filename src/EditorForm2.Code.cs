@@ -17,7 +17,7 @@ using DevExpress.XtraTab;
 public sealed partial class EditorForm2 : XtraForm {
     private PostgresAccess database;
 
-    private LookupService calculator;
+    private LookupService lookupService;
 
     private LookupBinder journal;
 
@@ -29,7 +29,7 @@ public sealed partial class EditorForm2 : XtraForm {
 
     private PriceCalculator2 rateCalculator;
 
-    private TransactionRepository lockService;
+    private TransactionRepository transactionRepository;
 
     private CommissionCalculator accessControl;
 
@@ -519,11 +519,11 @@ public sealed partial class EditorForm2 : XtraForm {
         rateCalculator = new PriceCalculator2(SharedState.CurrentSession);
         codeStore = new ProfileStore(i_pos_transaction_form_no);
         codeProvider = new ProfileStore(secondaryKey);
-        calculator = new LookupService(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         codeValidator = new RecordLookup(SharedState.CurrentSession);
         journal = new LookupBinder();
         exportService = new LookupProvider();
-        lockService = new TransactionRepository();
+        transactionRepository = new TransactionRepository();
         accessControl2 = new Bootstrapper();
         accessControl = new CommissionCalculator();
         // ApplyEditMode runs inside the constructor, so the buttons already reflect the mode
@@ -546,11 +546,11 @@ public sealed partial class EditorForm2 : XtraForm {
         rateCalculator = new PriceCalculator2(SharedState.CurrentSession);
         codeStore = new ProfileStore(refFormNo);
         codeProvider = new ProfileStore(secondaryKey);
-        calculator = new LookupService(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         codeValidator = new RecordLookup(SharedState.CurrentSession);
         journal = new LookupBinder();
         exportService = new LookupProvider();
-        lockService = new TransactionRepository();
+        transactionRepository = new TransactionRepository();
         accessControl2 = new Bootstrapper();
         accessControl = new CommissionCalculator();
         ApplyEditMode();

@@ -205,7 +205,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			recordParser.ConvertAmounts(unit, ref price, ref quantity);
 			
 			convertedTotal = rateCalculator.CalculateRate(price, rate, rateBasis);
-			calculator.GetAmounts(accountLookUp.EditValue.ToString(), itemId, out discountMode, out discount1, out discount2, out discount3, out discount4);
+			lookupService.GetAmounts(accountLookUp.EditValue.ToString(), itemId, out discountMode, out discount1, out discount2, out discount3, out discount4);
 			
 			if (discountMode.Equals(StringTable.GetString2(-1716535584))) 
 			{
@@ -213,7 +213,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				discount1 = 0;
 			}
 			
-			calculator.CalculateRateForDate(itemId, exportText, unit, GetSelectedDateTime(), price, ref discount1, ref discount2, ref discount3, ref discount4, codeText);
+			lookupService.CalculateRateForDate(itemId, exportText, unit, GetSelectedDateTime(), price, ref discount1, ref discount2, ref discount3, ref discount4, codeText);
 			
 			isDirty = true;
 			
@@ -224,7 +224,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 					checkPrice = DataValidationHelpers.CalculateNetAmountAlt(quantity, price, discount1, discount2, discount3, discount4);
 					minimumPrice = rateCalculator.GetMinimumPrice(itemId, unit, paymentTypeEdit.Text, Convert.ToDecimal(quantityEdit.EditValue));
 					
-					newItemWarning = calculator.GetShortfallMessage(checkPrice, minimumPrice, false);
+					newItemWarning = lookupService.GetShortfallMessage(checkPrice, minimumPrice, false);
 					
 					if (newItemWarning != null && !newItemWarning.Equals(string.Empty))
 					{
@@ -308,7 +308,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716543027), convertedTotal);
 			}
 			
-			calculator.FillRepositoryComboFromQuery(repositoryCombo, itemId);
+			lookupService.FillRepositoryComboFromQuery(repositoryCombo, itemId);
 			
 			openingBalance = price;
 			closingBalance = discount1;
@@ -433,7 +433,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 						
 						minimumPrice = rateCalculator.GetMinimumPrice(itemId, unit, paymentTypeEdit.Text, Convert.ToDecimal(quantityEdit.EditValue));
 						
-						unitWarning = calculator.GetShortfallMessage(price, minimumPrice, true);
+						unitWarning = lookupService.GetShortfallMessage(price, minimumPrice, true);
 						
 						if (unitWarning != null && !unitWarning.Equals(string.Empty))
 						{
@@ -508,7 +508,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 						
 						minimumPrice = rateCalculator.GetMinimumPrice(itemId, unit, paymentTypeEdit.Text, Convert.ToDecimal(quantityEdit.EditValue));
 						
-						priceWarning = calculator.GetShortfallMessage(price, minimumPrice, true);
+						priceWarning = lookupService.GetShortfallMessage(price, minimumPrice, true);
 						
 						if (priceWarning != null && !priceWarning.Equals(string.Empty))
 						{
@@ -581,7 +581,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 						
 						minimumPrice = rateCalculator.GetMinimumPrice(itemId, unit, paymentTypeEdit.Text, Convert.ToDecimal(quantityEdit.EditValue));
 						
-						discount1Warning = calculator.GetShortfallMessage(price, minimumPrice, true);
+						discount1Warning = lookupService.GetShortfallMessage(price, minimumPrice, true);
 						
 						if (discount1Warning != null && !discount1Warning.Equals(string.Empty))
 						{
@@ -654,7 +654,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 						
 						minimumPrice = rateCalculator.GetMinimumPrice(itemId, unit, paymentTypeEdit.Text, Convert.ToDecimal(quantityEdit.EditValue));
 						
-						discount2Warning = calculator.GetShortfallMessage(price, minimumPrice, true);
+						discount2Warning = lookupService.GetShortfallMessage(price, minimumPrice, true);
 						
 						if (discount2Warning != null && !discount2Warning.Equals(string.Empty))
 						{
@@ -727,7 +727,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 						
 						minimumPrice = rateCalculator.GetMinimumPrice(itemId, unit, paymentTypeEdit.Text, Convert.ToDecimal(quantityEdit.EditValue));
 						
-						discount3Warning = calculator.GetShortfallMessage(price, minimumPrice, true);
+						discount3Warning = lookupService.GetShortfallMessage(price, minimumPrice, true);
 						
 						if (discount3Warning != null && !discount3Warning.Equals(string.Empty))
 						{
@@ -800,7 +800,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 						
 						minimumPrice = rateCalculator.GetMinimumPrice(itemId, unit, paymentTypeEdit.Text, Convert.ToDecimal(quantityEdit.EditValue));
 						
-						discount4Warning = calculator.GetShortfallMessage(price, minimumPrice, true);
+						discount4Warning = lookupService.GetShortfallMessage(price, minimumPrice, true);
 						
 						if (discount4Warning != null && !discount4Warning.Equals(string.Empty))
 						{

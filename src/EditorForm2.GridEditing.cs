@@ -225,7 +225,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), Price);
                 // The four ref results start at zero on each call. Whatever CalculateRateForDate
                 // leaves in them is written into the row as it is.
-                calculator.CalculateRateForDate(StrIDs, exportText, CodesBill, GetSelectedDateTime(), Price, ref DPR, ref SPR, ref TQTY, ref BCT, StrSell);
+                lookupService.CalculateRateForDate(StrIDs, exportText, CodesBill, GetSelectedDateTime(), Price, ref DPR, ref SPR, ref TQTY, ref BCT, StrSell);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716684197), DPR);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697675), SPR);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697740), TQTY);
@@ -263,7 +263,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 }
                 Price = Math.Round(Price, Settings2.DecimalPlaces);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), Price);
-                calculator.CalculateRateForDate(StrIDs, exportText, CodesBill, GetSelectedDateTime(), Price, ref DPR, ref SPR, ref TQTY, ref BCT, StrSell);
+                lookupService.CalculateRateForDate(StrIDs, exportText, CodesBill, GetSelectedDateTime(), Price, ref DPR, ref SPR, ref TQTY, ref BCT, StrSell);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716684197), DPR);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697675), SPR);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716697740), TQTY);
@@ -616,7 +616,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         }
         // The audit entry and the status reset run on every close that gets this far, including
         // forms that are not in edit or new mode.
-        calculator.SaveAuditEntry(defaultName, defaultCaption, false, string.Empty, string.Empty);
+        lookupService.SaveAuditEntry(defaultName, defaultCaption, false, string.Empty, string.Empty);
         BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
     }
 
@@ -626,9 +626,9 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         // Only a picker result of 1 loads the chosen party. Any other result clears the account.
         if (picker.ShowPicker() == 1)
         {
-            calculator.LoadLookupByCode(accountLookUp, StringTable.GetString2(-1716759487));
+            lookupService.LoadLookupByCode(accountLookUp, StringTable.GetString2(-1716759487));
             accountLookUp.EditValue = picker.GetResult();
-            paymentTypeEdit.EditValue = calculator.GetDefaultName(picker.GetResult());
+            paymentTypeEdit.EditValue = lookupService.GetDefaultName(picker.GetResult());
             // Rows are saved unless the lookup save setting equals the fixed value tested here.
             if (!Settings2.LookupSaveMode.Equals(StringTable.GetString2(-1716766739)))
             {

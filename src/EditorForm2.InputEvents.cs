@@ -52,7 +52,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         {
             num1 = 0M;
             text1 = string.Empty;
-            this.calculator.ReadRateInfo(this.paymentTypeEdit.Text, ref num1, ref text1, ref this.currencyCode, ref this.customField4, ref text1);
+            this.lookupService.ReadRateInfo(this.paymentTypeEdit.Text, ref num1, ref text1, ref this.currencyCode, ref this.customField4, ref text1);
             this.quantityEdit.EditValue = num1;
             this.RecalculateAmounts();
         }
@@ -81,7 +81,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         string text5 = string.Empty;
         int num1 = 0;
         decimal num2 = 0M;
-        this.calculator.ReadDocumentInfoExtended(this.accountLookUp.EditValue.ToString(), out text1, out text3, out text2, out text4, out text5, out num1, out num2, out this.costMethod, out this.baseRate, out this.groupCode, out this.exportText, out this.calcMode, out this.calcBasis);
+        this.lookupService.ReadDocumentInfoExtended(this.accountLookUp.EditValue.ToString(), out text1, out text3, out text2, out text4, out text5, out num1, out num2, out this.costMethod, out this.baseRate, out this.groupCode, out this.exportText, out this.calcMode, out this.calcBasis);
         this.paymentTypeEdit.EditValue = text2;
         this.commentMemo.Text = text3;
         this.actionCombo.EditValue = text4;
@@ -571,7 +571,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         RecordBrowserForm5 form1 = new RecordBrowserForm5();
         if (form1.ShowAsDialog() == 1)
         {
-            this.calculator.LoadLookupByCode(this.customerLookup, StringTable.GetString2(-1716535514));
+            this.lookupService.LoadLookupByCode(this.customerLookup, StringTable.GetString2(-1716535514));
             this.customerLookup.EditValue = form1.GetResultValue();
             this.RevertPendingState();
         }
@@ -757,7 +757,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         info4 = string.Empty;
         priceGroup = string.Empty;
         voucherCode = this.codeEdit2.EditValue.ToString().Trim().ToUpper();
-        this.calculator.GetAmounts(this.accountLookUp.EditValue.ToString(), code, out rateType, out amount1, out amount2, out amount3, out amount4);
+        this.lookupService.GetAmounts(this.accountLookUp.EditValue.ToString(), code, out rateType, out amount1, out amount2, out amount3, out amount4);
         hasShortfall = false;
         hasBelowCost = false;
         belowCostCodes = string.Empty;
@@ -819,14 +819,14 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 // discounts and net amount are based on the rounded price that is also stored in
                 // the row.
                 price = Math.Round(price, Settings2.DecimalPlaces);
-                this.calculator.CalculateRateForDate(code, this.exportText, unit, this.GetSelectedDateTime(), price, ref amount1, ref amount2, ref amount3, ref amount4, voucherCode);
+                this.lookupService.CalculateRateForDate(code, this.exportText, unit, this.GetSelectedDateTime(), price, ref amount1, ref amount2, ref amount3, ref amount4, voucherCode);
                 // The shortfall check runs only when GroupKey matches this setting. Otherwise no
                 // warnings are collected and the rows are still repriced.
                 if (Settings2.GroupKey.Equals(StringTable.GetString2(-1716777903)))
                 {
                     checkAmount = DataValidationHelpers.CalculateNetAmountAlt(quantity, price, amount1, amount2, amount3, amount4);
                     limitAmount = this.rateCalculator.GetBasePrice(code, unit, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue));
-                    message = this.calculator.GetShortfallMessage(checkAmount, limitAmount, false);
+                    message = this.lookupService.GetShortfallMessage(checkAmount, limitAmount, false);
                     if ((message != null) && (message != string.Empty))
                     {
                         hasShortfall = true;
@@ -910,13 +910,13 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 price = Math.Round(price, Settings2.DecimalPlaces);
                 // Here the amounts are read for each row's own item code. The shortfall,
                 // below-cost and row-marking rules below are the same as in the first branch.
-                this.calculator.GetAmounts(this.accountLookUp.EditValue.ToString(), code, out rateType, out amount1, out amount2, out amount3, out amount4);
-                this.calculator.CalculateRateForDate(code, this.exportText, unit, this.GetSelectedDateTime(), price, ref amount1, ref amount2, ref amount3, ref amount4, voucherCode);
+                this.lookupService.GetAmounts(this.accountLookUp.EditValue.ToString(), code, out rateType, out amount1, out amount2, out amount3, out amount4);
+                this.lookupService.CalculateRateForDate(code, this.exportText, unit, this.GetSelectedDateTime(), price, ref amount1, ref amount2, ref amount3, ref amount4, voucherCode);
                 if (Settings2.GroupKey.Equals(StringTable.GetString2(-1716777903)))
                 {
                     checkAmount = DataValidationHelpers.CalculateNetAmountAlt(quantity, price, amount1, amount2, amount3, amount4);
                     limitAmount = this.rateCalculator.GetBasePrice(code, unit, this.paymentTypeEdit.Text, Convert.ToDecimal(this.quantityEdit.EditValue));
-                    message = this.calculator.GetShortfallMessage(checkAmount, limitAmount, false);
+                    message = this.lookupService.GetShortfallMessage(checkAmount, limitAmount, false);
                     if ((message != null) && (message != string.Empty))
                     {
                         hasShortfall = true;
@@ -971,7 +971,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ResolveCustomField5(string A_1)
     {
-        string text1 = this.calculator.GetFirstRowText(A_1);
+        string text1 = this.lookupService.GetFirstRowText(A_1);
         if (text1 != string.Empty)
         {
             this.currencyCode = text1;

@@ -299,7 +299,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 		BeepPlayer.SetProgress(0);
 
 		// A result of 2 from the lock check stops the save before any confirmation is shown.
-		if (lockService.LoadAndShowByMode(ls_book_id, abl_confirm, 0) == 2)
+		if (transactionRepository.LoadAndShowByMode(ls_book_id, abl_confirm, 0) == 2)
 		{
 			return;
 		}
@@ -875,6 +875,6 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
 		codeValidator.LoadPictureAndText(ls_producttingjia_item_id, logoPicture, itemInfoLabel);
 
-		calculator.FillRepositoryComboFromQuery(repositoryCombo, ls_producttingjia_item_id);
+		lookupService.FillRepositoryComboFromQuery(repositoryCombo, ls_producttingjia_item_id);
 	}
 }

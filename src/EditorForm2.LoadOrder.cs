@@ -47,7 +47,7 @@ public sealed partial class EditorForm2 : XtraForm {
         // Only non-viewing opens take the record lock, and they take it for this workstation and
         // user. When the query returns no rows, the lock is still taken and the form stays reset.
         if (!isViewing) {
-            calculator.SaveAuditEntry(recordId, defaultCaption, true, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
+            lookupService.SaveAuditEntry(recordId, defaultCaption, true, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
         }
         if (table != null
             && table.Rows.Count > 0) {

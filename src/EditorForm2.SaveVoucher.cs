@@ -98,7 +98,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             // one stored at the last save (lastKey). A blank lastKey skips the check on edit.
             if (!editing || (lastKey != string.Empty && currency != lastKey))
             {
-                if (!calculator.HasMatchingRowAlt(currency))
+                if (!lookupService.HasMatchingRowAlt(currency))
                 {
                     myStr = StringTable.GetString2(-1717062732) + currency + StringTable.GetString2(-1717062794);
                     MessageBox.Show(myStr, title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -114,7 +114,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 // from its stored counterpart at the same index, so the two arrays must stay in
                 // matching order.
                 if (newAccounts[i] != string.Empty && (!editing || oldAccounts[i] != newAccounts[i]) &&
-                    !calculator.HasMatchingRow(newAccounts[i]))
+                    !lookupService.HasMatchingRow(newAccounts[i]))
                 {
                     myStr = StringTable.GetString2(-1717058765) + newAccounts[i] + StringTable.GetString2(-1717062794);
                     MessageBox.Show(myStr, title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -177,7 +177,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         if (!isEditing)
         {
             string account = accountLookUp.EditValue.ToString();
-            decimal creditLimit = calculator.GetDecimalByCode(account);
+            decimal creditLimit = lookupService.GetDecimalByCode(account);
             // A limit of zero means no limit is enforced. Otherwise the amount left on account may
             // not exceed it.
             if (dueAmount > creditLimit && creditLimit != decimal.Zero)
@@ -189,11 +189,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
             // When the account's credit status check returns zero or more, the save stops without
             // a message here. The check uses the due amount less advanceAmount.
-            if (dueAmount > decimal.Zero && lockService.ValidateLimits(account, dueAmount - advanceAmount) >= 0)
+            if (dueAmount > decimal.Zero && transactionRepository.ValidateLimits(account, dueAmount - advanceAmount) >= 0)
                 return rs;
 
             // The minimum payment for this voucher must be covered by the due amount.
-            if (lockService.GetBalance(voucherCode) > dueAmount)
+            if (transactionRepository.GetBalance(voucherCode) > dueAmount)
             {
                 myStr = StringTable.GetString2(-1717063041);
                 MessageBox.Show(myStr, title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -309,7 +309,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             // Stock dates are checked only when the grid holds tracked items.
             if (BeepPlayer.HasRows(details))
             {
-                string stockMessage = calculator.BuildDeadlineMessage(detailRows, entryTime);
+                string stockMessage = lookupService.BuildDeadlineMessage(detailRows, entryTime);
                 if (stockMessage != string.Empty)
                 {
                     myStr = stockMessage;
@@ -649,7 +649,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     if (!isEditing)
                     {
-                        string warning = calculator.GetYearWarning(entryTime);
+                        string warning = lookupService.GetYearWarning(entryTime);
                         if (warning != string.Empty)
                             myStr += warning;
                     }
@@ -749,7 +749,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
             if (BeepPlayer.HasRows(details))
             {
-                string stockMessage = calculator.BuildDeadlineMessage(detailRows, entryTime);
+                string stockMessage = lookupService.BuildDeadlineMessage(detailRows, entryTime);
                 if (stockMessage != string.Empty)
                 {
                     myStr = stockMessage;
@@ -1197,8 +1197,8 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 
             // Old entries, payments and journal lines under the old code are removed first, so the
             // lines below replace them instead of doubling them.
-            lockService.BuildCloseCommand(defaultName, ref updateQuery);
-            lockService.BuildArchiveCommand(defaultName, ref updateQuery);
+            transactionRepository.BuildCloseCommand(defaultName, ref updateQuery);
+            transactionRepository.BuildArchiveCommand(defaultName, ref updateQuery);
             journal.WriteSimpleAuditRecord(defaultName, ref updateQuery);
 
             // The same action rule as for new vouchers keeps the box amount out of the journal.
@@ -1313,7 +1313,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     if (!isEditing)
                     {
-                        string warning = calculator.GetYearWarning(entryTime);
+                        string warning = lookupService.GetYearWarning(entryTime);
                         if (warning != string.Empty)
                             myStr += warning;
                     }

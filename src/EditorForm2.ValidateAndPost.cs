@@ -508,7 +508,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
         // and inserted along with the scope; updates never change the scope.
         if (headerNumber.Trim().Equals(string.Empty))
         {
-            headerNumber = calculator.NextDailyCode(StringTable.GetString2(-1716714664), StringTable.GetString2(-1716721456));
+            headerNumber = lookupService.NextDailyCode(StringTable.GetString2(-1716714664), StringTable.GetString2(-1716721456));
             query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716714664));
             query.AddValue(StringTable.GetString2(-1716721456), headerNumber);
             query.AddValue(StringTable.GetString2(-1717563594), accountLookUp.EditValue);
@@ -555,7 +555,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
             query.AddToBatch();
         }
         // In add mode an insert is queued even if rows already exist for the key.
-        if (!calculator.HasRowsFor(key) || editMode == BeepPlayer.EditMode.add)
+        if (!lookupService.HasRowsFor(key) || editMode == BeepPlayer.EditMode.add)
         {
             query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716715159));
             query.AddValue(StringTable.GetString2(-1716715163), key);

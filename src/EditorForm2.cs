@@ -14,10 +14,10 @@ public sealed partial class EditorForm2
     /// </summary>
     private void ResetForm()
     {
-        // Only outside viewing is the calculator set up again with the default name and caption.
+        // Only outside viewing is lookupService set up again with the default name and caption.
         if (!isViewing)
         {
-            calculator.SaveAuditEntry(defaultName, defaultCaption, false, string.Empty, string.Empty);
+            lookupService.SaveAuditEntry(defaultName, defaultCaption, false, string.Empty, string.Empty);
         }
 
         // The layout reset and a fresh LookupBinder come first. Every label field below is read
@@ -139,13 +139,13 @@ public sealed partial class EditorForm2
         carryOverAmount = 0;
         itemRowCount = 0;
         BeepPlayer.FormatRateEdit(DataValidationHelpers.EmptyString);
-        calculator.FillByteMapCombo(paymentTypeEdit);
-        calculator.LoadLookupByCode(accountLookUp, StringTable.GetString2(-1716759487));
-        calculator.LoadLookupByCode(customerLookup, StringTable.GetString2(-1716535514));
+        lookupService.FillByteMapCombo(paymentTypeEdit);
+        lookupService.LoadLookupByCode(accountLookUp, StringTable.GetString2(-1716759487));
+        lookupService.LoadLookupByCode(customerLookup, StringTable.GetString2(-1716535514));
         // Sets isEditable through out, from the current edit mode.
-        calculator.FillComboByMode(currencyCombo, editMode, out isEditable);
-        calculator.FillPeriodCombo(actionCombo);
-        calculator.FillShortOptionCombo(noteTypeCombo);
+        lookupService.FillComboByMode(currencyCombo, editMode, out isEditable);
+        lookupService.FillPeriodCombo(actionCombo);
+        lookupService.FillShortOptionCombo(noteTypeCombo);
         reportName = string.Empty;
         filterCode = string.Empty;
         exportFormat = string.Empty;
@@ -716,7 +716,7 @@ public sealed partial class EditorForm2
 
     /// <summary>
     /// Takes the next code from the store and remembers it as the default name used when the
-    /// calculator is set up.
+    /// lookupService is set up.
     /// </summary>
     private void LoadDefaultCode()
     {
@@ -735,9 +735,9 @@ public sealed partial class EditorForm2
 
     private void LoadAmountsAndRecalculate()
     {
-        // The calculator fills the rate, type and percent flag of all four slots through ref
+        // lookupService fills the rate, type and percent flag of all four slots through ref
         // before the charges are recomputed. The recompute relies on those values being current.
-        calculator.ReadTotals(addressText, phoneText, emailText, shipCountry, ref chargeOneRate, ref chargeTwoRate, ref chargeThreeRate, ref chargeFourRate, ref chargeOneType, ref chargeTwoType, ref chargeThreeType, ref chargeFourType, ref chargeOnePercent, ref chargeTwoPercent, ref chargeThreePercent, ref chargeFourPercent);
+        lookupService.ReadTotals(addressText, phoneText, emailText, shipCountry, ref chargeOneRate, ref chargeTwoRate, ref chargeThreeRate, ref chargeFourRate, ref chargeOneType, ref chargeTwoType, ref chargeThreeType, ref chargeFourType, ref chargeOnePercent, ref chargeTwoPercent, ref chargeThreePercent, ref chargeFourPercent);
         RecalculateCharges();
     }
 
