@@ -412,7 +412,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
 
         this.auditLogger.LoadPictureAndText(ItemID, barcodePicture, barcodePicture);
 
-        this.documentService.FillRepositoryComboFromQuery(itemCombo, ItemID);
+        this.lookupService.FillRepositoryComboFromQuery(itemCombo, ItemID);
 
         DataValidationHelpers.FillRepositoryComboWithTwo(repositoryCombo);
 

@@ -165,7 +165,7 @@ public sealed partial class EntryForm5 : XtraForm
 			taxAmount = Math.Round(taxAmount, Settings2.DecimalPlaces);
 			// For one price kind, the first returned amount is a net price rather than a discount.
 			// It goes to netAmountEdit and is cleared so it is not applied again as discount1.
-			documentService.GetAmounts(customerLookUp.EditValue.ToString(), itemCode, out priceKind, out discount1, out discount2, out discount3, out discount4);
+			lookupService.GetAmounts(customerLookUp.EditValue.ToString(), itemCode, out priceKind, out discount1, out discount2, out discount3, out discount4);
 			if (priceKind.Equals(StringTable.GetString2(-1716535584)))
 			{
 				netAmountEdit.EditValue = discount1;
@@ -173,7 +173,7 @@ public sealed partial class EntryForm5 : XtraForm
 			}
 			// Runs after the base price is known, because the date-based rule may rewrite all four
 			// discounts through ref.
-			documentService.CalculateRateForDate(itemCode, accountCode, unit, BuildEntryTime(), price, ref discount1, ref discount2, ref discount3, ref discount4, string.Empty);
+			lookupService.CalculateRateForDate(itemCode, accountCode, unit, BuildEntryTime(), price, ref discount1, ref discount2, ref discount3, ref discount4, string.Empty);
 			// The minimum-price warning only applies to rows of this kind that carry a pending
 			// edit. isDirty is cleared whether or not the group setting allows the check, so the
 			// next change does not warn again.
@@ -183,7 +183,7 @@ public sealed partial class EntryForm5 : XtraForm
 				{
 					netAmount = DataValidationHelpers.CalculateNetAmountAlt(quantity, price, discount1, discount2, discount3, discount4);
 					limitPrice = calculator.GetBasePrice(itemCode, unit, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
-					shortfallMessage = documentService.GetShortfallMessage(netAmount, limitPrice, false);
+					shortfallMessage = lookupService.GetShortfallMessage(netAmount, limitPrice, false);
 					if (shortfallMessage != null && shortfallMessage != String.Empty)
 					{
 						MessageBox.Show(shortfallMessage, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -267,7 +267,7 @@ public sealed partial class EntryForm5 : XtraForm
 				gridView.SetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1716757834)], rowKind);
 				gridView.SetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1716606126)], city);
 			}
-			documentService.FillRepositoryComboFromQuery(itemCombo, itemCode);
+			lookupService.FillRepositoryComboFromQuery(itemCombo, itemCode);
 			DataValidationHelpers.FillRepositoryComboWithTwo(repositoryCombo);
 			SerialSettings.SendLeftAligned(itemReference, price.ToString(StringTable.GetString2(-1716767579) + Settings2.DecimalPlaces.ToString()));
 			// Snapshot of the values just applied. The unit, price and discount branches restore
@@ -329,7 +329,7 @@ public sealed partial class EntryForm5 : XtraForm
 							// this net amount.
 							price = DataValidationHelpers.CalculateNetAmountAlt(quantity, price, discount1, discount2, discount3, discount4);
 							limitPrice = calculator.GetBasePrice(itemCode, unit, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
-							unitMessage = documentService.GetShortfallMessage(price, limitPrice, true);
+							unitMessage = lookupService.GetShortfallMessage(price, limitPrice, true);
 							if (unitMessage != null && unitMessage != String.Empty)
 							{
 								unitAnswer = MessageBox.Show(unitMessage, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
@@ -446,7 +446,7 @@ public sealed partial class EntryForm5 : XtraForm
 						// uses the subtotal already computed, or the one rebuilt on restore.
 						price = DataValidationHelpers.CalculateNetAmountAlt(quantity, price, discount1, discount2, discount3, discount4);
 						limitPrice = calculator.GetBasePrice(itemCode, unit, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
-						priceMessage = documentService.GetShortfallMessage(price, limitPrice, true);
+						priceMessage = lookupService.GetShortfallMessage(price, limitPrice, true);
 						if (priceMessage != null && priceMessage != String.Empty)
 						{
 							priceAnswer = MessageBox.Show(priceMessage, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
@@ -510,7 +510,7 @@ public sealed partial class EntryForm5 : XtraForm
 						}
 						price = DataValidationHelpers.CalculateNetAmountAlt(quantity, price, discount1, discount2, discount3, discount4);
 						limitPrice = calculator.GetBasePrice(itemCode, unit, typeComboBox.Text, Convert.ToDecimal(rateEdit.EditValue));
-						discountMessage = documentService.GetShortfallMessage(price, limitPrice, true);
+						discountMessage = lookupService.GetShortfallMessage(price, limitPrice, true);
 						if (discountMessage != null && discountMessage != String.Empty)
 						{
 							discountAnswer = MessageBox.Show(discountMessage, AppInfo.ApplicationName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);

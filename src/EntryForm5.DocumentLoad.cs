@@ -30,7 +30,7 @@ public sealed partial class EntryForm5
         // This call is skipped when the form is only refreshing an entry it already holds.
         if (this.isRefreshing == false)
         {
-            this.documentService.SaveAuditEntry(documentId, this.documentCode, true, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
+            this.lookupService.SaveAuditEntry(documentId, this.documentCode, true, BeepPlayer.GetMachineName(), Bootstrapper.CurrentUser);
         }
 
         if (table != null && table.Rows.Count > 0)

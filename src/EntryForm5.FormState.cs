@@ -19,7 +19,7 @@ public sealed partial class EntryForm5 : XtraForm
 		// The audit entry is written only when this reset is not part of a refresh.
 		if (!isRefreshing)
 		{
-			documentService.SaveAuditEntry(documentNumber, documentCode, false, "", "");
+			lookupService.SaveAuditEntry(documentNumber, documentCode, false, "", "");
 		}
 		UpdateLogoImage();
 		ledgerWriter = new LookupBinder();
@@ -113,11 +113,11 @@ public sealed partial class EntryForm5 : XtraForm
 		expenseAmount = 0m;
 		adjustmentAmount = 0m;
 		BeepPlayer.FormatPrice(DataValidationHelpers.EmptyString);
-		documentService.FillByteMapCombo(typeComboBox);
-		documentService.LoadLookupByCode(customerLookUp, StringTable.GetString2(-1716759487));
-		documentService.LoadLookupByCode(currencyLookUp, StringTable.GetString2(-1716535514));
-		documentService.FillComboByMode(paymentTypeCombo, editMode, out isSaveRequested);
-		documentService.FillPeriodCombo(modeComboBox);
+		lookupService.FillByteMapCombo(typeComboBox);
+		lookupService.LoadLookupByCode(customerLookUp, StringTable.GetString2(-1716759487));
+		lookupService.LoadLookupByCode(currencyLookUp, StringTable.GetString2(-1716535514));
+		lookupService.FillComboByMode(paymentTypeCombo, editMode, out isSaveRequested);
+		lookupService.FillPeriodCombo(modeComboBox);
 		// The tables are rebuilt before the grid is bound to entryRows further down, and before
 		// LoadSummaryRows runs.
 		CreateLineItemsTable();
@@ -479,7 +479,7 @@ public sealed partial class EntryForm5 : XtraForm
 	/// </summary>
 	private void LoadRateValues()
 	{
-		documentService.ReadTotals(reasonText, approvalNote, billingAddress, shipAddress, ref baseFirst, ref baseSecond, ref baseThird, ref baseFourth, ref pageIndex, ref pageCount, ref rowsPerPage, ref selectedRow, ref percentFlagFirst, ref filterIndex, ref groupLevel, ref percentFlagFourth);
+		lookupService.ReadTotals(reasonText, approvalNote, billingAddress, shipAddress, ref baseFirst, ref baseSecond, ref baseThird, ref baseFourth, ref pageIndex, ref pageCount, ref rowsPerPage, ref selectedRow, ref percentFlagFirst, ref filterIndex, ref groupLevel, ref percentFlagFourth);
 		RecalculateTotals();
 	}
 

@@ -480,7 +480,7 @@ public sealed partial class EntryForm5 : XtraForm {
 
         // The audit entry and release run on every close that reaches this point, whether or not
         // the document was saved.
-        documentService.SaveAuditEntry(documentNumber, documentCode, false, string.Empty, string.Empty);
+        lookupService.SaveAuditEntry(documentNumber, documentCode, false, string.Empty, string.Empty);
         BeepPlayer.SetStatusText(DataValidationHelpers.EmptyString);
         SerialSettings.SendTemplate();
     }
@@ -490,9 +490,9 @@ public sealed partial class EntryForm5 : XtraForm {
         if(picker.ShowPicker() == 1) {
             // The customer list is reloaded before the picked value is assigned, so the lookup can
             // hold that value.
-            documentService.LoadLookupByCode(customerLookUp, StringTable.GetString2(-1716759487));
+            lookupService.LoadLookupByCode(customerLookUp, StringTable.GetString2(-1716759487));
             customerLookUp.EditValue = picker.GetResult();
-            typeComboBox.EditValue = documentService.GetDefaultName(picker.GetResult());
+            typeComboBox.EditValue = lookupService.GetDefaultName(picker.GetResult());
         }
     }
 }

@@ -133,7 +133,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
                 // again after this call and not before it.
                 displayOptions.ConvertAmounts(unitCode, ref price, ref quantity);
                 if (entryType.Equals(StringTable.GetString2(-1716736228))) {
-                    documentService.GetAmounts(customerLookUp.EditValue.ToString(), itemCode, out discountType, out discount1, out discount2, out discount3, out discount4);
+                    lookupService.GetAmounts(customerLookUp.EditValue.ToString(), itemCode, out discountType, out discount1, out discount2, out discount3, out discount4);
                     // For this discount type, discount1 holds an amount, not a line discount. It
                     // is moved into netAmountEdit and zeroed so that it is not applied to the line
                     // a second time.
@@ -178,7 +178,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
                 if (entryType.Equals(StringTable.GetString2(-1716736228))) {
                     // Promotions are applied after the customer discounts, and they can overwrite
                     // all four discount slots.
-                    documentService.CalculateRateForDate(itemCode, accountCode, unitCode, BuildEntryTime(), price, ref discount1, ref discount2, ref discount3, ref discount4, string.Empty);
+                    lookupService.CalculateRateForDate(itemCode, accountCode, unitCode, BuildEntryTime(), price, ref discount1, ref discount2, ref discount3, ref discount4, string.Empty);
                 }
                 // The new row number is the current count plus one. It is also used as the grid
                 // row handle when the row is selected below.
@@ -204,7 +204,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
                             // uses CalculateNetAmount. The two results can differ.
                             netAmount = DataValidationHelpers.CalculateNetAmountAlt(quantity, price, discount1, discount2, discount3, discount4);
                             basePrice = calculator.GetBasePrice(itemCode, unitCode, typeComboBox.Text, System.Convert.ToDecimal(rateEdit.EditValue));
-                            marginMessage = documentService.GetShortfallMessage(netAmount, basePrice, false);
+                            marginMessage = lookupService.GetShortfallMessage(netAmount, basePrice, false);
                             if (marginMessage != null && marginMessage != string.Empty) {
                                 System.Windows.Forms.MessageBox.Show(marginMessage, AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                                 // The second warning appears only when there is a margin message
@@ -372,7 +372,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
         string documentNo = documentNumber.Trim();
         string approvedBy = string.Empty;
         if (Settings2.CodeSlot4 == StringTable.GetString2(-1716522984) || Settings2.CodeSlot4 == StringTable.GetString2(-1716521994)) {
-            if (documentService.ReadIntField(documentNumberEdit.Text) > 0 && Settings2.IsMultiSelect) {
+            if (lookupService.ReadIntField(documentNumberEdit.Text) > 0 && Settings2.IsMultiSelect) {
                 if (System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717070975) + documentNumberEdit.Text + StringTable.GetString2(-1717549634), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Hand) == System.Windows.Forms.DialogResult.Yes) {
                     return ;
                 }
@@ -388,14 +388,14 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
             printer.PrintDocument();
             printer.Start();
             EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Document, documentNumberEdit.Text, StringTable.GetString2(-1717549815), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, approvedBy);
-            documentService.ExecuteSimpleProcedure(documentNo);
+            lookupService.ExecuteSimpleProcedure(documentNo);
             return ;
         }
         else if (Settings2.CodeSlot4 == StringTable.GetString2(-1716521994)) {
             ExportRunner exporter = new ExportRunner();
             exporter.Run(documentNo);
             EmptyMarker.WriteAudit(EmptyMarker.ReportKind.Document, documentNumberEdit.Text, StringTable.GetString2(-1717549867), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, approvedBy);
-            documentService.ExecuteSimpleProcedure(documentNo);
+            lookupService.ExecuteSimpleProcedure(documentNo);
             return ;
         }
         // Any other CodeSlot4 value opens a preview only. No audit entry is written and the print
@@ -420,7 +420,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
         string unused = string.Empty;
         // The same unused variable is passed for two outputs, so both are discarded. GetTypeInfo
         // also overwrites categoryName and customerAddress.
-        documentService.ReadRateInfo(typeComboBox.Text, ref rate, ref categoryName, ref unused, ref customerAddress, ref unused);
+        lookupService.ReadRateInfo(typeComboBox.Text, ref rate, ref categoryName, ref unused, ref customerAddress, ref unused);
         rateEdit.EditValue = rate;
         RecalculateAll();
     }
@@ -445,7 +445,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
         groupCode = string.Empty;
         // GetCustomerInfo also sets the form fields calcMode, defaultRate, accountCode, searchKey
         // and filterKey, and SaveEntry later uses these for tax and promotions.
-        documentService.ReadDocumentInfoExtended(customerLookUp.EditValue.ToString(), out customerId, out customerTitle, out typeText, out taxMode, out currency, out priceLevel, out creditLimit, out calcMode, out defaultRate, out groupCode, out accountCode, out searchKey, out filterKey);
+        lookupService.ReadDocumentInfoExtended(customerLookUp.EditValue.ToString(), out customerId, out customerTitle, out typeText, out taxMode, out currency, out priceLevel, out creditLimit, out calcMode, out defaultRate, out groupCode, out accountCode, out searchKey, out filterKey);
         typeComboBox.EditValue = typeText;
         modeComboBox.EditValue = taxMode;
         // UpdateTypeFields runs only when the editor actually kept the assigned tax mode.
@@ -455,7 +455,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
         if ((Settings2.UseCustomerCurrency).Equals(true)) {
             currencyLookUp.EditValue = currency;
         }
-        creditDays = documentService.GetIntByCode(customerLookUp.EditValue.ToString());
+        creditDays = lookupService.GetIntByCode(customerLookUp.EditValue.ToString());
         // A credit-days value of 0 falls back to Settings2.DefaultDueDays. For example, a document
         // dated on day 1 with 30 default days gets a due date on day 31.
         if (creditDays.Equals(0)) {
@@ -795,7 +795,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm {
         if (browser.ShowAsDialog() == 1) {
             // The lookup is set up before the value is assigned, so the returned value has a data
             // source to match.
-            documentService.LoadLookupByCode(currencyLookUp, StringTable.GetString2(-1716535514));
+            lookupService.LoadLookupByCode(currencyLookUp, StringTable.GetString2(-1716535514));
             currencyLookUp.EditValue = browser.GetResultValue();
             ResetPaymentMode();
         }

@@ -315,7 +315,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         string priceGroup = string.Empty;
         // This lookup uses an empty item code. It only decides which branch runs, and in the first
         // branch it also gives the net amount shown in the header.
-        documentService.GetAmounts(customerLookUp.EditValue.ToString(), itemCode, out priceMode, out unitCost, out bigDiscountPercent, out smallDiscountAmount, out staffDiscountPercent);
+        lookupService.GetAmounts(customerLookUp.EditValue.ToString(), itemCode, out priceMode, out unitCost, out bigDiscountPercent, out smallDiscountAmount, out staffDiscountPercent);
         if (priceMode.Equals(StringTable.GetString2(-1716535584)))
         {
             // The editor is reset to 0 before the new value is assigned.
@@ -352,7 +352,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                     // worked out. Math.Round rounds half to even, so with 2 places 2.345 becomes
                     // 2.34 and 2.355 becomes 2.36.
                     price = Math.Round(price, Settings2.DecimalPlaces);
-                    documentService.CalculateRateForDate(itemCode, accountCode, unitCode, BuildEntryTime(), price, ref unitCost, ref bigDiscountPercent, ref smallDiscountAmount, ref staffDiscountPercent, string.Empty);
+                    lookupService.CalculateRateForDate(itemCode, accountCode, unitCode, BuildEntryTime(), price, ref unitCost, ref bigDiscountPercent, ref smallDiscountAmount, ref staffDiscountPercent, string.Empty);
                     netAmount = DataValidationHelpers.CalculateNetAmount(quantity, price, unitCost, bigDiscountPercent, smallDiscountAmount, staffDiscountPercent);
                     // A row still holding the marker that new rows are given keeps it. Any other
                     // row gets the changed marker, so it is written back as an update.
@@ -393,8 +393,8 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                     price = Math.Round(price, Settings2.DecimalPlaces);
                     // Unlike the first branch, here the amounts are looked up for each item before
                     // the dated rate is applied.
-                    documentService.GetAmounts(customerLookUp.EditValue.ToString(), itemCode, out priceMode, out unitCost, out bigDiscountPercent, out smallDiscountAmount, out staffDiscountPercent);
-                    documentService.CalculateRateForDate(itemCode, accountCode, unitCode, BuildEntryTime(), price, ref unitCost, ref bigDiscountPercent, ref smallDiscountAmount, ref staffDiscountPercent, string.Empty);
+                    lookupService.GetAmounts(customerLookUp.EditValue.ToString(), itemCode, out priceMode, out unitCost, out bigDiscountPercent, out smallDiscountAmount, out staffDiscountPercent);
+                    lookupService.CalculateRateForDate(itemCode, accountCode, unitCode, BuildEntryTime(), price, ref unitCost, ref bigDiscountPercent, ref smallDiscountAmount, ref staffDiscountPercent, string.Empty);
                     netAmount = DataValidationHelpers.CalculateNetAmount(quantity, price, unitCost, bigDiscountPercent, smallDiscountAmount, staffDiscountPercent);
                     if (!BeepPlayer.ToText(row[StringTable.GetString2(-1716737392)]).Equals(StringTable.GetString2(-1716734726)))
                     {
@@ -438,7 +438,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
     {
         // An empty result falls back to the default category, so the category is never set to an
         // empty text.
-        string text = documentService.GetFirstRowText(code);
+        string text = lookupService.GetFirstRowText(code);
         if (text != string.Empty)
         {
             categoryName = text;

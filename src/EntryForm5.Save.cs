@@ -111,7 +111,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 // one. On the other non-new path it is always validated.
                 if (previousKey != string.Empty && paymentTypeCombo.EditValue.ToString() != previousKey)
                 {
-                    bool _valid = documentService.HasMatchingRowAlt(paymentTypeCombo.EditValue.ToString());
+                    bool _valid = lookupService.HasMatchingRowAlt(paymentTypeCombo.EditValue.ToString());
                     _mess = string.Empty;
                     if (!_valid)
                     {
@@ -123,7 +123,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 // The reference is revalidated only when it is set and differs from contactName.
                 if (reasonText != string.Empty && contactName != reasonText)
                 {
-                    bool _validRef = documentService.HasMatchingRow(reasonText);
+                    bool _validRef = lookupService.HasMatchingRow(reasonText);
                     _mess = string.Empty;
                     if (!_validRef)
                     {
@@ -135,7 +135,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                bool _valid = documentService.HasMatchingRowAlt(paymentTypeCombo.EditValue.ToString());
+                bool _valid = lookupService.HasMatchingRowAlt(paymentTypeCombo.EditValue.ToString());
                 _mess = string.Empty;
                 if (!_valid)
                 {
@@ -145,7 +145,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 }
                 if (reasonText != string.Empty)
                 {
-                    bool _validRef = documentService.HasMatchingRow(reasonText);
+                    bool _validRef = lookupService.HasMatchingRow(reasonText);
                     _mess = string.Empty;
                     if (!_validRef)
                     {
@@ -231,7 +231,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
         if (!isNewRecord)
         {
             // A limit of zero means no limit. Any other limit is compared with overheadCost.
-            decimal _limit = documentService.GetDecimalByCode(customerLookUp.EditValue.ToString());
+            decimal _limit = lookupService.GetDecimalByCode(customerLookUp.EditValue.ToString());
             if (overheadCost > _limit && _limit != decimal.Zero)
             {
                 _mess = StringTable.GetString2(-1717567307);
@@ -243,14 +243,14 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 // The amount checked is overheadCost minus exchangeRate2. For example, 500 and 200
                 // check 300. A result of zero or more stops the save with no message shown here.
                 decimal _remain = overheadCost - exchangeRate2;
-                if (changeTracker.ValidateLimits(customerLookUp.EditValue.ToString(), _remain) >= 0)
+                if (transactionRepository.ValidateLimits(customerLookUp.EditValue.ToString(), _remain) >= 0)
                 {
                     return _ret;
                 }
             }
             // The save is refused when the outstanding amount of this number is greater than
             // overheadCost.
-            if (changeTracker.GetBalance(_docNo) > overheadCost)
+            if (transactionRepository.GetBalance(_docNo) > overheadCost)
             {
                 _mess = StringTable.GetString2(-1717063041);
                 MessageBox.Show(_mess, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -315,7 +315,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             // rows. A non-empty message stops the save and is also returned in errMgs.
             if (BeepPlayer.HasRows(_dataTableSource))
             {
-                _mess = documentService.BuildDeadlineMessage(detailRows, _postDate);
+                _mess = lookupService.BuildDeadlineMessage(detailRows, _postDate);
                 if (_mess != string.Empty)
                 {
                     errMgs = _mess;
@@ -663,7 +663,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                     {
                         // The posting warning is appended only when a message is shown and the
                         // record is not flagged as new.
-                        string _warning = documentService.GetYearWarning(_postDate);
+                        string _warning = lookupService.GetYearWarning(_postDate);
                         if (_warning != string.Empty)
                         {
                             _mess += _warning;
@@ -747,7 +747,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             // check can stop the save.
             if (BeepPlayer.HasRows(_dataTableSource))
             {
-                _mess = documentService.BuildDeadlineMessage(calcRows, _postDate);
+                _mess = lookupService.BuildDeadlineMessage(calcRows, _postDate);
                 if (_mess != string.Empty)
                 {
                     errMgs = _mess;
@@ -757,7 +757,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                     }
                     return _ret;
                 }
-                _mess = documentService.BuildDeadlineMessage(detailRows, _postDate);
+                _mess = lookupService.BuildDeadlineMessage(detailRows, _postDate);
                 if (_mess != string.Empty)
                 {
                     errMgs = _mess;
@@ -770,7 +770,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             }
             // This check always runs on edit, even when no rows are pending, and is keyed by the
             // old number.
-            _mess = documentService.FindEarlierEntry(documentNumber, _postDate, currencyCode);
+            _mess = lookupService.FindEarlierEntry(documentNumber, _postDate, currencyCode);
             if (_mess != string.Empty)
             {
                 errMgs = _mess;
@@ -1353,7 +1353,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                 {
                     if (!isNewRecord)
                     {
-                        string _warning = documentService.GetYearWarning(_postDate);
+                        string _warning = lookupService.GetYearWarning(_postDate);
                         if (_warning != string.Empty)
                         {
                             _mess += _warning;

@@ -13,12 +13,12 @@ using System.Windows.Forms;
 public sealed partial class EntryForm5 : XtraForm
 {
     private PostgresAccess recordRepository;
-    private LookupService documentService;
+    private LookupService lookupService;
     private LookupBinder ledgerWriter;
     private LookupProvider validationRules;
     private ProfileStore recordLoader;
     private PriceCalculator2 calculator;
-    private TransactionRepository changeTracker;
+    private TransactionRepository transactionRepository;
     private RecordLookup auditLogger;
     private DataTable entryRows;
     private DataTable calcRows;
@@ -282,12 +282,12 @@ public sealed partial class EntryForm5 : XtraForm
         this.recordRepository = new PostgresAccess(SharedState.CurrentSession);
         this.calculator = new PriceCalculator2(SharedState.CurrentSession);
         this.recordLoader = new ProfileStore(this.currencyCode);
-        this.documentService = new LookupService(SharedState.CurrentSession);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
         this.ledgerWriter = new LookupBinder();
         this.validationRules = new LookupProvider();
         this.accessChecker = new Bootstrapper();
         this.auditLogger = new RecordLookup(SharedState.CurrentSession);
-        this.changeTracker = new TransactionRepository();
+        this.transactionRepository = new TransactionRepository();
         // Applied while the mode is still New, which sets the New caption and leaves the fields
         // editable.
         this.ApplyModeButtons();
@@ -307,12 +307,12 @@ public sealed partial class EntryForm5 : XtraForm
         this.recordRepository = new PostgresAccess(SharedState.CurrentSession);
         this.calculator = new PriceCalculator2(SharedState.CurrentSession);
         this.recordLoader = new ProfileStore(this.currencyCode);
-        this.documentService = new LookupService(SharedState.CurrentSession);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
         this.ledgerWriter = new LookupBinder();
         this.validationRules = new LookupProvider();
         this.accessChecker = new Bootstrapper();
         this.auditLogger = new RecordLookup(SharedState.CurrentSession);
-        this.changeTracker = new TransactionRepository();
+        this.transactionRepository = new TransactionRepository();
         // The mode buttons are applied before documentNumber is assigned below. At this point the
         // field still holds its initializer value, so the Edit caption call in ApplyModeButtons
         // gets that value, not documentNo. Reordering these lines changes what the caption
