@@ -322,7 +322,7 @@ public sealed partial class RecordEditForm3 : XtraForm
                 {
                     this.mainCombo.EditValue = this.originalPrimary;
                 }
-                else if (this.changeTracker.ConfirmPrimaryChange((this.codeEdit2.Text).ToString(), this.originalPrimary, true) == 0)
+                else if (this.priceCalculator.ConfirmPrimaryChange((this.codeEdit2.Text).ToString(), this.originalPrimary, true) == 0)
                 {
                     this.mainCombo.EditValue = this.originalPrimary;
                 }
@@ -680,7 +680,7 @@ public sealed partial class RecordEditForm3 : XtraForm
                 {
                     this.discountableCheck.Checked = this.isBusy;
                 }
-                else if (this.changeTracker.ConfirmFlagChange(this.codeEdit2.Text.Trim(), true) == 0)
+                else if (this.priceCalculator.ConfirmFlagChange(this.codeEdit2.Text.Trim(), true) == 0)
                 {
                     this.discountableCheck.Checked = this.isBusy;
                 }

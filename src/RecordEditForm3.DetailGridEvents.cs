@@ -80,7 +80,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
             // A result of 0 from ConfirmRemoval ends the removal, and the grid row is left in
             // place.
-            if (this.changeTracker.ConfirmRemoval(codeEdit2.Text.ToString(), typeNo, true) == 0)
+            if (this.priceCalculator.ConfirmRemoval(codeEdit2.Text.ToString(), typeNo, true) == 0)
             {
                 return;
             }
@@ -551,7 +551,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
             // The price from GetPrice at the configured price level replaces the buffered GetTax
             // value read above.
-            price = changeTracker.GetPrice(itemCode, itemName, Settings2.BaseCurrency, decimal.One);
+            price = priceCalculator.GetPrice(itemCode, itemName, Settings2.BaseCurrency, decimal.One);
 
             string elementName = string.Empty;
 
@@ -592,7 +592,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // Negative entries are stored as their absolute value, so both -2 and 2 produce a
                 // total of 2 × price. Any conversion failure leaves the row unchanged.
                 quantity = System.Math.Abs(System.Convert.ToDecimal(newValue));
-                price = changeTracker.GetPrice(itemCode, itemName, Settings2.BaseCurrency, decimal.One);
+                price = priceCalculator.GetPrice(itemCode, itemName, Settings2.BaseCurrency, decimal.One);
                 total = price * quantity;
                 this.firstGridView.SetRowCellValue(e.RowHandle, "strAmount", price);
                 this.firstGridView.SetRowCellValue(e.RowHandle, "TotalBeforeTax", total);
@@ -678,7 +678,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
             itemName = System.Convert.ToString(e.Value);
 
-            price = changeTracker.GetPrice(itemCode, itemName, Settings2.BaseCurrency, decimal.One);
+            price = priceCalculator.GetPrice(itemCode, itemName, Settings2.BaseCurrency, decimal.One);
 
             this.firstGridView.SetRowCellValue(e.RowHandle, "strAmount", price);
 
@@ -1002,7 +1002,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             {
             }
 
-            price = changeTracker.GetPrice(itemCode, itemName, Settings2.BaseCurrency, decimal.One);
+            price = priceCalculator.GetPrice(itemCode, itemName, Settings2.BaseCurrency, decimal.One);
 
 
             string elementName = string.Empty;
@@ -1043,7 +1043,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 itemCode = this.auditView.GetRowCellValue(e.RowHandle, "strItemCode").ToString();
                 itemName = this.auditView.GetRowCellValue(e.RowHandle, "strItemName").ToString();
                 quantity = System.Math.Abs(System.Convert.ToDecimal(newValue));
-                price = changeTracker.GetPrice(itemCode, itemName, Settings2.BaseCurrency, decimal.One);
+                price = priceCalculator.GetPrice(itemCode, itemName, Settings2.BaseCurrency, decimal.One);
                 total = price * quantity;
                 this.auditView.SetRowCellValue(e.RowHandle, "strAmount", price);
                 this.auditView.SetRowCellValue(e.RowHandle, "TotalBeforeTax", total);
@@ -1122,7 +1122,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
             itemName = System.Convert.ToString(e.Value);
 
-            price = changeTracker.GetPrice(itemCode, itemName, Settings2.BaseCurrency, decimal.One);
+            price = priceCalculator.GetPrice(itemCode, itemName, Settings2.BaseCurrency, decimal.One);
 
             this.auditView.SetRowCellValue(e.RowHandle, "strAmount", price);
 

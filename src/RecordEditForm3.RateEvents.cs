@@ -223,7 +223,7 @@ public sealed partial class RecordEditForm3 : XtraForm
 
                     // A result of zero still sets isLoaded true, so ValidateSearchEdit lets the
                     // value through once.
-                    if (changeTracker.ConfirmRemoval(codeEdit2.Text.ToString(), strprevious, true) == 0)
+                    if (priceCalculator.ConfirmRemoval(codeEdit2.Text.ToString(), strprevious, true) == 0)
                     {
                         isLoaded = true;
 

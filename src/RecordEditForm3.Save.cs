@@ -558,7 +558,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 if (!mainCombo.EditValue.ToString().Equals(originalPrimary))
                 {
                     // The extra audit entry is written only when the price update returns 1.
-                    if (this.changeTracker.UpdatePriceLevel(codeEdit2.Text.ToString(), originalPrimary, false) == 1)
+                    if (this.priceCalculator.UpdatePriceLevel(codeEdit2.Text.ToString(), originalPrimary, false) == 1)
                     {
                         EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, codeEdit2.Text, StringTable.GetString2(-1716604859), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser,
                         Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, errorMessage);
@@ -569,7 +569,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // when loaded.
                 if (discountableCheck.Checked != isBusy)
                 {
-                    if (this.changeTracker.UpdateTaxStatus(codeEdit2.Text.ToString(), false) == 1)
+                    if (this.priceCalculator.UpdateTaxStatus(codeEdit2.Text.ToString(), false) == 1)
                     {
                         EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Customer, codeEdit2.Text, StringTable.GetString2(-1716604866), EmptyMarker.AuditSeverity.Modified, Bootstrapper.CurrentUser,
                             Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, lastFilter);

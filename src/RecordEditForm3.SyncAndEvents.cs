@@ -546,7 +546,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
             // The buffer price read above is replaced by the price looked up for this item and
             // unit.
-            dPrice = changeTracker.GetBasePrice(s2, sUOM, Settings2.BaseCurrency, 1);
+            dPrice = priceCalculator.GetBasePrice(s2, sUOM, Settings2.BaseCurrency, 1);
             string s3 = string.Empty;
             if (s1.Equals(string.Empty))
             {
@@ -571,7 +571,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // Quantity is made positive before the amount is worked out. For example, quantity
                 // -3 at price 2.50 gives an amount of 7.50.
                 dQty = Math.Abs(Convert.ToDecimal(value));
-                dPrice = changeTracker.GetBasePrice(s2, sUOM, Settings2.BaseCurrency, 1);
+                dPrice = priceCalculator.GetBasePrice(s2, sUOM, Settings2.BaseCurrency, 1);
                 dAmt = dPrice * dQty;
                 firstDetailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), dPrice);
                 firstDetailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), dAmt);
@@ -642,7 +642,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         {
 
             s2 = e.Value.ToString();
-            dPrice = changeTracker.GetBasePrice(s1, s2, Settings2.BaseCurrency, 1);
+            dPrice = priceCalculator.GetBasePrice(s1, s2, Settings2.BaseCurrency, 1);
             firstDetailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), dPrice);
             RecalculateTotals();
         }

@@ -18,7 +18,7 @@ public sealed partial class RecordEditForm3 : XtraForm
 
 	private LookupBinder editBinder = null;
 
-	private PriceCalculator2 changeTracker = null;
+	private PriceCalculator2 priceCalculator = null;
 
 	private RecordLookup codeParser = null;
 
@@ -608,7 +608,7 @@ public sealed partial class RecordEditForm3 : XtraForm
 		this.dataService = new PostgresAccess(SharedState.CurrentSession);
 		this.lookupFiller = new LookupService(SharedState.CurrentSession);
 		this.editBinder = new LookupBinder();
-		this.changeTracker = new PriceCalculator2(SharedState.CurrentSession);
+		this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 		this.codeParser = new RecordLookup(SharedState.CurrentSession);
 		this.currentKey = string.Empty;
 		this.formMode = BeepPlayer.EditMode.New;
@@ -627,7 +627,7 @@ public sealed partial class RecordEditForm3 : XtraForm
 		this.dataService = new PostgresAccess(SharedState.CurrentSession);
 		this.lookupFiller = new LookupService(SharedState.CurrentSession);
 		this.editBinder = new LookupBinder();
-		this.changeTracker = new PriceCalculator2(SharedState.CurrentSession);
+		this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 		this.codeParser = new RecordLookup(SharedState.CurrentSession);
 		this.currentKey = key;
 		this.formMode = BeepPlayer.EditMode.Edit;
@@ -647,7 +647,7 @@ public sealed partial class RecordEditForm3 : XtraForm
 		this.dataService = new PostgresAccess(SharedState.CurrentSession);
 		this.lookupFiller = new LookupService(SharedState.CurrentSession);
 		this.editBinder = new LookupBinder();
-		this.changeTracker = new PriceCalculator2(SharedState.CurrentSession);
+		this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 		this.codeParser = new RecordLookup(SharedState.CurrentSession);
 		this.currentKey = key;
 		this.formMode = BeepPlayer.EditMode.Edit;
