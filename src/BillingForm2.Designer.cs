@@ -176,7 +176,7 @@ public sealed partial class BillingForm2 : XtraForm {
 			}
 		}
 		if (!isReadOnly) {
-			string shortage = balanceService.FindFirstFailure(paymentTable, StringTable.GetString2(-1717004089));
+			string shortage = transactionRepository.FindFirstFailure(paymentTable, StringTable.GetString2(-1717004089));
 			if (!string.IsNullOrEmpty(shortage)) {
 				text = StringTable.GetString2(-1717070975) + shortage + StringTable.GetString2(-1717539561);
 				MessageBox.Show(text, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

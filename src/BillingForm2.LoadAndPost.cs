@@ -188,8 +188,8 @@ public sealed partial class BillingForm2 : XtraForm
         foreach (DataRow row in rows.Rows) {
             account = BeepPlayer.ToText(row[StringTable.GetString2(-1717126374)]);
             amount = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717126622)]);
-            balanceService.BuildInsertCommand(account, closedTitle, amount * decimal.MinusOne, decimal.Zero, ref query);
-            balanceService.BuildRateCommand(account, closedTitle, amount * decimal.MinusOne, decimal.Zero, ref query);
+            transactionRepository.BuildInsertCommand(account, closedTitle, amount * decimal.MinusOne, decimal.Zero, ref query);
+            transactionRepository.BuildRateCommand(account, closedTitle, amount * decimal.MinusOne, decimal.Zero, ref query);
         }
         // Only the account and amount of the last row reach this command. With no rows they stay
         // empty and zero.
@@ -230,8 +230,8 @@ public sealed partial class BillingForm2 : XtraForm
             // Rounding happens before both the balance update and the stored row so the two stay
             // equal.
             amount = Math.Round(amount, Settings2.DecimalPlaces, MidpointRounding.AwayFromZero);
-            balanceService.BuildInsertCommand(account, closedTitle, amount, decimal.Zero, ref query);
-            balanceService.BuildRateCommand(account, closedTitle, amount, decimal.Zero, ref query);
+            transactionRepository.BuildInsertCommand(account, closedTitle, amount, decimal.Zero, ref query);
+            transactionRepository.BuildRateCommand(account, closedTitle, amount, decimal.Zero, ref query);
             if (!exists) {
                 query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1717107293));
                 query.AddValue(StringTable.GetString2(-1717071626), documentNo);

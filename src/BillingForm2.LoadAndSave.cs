@@ -248,7 +248,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         BeepPlayer.SetProgress(0);
         // A return of 2 from the balance history check aborts the save. This happens before the
         // confirmation prompt, so the user is not asked first.
-        if (balanceService.LoadAndShowHistory(documentCode, interactive) == 2) {
+        if (transactionRepository.LoadAndShowHistory(documentCode, interactive) == 2) {
             return;
         }
         if (interactive) {
@@ -347,8 +347,8 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             // Each payment is reversed by posting its amount negated. For example, a payment of
             // 120.00 is posted as -120.00 against the same account, in both the summary and the
             // detail balance.
-            balanceService.BuildTypedCommand(accountCode, closedTitle, amount * decimal.MinusOne, decimal.Zero, ref query);
-            balanceService.BuildTypedDetailCommand(accountCode, closedTitle, amount * decimal.MinusOne, decimal.Zero, ref query);
+            transactionRepository.BuildTypedCommand(accountCode, closedTitle, amount * decimal.MinusOne, decimal.Zero, ref query);
+            transactionRepository.BuildTypedDetailCommand(accountCode, closedTitle, amount * decimal.MinusOne, decimal.Zero, ref query);
         }
         // The payment rows are deleted only after every balance reversal for them has been queued.
         query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717107293));

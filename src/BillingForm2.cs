@@ -16,7 +16,7 @@ public sealed partial class BillingForm2 : XtraForm {
     private LookupBinder reportLoader;
     private ProfileStore codeRegistry;
     private PriceCalculator2 calculator;
-    private TransactionRepository balanceService;
+    private TransactionRepository transactionRepository;
     private CommissionCalculator printHelper;
     private RecordLookup productRepository;
     private DataTable lineTable;
@@ -248,7 +248,7 @@ public sealed partial class BillingForm2 : XtraForm {
         auditLogger = new LookupService(SharedState.CurrentSession);
         productRepository = new RecordLookup(SharedState.CurrentSession);
         reportLoader = new LookupBinder();
-        balanceService = new TransactionRepository();
+        transactionRepository = new TransactionRepository();
         accessChecker = new Bootstrapper();
         printHelper = new CommissionCalculator();
         ApplyFormMode();
@@ -270,7 +270,7 @@ public sealed partial class BillingForm2 : XtraForm {
         auditLogger = new LookupService(SharedState.CurrentSession);
         productRepository = new RecordLookup(SharedState.CurrentSession);
         reportLoader = new LookupBinder();
-        balanceService = new TransactionRepository();
+        transactionRepository = new TransactionRepository();
         accessChecker = new Bootstrapper();
         printHelper = new CommissionCalculator();
         ApplyFormMode();
