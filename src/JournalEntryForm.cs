@@ -20,9 +20,9 @@ using System.Windows.Forms;
 public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
 {
     private PostgresAccess db;
-    private LookupService ConnDBF;
+    private LookupService lookupService;
     private LookupBinder ZDBMH;
-    private TransactionRepository thePublicDB;
+    private TransactionRepository transactionRepository;
     private PriceCalculator2 KMMC;
     private Bootstrapper bootstrapper;
     private BeepPlayer.EditMode XZBZ;
@@ -78,7 +78,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
         this.InitializeComponent();
         this.db = new PostgresAccess(SharedState.CurrentSession);
         this.JPZB = voucherType;
-        this.ConnDBF = new LookupService(SharedState.CurrentSession);
+        this.lookupService = new LookupService(SharedState.CurrentSession);
         this.ZDBMH = new LookupBinder();
         // The form starts in browse mode. Only MarkModified moves it to the edited state, and that
         // state is what triggers the permission check on save and the prompts on refresh and
@@ -86,7 +86,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
         this.XZBZ = BeepPlayer.EditMode.浏览;
         this.bootstrapper = new Bootstrapper();
         this.KMMC = new PriceCalculator2(SharedState.CurrentSession);
-        this.thePublicDB = new TransactionRepository();
+        this.transactionRepository = new TransactionRepository();
     }
 
     /// <summary>
@@ -100,7 +100,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
         BeepPlayer.FormatAmount(this.amountEdit, true);
         if (this.JPZB.Equals("借方凭证"))
         {
-            this.ConnDBF.LoadLookupByCode(this.subjectSelectEdit, "借方科目");
+            this.lookupService.LoadLookupByCode(this.subjectSelectEdit, "借方科目");
             this.subjectLabelControl.Text = "INIT_L_JFKMBM";
             this.colTypeCaption.Caption = "借方合计";
             this.Text = "借方凭证";
@@ -112,7 +112,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
         }
         else if (this.JPZB.Equals("贷方凭证"))
         {
-            this.ConnDBF.LoadLookupByCode(this.subjectSelectEdit, "贷方科目");
+            this.lookupService.LoadLookupByCode(this.subjectSelectEdit, "贷方科目");
             this.subjectLabelControl.Text = "INIT_L_DFKMBM";
             this.colTypeCaption.Caption = "贷方合计";
             this.Text = "贷方凭证";
@@ -124,7 +124,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
         }
         else if (this.JPZB.Equals("通用凭证"))
         {
-            this.ConnDBF.LoadLookupByCode(this.subjectSelectEdit, "通用科目");
+            this.lookupService.LoadLookupByCode(this.subjectSelectEdit, "通用科目");
             this.subjectLabelControl.Text = "INIT_L_TYKMMC";
             this.colTypeCaption.Caption = "INIT_L_TYHJ";
             this.Text = "INIT_ComPZ_Form_Title";
@@ -325,7 +325,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
                         {
                             string balanceItemCode = BeepPlayer.ToText(balanceRow["XMBM"]);
                             this.ZDBMH.PostMonthlyEntries(subjectCode, voucherDate, cashFlag, 0M, debitAmount, balanceRemark, itemCode, LookupBinder.DefaultReportOptions, "余额凭证", accountSet, ref builder, ref sequence);
-                            this.thePublicDB.BuildTypedDetailCommand(balanceType, balanceItemCode, creditAmount, debitAmount, ref builder);
+                            this.transactionRepository.BuildTypedDetailCommand(balanceType, balanceItemCode, creditAmount, debitAmount, ref builder);
                         }
                     }
                 }
