@@ -7,7 +7,7 @@ using System.Xml;
 
 internal sealed  class XmlRecordGateway
 {
-	private Bootstrapper SiteUserAttempt = new Bootstrapper();
+	private Bootstrapper bootstrapper = new Bootstrapper();
 	private string samePrdt = "<_+_>";
 	private string samePr = "<||>";
 
@@ -551,7 +551,7 @@ internal sealed  class XmlRecordGateway
         string[] parts = UserInfo.Split(new char[] { '/' });
         string userCode = parts[0];
         string password = parts[1];
-        if (SiteUserAttempt.ValidateUser(userCode.Trim(), password.Trim()))
+        if (bootstrapper.ValidateUser(userCode.Trim(), password.Trim()))
         {
             if (!ExecutePopLogin(userCode, false))
             {
@@ -704,7 +704,7 @@ internal sealed  class XmlRecordGateway
         string password = parts[1];
         bool isLocked;
         string status;
-        bool isValid = SiteUserAttempt.ValidateUser(userCode.Trim(), password.Trim());
+        bool isValid = bootstrapper.ValidateUser(userCode.Trim(), password.Trim());
         PostgresAccess ModMgr = new PostgresAccess(SharedState.CurrentSession);
         ModMgr.Prepare("select Locked, Status from SysUser Where UserCode = @UserCode");
         ModMgr.AddParameter("UserCode", userCode);
@@ -723,8 +723,8 @@ internal sealed  class XmlRecordGateway
             if (!isLocked)
             {
                 Token = CryptoHelper.EncryptText(userCode + "|" + password);
-                Rights = SiteUserAttempt.GetUserRights(userCode, password);
-                Group = SiteUserAttempt.GetUserGroup(userCode, password);
+                Rights = bootstrapper.GetUserRights(userCode, password);
+                Group = bootstrapper.GetUserGroup(userCode, password);
                 return;
             }
             Message = "User is locked";
@@ -744,7 +744,7 @@ internal sealed  class XmlRecordGateway
         string[] parts = UserInfo.Split(new char[] { '#' });
         string userCode = parts[0];
         string password = parts[1];
-        if (SiteUserAttempt.ValidateUser(userCode.Trim(), password.Trim()))
+        if (bootstrapper.ValidateUser(userCode.Trim(), password.Trim()))
         {
             if (!ExecutePopLogin(userCode, true))
             {
