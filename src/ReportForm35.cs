@@ -37,7 +37,7 @@ public sealed class ReportForm35 : XtraForm
     private System.ComponentModel.IContainer components = null;
 
     private Bootstrapper accessChecker = new Bootstrapper();
-    private SqliteDatabase l_logpath = new SqliteDatabase();
+    private SqliteDatabase sqliteDatabase = new SqliteDatabase();
     private SqliteDatabase2 settingsDatabase = new SqliteDatabase2();
     private DataSet tempDataSet = new DataSet("Temp_DS");
 
@@ -85,7 +85,7 @@ public sealed class ReportForm35 : XtraForm
         bootstrapper = new Bootstrapper();
         lookupService = new LookupService(SharedState.CurrentSession);
         postgresAccess = new PostgresAccess(SharedState.CurrentSession);
-        l_logpath.Connect();
+        sqliteDatabase.Connect();
         settingsDatabase.OpenConnection();
 
         priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
