@@ -6,10 +6,10 @@ using DevExpress.XtraEditors;
 public sealed class RenameForm : DevExpress.XtraEditors.XtraForm
 {
     #region Private Properties
-    private PostgresAccess da_;
-    private LookupBinder bf_;
-    private LookupService dp_;
-    private PriceCalculator2 kr_;
+    private PostgresAccess postgresAccess;
+    private LookupBinder lookupBinder;
+    private LookupService lookupService;
+    private PriceCalculator2 priceCalculator;
 
     private IContainer components;
     private string oldWH = string.Empty;
@@ -28,10 +28,10 @@ public sealed class RenameForm : DevExpress.XtraEditors.XtraForm
     public RenameForm(string oldWH) 
     {
         InitializeComponent();
-        da_ = new PostgresAccess(SharedState.CurrentSession);
-        bf_ = new LookupBinder();
-        dp_ = new LookupService(SharedState.CurrentSession);
-        kr_ = new PriceCalculator2(SharedState.CurrentSession);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
+        lookupBinder = new LookupBinder();
+        lookupService = new LookupService(SharedState.CurrentSession);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         this.oldWH = oldWH;
     }
     #endregion
@@ -39,7 +39,7 @@ public sealed class RenameForm : DevExpress.XtraEditors.XtraForm
     #region Private Procedures
     private void LoadComboBox()
     {
-        dp_.FillComboWithEnable(cmbNewWH, true);
+        lookupService.FillComboWithEnable(cmbNewWH, true);
         cmbNewWH.EditValue = string.Empty;
     }
     private void SaveData() 
@@ -60,11 +60,11 @@ public sealed class RenameForm : DevExpress.XtraEditors.XtraForm
         }
         string sqlString = string.Empty;
         sqlString = StringTable.GetString2(-1716761718);
-        da_.Prepare(sqlString);
-        da_.AddParameter(StringTable.GetString2(-1716780076), oldWH);
+        postgresAccess.Prepare(sqlString);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716780076), oldWH);
         try
         {
-            da_.Execute();
+            postgresAccess.Execute();
         }
         catch (Exception ex) 
         {
@@ -72,11 +72,11 @@ public sealed class RenameForm : DevExpress.XtraEditors.XtraForm
             return;
         }
         sqlString = StringTable.GetString2(-1716761837) + oldWH.Replace("'", "''") + StringTable.GetString2(-1716761931);
-        da_.Prepare(sqlString);
-        da_.AddParameter(StringTable.GetString2(-1716780076), cmbNewWH.Text);
+        postgresAccess.Prepare(sqlString);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716780076), cmbNewWH.Text);
         try
         {
-            if (da_.Execute() == 0)
+            if (postgresAccess.Execute() == 0)
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Edit, oldWH, StringTable.GetString2(-1716761971), string.Empty, string.Empty, string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, UserName);
             }
