@@ -14,12 +14,12 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
 {
     #region 自定义变量
 
-    private PostgresAccess _sph;
-    private LookupService _css;
-    private Bootstrapper _csc;
+    private PostgresAccess postgresAccess;
+    private LookupService lookupService;
+    private Bootstrapper bootstrapper;
     private ReportActions _rpt;
     private DataSet _ds = new DataSet("RpData");
-    private SqliteDatabase _jrc = new SqliteDatabase();
+    private SqliteDatabase sqliteDatabase = new SqliteDatabase();
 
     private DateTime dtBeginDate;
     private DateTime dtEndDate;
@@ -66,9 +66,9 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
         InitializeComponent();
 
         // These helpers share one connection string, and the form keeps them for its whole life.
-        _sph = new PostgresAccess(SharedState.CurrentSession);
-        _css = new LookupService(SharedState.CurrentSession);
-        _csc = new Bootstrapper();
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
+        bootstrapper = new Bootstrapper();
         _rpt = new ReportActions();
 
         // _rm1 and _tms1 are set only for the two known party kinds. Any other value leaves _rm1
@@ -93,7 +93,7 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
         }
 
         // The SQLite database is connected once here and stays open while the form is alive.
-        _jrc.Connect();
+        sqliteDatabase.Connect();
     }
 
     /// <summary>
@@ -113,13 +113,13 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
         dateEdit1.EditValue = dtEndDate;
 
         if (_tm1.Equals("客户"))
-            _css.LoadTwoLookups(lookUpEdit2, lookUpEdit1, "shname_c");
+            lookupService.LoadTwoLookups(lookUpEdit2, lookUpEdit1, "shname_c");
         else if (_tm1.Equals("供应商"))
-            _css.LoadTwoLookups(lookUpEdit2, lookUpEdit1, "shname_s");
+            lookupService.LoadTwoLookups(lookUpEdit2, lookUpEdit1, "shname_s");
 
-        _css.FillComboWithEnable(comboBoxControlSMoneyType, true);
+        lookupService.FillComboWithEnable(comboBoxControlSMoneyType, true);
 
-        _csc.FillUserCombo(comboBoxControlFStype);
+        bootstrapper.FillUserCombo(comboBoxControlFStype);
 
         string rmid = Settings2.GetLocationReportFile();
 
@@ -213,21 +213,21 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
         getACHList = "和_ACH";
         getACHList += GetTCXL();
         getACHList += " ";
-        _sph.Prepare(getACHList);
+        postgresAccess.Prepare(getACHList);
         // All eight parameters are always bound, even when GetTCXL leaves out the clause that uses
         // them.
-        _sph.AddParameter("@" + ReportParameterNames.TMPBeginDate, dtBeginDate);
-        _sph.AddParameter("@" + ReportParameterNames.TMPEndDate, dtEndDate);
-        _sph.AddParameter("@" + ReportParameterNames.TMPRMNAME, textEditBPCODE1.EditValue);
-        _sph.AddParameter("@" + ReportParameterNames.TMPRMCODE, textEditCNAME.EditValue);
-        _sph.AddParameter("@" + ReportParameterNames.TMPMBNAME, lookUpEdit2.EditValue);
-        _sph.AddParameter("@" + ReportParameterNames.TMPMBCODE, lookUpEdit1.EditValue);
-        _sph.AddParameter("@" + ReportParameterNames.TMPSMoneyType, comboBoxControlSMoneyType.EditValue);
-        _sph.AddParameter("@" + ReportParameterNames.TMPFStype, comboBoxControlFStype.EditValue);
+        postgresAccess.AddParameter("@" + ReportParameterNames.TMPBeginDate, dtBeginDate);
+        postgresAccess.AddParameter("@" + ReportParameterNames.TMPEndDate, dtEndDate);
+        postgresAccess.AddParameter("@" + ReportParameterNames.TMPRMNAME, textEditBPCODE1.EditValue);
+        postgresAccess.AddParameter("@" + ReportParameterNames.TMPRMCODE, textEditCNAME.EditValue);
+        postgresAccess.AddParameter("@" + ReportParameterNames.TMPMBNAME, lookUpEdit2.EditValue);
+        postgresAccess.AddParameter("@" + ReportParameterNames.TMPMBCODE, lookUpEdit1.EditValue);
+        postgresAccess.AddParameter("@" + ReportParameterNames.TMPSMoneyType, comboBoxControlSMoneyType.EditValue);
+        postgresAccess.AddParameter("@" + ReportParameterNames.TMPFStype, comboBoxControlFStype.EditValue);
         DTemp = null;
         // A non-zero return from Fill is treated as failure, and the method stops before any
         // table is added. Zero means DTemp was filled.
-        getReturnCount = _sph.Fill("和_ACH" + "XML", ref DTemp, true);
+        getReturnCount = postgresAccess.Fill("和_ACH" + "XML", ref DTemp, true);
         if (getReturnCount > 0)
         {
             return;
@@ -267,9 +267,9 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
             dr["SNO"] = BeepPlayer.ToText(row["SNO"]);
             sTemp = BeepPlayer.ToText(row["SNO"]);
             getACHList = StringTable.GetString2(-1716840883);
-            _sph.Prepare(getACHList);
-            _sph.AddParameter("@SNO", sTemp);
-            getReturnCount = _sph.Fill(StringTable.GetString2(-1716752118), ref dtp, true);
+            postgresAccess.Prepare(getACHList);
+            postgresAccess.AddParameter("@SNO", sTemp);
+            getReturnCount = postgresAccess.Fill(StringTable.GetString2(-1716752118), ref dtp, true);
             if (getReturnCount == 0)
             {
                 foreach (DataRow drp in dtp.Rows)
@@ -277,11 +277,11 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
                     PP1SNO = BeepPlayer.ToText(drp["PP1SNO"]);
                     SHXLSNO = BeepPlayer.ToText(drp["SHXLSNO"]);
                     getACHList = StringTable.GetString2(-1716842050);
-                    _sph.Prepare(getACHList);
-                    _sph.AddParameter("@SNO", sTemp);
-                    _sph.AddParameter("@PP1SNO", PP1SNO);
-                    _sph.AddParameter("@SHXLSNO", SHXLSNO);
-                    getReturnCount = _sph.Fill("和_PP1" + "XML", ref dtDC4, true);
+                    postgresAccess.Prepare(getACHList);
+                    postgresAccess.AddParameter("@SNO", sTemp);
+                    postgresAccess.AddParameter("@PP1SNO", PP1SNO);
+                    postgresAccess.AddParameter("@SHXLSNO", SHXLSNO);
+                    getReturnCount = postgresAccess.Fill("和_PP1" + "XML", ref dtDC4, true);
                     if (getReturnCount == 0)
                     {
                         // With no detail rows TWAMT stays 0 and the joined name list is empty.
@@ -392,18 +392,18 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
 
         _ds.Tables.Clear();
         getACHList = strSql;
-        _sph.Prepare(getACHList);
-        _sph.AddParameter("@" + ReportParameterNames.TMPBeginDate, dtBeginDate);
-        _sph.AddParameter("@" + ReportParameterNames.TMPEndDate, dtEndDate);
-        _sph.AddParameter("@" + ReportParameterNames.TMPRMNAME, ((BaseEdit)textEditBPCODE1).EditValue);
-        _sph.AddParameter("@" + ReportParameterNames.TMPRMCODE, ((BaseEdit)textEditCNAME).EditValue);
-        _sph.AddParameter("@" + ReportParameterNames.TMPMBNAME, ((BaseEdit)lookUpEdit2).EditValue);
-        _sph.AddParameter("@" + ReportParameterNames.TMPMBCODE, ((BaseEdit)lookUpEdit1).EditValue);
-        _sph.AddParameter("@" + ReportParameterNames.TMPSMoneyType, ((BaseEdit)comboBoxControlSMoneyType).EditValue);
-        _sph.AddParameter("@" + ReportParameterNames.TMPFStype, ((BaseEdit)comboBoxControlFStype).EditValue);
+        postgresAccess.Prepare(getACHList);
+        postgresAccess.AddParameter("@" + ReportParameterNames.TMPBeginDate, dtBeginDate);
+        postgresAccess.AddParameter("@" + ReportParameterNames.TMPEndDate, dtEndDate);
+        postgresAccess.AddParameter("@" + ReportParameterNames.TMPRMNAME, ((BaseEdit)textEditBPCODE1).EditValue);
+        postgresAccess.AddParameter("@" + ReportParameterNames.TMPRMCODE, ((BaseEdit)textEditCNAME).EditValue);
+        postgresAccess.AddParameter("@" + ReportParameterNames.TMPMBNAME, ((BaseEdit)lookUpEdit2).EditValue);
+        postgresAccess.AddParameter("@" + ReportParameterNames.TMPMBCODE, ((BaseEdit)lookUpEdit1).EditValue);
+        postgresAccess.AddParameter("@" + ReportParameterNames.TMPSMoneyType, ((BaseEdit)comboBoxControlSMoneyType).EditValue);
+        postgresAccess.AddParameter("@" + ReportParameterNames.TMPFStype, ((BaseEdit)comboBoxControlFStype).EditValue);
         DTemp = null;
         // On failure nothing is added, and the report then gets only the print header table.
-        if (_sph.Fill("和_ACH" + "XML", ref DTemp, true) > 0)
+        if (postgresAccess.Fill("和_ACH" + "XML", ref DTemp, true) > 0)
         {
             return;
         }
