@@ -11,8 +11,8 @@ public sealed class RecordEditForm5 : XtraForm
 {
 	#region Private
 	private PostgresAccess sql;
-	private LookupService st;
-	private PriceCalculator2 fq;
+	private LookupService lookupService;
+	private PriceCalculator2 priceCalculator;
 	private BeepPlayer.EditMode activeMode;
 	private string currentKode = string.Empty;
 
@@ -37,12 +37,12 @@ public sealed class RecordEditForm5 : XtraForm
 	{
 		InitializeComponent();
         sql = new PostgresAccess(SharedState.CurrentSession);
-        st = new LookupService(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         activeMode = BeepPlayer.EditMode.Tambah;
 		currentKode = string.Empty;
 
         #region Init F1 and F9
-        fq = new PriceCalculator2(SharedState.CurrentSession);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         #endregion
     }
 
@@ -50,13 +50,13 @@ public sealed class RecordEditForm5 : XtraForm
 	{
 		InitializeComponent();
 		sql = new PostgresAccess(SharedState.CurrentSession);
-        st = new LookupService(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
 
 		activeMode = BeepPlayer.EditMode.Ubah;
 		currentKode = curkode;
 
 		#region Init F1 and F9
-        fq = new PriceCalculator2(SharedState.CurrentSession);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 		#endregion
 	}
 
