@@ -11,7 +11,7 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
     private DateTime clcDt;
     private DateTime clcDt2;
     private DateTime dte;
-    private PriceCalculator2 zm;
+    private PriceCalculator2 priceCalculator;
     private DataTable dt;
     private SqliteDatabase sqliteDb = new SqliteDatabase();
     private string frmShowMonth = string.Empty;
@@ -23,7 +23,7 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
         NetDB = new PostgresAccess(SharedState.CurrentSession);
         conn = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
-        zm = new PriceCalculator2(SharedState.CurrentSession);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         reportActions = new ReportActions();
         frmShowMonth = "01/หน้างาน ปั๊ม/01/หน้างาน ปั๊ม";
         repFormcode = formcode;
