@@ -19,13 +19,13 @@ public sealed class MonthlyReportForm6 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private DataSet vDataSet = new DataSet(StringTable.GetString2(-1716772986));
 
-    private SqliteDatabase isf = new SqliteDatabase();
+    private SqliteDatabase sqliteDatabase = new SqliteDatabase();
 
-    private PostgresAccess sda;
+    private PostgresAccess postgresAccess;
 
-    private LookupService cu;
+    private LookupService lookupService;
 
-    private Bootstrapper cf;
+    private Bootstrapper bootstrapper;
 
     private ReportActions reportActions;
 
@@ -56,11 +56,11 @@ public sealed class MonthlyReportForm6 : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
 
-        sda = new PostgresAccess(SharedState.CurrentSession);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
 
-        cu = new LookupService(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
 
-        cf = new Bootstrapper();
+        bootstrapper = new Bootstrapper();
 
         priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 
@@ -71,7 +71,7 @@ public sealed class MonthlyReportForm6 : DevExpress.XtraEditors.XtraForm
         this.vFormType = sFormType;
 
         // The SQLite connection is opened once here, before the form loads.
-        isf.Connect();
+        sqliteDatabase.Connect();
 
         // 設定工作環境變數.
         Run_Settings();
@@ -120,7 +120,7 @@ public sealed class MonthlyReportForm6 : DevExpress.XtraEditors.XtraForm
         dtDateEnd.EditValue = vDateEnd;
 
         // 門市選項
-        cu.FillComboWithBlankEnable(comboBoxEdit_DepId, true);
+        lookupService.FillComboWithBlankEnable(comboBoxEdit_DepId, true);
 
         // 設定工具列參數
         string s_Connection = Settings2.GetLocationReportFile();
@@ -300,22 +300,22 @@ public sealed class MonthlyReportForm6 : DevExpress.XtraEditors.XtraForm
 
         s_SqlText = SqlText1;
 
-        sda.Prepare(s_SqlText);
+        postgresAccess.Prepare(s_SqlText);
 
-        sda.AddParameter(StringTable.GetString2(-1716755217), vDateBegin);
-        sda.AddParameter(StringTable.GetString2(-1716774203), vDateEnd);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716755217), vDateBegin);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716774203), vDateEnd);
 
         // Blank department text means no filter, and no department parameter is added.
         if (!comboBoxEdit_DepId.Text.Trim().Equals(string.Empty))
         {
-            sda.AddParameter(StringTable.GetString2(-1716880609), comboBoxEdit_DepId.EditValue);
+            postgresAccess.AddParameter(StringTable.GetString2(-1716880609), comboBoxEdit_DepId.EditValue);
         }
 
         dgtable1 = null;
 
         // A non-zero result from Fill means no data table is added. The caller still adds
         // the header table afterwards.
-        if (sda.Fill(StringTable.GetString2(-1716870647), ref dgtable1, true) > 0)
+        if (postgresAccess.Fill(StringTable.GetString2(-1716870647), ref dgtable1, true) > 0)
         {
             return;
         }
