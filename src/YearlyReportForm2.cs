@@ -18,13 +18,13 @@ public sealed class YearlyReportForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private DataSet vDataSet = new DataSet(StringTable.GetString2(-1716772986));
 
-    private SqliteDatabase isf = new SqliteDatabase();
+    private SqliteDatabase sqliteDatabase = new SqliteDatabase();
 
-    private PostgresAccess sda;
+    private PostgresAccess postgresAccess;
 
-    private LookupService cu;
+    private LookupService lookupService;
 
-    private Bootstrapper cf;
+    private Bootstrapper bootstrapper;
 
     private ReportActions reportActions;
 
@@ -49,11 +49,11 @@ public sealed class YearlyReportForm2 : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
 
-        sda = new PostgresAccess(SharedState.CurrentSession);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
 
-        cu = new LookupService(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
 
-        cf = new Bootstrapper();
+        bootstrapper = new Bootstrapper();
 
         priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 
@@ -62,7 +62,7 @@ public sealed class YearlyReportForm2 : DevExpress.XtraEditors.XtraForm
         this.vReportName = StringTable.GetString2(-1716828162);
 
         // The SQLite connection is opened once, when the form is built.
-        isf.Connect();
+        sqliteDatabase.Connect();
     }
 
     /// <summary>
@@ -212,17 +212,17 @@ public sealed class YearlyReportForm2 : DevExpress.XtraEditors.XtraForm
 
         s_SqlText = SqlText1;
 
-        sda.Prepare(s_SqlText);
+        postgresAccess.Prepare(s_SqlText);
 
         // The query is filtered by year alone, with no department or date parameters.
-        sda.AddParameter(StringTable.GetString2(-1716828980), vPeriodYear);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716828980), vPeriodYear);
 
         DataRow foundRow;
         DataTable dgtable1 = null;
 
         // A non-zero result from Fill means no month table is added. The header is still
         // added by the caller.
-        if (sda.Fill(StringTable.GetString2(-1716918340), ref dgtable1, true) > 0)
+        if (postgresAccess.Fill(StringTable.GetString2(-1716918340), ref dgtable1, true) > 0)
         {
             return;
         }
