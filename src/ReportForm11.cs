@@ -12,7 +12,7 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
     private PostgresAccess sqlHelper;
     private LookupService common;
     private Bootstrapper account;
-    private ReportActions other;
+    private ReportActions reportActions;
     private DateTime stDate, enDate;
     private PriceCalculator2 priceCalculator;
     private System.ComponentModel.IContainer components;
@@ -54,7 +54,7 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraEditors.LabelControl labelOnlyDiscount;
     private DevExpress.XtraEditors.ComboBoxEdit cboOtherOnlyDiscount;
     private DataSet ds = new DataSet(StringTable.GetString2(-1716772986));
-    private SqliteDatabase ix = new SqliteDatabase();
+    private SqliteDatabase sqliteDatabase = new SqliteDatabase();
     private string defName = String.Empty;
     private string reportModule = StringTable.GetString2(-1716778613);
     private string defReportKey = StringTable.GetString2(-1716778613);
@@ -65,7 +65,7 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
         common = new LookupService(SharedState.CurrentSession);
         account = new Bootstrapper();
         priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
-        other = new ReportActions();
+        reportActions = new ReportActions();
 
         this.reportModule = reportModule;
         if (this.reportModule.Equals(StringTable.GetString2(-1716778613)))
@@ -86,7 +86,7 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
             btnCategory.Visible = false;
         }
         // Opens the local database when the form is created, before it is first shown.
-        ix.Connect();
+        sqliteDatabase.Connect();
     }
     /// <summary>
     /// Maps the visible sort column text to the expression used in ORDER BY. Any text not in the
@@ -455,7 +455,7 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
     }
     private void btnStore_Click(object sender, EventArgs e)
     {
-        other.FillFirstLookUp(cboStore);
+        reportActions.FillFirstLookUp(cboStore);
         // After a store is picked, the end of the range is set to the same store, giving a
         // one-store range by default.
         cboOrderStore.EditValue = cboStore.EditValue;
@@ -468,11 +468,11 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
     }
     private void btnOrderStore_Click(object sender, EventArgs e)
     {
-        other.FillFirstLookUp(cboOrderStore);
+        reportActions.FillFirstLookUp(cboOrderStore);
     }
     private void btnCategory_Click(object sender, EventArgs e)
     {
-        other.FillSecondLookUp(cboCategory);
+        reportActions.FillSecondLookUp(cboCategory);
     }
     /// <summary>
     /// The two sort buttons act as a pair. Unchecking one checks the other, so exactly one
@@ -501,14 +501,14 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
     }
     private void btnCodeFrom_Click(object sender, EventArgs e)
     {
-        other.FormatTextEdit(txtCodeFrom);
+        reportActions.FormatTextEdit(txtCodeFrom);
         // The end code follows the formatted start code, giving a single-code range unless the end
         // code is changed afterwards.
         txtCodeTo.EditValue = txtCodeFrom.Text;
     }
     private void btnCodeTo_Click(object sender, EventArgs e)
     {
-        other.FormatTextEdit(txtCodeTo);
+        reportActions.FormatTextEdit(txtCodeTo);
     }
     private void txtCodeFrom_EditValueChanged(object sender, EventArgs e)
     {
@@ -520,7 +520,7 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
     {
         if (e.KeyCode == Keys.Enter)
         {
-            other.ApplyDecodedText(txtCodeFrom);
+            reportActions.ApplyDecodedText(txtCodeFrom);
         }
 
     }
@@ -528,7 +528,7 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
     {
         if (e.KeyCode == Keys.Enter)
         {
-            other.ApplyDecodedText(txtCodeTo);
+            reportActions.ApplyDecodedText(txtCodeTo);
         }
     }
     private void btnExportClose_Click(object sender, EventArgs e)
