@@ -13,7 +13,7 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
 
     private PostgresAccess oDb;
     private int oAverageCost;
-    private LookupService oIT;
+    private LookupService lookupService;
     private PriceCalculator2 oUserExe;
     #region  Designer generated code 
 
@@ -552,13 +552,13 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
         //This call is required by the Windows Form Designer.
         InitializeComponent();
         oDb = new PostgresAccess(SharedState.CurrentSession);
-        oIT = new LookupService(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         oUserExe = new PriceCalculator2(SharedState.CurrentSession);
     }
     private void FillLocations()
     {
 
-        oIT.FillComboWithEnable(cboItemLocation, true);
+        lookupService.FillComboWithEnable(cboItemLocation, true);
         cboItemLocation.EditValue = Settings2.ActiveScope;
 
     }
