@@ -36,7 +36,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
     private GridColumn colIndex;
     private SimpleButton btKembali;
     private PriceCalculator2 priceCalculator;
-    private PostgresAccess _d;
+    private PostgresAccess postgresAccess;
     private GridColumn colDogId;
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit1;
     private GridColumn colStatus;
@@ -327,13 +327,13 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
         DataTable dt = new DataTable(StringTable.GetString2(-1716771368));
         // The form keeps this access object for all later edits and deletes, so ReloadGridData
         // must run before any of those handlers fire.
-        _d = new PostgresAccess(SharedState.CurrentSession);
-        _d.Prepare(StringTable.GetString2(-1716629150));
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
+        postgresAccess.Prepare(StringTable.GetString2(-1716629150));
 
         DataTable source = null;
         // A nonzero result from Fill is treated as failure. The grid then keeps its previous
         // data source, and the columns below are never built.
-        if (_d.Fill(TABEL_OTOMATIS, ref source, true) > 0)
+        if (postgresAccess.Fill(TABEL_OTOMATIS, ref source, true) > 0)
         {
             return;
         }
@@ -421,15 +421,15 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
                         // Only a blank row key takes the insert branch, and a blank new code is
                         // never written. The audit entry is written only when Execute returns 0,
                         // which this form treats as success throughout.
-                        _d.Prepare(PostgresAccess.ConnectionPhase.Insert, TABEL_OTOMATIS);
-                        _d.AddParameter(_KODE_PERKIRAAN, newValue);
+                        postgresAccess.Prepare(PostgresAccess.ConnectionPhase.Insert, TABEL_OTOMATIS);
+                        postgresAccess.AddParameter(_KODE_PERKIRAAN, newValue);
                         object nama = tvPerkiraan.GetRowCellValue(e.RowHandle, _NAMA_PERKIRAAN);
                         if (nama != null && !nama.ToString().Trim().Equals(string.Empty))
-                            _d.AddParameter(_NAMA_PERKIRAAN, nama);
+                            postgresAccess.AddParameter(_NAMA_PERKIRAAN, nama);
                         object kelompok = tvPerkiraan.GetRowCellValue(e.RowHandle, _NAMA_KELOMPOK);
                         if (kelompok != null && kelompok != DBNull.Value)
-                            _d.AddParameter(_NAMA_KELOMPOK, kelompok);
-                        if (_d.Execute() == 0)
+                            postgresAccess.AddParameter(_NAMA_KELOMPOK, kelompok);
+                        if (postgresAccess.Execute() == 0)
                         {
                             EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis berhasil ditambahkan ...", EmptyMarker.AuditSeverity.Insert, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                         }
@@ -437,10 +437,10 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
                 }
                 else if (!newValue.ToString().Trim().Equals(string.Empty))
                 {
-                    _d.Prepare(PostgresAccess.ConnectionPhase.Update, TABEL_OTOMATIS);
-                    _d.AddParameter(_KODE_PERKIRAAN, newValue);
-                    _d.AddCondition(_KODE_PERKIRAAN, StringTable.GetString2(-1716768230), oldValue, string.Empty);
-                    if (_d.Execute() == 0)
+                    postgresAccess.Prepare(PostgresAccess.ConnectionPhase.Update, TABEL_OTOMATIS);
+                    postgresAccess.AddParameter(_KODE_PERKIRAAN, newValue);
+                    postgresAccess.AddCondition(_KODE_PERKIRAAN, StringTable.GetString2(-1716768230), oldValue, string.Empty);
+                    if (postgresAccess.Execute() == 0)
                     {
                         EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis telah berhasil dirubah ...", EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                     }
@@ -458,12 +458,12 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
         {
             if (!newValue.ToString().Trim().Equals(string.Empty))
             {
-                _d.Prepare(PostgresAccess.ConnectionPhase.Update, TABEL_OTOMATIS);
-                _d.AddParameter(_NAMA_PERKIRAAN, newValue);
+                postgresAccess.Prepare(PostgresAccess.ConnectionPhase.Update, TABEL_OTOMATIS);
+                postgresAccess.AddParameter(_NAMA_PERKIRAAN, newValue);
                 // Rows are matched by the code in the hidden ID column, not by the visible code
                 // cell.
-                _d.AddCondition(_KODE_PERKIRAAN, StringTable.GetString2(-1716768230), oldValue, string.Empty);
-                if (_d.Execute() == 0)
+                postgresAccess.AddCondition(_KODE_PERKIRAAN, StringTable.GetString2(-1716768230), oldValue, string.Empty);
+                if (postgresAccess.Execute() == 0)
                 {
                     EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis telah berhasil dirubah ...", EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                 }
@@ -475,10 +475,10 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
             // Empty text is not.
             if (newValue != null)
             {
-                _d.Prepare(PostgresAccess.ConnectionPhase.Update, TABEL_OTOMATIS);
-                _d.AddParameter(_NAMA_KELOMPOK, newValue);
-                _d.AddCondition(_KODE_PERKIRAAN, StringTable.GetString2(-1716768230), oldValue, string.Empty);
-                if (_d.Execute() == 0)
+                postgresAccess.Prepare(PostgresAccess.ConnectionPhase.Update, TABEL_OTOMATIS);
+                postgresAccess.AddParameter(_NAMA_KELOMPOK, newValue);
+                postgresAccess.AddCondition(_KODE_PERKIRAAN, StringTable.GetString2(-1716768230), oldValue, string.Empty);
+                if (postgresAccess.Execute() == 0)
                 {
                     EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis telah berhasil dirubah ...", EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                 }
@@ -489,14 +489,14 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
             // First clears IS_MANUAL on every row, then sets it on the edited row, so at most one
             // mapping carries the manual flag. This command has no condition, so it touches the
             // whole table.
-            _d.Prepare(PostgresAccess.ConnectionPhase.Update, TABEL_OTOMATIS);
-            _d.AddParameter(_FIELD_BD, false);
-            _d.Execute();
-            _d.Prepare(PostgresAccess.ConnectionPhase.Update, TABEL_OTOMATIS);
-            _d.AddParameter(_FIELD_BD, newValue);
-            _d.AddCondition(_KODE_PERKIRAAN, StringTable.GetString2(-1716768230), oldValue, string.Empty);
-            _d.Execute();
-            if (_d.Execute() == 0)
+            postgresAccess.Prepare(PostgresAccess.ConnectionPhase.Update, TABEL_OTOMATIS);
+            postgresAccess.AddParameter(_FIELD_BD, false);
+            postgresAccess.Execute();
+            postgresAccess.Prepare(PostgresAccess.ConnectionPhase.Update, TABEL_OTOMATIS);
+            postgresAccess.AddParameter(_FIELD_BD, newValue);
+            postgresAccess.AddCondition(_KODE_PERKIRAAN, StringTable.GetString2(-1716768230), oldValue, string.Empty);
+            postgresAccess.Execute();
+            if (postgresAccess.Execute() == 0)
             {
                 EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Information, newValue.ToString(), "Data kode rekening otomatis telah berhasil dirubah ...", EmptyMarker.AuditSeverity.Information, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
             }
@@ -542,7 +542,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
     {
         // Drops the access object before closing. Any later handler on this instance would find it
         // null.
-        _d = null;
+        postgresAccess = null;
         this.Close();
     }
 
@@ -579,10 +579,10 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
         {
             try
             {
-                _d.Prepare(PostgresAccess.ConnectionPhase.Delete, TABEL_OTOMATIS);
-                _d.AddCondition(_KODE_PERKIRAAN, StringTable.GetString2(-1716768230), selectedKode, string.Empty);
+                postgresAccess.Prepare(PostgresAccess.ConnectionPhase.Delete, TABEL_OTOMATIS);
+                postgresAccess.AddCondition(_KODE_PERKIRAAN, StringTable.GetString2(-1716768230), selectedKode, string.Empty);
 
-                if (_d.Execute() == 0)
+                if (postgresAccess.Execute() == 0)
                 {
                     EmptyMarker.WriteAudit(EmptyMarker.AuditAction2.Deletion, selectedKode, "Data transaksi Rekening Otomatis berhasil dihapus ...", EmptyMarker.AuditSeverity.Delete, Bootstrapper.LookupKeyA, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion);
                 }
