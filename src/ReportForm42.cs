@@ -6,13 +6,13 @@ public sealed partial class ReportForm42 : DevExpress.XtraEditors.XtraForm
 {
     String key;
     private PostgresAccess oConnection;
-    private LookupService root;
+    private LookupService lookupService;
     private Bootstrapper bootstrapper;
-    private ReportActions root1;
+    private ReportActions reportActions;
     private DateTime dSTART_DATE;
     private DateTime dEND_DATE;
     private PriceCalculator2 oQueryReference;
-    private SqliteDatabase lokasi = new SqliteDatabase();
+    private SqliteDatabase sqliteDatabase = new SqliteDatabase();
 
     String WIN_USER = LocaleAliasTable.BuildAliasEntry("adjust_menu");
     /// <summary>
@@ -22,13 +22,13 @@ public sealed partial class ReportForm42 : DevExpress.XtraEditors.XtraForm
     {
         InitializeComponent();
         oConnection = new PostgresAccess(SharedState.CurrentSession);
-        root = new LookupService(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
         oQueryReference = new PriceCalculator2(SharedState.CurrentSession);
-        root1 = new ReportActions();
+        reportActions = new ReportActions();
         key = "mPenjualan";
         // Opens the local database when the form is created, before Load runs.
-        lokasi.Connect();
+        sqliteDatabase.Connect();
     }
 
     private void edCustomerReport_Load(object sender, EventArgs e)
@@ -42,8 +42,8 @@ public sealed partial class ReportForm42 : DevExpress.XtraEditors.XtraForm
 
         txtStartDate.EditValue = dSTART_DATE;
         dtpStartDate.EditValue = dEND_DATE;
-        root.LoadTwoLookups(cmbEndUser, cmbNamaPelanggan, "SP_GET_LIST_END_USER");
-        root.FillComboWithEnable(cmbPembayaran, true);
+        lookupService.LoadTwoLookups(cmbEndUser, cmbNamaPelanggan, "SP_GET_LIST_END_USER");
+        lookupService.FillComboWithEnable(cmbPembayaran, true);
         bootstrapper.FillUserCombo(cmbPelanggan);
 
         String platform = Settings2.GetLocationReportFile();
@@ -215,7 +215,7 @@ public sealed partial class ReportForm42 : DevExpress.XtraEditors.XtraForm
 
     private void btnEnd_Click(object sender, EventArgs e)
     {
-        root1.LoadDefaultTextByKey(cmbEndUser, "SP_GET_LIST_END_USER");
+        reportActions.LoadDefaultTextByKey(cmbEndUser, "SP_GET_LIST_END_USER");
         // Sets the end box from the start box's edit value.
         cmbNamaPelanggan.EditValue = cmbEndUser.EditValue;
     }
@@ -229,12 +229,12 @@ public sealed partial class ReportForm42 : DevExpress.XtraEditors.XtraForm
 
     private void btnEnd1_Click(object sender, EventArgs e)
     {
-        root1.LoadDefaultTextByKey(cmbNamaPelanggan, "SP_GET_LIST_END_USER");
+        reportActions.LoadDefaultTextByKey(cmbNamaPelanggan, "SP_GET_LIST_END_USER");
     }
 
     private void btnStart_Click(object sender, EventArgs e)
     {
-        root1.LoadComputedTextByKey(txtEndUser, "adjust_menu");
+        reportActions.LoadComputedTextByKey(txtEndUser, "adjust_menu");
     }
 
     private void txtEndUser_EditValueChanged(object sender, EventArgs e)
@@ -246,7 +246,7 @@ public sealed partial class ReportForm42 : DevExpress.XtraEditors.XtraForm
 
     private void btEnd1_Click(object sender, EventArgs e)
     {
-        root1.LoadComputedTextByKey(txtPelanggan, "adjust_menu");
+        reportActions.LoadComputedTextByKey(txtPelanggan, "adjust_menu");
     }
 
     private void printingControl5_CloseRequested(object sender, EventArgs e)
