@@ -14,8 +14,8 @@ public sealed class DataSelectionForm : XtraForm
 {
     #region Fields 
 
-    private PostgresAccess dbp;
-    private LookupService dbii;
+    private PostgresAccess postgresAccess;
+    private LookupService lookupService;
     private bool allowClose;
     private bool busy;
     private DataTable dataTable;
@@ -58,8 +58,8 @@ public sealed class DataSelectionForm : XtraForm
     public DataSelectionForm()
     {
         InitializeComponent();
-        dbp = new PostgresAccess(SharedState.CurrentSession);
-        dbii = new LookupService(SharedState.CurrentSession);        
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);        
         progressBar.EditValue = 0;
     }
 
@@ -116,19 +116,19 @@ public sealed class DataSelectionForm : XtraForm
             return;
         }
         stm = StringTable.GetString2(-1717066964);
-        dbp = new PostgresAccess(SharedState.CurrentSession);
-        dbp.Prepare(stm);
-        dbp.AddParameter(StringTable.GetString2(-1717026524), fromDate.DateTime);
-        dbp.AddParameter(StringTable.GetString2(-1716870112), toDate.DateTime);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
+        postgresAccess.Prepare(stm);
+        postgresAccess.AddParameter(StringTable.GetString2(-1717026524), fromDate.DateTime);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716870112), toDate.DateTime);
         // If Fill returns a positive value, the method returns early. The grid then keeps
         // whatever source it had before, and the toggle state is not reset.
-        if (dbp.Fill(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
+        if (postgresAccess.Fill(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
         {
             return;
         }
         gridView.OptionsSelection.MultiSelect = true;
         grid.DataSource = dataTable;
-        dbp = null;
+        postgresAccess = null;
         // A fresh load starts with nothing ticked, so the next toggle click ticks every row.
         allSelected = false;
         toggleAllButton.Text = StringTable.GetString2(-1716594043);
