@@ -19,7 +19,7 @@ public sealed class DatabaseInstallForm : XtraForm
 
     private static readonly char[] UnsafeArgumentChars = new char[] { '"', '&', '|', '<', '>', '^', '%', '\r', '\n' };
 
-    private PostgresAccess tr;
+    private PostgresAccess postgresAccess;
     private Thread restoreThread;
     private VoidAction setacombobox;
     private Thread loadThread;
@@ -59,7 +59,7 @@ public sealed class DatabaseInstallForm : XtraForm
     {
         InitializeComponent();
 
-        tr = new PostgresAccess(SharedState.CurrentSession);
+        postgresAccess = new PostgresAccess(SharedState.CurrentSession);
         setacombobox = new VoidAction(ShowRestoreResult);
         setacombobox2 = new UpdateHandler(cboServer);
     }
@@ -106,7 +106,7 @@ public sealed class DatabaseInstallForm : XtraForm
 
         sep = string.Empty;
         // Connects to the database chosen in ComboBoxEdit1, not to the one in
-        // SharedState.CurrentSession that tr uses.
+        // SharedState.CurrentSession that postgresAccess uses.
         connection = new DbConnectionHelper(ComboBoxEdit1.EditValue.ToString(), Settings2.DatabaseUser, Settings2.DatabasePassword, Settings2.DatabaseHost, Settings2.DatabasePort);
         if (connection.OpenConnection(true) != 0)
         {
@@ -369,9 +369,9 @@ public sealed class DatabaseInstallForm : XtraForm
         decimal count;
         count = default(decimal);
 
-        tr.Prepare(StringTable.GetString2(-1717002112));
+        postgresAccess.Prepare(StringTable.GetString2(-1717002112));
         dt = null;
-        tr.Fill(StringTable.GetString2(-1717000643), ref dt, true);
+        postgresAccess.Fill(StringTable.GetString2(-1717000643), ref dt, true);
         // Only the last row's count is kept.
         foreach (DataRow dr in dt.Rows)
         {
