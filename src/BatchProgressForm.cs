@@ -27,7 +27,7 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
     private bool isBgSyncExceptionHappened = false;
     private string strSyncErrorMsg = string.Empty;    // Collecting exception error message
     private double intMaxTick = 0;
-    private PriceCalculator2 dbCenter = null;
+    private PriceCalculator2 priceCalculator = null;
 
     private DateTime syncDateFrom = DateTime.Now;
     private DateTime syncDateTo = DateTime.Now;
@@ -60,7 +60,7 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
         this.postgresAccess = new PostgresAccess(SharedState.CurrentSession);
         this.allKeys = new LookupBinder();
         this.lookupService = new LookupService(SharedState.CurrentSession);
-        this.dbCenter = new PriceCalculator2(SharedState.CurrentSession);
+        this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 
         // initial form
         this.PrintTransferRange();
