@@ -16,7 +16,7 @@ public sealed class ValueInputDialog : DevExpress.XtraEditors.XtraForm
     private string fromForm = string.Empty;
     private decimal nilaiBelanja = 0;
 
-    private PriceCalculator2 modCust;
+    private PriceCalculator2 priceCalculator;
     private Bootstrapper bootstrapper;
     private LookupService lookupService;
 
@@ -32,7 +32,7 @@ public sealed class ValueInputDialog : DevExpress.XtraEditors.XtraForm
         InitializeComponent();
 
         lookupService = new LookupService(SharedState.CurrentSession);
-        modCust = new PriceCalculator2(SharedState.CurrentSession);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
 
     }
