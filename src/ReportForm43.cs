@@ -13,12 +13,12 @@ public sealed partial class ReportForm43
     private readonly PostgresAccess clsbccmd;
     private readonly LookupService clsmain;
     private readonly Bootstrapper clsmainreport;
-    private readonly PriceCalculator2 clsreport;
+    private readonly PriceCalculator2 priceCalculator;
     private readonly ReportActions clsuserconfig;
     private DateTime fromdate;
     private DateTime todate;
     private DataSet dsResult = new DataSet(Str(-1716772986));
-    private readonly SqliteDatabase sett = new SqliteDatabase();
+    private readonly SqliteDatabase sqliteDatabase = new SqliteDatabase();
     private string invoicetype = string.Empty;
     private string InvoiceType = Str(-1716778644);
     #endregion
@@ -29,7 +29,7 @@ public sealed partial class ReportForm43
         clsbccmd = new PostgresAccess(SharedState.CurrentSession);
         clsmain = new LookupService(SharedState.CurrentSession);
         clsmainreport = new Bootstrapper();
-        clsreport = new PriceCalculator2(SharedState.CurrentSession);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         clsuserconfig = new ReportActions();
         // The constructor argument selects the invoice type. Only the two known values change the
         // title; any other value keeps the designer defaults, and every switch in this class then
@@ -75,7 +75,7 @@ public sealed partial class ReportForm43
             cbeTinhTrangHDLuc.Visible = false;
         }
         // The local settings database connects at construction time, before Load runs Sum.
-        sett.Connect();
+        sqliteDatabase.Connect();
     }
     #endregion
 
