@@ -12,7 +12,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 public sealed partial class TransferForm : XtraForm
 {
     private PostgresAccess db;
-    private LookupService for_env = null;
+    private LookupService lookupService = null;
     private bool allowClose = false;
     private bool busy = false;
 
@@ -23,7 +23,7 @@ public sealed partial class TransferForm : XtraForm
     {
         InitializeComponent();
         db = new PostgresAccess(SharedState.CurrentSession);
-        for_env = new LookupService(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
 
         progressBar.EditValue = 0;
     }
@@ -112,7 +112,7 @@ public sealed partial class TransferForm : XtraForm
 
         // Filling the combo may raise SelectedIndexChanged, which loads the grid at once through
         // _bind_grid.
-        for_env.FillComboWithEnable(sourceCombo, false);
+        lookupService.FillComboWithEnable(sourceCombo, false);
     }
 
     private void btnTransfer_Click(object sender, EventArgs e)
