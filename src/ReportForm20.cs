@@ -10,8 +10,8 @@ public sealed partial class ReportForm20 : DevExpress.XtraEditors.XtraForm
     private DataSet ds = new DataSet("Report");
     private PostgresAccess dao;
     private LookupService ctl;
-    private Bootstrapper entity;
-    private ReportActions sm;
+    private Bootstrapper bootstrapper;
+    private ReportActions reportActions;
     private DateTime t0ed;
     private DateTime t1ed;
     private PriceCalculator2 IGFormatRule;
@@ -23,9 +23,9 @@ public sealed partial class ReportForm20 : DevExpress.XtraEditors.XtraForm
         InitializeComponent();
         dao = new PostgresAccess(SharedState.CurrentSession);
         ctl = new LookupService(SharedState.CurrentSession);
-        entity = new Bootstrapper();
+        bootstrapper = new Bootstrapper();
         IGFormatRule = new PriceCalculator2(SharedState.CurrentSession);
-        sm = new ReportActions();
+        reportActions = new ReportActions();
         // This tag is passed to the picker as its user code to pick the set of templates listed.
         TagFormatRule = "TagRepStkCrd";
         sqlite.Connect();
@@ -277,7 +277,7 @@ public sealed partial class ReportForm20 : DevExpress.XtraEditors.XtraForm
 
     private void btnCari_Click(object sender, EventArgs e)
     {
-        sm.FillFirstLookUp(lueCari);
+        reportActions.FillFirstLookUp(lueCari);
         // After a lookup the range end is set to the same partner, so the default range covers one
         // partner.
         cariProp.EditValue = lueCari.EditValue;
@@ -292,12 +292,12 @@ public sealed partial class ReportForm20 : DevExpress.XtraEditors.XtraForm
 
     private void btnPropCari_Click(object sender, EventArgs e)
     {
-        sm.FillFirstLookUp(cariProp);
+        reportActions.FillFirstLookUp(cariProp);
     }
 
     private void btnBarang_Click(object sender, EventArgs e)
     {
-        sm.FillSecondLookUp(lueBarang);
+        reportActions.FillSecondLookUp(lueBarang);
 
     }
 
