@@ -11,7 +11,7 @@ public sealed partial class ReportForm42 : DevExpress.XtraEditors.XtraForm
     private ReportActions reportActions;
     private DateTime dSTART_DATE;
     private DateTime dEND_DATE;
-    private PriceCalculator2 oQueryReference;
+    private PriceCalculator2 priceCalculator;
     private SqliteDatabase sqliteDatabase = new SqliteDatabase();
 
     String WIN_USER = LocaleAliasTable.BuildAliasEntry("adjust_menu");
@@ -24,7 +24,7 @@ public sealed partial class ReportForm42 : DevExpress.XtraEditors.XtraForm
         oConnection = new PostgresAccess(SharedState.CurrentSession);
         lookupService = new LookupService(SharedState.CurrentSession);
         bootstrapper = new Bootstrapper();
-        oQueryReference = new PriceCalculator2(SharedState.CurrentSession);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         reportActions = new ReportActions();
         key = "mPenjualan";
         // Opens the local database when the form is created, before Load runs.
