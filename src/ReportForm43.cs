@@ -14,7 +14,7 @@ public sealed partial class ReportForm43
     private readonly LookupService clsmain;
     private readonly Bootstrapper clsmainreport;
     private readonly PriceCalculator2 priceCalculator;
-    private readonly ReportActions clsuserconfig;
+    private readonly ReportActions reportActions;
     private DateTime fromdate;
     private DateTime todate;
     private DataSet dsResult = new DataSet(Str(-1716772986));
@@ -30,7 +30,7 @@ public sealed partial class ReportForm43
         clsmain = new LookupService(SharedState.CurrentSession);
         clsmainreport = new Bootstrapper();
         priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
-        clsuserconfig = new ReportActions();
+        reportActions = new ReportActions();
         // The constructor argument selects the invoice type. Only the two known values change the
         // title; any other value keeps the designer defaults, and every switch in this class then
         // matches nothing.
@@ -636,7 +636,7 @@ public sealed partial class ReportForm43
 
     private void btnKho_Click(object _sender, EventArgs _e)
     {
-        clsuserconfig.FillFirstLookUp(lookupKhoLuc);
+        reportActions.FillFirstLookUp(lookupKhoLuc);
         // The end of the range is set to the start's key, as the EditValueChanged handler below
         // does.
         lookupKhoDenLuc.EditValue = lookupKhoLuc.EditValue;
@@ -651,30 +651,30 @@ public sealed partial class ReportForm43
 
     private void btnKhoDen_Click(object _sender, EventArgs _e)
     {
-        clsuserconfig.FillFirstLookUp(lookupKhoDenLuc);
+        reportActions.FillFirstLookUp(lookupKhoDenLuc);
     }
 
     private void btnMuc1_Click(object _sender, EventArgs _e)
     {
-        clsuserconfig.FillSecondLookUp(lookupMuc1Luc);
+        reportActions.FillSecondLookUp(lookupMuc1Luc);
         lookupMuc1DenLuc.EditValue = lookupMuc1Luc.EditValue;
     }
 
     private void btnMuc2_Click(object _sender, EventArgs _e)
     {
-        clsuserconfig.FillSecondLookUp(lookupMuc2Luc);
+        reportActions.FillSecondLookUp(lookupMuc2Luc);
         lookupMuc2DenLuc.EditValue = lookupMuc2Luc.EditValue;
     }
 
     private void btnMuc3_Click(object _sender, EventArgs _e)
     {
-        clsuserconfig.FillSecondLookUp(lookupMuc3Luc);
+        reportActions.FillSecondLookUp(lookupMuc3Luc);
         lookupMuc3DenLuc.EditValue = lookupMuc3Luc.EditValue;
     }
 
     private void btnMuc4_Click(object _sender, EventArgs _e)
     {
-        clsuserconfig.FillSecondLookUp(lookupMuc4Luc);
+        reportActions.FillSecondLookUp(lookupMuc4Luc);
         lookupMuc4DenLuc.EditValue = lookupMuc4Luc.EditValue;
     }
 
@@ -700,22 +700,22 @@ public sealed partial class ReportForm43
 
     private void btnMuc1Den_Click(object _sender, EventArgs _e)
     {
-        clsuserconfig.FillSecondLookUp(lookupMuc1DenLuc);
+        reportActions.FillSecondLookUp(lookupMuc1DenLuc);
     }
 
     private void btnMuc2Den_Click(object _sender, EventArgs _e)
     {
-        clsuserconfig.FillSecondLookUp(lookupMuc2DenLuc);
+        reportActions.FillSecondLookUp(lookupMuc2DenLuc);
     }
 
     private void btnMuc3Den_Click(object _sender, EventArgs _e)
     {
-        clsuserconfig.FillSecondLookUp(lookupMuc3DenLuc);
+        reportActions.FillSecondLookUp(lookupMuc3DenLuc);
     }
 
     private void btnMuc4Den_Click(object _sender, EventArgs _e)
     {
-        clsuserconfig.FillSecondLookUp(lookupMuc4DenLuc);
+        reportActions.FillSecondLookUp(lookupMuc4DenLuc);
     }
 
     private void btnSoHD_Click(object _sender, EventArgs _e)
@@ -724,12 +724,12 @@ public sealed partial class ReportForm43
         // its own type value as the key.
         if (InvoiceType.Equals(Str(-1716778644)))
         {
-            clsuserconfig.LoadComputedTextByKey(txtSoHDLuc, Str(-1716892134));
+            reportActions.LoadComputedTextByKey(txtSoHDLuc, Str(-1716892134));
             return;
         }
         if (InvoiceType.Equals(Str(-1716780433)))
         {
-            clsuserconfig.LoadComputedTextByKey(txtSoHDLuc, Str(-1716780433));
+            reportActions.LoadComputedTextByKey(txtSoHDLuc, Str(-1716780433));
         }
     }
 
@@ -744,12 +744,12 @@ public sealed partial class ReportForm43
     {
         if (InvoiceType.Equals(Str(-1716778644)))
         {
-            clsuserconfig.LoadComputedTextByKey(txtSoHDDenLuc, Str(-1716892134));
+            reportActions.LoadComputedTextByKey(txtSoHDDenLuc, Str(-1716892134));
             return;
         }
         if (InvoiceType.Equals(Str(-1716780433)))
         {
-            clsuserconfig.LoadComputedTextByKey(txtSoHDDenLuc, Str(-1716780433));
+            reportActions.LoadComputedTextByKey(txtSoHDDenLuc, Str(-1716780433));
         }
     }
 
