@@ -13,8 +13,8 @@ public sealed class DateRangeReportForm5 : DevExpress.XtraEditors.XtraForm
     #region Class Member Declarations
     private PostgresAccess R_KoneksiDB;
     private LookupService R_GlobalDB;
-    private Bootstrapper R_Combo;
-    private ReportActions R_Stokawal_Cabang;
+    private Bootstrapper R_Bootstrapper;
+    private ReportActions R_ReportActions;
     private System.DateTime R_StartDate;
     private System.DateTime R_EndDate;
     private System.DateTime R_PeriodeStartDate;
@@ -52,9 +52,9 @@ public sealed class DateRangeReportForm5 : DevExpress.XtraEditors.XtraForm
 
         R_KoneksiDB = new PostgresAccess(SharedState.CurrentSession);
         R_GlobalDB = new LookupService(SharedState.CurrentSession);
-        R_Combo = new Bootstrapper();
+        R_Bootstrapper = new Bootstrapper();
         R_Validate = new PriceCalculator2(SharedState.CurrentSession);
-        R_Stokawal_Cabang = new ReportActions();
+        R_ReportActions = new ReportActions();
 
         R_NamaForm = "f_stk_StokCabang_Lap";
 
@@ -108,7 +108,7 @@ public sealed class DateRangeReportForm5 : DevExpress.XtraEditors.XtraForm
 
     private void R_Tanggal_SimpleButton_Click(object sender, System.EventArgs e)
     {
-        R_Stokawal_Cabang.FillFirstLookUp(R_GridLookUpEditLokasiFrom);
+        R_ReportActions.FillFirstLookUp(R_GridLookUpEditLokasiFrom);
         // The To location is copied from the From value, so a single pick gives a one-location
         // range.
         R_GridLookUpEditLokasiTo.EditValue = R_GridLookUpEditLokasiFrom.EditValue;
@@ -121,7 +121,7 @@ public sealed class DateRangeReportForm5 : DevExpress.XtraEditors.XtraForm
     }
     private void tanggal_cmb_Click(object sender, System.EventArgs e)
     {
-        R_Stokawal_Cabang.FillFirstLookUp(R_GridLookUpEditLokasiTo);
+        R_ReportActions.FillFirstLookUp(R_GridLookUpEditLokasiTo);
     }
 
     private void R_BtnClose_Click(object sender, System.EventArgs e)
