@@ -15,7 +15,7 @@ public sealed class DateRangeReportForm2 : XtraForm
 {
 
     private PostgresAccess conn;
-    private LookupService m_json;
+    private LookupService m_lookupService;
 
     private Bootstrapper l_bootstrapper;
     private PriceCalculator2 l_priceCalculator;
@@ -47,7 +47,7 @@ public sealed class DateRangeReportForm2 : XtraForm
     {
         InitializeComponent();
         conn = new PostgresAccess(SharedState.CurrentSession);
-        m_json = new LookupService(SharedState.CurrentSession);
+        m_lookupService = new LookupService(SharedState.CurrentSession);
         l_bootstrapper = new Bootstrapper();
         l_priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         m_report = new ReportActions();
@@ -68,7 +68,7 @@ public sealed class DateRangeReportForm2 : XtraForm
         cobaCerReaImr.EditValue = m_dateEnd;
         cobaReaImr.EditValue = m_dateBegin;
         m_minDate = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
-        m_json.LoadTwoLookups(cobaVie, cobaAda, "eks_peralatan");
+        m_lookupService.LoadTwoLookups(cobaVie, cobaAda, "eks_peralatan");
         String dataGetter = Settings2.GetLocationReportFile();
         String dataPusher = Application.StartupPath + @"\json.txt";
         m_drLap.SetConnectionString(dataGetter);
