@@ -17,7 +17,7 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
 {
     // class object
     private PostgresAccess postgresAccess = null;
-    private LookupBinder allKeys = null;
+    private LookupBinder lookupBinder = null;
     private LookupService lookupService = null;
 
     // working variable
@@ -58,7 +58,7 @@ public sealed class BatchProgressForm : DevExpress.XtraEditors.XtraForm
 
         // setting class object
         this.postgresAccess = new PostgresAccess(SharedState.CurrentSession);
-        this.allKeys = new LookupBinder();
+        this.lookupBinder = new LookupBinder();
         this.lookupService = new LookupService(SharedState.CurrentSession);
         this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 
