@@ -18,7 +18,7 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
         set;
     }
 
-    private PriceCalculator2 obj_Tipe = null;
+    private PriceCalculator2 priceCalculator = null;
     private LookupBinder obj_Halaman = null;
     private BeepPlayer.EditMode FORM_STATUS;
     private string kodeAsal = string.Empty;
@@ -34,7 +34,7 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
         iHako = new LookupService(SharedState.CurrentSession);
         this.FORM_STATUS = BeepPlayer.EditMode.add;
         kodeAsal = string.Empty;
-        this.obj_Tipe = new PriceCalculator2(SharedState.CurrentSession);
+        this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
 
         this.obj_Halaman = new LookupBinder();
     }
@@ -47,7 +47,7 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
         iHako = new LookupService(SharedState.CurrentSession);
         this.FORM_STATUS = BeepPlayer.EditMode.edit;
         kodeAsal = strKodePelanggan;
-        this.obj_Tipe = new PriceCalculator2(SharedState.CurrentSession);
+        this.priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         this.obj_Halaman = new LookupBinder();
     }
     #endregion
