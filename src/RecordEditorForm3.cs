@@ -14,7 +14,7 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
     private PostgresAccess oDb;
     private int oAverageCost;
     private LookupService lookupService;
-    private PriceCalculator2 oUserExe;
+    private PriceCalculator2 priceCalculator;
     #region  Designer generated code 
 
     private System.ComponentModel.IContainer components;
@@ -553,7 +553,7 @@ public sealed class RecordEditorForm3 : DevExpress.XtraEditors.XtraForm
         InitializeComponent();
         oDb = new PostgresAccess(SharedState.CurrentSession);
         lookupService = new LookupService(SharedState.CurrentSession);
-        oUserExe = new PriceCalculator2(SharedState.CurrentSession);
+        priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
     private void FillLocations()
     {
