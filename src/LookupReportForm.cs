@@ -12,7 +12,7 @@ using DevExpress.XtraEditors.Controls;
 public sealed class LookupReportForm : XtraForm
 {
     private PostgresAccess conn;
-    private LookupService m_json;
+    private LookupService lookupService;
     private LookupBinder l_lookupBinder;
     private System.ComponentModel.IContainer components;
     private SimpleButton btnClose;
@@ -28,7 +28,7 @@ public sealed class LookupReportForm : XtraForm
     {
         InitializeComponent();
         conn = new PostgresAccess(SharedState.CurrentSession);
-        m_json = new LookupService(SharedState.CurrentSession);
+        lookupService = new LookupService(SharedState.CurrentSession);
         l_lookupBinder = new LookupBinder();
         m_path = Application.StartupPath + @"\Print\";
     }
