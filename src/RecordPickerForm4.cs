@@ -18,7 +18,7 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
     private long rs_pages;
     private bool has_load;
     private bool has_cmd;
-    private Bootstrapper myFunc = null;
+    private Bootstrapper bootstrapper = null;
     private PriceCalculator2 priceCalculator = null;
     private MenuManager myMenu = null;
     private string rpt_code = string.Empty;
@@ -33,7 +33,7 @@ public sealed class RecordPickerForm4 : DevExpress.XtraEditors.XtraForm
         rpt_command = -1;
         btnOK.Visible = false;
         has_cmd = false;
-        myFunc = new Bootstrapper();
+        bootstrapper = new Bootstrapper();
         priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
     }
     /// <summary>
