@@ -11,7 +11,7 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
 {
     private PostgresAccess sqlHelper;
     private LookupService common;
-    private Bootstrapper account;
+    private Bootstrapper bootstrapper;
     private ReportActions reportActions;
     private DateTime stDate, enDate;
     private PriceCalculator2 priceCalculator;
@@ -63,7 +63,7 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
         InitializeComponent();
         sqlHelper = new PostgresAccess(SharedState.CurrentSession);
         common = new LookupService(SharedState.CurrentSession);
-        account = new Bootstrapper();
+        bootstrapper = new Bootstrapper();
         priceCalculator = new PriceCalculator2(SharedState.CurrentSession);
         reportActions = new ReportActions();
 
