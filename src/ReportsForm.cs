@@ -12,7 +12,7 @@ public sealed partial class ReportsForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private PostgresAccess jdbHelper;
     private LookupService jdbNpgSQL;
-    private SqliteDatabase2 pmObj=new SqliteDatabase2();
+    private SqliteDatabase2 sqliteDatabase=new SqliteDatabase2();
     private delegate void VoidAction();
     private ArrayList firstList=new ArrayList();
     private ArrayList secondList=new ArrayList();
