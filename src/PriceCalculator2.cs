@@ -76,7 +76,7 @@ internal sealed partial class PriceCalculator2
         batch.AddValue("entry_kind", entry.Kind);
         batch.AddValue("document_no", Db(entry.Document));
         batch.AddValue("line_key", Db(entry.Line));
-        batch.AddValue("entry_date", entry.Date.HasValue ? (object)entry.Date.Value : DateTime.Now);
+        batch.AddValue("entry_date", entry.Date.HasValue ? entry.Date.Value : DateTime.Now);
         batch.AddValue("account_code", Db(entry.Account));
         batch.AddValue("item_code", Db(entry.Item));
         batch.AddValue("warehouse", Db(entry.Warehouse));
@@ -113,7 +113,7 @@ internal sealed partial class PriceCalculator2
         access.AddParameter("entry_kind", entry.Kind);
         access.AddParameter("document_no", Db(entry.Document));
         access.AddParameter("line_key", Db(entry.Line));
-        access.AddParameter("entry_date", entry.Date.HasValue ? (object)entry.Date.Value : DateTime.Now);
+        access.AddParameter("entry_date", entry.Date.HasValue ? entry.Date.Value : DateTime.Now);
         access.AddParameter("account_code", Db(entry.Account));
         access.AddParameter("item_code", Db(entry.Item));
         access.AddParameter("warehouse", Db(entry.Warehouse));
@@ -307,7 +307,7 @@ internal sealed partial class PriceCalculator2
 
     public void AddAverageCost(string lineCode, string documentNo, string warehouse, string status, string itemCode, decimal lineValue, string accountCode, ref QueryBuilder2 insertQuery)
     {
-        Queue(ref insertQuery, new LedgerEntry("AddAverageCost", documentNo, lineCode, (DateTime?)null, accountCode, itemCode, warehouse, null, 0m, 0m, lineValue, Detail(status)));
+        Queue(ref insertQuery, new LedgerEntry("AddAverageCost", documentNo, lineCode, null, accountCode, itemCode, warehouse, null, 0m, 0m, lineValue, Detail(status)));
     }
     public void AddAverageEntry(string entryCode, string documentCode, DateTime periodStart, string documentType, string warehouse, string itemCode, decimal quantity, string unit, decimal price, decimal entryPrice, decimal promotionPrice, ref QueryBuilder2 query)
     {
@@ -315,7 +315,7 @@ internal sealed partial class PriceCalculator2
     }
     public void AddBalanceAdjustment(string customerCodeText, decimal balance, ref QueryBuilder2 tablelist)
     {
-        Queue(ref tablelist, new LedgerEntry("AddBalanceAdjustment", null, null, (DateTime?)null, customerCodeText, null, null, null, 0m, 0m, balance, null));
+        Queue(ref tablelist, new LedgerEntry("AddBalanceAdjustment", null, null, null, customerCodeText, null, null, null, 0m, 0m, balance, null));
     }
     public void AddBatchEntry(string entryCode, string documentCode, DateTime periodStart, string documentType, string warehouse, string itemCode, decimal quantity, string unit, decimal price, decimal entryPrice, decimal promotionPrice, decimal conversion, ref QueryBuilder2 query)
     {
@@ -327,23 +327,23 @@ internal sealed partial class PriceCalculator2
     }
     public void AddCostEntry(string text, string plutype, string batchCode, string code, decimal quantity, string unitCode, decimal netAmount, decimal costPrice, ref QueryBuilder2 tablelist)
     {
-        Queue(ref tablelist, new LedgerEntry("AddCostEntry", code, batchCode, (DateTime?)null, null, plutype, null, unitCode, quantity, costPrice, netAmount, Detail(text)));
+        Queue(ref tablelist, new LedgerEntry("AddCostEntry", code, batchCode, null, null, plutype, null, unitCode, quantity, costPrice, netAmount, Detail(text)));
     }
     public void AddCreditEntry(string entryCode, string text1, string rowKey, string fieldEntryRef, string text2, string documentNumber, string msLedgerCode, string text3, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("AddCreditEntry", entryCode, rowKey, (DateTime?)null, msLedgerCode, null, null, null, 0m, 0m, 0m, Detail(text1, fieldEntryRef, text2, documentNumber, text3)));
+        Queue(ref query, new LedgerEntry("AddCreditEntry", entryCode, rowKey, null, msLedgerCode, null, null, null, 0m, 0m, 0m, Detail(text1, fieldEntryRef, text2, documentNumber, text3)));
     }
     public void AddDebitEntry(string entryCode, string text, string key, string documentNumber, string msLedgerCode, string cboStoreCode, decimal fieldPrice, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("AddDebitEntry", entryCode, key, (DateTime?)null, msLedgerCode, null, cboStoreCode, null, 0m, fieldPrice, 0m, Detail(text, documentNumber)));
+        Queue(ref query, new LedgerEntry("AddDebitEntry", entryCode, key, null, msLedgerCode, null, cboStoreCode, null, 0m, fieldPrice, 0m, Detail(text, documentNumber)));
     }
     public void AddInboundReversal(string code, string text, string salManId, decimal cost, decimal quantity, decimal value, ref QueryBuilder2 tablelist)
     {
-        Queue(ref tablelist, new LedgerEntry("AddInboundReversal", code, null, (DateTime?)null, salManId, null, null, null, quantity, cost, value, Detail(text)));
+        Queue(ref tablelist, new LedgerEntry("AddInboundReversal", code, null, null, salManId, null, null, null, quantity, cost, value, Detail(text)));
     }
     public void AddKardexMovement(string lineId, string reference, string operation, string kind, string itemCode, decimal quantity, string unit, ref QueryBuilder2 insertQuery)
     {
-        Queue(ref insertQuery, new LedgerEntry("AddKardexMovement", reference, lineId, (DateTime?)null, null, itemCode, null, unit, quantity, 0m, 0m, Detail(operation, kind)));
+        Queue(ref insertQuery, new LedgerEntry("AddKardexMovement", reference, lineId, null, null, itemCode, null, unit, quantity, 0m, 0m, Detail(operation, kind)));
     }
     public void AddLedgerReversal(string proid, string defaultGroup, ref QueryBuilder2 tablelist)
     {
@@ -351,11 +351,11 @@ internal sealed partial class PriceCalculator2
     }
     public void AddLineStatus(string serialNo, string itemCode, string lineKey, string searchText, string documentNo, string amountKey, string type, decimal price, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("AddLineStatus", documentNo, serialNo, (DateTime?)null, null, itemCode, null, null, 0m, price, 0m, Detail(lineKey, searchText, amountKey, type)));
+        Queue(ref query, new LedgerEntry("AddLineStatus", documentNo, serialNo, null, null, itemCode, null, null, 0m, price, 0m, Detail(lineKey, searchText, amountKey, type)));
     }
     public void AddOutboundReversal(string code, string target, string batchCode, decimal cost, decimal quantity, decimal value, ref QueryBuilder2 tablelist)
     {
-        Queue(ref tablelist, new LedgerEntry("AddOutboundReversal", code, batchCode, (DateTime?)null, null, null, null, null, quantity, cost, value, Detail(target)));
+        Queue(ref tablelist, new LedgerEntry("AddOutboundReversal", code, batchCode, null, null, null, null, null, quantity, cost, value, Detail(target)));
     }
     public void AddPayable(string number, string lookupAccount, DateTime entryDate, string userCode, decimal txtTotal, string lookupPartner, string txtBranch, string text, ref QueryBuilder2 query)
     {
@@ -375,15 +375,15 @@ internal sealed partial class PriceCalculator2
     }
     public void AddPosting(string lineCode, string warehouse, string itemCode, decimal quantity, string unit, decimal cost, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("AddPosting", null, lineCode, (DateTime?)null, null, itemCode, warehouse, unit, quantity, cost, 0m, null));
+        Queue(ref query, new LedgerEntry("AddPosting", null, lineCode, null, null, itemCode, warehouse, unit, quantity, cost, 0m, null));
     }
     public void AddPosting(string itemCode, string text, string unit, decimal quantity, decimal cost, string branch, bool flag, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("AddPosting", null, null, (DateTime?)null, null, itemCode, branch, unit, quantity, cost, 0m, Detail(text)));
+        Queue(ref query, new LedgerEntry("AddPosting", null, null, null, null, itemCode, branch, unit, quantity, cost, 0m, Detail(text)));
     }
     public void AddPosting(string groupCode, string code, string index, string text, string bankCode, decimal amount, string docName, decimal netValue, decimal averageValue, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("AddPosting", code, null, (DateTime?)null, groupCode, null, null, null, netValue, averageValue, amount, Detail(index, text, bankCode, docName)));
+        Queue(ref query, new LedgerEntry("AddPosting", code, null, null, groupCode, null, null, null, netValue, averageValue, amount, Detail(index, text, bankCode, docName)));
     }
     public void AddReversalCommands(string code, string status, ref QueryBuilder2 dBC)
     {
@@ -395,7 +395,7 @@ internal sealed partial class PriceCalculator2
     }
     public void AddSerialEntry(string serialNo, string itemCode, string detailId, string code, string transactionType, string warehouse, decimal price, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("AddSerialEntry", code, serialNo, (DateTime?)null, null, itemCode, warehouse, null, 0m, price, 0m, Detail(detailId, transactionType)));
+        Queue(ref query, new LedgerEntry("AddSerialEntry", code, serialNo, null, null, itemCode, warehouse, null, 0m, price, 0m, Detail(detailId, transactionType)));
     }
     public void AddSerialMovement(string serialCode, string lineId, string reference, DateTime date, string documentType, string operation, string itemCode, decimal price, ref QueryBuilder2 query)
     {
@@ -403,11 +403,11 @@ internal sealed partial class PriceCalculator2
     }
     public void AddSerialNumber(string serialNumber, string itemCode, string lineCode, string documentCode, string documentType, string warehouse, decimal price, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("AddSerialNumber", serialNumber, lineCode, (DateTime?)null, null, itemCode, warehouse, null, 0m, price, 0m, Detail(documentCode, documentType)));
+        Queue(ref query, new LedgerEntry("AddSerialNumber", serialNumber, lineCode, null, null, itemCode, warehouse, null, 0m, price, 0m, Detail(documentCode, documentType)));
     }
     public void AddStockMovement(string code, string ledgerAccount, string unit, decimal quantity, decimal cost, string branch, bool flag, ref QueryBuilder2 tablelist)
     {
-        Queue(ref tablelist, new LedgerEntry("AddStockMovement", code, null, (DateTime?)null, ledgerAccount, null, branch, unit, quantity, cost, 0m, null));
+        Queue(ref tablelist, new LedgerEntry("AddStockMovement", code, null, null, ledgerAccount, null, branch, unit, quantity, cost, 0m, null));
     }
     public void AddStockReversal(string proid, string defaultGroup, ref QueryBuilder2 tablelist)
     {
@@ -415,24 +415,24 @@ internal sealed partial class PriceCalculator2
     }
     public void AdjustCustomerBalance(string customerCodeText, decimal adjustment, ref QueryBuilder2 insertQuery)
     {
-        Queue(ref insertQuery, new LedgerEntry("AdjustCustomerBalance", null, null, (DateTime?)null, customerCodeText, null, null, null, adjustment, 0m, 0m, null));
+        Queue(ref insertQuery, new LedgerEntry("AdjustCustomerBalance", null, null, null, customerCodeText, null, null, null, adjustment, 0m, 0m, null));
     }
     public void AdjustInventory(string itemCode, string currency, string storeCode, decimal quantity, decimal cost, string branch, bool flag, ref QueryBuilder2 insertQuery)
     {
-        Queue(ref insertQuery, new LedgerEntry("AdjustInventory", null, null, (DateTime?)null, null, itemCode, storeCode, null, quantity, cost, 0m, Detail(currency, branch)));
+        Queue(ref insertQuery, new LedgerEntry("AdjustInventory", null, null, null, null, itemCode, storeCode, null, quantity, cost, 0m, Detail(currency, branch)));
     }
     public void AppendCostEntry(string lineId, string documentNo, string status, string ownerCode, string itemCode, decimal quantity, string unitCode, ref QueryBuilder2 insertQuery)
     {
-        Queue(ref insertQuery, new LedgerEntry("AppendCostEntry", documentNo, lineId, (DateTime?)null, ownerCode, itemCode, null, unitCode, quantity, 0m, 0m, Detail(status)));
+        Queue(ref insertQuery, new LedgerEntry("AppendCostEntry", documentNo, lineId, null, ownerCode, itemCode, null, unitCode, quantity, 0m, 0m, Detail(status)));
     }
     public void AppendCostEntry(string lineId, string documentNo, string lineReference, string savedCode, decimal savedQuantity, string savedUnit, decimal savedCost, ref QueryBuilder2 updateQuery)
     {
-        Queue(ref updateQuery, new LedgerEntry("AppendCostEntry", documentNo, lineId, (DateTime?)null, null, null, null, savedUnit, savedQuantity, savedCost, 0m, Detail(lineReference, savedCode)));
+        Queue(ref updateQuery, new LedgerEntry("AppendCostEntry", documentNo, lineId, null, null, null, null, savedUnit, savedQuantity, savedCost, 0m, Detail(lineReference, savedCode)));
     }
     public void AppendCostEntry(string lineId, string documentNo, string newCode, string ownerCode, string lineReference, decimal oldQuantity, string oldUnit, decimal savedCost, string status, decimal newQuantity, string newUnit, ref QueryBuilder2 updateQuery)
     {
-        Queue(ref updateQuery, new LedgerEntry("AppendCostEntry", documentNo, lineId, (DateTime?)null, ownerCode, null, null, oldUnit, -oldQuantity, savedCost, 0m, Detail(lineReference, status)));
-        Queue(ref updateQuery, new LedgerEntry("AppendCostEntry", documentNo, lineId, (DateTime?)null, ownerCode, null, null, newUnit, newQuantity, 0m, 0m, Detail(lineReference, status, newCode)));
+        Queue(ref updateQuery, new LedgerEntry("AppendCostEntry", documentNo, lineId, null, ownerCode, null, null, oldUnit, -oldQuantity, savedCost, 0m, Detail(lineReference, status)));
+        Queue(ref updateQuery, new LedgerEntry("AppendCostEntry", documentNo, lineId, null, ownerCode, null, null, newUnit, newQuantity, 0m, 0m, Detail(lineReference, status, newCode)));
     }
     public void AppendCostReverseCommand(string invCode, string postFlag, ref QueryBuilder2 builder)
     {
@@ -448,12 +448,12 @@ internal sealed partial class PriceCalculator2
     }
     public void AppendStockMovement(string itemCode, string status, string unitCode, decimal quantity, decimal unitCost, string ownerCode, bool flag, ref QueryBuilder2 insertQuery)
     {
-        Queue(ref insertQuery, new LedgerEntry("AppendStockMovement", null, null, (DateTime?)null, ownerCode, itemCode, null, unitCode, quantity, unitCost, 0m, Detail(status)));
+        Queue(ref insertQuery, new LedgerEntry("AppendStockMovement", null, null, null, ownerCode, itemCode, null, unitCode, quantity, unitCost, 0m, Detail(status)));
     }
     public void AppendStockMovement(string oldCode, string lineReference, string oldUnit, decimal oldQuantity, decimal oldCost, string status, string newUnit, decimal newQuantity, decimal newCost, string ownerCode, bool flag, ref QueryBuilder2 updateQuery)
     {
-        Queue(ref updateQuery, new LedgerEntry("AppendStockMovement", oldCode, null, (DateTime?)null, null, null, status, oldUnit, oldQuantity, oldCost, 0m, Detail(lineReference)));
-        Queue(ref updateQuery, new LedgerEntry("AppendStockMovement", oldCode, null, (DateTime?)null, null, null, ownerCode, newUnit, newQuantity, newCost, 0m, Detail(lineReference)));
+        Queue(ref updateQuery, new LedgerEntry("AppendStockMovement", oldCode, null, null, null, null, status, oldUnit, oldQuantity, oldCost, 0m, Detail(lineReference)));
+        Queue(ref updateQuery, new LedgerEntry("AppendStockMovement", oldCode, null, null, null, null, ownerCode, newUnit, newQuantity, newCost, 0m, Detail(lineReference)));
     }
     public int ApplyActiveChange(string codeText, bool toBoolean)
     {
@@ -600,8 +600,8 @@ internal sealed partial class PriceCalculator2
     }
     public void ChangeItemCost(string rowKey, string code, string newItem, string ledgerAccount, decimal oldQuantity, string oldUnit, decimal oldNet, decimal oldCharge1, decimal oldCharge2, decimal oldCharge3, decimal oldCharge4, string category, decimal newQuantity, string newUnit, decimal newNet, decimal newCharge1, decimal newCharge2, decimal newCharge3, decimal newCharge4, ref QueryBuilder2 updateQuery)
     {
-        Queue(ref updateQuery, new LedgerEntry("ChangeItemCost", code, rowKey, (DateTime?)null, ledgerAccount, null, null, oldUnit, -oldQuantity, oldCharge1, -oldNet, Detail(category, oldCharge2.ToString(), oldCharge3.ToString(), oldCharge4.ToString())));
-        Queue(ref updateQuery, new LedgerEntry("ChangeItemCost", code, rowKey, (DateTime?)null, ledgerAccount, newItem, null, newUnit, newQuantity, newCharge1, newNet, Detail(category, newCharge2.ToString(), newCharge3.ToString(), newCharge4.ToString())));
+        Queue(ref updateQuery, new LedgerEntry("ChangeItemCost", code, rowKey, null, ledgerAccount, null, null, oldUnit, -oldQuantity, oldCharge1, -oldNet, Detail(category, oldCharge2.ToString(), oldCharge3.ToString(), oldCharge4.ToString())));
+        Queue(ref updateQuery, new LedgerEntry("ChangeItemCost", code, rowKey, null, ledgerAccount, newItem, null, newUnit, newQuantity, newCharge1, newNet, Detail(category, newCharge2.ToString(), newCharge3.ToString(), newCharge4.ToString())));
     }
     public int CheckBatchUsage(string text1, string oldCode, string transactionType, string warehouse, string text2)
     {
@@ -1128,17 +1128,17 @@ internal sealed partial class PriceCalculator2
     }
     public void MoveInventory(string oldItem, string lastKey, string oldStore, decimal oldQuantity, decimal oldCost, string currency, string newStore, decimal newQuantity, decimal newCost, string branch, bool flag, ref QueryBuilder2 updateQuery)
     {
-        Queue(ref updateQuery, new LedgerEntry("MoveInventory", null, lastKey, (DateTime?)null, null, oldItem, oldStore, null, oldQuantity, oldCost, 0m, Detail(currency)));
-        Queue(ref updateQuery, new LedgerEntry("MoveInventory", null, lastKey, (DateTime?)null, null, oldItem, newStore, null, newQuantity, newCost, 0m, Detail(branch)));
+        Queue(ref updateQuery, new LedgerEntry("MoveInventory", null, lastKey, null, null, oldItem, oldStore, null, oldQuantity, oldCost, 0m, Detail(currency)));
+        Queue(ref updateQuery, new LedgerEntry("MoveInventory", null, lastKey, null, null, oldItem, newStore, null, newQuantity, newCost, 0m, Detail(branch)));
     }
     public void MoveSerial(string serialNo, string itemCode, string serial, string accountCode, string key, string defaultGroup, string category, decimal price, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("MoveSerial", null, serialNo, (DateTime?)null, accountCode, itemCode, null, null, 0m, price, 0m, Detail(serial, key, defaultGroup, category)));
+        Queue(ref query, new LedgerEntry("MoveSerial", null, serialNo, null, accountCode, itemCode, null, null, 0m, price, 0m, Detail(serial, key, defaultGroup, category)));
     }
     public void MoveStock(string oldItemName, string currencyCode, string oldCategory, decimal oldQuantity, decimal oldAmount, string type, string newCategory, decimal newQuantity, decimal newAmount, string lineYear, bool flag, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("MoveStock", null, null, (DateTime?)null, null, oldItemName, type, oldCategory, oldQuantity, 0m, oldAmount, Detail(currencyCode)));
-        Queue(ref query, new LedgerEntry("MoveStock", null, null, (DateTime?)null, null, oldItemName, lineYear, newCategory, newQuantity, 0m, newAmount, Detail(currencyCode)));
+        Queue(ref query, new LedgerEntry("MoveStock", null, null, null, null, oldItemName, type, oldCategory, oldQuantity, 0m, oldAmount, Detail(currencyCode)));
+        Queue(ref query, new LedgerEntry("MoveStock", null, null, null, null, oldItemName, lineYear, newCategory, newQuantity, 0m, newAmount, Detail(currencyCode)));
     }
     public decimal MultiplyRate(decimal price, decimal unitPrice)
     {
@@ -1150,7 +1150,7 @@ internal sealed partial class PriceCalculator2
     }
     public void Post(string lineId, string itemCode, string entryCode, string linkedKey, string text1, string documentNumber, string defaultOwner, string text2, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("Post", entryCode, lineId, (DateTime?)null, defaultOwner, itemCode, null, null, 0m, 0m, 0m, Detail(linkedKey, text1, documentNumber, text2)));
+        Queue(ref query, new LedgerEntry("Post", entryCode, lineId, null, defaultOwner, itemCode, null, null, 0m, 0m, 0m, Detail(linkedKey, text1, documentNumber, text2)));
     }
     public decimal Post(string documentNumber, string category, decimal rate, string account, string entryType, ref QueryBuilder2 query)
     {
@@ -1171,7 +1171,7 @@ internal sealed partial class PriceCalculator2
     // The line's cost, as EntryEditForm4's Post writes it, without its date.
     public void PostCost(string lineKey, string documentNo, string branch, string ownerCode, string category, string itemCode, string productCode, decimal price, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("PostCost", documentNo, lineKey, (DateTime?)null, ownerCode, itemCode, branch, null, 0m, price, 0m, Detail(productCode, category)));
+        Queue(ref query, new LedgerEntry("PostCost", documentNo, lineKey, null, ownerCode, itemCode, branch, null, 0m, price, 0m, Detail(productCode, category)));
     }
     public void PostCredit(string number, string postCode, DateTime entryTime, string fiscalYear, decimal credit, string customerLookup, string reference, string text, ref QueryBuilder2 query)
     {
@@ -1187,15 +1187,15 @@ internal sealed partial class PriceCalculator2
     }
     public void PostEntry(string lineKey, string code, string lineCode, string currentCode, string lineBranch, string payment, string itemCode, decimal quantity, string unit, decimal lineRate, ref QueryBuilder2 insertQuery)
     {
-        Queue(ref insertQuery, new LedgerEntry("PostEntry", code, lineKey, (DateTime?)null, null, itemCode, lineBranch, unit, quantity, lineRate, 0m, Detail(lineCode, currentCode, payment)));
+        Queue(ref insertQuery, new LedgerEntry("PostEntry", code, lineKey, null, null, itemCode, lineBranch, unit, quantity, lineRate, 0m, Detail(lineCode, currentCode, payment)));
     }
     public void PostEntry(string itemCode, string payment, string unitCode, decimal quantity, decimal lineRate, string lineBranch, bool flag, ref QueryBuilder2 insertQuery)
     {
-        Queue(ref insertQuery, new LedgerEntry("PostEntry", null, null, (DateTime?)null, null, itemCode, lineBranch, unitCode, quantity, lineRate, 0m, Detail(payment)));
+        Queue(ref insertQuery, new LedgerEntry("PostEntry", null, null, null, null, itemCode, lineBranch, unitCode, quantity, lineRate, 0m, Detail(payment)));
     }
     public void PostEntry(string lineCode, string balanceEdit2, string itemCode, decimal quantity, string unit, decimal lineRate, ref QueryBuilder2 insertQuery)
     {
-        Queue(ref insertQuery, new LedgerEntry("PostEntry", balanceEdit2, lineCode, (DateTime?)null, null, itemCode, null, unit, quantity, lineRate, 0m, null));
+        Queue(ref insertQuery, new LedgerEntry("PostEntry", balanceEdit2, lineCode, null, null, itemCode, null, unit, quantity, lineRate, 0m, null));
     }
     public void PostEntry(string lineKey, string code, string batchCode, DateTime docDate, string currentCode, string payment, string itemCode, decimal quantity, string unit, decimal netCost, decimal lineCost, decimal baseValue, ref QueryBuilder2 insertQuery)
     {
@@ -1211,17 +1211,17 @@ internal sealed partial class PriceCalculator2
     }
     public void PostEntry(string savedAccount, string savedKey, string code, string baseCurrency, string savedUnit, decimal savedPrice, string savedGroup, decimal savedNetCost, decimal savedCost, ref QueryBuilder2 updateQuery)
     {
-        Queue(ref updateQuery, new LedgerEntry("PostEntry", code, savedKey, (DateTime?)null, savedAccount, null, null, savedUnit, savedNetCost, savedPrice, savedCost, Detail(baseCurrency, savedGroup)));
+        Queue(ref updateQuery, new LedgerEntry("PostEntry", code, savedKey, null, savedAccount, null, null, savedUnit, savedNetCost, savedPrice, savedCost, Detail(baseCurrency, savedGroup)));
     }
     public void PostEntry(string oldItem, string baseCurrency, string oldUnit, decimal oldQuantity, decimal oldRate, string payment, string newUnit, decimal newQuantity, decimal newRate, string lineBranch, bool flag, ref QueryBuilder2 updateQuery)
     {
-        Queue(ref updateQuery, new LedgerEntry("PostEntry", null, null, (DateTime?)null, null, oldItem, payment, oldUnit, oldQuantity, oldRate, 0m, Detail(baseCurrency)));
-        Queue(ref updateQuery, new LedgerEntry("PostEntry", null, null, (DateTime?)null, null, oldItem, lineBranch, newUnit, newQuantity, newRate, 0m, Detail(baseCurrency)));
+        Queue(ref updateQuery, new LedgerEntry("PostEntry", null, null, null, null, oldItem, payment, oldUnit, oldQuantity, oldRate, 0m, Detail(baseCurrency)));
+        Queue(ref updateQuery, new LedgerEntry("PostEntry", null, null, null, null, oldItem, lineBranch, newUnit, newQuantity, newRate, 0m, Detail(baseCurrency)));
     }
     public void PostEntry(string lineKey, string code, string warehouse, string newItem, string baseCurrency, decimal oldQuantity, string oldUnit, decimal oldNetCost, decimal oldCost, string payment, decimal newQuantity, string newUnit, decimal newNetCost, decimal newCost, ref QueryBuilder2 updateQuery)
     {
-        Queue(ref updateQuery, new LedgerEntry("PostEntry", code, lineKey, (DateTime?)null, null, null, warehouse, oldUnit, -oldQuantity, oldNetCost, -oldCost, Detail(baseCurrency, payment)));
-        Queue(ref updateQuery, new LedgerEntry("PostEntry", code, lineKey, (DateTime?)null, null, newItem, warehouse, newUnit, newQuantity, newNetCost, newCost, Detail(baseCurrency, payment)));
+        Queue(ref updateQuery, new LedgerEntry("PostEntry", code, lineKey, null, null, null, warehouse, oldUnit, -oldQuantity, oldNetCost, -oldCost, Detail(baseCurrency, payment)));
+        Queue(ref updateQuery, new LedgerEntry("PostEntry", code, lineKey, null, null, newItem, warehouse, newUnit, newQuantity, newNetCost, newCost, Detail(baseCurrency, payment)));
     }
     public void PostEntry(string lineKey, string tEME, DateTime docDate, string sectionKey, string lineSection, string type, string accountCode, decimal amount, string itemCode, decimal rate, ref QueryBuilder2 insertQuery)
     {
@@ -1229,7 +1229,7 @@ internal sealed partial class PriceCalculator2
     }
     public void PostEntry(string lineKey, string tEME, string type, string category, string accountCode, decimal amount, string itemCode, ref QueryBuilder2 insertQuery)
     {
-        Queue(ref insertQuery, new LedgerEntry("PostEntry", tEME, lineKey, (DateTime?)null, accountCode, itemCode, null, null, 0m, 0m, amount, Detail(type, category)));
+        Queue(ref insertQuery, new LedgerEntry("PostEntry", tEME, lineKey, null, accountCode, itemCode, null, null, 0m, 0m, amount, Detail(type, category)));
     }
     public void PostEntry(string removedKey, string documentNo, string oldAccount, ref QueryBuilder2 updateQuery)
     {
@@ -1238,7 +1238,7 @@ internal sealed partial class PriceCalculator2
     // The line's stock, as EntryEditForm4's WriteInventoryEntry writes it, without its date.
     public void PostEntry(string lineCode, string documentNo, string branch, string ownerCode, string category, string itemCode, decimal quantity, string unit, decimal price, ref QueryBuilder2 insertQuery)
     {
-        Queue(ref insertQuery, new LedgerEntry("PostEntry", documentNo, lineCode, (DateTime?)null, ownerCode, itemCode, branch, unit, quantity, price, 0m, Detail(category)));
+        Queue(ref insertQuery, new LedgerEntry("PostEntry", documentNo, lineCode, null, ownerCode, itemCode, branch, unit, quantity, price, 0m, Detail(category)));
     }
     public void PostGroup(string code, string currentCode, ref QueryBuilder2 query)
     {
@@ -1250,11 +1250,11 @@ internal sealed partial class PriceCalculator2
     }
     public void PostIncomingStock(string linkCode, string itemCode, string rowKey, string documentNumber, string profileKey, string cboWarehouse, decimal price, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("PostIncomingStock", documentNumber, rowKey, (DateTime?)null, null, itemCode, cboWarehouse, null, 0m, price, 0m, Detail(linkCode, profileKey)));
+        Queue(ref query, new LedgerEntry("PostIncomingStock", documentNumber, rowKey, null, null, itemCode, cboWarehouse, null, 0m, price, 0m, Detail(linkCode, profileKey)));
     }
     public void PostInternalTransfer(string lot, string itemCode, string lotKey, string toSafeString, string text1, string documentNo, string documentType, string text2, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("PostInternalTransfer", documentNo, lot, (DateTime?)null, null, itemCode, null, null, 0m, 0m, 0m, Detail(lotKey, toSafeString, text1, documentType, text2)));
+        Queue(ref query, new LedgerEntry("PostInternalTransfer", documentNo, lot, null, null, itemCode, null, null, 0m, 0m, 0m, Detail(lotKey, toSafeString, text1, documentType, text2)));
     }
     public void PostItemCost(string postingKey, string code, DateTime postingDate, string defaultGroup, string category, string itemCode, decimal quantity, string unit, decimal netPrice, decimal charge1, decimal charge2, decimal charge3, decimal charge4, decimal baseValue, decimal unitCost, ref QueryBuilder2 insertQuery)
     {
@@ -1270,8 +1270,8 @@ internal sealed partial class PriceCalculator2
     }
     public void PostLine(string accountCode, string type, string itemCode1, decimal amount1, decimal rate1, bool flag1, string category, string itemCode2, decimal amount2, decimal rate2, string lineSection, bool flag2, ref QueryBuilder2 insertQuery)
     {
-        Queue(ref insertQuery, new LedgerEntry("PostLine", null, null, (DateTime?)null, accountCode, itemCode1, null, null, 0m, rate1, amount1, Detail(type)));
-        Queue(ref insertQuery, new LedgerEntry("PostLine", null, lineSection, (DateTime?)null, accountCode, itemCode2, null, null, 0m, rate2, amount2, Detail(category)));
+        Queue(ref insertQuery, new LedgerEntry("PostLine", null, null, null, accountCode, itemCode1, null, null, 0m, rate1, amount1, Detail(type)));
+        Queue(ref insertQuery, new LedgerEntry("PostLine", null, lineSection, null, accountCode, itemCode2, null, null, 0m, rate2, amount2, Detail(category)));
     }
     public void PostLine(string removedKey, string documentNo, string sectionKey, PostingKind delete, ref QueryBuilder2 updateQuery)
     {
@@ -1279,7 +1279,7 @@ internal sealed partial class PriceCalculator2
     }
     public void PostLine(string oldAccount, string previousCategory, string oldItem, decimal oldAmount, decimal oldRate, string oldSection, bool flag, ref QueryBuilder2 updateQuery)
     {
-        Queue(ref updateQuery, new LedgerEntry("PostLine", null, null, (DateTime?)null, oldAccount, oldItem, oldSection, null, 0m, oldRate, oldAmount, Detail(previousCategory)));
+        Queue(ref updateQuery, new LedgerEntry("PostLine", null, null, null, oldAccount, oldItem, oldSection, null, 0m, oldRate, oldAmount, Detail(previousCategory)));
     }
     public void PostLine(string removedKey, string documentNo, string oldAccount, ref QueryBuilder2 updateQuery)
     {
@@ -1291,15 +1291,15 @@ internal sealed partial class PriceCalculator2
     }
     public void PostLine(string serialNo, string itemCode, string lineCode1, string lineCode2, string code, string currentCode, string payment, decimal price, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("PostLine", code, serialNo, (DateTime?)null, null, itemCode, null, null, 0m, price, 0m, Detail(lineCode1, lineCode2, currentCode, payment)));
+        Queue(ref query, new LedgerEntry("PostLine", code, serialNo, null, null, itemCode, null, null, 0m, price, 0m, Detail(lineCode1, lineCode2, currentCode, payment)));
     }
     public void PostLineDetail(string lineCode1, string code, string lineCode2, string currentCode, string payment, string itemCode, string lineKey, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("PostLineDetail", code, lineCode1, (DateTime?)null, null, itemCode, null, null, 0m, 0m, 0m, Detail(lineCode2, currentCode, payment, lineKey)));
+        Queue(ref query, new LedgerEntry("PostLineDetail", code, lineCode1, null, null, itemCode, null, null, 0m, 0m, 0m, Detail(lineCode2, currentCode, payment, lineKey)));
     }
     public void PostMovement(string itemCode, string status, string itemName, decimal quantity, decimal unitCost, string owner, bool flag, ref QueryBuilder2 insertQuery)
     {
-        Queue(ref insertQuery, new LedgerEntry("PostMovement", null, null, (DateTime?)null, owner, itemCode, null, itemName, quantity, unitCost, 0m, Detail(status)));
+        Queue(ref insertQuery, new LedgerEntry("PostMovement", null, null, null, owner, itemCode, null, itemName, quantity, unitCost, 0m, Detail(status)));
     }
     public void PostMovement(string lineNumber, string documentNumber, DateTime documentTime, string emptyMarker, string owner, string status, string itemCode, decimal quantity, string unit, decimal unitCost, ref QueryBuilder2 insertQuery)
     {
@@ -1307,7 +1307,7 @@ internal sealed partial class PriceCalculator2
     }
     public void PostMovement(string lineNumber, string documentNumber, string status, string owner, string itemCode, decimal quantity, string itemName, ref QueryBuilder2 insertQuery)
     {
-        Queue(ref insertQuery, new LedgerEntry("PostMovement", lineNumber, null, (DateTime?)null, owner, itemCode, null, null, quantity, 0m, 0m, Detail(documentNumber, status, itemName)));
+        Queue(ref insertQuery, new LedgerEntry("PostMovement", lineNumber, null, null, owner, itemCode, null, null, quantity, 0m, 0m, Detail(documentNumber, status, itemName)));
     }
     public void PostMovement(string lineNumber, string documentNo, string itemCode, ref QueryBuilder2 updateQuery)
     {
@@ -1315,17 +1315,17 @@ internal sealed partial class PriceCalculator2
     }
     public void PostMovement(string lineNumber, string documentNumber, string lineReference, string oldCode, decimal quantity, string oldName, decimal savedCost, ref QueryBuilder2 updateQuery)
     {
-        Queue(ref updateQuery, new LedgerEntry("PostMovement", lineNumber, null, (DateTime?)null, null, null, null, null, quantity, savedCost, 0m, Detail(documentNumber, lineReference, oldCode, oldName)));
+        Queue(ref updateQuery, new LedgerEntry("PostMovement", lineNumber, null, null, null, null, null, null, quantity, savedCost, 0m, Detail(documentNumber, lineReference, oldCode, oldName)));
     }
     public void PostMovement(string oldCode, string lineReference, string oldName, decimal oldQuantity, decimal oldCost, string status, string newName, decimal newQuantity, decimal newCost, string owner, bool flag, ref QueryBuilder2 updateQuery)
     {
-        Queue(ref updateQuery, new LedgerEntry("PostMovement", oldCode, null, (DateTime?)null, null, null, status, oldName, oldQuantity, oldCost, 0m, Detail(lineReference)));
-        Queue(ref updateQuery, new LedgerEntry("PostMovement", oldCode, null, (DateTime?)null, null, null, owner, newName, newQuantity, newCost, 0m, Detail(lineReference)));
+        Queue(ref updateQuery, new LedgerEntry("PostMovement", oldCode, null, null, null, null, status, oldName, oldQuantity, oldCost, 0m, Detail(lineReference)));
+        Queue(ref updateQuery, new LedgerEntry("PostMovement", oldCode, null, null, null, null, owner, newName, newQuantity, newCost, 0m, Detail(lineReference)));
     }
     public void PostMovement(string lineKey, string documentNumber, string newCode, string owner, string lineReference, decimal oldQuantity, string oldName, decimal savedCost, string status, decimal newQuantity, string newName, ref QueryBuilder2 updateQuery)
     {
-        Queue(ref updateQuery, new LedgerEntry("PostMovement", documentNumber, lineKey, (DateTime?)null, owner, null, null, null, -oldQuantity, savedCost, 0m, Detail(lineReference, status, oldName)));
-        Queue(ref updateQuery, new LedgerEntry("PostMovement", documentNumber, lineKey, (DateTime?)null, owner, null, null, null, newQuantity, 0m, 0m, Detail(lineReference, status, newCode, newName)));
+        Queue(ref updateQuery, new LedgerEntry("PostMovement", documentNumber, lineKey, null, owner, null, null, null, -oldQuantity, savedCost, 0m, Detail(lineReference, status, oldName)));
+        Queue(ref updateQuery, new LedgerEntry("PostMovement", documentNumber, lineKey, null, owner, null, null, null, newQuantity, 0m, 0m, Detail(lineReference, status, newCode, newName)));
     }
     public void PostOrderReversal(string text, string orderNbr, string status, PostingKind cancel, ref QueryBuilder2 gcha)
     {
@@ -1333,11 +1333,11 @@ internal sealed partial class PriceCalculator2
     }
     public void PostOutgoingLot(string lot, string itemCode, string key, string documentNo, string documentType, string warehouse, decimal price, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("PostOutgoingLot", documentNo, lot, (DateTime?)null, null, itemCode, warehouse, null, 0m, price, 0m, Detail(key, documentType)));
+        Queue(ref query, new LedgerEntry("PostOutgoingLot", documentNo, lot, null, null, itemCode, warehouse, null, 0m, price, 0m, Detail(key, documentType)));
     }
     public void PostOutgoingStock(string linkCode, string itemCode, string linkedKey, string text1, string text2, string documentNumber, string profileKey, string text3, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("PostOutgoingStock", documentNumber, linkedKey, (DateTime?)null, null, itemCode, null, null, 0m, 0m, 0m, Detail(linkCode, text1, text2, profileKey, text3)));
+        Queue(ref query, new LedgerEntry("PostOutgoingStock", documentNumber, linkedKey, null, null, itemCode, null, null, 0m, 0m, 0m, Detail(linkCode, text1, text2, profileKey, text3)));
     }
     public void PostPayment(string documentNumber, string invoiceGroup, DateTime documentTime, string defaultOwner, decimal componentAmount2, string customer, string codeEdit2, string text, ref QueryBuilder2 insertQuery)
     {
@@ -1357,7 +1357,7 @@ internal sealed partial class PriceCalculator2
     }
     public void PostStock(string itemName, string type, string category, decimal quantity, decimal lineAmount, string lineYear, bool flag, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("PostStock", null, lineYear, (DateTime?)null, null, itemName, null, category, quantity, 0m, lineAmount, Detail(type)));
+        Queue(ref query, new LedgerEntry("PostStock", null, lineYear, null, null, itemName, null, category, quantity, 0m, lineAmount, Detail(type)));
     }
     public void PostStock(string lineId, string docNo, DateTime documentDate, string currencyCode, string warehouse, string itemCode, decimal qty, string unit, decimal net, decimal extra, decimal header, decimal cost, ref QueryBuilder2 insert)
     {
@@ -1373,7 +1373,7 @@ internal sealed partial class PriceCalculator2
     }
     public void PostStock(string lineId, string docNo, string warehouse, string branch, string item, decimal qty, string unit, ref QueryBuilder2 insert)
     {
-        Queue(ref insert, new LedgerEntry("PostStock", docNo, lineId, (DateTime?)null, null, item, warehouse, unit, qty, 0m, 0m, Detail(branch)));
+        Queue(ref insert, new LedgerEntry("PostStock", docNo, lineId, null, null, item, warehouse, unit, qty, 0m, 0m, Detail(branch)));
     }
     public void PostStock(string docNo, string groupCode, DateTime postDate, string currencyCode, decimal laborCost, string customer, string description, string text, ref QueryBuilder2 insert)
     {
@@ -1385,7 +1385,7 @@ internal sealed partial class PriceCalculator2
     }
     public void PostStock(string lineId, string docNo, string previousKey, string refCode, decimal refQty, string refItem, decimal net, decimal extra, ref QueryBuilder2 update)
     {
-        Queue(ref update, new LedgerEntry("PostStock", docNo, lineId, (DateTime?)null, null, refItem, null, null, refQty, extra, net, Detail(previousKey, refCode)));
+        Queue(ref update, new LedgerEntry("PostStock", docNo, lineId, null, null, refItem, null, null, refQty, extra, net, Detail(previousKey, refCode)));
     }
     public void PostStock(string lineId, string text1, string text2, ref QueryBuilder2 update)
     {
@@ -1393,22 +1393,22 @@ internal sealed partial class PriceCalculator2
     }
     public void PostStock(string lineId, string docNo, string previousKey, string matchItem, decimal matchQty, string matchUnit, decimal matchCost, ref QueryBuilder2 update)
     {
-        Queue(ref update, new LedgerEntry("PostStock", docNo, lineId, (DateTime?)null, null, matchItem, null, matchUnit, matchQty, matchCost, 0m, Detail(previousKey)));
+        Queue(ref update, new LedgerEntry("PostStock", docNo, lineId, null, null, matchItem, null, matchUnit, matchQty, matchCost, 0m, Detail(previousKey)));
     }
     public void PostStock(string oldItem, string previousKey, string oldUnit, decimal oldQty, decimal oldCost, string warehouse, string newUnit, decimal newQty, decimal newCost, string branch, bool flag, ref QueryBuilder2 update)
     {
-        Queue(ref update, new LedgerEntry("PostStock", null, previousKey, (DateTime?)null, null, oldItem, warehouse, oldUnit, oldQty, oldCost, 0m, null));
-        Queue(ref update, new LedgerEntry("PostStock", null, previousKey, (DateTime?)null, null, oldItem, branch, newUnit, newQty, newCost, 0m, null));
+        Queue(ref update, new LedgerEntry("PostStock", null, previousKey, null, null, oldItem, warehouse, oldUnit, oldQty, oldCost, 0m, null));
+        Queue(ref update, new LedgerEntry("PostStock", null, previousKey, null, null, oldItem, branch, newUnit, newQty, newCost, 0m, null));
     }
     public void PostStock(string lineId, string docNo, string newItem, string previousKey, decimal oldQty, string oldUnit, decimal oldNet, decimal oldExtra, string warehouse, decimal newQty, string newUnit, decimal newNet, decimal extra, ref QueryBuilder2 update)
     {
-        Queue(ref update, new LedgerEntry("PostStock", docNo, lineId, (DateTime?)null, null, null, warehouse, oldUnit, -oldQty, extra, -oldNet, Detail(previousKey, oldExtra.ToString())));
-        Queue(ref update, new LedgerEntry("PostStock", docNo, lineId, (DateTime?)null, null, newItem, warehouse, newUnit, newQty, extra, newNet, null));
+        Queue(ref update, new LedgerEntry("PostStock", docNo, lineId, null, null, null, warehouse, oldUnit, -oldQty, extra, -oldNet, Detail(previousKey, oldExtra.ToString())));
+        Queue(ref update, new LedgerEntry("PostStock", docNo, lineId, null, null, newItem, warehouse, newUnit, newQty, extra, newNet, null));
     }
     public void PostStock(string lineId, string docNo, string newItem, string branch, string previousKey, decimal oldQty, string oldUnit, decimal oldStockCost, string warehouse, decimal newQty, string newUnit, ref QueryBuilder2 update)
     {
-        Queue(ref update, new LedgerEntry("PostStock", docNo, lineId, (DateTime?)null, null, null, branch, oldUnit, -oldQty, oldStockCost, 0m, Detail(warehouse, previousKey)));
-        Queue(ref update, new LedgerEntry("PostStock", docNo, lineId, (DateTime?)null, null, newItem, branch, newUnit, newQty, 0m, 0m, Detail(warehouse)));
+        Queue(ref update, new LedgerEntry("PostStock", docNo, lineId, null, null, null, branch, oldUnit, -oldQty, oldStockCost, 0m, Detail(warehouse, previousKey)));
+        Queue(ref update, new LedgerEntry("PostStock", docNo, lineId, null, null, newItem, branch, newUnit, newQty, 0m, 0m, Detail(warehouse)));
     }
     public void PostStockCard(string vouchNo, string getVoucherType, DateTime postingDate, string movementType, string warehouse, string itemCode, decimal quantity, string unit, decimal unitCost, decimal valueBefore, decimal valueMargin, decimal value)
     {
@@ -1436,24 +1436,24 @@ internal sealed partial class PriceCalculator2
     }
     public void PostStockMovement(string itemCode, string status, string accountCode, decimal lineValue, decimal quantity, string lotCode, bool flag, ref QueryBuilder2 insertQuery)
     {
-        Queue(ref insertQuery, new LedgerEntry("PostStockMovement", null, lotCode, (DateTime?)null, accountCode, itemCode, null, null, quantity, 0m, lineValue, Detail(status)));
+        Queue(ref insertQuery, new LedgerEntry("PostStockMovement", null, lotCode, null, accountCode, itemCode, null, null, quantity, 0m, lineValue, Detail(status)));
     }
     public void PostStockMovement(string oldItem, string branch, string oldAccount, decimal oldValue, decimal oldQuantity, string status, string newAccount, decimal newValue, decimal newQuantity, string newLot, bool flag, ref QueryBuilder2 updateQuery)
     {
-        Queue(ref updateQuery, new LedgerEntry("PostStockMovement", null, null, (DateTime?)null, oldAccount, oldItem, branch, null, oldQuantity, 0m, oldValue, Detail(status)));
-        Queue(ref updateQuery, new LedgerEntry("PostStockMovement", null, null, (DateTime?)null, newAccount, oldItem, branch, null, newQuantity, 0m, newValue, Detail(newLot)));
+        Queue(ref updateQuery, new LedgerEntry("PostStockMovement", null, null, null, oldAccount, oldItem, branch, null, oldQuantity, 0m, oldValue, Detail(status)));
+        Queue(ref updateQuery, new LedgerEntry("PostStockMovement", null, null, null, newAccount, oldItem, branch, null, newQuantity, 0m, newValue, Detail(newLot)));
     }
     public void PostStockMovementAt(string productionDate, string locationCode, string documentNo, string reference, string itemCode, decimal quantity, string unit, decimal netPrice, decimal value, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("PostStockMovementAt", documentNo, null, (DateTime?)null, null, productionDate, locationCode, unit, quantity, netPrice, value, Detail(reference, itemCode)));
+        Queue(ref query, new LedgerEntry("PostStockMovementAt", documentNo, null, null, null, productionDate, locationCode, unit, quantity, netPrice, value, Detail(reference, itemCode)));
     }
     public void PostSupplierItem(string supplierCode, string customerCodeText, string itemCode, decimal supplierPrice, decimal removedQuantity, decimal quantity, ref QueryBuilder2 insertQuery)
     {
-        Queue(ref insertQuery, new LedgerEntry("PostSupplierItem", null, null, (DateTime?)null, supplierCode, itemCode, null, null, removedQuantity, supplierPrice, quantity, Detail(customerCodeText)));
+        Queue(ref insertQuery, new LedgerEntry("PostSupplierItem", null, null, null, supplierCode, itemCode, null, null, removedQuantity, supplierPrice, quantity, Detail(customerCodeText)));
     }
     public void PostSupplierItemAlt(string supplierCode, string customerCodeText, string itemCode, decimal supplierPrice, decimal removedQuantity, decimal quantity, ref QueryBuilder2 insertQuery)
     {
-        Queue(ref insertQuery, new LedgerEntry("PostSupplierItemAlt", null, null, (DateTime?)null, supplierCode, itemCode, null, null, removedQuantity, supplierPrice, quantity, Detail(customerCodeText)));
+        Queue(ref insertQuery, new LedgerEntry("PostSupplierItemAlt", null, null, null, supplierCode, itemCode, null, null, removedQuantity, supplierPrice, quantity, Detail(customerCodeText)));
     }
     public void ProcessAccount(string firstSuffix, string documentNo, string itemCode, ref QueryBuilder2 query)
     {
@@ -1473,12 +1473,12 @@ internal sealed partial class PriceCalculator2
     }
     public void ProcessLedger(string lineKey, string warehouse, string itemCode1, decimal quantity1, decimal price1, string batch, string itemCode2, decimal quantity2, decimal price2, string unit, bool flag, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("ProcessLedger", null, lineKey, (DateTime?)null, null, itemCode1, warehouse, null, quantity1, price1, 0m, Detail(batch)));
-        Queue(ref query, new LedgerEntry("ProcessLedger", null, lineKey, (DateTime?)null, null, itemCode2, warehouse, null, quantity2, price2, 0m, Detail(unit)));
+        Queue(ref query, new LedgerEntry("ProcessLedger", null, lineKey, null, null, itemCode1, warehouse, null, quantity1, price1, 0m, Detail(batch)));
+        Queue(ref query, new LedgerEntry("ProcessLedger", null, lineKey, null, null, itemCode2, warehouse, null, quantity2, price2, 0m, Detail(unit)));
     }
     public void ProcessLedger(string lineKey, string batch, string itemCode, decimal quantity, decimal price, string unit, bool flag, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("ProcessLedger", batch, lineKey, (DateTime?)null, null, itemCode, null, unit, quantity, price, 0m, null));
+        Queue(ref query, new LedgerEntry("ProcessLedger", batch, lineKey, null, null, itemCode, null, unit, quantity, price, 0m, null));
     }
     public void ProcessLedger(string text, string documentCode, string itemCode, ref QueryBuilder2 query)
     {
@@ -1503,7 +1503,7 @@ internal sealed partial class PriceCalculator2
     }
     public void ProcessStock(string text, string documentCode, string warehouse, string batch, string lineKey, decimal quantity, string itemCode, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("ProcessStock", documentCode, batch, (DateTime?)null, null, itemCode, warehouse, null, quantity, 0m, 0m, Detail(text, lineKey)));
+        Queue(ref query, new LedgerEntry("ProcessStock", documentCode, batch, null, null, itemCode, warehouse, null, quantity, 0m, 0m, Detail(text, lineKey)));
     }
     public void QueueExport(string lineKey, string documentNo, string branch, string itemCode, ref QueryBuilder2 query)
     {
@@ -1519,7 +1519,7 @@ internal sealed partial class PriceCalculator2
     }
     public void RegisterSerial(string serialCode, string itemCode, string lineId, string text1, string text2, string reference, string documentType, string text3, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("RegisterSerial", reference, serialCode, (DateTime?)null, null, itemCode, null, null, 0m, 0m, 0m, Detail(lineId, text1, text2, documentType, text3)));
+        Queue(ref query, new LedgerEntry("RegisterSerial", reference, serialCode, null, null, itemCode, null, null, 0m, 0m, 0m, Detail(lineId, text1, text2, documentType, text3)));
     }
     public void ReleaseBatch(string batchId)
     {
@@ -1536,15 +1536,15 @@ internal sealed partial class PriceCalculator2
     }
     public void RemoveAverageCost(string savedId, string documentNo, string removedWarehouse, string branch, string removedItem, decimal removedValue, string removedAccount, ref QueryBuilder2 updateQuery)
     {
-        Queue(ref updateQuery, new LedgerEntry("RemoveAverageCost", documentNo, savedId, (DateTime?)null, removedAccount, removedItem, removedWarehouse, null, 0m, 0m, -removedValue, Detail(branch)));
+        Queue(ref updateQuery, new LedgerEntry("RemoveAverageCost", documentNo, savedId, null, removedAccount, removedItem, removedWarehouse, null, 0m, 0m, -removedValue, Detail(branch)));
     }
     public void RemoveAverageEntry(string lineCode, string documentCode, string warehouse, string entryItem, decimal entryQuantity, string entryUnit, decimal entryPrice, decimal entryDiscount, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("RemoveAverageEntry", documentCode, lineCode, (DateTime?)null, null, entryItem, warehouse, entryUnit, -entryQuantity, entryPrice, -entryDiscount, null));
+        Queue(ref query, new LedgerEntry("RemoveAverageEntry", documentCode, lineCode, null, null, entryItem, warehouse, entryUnit, -entryQuantity, entryPrice, -entryDiscount, null));
     }
     public void RemoveBatchLine(string removedCode, string savedKey, string number, string currencyCode, string removedItem, decimal removedAmount, string removedUnit, decimal removedQuantity, decimal removedEntered, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("RemoveBatchLine", removedCode, savedKey, (DateTime?)null, null, removedItem, null, removedUnit, -removedQuantity, removedEntered, -removedAmount, Detail(number, currencyCode)));
+        Queue(ref query, new LedgerEntry("RemoveBatchLine", removedCode, savedKey, null, null, removedItem, null, removedUnit, -removedQuantity, removedEntered, -removedAmount, Detail(number, currencyCode)));
     }
     public void RemoveBatchMovement(string lineId, string documentNo, string itemCode, ref QueryBuilder2 updateQuery)
     {
@@ -1640,8 +1640,8 @@ internal sealed partial class PriceCalculator2
     }
     public void ReplaceStockMovement(string oldItem, string originalOperation, string oldUnit, decimal oldQuantity, decimal oldFactor, string operation, string newUnit, decimal newQuantity, decimal newFactor, string kind, bool flag, ref QueryBuilder2 updateQuery)
     {
-        Queue(ref updateQuery, new LedgerEntry("ReplaceStockMovement", null, null, (DateTime?)null, null, oldItem, operation, oldUnit, oldQuantity, oldFactor, 0m, Detail(originalOperation)));
-        Queue(ref updateQuery, new LedgerEntry("ReplaceStockMovement", null, null, (DateTime?)null, null, oldItem, kind, newUnit, newQuantity, newFactor, 0m, Detail(originalOperation)));
+        Queue(ref updateQuery, new LedgerEntry("ReplaceStockMovement", null, null, null, null, oldItem, operation, oldUnit, oldQuantity, oldFactor, 0m, Detail(originalOperation)));
+        Queue(ref updateQuery, new LedgerEntry("ReplaceStockMovement", null, null, null, null, oldItem, kind, newUnit, newQuantity, newFactor, 0m, Detail(originalOperation)));
     }
     public void RepostItemCost(string changedPostingKey, string code, DateTime postingDate, string defaultGroup, string category, string itemCode, decimal quantity, string unit, decimal changedNet, decimal changedCharge1, decimal changedCharge2, decimal changedCharge3, decimal changedCharge4, decimal changedBase, decimal rowCost, ref QueryBuilder2 updateQuery)
     {
@@ -1649,8 +1649,8 @@ internal sealed partial class PriceCalculator2
     }
     public void RetransferStock(string detailKey, string voucherCode, string newItem, string branch, string lastKey, decimal oldQuantity, string oldStore, decimal transferRate, string currency, decimal newQuantity, string newStore, ref QueryBuilder2 updateQuery)
     {
-        Queue(ref updateQuery, new LedgerEntry("RetransferStock", voucherCode, detailKey, (DateTime?)null, null, null, branch, null, -oldQuantity, transferRate, 0m, Detail(lastKey, currency, oldStore)));
-        Queue(ref updateQuery, new LedgerEntry("RetransferStock", voucherCode, detailKey, (DateTime?)null, null, newItem, branch, null, newQuantity, transferRate, 0m, Detail(lastKey, currency, newStore)));
+        Queue(ref updateQuery, new LedgerEntry("RetransferStock", voucherCode, detailKey, null, null, null, branch, null, -oldQuantity, transferRate, 0m, Detail(lastKey, currency, oldStore)));
+        Queue(ref updateQuery, new LedgerEntry("RetransferStock", voucherCode, detailKey, null, null, newItem, branch, null, newQuantity, transferRate, 0m, Detail(lastKey, currency, newStore)));
     }
     public void ReverseBalance(string index, string result, ref QueryBuilder2 query)
     {
@@ -1662,7 +1662,7 @@ internal sealed partial class PriceCalculator2
     }
     public void ReverseItemCost(string removedKey, string code, string ledgerAccount, string removedGroup, decimal removedValue, string removedAccount, decimal removedNet, decimal removedCharge1, decimal removedCharge2, decimal removedCharge3, decimal removedCharge4, ref QueryBuilder2 updateQuery)
     {
-        Queue(ref updateQuery, new LedgerEntry("ReverseItemCost", code, removedKey, (DateTime?)null, ledgerAccount, null, null, null, -removedNet, removedCharge1, -removedValue, Detail(removedGroup, removedAccount, removedCharge2.ToString(), removedCharge3.ToString(), removedCharge4.ToString())));
+        Queue(ref updateQuery, new LedgerEntry("ReverseItemCost", code, removedKey, null, ledgerAccount, null, null, null, -removedNet, removedCharge1, -removedValue, Detail(removedGroup, removedAccount, removedCharge2.ToString(), removedCharge3.ToString(), removedCharge4.ToString())));
     }
     public void ReverseJournal(string orderSuffix, string documentNo, string itemNo, ref QueryBuilder2 query)
     {
@@ -1670,11 +1670,11 @@ internal sealed partial class PriceCalculator2
     }
     public void ReverseKardexMovement(string lineId, string reference, string originalOperation, string storedItem, decimal storedQuantity, string storedUnit, decimal storedFactor, ref QueryBuilder2 updateQuery)
     {
-        Queue(ref updateQuery, new LedgerEntry("ReverseKardexMovement", reference, lineId, (DateTime?)null, null, storedItem, null, storedUnit, -storedQuantity, storedFactor, 0m, Detail(originalOperation)));
+        Queue(ref updateQuery, new LedgerEntry("ReverseKardexMovement", reference, lineId, null, null, storedItem, null, storedUnit, -storedQuantity, storedFactor, 0m, Detail(originalOperation)));
     }
     public void ReverseLedger(string text1, string text2, string warehouse, string text3, string itemCode, decimal quantity, string unit, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("ReverseLedger", null, null, (DateTime?)null, null, itemCode, warehouse, unit, -quantity, 0m, 0m, Detail(text1, text2, text3)));
+        Queue(ref query, new LedgerEntry("ReverseLedger", null, null, null, null, itemCode, warehouse, unit, -quantity, 0m, 0m, Detail(text1, text2, text3)));
     }
     public void ReverseLedger(string index, string result, ref QueryBuilder2 query)
     {
@@ -1714,7 +1714,7 @@ internal sealed partial class PriceCalculator2
     }
     public void ReverseStock(string itemCode, string purchaseOrderDate, string unit, decimal quantity, decimal cost, string branch, bool flag, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("ReverseStock", purchaseOrderDate, null, (DateTime?)null, null, itemCode, branch, unit, -quantity, cost, 0m, null));
+        Queue(ref query, new LedgerEntry("ReverseStock", purchaseOrderDate, null, null, null, itemCode, branch, unit, -quantity, cost, 0m, null));
     }
     public void ReverseStock(string entryCode, string code, string itemCode, ref QueryBuilder2 query)
     {
@@ -1726,19 +1726,19 @@ internal sealed partial class PriceCalculator2
     }
     public void ReverseStockServer(string orderSuffix, string orderNbr, string orderDate, string goodsID, decimal decAmount, string commit, decimal decQtyMin, decimal decRefund, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("ReverseStockServer", orderSuffix, null, (DateTime?)null, null, goodsID, null, null, -decQtyMin, decRefund, -decAmount, Detail(orderNbr, orderDate, commit)));
+        Queue(ref query, new LedgerEntry("ReverseStockServer", orderSuffix, null, null, null, goodsID, null, null, -decQtyMin, decRefund, -decAmount, Detail(orderNbr, orderDate, commit)));
     }
     public void ReverseTransfer(string savedKey, string voucherCode, string lastKey, string text1, decimal oldQuantity, string text2, decimal value, ref QueryBuilder2 updateQuery)
     {
-        Queue(ref updateQuery, new LedgerEntry("ReverseTransfer", voucherCode, savedKey, (DateTime?)null, null, null, null, null, -oldQuantity, 0m, -value, Detail(lastKey, text1, text2)));
+        Queue(ref updateQuery, new LedgerEntry("ReverseTransfer", voucherCode, savedKey, null, null, null, null, null, -oldQuantity, 0m, -value, Detail(lastKey, text1, text2)));
     }
     public void ReverseUnitStock(string orderSuffix, string orderNbr, string purchaseDate, string goodsID, decimal amount, string unit, decimal unitConvertion, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("ReverseUnitStock", orderSuffix, null, (DateTime?)null, null, goodsID, null, unit, -unitConvertion, 0m, -amount, Detail(orderNbr, purchaseDate)));
+        Queue(ref query, new LedgerEntry("ReverseUnitStock", orderSuffix, null, null, null, goodsID, null, unit, -unitConvertion, 0m, -amount, Detail(orderNbr, purchaseDate)));
     }
     public void RevertBatchLine(string detailId, string code, string currentWarehouse, string batchItem, decimal batchQuantity, string batchUnit, decimal cost, decimal extra, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("RevertBatchLine", code, detailId, (DateTime?)null, null, batchItem, currentWarehouse, batchUnit, -batchQuantity, cost, -extra, null));
+        Queue(ref query, new LedgerEntry("RevertBatchLine", code, detailId, null, null, batchItem, currentWarehouse, batchUnit, -batchQuantity, cost, -extra, null));
     }
     public void RevertLine(string documentCode, string itemCode, string lineCode, string documentType, ref QueryBuilder2 query)
     {
@@ -1746,17 +1746,17 @@ internal sealed partial class PriceCalculator2
     }
     public void TransferStock(string detailId, string voucherCode, string currency, string branch, string itemCode, decimal quantity, string storeCode, ref QueryBuilder2 insertQuery)
     {
-        Queue(ref insertQuery, new LedgerEntry("TransferStock", voucherCode, detailId, (DateTime?)null, null, itemCode, branch, null, quantity, 0m, 0m, Detail(currency, storeCode)));
+        Queue(ref insertQuery, new LedgerEntry("TransferStock", voucherCode, detailId, null, null, itemCode, branch, null, quantity, 0m, 0m, Detail(currency, storeCode)));
     }
     public void UpdateAverageCost(string lineId, string documentNo, string text, string newItem, string branch, decimal oldValue, string oldAccount, string status, decimal newValue, string newAccount, ref QueryBuilder2 updateQuery)
     {
-        Queue(ref updateQuery, new LedgerEntry("UpdateAverageCost", documentNo, lineId, (DateTime?)null, oldAccount, null, branch, null, 0m, 0m, -oldValue, Detail(text, status)));
-        Queue(ref updateQuery, new LedgerEntry("UpdateAverageCost", documentNo, lineId, (DateTime?)null, newAccount, newItem, branch, null, 0m, 0m, newValue, Detail(text, status)));
+        Queue(ref updateQuery, new LedgerEntry("UpdateAverageCost", documentNo, lineId, null, oldAccount, null, branch, null, 0m, 0m, -oldValue, Detail(text, status)));
+        Queue(ref updateQuery, new LedgerEntry("UpdateAverageCost", documentNo, lineId, null, newAccount, newItem, branch, null, 0m, 0m, newValue, Detail(text, status)));
     }
     public void UpdateAverageEntry(string lineCode, string documentCode, string itemCode, string oldWarehouse, decimal oldQuantity, string oldUnit, decimal oldPrice, decimal oldDiscount, string warehouse, decimal quantity, string unit, decimal newPrice, decimal newDiscount, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("UpdateAverageEntry", documentCode, lineCode, (DateTime?)null, null, itemCode, warehouse, unit, -quantity, oldPrice, -oldQuantity, Detail(oldWarehouse, oldUnit, oldDiscount.ToString())));
-        Queue(ref query, new LedgerEntry("UpdateAverageEntry", documentCode, lineCode, (DateTime?)null, null, itemCode, warehouse, unit, quantity, newPrice, newDiscount, null));
+        Queue(ref query, new LedgerEntry("UpdateAverageEntry", documentCode, lineCode, null, null, itemCode, warehouse, unit, -quantity, oldPrice, -oldQuantity, Detail(oldWarehouse, oldUnit, oldDiscount.ToString())));
+        Queue(ref query, new LedgerEntry("UpdateAverageEntry", documentCode, lineCode, null, null, itemCode, warehouse, unit, quantity, newPrice, newDiscount, null));
     }
     public void UpdateBalances(string documentKey, string fiscalYear, ref QueryBuilder2 query)
     {
@@ -1768,26 +1768,26 @@ internal sealed partial class PriceCalculator2
     }
     public void UpdateBatchLine(string lineKey, string number, string lineCode, string newItemName, string currencyCode, decimal oldQuantity, string oldCategory, decimal oldNetQuantity, decimal oldEntered, string type, decimal newQuantity, string newCategory, decimal newNetQuantity, decimal newEntered, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("UpdateBatchLine", number, lineKey, (DateTime?)null, null, null, null, null, -oldQuantity, oldNetQuantity, -oldEntered, Detail(lineCode, currencyCode, type, oldCategory)));
-        Queue(ref query, new LedgerEntry("UpdateBatchLine", number, lineKey, (DateTime?)null, null, newItemName, null, null, newQuantity, newNetQuantity, newEntered, Detail(lineCode, currencyCode, type, newCategory)));
+        Queue(ref query, new LedgerEntry("UpdateBatchLine", number, lineKey, null, null, null, null, null, -oldQuantity, oldNetQuantity, -oldEntered, Detail(lineCode, currencyCode, type, oldCategory)));
+        Queue(ref query, new LedgerEntry("UpdateBatchLine", number, lineKey, null, null, newItemName, null, null, newQuantity, newNetQuantity, newEntered, Detail(lineCode, currencyCode, type, newCategory)));
     }
     public void UpdateBatchLine(string detailId, string code, string newItem, string currentWarehouse, decimal oldQuantity, string oldUnit, decimal oldPrice, decimal oldExtra, string warehouse, decimal newQuantity, string newUnit, decimal newPrice, decimal newExtra, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("UpdateBatchLine", code, detailId, (DateTime?)null, null, null, currentWarehouse, oldUnit, -oldQuantity, oldPrice, -oldExtra, Detail(warehouse)));
-        Queue(ref query, new LedgerEntry("UpdateBatchLine", code, detailId, (DateTime?)null, null, newItem, currentWarehouse, newUnit, newQuantity, newPrice, newExtra, Detail(warehouse)));
+        Queue(ref query, new LedgerEntry("UpdateBatchLine", code, detailId, null, null, null, currentWarehouse, oldUnit, -oldQuantity, oldPrice, -oldExtra, Detail(warehouse)));
+        Queue(ref query, new LedgerEntry("UpdateBatchLine", code, detailId, null, null, newItem, currentWarehouse, newUnit, newQuantity, newPrice, newExtra, Detail(warehouse)));
     }
     public void UpdateCreditBalance(string batch, decimal credit, ref QueryBuilder2 insertQuery)
     {
-        Queue(ref insertQuery, new LedgerEntry("UpdateCreditBalance", null, batch, (DateTime?)null, null, null, null, null, 0m, 0m, credit, null));
+        Queue(ref insertQuery, new LedgerEntry("UpdateCreditBalance", null, batch, null, null, null, null, null, 0m, 0m, credit, null));
     }
     public void UpdateItemCost(string itemCode, string itemName, string unit, decimal quantity, decimal unitFactor, string itemType)
     {
-        PostNow(new LedgerEntry("UpdateItemCost", null, null, (DateTime?)null, null, itemCode, itemType, unit, quantity, unitFactor, 0m, Detail(itemName)));
+        PostNow(new LedgerEntry("UpdateItemCost", null, null, null, null, itemCode, itemType, unit, quantity, unitFactor, 0m, Detail(itemName)));
     }
     public void UpdateKardexMovement(string lineId, string reference, string newItem, string kind, string originalOperation, decimal oldQuantity, string oldUnit, decimal storedFactor, string operation, decimal newQuantity, string newUnit, ref QueryBuilder2 updateQuery)
     {
-        Queue(ref updateQuery, new LedgerEntry("UpdateKardexMovement", reference, lineId, (DateTime?)null, null, null, null, oldUnit, -oldQuantity, storedFactor, 0m, Detail(kind, originalOperation, operation)));
-        Queue(ref updateQuery, new LedgerEntry("UpdateKardexMovement", reference, lineId, (DateTime?)null, null, newItem, null, newUnit, newQuantity, 0m, 0m, Detail(kind, originalOperation, operation)));
+        Queue(ref updateQuery, new LedgerEntry("UpdateKardexMovement", reference, lineId, null, null, null, null, oldUnit, -oldQuantity, storedFactor, 0m, Detail(kind, originalOperation, operation)));
+        Queue(ref updateQuery, new LedgerEntry("UpdateKardexMovement", reference, lineId, null, null, newItem, null, newUnit, newQuantity, 0m, 0m, Detail(kind, originalOperation, operation)));
     }
     public void UpdateLine(string lineKey, string number, DateTime entryTime, string fiscalYear, string type, string itemCode, decimal quantity, string unit, decimal netQuantity, decimal enteredAmount, decimal baseAmount, decimal newAmount, ref QueryBuilder2 query)
     {
@@ -1795,7 +1795,7 @@ internal sealed partial class PriceCalculator2
     }
     public void UpdateLineStatus(string serialNo, string itemCode, string lineKey, string documentNo, string amountKey, string type, decimal price, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("UpdateLineStatus", documentNo, serialNo, (DateTime?)null, null, itemCode, null, null, 0m, price, 0m, Detail(lineKey, amountKey, type)));
+        Queue(ref query, new LedgerEntry("UpdateLineStatus", documentNo, serialNo, null, null, itemCode, null, null, 0m, price, 0m, Detail(lineKey, amountKey, type)));
     }
     public void UpdatePostingDate(DateTime postingDate, string rowKey, string code, ref QueryBuilder2 updateQuery)
     {
@@ -1807,15 +1807,15 @@ internal sealed partial class PriceCalculator2
     }
     public void UpdatePrices(string itemCode, string unitCode, decimal price, decimal value1, decimal value2, decimal value3, decimal value4, string paymentTerms, decimal rate, bool stockFlag, ref QueryBuilder2 insertQuery)
     {
-        Queue(ref insertQuery, new LedgerEntry("UpdatePrices", null, null, (DateTime?)null, null, itemCode, null, unitCode, value2, price, value1, Detail(value3.ToString(), value4.ToString(), paymentTerms, rate.ToString())));
+        Queue(ref insertQuery, new LedgerEntry("UpdatePrices", null, null, null, null, itemCode, null, unitCode, value2, price, value1, Detail(value3.ToString(), value4.ToString(), paymentTerms, rate.ToString())));
     }
     public void UpdateSerial(string serialNo, string itemCode, string serial, string key, string defaultGroup, string category, decimal price, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("UpdateSerial", null, serialNo, (DateTime?)null, defaultGroup, itemCode, null, null, 0m, price, 0m, Detail(serial, key, category)));
+        Queue(ref query, new LedgerEntry("UpdateSerial", null, serialNo, null, defaultGroup, itemCode, null, null, 0m, price, 0m, Detail(serial, key, category)));
     }
     public void UpdateSerialEntry(string serialNo, string itemCode, string detailId, string currentCode, string code, string transactionType, string warehouse, decimal price, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("UpdateSerialEntry", code, serialNo, (DateTime?)null, null, itemCode, warehouse, null, 0m, price, 0m, Detail(detailId, currentCode, transactionType)));
+        Queue(ref query, new LedgerEntry("UpdateSerialEntry", code, serialNo, null, null, itemCode, warehouse, null, 0m, price, 0m, Detail(detailId, currentCode, transactionType)));
     }
     public void UpdateSerialHistory(string detailId, string serialNo, string itemCode, string code, ref QueryBuilder2 query)
     {
@@ -1823,15 +1823,15 @@ internal sealed partial class PriceCalculator2
     }
     public void UpdateStock(string fo, string yp, string cl, decimal cant, decimal stockOld, string cg)
     {
-        PostNow(new LedgerEntry("UpdateStock", null, null, (DateTime?)null, null, null, fo, cl, cant, stockOld, 0m, Detail(yp, cg)));
+        PostNow(new LedgerEntry("UpdateStock", null, null, null, null, null, fo, cl, cant, stockOld, 0m, Detail(yp, cg)));
     }
     public void UpdateStock(string itemCode, string operation, string unit, decimal quantity, decimal factor, string kind, bool flag, ref QueryBuilder2 insertQuery)
     {
-        Queue(ref insertQuery, new LedgerEntry("UpdateStock", null, null, (DateTime?)null, null, itemCode, kind, unit, quantity, factor, 0m, Detail(operation)));
+        Queue(ref insertQuery, new LedgerEntry("UpdateStock", null, null, null, null, itemCode, kind, unit, quantity, factor, 0m, Detail(operation)));
     }
     public void UpdateStock(string supplierCode, string batch, string itemCode, decimal supplierPrice, decimal oldQuantity, decimal quantity, ref QueryBuilder2 insertQuery)
     {
-        Queue(ref insertQuery, new LedgerEntry("UpdateStock", null, batch, (DateTime?)null, supplierCode, itemCode, null, null, oldQuantity, supplierPrice, quantity, null));
+        Queue(ref insertQuery, new LedgerEntry("UpdateStock", null, batch, null, supplierCode, itemCode, null, null, oldQuantity, supplierPrice, quantity, null));
     }
     public void UpdateStock(string refId, string docNo, DateTime documentDate, string currencyCode, string warehouse, string itemCode, decimal newQty, string newUnit, decimal net, decimal extra, decimal header, decimal newCost, ref QueryBuilder2 update)
     {
@@ -1892,7 +1892,7 @@ internal sealed partial class PriceCalculator2
     }
     public void QueueStockMovement(string itemCode, string branch1, string unit, decimal quantity, decimal cost, string branch2, bool flag, ref QueryBuilder2 by)
     {
-        Queue(ref by, new LedgerEntry("rni", null, null, (DateTime?)null, null, itemCode, branch1, unit, quantity, cost, 0m, Detail(branch2)));
+        Queue(ref by, new LedgerEntry("rni", null, null, null, null, itemCode, branch1, unit, quantity, cost, 0m, Detail(branch2)));
     }
     public void RemoveDocumentEntries(string defaultName, ref QueryBuilder2 uf_assister)
     {
@@ -1900,19 +1900,19 @@ internal sealed partial class PriceCalculator2
     }
     public void QueueLineAmount(string batch, decimal ldc_cash_in_foreign, ref QueryBuilder2 uf_assister)
     {
-        Queue(ref uf_assister, new LedgerEntry("rni", null, batch, (DateTime?)null, null, null, null, null, ldc_cash_in_foreign, 0m, 0m, null));
+        Queue(ref uf_assister, new LedgerEntry("rni", null, batch, null, null, null, null, null, ldc_cash_in_foreign, 0m, 0m, null));
     }
     public void QueueCostAmount(string cost_gchecode, string sobookmiddle, string rateCoder, decimal producttingjia_ex_rate, decimal cost_amount, decimal value, ref QueryBuilder2 auf_assister)
     {
-        Queue(ref auf_assister, new LedgerEntry("rni", null, null, (DateTime?)null, null, null, null, null, cost_amount, producttingjia_ex_rate, value, Detail(cost_gchecode, sobookmiddle, rateCoder)));
+        Queue(ref auf_assister, new LedgerEntry("rni", null, null, null, null, null, null, null, cost_amount, producttingjia_ex_rate, value, Detail(cost_gchecode, sobookmiddle, rateCoder)));
     }
     public void QueueLineCost(string gchecode, string pc_gchecode, string unvat_detail, string rateCoder, decimal cost_amount, string ratePrice_id, decimal unitPrice, ref QueryBuilder2 auf_assister)
     {
-        Queue(ref auf_assister, new LedgerEntry("rni", null, unvat_detail, (DateTime?)null, null, null, null, null, unitPrice, cost_amount, 0m, Detail(gchecode, pc_gchecode, rateCoder, ratePrice_id)));
+        Queue(ref auf_assister, new LedgerEntry("rni", null, unvat_detail, null, null, null, null, null, unitPrice, cost_amount, 0m, Detail(gchecode, pc_gchecode, rateCoder, ratePrice_id)));
     }
     public void PostStockValue(string itemCode, string warehouseCode, string unitCode, decimal quantity, decimal value, string itemType)
     {
-        PostNow(new LedgerEntry("rni", null, null, (DateTime?)null, null, itemCode, warehouseCode, unitCode, quantity, 0m, value, Detail(itemType)));
+        PostNow(new LedgerEntry("rni", null, null, null, null, itemCode, warehouseCode, unitCode, quantity, 0m, value, Detail(itemType)));
     }
     public void PostVoucherLine(string entryKey, string voucherType, DateTime voucherDate, string defaultAccount, string warehouseCode, string itemCode, decimal quantity, string unitCode, decimal price, decimal discountAmount, decimal taxAmount, decimal value)
     {
@@ -1928,7 +1928,7 @@ internal sealed partial class PriceCalculator2
     }
     public void QueueItemLink(string lastIdFaktur, string itemCode, string str, string reference, string text1, string salesPerson, string branchCode2, string text2, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("rni", lastIdFaktur, null, (DateTime?)null, salesPerson, itemCode, branchCode2, null, 0m, 0m, 0m, Detail(str, reference, text1, text2)));
+        Queue(ref query, new LedgerEntry("rni", lastIdFaktur, null, null, salesPerson, itemCode, branchCode2, null, 0m, 0m, 0m, Detail(str, reference, text1, text2)));
     }
     public void QueueStockCost(string postedId, string reference, DateTime date, string moduleCode, string cboCurrency, string code, decimal roundedDifference, string txtUnit, decimal unitCost, decimal firstZero, decimal secondZero, decimal conversion, ref QueryBuilder2 query)
     {
@@ -1944,15 +1944,15 @@ internal sealed partial class PriceCalculator2
     }
     public void QueueUnitQuantity(string postedId, string reference, string cboCurrency, string kind, string code, decimal roundedDifference, string txtUnit, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("rni", postedId, null, (DateTime?)null, null, null, null, txtUnit, roundedDifference, 0m, 0m, Detail(reference, cboCurrency, kind, code)));
+        Queue(ref query, new LedgerEntry("rni", postedId, null, null, null, null, null, txtUnit, roundedDifference, 0m, 0m, Detail(reference, cboCurrency, kind, code)));
     }
     public void QueueLineStock(string lineCode, string warehouse, string itemCode, decimal quantity, string unit, decimal cost, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("rni", null, lineCode, (DateTime?)null, null, itemCode, warehouse, unit, quantity, cost, 0m, null));
+        Queue(ref query, new LedgerEntry("rni", null, lineCode, null, null, itemCode, warehouse, unit, quantity, cost, 0m, null));
     }
     public void QueueAccountStock(string warehouse, string lineAccount, string documentCode, string currencyDisplay, string itemCode, decimal quantity, string unit, decimal netAmount, decimal value, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("rni", documentCode, null, (DateTime?)null, lineAccount, itemCode, warehouse, unit, quantity, value, netAmount, Detail(currencyDisplay)));
+        Queue(ref query, new LedgerEntry("rni", documentCode, null, null, lineAccount, itemCode, warehouse, unit, quantity, value, netAmount, Detail(currencyDisplay)));
     }
     public decimal ConvertToBaseUnits(string itemCode, string unit, decimal value, ref QueryBuilder2 query)
     {
@@ -1968,8 +1968,8 @@ internal sealed partial class PriceCalculator2
     }
     public void QueueStockTransfer(string itemName, string akow, string unit1, decimal quantity1, decimal price1, string akox, string unit2, decimal quantity2, decimal price2, string kind, bool flag, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("rni", null, null, (DateTime?)null, null, itemName, akox, unit1, quantity1, price1, 0m, Detail(akow)));
-        Queue(ref query, new LedgerEntry("rni", null, null, (DateTime?)null, null, itemName, kind, unit2, quantity2, price2, 0m, Detail(akow)));
+        Queue(ref query, new LedgerEntry("rni", null, null, null, null, itemName, akox, unit1, quantity1, price1, 0m, Detail(akow)));
+        Queue(ref query, new LedgerEntry("rni", null, null, null, null, itemName, kind, unit2, quantity2, price2, 0m, Detail(akow)));
     }
     public int CountDocumentEntries(string accountCode, string originalNo, string akou, string message)
     {
@@ -1977,11 +1977,11 @@ internal sealed partial class PriceCalculator2
     }
     public void QueueMovementPrice(string detailCode, string itemCode, string movementNumber, string documentNumber, string moduleCode, string cboIslemTuru, decimal price, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("rni", movementNumber, detailCode, (DateTime?)null, null, itemCode, null, null, 0m, price, 0m, Detail(documentNumber, moduleCode, cboIslemTuru)));
+        Queue(ref query, new LedgerEntry("rni", movementNumber, detailCode, null, null, itemCode, null, null, 0m, price, 0m, Detail(documentNumber, moduleCode, cboIslemTuru)));
     }
     public void QueueAccountAmount(string accountCode, string recordId, string uniqueCode, string lineCode, decimal amount, string serialNumber, decimal remaining, decimal rate, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("rni", serialNumber, recordId, (DateTime?)null, accountCode, null, null, null, remaining, rate, amount, Detail(uniqueCode, lineCode)));
+        Queue(ref query, new LedgerEntry("rni", serialNumber, recordId, null, accountCode, null, null, null, remaining, rate, amount, Detail(uniqueCode, lineCode)));
     }
     public bool HasLineEntries(string code, string labelControl3, string documentType)
     {
@@ -1993,11 +1993,11 @@ internal sealed partial class PriceCalculator2
     }
     public void QueuePartnerStock(string documentNo, string code, string partnerCode, string location, string itemCode, decimal quantity, string unit, bool flag, ref QueryBuilder2 builder)
     {
-        Queue(ref builder, new LedgerEntry("rni", documentNo, null, (DateTime?)null, partnerCode, itemCode, location, unit, quantity, 0m, 0m, Detail(code)));
+        Queue(ref builder, new LedgerEntry("rni", documentNo, null, null, partnerCode, itemCode, location, unit, quantity, 0m, 0m, Detail(code)));
     }
     public void QueueLinkedLine(string lineDocument, string code, string linkedDocument, string lineType, string lineReference, string lineLocation, string itemCode, decimal quantity, string unit, decimal conversion, ref QueryBuilder2 builder)
     {
-        Queue(ref builder, new LedgerEntry("rni", lineDocument, lineType, (DateTime?)null, null, itemCode, lineLocation, unit, quantity, conversion, 0m, Detail(code, linkedDocument, lineReference)));
+        Queue(ref builder, new LedgerEntry("rni", lineDocument, lineType, null, null, itemCode, lineLocation, unit, quantity, conversion, 0m, Detail(code, linkedDocument, lineReference)));
     }
     public void QueuePartnerLine(string lineDocument, string code, string partner, DateTime lineDate, string lineType, string lineLocation, string itemCode, decimal quantity, string unit, decimal netPrice, decimal discount, decimal tax, ref QueryBuilder2 builder)
     {
@@ -2005,7 +2005,7 @@ internal sealed partial class PriceCalculator2
     }
     public void QueueAccountLine(string accountCode, string groupCode, string lineCode, string akou, string text, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("rnj", null, lineCode, (DateTime?)null, accountCode, null, null, null, 0m, 0m, 0m, Detail(groupCode, akou, text)));
+        Queue(ref query, new LedgerEntry("rnj", null, lineCode, null, accountCode, null, null, null, 0m, 0m, 0m, Detail(groupCode, akou, text)));
     }
     public void QueueGroupPrice(string groupCode, string targetCode, string documentNo, DateTime akps, string akou, string type, string itemCode, decimal price, ref QueryBuilder2 query)
     {
@@ -2013,11 +2013,11 @@ internal sealed partial class PriceCalculator2
     }
     public void QueueDocumentStock(string text, string documentNo, string akow, string akox, string itemName, decimal quantity, string unit, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("rnj", documentNo, null, (DateTime?)null, null, itemName, null, unit, quantity, 0m, 0m, Detail(text, akow, akox)));
+        Queue(ref query, new LedgerEntry("rnj", documentNo, null, null, null, itemName, null, unit, quantity, 0m, 0m, Detail(text, akow, akox)));
     }
     public void QueueItemValue(string dataRow1, string dataRow2, string itemCode, decimal dataRow3, decimal quantity, decimal value, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("rnj", null, null, (DateTime?)null, null, itemCode, null, null, quantity, dataRow3, value, Detail(dataRow1, dataRow2)));
+        Queue(ref query, new LedgerEntry("rnj", null, null, null, null, itemCode, null, null, quantity, dataRow3, value, Detail(dataRow1, dataRow2)));
     }
     public void QueueLineEntry(string lineDocument, string code, DateTime date, string type, string lineType, string lineLocation, string itemCode, decimal quantity, string unit, decimal conversion, ref QueryBuilder2 builder)
     {
@@ -2033,7 +2033,7 @@ internal sealed partial class PriceCalculator2
     }
     public void QueueEntryQuantity(string detailCode, string itemCode, string entryId, string reference, string moduleCode, string currency, decimal quantity, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("rnk", reference, detailCode, (DateTime?)null, null, itemCode, null, null, quantity, 0m, 0m, Detail(entryId, moduleCode, currency)));
+        Queue(ref query, new LedgerEntry("rnk", reference, detailCode, null, null, itemCode, null, null, quantity, 0m, 0m, Detail(entryId, moduleCode, currency)));
     }
     public int CountLineEntries(string selected, string labelControl3, string ownerKey, string documentType)
     {
@@ -2041,11 +2041,11 @@ internal sealed partial class PriceCalculator2
     }
     public void QueueWarehouseStock(string pxi1, string pxi2, string warehouse, string pxi3, string itemCode, decimal quantity, string unit, ref QueryBuilder2 by)
     {
-        Queue(ref by, new LedgerEntry("rnl", null, null, (DateTime?)null, null, itemCode, warehouse, unit, quantity, 0m, 0m, Detail(pxi1, pxi2, pxi3)));
+        Queue(ref by, new LedgerEntry("rnl", null, null, null, null, itemCode, warehouse, unit, quantity, 0m, 0m, Detail(pxi1, pxi2, pxi3)));
     }
     public void QueueSerialPrice(string serialNo, string itemCode, string targetCode, string documentNo, string akou, string category, decimal price, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("rnl", documentNo, serialNo, (DateTime?)null, null, itemCode, null, null, 0m, price, 0m, Detail(targetCode, akou, category)));
+        Queue(ref query, new LedgerEntry("rnl", documentNo, serialNo, null, null, itemCode, null, null, 0m, price, 0m, Detail(targetCode, akou, category)));
     }
     public void RemoveItemEntries(string documentNumber, string itemCode, string movementNumber, string moduleCode, ref QueryBuilder2 query)
     {
