@@ -314,48 +314,48 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             insertQuery = new QueryBuilder2();
             insertQuery.BeginBatch();
             insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, auditModule);
-            insertQuery.AddValue(StringTable.GetString2(-1716777434), (object)TEME);
-            insertQuery.AddValue(StringTable.GetString2(-1716760337), (object)referenceEdit.EditValue);
-            insertQuery.AddValue(StringTable.GetString2(-1717064565), (object)typeComboBox.EditValue);
-            insertQuery.AddValue(StringTable.GetString2(-1717064595), (object)categoryCombo.EditValue);
-            insertQuery.AddValue(StringTable.GetString2(-1716756087), (object)docDate);
-            insertQuery.AddValue(StringTable.GetString2(-1716776633), (object)formId);
-            insertQuery.AddValue(StringTable.GetString2(-1716756119), (object)descriptionEdit.EditValue.ToString());
-            insertQuery.AddValue(StringTable.GetString2(-1717060414), (object)totalAmount);
-            insertQuery.AddValue(StringTable.GetString2(-1716760410), (object)statusEdit.EditValue);
-            insertQuery.AddValue(StringTable.GetString2(-1716776118), (object)DateTime.Now);
-            insertQuery.AddValue(StringTable.GetString2(-1716760406), (object)Settings2.Remarks);
-            insertQuery.AddValue(StringTable.GetString2(-1717521411), (object)statusComboBox.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716777434), TEME);
+            insertQuery.AddValue(StringTable.GetString2(-1716760337), referenceEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1717064565), typeComboBox.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1717064595), categoryCombo.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716756087), docDate);
+            insertQuery.AddValue(StringTable.GetString2(-1716776633), formId);
+            insertQuery.AddValue(StringTable.GetString2(-1716756119), descriptionEdit.EditValue.ToString());
+            insertQuery.AddValue(StringTable.GetString2(-1717060414), totalAmount);
+            insertQuery.AddValue(StringTable.GetString2(-1716760410), statusEdit.EditValue);
+            insertQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+            insertQuery.AddValue(StringTable.GetString2(-1716760406), Settings2.Remarks);
+            insertQuery.AddValue(StringTable.GetString2(-1717521411), statusComboBox.EditValue);
             // New documents always start with this flag false.
-            insertQuery.AddValue(StringTable.GetString2(-1716757742), (object)false);
+            insertQuery.AddValue(StringTable.GetString2(-1716757742), false);
             // This field is false only for this section and null for all others, so reports can
             // tell the sections apart by null versus false.
             if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
-                insertQuery.AddValue(StringTable.GetString2(-1717521430), (object)false);
+                insertQuery.AddValue(StringTable.GetString2(-1717521430), false);
             }
             else
             {
-                insertQuery.AddValue(StringTable.GetString2(-1717521430), (object)null);
+                insertQuery.AddValue(StringTable.GetString2(-1717521430), null);
             }
             // The party column holds the chosen party for two sections. For the Primary section
             // with linked accounts it holds the mapped category account instead; otherwise it is
             // not written.
             if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
             {
-                insertQuery.AddValue(StringTable.GetString2(-1716741342), (object)typeLookUp.EditValue);
+                insertQuery.AddValue(StringTable.GetString2(-1716741342), typeLookUp.EditValue);
             }
             else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
-                insertQuery.AddValue(StringTable.GetString2(-1716741342), (object)typeLookUp.EditValue);
+                insertQuery.AddValue(StringTable.GetString2(-1716741342), typeLookUp.EditValue);
             }
             else if (formId.Equals(LocaleAliasTable.AliasGroup01Primary) && Settings2.LinkAccounts)
             {
-                insertQuery.AddValue(StringTable.GetString2(-1716741342), (object)mappedAccount);
+                insertQuery.AddValue(StringTable.GetString2(-1716741342), mappedAccount);
             }
             if (!string.IsNullOrEmpty(ExternalKey))
             {
-                insertQuery.AddValue(StringTable.GetString2(-1716760453), (object)ExternalKey);
+                insertQuery.AddValue(StringTable.GetString2(-1716760453), ExternalKey);
             }
             insertQuery.AddToBatch();
             if (!isBatchMode) BeepPlayer.SetProgress(20);
@@ -380,17 +380,17 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                     // The same builder is re-targeted for each line, so every line insert stays
                     // inside the batch begun above.
                     insertQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, detailTable);
-                    insertQuery.AddValue(StringTable.GetString2(-1716777419), (object)lineKey);
-                    insertQuery.AddValue(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToDouble(row[StringTable.GetString2(-1716760493)]));
-                    insertQuery.AddValue(StringTable.GetString2(-1716777434), (object)TEME);
-                    insertQuery.AddValue(StringTable.GetString2(-1716729436), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                    insertQuery.AddValue(StringTable.GetString2(-1716760397), (object)BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
-                    insertQuery.AddValue(StringTable.GetString2(-1716729448), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-                    insertQuery.AddValue(StringTable.GetString2(-1716776118), (object)DateTime.Now);
-                    insertQuery.AddValue(StringTable.GetString2(-1717022916), (object)rate);
-                    insertQuery.AddValue(StringTable.GetString2(-1717079434), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716777419), lineKey);
+                    insertQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToDouble(row[StringTable.GetString2(-1716760493)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716777434), TEME);
+                    insertQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+                    insertQuery.AddValue(StringTable.GetString2(-1717022916), rate);
+                    insertQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
                     insertQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(row[StringTable.GetString2(-1716553971)]));
-                    insertQuery.AddValue(StringTable.GetString2(-1716605652), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
+                    insertQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
                     insertQuery.AddToBatch();
 
                     // Postings depend on the section. The Secondary section and any unlisted key
@@ -726,52 +726,52 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             updateQuery = new QueryBuilder2();
             updateQuery.BeginBatch();
             updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, auditModule);
-            updateQuery.AddValue(StringTable.GetString2(-1716777434), (object)TEME);
-            updateQuery.AddValue(StringTable.GetString2(-1716756087), (object)docDate);
-            updateQuery.AddValue(StringTable.GetString2(-1716776633), (object)formId);
-            updateQuery.AddValue(StringTable.GetString2(-1717064565), (object)typeComboBox.EditValue);
-            updateQuery.AddValue(StringTable.GetString2(-1717064595), (object)categoryCombo.EditValue);
-            updateQuery.AddValue(StringTable.GetString2(-1716756119), (object)descriptionEdit.EditValue.ToString());
-            updateQuery.AddValue(StringTable.GetString2(-1717060414), (object)totalAmount);
+            updateQuery.AddValue(StringTable.GetString2(-1716777434), TEME);
+            updateQuery.AddValue(StringTable.GetString2(-1716756087), docDate);
+            updateQuery.AddValue(StringTable.GetString2(-1716776633), formId);
+            updateQuery.AddValue(StringTable.GetString2(-1717064565), typeComboBox.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1717064595), categoryCombo.EditValue);
+            updateQuery.AddValue(StringTable.GetString2(-1716756119), descriptionEdit.EditValue.ToString());
+            updateQuery.AddValue(StringTable.GetString2(-1717060414), totalAmount);
             // Batch updates leave these two columns unchanged. Interactive saves overwrite them
             // with the status and the current time.
             if (!isBatchMode)
             {
-                updateQuery.AddValue(StringTable.GetString2(-1716759777), (object)statusEdit.EditValue);
-                updateQuery.AddValue(StringTable.GetString2(-1716776118), (object)DateTime.Now);
+                updateQuery.AddValue(StringTable.GetString2(-1716759777), statusEdit.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
             }
-            updateQuery.AddValue(StringTable.GetString2(-1716760406), (object)Settings2.Remarks);
+            updateQuery.AddValue(StringTable.GetString2(-1716760406), Settings2.Remarks);
             // Outside this section the update clears both status columns to null. The insert, by
             // contrast, keeps the status combo value.
             if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
-                updateQuery.AddValue(StringTable.GetString2(-1717521411), (object)statusComboBox.EditValue);
-                updateQuery.AddValue(StringTable.GetString2(-1717521430), (object)false);
+                updateQuery.AddValue(StringTable.GetString2(-1717521411), statusComboBox.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1717521430), false);
             }
             else
             {
-                updateQuery.AddValue(StringTable.GetString2(-1717521411), (object)null);
-                updateQuery.AddValue(StringTable.GetString2(-1717521430), (object)null);
+                updateQuery.AddValue(StringTable.GetString2(-1717521411), null);
+                updateQuery.AddValue(StringTable.GetString2(-1717521430), null);
             }
             if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
             {
-                updateQuery.AddValue(StringTable.GetString2(-1716741342), (object)typeLookUp.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1716741342), typeLookUp.EditValue);
             }
             else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
             {
-                updateQuery.AddValue(StringTable.GetString2(-1716741342), (object)typeLookUp.EditValue);
+                updateQuery.AddValue(StringTable.GetString2(-1716741342), typeLookUp.EditValue);
             }
             else if (formId.Equals(LocaleAliasTable.AliasGroup01Primary) && Settings2.LinkAccounts)
             {
-                updateQuery.AddValue(StringTable.GetString2(-1716741342), (object)mappedAccount);
+                updateQuery.AddValue(StringTable.GetString2(-1716741342), mappedAccount);
             }
             if (!string.IsNullOrEmpty(ExternalKey))
             {
-                updateQuery.AddValue(StringTable.GetString2(-1716760453), (object)ExternalKey);
+                updateQuery.AddValue(StringTable.GetString2(-1716760453), ExternalKey);
             }
             // The header row is matched by its old code, so a rename updates the existing row
             // instead of inserting a new one.
-            updateQuery.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)refNo, string.Empty);
+            updateQuery.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), refNo, string.Empty);
             updateQuery.AddToBatch();
             if (!isBatchMode) BeepPlayer.SetProgress(20);
 
@@ -781,7 +781,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
             savedLines = null;
             updateQuery.BeginStatement(QueryBuilder2.QueryMode.Select);
             updateQuery.SetSql(selectSql);
-            updateQuery.AddValue(StringTable.GetString2(-1716777434), (object)refNo);
+            updateQuery.AddValue(StringTable.GetString2(-1716777434), refNo);
             // A positive Fill result ends the save with -1 before Commit is reached.
             if (updateQuery.Fill(ref savedLines) > 0)
             {
@@ -859,7 +859,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                             }
                         }
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Delete, detailTable);
-                        updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), (object)removedKey, string.Empty);
+                        updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), removedKey, string.Empty);
                         updateQuery.AddToBatch();
                         i++;
                         // This pass advances progress with a start and end of 20, the same on both
@@ -894,18 +894,18 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         decimal newRate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
 
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, detailTable);
-                        updateQuery.AddValue(StringTable.GetString2(-1716777419), (object)lineKey);
-                        updateQuery.AddValue(StringTable.GetString2(-1716777434), (object)TEME);
-                        updateQuery.AddValue(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToDouble(row[StringTable.GetString2(-1716760493)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716729436), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716760397), (object)BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716729448), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716776118), (object)DateTime.Now);
-                        updateQuery.AddValue(StringTable.GetString2(-1717022916), (object)newRate);
-                        updateQuery.AddValue(StringTable.GetString2(-1717079434), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716777419), lineKey);
+                        updateQuery.AddValue(StringTable.GetString2(-1716777434), TEME);
+                        updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToDouble(row[StringTable.GetString2(-1716760493)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+                        updateQuery.AddValue(StringTable.GetString2(-1717022916), newRate);
+                        updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(row[StringTable.GetString2(-1716553971)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716605652), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
-                        updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), (object)lineKey, string.Empty);
+                        updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
+                        updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineKey, string.Empty);
                         updateQuery.AddToBatch();
 
                         if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
@@ -978,17 +978,17 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         string newLineKey = TEME + BeepPlayer.ToText(row[StringTable.GetString2(-1716777419)]);
 
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Insert, detailTable);
-                        updateQuery.AddValue(StringTable.GetString2(-1716777419), (object)newLineKey);
-                        updateQuery.AddValue(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToDouble(row[StringTable.GetString2(-1716760493)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716777434), (object)TEME);
-                        updateQuery.AddValue(StringTable.GetString2(-1716729436), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716760397), (object)BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716729448), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716776118), (object)DateTime.Now);
-                        updateQuery.AddValue(StringTable.GetString2(-1717022916), (object)rate);
-                        updateQuery.AddValue(StringTable.GetString2(-1717079434), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716777419), newLineKey);
+                        updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToDouble(row[StringTable.GetString2(-1716760493)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716777434), TEME);
+                        updateQuery.AddValue(StringTable.GetString2(-1716729436), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716729448), BeepPlayer.ToText(row[StringTable.GetString2(-1716729448)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716776118), DateTime.Now);
+                        updateQuery.AddValue(StringTable.GetString2(-1717022916), rate);
+                        updateQuery.AddValue(StringTable.GetString2(-1717079434), BeepPlayer.ToText(row[StringTable.GetString2(-1717079434)]));
                         updateQuery.AddValue(StringTable.GetString2(-1716553971), BeepPlayer.ToDbValue(row[StringTable.GetString2(-1716553971)]));
-                        updateQuery.AddValue(StringTable.GetString2(-1716605652), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
+                        updateQuery.AddValue(StringTable.GetString2(-1716605652), BeepPlayer.ToText(row[StringTable.GetString2(-1716605652)]));
                         updateQuery.AddToBatch();
 
                         if (formId.Equals(LocaleAliasTable.AliasGroup01Primary))
@@ -1075,9 +1075,9 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                         decimal rate = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1717022916)]);
 
                         updateQuery.BeginStatement(QueryBuilder2.QueryMode.Update, detailTable);
-                        updateQuery.AddValue(StringTable.GetString2(-1716777419), (object)lineKey);
-                        updateQuery.AddValue(StringTable.GetString2(-1716760493), (object)BeepPlayer.ToDouble(row[StringTable.GetString2(-1716760493)]));
-                        updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), (object)lineKey, string.Empty);
+                        updateQuery.AddValue(StringTable.GetString2(-1716777419), lineKey);
+                        updateQuery.AddValue(StringTable.GetString2(-1716760493), BeepPlayer.ToDouble(row[StringTable.GetString2(-1716760493)]));
+                        updateQuery.AddCondition(StringTable.GetString2(-1716777419), StringTable.GetString2(-1716768230), lineKey, string.Empty);
                         updateQuery.AddToBatch();
                         // initialDate and refNo still hold the values from before this save
                         // here. The entry is reposted only when the date or the code changed, so

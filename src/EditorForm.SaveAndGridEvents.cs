@@ -47,7 +47,7 @@ public sealed partial class EditorForm : XtraForm
         // The deletes must run before the inserts below, otherwise re-inserted rows would sit
         // beside the old ones for the same group name.
         this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1717420604));
-        this.dataLoader.AddCondition(StringTable.GetString2(-1717440100), StringTable.GetString2(-1716768230), (object)groupName, string.Empty);
+        this.dataLoader.AddCondition(StringTable.GetString2(-1717440100), StringTable.GetString2(-1716768230), groupName, string.Empty);
         try
         {
             this.dataLoader.Execute();
@@ -60,7 +60,7 @@ public sealed partial class EditorForm : XtraForm
         // Second delete, on a different table name from the first, filtered by the same column and
         // group name.
         this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1717420624));
-        this.dataLoader.AddCondition(StringTable.GetString2(-1717440100), StringTable.GetString2(-1716768230), (object)groupName, string.Empty);
+        this.dataLoader.AddCondition(StringTable.GetString2(-1717440100), StringTable.GetString2(-1716768230), groupName, string.Empty);
         try
         {
             this.dataLoader.Execute();
@@ -80,16 +80,16 @@ public sealed partial class EditorForm : XtraForm
             // line below.
             BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]);
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439474)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438599)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438540)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438674)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438702)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)1);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), BeepPlayer.ToBool(row[StringTable.GetString2(-1717439474)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438599)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438540)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438674)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438702)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), 1);
             try
             {
                 this.dataLoader.Execute();
@@ -104,16 +104,16 @@ public sealed partial class EditorForm : XtraForm
         {
             BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]);
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439474)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438599)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438540)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438674)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438702)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)7);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), BeepPlayer.ToBool(row[StringTable.GetString2(-1717439474)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438599)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438540)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438674)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438702)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), 7);
             try
             {
                 this.dataLoader.Execute();
@@ -128,16 +128,16 @@ public sealed partial class EditorForm : XtraForm
         {
             BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]);
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439474)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438599)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438540)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438674)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438702)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)8);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), BeepPlayer.ToBool(row[StringTable.GetString2(-1717439474)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438599)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438540)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438674)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438702)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), 8);
             try
             {
                 this.dataLoader.Execute();
@@ -152,16 +152,16 @@ public sealed partial class EditorForm : XtraForm
         {
             BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]);
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439474)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438599)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438540)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438674)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438702)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)9);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), BeepPlayer.ToBool(row[StringTable.GetString2(-1717439474)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438599)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438540)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438674)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438702)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), 9);
             try
             {
                 this.dataLoader.Execute();
@@ -176,16 +176,16 @@ public sealed partial class EditorForm : XtraForm
         {
             BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]);
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439474)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438599)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438540)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438674)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438702)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)10);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), BeepPlayer.ToBool(row[StringTable.GetString2(-1717439474)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438599)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438540)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438674)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438702)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), 10);
             try
             {
                 this.dataLoader.Execute();
@@ -200,16 +200,16 @@ public sealed partial class EditorForm : XtraForm
         {
             BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]);
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439474)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438599)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438540)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438674)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438702)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)11);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), BeepPlayer.ToBool(row[StringTable.GetString2(-1717439474)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438599)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438540)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438674)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438702)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), 11);
             try
             {
                 this.dataLoader.Execute();
@@ -224,16 +224,16 @@ public sealed partial class EditorForm : XtraForm
         {
             BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]);
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439474)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438599)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438540)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438674)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717438702)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)12);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439474), BeepPlayer.ToBool(row[StringTable.GetString2(-1717439474)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438599), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438599)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438540), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438540)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438674), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438674)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717438702), BeepPlayer.ToBool(row[StringTable.GetString2(-1717438702)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), 12);
             try
             {
                 this.dataLoader.Execute();
@@ -250,11 +250,11 @@ public sealed partial class EditorForm : XtraForm
         {
             BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]);
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)3);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), 3);
             try
             {
                 this.dataLoader.Execute();
@@ -269,11 +269,11 @@ public sealed partial class EditorForm : XtraForm
         {
             BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]);
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)4);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), 4);
             try
             {
                 this.dataLoader.Execute();
@@ -288,11 +288,11 @@ public sealed partial class EditorForm : XtraForm
         {
             BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]);
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)5);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), 5);
             try
             {
                 this.dataLoader.Execute();
@@ -307,11 +307,11 @@ public sealed partial class EditorForm : XtraForm
         {
             BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]);
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)6);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), BeepPlayer.ToText(row[StringTable.GetString2(-1717440440)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), BeepPlayer.ToBool(row[StringTable.GetString2(-1717439396)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), BeepPlayer.ToInt(row[StringTable.GetString2(-1717448651)]));
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), 6);
             try
             {
                 this.dataLoader.Execute();
@@ -335,7 +335,7 @@ public sealed partial class EditorForm : XtraForm
         {
             Settings2.IconKey = StringTable.GetString2(-1716766739);
         }
-        this.dataLoader.AddParameter(StringTable.GetString2(-1716688191), (object)Settings2.IconKey);
+        this.dataLoader.AddParameter(StringTable.GetString2(-1716688191), Settings2.IconKey);
         // This catch takes any Exception, not only DataException, and prefixes its message with an
         // extra string.
         try
@@ -351,11 +351,11 @@ public sealed partial class EditorForm : XtraForm
         // group; it is inserted after the tag 4 rows from CheckRows, so that tag gets one more row
         // than the table holds.
         this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420604));
-        this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), (object)groupName);
-        this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), (object)StringTable.GetString2(-1716754542));
-        this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), (object)this.ClearCheck.Checked);
-        this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)444);
-        this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)4);
+        this.dataLoader.AddParameter(StringTable.GetString2(-1717440100), groupName);
+        this.dataLoader.AddParameter(StringTable.GetString2(-1717440440), StringTable.GetString2(-1716754542));
+        this.dataLoader.AddParameter(StringTable.GetString2(-1717439396), this.ClearCheck.Checked);
+        this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), 444);
+        this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), 4);
         try
         {
             this.dataLoader.Execute();
@@ -374,11 +374,11 @@ public sealed partial class EditorForm : XtraForm
         try
         {
             this.dataLoader.Prepare(query);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717420146), (object)groupName);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717420176), (object)this.FirstLookup.EditValue);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717420189), (object)this.SecondLookup.EditValue);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717420202), (object)this.ThirdLookup.EditValue);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717420199), (object)this.FourthLookup.EditValue);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717420146), groupName);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717420176), this.FirstLookup.EditValue);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717420189), this.SecondLookup.EditValue);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717420202), this.ThirdLookup.EditValue);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717420199), this.FourthLookup.EditValue);
             this.dataLoader.TryExecute();
         }
         catch (DataException ex)
@@ -396,7 +396,7 @@ public sealed partial class EditorForm : XtraForm
         // Audit entry is written only after every step has succeeded; it records the group name,
         // the acting user and the current local time.
         EmptyMarker.WriteAudit(EmptyMarker.ReportKind.UserGroup, this.CategoryCombo.Text, StringTable.GetString2(-1717420212), EmptyMarker.AuditSeverity.Changed, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, SearchText);
-        MessageBox.Show(string.Format(StringTable.GetString2(-1717420243), (object)groupName), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(string.Format(StringTable.GetString2(-1717420243), groupName), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
     /// <summary>
     /// Loads the lookups before the reserved group name is selected, so that the combo's value
@@ -573,8 +573,8 @@ public sealed partial class EditorForm : XtraForm
         {
             int order = this.sequenceGenerator.ReadIntByFilter(StringTable.GetString2(-1717420289), StringTable.GetString2(-1717448651));
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717420289));
-            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)name);
-            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), (object)order);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), name);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1717448651), order);
             try
             {
                 this.dataLoader.Execute();
@@ -608,8 +608,8 @@ public sealed partial class EditorForm : XtraForm
             this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1717420289));
             // The new name is set as the updated value, and the WHERE clause on the next line
             // matches the old name.
-            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), (object)name);
-            this.dataLoader.AddCondition(StringTable.GetString2(-1716777888), StringTable.GetString2(-1716768230), (object)oldName, string.Empty);
+            this.dataLoader.AddParameter(StringTable.GetString2(-1716777888), name);
+            this.dataLoader.AddCondition(StringTable.GetString2(-1716777888), StringTable.GetString2(-1716768230), oldName, string.Empty);
             try
             {
                 this.dataLoader.Execute();
@@ -643,7 +643,7 @@ public sealed partial class EditorForm : XtraForm
             return;
         }
         this.dataLoader.Prepare(PostgresAccess.ConnectionPhase.Delete, StringTable.GetString2(-1717420289));
-        this.dataLoader.AddCondition(StringTable.GetString2(-1716777888), StringTable.GetString2(-1716768230), (object)name, string.Empty);
+        this.dataLoader.AddCondition(StringTable.GetString2(-1716777888), StringTable.GetString2(-1716768230), name, string.Empty);
         try
         {
             this.dataLoader.Execute();
