@@ -30,7 +30,7 @@ internal sealed class ConfigReader {
         sql = StringTable.GetString2(-1716712910) + columnName + StringTable.GetString2(-1717099716) + tableName + StringTable.GetString2(-1716768687) + columnName + StringTable.GetString2(-1716712954) + columnName;
         table = null;
         targetSession.Prepare(sql);
-        targetSession.AddValue(StringTable.GetString2(-1716779910), (object)key);
+        targetSession.AddValue(StringTable.GetString2(-1716779910), key);
         // A non-zero status is a failed query, and then the result is false.
         if (targetSession.Fill(out table, out error) != 0) {
             return result;
@@ -61,7 +61,7 @@ internal sealed class ConfigReader {
             if (columnName.Equals(StringTable.GetString2(-1716907271)) || columnName.Equals(StringTable.GetString2(-1716840845))) {
                 found = null;
                 postgresAccess.Prepare(StringTable.GetString2(-1717083252));
-                postgresAccess.AddParameter(StringTable.GetString2(-1717083318), (object)value);
+                postgresAccess.AddParameter(StringTable.GetString2(-1717083318), value);
                 postgresAccess.Fill(StringTable.GetString2(-1716779134), ref found, true);
                 if (found == null) {
                     message = StringTable.GetString2(-1717083329);
@@ -124,7 +124,7 @@ internal sealed class ConfigReader {
             }
             found = null;
             postgresAccess.Prepare(StringTable.GetString2(-1717083252));
-            postgresAccess.AddParameter(StringTable.GetString2(-1717083318), (object)value);
+            postgresAccess.AddParameter(StringTable.GetString2(-1717083318), value);
             postgresAccess.Fill(StringTable.GetString2(-1716779134), ref found, true);
             if (found == null) {
                 message = StringTable.GetString2(-1717083329);
@@ -173,7 +173,7 @@ internal sealed class ConfigReader {
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
             builder.SetSql(sql);
-            builder.AddValue(StringTable.GetString2(-1716777607), (object)key);
+            builder.AddValue(StringTable.GetString2(-1716777607), key);
             // A positive status means the lookup failed. The whole batch then stops and returns
             // the table name with the failure suffix. Rows queued before the failure stay in the
             // builder.
@@ -198,7 +198,7 @@ internal sealed class ConfigReader {
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
             builder.SetSql(sql);
-            builder.AddValue(StringTable.GetString2(-1716764765), (object)key);
+            builder.AddValue(StringTable.GetString2(-1716764765), key);
             if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
@@ -218,7 +218,7 @@ internal sealed class ConfigReader {
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
             builder.SetSql(sql);
-            builder.AddValue(StringTable.GetString2(-1716729209), (object)key);
+            builder.AddValue(StringTable.GetString2(-1716729209), key);
             if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
@@ -238,7 +238,7 @@ internal sealed class ConfigReader {
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
             builder.SetSql(sql);
-            builder.AddValue(StringTable.GetString2(-1716729196), (object)key);
+            builder.AddValue(StringTable.GetString2(-1716729196), key);
             if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
@@ -261,7 +261,7 @@ internal sealed class ConfigReader {
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
             builder.SetSql(sql);
-            builder.AddValue(StringTable.GetString2(-1716605652), (object)key);
+            builder.AddValue(StringTable.GetString2(-1716605652), key);
             if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
@@ -293,7 +293,7 @@ internal sealed class ConfigReader {
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
             builder.SetSql(sql);
-            builder.AddValue(StringTable.GetString2(-1716708529), (object)key);
+            builder.AddValue(StringTable.GetString2(-1716708529), key);
             if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
@@ -320,7 +320,7 @@ internal sealed class ConfigReader {
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
             builder.SetSql(sql);
-            builder.AddValue(StringTable.GetString2(-1716777794), (object)key);
+            builder.AddValue(StringTable.GetString2(-1716777794), key);
             if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
@@ -340,7 +340,7 @@ internal sealed class ConfigReader {
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
             builder.SetSql(sql);
-            builder.AddValue(StringTable.GetString2(-1716708609), (object)key);
+            builder.AddValue(StringTable.GetString2(-1716708609), key);
             if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
@@ -360,7 +360,7 @@ internal sealed class ConfigReader {
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
             builder.SetSql(sql);
-            builder.AddValue(StringTable.GetString2(-1716708578), (object)key);
+            builder.AddValue(StringTable.GetString2(-1716708578), key);
             if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
@@ -380,7 +380,7 @@ internal sealed class ConfigReader {
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
             builder.SetSql(sql);
-            builder.AddValue(StringTable.GetString2(-1716708578), (object)key);
+            builder.AddValue(StringTable.GetString2(-1716708578), key);
             if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
@@ -462,7 +462,7 @@ internal sealed class ConfigReader {
             string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729135)]);
             if (!queryBuilder.ItemExists(itemCode)) {
                 extraValues = new System.Collections.Generic.Dictionary<string, object>();
-                extraValues.Add(StringTable.GetString2(-1716606093), (object)value);
+                extraValues.Add(StringTable.GetString2(-1716606093), value);
                 queryBuilder.SetTarget(tableName);
                 queryBuilder.SetValues(extraValues);
                 queryBuilder.QueueRow(ref builder, row);
@@ -482,7 +482,7 @@ internal sealed class ConfigReader {
             foreach (System.Data.DataRow source in sourceSession.QueryTable(sql).Rows) {
                 string key = BeepPlayer.ToText(source[StringTable.GetString2(-1716729135)]);
                 builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711200));
-                builder.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), (object)key, string.Empty);
+                builder.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), key, string.Empty);
                 builder.AddToBatch();
             }
         }
@@ -496,8 +496,8 @@ internal sealed class ConfigReader {
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
             builder.SetSql(query);
-            builder.AddValue(StringTable.GetString2(-1716729135), (object)itemCode);
-            builder.AddValue(StringTable.GetString2(-1716729196), (object)detail);
+            builder.AddValue(StringTable.GetString2(-1716729135), itemCode);
+            builder.AddValue(StringTable.GetString2(-1716729196), detail);
             // Any failed lookup aborts the remaining rows in this batch.
             if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
@@ -519,7 +519,7 @@ internal sealed class ConfigReader {
             foreach (System.Data.DataRow source in sourceSession.QueryTable(sql).Rows) {
                 string key = BeepPlayer.ToText(source[StringTable.GetString2(-1716729135)]);
                 builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711177));
-                builder.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), (object)key, string.Empty);
+                builder.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), key, string.Empty);
                 builder.AddToBatch();
             }
         }
@@ -533,8 +533,8 @@ internal sealed class ConfigReader {
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
             builder.SetSql(query);
-            builder.AddValue(StringTable.GetString2(-1716729135), (object)itemCode);
-            builder.AddValue(StringTable.GetString2(-1716962874), (object)detail);
+            builder.AddValue(StringTable.GetString2(-1716729135), itemCode);
+            builder.AddValue(StringTable.GetString2(-1716962874), detail);
             if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
@@ -555,7 +555,7 @@ internal sealed class ConfigReader {
             foreach (System.Data.DataRow source in sourceSession.QueryTable(sql).Rows) {
                 string key = BeepPlayer.ToText(source[StringTable.GetString2(-1716729135)]);
                 builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711241));
-                builder.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), (object)key, string.Empty);
+                builder.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), key, string.Empty);
                 builder.AddToBatch();
             }
         }
@@ -569,9 +569,9 @@ internal sealed class ConfigReader {
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
             builder.SetSql(query);
-            builder.AddValue(StringTable.GetString2(-1716729135), (object)itemCode);
+            builder.AddValue(StringTable.GetString2(-1716729135), itemCode);
             // The filter uses a different column name from the one the detail value was read from.
-            builder.AddValue(StringTable.GetString2(-1717078565), (object)detail);
+            builder.AddValue(StringTable.GetString2(-1717078565), detail);
             if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
@@ -592,7 +592,7 @@ internal sealed class ConfigReader {
             foreach (System.Data.DataRow source in sourceSession.QueryTable(sql).Rows) {
                 string key = BeepPlayer.ToText(source[StringTable.GetString2(-1716729135)]);
                 builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711208));
-                builder.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), (object)key, string.Empty);
+                builder.AddCondition(StringTable.GetString2(-1716729135), StringTable.GetString2(-1716768230), key, string.Empty);
                 builder.AddToBatch();
             }
         }
@@ -609,11 +609,11 @@ internal sealed class ConfigReader {
             System.Data.DataTable existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
             builder.SetSql(query);
-            builder.AddValue(StringTable.GetString2(-1716729135), (object)itemCode);
-            builder.AddValue(StringTable.GetString2(-1716604273), (object)group);
-            builder.AddValue(StringTable.GetString2(-1716604314), (object)lowerBound);
-            builder.AddValue(StringTable.GetString2(-1716604302), (object)upperBound);
-            builder.AddValue(StringTable.GetString2(-1716729196), (object)unit);
+            builder.AddValue(StringTable.GetString2(-1716729135), itemCode);
+            builder.AddValue(StringTable.GetString2(-1716604273), group);
+            builder.AddValue(StringTable.GetString2(-1716604314), lowerBound);
+            builder.AddValue(StringTable.GetString2(-1716604302), upperBound);
+            builder.AddValue(StringTable.GetString2(-1716729196), unit);
             if (builder.Fill(ref existing) > 0) {
                 return result = tableName + StringTable.GetString2(-1717080812);
             }
@@ -705,7 +705,7 @@ internal sealed class ConfigReader {
             }
             if (queryBuilder.CountRows(StringTable.GetString2(-1716773040), code, tableName) == 0) {
                 insertValues = new System.Collections.Generic.Dictionary<string, object>();
-                insertValues.Add(StringTable.GetString2(-1716755260), (object)type);
+                insertValues.Add(StringTable.GetString2(-1716755260), type);
                 queryBuilder.SetTarget(tableName);
                 queryBuilder.SetValues(insertValues);
                 queryBuilder.QueueRow(ref builder, row);
@@ -777,7 +777,7 @@ internal sealed class ConfigReader {
             }
             if (queryBuilder.CountRows(StringTable.GetString2(-1716773040), code, tableName) == 0) {
                 insertValues = new System.Collections.Generic.Dictionary<string, object>();
-                insertValues.Add(StringTable.GetString2(-1716755260), (object)type);
+                insertValues.Add(StringTable.GetString2(-1716755260), type);
                 queryBuilder.SetTarget(tableName);
                 queryBuilder.SetValues(insertValues);
                 queryBuilder.QueueRow(ref builder, row);
@@ -838,7 +838,7 @@ internal sealed class ConfigReader {
         string error = string.Empty;
         lines = null;
         sourceSession.Prepare(StringTable.GetString2(-1717078255));
-        sourceSession.AddValue(StringTable.GetString2(-1716572510), (object)documentNo);
+        sourceSession.AddValue(StringTable.GetString2(-1716572510), documentNo);
         if (sourceSession.Fill(out lines, out error) != 0) {
             return;
         }
@@ -877,8 +877,8 @@ internal sealed class ConfigReader {
         string error = string.Empty;
         lines = null;
         sourceSession.Prepare(StringTable.GetString2(-1717078465));
-        sourceSession.AddValue(StringTable.GetString2(-1716706921), (object)code);
-        sourceSession.AddValue(StringTable.GetString2(-1716572510), (object)documentNo);
+        sourceSession.AddValue(StringTable.GetString2(-1716706921), code);
+        sourceSession.AddValue(StringTable.GetString2(-1716572510), documentNo);
         if (sourceSession.Fill(out lines, out error) != 0) {
             return;
         }
@@ -1050,7 +1050,7 @@ internal sealed class ConfigReader {
             }
             if (!queryBuilder.RowExists(tableName, StringTable.GetString2(-1716773040), BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]))) {
                 insertValues = new System.Collections.Generic.Dictionary<string, object>();
-                insertValues.Add(StringTable.GetString2(-1716755260), (object)LocaleAliasTable.AliasGroup09Secondary);
+                insertValues.Add(StringTable.GetString2(-1716755260), LocaleAliasTable.AliasGroup09Secondary);
                 queryBuilder.SetTarget(tableName);
                 queryBuilder.SetValues(insertValues);
                 queryBuilder.QueueRow(ref builder, row);
@@ -1078,7 +1078,7 @@ internal sealed class ConfigReader {
             string documentNo = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
             if (!queryBuilder.RowExists(tableName, StringTable.GetString2(-1716732746), documentNo)) {
                 insertValues = new System.Collections.Generic.Dictionary<string, object>();
-                insertValues.Add(StringTable.GetString2(-1716755260), (object)LocaleAliasTable.AliasGroup08Secondary);
+                insertValues.Add(StringTable.GetString2(-1716755260), LocaleAliasTable.AliasGroup08Secondary);
                 queryBuilder.SetTarget(tableName);
                 queryBuilder.SetValues(insertValues);
                 queryBuilder.QueueRow(ref builder, row);
@@ -1101,7 +1101,7 @@ internal sealed class ConfigReader {
         System.Data.DataTable found = null;
         builder.BeginStatement(QueryBuilder2.QueryMode.Select);
         builder.SetSql(sql);
-        builder.AddValue(StringTable.GetString2(-1716773040), (object)code);
+        builder.AddValue(StringTable.GetString2(-1716773040), code);
         // A non-zero status from the query means the query failed. In that case an empty message
         // is returned, which callers read as "not blocked".
         if (builder.Fill(ref found) > 0) {
@@ -1136,8 +1136,8 @@ internal sealed class ConfigReader {
             // logged instead.
             if (queryBuilder.CountRows(StringTable.GetString2(-1716773040), code, tableName) == 0) {
                 insertValues = new System.Collections.Generic.Dictionary<string, object>();
-                insertValues.Add(StringTable.GetString2(-1716755260), (object)type);
-                insertValues.Add(StringTable.GetString2(-1716840845), (object)location);
+                insertValues.Add(StringTable.GetString2(-1716755260), type);
+                insertValues.Add(StringTable.GetString2(-1716840845), location);
                 queryBuilder.SetTarget(tableName);
                 queryBuilder.SetValues(insertValues);
                 queryBuilder.QueueRow(ref builder, row);
@@ -1193,7 +1193,7 @@ internal sealed class ConfigReader {
                 string error = string.Empty;
                 header = null;
                 sourceSession.Prepare(StringTable.GetString2(-1717079284));
-                sourceSession.AddValue(StringTable.GetString2(-1716706921), (object)code);
+                sourceSession.AddValue(StringTable.GetString2(-1716706921), code);
                 sourceSession.Fill(out header, out error);
                 foreach (System.Data.DataRow headerRow in header.Rows) {
                     partnerCode = BeepPlayer.ToText(headerRow[StringTable.GetString2(-1716907271)]);
@@ -1259,7 +1259,7 @@ internal sealed class ConfigReader {
         string sql = StringTable.GetString2(-1717079432);
         builder.BeginStatement(QueryBuilder2.QueryMode.Select);
         builder.SetSql(sql);
-        builder.AddValue(StringTable.GetString2(-1716773040), (object)code);
+        builder.AddValue(StringTable.GetString2(-1716773040), code);
         builder.Fill(ref existing);
         foreach (System.Data.DataRow row in existing.Rows) {
             documentNo = BeepPlayer.ToText(row[StringTable.GetString2(-1716732746)]);
@@ -1274,8 +1274,8 @@ internal sealed class ConfigReader {
                 decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716760397)]);
                 decimal conversion = priceCalculator.ConvertToBaseUnits(itemCode, unit, decimal.One, ref builder);
                 builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1716711309));
-                builder.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), (object)documentNo, StringTable.GetString2(-1716711917));
-                builder.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), (object)code, string.Empty);
+                builder.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), documentNo, StringTable.GetString2(-1716711917));
+                builder.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), code, string.Empty);
                 builder.AddToBatch();
                 // The reversal posts the negated stored quantity with the item's default unit
                 // factor at the stored location and type. This undoes that line's stock effect.
@@ -1290,8 +1290,8 @@ internal sealed class ConfigReader {
         System.DateTime startDate = new System.DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         postgresAccess.SetTimeout(0);
         postgresAccess.Prepare(StringTable.GetString2(-1716928941));
-        postgresAccess.AddParameter(StringTable.GetString2(-1716780076), (object)code);
-        postgresAccess.AddParameter(StringTable.GetString2(-1716755217), (object)startDate);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716780076), code);
+        postgresAccess.AddParameter(StringTable.GetString2(-1716755217), startDate);
         try {
             // A failure of the stored call is caught, and its message is appended to the result
             // text instead of thrown.
@@ -1325,7 +1325,7 @@ internal sealed class ConfigReader {
         string error = string.Empty;
         lines = null;
         sourceSession.Prepare(StringTable.GetString2(-1717076674));
-        sourceSession.AddValue(StringTable.GetString2(-1716706921), (object)code);
+        sourceSession.AddValue(StringTable.GetString2(-1716706921), code);
         if (sourceSession.Fill(out lines, out error) != 0) {
             return;
         }
@@ -1394,22 +1394,22 @@ internal sealed class ConfigReader {
                 partnerSql = StringTable.GetString2(-1717076333);
                 builder.BeginStatement(QueryBuilder2.QueryMode.Select);
                 builder.SetSql(sql);
-                builder.AddValue(StringTable.GetString2(-1716773040), (object)code);
+                builder.AddValue(StringTable.GetString2(-1716773040), code);
                 headerStatus = builder.Fill(ref headers);
                 builder.BeginStatement(QueryBuilder2.QueryMode.Select);
                 builder.SetSql(partnerSql);
-                builder.AddValue(StringTable.GetString2(-1716907271), (object)partnerCode);
+                builder.AddValue(StringTable.GetString2(-1716907271), partnerCode);
                 partnerStatus = builder.Fill(ref partners);
             } else if (Settings2.aiok == Settings2.ConfigMode.Alternate) {
                 sql = StringTable.GetString2(-1717076413);
                 partnerSql = StringTable.GetString2(-1717076333);
                 builder.BeginStatement(QueryBuilder2.QueryMode.Select);
                 builder.SetSql(sql);
-                builder.AddValue(StringTable.GetString2(-1716773040), (object)code);
+                builder.AddValue(StringTable.GetString2(-1716773040), code);
                 headerStatus = builder.Fill(ref headers);
                 builder.BeginStatement(QueryBuilder2.QueryMode.Select);
                 builder.SetSql(partnerSql);
-                builder.AddValue(StringTable.GetString2(-1716907271), (object)partnerCode);
+                builder.AddValue(StringTable.GetString2(-1716907271), partnerCode);
                 partnerStatus = builder.Fill(ref partners);
             }
             // Only a successful partner query overrides the counter account. With several rows,
@@ -1482,7 +1482,7 @@ internal sealed class ConfigReader {
             existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
             builder.SetSql(sql);
-            builder.AddValue(StringTable.GetString2(-1716773040), (object)code);
+            builder.AddValue(StringTable.GetString2(-1716773040), code);
             string defaultAccount, account1, account8, account9, account11;
             decimal excess, amount7, amount8, amount11, amount12;
             // Stock lines are only posted when the lookup succeeds. The journal lines below are
@@ -1659,7 +1659,7 @@ internal sealed class ConfigReader {
                 AddAccountLines(ref builder, code, reference, StringTable.GetString2(-1716753187), StringTable.GetString2(-1716767675), date, location, currencyCode, currencyRate, defaultLabel, ref lineNo);
                 AddAccountLines(ref builder, code, reference, StringTable.GetString2(-1716988399), StringTable.GetString2(-1716767723), date, location, currencyCode, currencyRate, defaultLabel, ref lineNo);
                 AddAccountLines(ref builder, code, reference, StringTable.GetString2(-1716988324), StringTable.GetString2(-1716767723), date, location, currencyCode, currencyRate, defaultLabel, ref lineNo);
-                binder.PostTransactionEntries(account1, amount1, StringTable.GetString2(-1716767675), ref lineNo, account2, amount2, StringTable.GetString2(-1716767723), 0, account3, amount3, StringTable.GetString2(-1716767675), 0, paymentAccount, account4, StringTable.GetString2(-1716767723), 0, account5, amount4, StringTable.GetString2(-1716767675), 0, account6, amount5 - excess, StringTable.GetString2(-1716767675), 0, account7, amount6, StringTable.GetString2(-1716767675), 0, account8, amount7, StringTable.GetString2(-1716767675), 0, account9, amount8, StringTable.GetString2(-1716767675), 0, account10, amount9, StringTable.GetString2(-1716767675), 0, defaultAccount, amount3, StringTable.GetString2(-1716767723), 0, (string)null, decimal.Zero, (string)null, 0, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, recordType, ref builder);
+                binder.PostTransactionEntries(account1, amount1, StringTable.GetString2(-1716767675), ref lineNo, account2, amount2, StringTable.GetString2(-1716767723), 0, account3, amount3, StringTable.GetString2(-1716767675), 0, paymentAccount, account4, StringTable.GetString2(-1716767723), 0, account5, amount4, StringTable.GetString2(-1716767675), 0, account6, amount5 - excess, StringTable.GetString2(-1716767675), 0, account7, amount6, StringTable.GetString2(-1716767675), 0, account8, amount7, StringTable.GetString2(-1716767675), 0, account9, amount8, StringTable.GetString2(-1716767675), 0, account10, amount9, StringTable.GetString2(-1716767675), 0, defaultAccount, amount3, StringTable.GetString2(-1716767723), 0, null, decimal.Zero, null, 0, code, StringTable.GetString2(-1716767587), date, StringTable.GetString2(-1716778092), reference, location, Settings2.BaseCurrency, decimal.One, LookupBinder.DefaultReportOptions, recordType, ref builder);
                 firstNote = LookupProvider.GetAltLabelStatic(StringTable.GetString2(-1716778669));
                 secondNote = LookupProvider.GetAltLabelStatic(StringTable.GetString2(-1716742889));
                 note = string.Empty;
@@ -1783,7 +1783,7 @@ internal sealed class ConfigReader {
             existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
             builder.SetSql(sql);
-            builder.AddValue(StringTable.GetString2(-1716773040), (object)code);
+            builder.AddValue(StringTable.GetString2(-1716773040), code);
             string account1, account2, account3, account4, account5, account6, account7, account8, account9, account10;
             decimal amount2, amount3, amount4, excess, amount6, amount7, amount8;
             // Stock for purchases is posted the same way as sales, without the linked-document
@@ -1877,8 +1877,8 @@ internal sealed class ConfigReader {
             lines = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
             builder.SetSql(sql);
-            builder.AddValue(StringTable.GetString2(-1716773040), (object)code);
-            builder.AddValue(StringTable.GetString2(-1716732746), (object)documentNo);
+            builder.AddValue(StringTable.GetString2(-1716773040), code);
+            builder.AddValue(StringTable.GetString2(-1716732746), documentNo);
             if (builder.Fill(ref lines) == 0 && lines != null) {
                 foreach (System.Data.DataRow line in lines.Rows) {
                     decimal oldQuantity, newQuantity, price;
@@ -1974,7 +1974,7 @@ internal sealed class ConfigReader {
             existing = null;
             builder.BeginStatement(QueryBuilder2.QueryMode.Select);
             builder.SetSql(sql);
-            builder.AddValue(StringTable.GetString2(-1716773040), (object)code);
+            builder.AddValue(StringTable.GetString2(-1716773040), code);
             string account2, account3, account4, account5, account6, account7, account10;
             decimal amount2, amount3, amount4, amount5, amount6, amount9;
             // Returns always post against the linked document in the standard configuration.
@@ -1991,7 +1991,7 @@ internal sealed class ConfigReader {
                     string lineReference = BeepPlayer.ToText(line[StringTable.GetString2(-1717077290)]);
                     // A null text code is passed here, unlike the sales path, which passes the
                     // line's code.
-                    decimal netPrice = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]) - priceCalculator.ApplyRate(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697616)]), (string)null);
+                    decimal netPrice = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]) - priceCalculator.ApplyRate(BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716729579)]), BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716697616)]), null);
                     decimal discount = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1716553792)]);
                     decimal tax = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717077305)]);
                     conversion = BeepPlayer.ToDecimal(line[StringTable.GetString2(-1717022916)]);
@@ -2093,7 +2093,7 @@ internal sealed class ConfigReader {
         System.Data.DataTable rows = null;
         builder.BeginStatement(QueryBuilder2.QueryMode.Select);
         builder.SetSql(sql);
-        builder.AddValue(StringTable.GetString2(-1716777434), (object)recordCode);
+        builder.AddValue(StringTable.GetString2(-1716777434), recordCode);
         if (builder.Fill(ref rows) > 0) {
             return;
         }
@@ -2182,7 +2182,7 @@ internal sealed class ConfigReader {
         System.Data.DataTable rows = null;
         builder.BeginStatement(QueryBuilder2.QueryMode.Select);
         builder.SetSql(sql);
-        builder.AddValue(StringTable.GetString2(-1716777434), (object)recordCode);
+        builder.AddValue(StringTable.GetString2(-1716777434), recordCode);
         if (builder.Fill(ref rows) > 0) {
             return;
         }
@@ -2263,7 +2263,7 @@ internal sealed class ConfigReader {
         System.Data.DataTable rows = null;
         builder.BeginStatement(QueryBuilder2.QueryMode.Select);
         builder.SetSql(sql);
-        builder.AddValue(StringTable.GetString2(-1716777434), (object)recordCode);
+        builder.AddValue(StringTable.GetString2(-1716777434), recordCode);
         if (builder.Fill(ref rows) > 0) {
             return;
         }
@@ -2330,7 +2330,7 @@ internal sealed class ConfigReader {
             lines = null;
             sql = StringTable.GetString2(-1717089207);
             sourceSession.Prepare(sql);
-            sourceSession.AddValue(StringTable.GetString2(-1716700654), (object)code);
+            sourceSession.AddValue(StringTable.GetString2(-1716700654), code);
             if (sourceSession.Fill(out lines, out error) == 0) {
                 foreach (System.Data.DataRow line in lines.Rows) {
                     account = BeepPlayer.ToText(line[StringTable.GetString2(-1716985202)]);

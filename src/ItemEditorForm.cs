@@ -59,8 +59,8 @@ public sealed class ItemEditorForm : XtraForm {
         lookupService = new LookupService(SharedState.CurrentSession);
         postgresAccess = new PostgresAccess(SharedState.CurrentSession);
         this.maNhom = MaNhom;
-        ((Control)this.paymentTypeLabel).Text = LoaiThanhToan;
-        ((Control)this.descriptionLabel).Text = lookupService.ReadStringByKey(LoaiThanhToan);
+        this.paymentTypeLabel.Text = LoaiThanhToan;
+        this.descriptionLabel.Text = lookupService.ReadStringByKey(LoaiThanhToan);
         saleDiscountItems = SaleDiscountItems;
         saleDiscountItemGetted = SaleDiscountItemGetted;
         this.maTro = MaTro;
@@ -72,7 +72,7 @@ public sealed class ItemEditorForm : XtraForm {
         // to even, so 2.5 becomes 2 and 3.5 becomes 4.
         SoLuong = Math.Round(SoLuong, 0);            
         this.soLuong = SoLuong;
-        ((Control)this.hintLabel).Text = "Chọn " + SoLuong.ToString() + " món";
+        this.hintLabel.Text = "Chọn " + SoLuong.ToString() + " món";
 
         accepted = false;
 
@@ -83,8 +83,8 @@ public sealed class ItemEditorForm : XtraForm {
         lookupService = new LookupService(SharedState.CurrentSession);
         postgresAccess = new PostgresAccess(SharedState.CurrentSession);
         this.maNhom = MaNhom;
-        ((Control)this.paymentTypeLabel).Text = LoaiThanhToan;
-        ((Control)this.descriptionLabel).Text = lookupService.ReadStringByKey(LoaiThanhToan);
+        this.paymentTypeLabel.Text = LoaiThanhToan;
+        this.descriptionLabel.Text = lookupService.ReadStringByKey(LoaiThanhToan);
         saleDiscountItems = SaleDiscountItems;
         saleDiscountItemGetted = SaleDiscountItemGetted;
         this.maTro = MaTro;
@@ -95,7 +95,7 @@ public sealed class ItemEditorForm : XtraForm {
         
         SoLuong = Math.Round(SoLuong, 0);            
         this.soLuong = SoLuong;
-        ((Control)this.hintLabel).Text = "Chọn " + SoLuong.ToString() + " món";
+        this.hintLabel.Text = "Chọn " + SoLuong.ToString() + " món";
 
         accepted = false;
 
@@ -106,8 +106,8 @@ public sealed class ItemEditorForm : XtraForm {
         lookupService = new LookupService(SharedState.CurrentSession);
         postgresAccess = new PostgresAccess(SharedState.CurrentSession);
         this.maNhom = MaNhom;
-        ((Control)this.paymentTypeLabel).Text = LoaiThanhToan;
-        ((Control)this.descriptionLabel).Text = lookupService.ReadStringByKey(LoaiThanhToan);
+        this.paymentTypeLabel.Text = LoaiThanhToan;
+        this.descriptionLabel.Text = lookupService.ReadStringByKey(LoaiThanhToan);
         saleDiscountItems = SaleDiscountItems;
         saleDiscountItemGetted = SaleDiscountItemGetted;
         this.maTro = MaTro;
@@ -119,7 +119,7 @@ public sealed class ItemEditorForm : XtraForm {
 
         SoLuong = Math.Round(SoLuong, 0);            
         this.soLuong = SoLuong;
-        ((Control)this.hintLabel).Text = "Chọn " + SoLuong.ToString() + " món";
+        this.hintLabel.Text = "Chọn " + SoLuong.ToString() + " món";
 
         accepted = false;
     }
@@ -144,22 +144,22 @@ public sealed class ItemEditorForm : XtraForm {
         this.maMauIn = MaMauIn;
     }
     public void DisableButtons() {
-        ((Control)this.addButton).Enabled = false;
-        ((Control)this.removeButton).Enabled = false;
-        ((Control)this.okButton).Enabled = false;
+        this.addButton.Enabled = false;
+        this.removeButton.Enabled = false;
+        this.okButton.Enabled = false;
     }
 
     public void EnableRemoveButton() {
-        ((Control)this.addButton).Enabled = false;
-        ((Control)this.removeButton).Enabled = true;
-        ((Control)this.okButton).Enabled = false;
+        this.addButton.Enabled = false;
+        this.removeButton.Enabled = true;
+        this.okButton.Enabled = false;
     }
 
     public void DisableAllButtons() {
-        ((Control)this.addButton).Enabled = false;
-        ((Control)this.removeButton).Enabled = false;
-        ((Control)this.okButton).Enabled = false;
-        ((Control)this.codeTextEdit).Enabled = false;
+        this.addButton.Enabled = false;
+        this.removeButton.Enabled = false;
+        this.okButton.Enabled = false;
+        this.codeTextEdit.Enabled = false;
     }
 
     /// <summary>
@@ -173,7 +173,7 @@ public sealed class ItemEditorForm : XtraForm {
                 if (item.RowState == DataRowState.Deleted) {
                     continue;
                 }
-                if (this.maTro.Equals(BeepPlayer.ToText(item["MaTro"])) && ((Control)this.paymentTypeLabel).Text.Equals(BeepPlayer.ToText(item["LoaiThanhToan"]))) {
+                if (this.maTro.Equals(BeepPlayer.ToText(item["MaTro"])) && this.paymentTypeLabel.Text.Equals(BeepPlayer.ToText(item["LoaiThanhToan"]))) {
                     selectedListBox.Items.Add(BeepPlayer.ToText(item["MaHang"]));
                 }
             }
@@ -183,7 +183,7 @@ public sealed class ItemEditorForm : XtraForm {
                 if (item.RowState == DataRowState.Deleted) {
                     continue;
                 }
-                if (this.maNVPT.Equals(BeepPlayer.ToText(item["MaNVPT"])) && ((Control)this.paymentTypeLabel).Text.Equals(BeepPlayer.ToText(item["LoaiThanhToan"]))) {
+                if (this.maNVPT.Equals(BeepPlayer.ToText(item["MaNVPT"])) && this.paymentTypeLabel.Text.Equals(BeepPlayer.ToText(item["LoaiThanhToan"]))) {
                     selectedListBox.Items.Add(BeepPlayer.ToText(item["MaHang"]));
                 }
             }
@@ -201,7 +201,7 @@ public sealed class ItemEditorForm : XtraForm {
                 s3 = BeepPlayer.ToText(item["MaChinh"]);
                 s4 = BeepPlayer.ToText(item["MaPhu"]);
                 s5 = BeepPlayer.ToText(item[StringTable.GetString2(-1717070210)]);
-                if (((Control)this.paymentTypeLabel).Text.Equals(BeepPlayer.ToText(item["LoaiThanhToan"]))) {
+                if (this.paymentTypeLabel.Text.Equals(BeepPlayer.ToText(item["LoaiThanhToan"]))) {
                     if (this.maChinh.Equals(BeepPlayer.ToText(item["MaChinhThuong"]))) {
                         availableListBox.Items.Add(s2);
                     } else if (this.maNhom.Equals("TenNhomSale") || this.maNhom.Equals("MaNhom")) {
@@ -215,12 +215,12 @@ public sealed class ItemEditorForm : XtraForm {
                         availableListBox.Items.Add(s2);
                     }
                 }
-            } else if (((Control)this.paymentTypeLabel).Text.Equals(BeepPlayer.ToText(item["LoaiThanhToan"]))) {
+            } else if (this.paymentTypeLabel.Text.Equals(BeepPlayer.ToText(item["LoaiThanhToan"]))) {
                 availableListBox.Items.Add(s2);
             }
         }
 
-        ((Control)this.countLabel).Text = "Có " + selectedListBox.Items.Count.ToString() + " món";
+        this.countLabel.Text = "Có " + selectedListBox.Items.Count.ToString() + " món";
     }
 
     private void AddSelectedItem() {
@@ -236,39 +236,39 @@ public sealed class ItemEditorForm : XtraForm {
 
         if (MaHangCM.Equals(string.Empty)) {
             MessageBox.Show(string.Format("Xin hãy chọn mã hàng", new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            ((Control)this.availableListBox).Focus();
+            this.availableListBox.Focus();
             return;
         }
         if (BeepPlayer.isInList(selectedListBox, MaHangCM)) {
             MessageBox.Show(string.Format("Mã hàng Mã hàng này đã có." + Environment.NewLine + "Xin hãy chọn mã hàng khác", new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            ((Control)this.availableListBox).Focus();
+            this.availableListBox.Focus();
             return;
         }
         // Also rejects a code that the table already holds for this payment type, even if it is
         // not in the list.
-        if (BeepPlayer.SearchValueInDataTableTwoColumns(saleDiscountItems, "MaHang", "LoaiThanhToan", MaHangCM, ((Control)this.paymentTypeLabel).Text)) {
+        if (BeepPlayer.SearchValueInDataTableTwoColumns(saleDiscountItems, "MaHang", "LoaiThanhToan", MaHangCM, this.paymentTypeLabel.Text)) {
             MessageBox.Show(string.Format("Mã hàng Mã hàng này đã có." + Environment.NewLine + "Xin hãy chọn mã hàng khác", new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            ((Control)this.availableListBox).Focus();
+            this.availableListBox.Focus();
             return;
         }
         // The limit is checked before adding, so the list never grows past soLuong. With soLuong 2
         // and two picks, a third is refused.
         if (this.soLuong <= (decimal)selectedListBox.Items.Count) {
             MessageBox.Show(string.Format("Không được nhận nhiều hơn số lượng hàng được tặng" + Environment.NewLine + "Bạn có thể hoàn tất việc chọn hàng mã hàng tặng của bạn", new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            ((Control)this.okButton).Focus();
+            this.okButton.Focus();
             return;
         }
         selectedListBox.Items.Add(MaHangCM);
         availableListBox.Items.Remove(this.availableListBox.SelectedItem);
         // Reaching the exact quantity counts as accepted even before OK is pressed.
         if (this.soLuong == (decimal)selectedListBox.Items.Count) {
-            ((Control)this.okButton).Focus();
+            this.okButton.Focus();
             accepted = true;
         } else {
-            ((Control)this.availableListBox).Focus();
+            this.availableListBox.Focus();
         }
 
-        ((Control)this.countLabel).Text = "Có " + selectedListBox.Items.Count.ToString() + " món";
+        this.countLabel.Text = "Có " + selectedListBox.Items.Count.ToString() + " món";
     }
 
     /// <summary>
@@ -284,14 +284,14 @@ public sealed class ItemEditorForm : XtraForm {
         decimal psaleJOB = 0;
 
         for (int i = 0; i < selectedListBox.Items.Count; i++) {
-            if (!BeepPlayer.SearchValueInDataTableTwoColumns(saleDiscountItems, "MaHang", "LoaiThanhToan", this.selectedListBox.Items[i].ToString(), ((Control)this.paymentTypeLabel).Text)) {
+            if (!BeepPlayer.SearchValueInDataTableTwoColumns(saleDiscountItems, "MaHang", "LoaiThanhToan", this.selectedListBox.Items[i].ToString(), this.paymentTypeLabel.Text)) {
                 // PSaleJOB is read from the pool row before that row is deleted below. If several
                 // rows match, the last one wins.
                 foreach (DataRow row in this.saleDiscountItemGetted.Rows) {
                     if (row.RowState == DataRowState.Deleted) {
                         continue;
                     }
-                    if (((Control)this.paymentTypeLabel).Text.Equals(BeepPlayer.ToText(row["LoaiThanhToan"])) && this.selectedListBox.Items[i].ToString().Equals(BeepPlayer.ToText(row["MaHang"]))) {
+                    if (this.paymentTypeLabel.Text.Equals(BeepPlayer.ToText(row["LoaiThanhToan"])) && this.selectedListBox.Items[i].ToString().Equals(BeepPlayer.ToText(row["MaHang"]))) {
                         psaleJOB = BeepPlayer.ToDecimal(row["PSaleJOB"]);
                     }
                 }
@@ -305,12 +305,12 @@ public sealed class ItemEditorForm : XtraForm {
                     maHangCM["ID"] = "ON";
                 else
                     maHangCM["ID"] = StringTable.GetString2(-1717131138);
-                maHangCM["LoaiThanhToan"] = ((Control)this.paymentTypeLabel).Text;
+                maHangCM["LoaiThanhToan"] = this.paymentTypeLabel.Text;
                 maHangCM["MaHang"] = this.selectedListBox.Items[i].ToString();
                 maHangCM["PSaleJOB"] = psaleJOB;
                 saleDiscountItems.Rows.Add(maHangCM);
                 // Deleting the pool row completes the move, so the pick is no longer on offer.
-                DeleteRowMatchingTwo(saleDiscountItemGetted, "MaHang", "LoaiThanhToan", this.selectedListBox.Items[i].ToString(), ((Control)this.paymentTypeLabel).Text);
+                DeleteRowMatchingTwo(saleDiscountItemGetted, "MaHang", "LoaiThanhToan", this.selectedListBox.Items[i].ToString(), this.paymentTypeLabel.Text);
             }
         }
     }
@@ -326,7 +326,7 @@ public sealed class ItemEditorForm : XtraForm {
         DataRow newRow;
         {
             for (int i = 0; i < availableListBox.Items.Count; i++) {
-                if (!BeepPlayer.SearchValueInDataTableTwoColumns(saleDiscountItemGetted, "MaHang", "LoaiThanhToan", availableListBox.Items[i].ToString(), ((Control)this.paymentTypeLabel).Text)) {
+                if (!BeepPlayer.SearchValueInDataTableTwoColumns(saleDiscountItemGetted, "MaHang", "LoaiThanhToan", availableListBox.Items[i].ToString(), this.paymentTypeLabel.Text)) {
                     newRow = saleDiscountItemGetted.NewRow();
                     newRow["MaTro"] = this.maTro;
                     if (!this.maChinh.Equals(string.Empty)) {
@@ -337,7 +337,7 @@ public sealed class ItemEditorForm : XtraForm {
                         newRow["ID"] = "ON";
                     else
                         newRow["ID"] = StringTable.GetString2(-1717131138);
-                    newRow["LoaiThanhToan"] = ((Control)this.paymentTypeLabel).Text;
+                    newRow["LoaiThanhToan"] = this.paymentTypeLabel.Text;
                     newRow["MaHang"] = (this.availableListBox.Items[i].ToString());
                     saleDiscountItemGetted.Rows.Add(newRow);
                 }
@@ -432,33 +432,33 @@ public sealed class ItemEditorForm : XtraForm {
     /// </summary>
     private void RemoveSelectedItem() {
         string MaHangIn = string.Empty;
-        if (((ListBoxControl)this.selectedListBox).SelectedIndex == -1) {
+        if (this.selectedListBox.SelectedIndex == -1) {
             return;
         }
         MaHangIn = this.selectedListBox.SelectedItem.ToString();
         if (MessageBox.Show(string.Format("Bạn muốn bỏ chọn\nHàng '{0}'", MaHangIn), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
             if (MaHangIn.Equals(string.Empty)) {
                 MessageBox.Show(string.Format("Xin hãy chọn mã hàng", new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                ((Control)this.selectedListBox).Focus();
+                this.selectedListBox.Focus();
                 return;
             }
             if (BeepPlayer.isInList(availableListBox, MaHangIn)) {
                 MessageBox.Show(string.Format("Mã hàng Mã hàng này đã có." + Environment.NewLine + "Xin hãy chọn mã hàng khác", new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                ((Control)this.selectedListBox).Focus();
+                this.selectedListBox.Focus();
                 return;
             }
-            if (BeepPlayer.SearchValueInDataTableTwoColumns(saleDiscountItemGetted, "MaHang", "LoaiThanhToan", MaHangIn, ((Control)this.paymentTypeLabel).Text)) {
+            if (BeepPlayer.SearchValueInDataTableTwoColumns(saleDiscountItemGetted, "MaHang", "LoaiThanhToan", MaHangIn, this.paymentTypeLabel.Text)) {
                 MessageBox.Show(string.Format("Mã hàng Mã hàng này đã có." + Environment.NewLine + "Xin hãy chọn mã hàng khác", new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                ((Control)this.selectedListBox).Focus();
+                this.selectedListBox.Focus();
                 return;
             }
             this.selectedListBox.Items.Remove(this.selectedListBox.SelectedItem);
             // The delete key must match the one LoadItems used, so that the row shown is the row
             // removed.
             if (!useSecondKey) {
-                DeleteRowMatchingThree(saleDiscountItems, "MaHang", "MaTro", "LoaiThanhToan", MaHangIn, maTro, ((Control)this.paymentTypeLabel).Text);
+                DeleteRowMatchingThree(saleDiscountItems, "MaHang", "MaTro", "LoaiThanhToan", MaHangIn, maTro, this.paymentTypeLabel.Text);
             } else {
-                DeleteRowMatchingThree(saleDiscountItems, "MaHang", "MaNVPT", "LoaiThanhToan", MaHangIn, maNVPT, ((Control)this.paymentTypeLabel).Text);
+                DeleteRowMatchingThree(saleDiscountItems, "MaHang", "MaNVPT", "LoaiThanhToan", MaHangIn, maNVPT, this.paymentTypeLabel.Text);
             }
             availableListBox.Items.Add(MaHangIn);
             // Marks the dialog as changed so the caller can tell that saleDiscountItems lost a
@@ -481,7 +481,7 @@ public sealed class ItemEditorForm : XtraForm {
         // selection.
         if (e.KeyCode == Keys.Up && e.Control) {
             e.Handled = true;
-            ((Control)this.codeTextEdit).Focus();
+            this.codeTextEdit.Focus();
         }
     }
 
@@ -490,7 +490,7 @@ public sealed class ItemEditorForm : XtraForm {
     /// list, and the usual add checks still apply.
     /// </summary>
     private void AddItemByCode() {
-        string Maa = ((Control)this.codeTextEdit).Text.ToString().Trim();
+        string Maa = this.codeTextEdit.Text.ToString().Trim();
 
         if (Maa.Trim().Equals(string.Empty)) {
             return;
@@ -498,20 +498,20 @@ public sealed class ItemEditorForm : XtraForm {
         if (!BeepPlayer.isInList(availableListBox, Maa)) {
             MessageBox.Show(string.Format("Mã hàng này không có." + Environment.NewLine + "Xin hãy chọn mã hàng chính khác", new object[0]), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             this.codeTextEdit.EditValue = string.Empty;
-            ((Control)this.codeTextEdit).Focus();
+            this.codeTextEdit.Focus();
             return;
         }
-        availableListBox.SelectedValue = ((Control)codeTextEdit).Text;
+        availableListBox.SelectedValue = codeTextEdit.Text;
         addButton_Click(null, null);
         this.codeTextEdit.EditValue = string.Empty;
         // Focus goes to OK once the quantity is reached. Otherwise it stays in the code box for
         // the next entry.
         if (this.soLuong == (decimal)selectedListBox.Items.Count) {
-            ((Control)this.okButton).Focus();
+            this.okButton.Focus();
             return;
         }
         else {
-            ((Control)this.codeTextEdit).Focus();
+            this.codeTextEdit.Focus();
         }
 
     }
@@ -523,7 +523,7 @@ public sealed class ItemEditorForm : XtraForm {
         }
         // Down arrow jumps from the code box to the left list. Ctrl+Up in the list returns here.
         if (e.KeyCode == Keys.Down) {
-            ((Control)this.availableListBox).Focus();
+            this.availableListBox.Focus();
         }
     }
 

@@ -225,19 +225,19 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             // The header insert is queued first. The detail, changed-row and import statements are
             // added to the same builder after it, and nothing runs until Execute.
             kpsaveCustomer.BeginStatement(QueryBuilder2.QueryMode.Insert, currentCode);
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716776633), ((object)((DevExpress.XtraEditors.BaseEdit)modeRadioGroup).EditValue).ToString());
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716748054), ((System.Windows.Forms.Control)shortNameEdit).Text.Trim());
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716757834), ((System.Windows.Forms.Control)categoryCombo).Text);
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716729473), ((System.Windows.Forms.Control)descriptorEdit).Text);
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606093), ((System.Windows.Forms.Control)groupCombo).Text);
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716777607), ((System.Windows.Forms.Control)priorityCombo).Text);
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606018), ((object)((DevExpress.XtraEditors.BaseEdit)levelRadio).EditValue).ToString());
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606035), DataValidationHelpers.MapLabelToCodeB(((System.Windows.Forms.Control)auditCombo).Text));
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716776633), modeRadioGroup.EditValue.ToString());
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716748054), shortNameEdit.Text.Trim());
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716757834), categoryCombo.Text);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716729473), descriptorEdit.Text);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606093), groupCombo.Text);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716777607), priorityCombo.Text);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606018), levelRadio.EditValue.ToString());
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606035), DataValidationHelpers.MapLabelToCodeB(auditCombo.Text));
             // An empty period is stored as a database null, not as an empty string.
             if (!periodCombo.Text.Trim().Equals(string.Empty))
             {
-                kpsaveCustomer.AddValue(StringTable.GetString2(-1716729461), ((System.Windows.Forms.Control)periodCombo).Text);
+                kpsaveCustomer.AddValue(StringTable.GetString2(-1716729461), periodCombo.Text);
 
             }
             else
@@ -270,30 +270,30 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 kpsaveCustomer.AddValue(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767579));
             }
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716729448), ((DevExpress.XtraEditors.BaseEdit)mainCombo).EditValue);
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716604609), ((DevExpress.XtraEditors.BaseEdit)amountEdit).EditValue);
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716756119), ((System.Windows.Forms.Control)commentMemo).Text);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716729448), mainCombo.EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716604609), amountEdit.EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716756119), commentMemo.Text);
             kpsaveCustomer.AddValue(StringTable.GetString2(-1716633506), BeepPlayer.ImageToBytes(photoPicture.Image));
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606806), ((DevExpress.XtraEditors.BaseEdit)factorEdit).EditValue);
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716603421), ((DevExpress.XtraEditors.BaseEdit)extraCodeEdit).EditValue);
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716603402), ((DevExpress.XtraEditors.BaseEdit)altCodeEdit).EditValue);
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606088), ((DevExpress.XtraEditors.BaseEdit)modeRadio).EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606806), factorEdit.EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716603421), extraCodeEdit.EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716603402), altCodeEdit.EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606088), modeRadio.EditValue);
             kpsaveCustomer.AddValue(StringTable.GetString2(-1716606126), activeCheck.Checked);
             kpsaveCustomer.AddValue(StringTable.GetString2(-1716606134), confirmCheck.Checked);
             kpsaveCustomer.AddValue(StringTable.GetString2(-1716606174), enabledCheck.Checked);
             kpsaveCustomer.AddValue(StringTable.GetString2(-1716604656), enabledCheck2.Checked);
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606198), ((DevExpress.XtraEditors.BaseEdit)categoryLookup3).EditValue);
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606212), ((DevExpress.XtraEditors.BaseEdit)colorLookup).EditValue);
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606249), ((DevExpress.XtraEditors.BaseEdit)typeLookup).EditValue);
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606270), ((DevExpress.XtraEditors.BaseEdit)brandLookup2).EditValue);
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606285), ((DevExpress.XtraEditors.BaseEdit)categoryLookUp).EditValue);
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606292), ((DevExpress.XtraEditors.BaseEdit)categoryLookup2).EditValue);
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606352), ((DevExpress.XtraEditors.BaseEdit)brandLookup).EditValue);
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606331), ((DevExpress.XtraEditors.BaseEdit)categoryLookup).EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606198), categoryLookup3.EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606212), colorLookup.EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606249), typeLookup.EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606270), brandLookup2.EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606285), categoryLookUp.EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606292), categoryLookup2.EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606352), brandLookup.EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606331), categoryLookup.EditValue);
             // An empty contact is stored as null.
             if (!contactLookUp.EditValue.ToString().Equals(string.Empty))
             {
-                kpsaveCustomer.AddValue(StringTable.GetString2(-1716606374), ((DevExpress.XtraEditors.BaseEdit)contactLookUp).EditValue);
+                kpsaveCustomer.AddValue(StringTable.GetString2(-1716606374), contactLookUp.EditValue);
             }
             else
             {
@@ -307,7 +307,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 amountEdit2.EditValue = 0m;
 
             }
-            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606408), ((DevExpress.XtraEditors.BaseEdit)amountEdit2).EditValue);
+            kpsaveCustomer.AddValue(StringTable.GetString2(-1716606408), amountEdit2.EditValue);
 
             // Insert writes two timestamps. Update writes only the first one.
             kpsaveCustomer.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
@@ -326,7 +326,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             
             if (!extraNoteEdit.Text.Trim().Equals(string.Empty))
             {
-                kpsaveCustomer.AddValue(StringTable.GetString2(-1716606442), ((System.Windows.Forms.Control)extraNoteEdit).Text.Trim());
+                kpsaveCustomer.AddValue(StringTable.GetString2(-1716606442), extraNoteEdit.Text.Trim());
             }
             else
             {
@@ -337,7 +337,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             // what gets stored, not its text.
             if (!sortCombo.EditValue.Equals(string.Empty))
             {
-                kpsaveCustomer.AddValue(StringTable.GetString2(-1716606464), ((DevExpress.XtraEditors.BaseEdit)sortCombo).EditValue);
+                kpsaveCustomer.AddValue(StringTable.GetString2(-1716606464), sortCombo.EditValue);
 
             }
             else
@@ -426,19 +426,19 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             // The update rewrites every header field from the form, not only the ones that
             // changed.
             kpupdateCustomer.BeginStatement(QueryBuilder2.QueryMode.Update, currentCode);
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716776633), ((object)((DevExpress.XtraEditors.BaseEdit)modeRadioGroup).EditValue).ToString());
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716748054), ((System.Windows.Forms.Control)shortNameEdit).Text.Trim());
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716757834), ((System.Windows.Forms.Control)categoryCombo).Text);
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716777607), ((System.Windows.Forms.Control)priorityCombo).Text);
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716729473), ((System.Windows.Forms.Control)descriptorEdit).Text);
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606093), ((System.Windows.Forms.Control)groupCombo).Text);
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606018), ((object)((DevExpress.XtraEditors.BaseEdit)levelRadio).EditValue).ToString());
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606035), DataValidationHelpers.MapLabelToCodeB(((System.Windows.Forms.Control)auditCombo).Text));
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716776633), modeRadioGroup.EditValue.ToString());
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716748054), shortNameEdit.Text.Trim());
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716757834), categoryCombo.Text);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716777607), priorityCombo.Text);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716729473), descriptorEdit.Text);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606093), groupCombo.Text);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606018), levelRadio.EditValue.ToString());
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606035), DataValidationHelpers.MapLabelToCodeB(auditCombo.Text));
 
             if (!periodCombo.Text.Trim().Equals(string.Empty))
             {
-                kpupdateCustomer.AddValue(StringTable.GetString2(-1716729461), ((System.Windows.Forms.Control)periodCombo).Text);  
+                kpupdateCustomer.AddValue(StringTable.GetString2(-1716729461), periodCombo.Text);  
             }
             else
             {
@@ -468,36 +468,36 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 kpupdateCustomer.AddValue(StringTable.GetString2(-1716606077), StringTable.GetString2(-1716767579));
             }
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716729448), ((DevExpress.XtraEditors.BaseEdit)mainCombo).EditValue);
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716604609), ((DevExpress.XtraEditors.BaseEdit)amountEdit).EditValue);
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716756119), ((System.Windows.Forms.Control)commentMemo).Text);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716729448), mainCombo.EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716604609), amountEdit.EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716756119), commentMemo.Text);
             kpupdateCustomer.AddValue(StringTable.GetString2(-1716633506), BeepPlayer.ImageToBytes(photoPicture.Image));
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606806), ((DevExpress.XtraEditors.BaseEdit)factorEdit).EditValue);
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716603421), ((DevExpress.XtraEditors.BaseEdit)extraCodeEdit).EditValue);
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716603402), ((DevExpress.XtraEditors.BaseEdit)altCodeEdit).EditValue);
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606088), ((DevExpress.XtraEditors.BaseEdit)modeRadio).EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606806), factorEdit.EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716603421), extraCodeEdit.EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716603402), altCodeEdit.EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606088), modeRadio.EditValue);
             kpupdateCustomer.AddValue(StringTable.GetString2(-1716606126), activeCheck.Checked);
             kpupdateCustomer.AddValue(StringTable.GetString2(-1716606134), confirmCheck.Checked);
             kpupdateCustomer.AddValue(StringTable.GetString2(-1716606174), enabledCheck.Checked);
             kpupdateCustomer.AddValue(StringTable.GetString2(-1716604656), enabledCheck2.Checked);
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606198), ((DevExpress.XtraEditors.BaseEdit)categoryLookup3).EditValue);
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606212), ((DevExpress.XtraEditors.BaseEdit)colorLookup).EditValue);
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606249), ((DevExpress.XtraEditors.BaseEdit)typeLookup).EditValue);
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606270), ((DevExpress.XtraEditors.BaseEdit)brandLookup2).EditValue);
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606285), ((DevExpress.XtraEditors.BaseEdit)categoryLookUp).EditValue);
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606292), ((DevExpress.XtraEditors.BaseEdit)categoryLookup2).EditValue);
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606352), ((DevExpress.XtraEditors.BaseEdit)brandLookup).EditValue);
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606331), ((DevExpress.XtraEditors.BaseEdit)categoryLookup).EditValue);
-            if (!((object)((DevExpress.XtraEditors.BaseEdit)contactLookUp).EditValue).ToString().Equals(string.Empty))
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606198), categoryLookup3.EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606212), colorLookup.EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606249), typeLookup.EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606270), brandLookup2.EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606285), categoryLookUp.EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606292), categoryLookup2.EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606352), brandLookup.EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606331), categoryLookup.EditValue);
+            if (!contactLookUp.EditValue.ToString().Equals(string.Empty))
             {
-                kpupdateCustomer.AddValue(StringTable.GetString2(-1716606374), ((DevExpress.XtraEditors.BaseEdit)contactLookUp).EditValue);
+                kpupdateCustomer.AddValue(StringTable.GetString2(-1716606374), contactLookUp.EditValue);
             }
             else
             {
                 kpupdateCustomer.AddValue(StringTable.GetString2(-1716606374), System.DBNull.Value);
             }
 
-            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606408), ((DevExpress.XtraEditors.BaseEdit)amountEdit2).EditValue);
+            kpupdateCustomer.AddValue(StringTable.GetString2(-1716606408), amountEdit2.EditValue);
             kpupdateCustomer.AddValue(StringTable.GetString2(-1716776118), System.DateTime.Now);
 
 
@@ -513,7 +513,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
             if (!extraNoteEdit.Text.Trim().Equals(string.Empty))
             {
-                kpupdateCustomer.AddValue(StringTable.GetString2(-1716606442), ((System.Windows.Forms.Control)extraNoteEdit).Text.Trim()); 
+                kpupdateCustomer.AddValue(StringTable.GetString2(-1716606442), extraNoteEdit.Text.Trim()); 
             }
             else
             {
@@ -522,7 +522,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
             if (!sortCombo.EditValue.Equals(string.Empty))
             {
-                kpupdateCustomer.AddValue(StringTable.GetString2(-1716606464), ((DevExpress.XtraEditors.BaseEdit)sortCombo).EditValue);
+                kpupdateCustomer.AddValue(StringTable.GetString2(-1716606464), sortCombo.EditValue);
             }
             else
             {
@@ -634,7 +634,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
                 customer.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716711177));
                 customer.AddValue(StringTable.GetString2(-1716777419), strDetailID);
-                customer.AddValue(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
+                customer.AddValue(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
                 customer.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToText(drMain[StringTable.GetString2(-1716606720)]));
                 customer.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(drMain[StringTable.GetString2(-1716760397)]));
                 customer.AddValue(StringTable.GetString2(-1716606735), BeepPlayer.ToDecimal(drMain[StringTable.GetString2(-1716606735)]));
@@ -652,7 +652,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 string strDetailID1 = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) +
                     System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + errorCount.ToString();
                 customer.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711177));
-                customer.AddValue(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
+                customer.AddValue(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
                 // An updated row gets a newly generated ID. The WHERE clause still uses the old ID
                 // held in strDetailID.
                 customer.AddValue(StringTable.GetString2(-1716777419), strDetailID1);
@@ -675,7 +675,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 string strDetailID2 = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + codeEdit2.Text.Trim() + StringTable.GetString2(-1716780676) +
                     System.DateTime.Now.Ticks.ToString() + StringTable.GetString2(-1716780676) + errorCount.ToString();
                 customer.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711177));
-                customer.AddValue(StringTable.GetString2(-1716729436), ((System.Windows.Forms.Control)codeEdit2).Text.Trim());
+                customer.AddValue(StringTable.GetString2(-1716729436), codeEdit2.Text.Trim());
                 customer.AddValue(StringTable.GetString2(-1716777419), strDetailID2);
                 customer.AddValue(StringTable.GetString2(-1716606720), BeepPlayer.ToText(drMain[StringTable.GetString2(-1716606720)]));
                 customer.AddValue(StringTable.GetString2(-1716760397), BeepPlayer.ToDecimal(drMain[StringTable.GetString2(-1716760397)]));
