@@ -134,24 +134,24 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         DateTime periodStart = GetPeriodStart();
         // Only a count of exactly one skips the insert. In that case message is set to empty and
         // nothing is written.
-        if (database.CheckExists(StringTable.GetString2(-1717014444), StringTable.GetString2(-1716777434), (object)recordKey) == 1)
+        if (database.CheckExists(StringTable.GetString2(-1717014444), StringTable.GetString2(-1716777434), recordKey) == 1)
         {
             message = error;
             return;
         }
 
         database.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1717014444));
-        database.AddParameter(StringTable.GetString2(-1716777434), (object)recordKey);
-        database.AddParameter(StringTable.GetString2(-1716760337), (object)Settings2.ActiveScope);
-        database.AddParameter(StringTable.GetString2(-1716777607), (object)Settings2.BaseCurrency);
-        database.AddParameter(StringTable.GetString2(-1716760370), (object)1);
-        database.AddParameter(StringTable.GetString2(-1716756087), (object)periodStart);
+        database.AddParameter(StringTable.GetString2(-1716777434), recordKey);
+        database.AddParameter(StringTable.GetString2(-1716760337), Settings2.ActiveScope);
+        database.AddParameter(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
+        database.AddParameter(StringTable.GetString2(-1716760370), 1);
+        database.AddParameter(StringTable.GetString2(-1716756087), periodStart);
         // Both date fields receive the same period start.
-        database.AddParameter(StringTable.GetString2(-1717011176), (object)periodStart);
-        database.AddParameter(StringTable.GetString2(-1716776633), (object)defaultAccount);
-        database.AddParameter(StringTable.GetString2(-1716760410), (object)Bootstrapper.LookupKeyA);
-        database.AddParameter(StringTable.GetString2(-1716776118), (object)DateTime.Now);
-        database.AddParameter(StringTable.GetString2(-1716980179), (object)configStore.LookupNameAlias(StringTable.GetString2(-1716754301)));
+        database.AddParameter(StringTable.GetString2(-1717011176), periodStart);
+        database.AddParameter(StringTable.GetString2(-1716776633), defaultAccount);
+        database.AddParameter(StringTable.GetString2(-1716760410), Bootstrapper.LookupKeyA);
+        database.AddParameter(StringTable.GetString2(-1716776118), DateTime.Now);
+        database.AddParameter(StringTable.GetString2(-1716980179), configStore.LookupNameAlias(StringTable.GetString2(-1716754301)));
         // Only DataException is caught here. Any other exception from Execute propagates to the
         // caller.
         try
@@ -179,8 +179,8 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         }
         PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
         access.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716708560));
-        access.AddParameter(StringTable.GetString2(-1716708561), (object)fileName);
-        access.AddParameter(StringTable.GetString2(-1716629445), (object)StringTable.GetString2(-1716629458));
+        access.AddParameter(StringTable.GetString2(-1716708561), fileName);
+        access.AddParameter(StringTable.GetString2(-1716629445), StringTable.GetString2(-1716629458));
         try
         {
             access.Execute();
@@ -209,7 +209,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         string empty = string.Empty;
         empty = StringTable.GetString2(-1716990546);
         access.Prepare(empty);
-        access.AddParameter(StringTable.GetString2(-1716780076), (object)sourceName);
+        access.AddParameter(StringTable.GetString2(-1716780076), sourceName);
         try
         {
             access.Execute();
@@ -222,7 +222,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
 
         empty = StringTable.GetString2(-1716990657);
         access.Prepare(empty);
-        access.AddParameter(StringTable.GetString2(-1716780076), (object)sourceName);
+        access.AddParameter(StringTable.GetString2(-1716780076), sourceName);
         try
         {
             access.Execute();
@@ -243,7 +243,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
         empty = StringTable.GetString2(-1716761718);
         access.Prepare(empty);
-        access.AddParameter(StringTable.GetString2(-1716780076), (object)sourceName);
+        access.AddParameter(StringTable.GetString2(-1716780076), sourceName);
         try
         {
             access.Execute();
@@ -258,7 +258,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         // as well as passed as a parameter.
         empty = StringTable.GetString2(-1716761837) + (sourceName ?? string.Empty).Replace("'", "''") + StringTable.GetString2(-1716542614);
         access.Prepare(empty);
-        access.AddParameter(StringTable.GetString2(-1716780076), (object)sourceName);
+        access.AddParameter(StringTable.GetString2(-1716780076), sourceName);
         try
         {
             // The audit entry is written only when the count query returns zero.
@@ -290,8 +290,8 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
 
         PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
         access.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716710439));
-        access.AddParameter(StringTable.GetString2(-1716764765), (object)value);
-        access.AddParameter(StringTable.GetString2(-1716561859), (object)value);
+        access.AddParameter(StringTable.GetString2(-1716764765), value);
+        access.AddParameter(StringTable.GetString2(-1716561859), value);
         try
         {
             access.Execute();
@@ -318,8 +318,8 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
 
         PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
         access.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716710419));
-        access.AddParameter(StringTable.GetString2(-1716729209), (object)value);
-        access.AddParameter(StringTable.GetString2(-1716541143), (object)value);
+        access.AddParameter(StringTable.GetString2(-1716729209), value);
+        access.AddParameter(StringTable.GetString2(-1716541143), value);
         try
         {
             access.Execute();
@@ -346,8 +346,8 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
 
         PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
         access.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716710475));
-        access.AddParameter(StringTable.GetString2(-1716729196), (object)value);
-        access.AddParameter(StringTable.GetString2(-1716543595), (object)value);
+        access.AddParameter(StringTable.GetString2(-1716729196), value);
+        access.AddParameter(StringTable.GetString2(-1716543595), value);
         try
         {
             access.Execute();
@@ -374,10 +374,10 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
 
         PostgresAccess access = new PostgresAccess(SharedState.CurrentSession);
         access.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716714607));
-        access.AddParameter(StringTable.GetString2(-1716708578), (object)value);
-        access.AddParameter(StringTable.GetString2(-1716755260), (object)StringTable.GetString2(-1716758612));
-        access.AddParameter(StringTable.GetString2(-1716733415), (object)text);
-        access.AddParameter(StringTable.GetString2(-1716777607), (object)Settings2.BaseCurrency);
+        access.AddParameter(StringTable.GetString2(-1716708578), value);
+        access.AddParameter(StringTable.GetString2(-1716755260), StringTable.GetString2(-1716758612));
+        access.AddParameter(StringTable.GetString2(-1716733415), text);
+        access.AddParameter(StringTable.GetString2(-1716777607), Settings2.BaseCurrency);
         try
         {
             access.Execute();
@@ -433,8 +433,8 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         bool result = false;
         database = new PostgresAccess(SharedState.CurrentSession);
         database.Prepare(sqlstmt);
-        database.AddParameter(StringTable.GetString2(-1716724850), (object)firstValue);
-        database.AddParameter(StringTable.GetString2(-1716584852), (object)secondValue);
+        database.AddParameter(StringTable.GetString2(-1716724850), firstValue);
+        database.AddParameter(StringTable.GetString2(-1716584852), secondValue);
         dt = null;
         if (database.Fill(StringTable.GetString2(-1716766459), ref dt, true) > 0)
         {

@@ -962,16 +962,16 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
         selectSql = string.Format(selectSql, new object[] { setSql, typeText, typeFilter, dataSql });
 
         countAccess.Prepare(countSql);
-        countAccess.AddParameter(StringTable.GetString2(-1716724850), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
-        countAccess.AddParameter(StringTable.GetString2(-1716724866), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
-        countAccess.AddParameter(StringTable.GetString2(-1716585411), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
-        countAccess.AddParameter(StringTable.GetString2(-1716738362), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
-        countAccess.AddParameter(StringTable.GetString2(-1716724885), (object)(StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338)));
-        countAccess.AddParameter(StringTable.GetString2(-1716585427), (object)(StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338)));
-        countAccess.AddParameter(StringTable.GetString2(-1716724898), (object)(StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338)));
-        countAccess.AddParameter(StringTable.GetString2(-1716738380), (object)(StringTable.GetString2(-1716738338) + codeText + StringTable.GetString2(-1716738338)));
-        countAccess.AddParameter(StringTable.GetString2(-1716780076), (object)(StringTable.GetString2(-1716738338) + typeText + StringTable.GetString2(-1716738338)));
-        countAccess.AddParameter(StringTable.GetString2(-1716724928), (object)attText);
+        countAccess.AddParameter(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338));
+        countAccess.AddParameter(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338));
+        countAccess.AddParameter(StringTable.GetString2(-1716585411), StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338));
+        countAccess.AddParameter(StringTable.GetString2(-1716738362), StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338));
+        countAccess.AddParameter(StringTable.GetString2(-1716724885), StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338));
+        countAccess.AddParameter(StringTable.GetString2(-1716585427), StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338));
+        countAccess.AddParameter(StringTable.GetString2(-1716724898), StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338));
+        countAccess.AddParameter(StringTable.GetString2(-1716738380), StringTable.GetString2(-1716738338) + codeText + StringTable.GetString2(-1716738338));
+        countAccess.AddParameter(StringTable.GetString2(-1716780076), StringTable.GetString2(-1716738338) + typeText + StringTable.GetString2(-1716738338));
+        countAccess.AddParameter(StringTable.GetString2(-1716724928), attText);
         context.ResultTable = null;
         // Fill returning a value above zero is treated as failure. The callback reports it,
         // and the method returns without computing pages or touching the grid.
@@ -1027,16 +1027,16 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
         selectSql = selectSql + StringTable.GetString2(-1716739585) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (page * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
 
         dataAccess.Prepare(selectSql);
-        dataAccess.AddParameter(StringTable.GetString2(-1716724850), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
-        dataAccess.AddParameter(StringTable.GetString2(-1716724866), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
-        dataAccess.AddParameter(StringTable.GetString2(-1716585411), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
-        dataAccess.AddParameter(StringTable.GetString2(-1716738362), (object)(StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338)));
-        dataAccess.AddParameter(StringTable.GetString2(-1716724885), (object)(StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338)));
-        dataAccess.AddParameter(StringTable.GetString2(-1716585427), (object)(StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338)));
-        dataAccess.AddParameter(StringTable.GetString2(-1716724898), (object)(StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338)));
-        dataAccess.AddParameter(StringTable.GetString2(-1716738380), (object)(StringTable.GetString2(-1716738338) + codeText + StringTable.GetString2(-1716738338)));
-        dataAccess.AddParameter(StringTable.GetString2(-1716780076), (object)(StringTable.GetString2(-1716738338) + typeText + StringTable.GetString2(-1716738338)));
-        dataAccess.AddParameter(StringTable.GetString2(-1716724928), (object)attText);
+        dataAccess.AddParameter(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338));
+        dataAccess.AddParameter(StringTable.GetString2(-1716585411), StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338));
+        dataAccess.AddParameter(StringTable.GetString2(-1716738362), StringTable.GetString2(-1716738338) + nameText + StringTable.GetString2(-1716738338));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724885), StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338));
+        dataAccess.AddParameter(StringTable.GetString2(-1716585427), StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724898), StringTable.GetString2(-1716738338) + detailText + StringTable.GetString2(-1716738338));
+        dataAccess.AddParameter(StringTable.GetString2(-1716738380), StringTable.GetString2(-1716738338) + codeText + StringTable.GetString2(-1716738338));
+        dataAccess.AddParameter(StringTable.GetString2(-1716780076), StringTable.GetString2(-1716738338) + typeText + StringTable.GetString2(-1716738338));
+        dataAccess.AddParameter(StringTable.GetString2(-1716724928), attText);
         context.ResultTable = null;
         if (dataAccess.Fill(queryTitle, ref context.ResultTable, true) > 0)
         {
@@ -1248,16 +1248,16 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
         }
 
         SetData.Prepare(countSql);
-        SetData.AddParameter(StringTable.GetString2(-1716724850), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
-        SetData.AddParameter(StringTable.GetString2(-1716724866), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
-        SetData.AddParameter(StringTable.GetString2(-1716585411), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
-        SetData.AddParameter(StringTable.GetString2(-1716562736), (object)(StringTable.GetString2(-1716738338) + att.EditValue?.ToString() + StringTable.GetString2(-1716738338)));
-        SetData.AddParameter(StringTable.GetString2(-1716562749), (object)(StringTable.GetString2(-1716738338) + txtDetail.Text + StringTable.GetString2(-1716738338)));
-        SetData.AddParameter(StringTable.GetString2(-1716738380), (object)strCode);
-        SetData.AddParameter(StringTable.GetString2(-1716562768), (object)strOCreate);
-        SetData.AddParameter(StringTable.GetString2(-1716562779), (object)strFilterValue);
-        SetData.AddParameter(StringTable.GetString2(-1716562776), (object)var_CreateDate);
-        SetData.AddParameter(StringTable.GetString2(-1716780076), (object)type_object.Text);
+        SetData.AddParameter(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
+        SetData.AddParameter(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
+        SetData.AddParameter(StringTable.GetString2(-1716585411), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
+        SetData.AddParameter(StringTable.GetString2(-1716562736), StringTable.GetString2(-1716738338) + att.EditValue?.ToString() + StringTable.GetString2(-1716738338));
+        SetData.AddParameter(StringTable.GetString2(-1716562749), StringTable.GetString2(-1716738338) + txtDetail.Text + StringTable.GetString2(-1716738338));
+        SetData.AddParameter(StringTable.GetString2(-1716738380), strCode);
+        SetData.AddParameter(StringTable.GetString2(-1716562768), strOCreate);
+        SetData.AddParameter(StringTable.GetString2(-1716562779), strFilterValue);
+        SetData.AddParameter(StringTable.GetString2(-1716562776), var_CreateDate);
+        SetData.AddParameter(StringTable.GetString2(-1716780076), type_object.Text);
         table = null;
         if (SetData.Fill(queryTitle, ref table, true) > 0)
         {
@@ -1332,16 +1332,16 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
         dataSql = dataSql + StringTable.GetString2(-1716739585) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (intPage * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
 
         GetData.Prepare(dataSql);
-        GetData.AddParameter(StringTable.GetString2(-1716724850), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
-        GetData.AddParameter(StringTable.GetString2(-1716724866), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
-        GetData.AddParameter(StringTable.GetString2(-1716585411), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
-        GetData.AddParameter(StringTable.GetString2(-1716562736), (object)(StringTable.GetString2(-1716738338) + att.EditValue?.ToString() + StringTable.GetString2(-1716738338)));
-        GetData.AddParameter(StringTable.GetString2(-1716562749), (object)(StringTable.GetString2(-1716738338) + txtDetail.Text + StringTable.GetString2(-1716738338)));
-        GetData.AddParameter(StringTable.GetString2(-1716738380), (object)strCode);
-        GetData.AddParameter(StringTable.GetString2(-1716562768), (object)strOCreate);
-        GetData.AddParameter(StringTable.GetString2(-1716562779), (object)strFilterValue);
-        GetData.AddParameter(StringTable.GetString2(-1716562776), (object)var_CreateDate);
-        GetData.AddParameter(StringTable.GetString2(-1716780076), (object)type_object.Text);
+        GetData.AddParameter(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
+        GetData.AddParameter(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
+        GetData.AddParameter(StringTable.GetString2(-1716585411), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
+        GetData.AddParameter(StringTable.GetString2(-1716562736), StringTable.GetString2(-1716738338) + att.EditValue?.ToString() + StringTable.GetString2(-1716738338));
+        GetData.AddParameter(StringTable.GetString2(-1716562749), StringTable.GetString2(-1716738338) + txtDetail.Text + StringTable.GetString2(-1716738338));
+        GetData.AddParameter(StringTable.GetString2(-1716738380), strCode);
+        GetData.AddParameter(StringTable.GetString2(-1716562768), strOCreate);
+        GetData.AddParameter(StringTable.GetString2(-1716562779), strFilterValue);
+        GetData.AddParameter(StringTable.GetString2(-1716562776), var_CreateDate);
+        GetData.AddParameter(StringTable.GetString2(-1716780076), type_object.Text);
         table = null;
         if (GetData.Fill(queryTitle, ref table, true) > 0)
         {
@@ -1434,13 +1434,13 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
         countSql += filter;
 
         SetData.Prepare(countSql);
-        SetData.AddParameter(StringTable.GetString2(-1716724850), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
-        SetData.AddParameter(StringTable.GetString2(-1716724866), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
-        SetData.AddParameter(StringTable.GetString2(-1716585411), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
-        SetData.AddParameter(StringTable.GetString2(-1716562736), (object)(StringTable.GetString2(-1716738338) + att.EditValue?.ToString() + StringTable.GetString2(-1716738338)));
-        SetData.AddParameter(StringTable.GetString2(-1716562749), (object)(StringTable.GetString2(-1716738338) + txtDetail.Text + StringTable.GetString2(-1716738338)));
-        SetData.AddParameter(StringTable.GetString2(-1716562776), (object)var_CreateDate);
-        SetData.AddParameter(StringTable.GetString2(-1716780076), (object)type_object.Text);
+        SetData.AddParameter(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
+        SetData.AddParameter(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
+        SetData.AddParameter(StringTable.GetString2(-1716585411), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
+        SetData.AddParameter(StringTable.GetString2(-1716562736), StringTable.GetString2(-1716738338) + att.EditValue?.ToString() + StringTable.GetString2(-1716738338));
+        SetData.AddParameter(StringTable.GetString2(-1716562749), StringTable.GetString2(-1716738338) + txtDetail.Text + StringTable.GetString2(-1716738338));
+        SetData.AddParameter(StringTable.GetString2(-1716562776), var_CreateDate);
+        SetData.AddParameter(StringTable.GetString2(-1716780076), type_object.Text);
         table = null;
         if (SetData.Fill(queryTitle, ref table, true) > 0)
         {
@@ -1512,13 +1512,13 @@ public sealed partial class LookupForm : DevExpress.XtraEditors.XtraForm
         dataSql = dataSql + StringTable.GetString2(-1716739585) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (intPage * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
 
         GetData.Prepare(dataSql);
-        GetData.AddParameter(StringTable.GetString2(-1716724850), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
-        GetData.AddParameter(StringTable.GetString2(-1716724866), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
-        GetData.AddParameter(StringTable.GetString2(-1716585411), (object)(StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338)));
-        GetData.AddParameter(StringTable.GetString2(-1716562736), (object)(StringTable.GetString2(-1716738338) + att.EditValue?.ToString() + StringTable.GetString2(-1716738338)));
-        GetData.AddParameter(StringTable.GetString2(-1716562749), (object)(StringTable.GetString2(-1716738338) + txtDetail.Text + StringTable.GetString2(-1716738338)));
-        GetData.AddParameter(StringTable.GetString2(-1716562776), (object)var_CreateDate);
-        GetData.AddParameter(StringTable.GetString2(-1716780076), (object)type_object.Text);
+        GetData.AddParameter(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
+        GetData.AddParameter(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
+        GetData.AddParameter(StringTable.GetString2(-1716585411), StringTable.GetString2(-1716738338) + txtName.Text + StringTable.GetString2(-1716738338));
+        GetData.AddParameter(StringTable.GetString2(-1716562736), StringTable.GetString2(-1716738338) + att.EditValue?.ToString() + StringTable.GetString2(-1716738338));
+        GetData.AddParameter(StringTable.GetString2(-1716562749), StringTable.GetString2(-1716738338) + txtDetail.Text + StringTable.GetString2(-1716738338));
+        GetData.AddParameter(StringTable.GetString2(-1716562776), var_CreateDate);
+        GetData.AddParameter(StringTable.GetString2(-1716780076), type_object.Text);
         table = null;
         if (GetData.Fill(queryTitle, ref table, true) > 0)
         {

@@ -97,7 +97,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		BeepPlayer.ApplyStyle(this.btnClose);
 		BeepPlayer.ApplyStyle(this.btnNextPage);
 		BeepPlayer.ApplyStyle(this.btnPreviousPage);
-		BeepPlayer.ApplyStyle((SimpleButton)this.btnStatus);
+		BeepPlayer.ApplyStyle(this.btnStatus);
 		BeepPlayer.ApplyStyle(this.btnSelect);
 	}
 	private void BuildStatusMenu()
@@ -145,13 +145,13 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 			// with only the id condition.
 			if (e.Item.Hint == StringTable.GetString2(-1716777903))
 			{
-				query.AddValue(StringTable.GetString2(-1716757742), (object)true);
+				query.AddValue(StringTable.GetString2(-1716757742), true);
 			}
 			else if (e.Item.Hint == StringTable.GetString2(-1716766739))
 			{
-				query.AddValue(StringTable.GetString2(-1716757742), (object)false);
+				query.AddValue(StringTable.GetString2(-1716757742), false);
 			}
-			query.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), (object)ids[i], string.Empty);
+			query.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), ids[i], string.Empty);
 			query.AddToBatch();
 			int result = query.ExecuteBatch(out error);
 			query = null;
@@ -476,17 +476,17 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		this.countDb.Prepare(countQuery);
 		// The search text is wrapped on both sides by the same affix string and bound to several
 		// parameters. It is passed as a parameter value, not joined into the SQL text.
-		this.countDb.AddParameter(StringTable.GetString2(-1716759929), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
-		this.countDb.AddParameter(StringTable.GetString2(-1716738380), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
-		this.countDb.AddParameter(StringTable.GetString2(-1716738397), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
-		this.countDb.AddParameter(StringTable.GetString2(-1716577495), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
-		this.countDb.AddParameter(StringTable.GetString2(-1716738362), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
+		this.countDb.AddParameter(StringTable.GetString2(-1716759929), StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338));
+		this.countDb.AddParameter(StringTable.GetString2(-1716738380), StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338));
+		this.countDb.AddParameter(StringTable.GetString2(-1716738397), StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338));
+		this.countDb.AddParameter(StringTable.GetString2(-1716577495), StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338));
+		this.countDb.AddParameter(StringTable.GetString2(-1716738362), StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338));
 		this.countDb.AddParameter(StringTable.GetString2(-1717024364), this.cmbScope.EditValue);
 		this.countDb.AddParameter(StringTable.GetString2(-1716755217), this.dteStartDate.EditValue);
-		this.countDb.AddParameter(StringTable.GetString2(-1716774203), (object)endDate);
+		this.countDb.AddParameter(StringTable.GetString2(-1716774203), endDate);
 		if (days > 0)
 		{
-			this.countDb.AddParameter(StringTable.GetString2(-1716738409), (object)sinceDate);
+			this.countDb.AddParameter(StringTable.GetString2(-1716738409), sinceDate);
 		}
 		DataTable dataTable = null;
 		// A non-zero return means the query failed. The grid and labels are left as they were.
@@ -567,17 +567,17 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		// rows. Both numbers are joined into the SQL as numbers, not as parameters.
 		dataQuery = dataQuery + StringTable.GetString2(-1716739585) + Settings2.PageSize + StringTable.GetString2(-1716739614) + this.pageIndex * Settings2.PageSize + StringTable.GetString2(-1716768566);
 		this.pageDb.Prepare(dataQuery);
-		this.pageDb.AddParameter(StringTable.GetString2(-1716759929), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
-		this.pageDb.AddParameter(StringTable.GetString2(-1716738380), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
-		this.pageDb.AddParameter(StringTable.GetString2(-1716738397), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
-		this.pageDb.AddParameter(StringTable.GetString2(-1716577495), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
-		this.pageDb.AddParameter(StringTable.GetString2(-1716738362), (object)(StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338)));
+		this.pageDb.AddParameter(StringTable.GetString2(-1716759929), StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338));
+		this.pageDb.AddParameter(StringTable.GetString2(-1716738380), StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338));
+		this.pageDb.AddParameter(StringTable.GetString2(-1716738397), StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338));
+		this.pageDb.AddParameter(StringTable.GetString2(-1716577495), StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338));
+		this.pageDb.AddParameter(StringTable.GetString2(-1716738362), StringTable.GetString2(-1716738338) + this.txtSearch.Text + StringTable.GetString2(-1716738338));
 		this.pageDb.AddParameter(StringTable.GetString2(-1717024364), this.cmbScope.EditValue);
 		this.pageDb.AddParameter(StringTable.GetString2(-1716755217), this.dteStartDate.EditValue);
-		this.pageDb.AddParameter(StringTable.GetString2(-1716774203), (object)endDate);
+		this.pageDb.AddParameter(StringTable.GetString2(-1716774203), endDate);
 		if (days > 0)
 		{
-			this.pageDb.AddParameter(StringTable.GetString2(-1716738409), (object)sinceDate);
+			this.pageDb.AddParameter(StringTable.GetString2(-1716738409), sinceDate);
 		}
 		dataTable = null;
 		if (this.pageDb.Fill(StringTable.GetString2(-1716779134), ref dataTable, true) > 0)
@@ -833,11 +833,11 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		BeepPlayer.SetProgress(50);
 		this.priceCalculator.RemovePosting(string.Empty, recordId, recordType, PriceCalculator2.PostingKind.DELETE, ref query);
 		query.BeginStatement(QueryBuilder2.QueryMode.DELETEALL, this.detailTable);
-		query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)recordId, string.Empty);
+		query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), recordId, string.Empty);
 		query.AddToBatch();
 		BeepPlayer.SetProgress(80);
 		query.BeginStatement(QueryBuilder2.QueryMode.DELETEALL, this.mainTable);
-		query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)recordId, string.Empty);
+		query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), recordId, string.Empty);
 		query.AddToBatch();
 		int result = query.ExecuteBatch(out error);
 		query = null;
@@ -858,7 +858,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 		string lastCode = string.Empty;
 		decimal lastAmount = default(decimal);
 		this.detailDb.Prepare(StringTable.GetString2(-1717070822));
-		this.detailDb.AddParameter(StringTable.GetString2(-1716759929), (object)recordId);
+		this.detailDb.AddParameter(StringTable.GetString2(-1716759929), recordId);
 		DataTable dataTable = null;
 		if (this.detailDb.Fill(this.detailTable, ref dataTable, true) > 0)
 		{
@@ -962,7 +962,7 @@ public sealed class RecordBrowserForm3 : DevExpress.XtraEditors.XtraForm
 	{
 		if (e.Control)
 		{
-			BeepPlayer.MoveFocus(e.KeyCode, (Control)this.cmbDays, (Control)this.btnNew);
+			BeepPlayer.MoveFocus(e.KeyCode, this.cmbDays, this.btnNew);
 		}
 	}
 	private void OnGridEnter(object sender, EventArgs e)

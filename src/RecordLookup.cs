@@ -60,7 +60,7 @@ internal sealed class RecordLookup {
         // The statement is set before the parameter is added. Adding a parameter first would
         // attach it to the previous statement.
         _Dron.Prepare(StringTable.GetString2(-1717135719));
-        _Dron.AddParameter(StringTable.GetString2(-1716603502), (object)pMaDichVu);
+        _Dron.AddParameter(StringTable.GetString2(-1716603502), pMaDichVu);
         System.Data.DataTable dt = null;
         // A positive value from the execute call means failure. Returning here leaves dt unset, so
         // the Rows access below is only reached after success.
@@ -81,8 +81,8 @@ internal sealed class RecordLookup {
     public int RecordExistsByName(String pMaDichVu, String pDiaPhuongBan) {
         var result = -1;
         _Dron.Prepare(StringTable.GetString2(-1717135843));
-        _Dron.AddParameter(StringTable.GetString2(-1716777611), (object)pMaDichVu.ToUpper());
-        _Dron.AddParameter(StringTable.GetString2(-1716536575), (object)pDiaPhuongBan);
+        _Dron.AddParameter(StringTable.GetString2(-1716777611), pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716536575), pDiaPhuongBan);
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) { return result; }
         if (dt.Rows.Count > 0) {
@@ -98,7 +98,7 @@ internal sealed class RecordLookup {
     /// </summary>
     public System.Data.DataTable LoadRecordTable(String pMaGioHang) {
         _Dron.Prepare(StringTable.GetString2(-1717136966));
-        _Dron.AddParameter(StringTable.GetString2(-1716603502), (object)pMaGioHang);
+        _Dron.AddParameter(StringTable.GetString2(-1716603502), pMaGioHang);
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) { return null; }
         return dt;
@@ -120,7 +120,7 @@ internal sealed class RecordLookup {
         // be read when the flag is on.
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
         _Dron.Prepare(sWhereT);
-        _Dron.AddParameter(StringTable.GetString2(-1716603502), (object)pMaDichVu);
+        _Dron.AddParameter(StringTable.GetString2(-1716603502), pMaDichVu);
         dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         imgHinh.Image = null;
@@ -164,7 +164,7 @@ internal sealed class RecordLookup {
         _Dron.Prepare(sWhereT);
         // Codes are upper-cased before binding. This is the same rule as in the other single-match
         // methods and differs from the methods that bind the code unchanged.
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) { return result; }
         // Takes the database values only when exactly one row matches. Zero rows and several rows
@@ -392,7 +392,7 @@ internal sealed class RecordLookup {
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
         _Dron.Prepare(sWhereT);
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
@@ -458,7 +458,7 @@ internal sealed class RecordLookup {
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
         _Dron.Prepare(sWhereT);
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
@@ -533,7 +533,7 @@ internal sealed class RecordLookup {
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
         _Dron.Prepare(sWhereT);
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
@@ -609,7 +609,7 @@ internal sealed class RecordLookup {
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
         _Dron.Prepare(sWhereT);
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         // A single database hit is handled the same way whatever pKind is. Only the picker branch
@@ -711,7 +711,7 @@ internal sealed class RecordLookup {
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
         _Dron.Prepare(sWhereT);
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
@@ -803,7 +803,7 @@ internal sealed class RecordLookup {
         }
         sWhereT = String.Format(sWhereT, String.Empty);
         _Dron.Prepare(sWhereT);
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
@@ -859,7 +859,7 @@ internal sealed class RecordLookup {
         }
         sWhereT = String.Format(sWhereT, String.Empty);
         _Dron.Prepare(sWhereT);
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
@@ -905,7 +905,7 @@ internal sealed class RecordLookup {
                         ref String pMaHangNhom, ref String pDonViTinh, ref String pReference) {
         var result = -1;
         _Dron.Prepare(StringTable.GetString2(-1717115873));
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu);
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu);
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count > 0) {
@@ -954,7 +954,7 @@ internal sealed class RecordLookup {
                         ref String pMaHangNhom, ref String pDonViTinh, ref String pReference) {
         var result = -1;
         _Dron.Prepare(StringTable.GetString2(-1717115063));
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu);
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu);
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count > 0) {
@@ -1021,7 +1021,7 @@ internal sealed class RecordLookup {
                         ref String pMaHangNhom, ref String pDonViTinh) {
         var result = -1;
         _Dron.Prepare(StringTable.GetString2(-1717115303));
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         // Only an exact single match skips the window, and the code is upper-cased before binding.
@@ -1113,7 +1113,7 @@ internal sealed class RecordLookup {
         var sWhereT = StringTable.GetString2(-1717116582);
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
         _Dron.Prepare(sWhereT);
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
@@ -1171,7 +1171,7 @@ internal sealed class RecordLookup {
         var sWhereT = StringTable.GetString2(-1717116873);
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
         _Dron.Prepare(sWhereT);
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
@@ -1229,7 +1229,7 @@ internal sealed class RecordLookup {
         var sWhereT = StringTable.GetString2(-1717116121);
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
         _Dron.Prepare(sWhereT);
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
@@ -1296,7 +1296,7 @@ internal sealed class RecordLookup {
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
         _Dron.Prepare(sWhereT);
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
@@ -1359,7 +1359,7 @@ internal sealed class RecordLookup {
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
         _Dron.Prepare(sWhereT);
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
@@ -1447,7 +1447,7 @@ internal sealed class RecordLookup {
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
         _Dron.Prepare(sWhereT);
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
@@ -1550,7 +1550,7 @@ internal sealed class RecordLookup {
         // plain text.
         sWhereT = StringTable.GetString2(-1717114552) + sColumns + StringTable.GetString2(-1716881181);
         _Dron.Prepare(sWhereT);
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
@@ -1605,7 +1605,7 @@ internal sealed class RecordLookup {
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
         _Dron.Prepare(sWhereT);
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
@@ -1673,7 +1673,7 @@ internal sealed class RecordLookup {
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
         _Dron.Prepare(sWhereT);
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
@@ -1741,7 +1741,7 @@ internal sealed class RecordLookup {
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
         _Dron.Prepare(sWhereT);
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
@@ -1840,7 +1840,7 @@ internal sealed class RecordLookup {
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
         _Dron.Prepare(sWhereT);
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
@@ -1940,7 +1940,7 @@ internal sealed class RecordLookup {
         }
         if (Settings2.ailm) { sWhereT = String.Format(sWhereT, sMaDvu); } else { sWhereT = String.Format(sWhereT, String.Empty); }
         _Dron.Prepare(sWhereT);
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu.ToUpper());
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu.ToUpper());
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count == 1) {
@@ -2038,7 +2038,7 @@ internal sealed class RecordLookup {
         // result stays -1 until a row is read, so a failed query and an empty result both return -1.
         result = -1;
         _Dron.Prepare(sWhereT);
-        _Dron.AddParameter(StringTable.GetString2(-1716603502), (object)pMaDichVu);
+        _Dron.AddParameter(StringTable.GetString2(-1716603502), pMaDichVu);
         System.Data.DataTable dt;
         dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
@@ -2065,8 +2065,8 @@ internal sealed class RecordLookup {
         sWhereT = String.Format(sWhereT, String.Empty);
         result = -1;
         _Dron.Prepare(sWhereT);
-        _Dron.AddParameter(StringTable.GetString2(-1716603502), (object)pMaDichVu);
-        _Dron.AddParameter(StringTable.GetString2(-1716724898), (object)pDiaPhuongBan);
+        _Dron.AddParameter(StringTable.GetString2(-1716603502), pMaDichVu);
+        _Dron.AddParameter(StringTable.GetString2(-1716724898), pDiaPhuongBan);
         System.Data.DataTable dt;
         dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
@@ -2091,7 +2091,7 @@ internal sealed class RecordLookup {
                         ref String pMaHangNhom, ref String pDonViTinh, ref String pReference, ref String pBarcode, ref String pMaDVT, ref String pCreator, ref String pKind) {
         var result = -1;
         _Dron.Prepare(StringTable.GetString2(-1717112030));
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu);
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu);
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count > 0) {
@@ -2143,7 +2143,7 @@ internal sealed class RecordLookup {
                         ref String pMaHangNhom, ref String pDonViTinh, ref String pReference, ref String pBarcode, ref String pMaDVT, ref String pCreator, ref String pKind) {
         var result = -1;
         _Dron.Prepare(StringTable.GetString2(-1717112290));
-        _Dron.AddParameter(StringTable.GetString2(-1716988867), (object)pMaDichVu);
+        _Dron.AddParameter(StringTable.GetString2(-1716988867), pMaDichVu);
         System.Data.DataTable dt = null;
         if (_Dron.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0) return result;
         if (dt.Rows.Count > 0) {
