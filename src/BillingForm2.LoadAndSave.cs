@@ -2,7 +2,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
     private bool reversalFailed;
     private void LoadLines(string groupKey) {
         database.Prepare(StringTable.GetString2(-1717540723));
-        database.AddParameter(StringTable.GetString2(-1717148343), (object)groupKey);
+        database.AddParameter(StringTable.GetString2(-1717148343), groupKey);
         System.Data.DataTable result = null;
         // A nonzero return means the query failed. The method returns before BuildDetailTable, so
         // the previous table contents are kept.
@@ -34,8 +34,8 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
 
     private void LoadItems(string documentCode) {
         database.Prepare(StringTable.GetString2(-1717540850));
-        database.AddParameter(StringTable.GetString2(-1716759929), (object)documentCode);
-        database.AddParameter(StringTable.GetString2(-1716536575), (object)currentCode);
+        database.AddParameter(StringTable.GetString2(-1716759929), documentCode);
+        database.AddParameter(StringTable.GetString2(-1716536575), currentCode);
         System.Data.DataTable result = null;
         if (database.Fill(StringTable.GetString2(-1716596438), ref result, true) > 0) {
             return;
@@ -57,7 +57,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
 
     private void LoadEntries(string documentCode) {
         database.Prepare(StringTable.GetString2(-1717539947));
-        database.AddParameter(StringTable.GetString2(-1716759929), (object)documentCode);
+        database.AddParameter(StringTable.GetString2(-1716759929), documentCode);
         System.Data.DataTable result = null;
         if (database.Fill(StringTable.GetString2(-1716779134), ref result, true) > 0) {
             return;
@@ -87,7 +87,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
 
     private void LoadTotals(string documentCode) {
         database.Prepare(StringTable.GetString2(-1717540118));
-        database.AddParameter(StringTable.GetString2(-1717071697), (object)documentCode);
+        database.AddParameter(StringTable.GetString2(-1717071697), documentCode);
         System.Data.DataRow payment;
         System.Data.DataTable result = null;
         if (database.Fill(StringTable.GetString2(-1716779134), ref result, true) > 0) {
@@ -296,11 +296,11 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
             PostItems(documentCode, ref query);
             BeepPlayer.SetProgress(60);
             query.BeginStatement(QueryBuilder2.QueryMode.Delete, pendingTitle);
-            query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)documentCode, string.Empty);
+            query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), documentCode, string.Empty);
             query.AddToBatch();
             BeepPlayer.SetProgress(80);
             query.BeginStatement(QueryBuilder2.QueryMode.Delete, commitSql);
-            query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)documentCode, string.Empty);
+            query.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), documentCode, string.Empty);
             query.AddToBatch();
             if (reversalFailed) {
                 ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717201973), displayCode), error);
@@ -333,7 +333,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         decimal amount;
         amount = default(decimal);
         database.Prepare(StringTable.GetString2(-1717542242));
-        database.AddParameter(StringTable.GetString2(-1717071697), (object)documentCode);
+        database.AddParameter(StringTable.GetString2(-1717071697), documentCode);
         System.Data.DataTable payments = null;
         // A nonzero return from the query ends the method before anything is queued and marks the
         // reversal as failed, so SaveDocument runs none of the batch.
@@ -352,7 +352,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         }
         // The payment rows are deleted only after every balance reversal for them has been queued.
         query.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717107293));
-        query.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), (object)documentCode, string.Empty);
+        query.AddCondition(StringTable.GetString2(-1717071626), StringTable.GetString2(-1716768230), documentCode, string.Empty);
         query.AddToBatch();
     }
 
@@ -365,7 +365,7 @@ public sealed partial class BillingForm2 : DevExpress.XtraEditors.XtraForm {
         // database helper. A nonzero return or a null table queues nothing.
         query.BeginStatement(QueryBuilder2.QueryMode.Custom);
         query.SetSql(sql);
-        query.AddValue(StringTable.GetString2(-1716777434), (object)documentCode);
+        query.AddValue(StringTable.GetString2(-1716777434), documentCode);
         if (query.Fill(ref lines) > 0) {
             return;
         }

@@ -1671,7 +1671,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         access.Prepare(StringTable.GetString2(-1716964506));
         // The item code is bound as the filter parameter of both the count query and the data
         // query, so only this item's rows are counted and copied.
-        access.AddParameter(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
+        access.AddParameter(StringTable.GetString2(-1716724850), itemCodeFilter);
         int state = FillSourceTable(access, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
         // This overwrites totalRows, the field ImportItems set for its own progress base.
@@ -1679,7 +1679,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         ReadTotalRows(table);
 
         access.Prepare(StringTable.GetString2(-1716964712));
-        access.AddParameter(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
+        access.AddParameter(StringTable.GetString2(-1716724850), itemCodeFilter);
         state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -1773,13 +1773,13 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         double processed = 0d;
 
         access.Prepare(StringTable.GetString2(-1716961938));
-        access.AddParameter(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
+        access.AddParameter(StringTable.GetString2(-1716724850), itemCodeFilter);
         int state = FillSourceTable(access, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
         ReadTotalRows(table);
 
         access.Prepare(StringTable.GetString2(-1716962117));
-        access.AddParameter(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
+        access.AddParameter(StringTable.GetString2(-1716724850), itemCodeFilter);
         state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -1869,13 +1869,13 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         double processed = 0d;
 
         access.Prepare(StringTable.GetString2(-1716961405));
-        access.AddParameter(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
+        access.AddParameter(StringTable.GetString2(-1716724850), itemCodeFilter);
         int state = FillSourceTable(access, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
         ReadTotalRows(table);
 
         access.Prepare(StringTable.GetString2(-1716961607));
-        access.AddParameter(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
+        access.AddParameter(StringTable.GetString2(-1716724850), itemCodeFilter);
         state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -1960,13 +1960,13 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         double processed = 0d;
 
         access.Prepare(StringTable.GetString2(-1716962889));
-        access.AddParameter(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
+        access.AddParameter(StringTable.GetString2(-1716724850), itemCodeFilter);
         int state = FillSourceTable(access, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
         ReadTotalRows(table);
 
         access.Prepare(StringTable.GetString2(-1716963083));
-        access.AddParameter(StringTable.GetString2(-1716724850), (object)itemCodeFilter);
+        access.AddParameter(StringTable.GetString2(-1716724850), itemCodeFilter);
         state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -2067,7 +2067,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
 
         sql = countSql;
         sourceAccess.Prepare(sql);
-        sourceAccess.AddParameter(StringTable.GetString2(-1716962787), (object)endOfToday);
+        sourceAccess.AddParameter(StringTable.GetString2(-1716962787), endOfToday);
         int state = FillSourceTable(sourceAccess, ref table, title, -1716963965, new ImportActionHandler(FailImport));
         if (state != 0) return state;
         ReadTotalRows(table);
@@ -2079,7 +2079,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         sql = dataSqlPrefix + dateText + dataSqlSuffix;
         sql += StringTable.GetString2(-1716975857);
         sourceAccess.Prepare(sql);
-        sourceAccess.AddParameter(StringTable.GetString2(-1716962787), (object)endOfToday);
+        sourceAccess.AddParameter(StringTable.GetString2(-1716962787), endOfToday);
         state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -2323,7 +2323,7 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         string procedureName = StringTable.GetString2(-1717026617);
 
         sourceAccess.Prepare(StringTable.GetString2(-1716974525));
-        sourceAccess.AddParameter(StringTable.GetString2(-1717011032), (object)endOfToday);
+        sourceAccess.AddParameter(StringTable.GetString2(-1717011032), endOfToday);
         int state = FillSourceTable(sourceAccess, ref table, title, -1716964013, new ImportActionHandler(FailImport));
         if (state != 0) return state;
 
@@ -2398,8 +2398,8 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
         DataTable table = null;
         access = new PostgresAccess(sourceConnection);
         access.Prepare(StringTable.GetString2(-1716973971));
-        access.AddParameter(StringTable.GetString2(-1716724850), (object)itemCode);
-        access.AddParameter(StringTable.GetString2(-1716780076), (object)unitCode);
+        access.AddParameter(StringTable.GetString2(-1716724850), itemCode);
+        access.AddParameter(StringTable.GetString2(-1716780076), unitCode);
 
         try
         {

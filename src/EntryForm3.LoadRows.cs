@@ -11,7 +11,7 @@ public sealed partial class EntryForm3 : XtraForm
         DataTable dt;
         int sothutu = 0;
         dataAccess.Prepare(StringTable.GetString2(-1717536314));
-        dataAccess.AddParameter(StringTable.GetString2(-1716759929), (object)systu);
+        dataAccess.AddParameter(StringTable.GetString2(-1716759929), systu);
         dt = null;
         // A positive return means the query failed. The method returns before the columns are
         // built, so the grid keeps its previous source.
@@ -118,7 +118,7 @@ public sealed partial class EntryForm3 : XtraForm
     private void LoadSecondaryRows(string param)
     {
         dataAccess.Prepare(StringTable.GetString2(-1717069598));
-        dataAccess.AddParameter(StringTable.GetString2(-1716759929), (object)param);
+        dataAccess.AddParameter(StringTable.GetString2(-1716759929), param);
         DataTable dt = null;
         if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0)
         {
@@ -150,7 +150,7 @@ public sealed partial class EntryForm3 : XtraForm
         dataAccess.Prepare(StringTable.GetString2(-1717069670));
         // This query is filtered by the status text in the form and ignores param, so the status
         // must be set before it runs.
-        dataAccess.AddParameter(StringTable.GetString2(-1717024364), (object)statusCombo.Text);
+        dataAccess.AddParameter(StringTable.GetString2(-1717024364), statusCombo.Text);
         DataTable dt = null;
         if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0)
         {
@@ -178,8 +178,8 @@ public sealed partial class EntryForm3 : XtraForm
     private void LoadHeader(string param)
     {
         dataAccess.Prepare(StringTable.GetString2(-1717564431));
-        dataAccess.AddParameter(StringTable.GetString2(-1716759929), (object)param);
-        dataAccess.AddParameter(StringTable.GetString2(-1716724885), (object)defaultOwner);
+        dataAccess.AddParameter(StringTable.GetString2(-1716759929), param);
+        dataAccess.AddParameter(StringTable.GetString2(-1716724885), defaultOwner);
         DataTable dt = null;
         if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0)
         {
@@ -222,8 +222,8 @@ public sealed partial class EntryForm3 : XtraForm
     private void LoadJournalRows(string param)
     {
         dataAccess.Prepare(StringTable.GetString2(-1717564820));
-        dataAccess.AddParameter(StringTable.GetString2(-1716759929), (object)param);
-        dataAccess.AddParameter(StringTable.GetString2(-1716536575), (object)defaultOwner);
+        dataAccess.AddParameter(StringTable.GetString2(-1716759929), param);
+        dataAccess.AddParameter(StringTable.GetString2(-1716536575), defaultOwner);
         DataTable dt = null;
         if (dataAccess.Fill(StringTable.GetString2(-1716779134), ref dt, true) > 0)
         {
@@ -533,11 +533,11 @@ public sealed partial class EntryForm3 : XtraForm
             // Two UPDATE statements keyed by the document id are queued one after the other, using
             // cancelText and then confirmText.
             sqlInsert.BeginStatement(QueryBuilder2.QueryMode.UPDATE, cancelText);
-            sqlInsert.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)spnhap, string.Empty);
+            sqlInsert.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), spnhap, string.Empty);
             sqlInsert.AddToBatch();
             BeepPlayer.SetProgress(80);
             sqlInsert.BeginStatement(QueryBuilder2.QueryMode.UPDATE, confirmText);
-            sqlInsert.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)spnhap, string.Empty);
+            sqlInsert.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), spnhap, string.Empty);
             sqlInsert.AddToBatch();
             int ret = sqlInsert.ExecuteBatch(out sError);
             sqlInsert = null;
@@ -635,7 +635,7 @@ public sealed partial class EntryForm3 : XtraForm
 
         objSQLSelect.BeginStatement(QueryBuilder2.QueryMode.SELECT);
         objSQLSelect.SetSql(sql);
-        objSQLSelect.AddValue(StringTable.GetString2(-1716777434), (object)param);
+        objSQLSelect.AddValue(StringTable.GetString2(-1716777434), param);
         // A positive return means the query failed, and no ledger entries are queued.
         if (objSQLSelect.Fill(ref dt) > 0)
         {

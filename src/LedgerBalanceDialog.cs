@@ -183,12 +183,12 @@ public sealed class LedgerBalanceDialog : XtraForm
                       StringTable.GetString2(-1716736254);
 
         clsConnection.Prepare(Query);
-        clsConnection.AddParameter(StringTable.GetString2(-1716780076), (object)kd_cust);
-        clsConnection.AddParameter(StringTable.GetString2(-1716736315), (object)bayar_via);
-        clsConnection.AddParameter(StringTable.GetString2(-1716755217), (object)NOW);
-        clsConnection.AddParameter(StringTable.GetString2(-1716774203), (object)tgl_gabung);
-        clsConnection.AddParameter(StringTable.GetString2(-1716736332), (object)cpb);
-        clsConnection.AddParameter(StringTable.GetString2(-1716736327), (object)cbl);
+        clsConnection.AddParameter(StringTable.GetString2(-1716780076), kd_cust);
+        clsConnection.AddParameter(StringTable.GetString2(-1716736315), bayar_via);
+        clsConnection.AddParameter(StringTable.GetString2(-1716755217), NOW);
+        clsConnection.AddParameter(StringTable.GetString2(-1716774203), tgl_gabung);
+        clsConnection.AddParameter(StringTable.GetString2(-1716736332), cpb);
+        clsConnection.AddParameter(StringTable.GetString2(-1716736327), cbl);
 
         DaFT = null;
         if (clsConnection.Fill(StringTable.GetString2(-1716736338), ref DaFT, true) > 0)
@@ -208,10 +208,10 @@ public sealed class LedgerBalanceDialog : XtraForm
                 this.AmountExpression(StringTable.GetString2(-1716736228)) + this.CustomerFilter() +
                 StringTable.GetString2(-1716737756);
         clsConnection.Prepare(Query);
-        clsConnection.AddParameter(StringTable.GetString2(-1716736315), (object)bayar_via);
-        clsConnection.AddParameter(StringTable.GetString2(-1716755217), (object)lALU);
-        clsConnection.AddParameter(StringTable.GetString2(-1716774203), (object)end);
-        clsConnection.AddParameter(StringTable.GetString2(-1716780076), (object)kd_cust);
+        clsConnection.AddParameter(StringTable.GetString2(-1716736315), bayar_via);
+        clsConnection.AddParameter(StringTable.GetString2(-1716755217), lALU);
+        clsConnection.AddParameter(StringTable.GetString2(-1716774203), end);
+        clsConnection.AddParameter(StringTable.GetString2(-1716780076), kd_cust);
 
         dt = null;
         if (clsConnection.Fill(StringTable.GetString2(-1716737784), ref dt, true) > 0)

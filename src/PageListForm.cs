@@ -137,13 +137,13 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
         // The same search text, wrapped in the same string on both sides, is bound to three
         // parameters. The count query and the list query must receive identical parameters, or the
         // page count will not match the rows listed.
-        countQuery.AddParameter(StringTable.GetString2(-1716759929), (object)(StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338)));
-        countQuery.AddParameter(StringTable.GetString2(-1716738362), (object)(StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338)));
-        countQuery.AddParameter(StringTable.GetString2(-1716732506), (object)(StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338)));
-        countQuery.AddParameter(StringTable.GetString2(-1716755217), (object)awak1.EditValue);
-        countQuery.AddParameter(StringTable.GetString2(-1716774203), (object)endDate);
-        countQuery.AddParameter(StringTable.GetString2(-1716732522), (object)category);
-        if (dateMode > 0) countQuery.AddParameter(StringTable.GetString2(-1716738409), (object)now);
+        countQuery.AddParameter(StringTable.GetString2(-1716759929), StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338));
+        countQuery.AddParameter(StringTable.GetString2(-1716738362), StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338));
+        countQuery.AddParameter(StringTable.GetString2(-1716732506), StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338));
+        countQuery.AddParameter(StringTable.GetString2(-1716755217), awak1.EditValue);
+        countQuery.AddParameter(StringTable.GetString2(-1716774203), endDate);
+        countQuery.AddParameter(StringTable.GetString2(-1716732522), category);
+        if (dateMode > 0) countQuery.AddParameter(StringTable.GetString2(-1716738409), now);
 
         table = null;
         // A non-zero result means the query failed. The grid and the page label then keep their
@@ -198,13 +198,13 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
         sql = sql + StringTable.GetString2(-1716739585) + pageSize.ToString() + StringTable.GetString2(-1716739614) + (pageIndex * pageSize).ToString() + StringTable.GetString2(-1716768566);
 
         listQuery.Prepare(sql);
-        listQuery.AddParameter(StringTable.GetString2(-1716759929), (object)(StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338)));
-        listQuery.AddParameter(StringTable.GetString2(-1716738362), (object)(StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338)));
-        listQuery.AddParameter(StringTable.GetString2(-1716732506), (object)(StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338)));
-        listQuery.AddParameter(StringTable.GetString2(-1716755217), (object)awak1.EditValue);
-        listQuery.AddParameter(StringTable.GetString2(-1716774203), (object)endDate);
-        listQuery.AddParameter(StringTable.GetString2(-1716732522), (object)category);
-        if (dateMode > 0) listQuery.AddParameter(StringTable.GetString2(-1716738409), (object)now);
+        listQuery.AddParameter(StringTable.GetString2(-1716759929), StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338));
+        listQuery.AddParameter(StringTable.GetString2(-1716738362), StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338));
+        listQuery.AddParameter(StringTable.GetString2(-1716732506), StringTable.GetString2(-1716738338) + Text1.Text + StringTable.GetString2(-1716738338));
+        listQuery.AddParameter(StringTable.GetString2(-1716755217), awak1.EditValue);
+        listQuery.AddParameter(StringTable.GetString2(-1716774203), endDate);
+        listQuery.AddParameter(StringTable.GetString2(-1716732522), category);
+        if (dateMode > 0) listQuery.AddParameter(StringTable.GetString2(-1716738409), now);
 
         table = null;
         if (listQuery.Fill(StringTable.GetString2(-1716779134), ref table, true) > 0) { return; }
@@ -365,7 +365,7 @@ public partial class PageListForm : DevExpress.XtraEditors.XtraForm {
             QueryBuilder2 query = new QueryBuilder2();
             errorText = string.Empty;
             query.BeginStatement(QueryBuilder2.QueryMode.NonQuery, deleteStatement);
-            query.AddCondition("faktur", StringTable.GetString2(-1716768230), (object)faktur, string.Empty);
+            query.AddCondition("faktur", StringTable.GetString2(-1716768230), faktur, string.Empty);
             query.AddToBatch();
 
             // A zero result means the delete succeeded. Only then is the delete audited with the

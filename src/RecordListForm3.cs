@@ -129,7 +129,7 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         }
         else
             this.countAccess.Prepare(StringTable.GetString2(-1717201156));
-        table = (System.Data.DataTable)null;
+        table = null;
         // A nonzero return from Fill ends the refresh at once. The grid, page label and buttons
         // then keep their previous state.
         if (this.countAccess.Fill(tableName, ref table, true) > 0)
@@ -321,9 +321,9 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
 
     private decimal[] GetDetailValues(string recordKey)
     {
-        System.Data.DataTable table = (System.Data.DataTable)null;
+        System.Data.DataTable table = null;
         this.dataAccess.Prepare(StringTable.GetString2(-1717202433));
-        this.dataAccess.AddParameter(StringTable.GetString2(-1716700654), (object)recordKey);
+        this.dataAccess.AddParameter(StringTable.GetString2(-1716700654), recordKey);
         this.dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true);
         // Each result array has one slot per detail row, in query order, so the three detail
         // arrays line up by index.
@@ -339,9 +339,9 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
 
     private string[] GetDetailTexts(string recordKey)
     {
-        System.Data.DataTable table = (System.Data.DataTable)null;
+        System.Data.DataTable table = null;
         this.dataAccess.Prepare(StringTable.GetString2(-1717202526));
-        this.dataAccess.AddParameter(StringTable.GetString2(-1716700654), (object)recordKey);
+        this.dataAccess.AddParameter(StringTable.GetString2(-1716700654), recordKey);
         this.dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true);
         string[] values = new string[table.Rows.Count];
         if (table != null)
@@ -355,9 +355,9 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
 
     private string[] GetDetailNotes(string recordKey)
     {
-        System.Data.DataTable table = (System.Data.DataTable)null;
+        System.Data.DataTable table = null;
         this.dataAccess.Prepare(StringTable.GetString2(-1717202612));
-        this.dataAccess.AddParameter(StringTable.GetString2(-1716700654), (object)recordKey);
+        this.dataAccess.AddParameter(StringTable.GetString2(-1716700654), recordKey);
         this.dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true);
         string[] values = new string[table.Rows.Count];
         if (table != null)
@@ -371,11 +371,11 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
 
     private object[] GetLastEntry()
     {
-        System.Data.DataTable table = (System.Data.DataTable)null;
+        System.Data.DataTable table = null;
         this.dataAccess.Prepare(StringTable.GetString2(-1717202710));
-        this.dataAccess.AddParameter(StringTable.GetString2(-1717202880), (object)BeepPlayer.GetMachineName());
-        this.dataAccess.AddParameter(StringTable.GetString2(-1717202882), (object)Bootstrapper.CurrentUser);
-        this.dataAccess.AddParameter(StringTable.GetString2(-1717202897), (object)Settings2.Remarks);
+        this.dataAccess.AddParameter(StringTable.GetString2(-1717202880), BeepPlayer.GetMachineName());
+        this.dataAccess.AddParameter(StringTable.GetString2(-1717202882), Bootstrapper.CurrentUser);
+        this.dataAccess.AddParameter(StringTable.GetString2(-1717202897), Settings2.Remarks);
         this.dataAccess.Fill(StringTable.GetString2(-1716779134), ref table, true);
         int i;
         object[] values;
@@ -436,7 +436,7 @@ public sealed class RecordListForm3 : DevExpress.XtraEditors.XtraForm
         QueryBuilder2 builder = new QueryBuilder2();
         string errorMessage = string.Empty;
         builder.BeginStatement(QueryBuilder2.QueryMode.Delete, StringTable.GetString2(-1717201138));
-        builder.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), (object)recordKey, string.Empty);
+        builder.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), recordKey, string.Empty);
         builder.AddToBatch();
         // A nonzero result means the delete failed. The audit entry and the success message are
         // written only when the result is zero.

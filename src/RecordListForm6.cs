@@ -184,11 +184,11 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
             DBC = new QueryBuilder2();
             DBC.BeginStatement(QueryBuilder2.QueryMode.Update, headerTableName);
             if (e.Item.Hint == StringTable.GetString2(-1716777903))
-                DBC.AddValue(StringTable.GetString2(-1716757742), (object)true);
+                DBC.AddValue(StringTable.GetString2(-1716757742), true);
             else if (e.Item.Hint == StringTable.GetString2(-1716766739))
-                DBC.AddValue(StringTable.GetString2(-1716757742), (object)false);
+                DBC.AddValue(StringTable.GetString2(-1716757742), false);
 
-            DBC.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), (object)gridMasterItem[i], string.Empty);
+            DBC.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), gridMasterItem[i], string.Empty);
             DBC.AddToBatch();
             j = DBC.ExecuteBatch(out strResult);
             DBC = null;
@@ -496,14 +496,14 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
 
         foreach (int key in filterKeys)
         {
-            query.AddParameter(StringTable.GetString2(key), (object)strLike);
+            query.AddParameter(StringTable.GetString2(key), strLike);
         }
         query.AddParameter(StringTable.GetString2(-1716755217), dtpBegindate.EditValue);
-        query.AddParameter(StringTable.GetString2(-1716774203), (object)vendpage);
+        query.AddParameter(StringTable.GetString2(-1716774203), vendpage);
         // With no day count chosen the age clause was not added to the query, so its parameter
         // must be left out as well.
         if (nDayDiv > 0)
-            query.AddParameter(StringTable.GetString2(-1716738409), (object)vDateResult);
+            query.AddParameter(StringTable.GetString2(-1716738409), vDateResult);
     }
 
     private void RecordListForm6_Resize(object sender, EventArgs e)
@@ -681,12 +681,12 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
         // Detail rows are removed before the header so no detail is left pointing at a missing
         // header.
         DBC.BeginStatement(QueryBuilder2.QueryMode.Delete, detailTableName);
-        DBC.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)code, string.Empty);
+        DBC.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), code, string.Empty);
         DBC.AddToBatch();
         BeepPlayer.SetProgress(60);
 
         DBC.BeginStatement(QueryBuilder2.QueryMode.Delete, headerTableName);
-        DBC.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), (object)code, string.Empty);
+        DBC.AddCondition(StringTable.GetString2(-1716777434), StringTable.GetString2(-1716768230), code, string.Empty);
         DBC.AddToBatch();
         BeepPlayer.SetProgress(100);
 
@@ -717,7 +717,7 @@ public sealed class RecordListForm6 : DevExpress.XtraEditors.XtraForm
 
         strSQL = StringTable.GetString2(-1716767843) + detailTableName + StringTable.GetString2(-1716734673);
         DBQ.Prepare(strSQL);
-        DBQ.AddParameter(StringTable.GetString2(-1716759929), (object)code);
+        DBQ.AddParameter(StringTable.GetString2(-1716759929), code);
 
         objTable = null;
         // On a failed or empty read, no detail reversal is added to the builder.

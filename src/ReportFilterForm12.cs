@@ -268,7 +268,7 @@ public sealed class ReportFilterForm12 : XtraForm
 		}
 		if (LicenseInfo.CurrentMode == LicenseInfo.AccessLevel.Trial)
 		{
-			((Control)btnOpenReport).Enabled = false;
+			btnOpenReport.Enabled = false;
 		}
 	}
 
@@ -304,10 +304,10 @@ public sealed class ReportFilterForm12 : XtraForm
 			sql = sql + StringTable.GetString2(-1716738519) + GetSortColumn(cboSortBy.Text) + StringTable.GetString2(-1716738548);
 		}
 		dataAccess.Prepare(sql);
-		dataAccess.AddParameter(StringTable.GetString2(-1716850890), ((BaseEdit)txtFromCode).EditValue);
-		dataAccess.AddParameter(StringTable.GetString2(-1716850887), ((BaseEdit)txtToCode).EditValue);
-		dataAccess.AddParameter(StringTable.GetString2(-1716523680), ((BaseEdit)lookUpClient).EditValue);
-		dataAccess.AddParameter(StringTable.GetString2(-1716584910), ((BaseEdit)cboGroup).EditValue);
+		dataAccess.AddParameter(StringTable.GetString2(-1716850890), txtFromCode.EditValue);
+		dataAccess.AddParameter(StringTable.GetString2(-1716850887), txtToCode.EditValue);
+		dataAccess.AddParameter(StringTable.GetString2(-1716523680), lookUpClient.EditValue);
+		dataAccess.AddParameter(StringTable.GetString2(-1716584910), cboGroup.EditValue);
 		resultTable = null;
 		if (dataAccess.Fill(StringTable.GetString2(-1716938220), ref resultTable, true) > 0)
 		{
@@ -359,10 +359,10 @@ public sealed class ReportFilterForm12 : XtraForm
 		}
 		header.SetValue(StringTable.GetString2(-1716754447), SettingsStore.GetSetting(StringTable.GetString2(-1716754458)));
 		header.SetValue(StringTable.GetString2(-1716754473), SettingsStore.GetSetting(StringTable.GetString2(-1716754467)));
-		string codeRange = StringTable.GetString2(-1717500882) + ((Control)txtFromCode).Text + StringTable.GetString2(-1716773190) + ((Control)txtToCode).Text;
-		string groupText = StringTable.GetString2(-1717204354) + ((Control)cboGroup).Text;
-		string clientText = StringTable.GetString2(-1717204400) + Convert.ToString(((BaseEdit)lookUpClient).EditValue);
-		string periodText = StringTable.GetString2(-1717204338) + ((Control)cboPeriod).Text;
+		string codeRange = StringTable.GetString2(-1717500882) + txtFromCode.Text + StringTable.GetString2(-1716773190) + txtToCode.Text;
+		string groupText = StringTable.GetString2(-1717204354) + cboGroup.Text;
+		string clientText = StringTable.GetString2(-1717204400) + Convert.ToString(lookUpClient.EditValue);
+		string periodText = StringTable.GetString2(-1717204338) + cboPeriod.Text;
 		header.SetValue(StringTable.GetString2(-1716754485), codeRange);
 		header.SetValue(StringTable.GetString2(-1716733936), groupText);
 		header.SetValue(StringTable.GetString2(-1716733938), clientText);

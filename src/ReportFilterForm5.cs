@@ -395,12 +395,12 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
         postgresAccess.Prepare(getACHList);
         postgresAccess.AddParameter("@" + ReportParameterNames.TMPBeginDate, dtBeginDate);
         postgresAccess.AddParameter("@" + ReportParameterNames.TMPEndDate, dtEndDate);
-        postgresAccess.AddParameter("@" + ReportParameterNames.TMPRMNAME, ((BaseEdit)textEditBPCODE1).EditValue);
-        postgresAccess.AddParameter("@" + ReportParameterNames.TMPRMCODE, ((BaseEdit)textEditCNAME).EditValue);
-        postgresAccess.AddParameter("@" + ReportParameterNames.TMPMBNAME, ((BaseEdit)lookUpEdit2).EditValue);
-        postgresAccess.AddParameter("@" + ReportParameterNames.TMPMBCODE, ((BaseEdit)lookUpEdit1).EditValue);
-        postgresAccess.AddParameter("@" + ReportParameterNames.TMPSMoneyType, ((BaseEdit)comboBoxControlSMoneyType).EditValue);
-        postgresAccess.AddParameter("@" + ReportParameterNames.TMPFStype, ((BaseEdit)comboBoxControlFStype).EditValue);
+        postgresAccess.AddParameter("@" + ReportParameterNames.TMPRMNAME, textEditBPCODE1.EditValue);
+        postgresAccess.AddParameter("@" + ReportParameterNames.TMPRMCODE, textEditCNAME.EditValue);
+        postgresAccess.AddParameter("@" + ReportParameterNames.TMPMBNAME, lookUpEdit2.EditValue);
+        postgresAccess.AddParameter("@" + ReportParameterNames.TMPMBCODE, lookUpEdit1.EditValue);
+        postgresAccess.AddParameter("@" + ReportParameterNames.TMPSMoneyType, comboBoxControlSMoneyType.EditValue);
+        postgresAccess.AddParameter("@" + ReportParameterNames.TMPFStype, comboBoxControlFStype.EditValue);
         DTemp = null;
         // On failure nothing is added, and the report then gets only the print header table.
         if (postgresAccess.Fill("和_ACH" + "XML", ref DTemp, true) > 0)
@@ -421,10 +421,10 @@ public sealed class ReportFilterForm5 : DevExpress.XtraEditors.XtraForm
         ReportRowTable rows = new ReportRowTable();
         string period = StringTable.GetString2(-1716755285) + dtBeginDate.ToString(StringTable.GetString2(-1716523078)) + "---" + dtEndDate.ToString(StringTable.GetString2(-1716523078));
         rows.SetValue(StringTable.GetString2(-1716754485), period);
-        rows.SetValue(StringTable.GetString2(-1716733936), ((Control)textEditBPCODE1).Text + "---" + ((Control)textEditCNAME).Text);
-        rows.SetValue(StringTable.GetString2(-1716733938), ((Control)lookUpEdit2).Text + "---" + ((Control)lookUpEdit1).Text);
-        rows.SetValue(StringTable.GetString2(-1716904430), ((Control)comboBoxControlSMoneyType).Text);
-        rows.SetValue(StringTable.GetString2(-1716904448), ((Control)comboBoxControlFStype).Text);
+        rows.SetValue(StringTable.GetString2(-1716733936), textEditBPCODE1.Text + "---" + textEditCNAME.Text);
+        rows.SetValue(StringTable.GetString2(-1716733938), lookUpEdit2.Text + "---" + lookUpEdit1.Text);
+        rows.SetValue(StringTable.GetString2(-1716904430), comboBoxControlSMoneyType.Text);
+        rows.SetValue(StringTable.GetString2(-1716904448), comboBoxControlFStype.Text);
         printTable = rows.GetTable();
         _ds.Tables.Add(printTable);
     }
