@@ -21,7 +21,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             lineCode = accountManager.NextDailyCode(StringTable.GetString2(-1716714664), StringTable.GetString2(-1716721456));
             query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716714664));
             query.AddValue(StringTable.GetString2(-1716721456), lineCode);
-            query.AddValue(StringTable.GetString2(-1717563594), ((DevExpress.XtraEditors.BaseEdit)customerLookUp).EditValue);
+            query.AddValue(StringTable.GetString2(-1717563594), customerLookUp.EditValue);
             query.AddValue(StringTable.GetString2(-1716607868), currency);
             query.AddValue(StringTable.GetString2(-1716607881), lineLot);
             query.AddValue(StringTable.GetString2(-1716607878), channel);
@@ -47,7 +47,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         else
         {
             query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716714664));
-            query.AddValue(StringTable.GetString2(-1717563594), ((DevExpress.XtraEditors.BaseEdit)customerLookUp).EditValue);
+            query.AddValue(StringTable.GetString2(-1717563594), customerLookUp.EditValue);
             query.AddValue(StringTable.GetString2(-1716607868), currency);
             query.AddValue(StringTable.GetString2(-1716607881), lineLot);
             query.AddValue(StringTable.GetString2(-1716607878), channel);
@@ -236,9 +236,9 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             // With no promotion chosen the price is computed without a promotion argument, so
             // clearing the choice reprices the line at its plain rate.
             if (picker.GetSelectedValue().Equals(string.Empty))
-                amount = priceCalculator.GetPrice(itemCode, ((DevExpress.XtraEditors.BaseEdit)customerLookUp).EditValue.ToString(), technicalName, discount, unitCombo.Text, Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)quantityEdit).EditValue));
+                amount = priceCalculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), technicalName, discount, unitCombo.Text, Convert.ToDecimal(quantityEdit.EditValue));
             else
-                amount = priceCalculator.GetPrice(itemCode, ((DevExpress.XtraEditors.BaseEdit)customerLookUp).EditValue.ToString(), technicalName, discount, unitCombo.Text, Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)quantityEdit).EditValue), picker.GetSelectedValue());
+                amount = priceCalculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), technicalName, discount, unitCombo.Text, Convert.ToDecimal(quantityEdit.EditValue), picker.GetSelectedValue());
             #region tinh tien
             // Rounding to the configured decimal places happens before writing to the grid, so the
             // cell never holds more precision than the setting allows.

@@ -38,18 +38,18 @@ internal sealed partial class ConfigUpdater
 			{
 				messageState.message = StringTable.GetString2(-1717086326);
 			}
-			((Control)this.form).Invoke(new ConfigUpdater.UiStep(messageState.ShowStopMessage));
+			this.form.Invoke(new ConfigUpdater.UiStep(messageState.ShowStopMessage));
 			return;
 		}
-		((Control)this.form).Invoke(new ConfigUpdater.UiStep(state.ShowWaitCursor));
+		this.form.Invoke(new ConfigUpdater.UiStep(state.ShowWaitCursor));
 		QueryBuilder2 builder = new QueryBuilder2();
 		builder.BeginBatch();
 		state.stepResult = reader.ApplyFifthBatch(ref builder);
-		((Control)this.form).Invoke(new ConfigUpdater.UiStep(state.ShowStep));
+		this.form.Invoke(new ConfigUpdater.UiStep(state.ShowStep));
 		state.stepResult = reader.ApplyDictionaryBatch(ref builder);
-		((Control)this.form).Invoke(new ConfigUpdater.UiStep(state.ShowStep));
+		this.form.Invoke(new ConfigUpdater.UiStep(state.ShowStep));
 		state.stepResult = reader.ApplyDictionaryBatchAlt(ref builder);
-		((Control)this.form).Invoke(new ConfigUpdater.UiStep(state.ShowStep));
+		this.form.Invoke(new ConfigUpdater.UiStep(state.ShowStep));
 		if (builder.ExecuteBatch(out state.stepStatus) != 0)
 		{
 			state.stepResult = StringTable.GetString2(-1717086605);
@@ -59,8 +59,8 @@ internal sealed partial class ConfigUpdater
 		{
 			state.stepResult = StringTable.GetString2(-1717086648);
 		}
-		((Control)this.form).Invoke(new ConfigUpdater.UiStep(state.ShowCommitResult));
-		((Control)this.form).Invoke(new ConfigUpdater.UiStep(state.RestoreCursor));
+		this.form.Invoke(new ConfigUpdater.UiStep(state.ShowCommitResult));
+		this.form.Invoke(new ConfigUpdater.UiStep(state.RestoreCursor));
 		if (errorCount == 0)
 		{
 			state.summaryText = StringTable.GetString2(-1717087932);
@@ -69,7 +69,7 @@ internal sealed partial class ConfigUpdater
 		{
 			state.summaryText = StringTable.GetString2(-1717087974);
 		}
-		((Control)this.form).Invoke(new ConfigUpdater.UiStep(state.ShowSummary));
+		this.form.Invoke(new ConfigUpdater.UiStep(state.ShowSummary));
 	}
 
 	private XtraForm form;

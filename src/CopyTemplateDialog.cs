@@ -83,7 +83,7 @@ public sealed class CopyTemplateDialog : XtraForm
             query = StringTable.GetString2(-1716767843) + myCategoryCode + StringTable.GetString2(-1716767955);
         }
         mydbc.SetQuery(query);
-        mydbc.AddValue(StringTable.GetString2(-1716768061), (object)myParent);
+        mydbc.AddValue(StringTable.GetString2(-1716768061), myParent);
         mydbc.Fill(StringTable.GetString2(-1716768056), ref table);
 
         cboTemplate.Properties.Items.Clear();
@@ -152,12 +152,12 @@ public sealed class CopyTemplateDialog : XtraForm
 
         error = string.Empty;
         mydbc.Prepare(TableWriter.WriteState.Insert, myCategoryCode);
-        mydbc.AddValue(StringTable.GetString2(-1716764765), (object)myParent);
-        mydbc.AddValue(StringTable.GetString2(-1716768066), (object)txtName.Text.Trim());
-        mydbc.AddValue(StringTable.GetString2(-1716768083), (object)name);
-        mydbc.AddValue(StringTable.GetString2(-1716764777), (object)myOwnerId);
-        mydbc.AddValue(StringTable.GetString2(-1716768127), (object)0);
-        mydbc.AddValue(StringTable.GetString2(-1716768098), (object)templateKey);
+        mydbc.AddValue(StringTable.GetString2(-1716764765), myParent);
+        mydbc.AddValue(StringTable.GetString2(-1716768066), txtName.Text.Trim());
+        mydbc.AddValue(StringTable.GetString2(-1716768083), name);
+        mydbc.AddValue(StringTable.GetString2(-1716764777), myOwnerId);
+        mydbc.AddValue(StringTable.GetString2(-1716768127), 0);
+        mydbc.AddValue(StringTable.GetString2(-1716768098), templateKey);
         if (mydbc.Execute(out error) != 0)
         {
             MessageBox.Show(StringTable.GetString2(-1716764774) + error, StringTable.GetString2(-1716765203), MessageBoxButtons.OK, MessageBoxIcon.Hand);

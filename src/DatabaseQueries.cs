@@ -60,7 +60,7 @@ internal sealed class DatabaseQueries
 
         // The command text must be set before the parameter is added and before execution.
         this.session.Prepare(cmdText);
-        this.session.AddValue(StringTable.GetString2(-1716779910), (object)idn);
+        this.session.AddValue(StringTable.GetString2(-1716779910), idn);
 
         // Any nonzero result from execution is treated as failure and ends with false.
         if (this.session.Fill(out DtS, out str1) != 0)
@@ -133,8 +133,8 @@ internal sealed class DatabaseQueries
         this.session.Clear();
 
         this.session.BeginStatement(SqlSession.StatementCache.fxu, cmdText);
-        this.session.AddValue(StringTable.GetString2(-1716907271), (object)usr);
-        this.session.AddValue(StringTable.GetString2(-1716840845), (object)tab);
+        this.session.AddValue(StringTable.GetString2(-1716907271), usr);
+        this.session.AddValue(StringTable.GetString2(-1716840845), tab);
         // AddToBatch is called after both parameters are bound and before execution.
         this.session.AddToBatch();
 
@@ -330,7 +330,7 @@ internal sealed class DatabaseQueries
         this.postgresAccess.Prepare(StringTable.GetString2(-1717096725));
         // The parameter is added after the command is set. The Fill call runs the command
         // and fills dataTable.
-        this.postgresAccess.AddParameter(StringTable.GetString2(-1716700654), (object)org);
+        this.postgresAccess.AddParameter(StringTable.GetString2(-1716700654), org);
 
         // A result greater than 0 is treated as failure. The message prefix is the first entry
         // with a separator and the error added.
@@ -353,7 +353,7 @@ internal sealed class DatabaseQueries
             string @string = BeepPlayer.ToText(row[StringTable.GetString2(-1716707029)]);
 
             this.postgresAccess.Prepare(StringTable.GetString2(-1717096861));
-            this.postgresAccess.AddParameter(StringTable.GetString2(-1717185644), (object)@string);
+            this.postgresAccess.AddParameter(StringTable.GetString2(-1717185644), @string);
 
             // dataTable1 is reused on every pass through the outer loop and passed by ref so the
             // call can refill it.
@@ -408,7 +408,7 @@ internal sealed class DatabaseQueries
         DataTable dataTable1 = null;
 
         this.postgresAccess.Prepare(StringTable.GetString2(-1717096725));
-        this.postgresAccess.AddParameter(StringTable.GetString2(-1716700654), (object)org);
+        this.postgresAccess.AddParameter(StringTable.GetString2(-1716700654), org);
 
         if (this.postgresAccess.Fill(StringTable.GetString2(-1717096824), ref dataTable, out cmdText1, true) > 0)
         {
@@ -426,7 +426,7 @@ internal sealed class DatabaseQueries
             string @string = BeepPlayer.ToText(row[StringTable.GetString2(-1716707029)]);
 
             this.postgresAccess.Prepare(StringTable.GetString2(-1717098017));
-            this.postgresAccess.AddParameter(StringTable.GetString2(-1717185644), (object)@string);
+            this.postgresAccess.AddParameter(StringTable.GetString2(-1717185644), @string);
 
             // As before, a failed inner lookup returns at once with msg 1, and any builder errors
             // already collected are dropped.

@@ -220,7 +220,7 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
       }
 
       // The update is keyed on the OrderNbr read from the grid row.
-      l.AddCondition("OrderNbr", "OrderNbr", (object)isa[il], string.Empty);
+      l.AddCondition("OrderNbr", "OrderNbr", isa[il], string.Empty);
       l.AddToBatch();
       int ins = l.ExecuteBatch(out sOrderNbr);
 
@@ -1046,12 +1046,12 @@ public sealed class DocumentBrowserForm : DevExpress.XtraEditors.XtraForm
     BeepPlayer.SetProgress(50);
     // Detail rows are deleted before the header, within the same batch.
     gcha.BeginStatement(QueryBuilder2.QueryMode.Delete, detailTable);
-    gcha.AddCondition(StringTable.GetString2(-1716777434), "OrderNbr", (object)orderNbr, string.Empty);
+    gcha.AddCondition(StringTable.GetString2(-1716777434), "OrderNbr", orderNbr, string.Empty);
     gcha.AddToBatch();
 
     BeepPlayer.SetProgress(80);
     gcha.BeginStatement(QueryBuilder2.QueryMode.Delete, headerTable);
-    gcha.AddCondition(StringTable.GetString2(-1716777434), "OrderNbr", (object)orderNbr, string.Empty);
+    gcha.AddCondition(StringTable.GetString2(-1716777434), "OrderNbr", orderNbr, string.Empty);
     gcha.AddToBatch();
 
     BeepPlayer.SetProgress(100);

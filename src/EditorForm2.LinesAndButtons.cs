@@ -142,11 +142,11 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			// one. Saved rows pass their id so the lookup can be tied to that line.
 			if (ls_producttingjia_item_id.Equals(string.Empty))
 			{
-				ldc_producttingjia_rate = rateCalculator.GetPrice(ls_book_id, accountLookUp.EditValue.ToString(), ls_cost_gchecode, lt_sobookmiddle, ((string)paymentTypeEdit.Text), Convert.ToDecimal(quantityEdit.EditValue));
+				ldc_producttingjia_rate = rateCalculator.GetPrice(ls_book_id, accountLookUp.EditValue.ToString(), ls_cost_gchecode, lt_sobookmiddle, paymentTypeEdit.Text, Convert.ToDecimal(quantityEdit.EditValue));
 			}
 			else
 			{
-				ldc_producttingjia_rate = rateCalculator.GetPrice(ls_book_id, accountLookUp.EditValue.ToString(), ls_cost_gchecode, lt_sobookmiddle, ((string)paymentTypeEdit.Text), Convert.ToDecimal(quantityEdit.EditValue), ls_producttingjia_item_id);
+				ldc_producttingjia_rate = rateCalculator.GetPrice(ls_book_id, accountLookUp.EditValue.ToString(), ls_cost_gchecode, lt_sobookmiddle, paymentTypeEdit.Text, Convert.ToDecimal(quantityEdit.EditValue), ls_producttingjia_item_id);
 			}
 
 			// Rounding here, before the amount is stored and reused in the foreign cost, keeps
@@ -388,7 +388,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			ldc_cash_in_foreign = decimal.Zero;
 			database.Prepare(@"sp_fcbx0_getlist");
 			database.AddParameter(@"p_producttingjia_book_id", ls_book_id);
-			database.AddParameter(@"p_book_id", ((string)batchEdit.Text));
+			database.AddParameter(@"p_book_id", batchEdit.Text);
 
 			DataTable ldt_getlist;
 			ldt_getlist = null;
@@ -405,7 +405,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 					{
 						// The cash amount is queued with its sign flipped, as a reversal against
 						// the batch.
-						rateCalculator.QueueLineAmount(((string)batchEdit.Text), ldc_cash_in_foreign * decimal.MinusOne, ref uf_assister);
+						rateCalculator.QueueLineAmount(batchEdit.Text, ldc_cash_in_foreign * decimal.MinusOne, ref uf_assister);
 					}
 				}
 			}
@@ -432,7 +432,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 				// runs after a successful execution.
 				if (isEditing == false)
 				{
-					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Update, (string)branchCode2, @"producttingjia_MASTER", string.Empty, ls_book_id, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, (string)AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, PublicNote);
+					EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Update, branchCode2, @"producttingjia_MASTER", string.Empty, ls_book_id, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion, PublicNote);
 				}
 				if (Settings2.aiom == Settings2.AppMode.Web)
 				{
@@ -527,7 +527,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			ldc_foreigh = BeepPlayer.ToDecimal(ldr_temp["freerate"]);
 			decimal ldc_amount = Convert.ToDecimal(quantityEdit.EditValue);
 
-			ldc_producttingjia_rate = rateCalculator.GetPrice(ls_gchecode, ls_book_id, ls_cost_gchecode, ldc_foreigh, ((string)paymentTypeEdit.Text), ldc_amount);
+			ldc_producttingjia_rate = rateCalculator.GetPrice(ls_gchecode, ls_book_id, ls_cost_gchecode, ldc_foreigh, paymentTypeEdit.Text, ldc_amount);
 
 			// The foreign cost is freerate times the looked-up rate, with no rounding. For
 			// example, 1.5 * 200 = 300.
@@ -726,7 +726,7 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 		decimal ldc_cost_foreigh = (ldc_cost_amount * ldc_producttingjia_rate);
 		ItemEditorForm ufrm_edit = new ItemEditorForm(ls_producttingjia_id, ls_producttingjia_item_id, null, defaultName, ldc_cost_foreigh, branchCode2, ls_coder, detailRows, targetTable);
 
-		ufrm_edit.SetCustomTitle(((string)currencyCombo.Text));
+		ufrm_edit.SetCustomTitle(currencyCombo.Text);
 		ufrm_edit.ShowDialog();
 
 		// Pending state is reverted and the form is marked changed only when the editor reports a

@@ -243,10 +243,10 @@ public sealed class InvoiceEntryForm : XtraForm
 		_lineNumber = 0;
 		dateEntry.DateTime = DateTime.Now;
 		btnGenerate.Enabled = false;
-		BeepPlayer.FormatAmount((Control) txtSystemValue, true);
-		BeepPlayer.FormatAmount((Control) txtActualValue, true);
-		BeepPlayer.FormatAmount((Control) txtDifference, true);
-		BeepPlayer.ApplyStyle((Control) dateEntry);
+		BeepPlayer.FormatAmount(txtSystemValue, true);
+		BeepPlayer.FormatAmount(txtActualValue, true);
+		BeepPlayer.FormatAmount(txtDifference, true);
+		BeepPlayer.ApplyStyle(dateEntry);
 		panelPhoto.Visible = Settings2.ailm;
 		txtCode.Focus();
 		if (_bootstrapper.HasAccess(StringTable.GetString2(-1717488339), Bootstrapper.AccessLevel.Edit, true))
@@ -1018,7 +1018,7 @@ public sealed class InvoiceEntryForm : XtraForm
 						string itemCode = BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]);
 						decimal quantity = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]);
 						_priceCalculator.QueueItemPrice(detailCode, entryId, reference, date, _moduleCode, currency, itemCode, quantity, ref query);
-						_priceCalculator.QueueItemLink(detailCode, itemCode, entryId, string.Empty, (string) null, reference, _moduleCode, StringTable.GetString2(-1716767603), ref query);
+						_priceCalculator.QueueItemLink(detailCode, itemCode, entryId, string.Empty, null, reference, _moduleCode, StringTable.GetString2(-1716767603), ref query);
 					}
 				}
 				else
@@ -1032,7 +1032,7 @@ public sealed class InvoiceEntryForm : XtraForm
 						if (rowStatus.Equals(StringTable.GetString2(-1716734726)))
 						{
 							_priceCalculator.QueueItemPrice(detailCode, entryId, reference, date, _moduleCode, currency, itemCode, quantity, ref query);
-							_priceCalculator.QueueItemLink(detailCode, itemCode, entryId, string.Empty, (string) null, reference, _moduleCode, StringTable.GetString2(-1716767603), ref query);
+							_priceCalculator.QueueItemLink(detailCode, itemCode, entryId, string.Empty, null, reference, _moduleCode, StringTable.GetString2(-1716767603), ref query);
 						}
 					}
 				}
@@ -1281,7 +1281,7 @@ public sealed class InvoiceEntryForm : XtraForm
 		if (difference < 0m)
 		{
 			converted = _priceCalculator.ConvertToBaseUnits(code, unit, Math.Abs(difference));
-			ItemEditorForm itemForm = new ItemEditorForm(code, extra, (string) null, BuildReferenceNumber(), converted, _moduleCode, status, _minusDetails, _candidateDetails);
+			ItemEditorForm itemForm = new ItemEditorForm(code, extra, null, BuildReferenceNumber(), converted, _moduleCode, status, _minusDetails, _candidateDetails);
 			if (status.Equals(StringTable.GetString2(-1716734090)))
 			{
 				if (matches.Equals(false))

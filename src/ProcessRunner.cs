@@ -336,30 +336,30 @@ internal sealed partial class ProcessRunner
                 if (FormKinds.aalj.Equals(lPaymentMethod) || FormKinds.aalk.Equals(lPaymentMethod) || FormKinds.aalm.Equals(lPaymentMethod))
                 {
                     lMemo1.BeginStatement(QueryBuilder2.QueryMode.Pos, StringTable.GetString2(-1716715332));
-                    lMemo1.AddValue(StringTable.GetString2(-1716757742), (object) true);
-                    lMemo1.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), (object) lInvNo, string.Empty);
+                    lMemo1.AddValue(StringTable.GetString2(-1716757742), true);
+                    lMemo1.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), lInvNo, string.Empty);
                     lMemo1.AddToBatch();
                 }
                 else if (FormKinds.aaln.Equals(lPaymentMethod))
                 {
                     lMemo1.BeginStatement(QueryBuilder2.QueryMode.Pos, StringTable.GetString2(-1716713581));
-                    lMemo1.AddValue(StringTable.GetString2(-1716757742), (object) true);
-                    lMemo1.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), (object) lInvNo, string.Empty);
+                    lMemo1.AddValue(StringTable.GetString2(-1716757742), true);
+                    lMemo1.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), lInvNo, string.Empty);
                     lMemo1.AddToBatch();
                 }
                 else if (FormKinds.aamh.Equals(lPaymentMethod))
                 {
                     lMemo1.BeginStatement(QueryBuilder2.QueryMode.Pos, StringTable.GetString2(-1716988042));
-                    lMemo1.AddValue(StringTable.GetString2(-1716757742), (object) true);
+                    lMemo1.AddValue(StringTable.GetString2(-1716757742), true);
                     // This kind uses a different key column from the other branches.
-                    lMemo1.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), (object) lInvNo, string.Empty);
+                    lMemo1.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), lInvNo, string.Empty);
                     lMemo1.AddToBatch();
                 }
                 else if (FormKinds.aalc.Equals(lPaymentMethod))
                 {
                     lMemo1.BeginStatement(QueryBuilder2.QueryMode.Pos, StringTable.GetString2(-1716714882));
-                    lMemo1.AddValue(StringTable.GetString2(-1716757742), (object) true);
-                    lMemo1.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), (object) lInvNo, string.Empty);
+                    lMemo1.AddValue(StringTable.GetString2(-1716757742), true);
+                    lMemo1.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), lInvNo, string.Empty);
                     lMemo1.AddToBatch();
                 }
             }

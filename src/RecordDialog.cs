@@ -104,7 +104,7 @@ public sealed class RecordDialog : XtraForm
 		DataTable table = new DataTable(StringTable.GetString2(-1716771368));
 		database = new PostgresAccess(SharedState.CurrentSession);
 		database.Prepare(StringTable.GetString2(-1716561068));
-		database.AddParameter(StringTable.GetString2(-1716584910), (object)originalCode);
+		database.AddParameter(StringTable.GetString2(-1716584910), originalCode);
 		table = null;
 		// A positive return stops the load. The fields keep the blank values set in OnFormLoad.
 		if (database.Fill(StringTable.GetString2(-1716745814), ref table, true) > 0)
@@ -151,8 +151,8 @@ public sealed class RecordDialog : XtraForm
 		if (editMode == BeepPlayer.EditMode.New)
 		{
 			database.Prepare(PostgresAccess.ConnectionPhase.Insert, StringTable.GetString2(-1716710439));
-			database.AddParameter(StringTable.GetString2(-1716764765), (object)code);
-			database.AddParameter(StringTable.GetString2(-1716561859), (object)name);
+			database.AddParameter(StringTable.GetString2(-1716764765), code);
+			database.AddParameter(StringTable.GetString2(-1716561859), name);
 			try
 			{
 				// Reset before each try, so a caught DataException leaves a nonzero result and
@@ -181,11 +181,11 @@ public sealed class RecordDialog : XtraForm
 		else if (editMode == BeepPlayer.EditMode.Edit)
 		{
 			database.Prepare(PostgresAccess.ConnectionPhase.Update, StringTable.GetString2(-1716710439));
-			database.AddParameter(StringTable.GetString2(-1716764765), (object)code);
-			database.AddParameter(StringTable.GetString2(-1716561859), (object)name);
+			database.AddParameter(StringTable.GetString2(-1716764765), code);
+			database.AddParameter(StringTable.GetString2(-1716561859), name);
 			// The row is matched on the code it had before editing, so the code itself can be
 			// changed.
-			database.AddCondition(StringTable.GetString2(-1716764765), StringTable.GetString2(-1716768230), (object)originalCode, string.Empty);
+			database.AddCondition(StringTable.GetString2(-1716764765), StringTable.GetString2(-1716768230), originalCode, string.Empty);
 			try
 			{
 				result = -1;

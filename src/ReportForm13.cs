@@ -175,11 +175,11 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm
         }
         if (LicenseInfo.CurrentMode == LicenseInfo.AccessLevel.Limited)
         {
-            ((Control)(this.designButton1)).Enabled = false;
-            ((Control)(this.designButton2)).Enabled = false;
-            ((Control)(this.designButton3)).Enabled = false;
-            ((Control)(this.designButton4)).Enabled = false;
-            ((Control)(this.designButton5)).Enabled = false;
+            (this.designButton1).Enabled = false;
+            (this.designButton2).Enabled = false;
+            (this.designButton3).Enabled = false;
+            (this.designButton4).Enabled = false;
+            (this.designButton5).Enabled = false;
         }
     }
 

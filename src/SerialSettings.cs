@@ -474,7 +474,7 @@ internal sealed class RequestClient
 
 		PostgresAccess access = new PostgresAccess(connection);
 		access.Prepare(procedureName);
-		access.AddParameter("p_fast_receipt_id", (object)receiptId);
+		access.AddParameter("p_fast_receipt_id", receiptId);
 
 		if (access.Fill("acom.p_rows", ref table, out errorMessage, true) != 0)
 			return serialNumber;
@@ -508,7 +508,7 @@ internal sealed class LookupRepository
 		access = new PostgresAccess(SharedState.CurrentSession);
 
 		access.Prepare("bravador_pos_fast_receipt_realtime.pos_explain");
-		access.AddParameter("p_fast_receipt_id", (object)receiptId);
+		access.AddParameter("p_fast_receipt_id", receiptId);
 
 		table = null;
 
@@ -533,7 +533,7 @@ internal sealed class LookupRepository
 		access = new PostgresAccess(SharedState.CurrentSession);
 
 		access.Prepare("bravador_pos_fast_receipt_realtime.pos_photo");
-		access.AddParameter("p_fast_receipt_id", (object)receiptId);
+		access.AddParameter("p_fast_receipt_id", receiptId);
 
 		table = null;
 
@@ -616,8 +616,8 @@ public sealed class ConnectionSetupForm : DevExpress.XtraEditors.XtraForm
 
 		access.Prepare(PostgresAccess.ConnectionPhase.OBJECT_STORED_PROCEDURE, "pos.brk_u_sys_value_insert");
 		access.AddParameter("acom.p_method", "U");
-		access.AddParameter("p_code", (object)cboMachineCommunication.Text);
-		access.AddParameter("p_description", (object)cboPortType.Text);
+		access.AddParameter("p_code", cboMachineCommunication.Text);
+		access.AddParameter("p_description", cboPortType.Text);
 
 		try
 		{
