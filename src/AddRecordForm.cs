@@ -138,8 +138,8 @@ public sealed class AddRecordForm : XtraForm
         if (this.mode == BeepPlayer.EditMode.AddNewMode)
         {
             this.database.Prepare(PostgresAccess.ConnectionPhase.AddNewMode, StringTable.GetString2(-1716710475));
-            this.database.AddParameter(StringTable.GetString2(-1716729196), ((BaseEdit)this.codeEdit).EditValue);
-            this.database.AddParameter(StringTable.GetString2(-1716543595), ((BaseEdit)this.nameEdit).EditValue);
+            this.database.AddParameter(StringTable.GetString2(-1716729196), this.codeEdit.EditValue);
+            this.database.AddParameter(StringTable.GetString2(-1716543595), this.nameEdit.EditValue);
             // A blank or whitespace-only extra value is stored as NULL; otherwise the trimmed text
             // is stored.
             if (!this.extraEdit.Text.Trim().Equals(string.Empty))

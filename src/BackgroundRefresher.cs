@@ -108,8 +108,8 @@ internal sealed class BackgroundRefresher
         // A fresh access object per poll avoids carrying parameters over from the previous query.
         access = new PostgresAccess(connection);
         access.Prepare(sSelect);
-        access.AddParameter(StringTable.GetString2(-1716939436), (object)dFirtMonth);
-        access.AddParameter(StringTable.GetString2(-1716962787), (object)day);
+        access.AddParameter(StringTable.GetString2(-1716939436), dFirtMonth);
+        access.AddParameter(StringTable.GetString2(-1716962787), day);
         DataTable hashTable = null;
         string error;
         if (access.Fill(StringTable.GetString2(-1716779134), ref hashTable, out error, false) > 0)

@@ -190,7 +190,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         System.Data.DataTable table = null;
         query.BeginStatement(QueryBuilder2.QueryMode.SelectTable);
         query.SetSql(sql);
-        query.AddValue(StringTable.GetString2(-1716777434), (object)(billNo));
+        query.AddValue(StringTable.GetString2(-1716777434), billNo);
         // A non-zero result from Fill means failure. Nothing is posted, and the caller is not
         // told.
         if (query.Fill(ref table) > 0)
@@ -262,7 +262,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             System.Data.DataTable table = null;
             query.BeginStatement(QueryBuilder2.QueryMode.SelectTable);
             query.SetSql(sql);
-            query.AddValue(StringTable.GetString2(-1717149177), (object)key);
+            query.AddValue(StringTable.GetString2(-1717149177), key);
             // A non-zero result means the query failed. The whole save of serial rows is then
             // skipped, including the status loop below.
             if (query.Fill(ref table) > 0)
@@ -311,12 +311,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     {
                         itemId = BeepPlayer.ToText(detailRow[StringTable.GetString2(-1717147871)]);
                         query.BeginStatement(QueryBuilder2.QueryMode.Execute, StringTable.GetString2(-1717022796));
-                        query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), (object)itemId, StringTable.GetString2(-1716768566));
+                        query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), itemId, StringTable.GetString2(-1716768566));
                         query.AddToBatch();
 
                         query.BeginStatement(QueryBuilder2.QueryMode.Execute, StringTable.GetString2(-1716974928));
-                        query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), (object)itemId, StringTable.GetString2(-1716711917));
-                        query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), (object)serial, StringTable.GetString2(-1716768566));
+                        query.AddCondition(StringTable.GetString2(-1717024382), StringTable.GetString2(-1716768230), itemId, StringTable.GetString2(-1716711917));
+                        query.AddCondition(StringTable.GetString2(-1716732746), StringTable.GetString2(-1716768230), serial, StringTable.GetString2(-1716768566));
                         query.AddToBatch();
                     }
                     // The update runs before the delete. Swapping the two would update a record

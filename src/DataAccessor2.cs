@@ -44,7 +44,7 @@ internal sealed class DataAccessor2
         // The column and table names are spliced into the statement text, while the value goes in
         // as a bound parameter.
         sqlSession.Prepare(aShem);
-        sqlSession.AddValue(StringTable.GetString2(-1716779910), (object)value);
+        sqlSession.AddValue(StringTable.GetString2(-1716779910), value);
         DataTable dataTable = null;
         // A nonzero return is a failure, and the method reports false without reading any rows.
         if (sqlSession.Fill(out dataTable, out str) != 0)
@@ -117,8 +117,8 @@ internal sealed class DataAccessor2
         // an earlier call carries over.
         session.Clear();
         session.BeginStatement(SqlSession.StatementCache.StoredProcedure, text);
-        session.AddValue(StringTable.GetString2(-1716907271), (object)code);
-        session.AddValue(StringTable.GetString2(-1716840845), (object)value);
+        session.AddValue(StringTable.GetString2(-1716907271), code);
+        session.AddValue(StringTable.GetString2(-1716840845), value);
         session.AddToBatch();
         // A status of 0 returns either the empty string or the text set after the setup failure,
         // never the procedure's own result.
@@ -245,7 +245,7 @@ internal sealed class DataAccessor2
         text3 = StringTable.GetString2(-1717108261);
         DataTable dataTable = null;
         this.postgresAccess.Prepare(text3);
-        this.postgresAccess.AddParameter(StringTable.GetString2(-1717107856), (object)code);
+        this.postgresAccess.AddParameter(StringTable.GetString2(-1717107856), code);
         // A positive return means the lookup failed. The status becomes 1 and the text is the
         // table name joined to the error, with no per-key queries run.
         if (this.postgresAccess.Fill(StringTable.GetString2(-1717096824), ref dataTable, out result, true) > 0)
@@ -418,7 +418,7 @@ internal sealed class DataAccessor2
         text2 = StringTable.GetString2(-1717105896);
         DataTable dataTable = null;
         this.postgresAccess.Prepare(text2);
-        this.postgresAccess.AddParameter(StringTable.GetString2(-1717107856), (object)code);
+        this.postgresAccess.AddParameter(StringTable.GetString2(-1717107856), code);
         // A failure here throws away everything gathered so far. The result becomes only the error
         // text, with status 1.
         if (this.postgresAccess.Fill(StringTable.GetString2(-1717096824), ref dataTable, out result2, true) > 0)

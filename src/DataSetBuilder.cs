@@ -35,7 +35,7 @@ internal sealed class DataSetBuilder {
 		DataTable table;
 		string sql = StringTable.GetString2(-1716912380);
 		database.Prepare(sql);
-		database.AddParameter(StringTable.GetString2(-1716706921), (object)documentId);
+		database.AddParameter(StringTable.GetString2(-1716706921), documentId);
 		table = null;
 		// A nonzero result means the query failed, so the method returns null rather than a
 		// partial set.
@@ -48,7 +48,7 @@ internal sealed class DataSetBuilder {
 		table = null;
 		sql = StringTable.GetString2(-1716912516);
 		database.Prepare(sql);
-		database.AddParameter(StringTable.GetString2(-1716706921), (object)documentId);
+		database.AddParameter(StringTable.GetString2(-1716706921), documentId);
 		table = null;
 		if (database.Fill(StringTable.GetString2(-1716918623), ref table, true) > 0) {
 			return null;
@@ -57,7 +57,7 @@ internal sealed class DataSetBuilder {
 		table = null;
 		sql = StringTable.GetString2(-1716914979);
 		database.Prepare(sql);
-		database.AddParameter(StringTable.GetString2(-1716706921), (object)documentId);
+		database.AddParameter(StringTable.GetString2(-1716706921), documentId);
 		table = null;
 		if (database.Fill(StringTable.GetString2(-1716917261), ref table, true) > 0) {
 			return null;

@@ -26,7 +26,7 @@ internal sealed class DataSetBuilder4
 
         sSql = StringTable.GetString2(-1716915785);
         _agt.Prepare(sSql);
-        _agt.AddParameter(StringTable.GetString2(-1716706921), (object)sCompany_id);
+        _agt.AddParameter(StringTable.GetString2(-1716706921), sCompany_id);
 
         dt = null;
         // A positive result from Fill aborts the whole build with null, so callers must handle a
@@ -44,7 +44,7 @@ internal sealed class DataSetBuilder4
 
         sSql = StringTable.GetString2(-1716915220);
         _agt.Prepare(sSql);
-        _agt.AddParameter(StringTable.GetString2(-1716706921), (object)sCompany_id);
+        _agt.AddParameter(StringTable.GetString2(-1716706921), sCompany_id);
 
         dt = null;
 

@@ -25,7 +25,7 @@ internal sealed class DetailedDataSetBuilder {
 		string sql = string.Empty;
 		sql = StringTable.GetString2(-1716923581);
 		database.Prepare(sql);
-		database.AddParameter(StringTable.GetString2(-1716706921), (object)documentId);
+		database.AddParameter(StringTable.GetString2(-1716706921), documentId);
 		table = null;
 		if (database.Fill(StringTable.GetString2(-1716918340), ref table, true) > 0) {
 			return null;
@@ -37,7 +37,7 @@ internal sealed class DetailedDataSetBuilder {
 		table = null;
 		sql = StringTable.GetString2(-1716921196);
 		database.Prepare(sql);
-		database.AddParameter(StringTable.GetString2(-1716706921), (object)documentId);
+		database.AddParameter(StringTable.GetString2(-1716706921), documentId);
 		table = null;
 		if (database.Fill(StringTable.GetString2(-1716918623), ref table, true) > 0) {
 			return null;
@@ -46,7 +46,7 @@ internal sealed class DetailedDataSetBuilder {
 		table = null;
 		sql = StringTable.GetString2(-1716914979);
 		database.Prepare(sql);
-		database.AddParameter(StringTable.GetString2(-1716706921), (object)documentId);
+		database.AddParameter(StringTable.GetString2(-1716706921), documentId);
 		table = null;
 		if (database.Fill(StringTable.GetString2(-1716917261), ref table, true) > 0) {
 			return null;

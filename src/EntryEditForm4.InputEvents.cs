@@ -628,7 +628,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 			return;
 		}
 		this.postgresAccess.Prepare(StringTable.GetString2(-1717050460));
-		this.postgresAccess.AddParameter(StringTable.GetString2(-1716572510), (object)itemId);
+		this.postgresAccess.AddParameter(StringTable.GetString2(-1716572510), itemId);
 		DataTable result = null;
 		if (this.postgresAccess.Fill(StringTable.GetString2(-1716779134), ref result, true) > 0)
 		{

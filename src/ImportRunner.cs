@@ -133,7 +133,7 @@ internal sealed partial class ImportRunner
         lContext.Importer = this;
         var lQuery = new PostgresAccess(SharedState.CurrentSession);
         lQuery.Prepare(StringTable.GetString2(-1717087194));
-        lQuery.AddParameter(StringTable.GetString2(-1717024364), (object) value);
+        lQuery.AddParameter(StringTable.GetString2(-1717024364), value);
         DataTable lRows = null;
         lContext.Feedback = string.Empty;
         if (lQuery.Fill(StringTable.GetString2(-1716779134), ref lRows, out lContext.Feedback, true) > 0)

@@ -53,7 +53,7 @@ public sealed class ItemPickerDialog : DevExpress.XtraEditors.XtraForm {
         // The extra parameter is bound only when the settings value differs, matching the query
         // chosen above for that case.
         if (Settings2.ainb != StringTable.GetString2(-1716777903)) {
-            database.AddParameter(StringTable.GetString2(-1717128833), (object)BeepPlayer.GetMachineName());
+            database.AddParameter(StringTable.GetString2(-1717128833), BeepPlayer.GetMachineName());
         }
         table = null;
         // A positive return from the fetch is treated as failure: the grid keeps no data source

@@ -297,7 +297,7 @@ public sealed class JournalEntryForm : DevExpress.XtraEditors.XtraForm
             {
                 DataTable balanceRows = null;
                 this.db.Prepare(sql);
-                this.db.AddParameter("@KMBM", (object)subjectCode);
+                this.db.AddParameter("@KMBM", subjectCode);
                 // A failed read abandons the whole save. Nothing queued in the builder is
                 // committed.
                 if (this.db.Fill("@kmbm", ref balanceRows, true) > 0)

@@ -66,7 +66,7 @@ public sealed class LookupReportForm : XtraForm
         }
         queEar += "order by reacefid ";
         conn.Prepare(queEar);
-        conn.AddParameter("@eanyStr", (Object)cobaAda.EditValue);
+        conn.AddParameter("@eanyStr", cobaAda.EditValue);
         dataTable = null;
         // A positive result from Fill ends the method early, leaving the dataset empty and
         // skipping the header row.

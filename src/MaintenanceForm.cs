@@ -148,7 +148,7 @@ public sealed class MaintenanceForm : DevExpress.XtraEditors.XtraForm
         this.iConn = new PostgresAccess(SharedState.CurrentSession);
 
         this.iConn.Prepare(StringTable.GetString2(-1716541832));
-        this.iConn.AddParameter(StringTable.GetString2(-1716541895), (object)this.kodeAsal);
+        this.iConn.AddParameter(StringTable.GetString2(-1716541895), this.kodeAsal);
         dtblDesc = null;			//Release dataTable
         int intError = this.iConn.Fill(StringTable.GetString2(-1716541929), ref dtblDesc, true);
         if (intError > 0)

@@ -354,8 +354,8 @@ sealed class PageMigrator
         {
             key = BeepPlayer.ToText(row[StringTable.GetString2(-1716773040)]);
             query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711293));
-            query.AddValue(StringTable.GetString2(-1716755260), (object)LocaleAliasTable.AliasGroup01Secondary);
-            query.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), (object)key, string.Empty);
+            query.AddValue(StringTable.GetString2(-1716755260), LocaleAliasTable.AliasGroup01Secondary);
+            query.AddCondition(StringTable.GetString2(-1716773040), StringTable.GetString2(-1716768230), key, string.Empty);
             query.AddToBatch();
             // Sub-records are queued into the same batch only in posting mode 0. Their result code
             // is not checked, so a failure there does not change this step's outcome.
@@ -495,8 +495,8 @@ sealed class PageMigrator
         // as a parameter. Key and reference are bound as parameters.
         string sql = StringTable.GetString2(-1716708904) + table + StringTable.GetString2(-1716708930);
         access.Prepare(sql);
-        access.AddParameter(StringTable.GetString2(-1716700654), (object)key);
-        access.AddParameter(StringTable.GetString2(-1716724850), (object)reference);
+        access.AddParameter(StringTable.GetString2(-1716700654), key);
+        access.AddParameter(StringTable.GetString2(-1716724850), reference);
         DataTable values = null;
         access.Fill(StringTable.GetString2(-1716779134), ref values, true);
         value = 0d;

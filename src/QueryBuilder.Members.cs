@@ -50,7 +50,7 @@ internal sealed partial class QueryBuilder
         // The table and column names come from the program's code; the item code is a parameter.
         session.Prepare("select " + StringTable.GetString2(-1716776633) + " from " + StringTable.GetString2(-1716726847)
             + " where " + StringTable.GetString2(-1716729135) + " = @code");
-        session.AddValue("code", (object)itemCode);
+        session.AddValue("code", itemCode);
         DataTable rows;
         string error;
         if (session.Fill(out rows, out error) != 0 || rows.Rows.Count == 0)

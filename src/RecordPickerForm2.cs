@@ -188,7 +188,7 @@ public sealed class RecordPickerForm2 : DevExpress.XtraEditors.XtraForm {
         database = new PostgresAccess(SharedState.CurrentSession);
         database.Prepare(sql);
 
-        database.AddParameter(StringTable.GetString2(-1716850944), (object)selectedKey);
+        database.AddParameter(StringTable.GetString2(-1716850944), selectedKey);
 
         dataTable = null;
 

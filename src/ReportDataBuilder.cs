@@ -53,7 +53,7 @@ internal sealed class ReportDataBuilder
             StringTable.GetString2(-1716924419);
 
         database.Prepare(sql_select);
-        database.AddParameter(StringTable.GetString2(-1716700654), (object)reportCode);
+        database.AddParameter(StringTable.GetString2(-1716700654), reportCode);
 
         table = null;
 
@@ -91,7 +91,7 @@ internal sealed class ReportDataBuilder
 
             sql_select = StringTable.GetString2(-1716925966);
             database.Prepare(sql_select);
-            database.AddParameter(StringTable.GetString2(-1716572510), (object)sKey);
+            database.AddParameter(StringTable.GetString2(-1716572510), sKey);
 
             DataTable marks = null;
 
@@ -170,7 +170,7 @@ internal sealed class ReportDataBuilder
         sql_select += StringTable.GetString2(-1716925385);
 
         database.Prepare(sql_select);
-        database.AddParameter(StringTable.GetString2(-1716736315), (object)searchTerm);
+        database.AddParameter(StringTable.GetString2(-1716736315), searchTerm);
 
         DataTable table = null;
 
@@ -201,7 +201,7 @@ internal sealed class ReportDataBuilder
 
             sql_select = StringTable.GetString2(-1716925966);
             database.Prepare(sql_select);
-            database.AddParameter(StringTable.GetString2(-1716572510), (object)sKey);
+            database.AddParameter(StringTable.GetString2(-1716572510), sKey);
 
             DataTable marks = null;
 

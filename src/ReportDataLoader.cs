@@ -25,7 +25,7 @@ internal sealed class ReportDataLoader
         dataSet.Reset();
         string sqlSelect = StringTable.GetString2(-1716917296);
         access.Prepare(sqlSelect);
-        access.AddParameter(StringTable.GetString2(-1716706921), (object)documentId);
+        access.AddParameter(StringTable.GetString2(-1716706921), documentId);
         DataTable hashTable = null;
         // The name passed here must match the one used below to look the table up again, or the
         // column lookups return null.
@@ -38,7 +38,7 @@ internal sealed class ReportDataLoader
         hashTable = null;
         sqlSelect = StringTable.GetString2(-1716917751);
         access.Prepare(sqlSelect);
-        access.AddParameter(StringTable.GetString2(-1716706921), (object)documentId);
+        access.AddParameter(StringTable.GetString2(-1716706921), documentId);
         hashTable = null;
         if (access.Fill(StringTable.GetString2(-1716918623), ref hashTable, true) > 0)
             return null;
@@ -46,7 +46,7 @@ internal sealed class ReportDataLoader
         hashTable = null;
         sqlSelect = StringTable.GetString2(-1716914979);
         access.Prepare(sqlSelect);
-        access.AddParameter(StringTable.GetString2(-1716706921), (object)documentId);
+        access.AddParameter(StringTable.GetString2(-1716706921), documentId);
         hashTable = null;
         if (access.Fill(StringTable.GetString2(-1716917261), ref hashTable, true) > 0)
             return null;

@@ -168,7 +168,7 @@ public sealed partial class ReportForm14 : XtraForm
         postgresAccess.AddParameter(StringTable.GetString2(-1716850944), lkupMemberRecord.EditValue);
         if (!cbxMemberGroup.Text.Trim().Equals(string.Empty))
         {
-            postgresAccess.AddParameter(StringTable.GetString2(-1716880609), (object)cbxMemberGroup.Text.Trim());
+            postgresAccess.AddParameter(StringTable.GetString2(-1716880609), cbxMemberGroup.Text.Trim());
         }
         table = null;
         if (postgresAccess.Fill(StringTable.GetString2(-1716917261), ref table, true) > 0)

@@ -246,9 +246,9 @@ public sealed partial class SearchForm2 : DevExpress.XtraEditors.XtraForm {
 		}
 
 		objLaporan.Prepare(strSQL);
-		objLaporan.AddParameter(StringTable.GetString2(-1716729135), (Object)("%" + idJual + "%"));
-		objLaporan.AddParameter(StringTable.GetString2(-1716755217), (Object)tgl1New);
-		objLaporan.AddParameter(StringTable.GetString2(-1716774203), (Object)tgl2New);
+		objLaporan.AddParameter(StringTable.GetString2(-1716729135), "%" + idJual + "%");
+		objLaporan.AddParameter(StringTable.GetString2(-1716755217), tgl1New);
+		objLaporan.AddParameter(StringTable.GetString2(-1716774203), tgl2New);
 		// The branch parameter is added only when the branch box has text, the same test
 		// transSMSemyaCab uses to add the condition that refers to it.
 		if (!cariCabang.Equals(string.Empty)) {

@@ -119,10 +119,10 @@ public sealed class SettingsDialog : DevExpress.XtraEditors.XtraForm
         // name and parameter names must match the server definition.
         access.Prepare(PostgresAccess.ConnectionPhase.StoredProcedure, StringTable.GetString2(-1716700889));
         access.AddParameter(StringTable.GetString2(-1716700888), StringTable.GetString2(-1716690926));
-        access.AddParameter(StringTable.GetString2(-1716685552), (object)Settings2.ailf);
-        access.AddParameter(StringTable.GetString2(-1716685557), (object)Settings2.ailg);
-        access.AddParameter(StringTable.GetString2(-1716685596), (object)Settings2.LookupKey7);
-        access.AddParameter(StringTable.GetString2(-1716685132), (object)Settings2.aili);
+        access.AddParameter(StringTable.GetString2(-1716685552), Settings2.ailf);
+        access.AddParameter(StringTable.GetString2(-1716685557), Settings2.ailg);
+        access.AddParameter(StringTable.GetString2(-1716685596), Settings2.LookupKey7);
+        access.AddParameter(StringTable.GetString2(-1716685132), Settings2.aili);
         // A failure is only shown to the user; OK still closes the dialog afterwards.
         try
         {

@@ -196,7 +196,7 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
         treeList.Nodes.Clear();
         treeList.BeginUnboundLoad();
         db.Prepare("user");
-        db.AddParameter("sql1", (object)filter);
+        db.AddParameter("sql1", filter);
 
         string queryName = "sql1";
         System.Data.DataTable dtLocal = null;
@@ -313,7 +313,7 @@ public sealed class TreeBrowserForm : DevExpress.XtraEditors.XtraForm
         }
 
         db.Prepare(queryKey);
-        db.AddParameter("searching", (object)filter);
+        db.AddParameter("searching", filter);
 
         string queryName = "sql1";
         System.Data.DataTable dtLocal = null;

@@ -524,8 +524,8 @@ internal sealed partial class UpdateController
             string key = BeepPlayer.ToText(row[StringTable.GetString2(-1716708561)]);
             sql = StringTable.GetString2(-1716928941);
             access.Prepare(sql);
-            access.AddParameter(StringTable.GetString2(-1716780076), (object)key);
-            access.AddParameter(StringTable.GetString2(-1716755217), (object)periodStart);
+            access.AddParameter(StringTable.GetString2(-1716780076), key);
+            access.AddParameter(StringTable.GetString2(-1716755217), periodStart);
             try
             {
                 result = access.Execute();
