@@ -381,19 +381,19 @@ public sealed partial class EntryForm : XtraForm
 
     private void CustomerChanged(object sender, EventArgs e)
     {
-        this.customerNameLabel.Text = textFormatter.LookupGroupName(((Object)this.customerLookUp.EditValue).ToString());
+        this.customerNameLabel.Text = textFormatter.LookupGroupName(this.customerLookUp.EditValue.ToString());
         MarkAsModified();
     }
 
     private void BranchChanged(object sender, EventArgs e)
     {
-        this.branchLinkNameLabel.Text = textFormatter.LookupGroupName(((Object)this.branchLinkLookUp.EditValue).ToString());
+        this.branchLinkNameLabel.Text = textFormatter.LookupGroupName(this.branchLinkLookUp.EditValue.ToString());
         MarkAsModified();
     }
 
     private void SupplierChanged(object sender, EventArgs e)
     {
-        this.supplierLinkNameLabel.Text = textFormatter.LookupGroupName(((Object)this.supplierLinkLookUp.EditValue).ToString());
+        this.supplierLinkNameLabel.Text = textFormatter.LookupGroupName(this.supplierLinkLookUp.EditValue.ToString());
         MarkAsModified();
     }
 

@@ -343,7 +343,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             // The returned reference is kept and shown in the caption, whichever CalcMode is
             // active.
             pendingReference2 = entry.GetReference();
-            ((Control)ModeCaptionEdit).Text = StringTable.GetString2(-1717567023) + pendingReference2;
+            ModeCaptionEdit.Text = StringTable.GetString2(-1717567023) + pendingReference2;
             UpdateCommissionControls();
         }
     }
@@ -574,7 +574,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         if (dialog.ShowAndGetResult() == 1)
         {
             fallbackText = dialog.GetMode();
-            ((BaseEdit)amountEdit).EditValue = dialog.GetAmount();
+            amountEdit.EditValue = dialog.GetAmount();
             // This is called directly so that dependent values update as they do after a normal
             // edit.
             OnAmountChanged(null, null);

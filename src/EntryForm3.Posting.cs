@@ -441,7 +441,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
                 balanceDue = adjustmentAmount;
             }
         }
-        string documentNumber = ((Control)referenceEdit).Text.Trim();
+        string documentNumber = referenceEdit.Text.Trim();
         query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716715332));
         query.AddValue(StringTable.GetString2(-1717090918), baseAmountOne);
         query.AddValue(StringTable.GetString2(-1717090932), baseAmountTwo);
@@ -462,7 +462,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
             pendingSearch = accountService.NextNumberText(StringTable.GetString2(-1716714664), StringTable.GetString2(-1716721456));
             query.BeginStatement(QueryBuilder2.QueryMode.Insert, StringTable.GetString2(-1716714664));
             query.AddValue(StringTable.GetString2(-1716721456), pendingSearch);
-            query.AddValue(StringTable.GetString2(-1717563594), ((BaseEdit)customerLookUp).EditValue);
+            query.AddValue(StringTable.GetString2(-1717563594), customerLookUp.EditValue);
             query.AddValue(StringTable.GetString2(-1716607868), pendingFrom);
             query.AddValue(StringTable.GetString2(-1716607881), pendingTo);
             query.AddValue(StringTable.GetString2(-1716607878), pendingPeriod);
@@ -511,7 +511,7 @@ public sealed partial class EntryForm3 : DevExpress.XtraEditors.XtraForm
         else
         {
             query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716714664));
-            query.AddValue(StringTable.GetString2(-1717563594), ((BaseEdit)customerLookUp).EditValue);
+            query.AddValue(StringTable.GetString2(-1717563594), customerLookUp.EditValue);
             query.AddValue(StringTable.GetString2(-1716607868), pendingFrom);
             query.AddValue(StringTable.GetString2(-1716607881), pendingTo);
             query.AddValue(StringTable.GetString2(-1716607878), pendingPeriod);

@@ -74,7 +74,7 @@ public sealed partial class EntryForm5 : XtraForm {
                 dQuantity = Math.Floor(dQuantity);
                 if(isAddingRow) {
                     Decimal dLineTotal = dUnitPrice * dQuantity;
-                    ItemEditorForm itemEditor = new ItemEditorForm(sItemCode, sLineKey, (String)null, documentNumber, dLineTotal, currencyCode, sBatch, detailRows, chargeTable);
+                    ItemEditorForm itemEditor = new ItemEditorForm(sItemCode, sLineKey, null, documentNumber, dLineTotal, currencyCode, sBatch, detailRows, chargeTable);
                     itemEditor.SetCustomTitle(paymentTypeCombo.Text);
                     itemEditor.ShowDialog();
                 }

@@ -34,7 +34,7 @@ internal sealed partial class FileExporter
 		if (checker.CollectPathIssues(out issues) != 0)
 		{
 			state.resultText = StringTable.GetString2(-1717103806) + issues;
-			((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowFinish));
+			this.form.Invoke(new FileExporter.UiAction(state.ShowFinish));
 			this.session.Close();
 			return;
 		}
@@ -93,7 +93,7 @@ internal sealed partial class FileExporter
 			state.resultText = StringTable.GetString2(-1717082883);
 			File.Delete(this.filePath);
 		}
-		((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowFinish));
+		this.form.Invoke(new FileExporter.UiAction(state.ShowFinish));
 		this.session.Close();
 		this.session = null;
 	}
@@ -119,7 +119,7 @@ internal sealed partial class FileExporter
 		if (checker.CollectPathIssues(out issues) != 0)
 		{
 			state.resultText = StringTable.GetString2(-1717103806) + issues;
-			((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowFinish));
+			this.form.Invoke(new FileExporter.UiAction(state.ShowFinish));
 			this.session.Close();
 			return;
 		}
@@ -160,7 +160,7 @@ internal sealed partial class FileExporter
 			state.resultText = StringTable.GetString2(-1717082969);
 			File.Delete(this.filePath);
 		}
-		((Control)this.form).Invoke(new FileExporter.UiAction(state.ShowFinish));
+		this.form.Invoke(new FileExporter.UiAction(state.ShowFinish));
 		this.session.Close();
 		this.session = null;
 	}

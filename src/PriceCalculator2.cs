@@ -1839,7 +1839,7 @@ internal sealed partial class PriceCalculator2
     }
     public void UpdateStock(string code, string warehouse, string unit, decimal difference, int number, string note, bool flag, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("UpdateStock", code, null, (DateTime?)null, null, null, warehouse, unit, difference, (decimal)number, 0m, Detail(note)));
+        Queue(ref query, new LedgerEntry("UpdateStock", code, null, null, null, null, warehouse, unit, difference, (decimal)number, 0m, Detail(note)));
     }
     public void UpdateStock(string documentKey, string fiscalYear, ref QueryBuilder2 query)
     {
@@ -1851,8 +1851,8 @@ internal sealed partial class PriceCalculator2
     }
     public void UpdateStockPair(string code, string warehouse1, string unit1, decimal savedDifference, int number1, string warehouse2, string unit2, decimal difference, int number2, string note, bool flag, ref QueryBuilder2 query)
     {
-        Queue(ref query, new LedgerEntry("UpdateStockPair", code, null, (DateTime?)null, null, null, warehouse1, unit1, savedDifference, (decimal)number1, 0m, Detail(warehouse2)));
-        Queue(ref query, new LedgerEntry("UpdateStockPair", code, null, (DateTime?)null, null, null, warehouse1, unit2, difference, (decimal)number2, 0m, Detail(note)));
+        Queue(ref query, new LedgerEntry("UpdateStockPair", code, null, null, null, null, warehouse1, unit1, savedDifference, (decimal)number1, 0m, Detail(warehouse2)));
+        Queue(ref query, new LedgerEntry("UpdateStockPair", code, null, null, null, null, warehouse1, unit2, difference, (decimal)number2, 0m, Detail(note)));
     }
     public int UpdateTaxStatus(string codeEdit2, bool flag)
     {

@@ -394,7 +394,7 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm {
                             // string under the same parameter name the to-code filter uses.
                             query = BuildDetailQuery();
                             _database.Prepare(query);
-                            _database.AddParameter(StringTable.GetString2(-1716706921), (object)BeepPlayer.ToText(invoiceRow[StringTable.GetString2(-1716773040)]));
+                            _database.AddParameter(StringTable.GetString2(-1716706921), BeepPlayer.ToText(invoiceRow[StringTable.GetString2(-1716773040)]));
                             details = null;
                             if (_database.Fill(StringTable.GetString2(-1716918623), ref details, true) > 0) return;
                             if (details != null)
@@ -420,7 +420,7 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm {
                                     {
                                         lineTotal = Math.Round(BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716713094)]));
                                         decimal lineRate = BeepPlayer.ToDecimal(detailRow[StringTable.GetString2(-1716553826)]);
-                                        vatAmount = _priceCalculator.ApplyRate(lineTotal, lineRate, (string)null);
+                                        vatAmount = _priceCalculator.ApplyRate(lineTotal, lineRate, null);
                                         // The net is taken from the unrounded VAT and the line
                                         // total is a whole number, so net plus VAT always equals
                                         // the line total. For example, total 1000 with VAT 90.91

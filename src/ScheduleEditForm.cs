@@ -672,7 +672,7 @@ public sealed class ScheduleEditForm : DevExpress.XtraEditors.XtraForm
             sql.AddCondition(StringTable.GetString2(-1716559268), StringTable.GetString2(-1716768230), kode, StringTable.GetString2(-1716711917));
             sql.AddCondition(StringTable.GetString2(-1716559302), StringTable.GetString2(-1716768230), satuan, StringTable.GetString2(-1716711917));
             sql.AddCondition(StringTable.GetString2(-1716708739), StringTable.GetString2(-1716768230),
-                ((System.Object)(txtCode.EditValue)).ToString().Trim(), StringTable.GetString2(-1716768566));
+                txtCode.EditValue.ToString().Trim(), StringTable.GetString2(-1716768566));
             sql.AddToBatch();
         }
         if (sql.ExecuteBatch(out errmsg) == 0)

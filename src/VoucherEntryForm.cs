@@ -996,7 +996,7 @@ public sealed class VoucherEntryForm : XtraForm
                         // for its link back to this document.
                         priceCalculator.QueueItemPrice(detailCode, detailMovementNumber, documentNumber, dtpBelgeTarihi.DateTime, moduleCode, cboIslemTuru.EditValue.ToString(), BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716729579)]), ref query);
 
-                        priceCalculator.QueueItemLink(detailCode, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), detailMovementNumber, BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]), (string)null, documentNumber, moduleCode, StringTable.GetString2(-1716767603), ref query);
+                        priceCalculator.QueueItemLink(detailCode, BeepPlayer.ToText(row[StringTable.GetString2(-1716729436)]), detailMovementNumber, BeepPlayer.ToText(row[StringTable.GetString2(-1717118314)]), null, documentNumber, moduleCode, StringTable.GetString2(-1716767603), ref query);
                     }
                 }
             }

@@ -1942,7 +1942,7 @@ namespace calveRen
             {
                 factor = priceCalculator.GetConversionFactor(code, unit, Math.Abs(difference));
 
-                ItemEditorForm itemForm = new ItemEditorForm(code, key, (string)null, GetDocumentNumber(), factor, documentType, status, incomingLots, pendingLots);
+                ItemEditorForm itemForm = new ItemEditorForm(code, key, null, GetDocumentNumber(), factor, documentType, status, incomingLots, pendingLots);
                 itemForm.SetCustomTitle(branchEdit.Text);
 
                 if (status.Equals(StringTable.GetString2(-1716734090)))
