@@ -508,7 +508,7 @@ internal sealed  class XmlRecordGateway
 	/// Runs the query of the xml and locks the returned users
 	/// </summary>
 	/// <param name="XmlDate">Xml data</param>
-	/// <param name="sql">last executed statement</param>
+	/// <param name="sql">error message, empty on success</param>
     public void ImportRecord(string XmlDate, out string sql)
     {
         sql = string.Empty;
@@ -537,6 +537,10 @@ internal sealed  class XmlRecordGateway
                 _CmdPregBlock.ExecuteBatch(out cmdText);
                 sql = cmdText;
             }
+        }
+        else
+        {
+            sql = ModMgr.LastError;
         }
     }
 

@@ -64,6 +64,17 @@ public class UserVoucherAndGatewayTests
     }
 
     [Fact]
+    public void GatewayImportReportsAQueryThatFailsAsAnError()
+    {
+        // The station's query names a table that this database does not hold, so it fails.
+        string xml = "<Data Version=\"1\" Type=\"Import\"><Query>select UserCode from StationLock</Query></Data>";
+        string error;
+        using (new ModalCloser())
+            new XmlRecordGateway().ImportRecord(xml, out error);
+        Assert.NotEqual(string.Empty, error);
+    }
+
+    [Fact]
     public void SourceSyncReportsAFailedLocalReadAsStatusTwo()
     {
         // A fresh local database holds none of the tables, so its first read fails.
