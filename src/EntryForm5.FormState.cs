@@ -710,12 +710,11 @@ public sealed partial class EntryForm5 : XtraForm
 		{
 			num10 = Math.Round(Convert.ToDecimal(addressTextEdit.EditValue) / 100m * num4, Settings2.DecimalPlaces);
 		}
-		// This branch also reads the rate from addressTextEdit, not from markupEdit as the
-		// else branch does.
+		// The same for num5 under groupKey, with the percentage in markupEdit.
 		if (groupKey == StringTable.GetString2(-1716978267))
 		{
 			decimal d3 = Math.Round(new decimal(1319807659, -1191755218, 496925995, false, 28) * num5, Settings2.DecimalPlaces);
-			num11 = Math.Round(Convert.ToDecimal(addressTextEdit.EditValue) / 100m * d3, Settings2.DecimalPlaces);
+			num11 = Math.Round(Convert.ToDecimal(markupEdit.EditValue) / 100m * d3, Settings2.DecimalPlaces);
 		}
 		else
 		{

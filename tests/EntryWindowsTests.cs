@@ -34,4 +34,30 @@ public class EntryWindowsTests
             form.Close();
         }
     }
+
+    [Fact]
+    public void SecondSideScaledTaxUsesItsOwnRate()
+    {
+        using (new ModalCloser())
+        using (EntryForm5 form = new EntryForm5("EW-5"))
+        {
+            // One line on the second side, 100 in amount; the second side's rate is 10 and the first side's 0, and the
+            // second side's group key is the code that scales its base before the rate applies.
+            DataTable lines = new DataTable();
+            lines.Columns.Add(StringTable.GetString2(-1716757834));
+            lines.Columns.Add(StringTable.GetString2(-1716764765));
+            foreach (int key in new[] { -1716738430, -1716760397, -1717063421, -1716543027 })
+                lines.Columns.Add(StringTable.GetString2(key), typeof(decimal));
+            lines.Rows.Add(StringTable.GetString2(-1716736228), StringTable.GetString2(-1716736228), 100m, 0m, 0m, 0m);
+            CallJoinTests.Field<DevExpress.XtraGrid.GridControl>(form, "entryGrid").DataSource = lines;
+            CallJoinTests.SetField(form, "groupKey", StringTable.GetString2(-1716978267));
+            CallJoinTests.Field<DevExpress.XtraEditors.BaseEdit>(form, "modeComboBox").Text = StringTable.GetString2(-1716536163);
+            CallJoinTests.Field<DevExpress.XtraEditors.BaseEdit>(form, "addressTextEdit").EditValue = 0m;
+            CallJoinTests.Field<DevExpress.XtraEditors.BaseEdit>(form, "markupEdit").EditValue = 10m;
+            CallJoinTests.Field<DevExpress.XtraEditors.BaseEdit>(form, "barcodeTextEdit").EditValue = 0m;
+            CallJoinTests.Call(form, "CalculateSummary");
+            decimal scaled = System.Math.Round(new decimal(1319807659, -1191755218, 496925995, false, 28) * 100m, Settings2.DecimalPlaces);
+            Assert.Equal(System.Math.Round(10m / 100m * scaled, Settings2.DecimalPlaces), System.Convert.ToDecimal(CallJoinTests.Field<DevExpress.XtraEditors.BaseEdit>(form, "deductionEdit").EditValue));
+        }
+    }
 }
