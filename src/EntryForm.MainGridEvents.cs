@@ -307,7 +307,7 @@ public sealed partial class EntryForm : XtraForm
 
     /// <summary>
     /// When the entered code differs from the current one, queues an update for each linked record
-    /// to renumber it. Returns -1 if the lookup call returns a value above 0, otherwise 0. The
+    /// of the three known entry types to renumber it. Returns -1 if the lookup call returns a value above 0, otherwise 0. The
     /// caller runs the queued query.
     /// </summary>
     private int ExecuteItemQuery(ref QueryBuilder2 query)
@@ -359,9 +359,12 @@ public sealed partial class EntryForm : XtraForm
                     // amount and date still get different numbers.
                     newNumber = Settings2.ActiveScope + StringTable.GetString2(-1716780676) + this.nameEdit.Text.Trim() + StringTable.GetString2(-1716604350) + amount.ToString() + StringTable.GetString2(-1716780676) + transDate + StringTable.GetString2(-1716780676) + System.DateTime.Now.Ticks.ToString();
                 }
+                else
+                {
+                    // A row of any other type keeps its number and queues no update.
+                    continue;
+                }
 
-                // newNumber is not reset between rows. A row whose type matches no branch reuses
-                // the previous row's number, or an empty one if it is the first.
                 query.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716711208));
                 query.AddValue(StringTable.GetString2(-1716732746), newNumber);
                 // The update is limited to rows that still carry the old number.
