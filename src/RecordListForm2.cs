@@ -170,16 +170,14 @@ public sealed class RecordListForm2 : DevExpress.XtraEditors.XtraForm
     {
         if (recordType.Equals(StringTable.GetString2(-1716947663)))
         {
-            // Rights are checked only once a posted flag or date has been changed; in View mode
-            // the save proceeds without a check.
-            if (editMode == BeepPlayer.EditMode.Edit
-                && !security.HasAccess(StringTable.GetString2(-1717441489), Bootstrapper.AccessLevel.Edit, true))
+            // Rights are checked on every save, whether or not a posted flag or date has been
+            // changed, since the save writes journal entries for every row.
+            if (!security.HasAccess(StringTable.GetString2(-1717441489), Bootstrapper.AccessLevel.Edit, true))
             {
                 return;
             }
         }
         else if (recordType.Equals(StringTable.GetString2(-1716947668))
-            && editMode == BeepPlayer.EditMode.Edit
             && !security.HasAccess(StringTable.GetString2(-1717441509), Bootstrapper.AccessLevel.Edit, true))
         {
             return;

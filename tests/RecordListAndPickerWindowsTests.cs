@@ -117,4 +117,22 @@ public class RecordListAndPickerWindowsTests
             form.Close();
         }
     }
+
+    [Fact]
+    public void SaveWithoutTheEditRightWritesNothing()
+    {
+        // The signed-in user holds no rights; the list is shown and nothing in it is changed.
+        using (ModalCloser closer = new ModalCloser())
+        using (RecordListForm2 form = new RecordListForm2(StringTable.GetString2(-1716947663)))
+        {
+            form.Show();
+            Application.DoEvents();
+            CallJoinTests.Field<GridControl>(form, "gridControl").DataSource = new DataTable();
+            int shown = closer.Closed.Count;
+            CallJoinTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnSave").PerformClick();
+            // A save would end in its message that the entries were posted.
+            Assert.Equal(shown, closer.Closed.Count);
+            form.Close();
+        }
+    }
 }
