@@ -321,9 +321,12 @@ public sealed partial class CellRulesGridForm : XtraForm
 		{
 			codeColumn.OptionsColumn.AllowEdit = true;
 		}
-		// Cleared here so the editor opens at most once per new row, and code entry is refused
-		// until another new row starts.
-		hasLoaded = false;
+		// Cleared once the row is valid, so the editor opens at most once per new row, and code
+		// entry is refused until another new row starts. A refused row stays new and keeps it.
+		if (e.Valid)
+		{
+			hasLoaded = false;
+		}
 	}
 
 	private void OnCellValueChanging(object sender, CellValueChangedEventArgs e)

@@ -10,7 +10,8 @@ using Xunit;
 
 /// <summary>
 /// The record lists and pickers (the category list, the package tag list, the scale barcode reader and the
-/// posting list), each run through its own form or class on the local PostgreSQL.
+/// posting list) and the rules grid that the record browser opens, each run through its own form or class on
+/// the local PostgreSQL.
 /// </summary>
 public class RecordListAndPickerWindowsTests
 {
@@ -132,6 +133,31 @@ public class RecordListAndPickerWindowsTests
             CallJoinTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnSave").PerformClick();
             // A save would end in its message that the entries were posted.
             Assert.Equal(shown, closer.Closed.Count);
+            form.Close();
+        }
+    }
+
+    [Fact]
+    public void NewRowRefusedForItsMissingCodeStillTakesACode()
+    {
+        // Loading the grid restarts the reference cache, which the program starts at sign-in.
+        new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
+        using (new ModalCloser())
+        using (CellRulesGridForm form = new CellRulesGridForm(LocaleAliasTable.AliasGroup01Primary))
+        {
+            form.Show();
+            Application.DoEvents();
+            GridView view = CallJoinTests.Field<GridView>(form, "gridView");
+            view.FocusedColumn = CallJoinTests.Field<DevExpress.XtraGrid.Columns.GridColumn>(form, "editColumn");
+            view.FocusedRowHandle = NewItemRow;
+            // The user leaves the new row before entering its item code: the row is refused and stays.
+            DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs row = new DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs(NewItemRow, view.GetRow(NewItemRow));
+            CallJoinTests.Call(form, "OnValidateRow", view, row);
+            Assert.False(row.Valid);
+            // The code then typed is looked up, not refused as if the line were an existing one.
+            DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs code = new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs("ITEM1");
+            CallJoinTests.Call(form, "OnValidatingEditor", view, code);
+            Assert.NotEqual(DataValidationHelpers.StringText07, code.ErrorText);
             form.Close();
         }
     }
