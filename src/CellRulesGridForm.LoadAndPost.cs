@@ -871,19 +871,19 @@ public sealed partial class CellRulesGridForm : XtraForm
         {
             return;
         }
-        // The secondary kind switches the form to another kind and rebuilds the profile store
-        // before a new document is started.
-        if (formId.Equals(LocaleAliasTable.AliasGroup01Secondary))
-        {
-            formId = FormKinds.aakx;
-            profileStore = new ProfileStore(formId);
-        }
         // A new document cannot start while one is being created or edited. The user is told, and
         // nothing changes.
         if (formMode == BeepPlayer.EditMode.awf || formMode == BeepPlayer.EditMode.awe)
         {
             MessageBox.Show(string.Format(StringTable.GetString2(-1716757242), codeEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
+        }
+        // The secondary kind switches the form to another kind and rebuilds the profile store
+        // before a new document is started.
+        if (formId.Equals(LocaleAliasTable.AliasGroup01Secondary))
+        {
+            formId = FormKinds.aakx;
+            profileStore = new ProfileStore(formId);
         }
         formMode = BeepPlayer.EditMode.awe;
         ResetForm();

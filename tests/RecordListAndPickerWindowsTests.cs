@@ -161,4 +161,32 @@ public class RecordListAndPickerWindowsTests
             form.Close();
         }
     }
+
+    [Fact]
+    public void NewWhileEditingTheSecondaryKindKeepsTheKind()
+    {
+        // The user may start documents of this kind; a document of the secondary kind is open for editing.
+        string right = "'" + Bootstrapper.CurrentUser + "', '" + StringTable.GetString2(-1717522016) + "', " + (int)Bootstrapper.AccessLevel.dur;
+        Sql("insert into SysUserRight (UserCode, FormKey, AccessLevel) values (" + right + ") on conflict do nothing");
+        new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
+        try
+        {
+            using (ModalCloser closer = new ModalCloser())
+            using (CellRulesGridForm form = new CellRulesGridForm("DOC1", LocaleAliasTable.AliasGroup01Secondary))
+            {
+                form.Show();
+                Application.DoEvents();
+                int shown = closer.Closed.Count;
+                // New is refused while the document is open, and the document stays of its own kind.
+                CallJoinTests.Call(form, "OnNewClick", null, EventArgs.Empty);
+                Assert.Equal(shown + 1, closer.Closed.Count);
+                Assert.Equal(LocaleAliasTable.AliasGroup01Secondary, CallJoinTests.Field<string>(form, "formId"));
+                form.Close();
+            }
+        }
+        finally
+        {
+            Sql("delete from SysUserRight where (UserCode, FormKey, AccessLevel) = (" + right + ")");
+        }
+    }
 }
