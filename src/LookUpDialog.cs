@@ -51,7 +51,7 @@ public sealed class LookUpDialog : XtraForm
 
     public string GetSelectedValue()
     {
-        mySelectedValue = lookValue.EditValue.ToString();
+        mySelectedValue = Convert.ToString(lookValue.EditValue);
         return mySelectedValue;
     }
 
@@ -85,7 +85,7 @@ public sealed class LookUpDialog : XtraForm
 
     private void lookValue_EditValueChanged(object sender, EventArgs e)
     {
-        txtDescription.EditValue = myBinder.LookupGroupName(lookValue.EditValue.ToString());
+        txtDescription.EditValue = myBinder.LookupGroupName(Convert.ToString(lookValue.EditValue));
     }
 
     protected override void Dispose(bool disposing)

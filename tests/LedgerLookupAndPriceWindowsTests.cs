@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Xunit;
 
 /// <summary>
-/// The item picker, ledger balance and lookup result windows, each run through its own form as the
+/// The item picker, ledger balance, lookup result and lookup dialog windows, each run through its own form as the
 /// program joins it.
 /// </summary>
 public class LedgerLookupAndPriceWindowsTests
@@ -56,6 +56,18 @@ public class LedgerLookupAndPriceWindowsTests
             form.Show();
             CallJoinTests.Field<DevExpress.XtraEditors.LookUpEdit>(form, "txtCustomer").EditValue = null;
             Assert.Null(CallJoinTests.Field<DevExpress.XtraEditors.TextEdit>(form, "txtTotal").EditValue);
+        }
+    }
+
+    [Fact]
+    public void LookUpDialogGivesAnEmptyValueWhenItsEditorIsCleared()
+    {
+        using (new ModalCloser())
+        using (LookUpDialog form = new LookUpDialog("M", "G1"))
+        {
+            form.Show();
+            CallJoinTests.Field<DevExpress.XtraEditors.LookUpEdit>(form, "lookValue").EditValue = null;
+            Assert.Equal(string.Empty, form.GetSelectedValue());
         }
     }
 
