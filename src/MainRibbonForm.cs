@@ -103,7 +103,7 @@ public sealed partial class MainRibbonForm : RibbonForm {
 		Boolean cektitik = false;
 		String strpasiescale = Convert.ToString(new Decimal(1234.46));
 		String pasiedotspacom = strpasiescale.Replace(".", ".");
-		string[] loop = pasiedotspacom.Split('.');
+		string[] loop = Array.ConvertAll(pasiedotspacom.ToCharArray(), c => c.ToString());
 		Int32 s = 0;
 		foreach (string satu in loop)
 		{

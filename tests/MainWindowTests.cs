@@ -94,6 +94,30 @@ public class MainWindowTests
     }
 
     [Fact]
+    public void CultureCheckSetsTheGroupSeparatorOppositeTheDecimalOne()
+    {
+        System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture, uiCulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
+        using (new ModalCloser())
+        {
+            MainRibbonForm main = OpenMainWindow();
+            try
+            {
+                // French writes 1 234,46: a decimal comma and a space between thousands.
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
+                main.CekCultureCurrentDotAndComa();
+                Assert.Equal(",", System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+                Assert.Equal(".", System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberGroupSeparator);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = uiCulture;
+                Release(main);
+            }
+        }
+    }
+
+    [Fact]
     public void DocumentItemOpensNothingWithoutTheRight()
     {
         using (ModalCloser closer = new ModalCloser())
