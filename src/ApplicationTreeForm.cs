@@ -378,14 +378,14 @@ public sealed class ApplicationTreeForm : DevExpress.XtraEditors.XtraForm
         string text2 = string.Empty;
         string itemType = string.Empty;
         string text3 = string.Empty;
-        // With no focused node, or with a root node (no ParentNode), the reads throw. The values
-        // already read are kept and the rest stay empty, so a new entry from the top level gets an
-        // empty parent.
+        // With no focused node the reads throw and all stay empty. A root node (no ParentNode) has
+        // its code and type read first, and only the parent read throws, so a new entry beside a
+        // top-level node gets an empty parent while one beneath a root group gets that group.
         try
         {
-            text2 = this.treeList.FocusedNode.ParentNode.GetDisplayText(StringTable.GetString2(-1716777794));
             text3 = this.treeList.FocusedNode.GetDisplayText(StringTable.GetString2(-1716777794));
             itemType = this.treeList.FocusedNode.GetDisplayText(StringTable.GetString2(-1716776633));
+            text2 = this.treeList.FocusedNode.ParentNode.GetDisplayText(StringTable.GetString2(-1716777794));
         }
         catch (System.Exception)
         {

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Xunit;
 
 /// <summary>
-/// The branch and limit queries, the tree browser's menu and the workbook import, run
+/// The branch and limit queries, the tree browser's menu, the application tree's New and the workbook import, run
 /// through their own code on the local PostgreSQL.
 /// </summary>
 public class ImportTransactionAndUpdateTests
@@ -51,6 +51,36 @@ public class ImportTransactionAndUpdateTests
         {
             CacheSynchronizer.GetInstance().Stop();
             Sql("delete from SysUserRight where UserCode = " + user + " and FormKey = 'buttonGruupCashier'");
+        }
+    }
+
+    [Fact]
+    public void ApplicationTreeNewOnARootGroupAddsBeneathIt()
+    {
+        string user = "'" + Bootstrapper.CurrentUser + "'";
+        string right = "'" + StringTable.GetString2(-1716776888) + "'";
+        Sql("insert into SysUserRight values (" + user + ", " + right + ", " + (int)Bootstrapper.AccessLevel.Add + ") on conflict do nothing");
+        new CacheSynchronizer(SharedState.CurrentSession.BuildConnectionString());
+        try
+        {
+            using (ModalCloser closer = new ModalCloser())
+            using (ApplicationTreeForm form = new ApplicationTreeForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                // A top-level group (code, name, type, price), focused as the user clicks it.
+                DevExpress.XtraTreeList.TreeList tree = CallJoinTests.Field<DevExpress.XtraTreeList.TreeList>(form, "treeList");
+                tree.SetFocusedNode(tree.AppendNode(new object[] { "G1", "Group one", StringTable.GetString2(-1716767707), "0" }, null));
+                CallJoinTests.Call(form, "OnNewClick", null, null);
+                // The add dialog is captioned with the parent that the new entry goes under.
+                Assert.Contains("CodeEditForm: G1", closer.Closed);
+                form.Close();
+            }
+        }
+        finally
+        {
+            CacheSynchronizer.GetInstance().Stop();
+            Sql("delete from SysUserRight where UserCode = " + user + " and FormKey = " + right);
         }
     }
 
