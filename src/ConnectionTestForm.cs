@@ -89,13 +89,12 @@ public class ConnectionTestForm : DevExpress.XtraEditors.XtraForm {
            
             EnvironmentChecker checker = new EnvironmentChecker(this);
             checker.RunChecks(out resultCode, out checkMessage);
-            // The finish step runs before the trailing blank line, so the form may close in
-            // between and that last Invoke would then fail.
-            InvokeFinish();
-
+            // The trailing blank line is posted before the finish step, which releases the close
+            // guard, so no Invoke follows once the form may close.
             this.Invoke(new UiAction(() => {
                 ResultList.Items.Add(string.Empty);
             }));
+            InvokeFinish();
         }
         catch (System.Net.NetworkInformation.PingException ei) {
             this.Invoke(new UiAction(() => {

@@ -9,7 +9,7 @@ using Xunit;
 
 /// <summary>
 /// The parts that the main window joins: the status line and progress that the windows set, the audit log kept by
-/// the program's configuration, and the upload monitor with Upload Progress Form.
+/// the program's configuration, the upload monitor with Upload Progress Form, and the connection check window's worker.
 /// </summary>
 public class StatusAuditUploadTests
 {
@@ -93,6 +93,33 @@ public class StatusAuditUploadTests
             {
                 MainWindowTests.Release(main);
             }
+        }
+    }
+
+    [Fact]
+    public void ConnectionCheckWorkerIsDoneWithTheWindowWhenTheRunIsReportedFinished()
+    {
+        using (new ModalCloser())
+        using (ConnectionTestForm form = new ConnectionTestForm())
+        {
+            form.Show();
+            // A run as the check button starts it, its worker on a thread of the test so that what it throws is caught.
+            Control check = CallJoinTests.Field<Control>(form, "checkButton");
+            form.SetRunning(true);
+            check.Enabled = false;
+            // The user closes the window as soon as the run is reported finished (the check button enabled again).
+            int linesAtClose = -1;
+            check.EnabledChanged += (s, e) => form.BeginInvoke(new MethodInvoker(() => { form.Close(); linesAtClose = form.ResultList.Items.Count; }));
+            Exception error = null;
+            Thread worker = new Thread(() => { try { CallJoinTests.Call(form, "RunChecksWorker"); } catch (Exception ex) { error = ex; } });
+            worker.Start();
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (!form.IsDisposed && DateTime.Now < end)
+                Application.DoEvents();
+            Assert.True(worker.Join(2000));
+            Assert.Null(error);
+            // Nothing reaches the window from the worker after it closed.
+            Assert.Equal(linesAtClose, form.ResultList.Items.Count);
         }
     }
 }
