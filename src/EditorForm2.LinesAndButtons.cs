@@ -826,9 +826,9 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 			return;
 		}
 
-		// The edit button is enabled only for "feeEXT" rows. The details button follows the row's
-		// rateCoder.
-		if ((ls_cost_gchecode.Equals("feeEXT")))
+		// The edit button is enabled for every row but the system-made "feeEXT" ones, which the edit
+		// handler refuses. The details button follows the row's rateCoder.
+		if (!(ls_cost_gchecode.Equals("feeEXT")))
 		{
 			editButton.Enabled = true;
 		}

@@ -1,9 +1,11 @@
 using System;
+using System.Data;
 using Xunit;
 
 /// <summary>
 /// The date range report windows, each run through its own form as the program
 /// joins it: the period a report asks for ends with the last moment of the day picked.
+/// The editor window's Edit button follows the row picked in its grid.
 /// </summary>
 public class DocumentAndEditorWindowsTests
 {
@@ -37,6 +39,32 @@ public class DocumentAndEditorWindowsTests
             CallJoinTests.Field<DevExpress.XtraEditors.DateEdit>(form, "dateEdit1").EditValue = day;
             CallJoinTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnPrint").PerformClick();
             Assert.Equal(day.AddDays(1).AddMilliseconds(-1), CallJoinTests.Field<DateTime>(form, "_dateTo"));
+        }
+    }
+
+    [Fact]
+    public void EditorEditButtonIsOnForANormalRowAndOffForASystemRow()
+    {
+        using (new ModalCloser())
+        using (EditorForm2 form = new EditorForm2("EW-2"))
+        {
+            // The lines come through hidden SQL; here the grid holds a normal row and a system-made one.
+            DataTable lines = new DataTable();
+            foreach (string column in new[] { "AmountCurrency", "producttingjia_code", "rateCoder", "gchecode", "soBOOKNAME", "coder" })
+                lines.Columns.Add(column);
+            foreach (string column in new[] { "cost_amount", "producttingjia_rate", "freerate", "sobookmiddle" })
+                lines.Columns.Add(column, typeof(decimal));
+            lines.Rows.Add("EW-ITEM", "ITEM", "", "", "", "N", 1m, 1m, 0m, 0m);
+            lines.Rows.Add("EW-FEE", "feeEXT", "", "", "", "N", 1m, 1m, 0m, 0m);
+            CallJoinTests.Field<DevExpress.XtraGrid.GridControl>(form, "itemsGrid").DataSource = lines;
+            DevExpress.XtraGrid.Views.Grid.GridView view = CallJoinTests.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView");
+            DevExpress.XtraEditors.SimpleButton edit = CallJoinTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "editButton");
+            view.ClearSelection();
+            view.SelectRow(0);
+            Assert.True(edit.Enabled);
+            view.ClearSelection();
+            view.SelectRow(1);
+            Assert.False(edit.Enabled);
         }
     }
 }
