@@ -41,7 +41,7 @@ internal sealed class KeyGenerator : DeriveBytes
     public override byte[] GetBytes(int count)
     {
         byte[] result = null;
-        if (!KeyGenerator.useFallback)
+        if (!(generator is Pbkdf2KeyGenerator))
         {
             try
             {
@@ -54,7 +54,8 @@ internal sealed class KeyGenerator : DeriveBytes
         }
         if (result == null)
         {
-            generator = new Pbkdf2KeyGenerator(password, salt, iterations);
+            if (!(generator is Pbkdf2KeyGenerator))
+                generator = new Pbkdf2KeyGenerator(password, salt, iterations);
             result = generator.GetBytes(count);
         }
         return result;

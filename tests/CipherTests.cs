@@ -169,6 +169,16 @@ public class CipherTests
     }
 
     [Fact]
+    public void KeyGeneratorFallbackGoesOnFromCallToCall()
+    {
+        // Rfc2898DeriveBytes refuses a salt under 8 bytes, so the program's own generator takes over.
+        byte[] password = Encoding.UTF8.GetBytes("rahasia"), salt = { 1, 2, 3, 4 };
+        var generator = new KeyGenerator(password, salt, 1);
+        byte[] key = generator.GetBytes(16), iv = generator.GetBytes(16);
+        Assert.Equal(new Pbkdf2KeyGenerator(password, salt, 1).GetBytes(32), key.Concat(iv).ToArray());
+    }
+
+    [Fact]
     public void Pbkdf2KeyGeneratorWithAnotherPasswordGivesAnotherKey()
     {
         byte[] salt = new byte[8];
