@@ -96,7 +96,7 @@ internal sealed class BlockCipherTransform : TwofishBase, ICryptoTransform, IDis
                 total += 16;
             }
             final = new byte[total];
-            Array.Copy(encrypted, 0, final, 0, length);
+            Array.Copy(encrypted, offset, final, 0, length);
             for (int i = length; i < total; i++)
             {
                 final[i] = 0;

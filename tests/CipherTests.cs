@@ -133,6 +133,16 @@ public class CipherTests
         Assert.All(opened.Skip(plain.Length), b => Assert.Equal(0, b));
     }
 
+    [Fact]
+    public void BlockCipherTransformFinalBlockReadsFromTheOffsetGiven()
+    {
+        byte[] buffer = Encoding.ASCII.GetBytes("header 16 bytes!line 0002: 1 pcs");
+        byte[] k = (byte[])Key16.Clone();
+        byte[] v = new byte[16];
+        var encryptor = new BlockCipherTransform(128, ref k, ref v, CipherMode.ECB, TwofishBase.EncryptionDirection.Encrypting);
+        Assert.Equal(Twofish(Key16, new byte[16], CipherMode.ECB, true, buffer.Skip(16).ToArray()), encryptor.TransformFinalBlock(buffer, 16, 16));
+    }
+
     // ------------------------------------------------------------------ HmacComputer, Pbkdf2KeyGenerator
 
     [Theory]
