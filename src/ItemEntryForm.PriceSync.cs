@@ -284,9 +284,12 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                     // becomes "12.5000". The tick count makes this key unique each time.
                     newCode = Settings2.ActiveScope + "S" + this.codeTextEdit.Text.Trim() + StringTable.GetString2(-1716604350) + stockPrice.ToString("0.0000") + "S" + groupCode + "S" + DateTime.Now.Ticks.ToString();
                 }
+                else
+                {
+                    // A row of any other flag keeps its key and queues no update.
+                    continue;
+                }
 
-                // The statement is queued even when the flag matched no branch, and newCode then
-                // still holds the previous row's key or an empty string.
                 query.BeginStatement(QueryBuilder2.QueryMode.editItem, StringTable.GetString2(-1716711208));
                 query.AddValue(StringTable.GetString2(-1716732746), newCode);
                 query.AddCondition(StringTable.GetString2(-1716732746), "=", oldCode, String.Empty);
