@@ -76,12 +76,12 @@ CREATE TABLE IF NOT EXISTS SysUser (
     Status text NOT NULL DEFAULT ''
 );
 
--- AccessLevel holds Bootstrapper.AccessLevel's number.
+-- AccessLevel holds Bootstrapper.AccessLevel's number for a form right; a function right has none (null).
 CREATE TABLE IF NOT EXISTS SysUserRight (
     UserCode text NOT NULL,
     FormKey text NOT NULL,
-    AccessLevel integer NOT NULL,
-    PRIMARY KEY (UserCode, FormKey, AccessLevel)
+    AccessLevel integer,
+    UNIQUE (UserCode, FormKey, AccessLevel)
 );
 
 -- Records held by a user while editing (SessionState), and imports that failed.

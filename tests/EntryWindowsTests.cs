@@ -60,4 +60,24 @@ public class EntryWindowsTests
             Assert.Equal(System.Math.Round(10m / 100m * scaled, Settings2.DecimalPlaces), System.Convert.ToDecimal(CallJoinTests.Field<DevExpress.XtraEditors.BaseEdit>(form, "deductionEdit").EditValue));
         }
     }
+
+    [Fact]
+    public void PriceEditRightHeldAsAFunctionRightUnlocksThePriceColumns()
+    {
+        // A function right is a rights row with no level.
+        TestDatabase.Sql("insert into SysUserRight (UserCode, FormKey) values ('" + Bootstrapper.CurrentUser + "', '" + StringTable.GetString2(-1717567040) + "')");
+        try
+        {
+            using (new ModalCloser())
+            using (EntryForm5 form = new EntryForm5("EW-6"))
+            {
+                CallJoinTests.Call(form, "ApplyReadOnlyState", false);
+                Assert.False(CallJoinTests.Field<DevExpress.XtraGrid.Columns.GridColumn>(form, "taxColumn").OptionsColumn.ReadOnly);
+            }
+        }
+        finally
+        {
+            TestDatabase.Sql("delete from SysUserRight where AccessLevel is null");
+        }
+    }
 }
