@@ -65,6 +65,7 @@ public class EntryWindowsTests
     public void PriceEditRightHeldAsAFunctionRightUnlocksThePriceColumns()
     {
         // A function right is a rights row with no level.
+        string right = "UserCode = '" + Bootstrapper.CurrentUser + "' and FormKey = '" + StringTable.GetString2(-1717567040) + "'";
         TestDatabase.Sql("insert into SysUserRight (UserCode, FormKey) values ('" + Bootstrapper.CurrentUser + "', '" + StringTable.GetString2(-1717567040) + "')");
         try
         {
@@ -77,7 +78,7 @@ public class EntryWindowsTests
         }
         finally
         {
-            TestDatabase.Sql("delete from SysUserRight where AccessLevel is null");
+            TestDatabase.Sql("delete from SysUserRight where " + right + " and AccessLevel is null");
         }
     }
 }
