@@ -101,35 +101,41 @@ internal sealed class ReferenceCache
     {
         while (mBool)
         {
-            try
+            lock (this.mConn)
             {
-                if (tConnection() == 0)
+                try
                 {
-                    this.t_Labels();
+                    if (tConnection() == 0)
+                    {
+                        this.t_Labels();
 
-                    this.t_ByteValues();
+                        this.t_ByteValues();
 
-                    this.t_Descriptions();
+                        this.t_Descriptions();
 
-                    this.t_Codes();
+                        this.t_Codes();
 
-                    this.t_Names();
-                    this.t_DecimalValues();
+                        this.t_Names();
+                        this.t_DecimalValues();
 
-                    this.t_Categories();
-                    this.t_Rates();
-                    this.t_Connect();
-                    this.t_Settings();
+                        this.t_Categories();
+                        this.t_Rates();
+                        this.t_Connect();
+                        this.t_Settings();
+                    }
                 }
-            }
-            catch (Exception)
-            {
+                catch (Exception)
+                {
 
+                }
             }
 
             Thread.Sleep(nTimeout);
 
-            tDisconnection();
+            lock (this.mConn)
+            {
+                tDisconnection();
+            }
         }
     }
 
@@ -176,20 +182,23 @@ internal sealed class ReferenceCache
 
     private void tBuilder_Labels()
     {
-        try
+        lock (this.mConn)
         {
-            if (this.mConn.State == System.Data.ConnectionState.Closed)
+            try
             {
-                this.mConn.Open();
+                if (this.mConn.State == System.Data.ConnectionState.Closed)
+                {
+                    this.mConn.Open();
+                }
+
+                this.t_Labels();
+
+                this.mConn.Close();
             }
+            catch (Exception ex)
+            {
 
-            this.t_Labels();
-
-            this.mConn.Close();
-        }
-        catch (Exception ex)
-        {
-
+            }
         }
     }
 
@@ -234,20 +243,23 @@ internal sealed class ReferenceCache
 
     private void tBuilder_ByteValues()
     {
-        try
+        lock (this.mConn)
         {
-            if (this.mConn.State == System.Data.ConnectionState.Closed)
+            try
             {
-                this.mConn.Open();
+                if (this.mConn.State == System.Data.ConnectionState.Closed)
+                {
+                    this.mConn.Open();
+                }
+
+                this.t_ByteValues();
+
+                this.mConn.Close();
             }
+            catch (Exception ex)
+            {
 
-            this.t_ByteValues();
-
-            this.mConn.Close();
-        }
-        catch (Exception ex)
-        {
-
+            }
         }
     }
 
@@ -299,20 +311,23 @@ internal sealed class ReferenceCache
 
     private void tBuilder_DecimalValues()
     {
-        try
+        lock (this.mConn)
         {
-            if (this.mConn.State == System.Data.ConnectionState.Closed)
+            try
             {
-                this.mConn.Open();
+                if (this.mConn.State == System.Data.ConnectionState.Closed)
+                {
+                    this.mConn.Open();
+                }
+
+                this.t_DecimalValues();
+
+                this.mConn.Close();
             }
+            catch (Exception ex)
+            {
 
-            this.t_DecimalValues();
-
-            this.mConn.Close();
-        }
-        catch (Exception ex)
-        {
-
+            }
         }
     }
 
@@ -360,20 +375,23 @@ internal sealed class ReferenceCache
 
     private void tBuilder_Codes()
     {
-        try
+        lock (this.mConn)
         {
-            if (this.mConn.State == System.Data.ConnectionState.Closed)
+            try
             {
-                this.mConn.Open();
+                if (this.mConn.State == System.Data.ConnectionState.Closed)
+                {
+                    this.mConn.Open();
+                }
+
+                this.t_Codes();
+
+                this.mConn.Close();
             }
+            catch (Exception ex)
+            {
 
-            this.t_Codes();
-
-            this.mConn.Close();
-        }
-        catch (Exception ex)
-        {
-
+            }
         }
     }
 
@@ -454,20 +472,23 @@ internal sealed class ReferenceCache
 
     private void tBuilder_Names()
     {
-        try
+        lock (this.mConn)
         {
-            if (this.mConn.State == System.Data.ConnectionState.Closed)
+            try
             {
-                this.mConn.Open();
+                if (this.mConn.State == System.Data.ConnectionState.Closed)
+                {
+                    this.mConn.Open();
+                }
+
+                this.t_Names();
+
+                this.mConn.Close();
             }
+            catch (Exception ex)
+            {
 
-            this.t_Names();
-
-            this.mConn.Close();
-        }
-        catch (Exception ex)
-        {
-
+            }
         }
     }
 
@@ -515,20 +536,23 @@ internal sealed class ReferenceCache
 
     private void tBuilder_Descriptions()
     {
-        try
+        lock (this.mConn)
         {
-            if (this.mConn.State == System.Data.ConnectionState.Closed)
+            try
             {
-                this.mConn.Open();
+                if (this.mConn.State == System.Data.ConnectionState.Closed)
+                {
+                    this.mConn.Open();
+                }
+
+                this.t_Descriptions();
+
+                this.mConn.Close();
             }
+            catch (Exception ex)
+            {
 
-            this.t_Descriptions();
-
-            this.mConn.Close();
-        }
-        catch (Exception ex)
-        {
-
+            }
         }
     }
 
@@ -576,20 +600,23 @@ internal sealed class ReferenceCache
 
     private void tBuilder_Categories()
     {
-        try
+        lock (this.mConn)
         {
-            if (this.mConn.State == System.Data.ConnectionState.Closed)
+            try
             {
-                this.mConn.Open();
+                if (this.mConn.State == System.Data.ConnectionState.Closed)
+                {
+                    this.mConn.Open();
+                }
+
+                this.t_Categories();
+
+                this.mConn.Close();
             }
+            catch (Exception ex)
+            {
 
-            this.t_Categories();
-
-            this.mConn.Close();
-        }
-        catch (Exception ex)
-        {
-
+            }
         }
     }
 
@@ -637,20 +664,23 @@ internal sealed class ReferenceCache
 
     private void tBuilder_Rates()
     {
-        try
+        lock (this.mConn)
         {
-            if (this.mConn.State == System.Data.ConnectionState.Closed)
+            try
             {
-                this.mConn.Open();
+                if (this.mConn.State == System.Data.ConnectionState.Closed)
+                {
+                    this.mConn.Open();
+                }
+
+                this.t_Rates();
+
+                this.mConn.Close();
             }
+            catch (Exception ex)
+            {
 
-            this.t_Rates();
-
-            this.mConn.Close();
-        }
-        catch (Exception ex)
-        {
-
+            }
         }
     }
 
@@ -708,20 +738,23 @@ internal sealed class ReferenceCache
 
     private void tBuilder_Connect()
     {
-        try
+        lock (this.mConn)
         {
-            if (this.mConn.State == System.Data.ConnectionState.Closed)
+            try
             {
-                this.mConn.Open();
+                if (this.mConn.State == System.Data.ConnectionState.Closed)
+                {
+                    this.mConn.Open();
+                }
+
+                this.t_Connect();
+
+                this.mConn.Close();
             }
+            catch (Exception ex)
+            {
 
-            this.t_Connect();
-
-            this.mConn.Close();
-        }
-        catch (Exception ex)
-        {
-
+            }
         }
     }
 
@@ -762,20 +795,23 @@ internal sealed class ReferenceCache
 
     private void tBuilder_Settings()
     {
-        try
+        lock (this.mConn)
         {
-            if (this.mConn.State == System.Data.ConnectionState.Closed)
+            try
             {
-                this.mConn.Open();
+                if (this.mConn.State == System.Data.ConnectionState.Closed)
+                {
+                    this.mConn.Open();
+                }
+
+                this.t_Settings();
+
+                this.mConn.Close();
             }
+            catch (Exception ex)
+            {
 
-            this.t_Settings();
-
-            this.mConn.Close();
-        }
-        catch (Exception ex)
-        {
-
+            }
         }
     }
 
