@@ -106,8 +106,8 @@ using System.Threading;
             int waitTime = reportState.SetDatabaseFile(filePath);
             reportState.Close();
             if (waitTime != 0) return;
-            // Each start overwrites workerThread and filePath, so starting a second job while one
-            // runs points the older worker's final Abort at the newer thread.
+            // Each start overwrites workerThread and filePath; each worker ends by aborting its own
+            // thread, so a second job started while one runs is left to finish.
             workerThread = new System.Threading.Thread(new System.Threading.ThreadStart(ProcessWorker));
             workerThread.Start();
         }
@@ -120,7 +120,7 @@ using System.Threading;
                 // Thread.Abort on the current thread throws ThreadAbortException here, so the
                 // return below is only reached if the abort does not unwind this method; every
                 // worker ends the same way, so nothing may be placed after an Abort call.
-                workerThread.Abort();
+                Thread.CurrentThread.Abort();
                 return;
             }
             ProcessRunner viewReport = new ProcessRunner(conn, ownerForm, null, filePath);
@@ -129,7 +129,7 @@ using System.Threading;
             // skips both the close and the Abort.
             if (conn.IsConnectionOpen() == 1)
                 conn.CloseConnection(true);
-            workerThread.Abort();
+            Thread.CurrentThread.Abort();
         }
 
         private void StartExport()
@@ -151,14 +151,14 @@ using System.Threading;
             conn.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
             if (conn.OpenConnection(true) != 0)
             {
-                workerThread.Abort();
+                Thread.CurrentThread.Abort();
                 return;
             }
             ExportRunner2 viewReport = new ExportRunner2(conn, ownerForm, null, filePath);
             viewReport.RunExport(itemList);
             if (conn.IsConnectionOpen() == 1)
                 conn.CloseConnection(true);
-            workerThread.Abort();
+            Thread.CurrentThread.Abort();
         }
 
 
@@ -182,7 +182,7 @@ using System.Threading;
             conn.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
             if (conn.OpenConnection(true) != 0)
             {
-                workerThread.Abort();
+                Thread.CurrentThread.Abort();
                 return;
             }
 
@@ -192,7 +192,7 @@ using System.Threading;
             reportView.RunImport();
             if (conn.IsConnectionOpen() == 1)
                 conn.CloseConnection(true);
-            workerThread.Abort();
+            Thread.CurrentThread.Abort();
         }
 
 
@@ -214,7 +214,7 @@ using System.Threading;
             conn.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
             if (conn.OpenConnection(true) != 0)
             {
-                workerThread.Abort();
+                Thread.CurrentThread.Abort();
                 return;
             }
 
@@ -224,7 +224,7 @@ using System.Threading;
             {
                 conn.CloseConnection(true);
             }
-            workerThread.Abort();
+            Thread.CurrentThread.Abort();
         }
         private void StartBatchReport()
         {
@@ -245,7 +245,7 @@ using System.Threading;
             conn.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
             if (conn.OpenConnection(true) != 0)
             {
-                workerThread.Abort();
+                Thread.CurrentThread.Abort();
                 return;
             }
 
@@ -255,7 +255,7 @@ using System.Threading;
             salesSummarybyHour.RunBatch();
             if (conn.IsConnectionOpen() == 1)
                 conn.CloseConnection(true);
-            workerThread.Abort();
+            Thread.CurrentThread.Abort();
         }
         private void StartBatchExport()
         {
@@ -274,7 +274,7 @@ using System.Threading;
             conn.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
             if (conn.OpenConnection(true) != 0)
             {
-                workerThread.Abort();
+                Thread.CurrentThread.Abort();
                 return;
             }
 
@@ -284,7 +284,7 @@ using System.Threading;
             mixMatchDiscount.Run();
             if (conn.IsConnectionOpen() == 1)
                 conn.CloseConnection(true);
-            workerThread.Abort();
+            Thread.CurrentThread.Abort();
         }
 
         private void StartReportBuild()
@@ -302,7 +302,7 @@ using System.Threading;
             conn.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
             if (conn.OpenConnection(true) != 0)
             {
-                workerThread.Abort();
+                Thread.CurrentThread.Abort();
                 return;
             }
 
@@ -310,7 +310,7 @@ using System.Threading;
             viewCouponReport.BuildReport();
             if (conn.IsConnectionOpen() == 1)
                 conn.CloseConnection(true);
-            workerThread.Abort();
+            Thread.CurrentThread.Abort();
         }
         private void StartValidation()
         {
@@ -325,14 +325,14 @@ using System.Threading;
             conn.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
             if (conn.OpenConnection(true) != 0)
             {
-                workerThread.Abort();
+                Thread.CurrentThread.Abort();
                 return;
             }
             ValidationWorker viewSalesReport = new ValidationWorker(conn, ownerForm, null, filePath);
             viewSalesReport.RunChecks();
             if (conn.IsConnectionOpen() == 1)
                 conn.CloseConnection(true);
-            workerThread.Abort();
+            Thread.CurrentThread.Abort();
         }
 
         private void StartImport()
@@ -348,14 +348,14 @@ using System.Threading;
             conn.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
             if (conn.OpenConnection(true) != 0)
             {
-                workerThread.Abort();
+                Thread.CurrentThread.Abort();
                 return;
             }
             ImportRunner viewSalesPLUReport = new ImportRunner(conn, ownerForm, null, filePath);
             viewSalesPLUReport.RunImport();
             if (conn.IsConnectionOpen() == 1)
                 conn.CloseConnection(true);
-            workerThread.Abort();
+            Thread.CurrentThread.Abort();
         }
 
         private void StartBatchImport()
@@ -372,14 +372,14 @@ using System.Threading;
             conn.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
             if (conn.OpenConnection(true) != 0)
             {
-                workerThread.Abort();
+                Thread.CurrentThread.Abort();
                 return;
             }
             BatchImporter viewAuditReport = new BatchImporter(conn, ownerForm, null, filePath);
             viewAuditReport.RunImport();
             if (conn.IsConnectionOpen() == 1)
                 conn.CloseConnection(true);
-            workerThread.Abort();
+            Thread.CurrentThread.Abort();
         }
 
         private void ShowDesignDialog()
@@ -414,7 +414,7 @@ using System.Threading;
             conn.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
             if (conn.OpenConnection(true) != 0)
             {
-                workerThread.Abort();
+                Thread.CurrentThread.Abort();
                 return;
             }
 
@@ -422,7 +422,7 @@ using System.Threading;
             reportDesigner.RunValidation();
             if (conn.IsConnectionOpen() == 1)
                 conn.CloseConnection(true);
-            workerThread.Abort();
+            Thread.CurrentThread.Abort();
         }
 
         private void ShowConfigDialog()
@@ -453,7 +453,7 @@ using System.Threading;
             listReport.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
             if (listReport.OpenConnection(true) != 0)
             {
-                workerThread.Abort();
+                Thread.CurrentThread.Abort();
                 return;
             }
 
@@ -468,7 +468,7 @@ using System.Threading;
             ReferenceCache xtraReport = new ReferenceCache(SharedState.CurrentSession.BuildConnectionString());
             xtraReport.ReloadSettings();
             xtraReport.ReloadRates();
-            workerThread.Abort();
+            Thread.CurrentThread.Abort();
 
         }
     }

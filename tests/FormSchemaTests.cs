@@ -50,4 +50,30 @@ public class FormSchemaTests
             Run("delete from tblarcs where aid like 'FST-%'");
         }
     }
+
+    [Fact]
+    public void LauncherWorkerLeavesASecondJobRunning()
+    {
+        using (System.Threading.ManualResetEvent release = new System.Threading.ManualResetEvent(false))
+        using (new ModalCloser())
+        using (DataSelectionForm form = new DataSelectionForm())
+        {
+            form.Show();
+            LookupLauncher launcher = new LookupLauncher("R02", string.Empty, form);
+            CallJoinTests.SetField(launcher, "filePath", MissingFile);
+            // A second job, started on the same launcher while the first worker still runs.
+            System.Threading.Thread second = new System.Threading.Thread(() => release.WaitOne());
+            second.Start();
+            CallJoinTests.SetField(launcher, "workerThread", second);
+            System.Threading.Thread first = new System.Threading.Thread(() => CallJoinTests.Call(launcher, "RecordImportWorker"));
+            first.Start();
+            DateTime until = DateTime.Now.AddSeconds(10);
+            while (first.IsAlive && DateTime.Now < until)
+                System.Windows.Forms.Application.DoEvents();
+            bool secondEnded = second.Join(500);
+            release.Set();
+            Assert.False(first.IsAlive);
+            Assert.False(secondEnded);
+        }
+    }
 }
