@@ -844,7 +844,7 @@ internal sealed class XmlReader
 
 	public int ReadIntValue()
 	{
-		return Convert.ToInt32(document.SelectSingleNode("root/dataset_count").Value);
+		return Convert.ToInt32(document.SelectSingleNode("root/dataset_count").InnerText);
 	}
 
 	public string[] ReadAllTexts()

@@ -127,4 +127,10 @@ public class UserAndSettingsStoreTests
             Assert.Contains(closer.Closed, shown => shown.Contains("net_serv"));
         }
     }
+
+    [Fact]
+    public void ResponseReaderReadsTheDatasetCount()
+    {
+        Assert.Equal(3, new XmlReader("<root><dataset_count>3</dataset_count></root>").ReadIntValue());
+    }
 }
