@@ -149,15 +149,16 @@ internal sealed class TreeListMenu
     }
     private void menuItem_ItemClick(object sender, ItemClickEventArgs e)
     {
-        // Any exception from a handler is discarded, including the one raised when no handler is
-        // registered.
+        // Any exception from a handler, including the one raised when no handler is registered,
+        // goes to the program's thread exception report, as from any other click.
         string itmSelected = e.Item.Hint;
         try
         {
             controlClick(this, itmSelected);
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            Application.OnThreadException(ex);
         }
     }
     private void popupMenu_CloseUp(object sender, EventArgs e)

@@ -127,4 +127,27 @@ public class ImportTransactionAndUpdateTests
             form.Close();
         }
     }
+
+    [Fact]
+    public void TreeMenuCommandThatThrowsIsReported()
+    {
+        System.Collections.Generic.List<Exception> reported = new System.Collections.Generic.List<Exception>();
+        System.Threading.ThreadExceptionEventHandler report = (s, e) => reported.Add(e.Exception);
+        Application.ThreadException += report;
+        try
+        {
+            using (Form form = new Form())
+            {
+                TreeListMenu menu = new TreeListMenu(form, new DevExpress.XtraTreeList.TreeList());
+                menu.BuildMenu(true, false, false);
+                menu.AddCommandHandler((sender, command) => { throw new InvalidOperationException("it-menu"); });
+                CallJoinTests.Field<DevExpress.XtraBars.BarManager>(menu, "barManager").Items[0].PerformClick();
+            }
+        }
+        finally
+        {
+            Application.ThreadException -= report;
+        }
+        Assert.Equal("it-menu", Assert.Single(reported).Message);
+    }
 }
