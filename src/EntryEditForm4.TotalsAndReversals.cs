@@ -208,20 +208,20 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 // Each stored line is queued as an insert with its quantity negated, cancelling
                 // its earlier effect.
                 transactionRepository.BuildInsertCommand(qut_ITM_KEY, accountCode, qut_ITM_Q1 * (-1), 0, ref rst);
+
+                qut_ITM_NME = StringTable.GetString2(-1717071515);
+
+                // The update is built from this row's key and quantity, one for each stored row;
+                // with no rows none is queued.
+                rst.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716776378));
+                rst.SetSql(qut_ITM_NME);
+
+                rst.AddValue(StringTable.GetString2(-1717071626), codeEdit.EditValue.ToString());
+                rst.AddValue(StringTable.GetString2(-1717164534), qut_ITM_KEY);
+                rst.AddValue(StringTable.GetString2(-1717071624), qut_ITM_Q1);
+
+                rst.AddToBatch();
             }
-
-            qut_ITM_NME = StringTable.GetString2(-1717071515);
-
-            // The update is built from the key and quantity of the last row read in the loop; with
-            // no rows they stay empty and zero.
-            rst.BeginStatement(QueryBuilder2.QueryMode.Update, StringTable.GetString2(-1716776378));
-            rst.SetSql(qut_ITM_NME);
-
-            rst.AddValue(StringTable.GetString2(-1717071626), codeEdit.EditValue.ToString());
-            rst.AddValue(StringTable.GetString2(-1717164534), qut_ITM_KEY);
-            rst.AddValue(StringTable.GetString2(-1717071624), qut_ITM_Q1);
-
-            rst.AddToBatch();
         }
 
         private void ReverseDocumentLines(string qut_STK, ref QueryBuilder2 rst)
