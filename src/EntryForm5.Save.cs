@@ -1182,7 +1182,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                                 calculator.UpdateStock(_refId, _docNo, documentDate.DateTime, currencyCode, paymentTypeCombo.Text, BeepPlayer.ToText(_dRow[StringTable.GetString2(-1716729135)]), _newQty, _newUnit, _net, _extra, _header, _newCost, ref _update);
                                 if (!previousKey.Equals(paymentTypeCombo.Text))
                                 {
-                                    calculator.PostStock(_oldItem, previousKey, _oldUnit, decimal.MinusOne * _oldQty, _oldCost, paymentTypeCombo.Text, _newUnit, _newQty, _newCost, _branch, true, ref _update);
+                                    calculator.PostStock(_oldItem, previousKey, _oldUnit, decimal.MinusOne * _oldQty, _oldCost, paymentTypeCombo.Text, _newUnit, _newQty, _newCost, _branch, false, ref _update);
                                 }
                             }
                             else if (Settings2.CostingMode == Settings2.ConfigMode.Advanced)
