@@ -1003,7 +1003,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                             }
                             else if (Settings2.PostingMode == Settings2.ConfigMode.SumTable)
                             {
-                                amountCalculator.PostEntry(lineKey, TEME, typeComboBox.EditValue.ToString(), categoryCombo.EditValue.ToString(), accountCode, amount, itemCode, ref updateQuery);
+                                amountCalculator.PostEntry(newLineKey, TEME, typeComboBox.EditValue.ToString(), categoryCombo.EditValue.ToString(), accountCode, amount, itemCode, ref updateQuery);
                             }
                         }
                         else if (formId.Equals(LocaleAliasTable.AliasGroup01Tertiary))
@@ -1018,7 +1018,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                             }
                             else if (Settings2.PostingMode == Settings2.ConfigMode.SumTable)
                             {
-                                amountCalculator.PostEntry(lineKey, TEME, typeComboBox.EditValue.ToString(), categoryCombo.EditValue.ToString(), accountCode, amount, itemCode, ref updateQuery);
+                                amountCalculator.PostEntry(newLineKey, TEME, typeComboBox.EditValue.ToString(), categoryCombo.EditValue.ToString(), accountCode, amount, itemCode, ref updateQuery);
                             }
                         }
                         else if (formId.Equals(LocaleAliasTable.ExtraAliasFallback))
@@ -1033,7 +1033,7 @@ public sealed partial class CellRulesGridForm : DevExpress.XtraEditors.XtraForm
                             }
                             else if (Settings2.PostingMode == Settings2.ConfigMode.SumTable)
                             {
-                                amountCalculator.PostEntry(lineKey, TEME, typeComboBox.EditValue.ToString(), categoryCombo.EditValue.ToString(), accountCode, amount, itemCode, ref updateQuery);
+                                amountCalculator.PostEntry(newLineKey, TEME, typeComboBox.EditValue.ToString(), categoryCombo.EditValue.ToString(), accountCode, amount, itemCode, ref updateQuery);
                             }
                         }
                     }
