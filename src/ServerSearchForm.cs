@@ -85,12 +85,12 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 
 	public string GetSelectedServer()
 	{
-		return this.databaseName;
+		return this.serverName;
 	}
 
 	public string GetSelectedDatabase()
 	{
-		return this.serverName;
+		return this.databaseName;
 	}
 
 	public int GetPort()

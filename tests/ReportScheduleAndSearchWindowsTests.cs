@@ -79,4 +79,24 @@ public class ReportScheduleAndSearchWindowsTests
             Assert.Equal("RS-1", end.EditValue);
         }
     }
+
+    [Fact]
+    public void ServerSearchGivesTheServerAndDatabaseItConnectedTo()
+    {
+        DbConnectionHelper session = SharedState.CurrentSession;
+        using (new ModalCloser())
+        using (ServerSearchForm form = new ServerSearchForm())
+        {
+            try
+            {
+                form.ConnectToServer(Settings2.DatabaseHost, Settings2.DatabaseName);
+                Assert.Equal(Settings2.DatabaseHost, form.GetSelectedServer());
+                Assert.Equal(Settings2.DatabaseName, form.GetSelectedDatabase());
+            }
+            finally
+            {
+                SharedState.CurrentSession = session;
+            }
+        }
+    }
 }
