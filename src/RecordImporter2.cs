@@ -77,6 +77,10 @@ sealed class RecordImporter2
                     loop = false;
                 }
             }
+            else
+            {
+                loop = false;
+            }
 
             db.CloseConnection(true);
         }

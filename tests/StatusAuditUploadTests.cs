@@ -122,4 +122,33 @@ public class StatusAuditUploadTests
             Assert.Equal(linesAtClose, form.ResultList.Items.Count);
         }
     }
+
+    [Fact]
+    public void UploadImportEndsWhenTheDatabaseCannotBeOpened()
+    {
+        DbConnectionHelper session = SharedState.CurrentSession;
+        using (new ModalCloser())
+        {
+            MainRibbonForm main = MainWindowTests.OpenMainWindow();
+            Thread worker = null;
+            try
+            {
+                // The same database on a port where no server listens.
+                SharedState.CurrentSession = new DbConnectionHelper(Settings2.DatabaseName, Settings2.DatabaseUser, Settings2.DatabasePassword, Settings2.DatabaseHost, 1, false);
+                worker = new Thread(() => { string msg; RecordImporter2.ImportAll(out msg); });
+                worker.Start();
+                DateTime end = DateTime.Now.AddSeconds(10);
+                while (worker.IsAlive && DateTime.Now < end)
+                    MainWindowTests.Pump(50);
+                Assert.False(worker.IsAlive);
+            }
+            finally
+            {
+                if (worker != null && worker.IsAlive)
+                    worker.Abort();
+                SharedState.CurrentSession = session;
+                MainWindowTests.Release(main);
+            }
+        }
+    }
 }
