@@ -368,11 +368,17 @@ public sealed class MonthlyPostingForm : XtraForm {
             return;
         }
         // The stored rows for dtAccDate are removed before any insert, so a save replaces the
-        // month instead of adding to it. This happens before the row loops run, so a failure part
-        // way leaves the month with only the rows written so far.
+        // month instead of adding to it. The delete and the inserts run in one transaction, so a
+        // failure part way rolls the month back to the rows it held before the save.
+        _dbAc.BeginTransaction();
         _dbAc.Prepare(StringTable.GetString2(-1716741710));
         _dbAc.AddParameter(StringTable.GetString2(-1716741106), dtAccDate);
-        _dbAc.Execute();
+        try {
+            _dbAc.Execute();
+        } catch {
+            _dbAc.Rollback();
+            throw;
+        }
 
         //Save Debit
         BeepPlayer.SetProgress(30);
@@ -392,8 +398,8 @@ public sealed class MonthlyPostingForm : XtraForm {
             } catch (DataException ex) {
                 strMsg = strMsg + ex.Message + StringTable.GetString2(-1716765719);
                 intError++;
-                // The first failed insert stops the debit loop. Rows after it are not written, but
-                // the credit loop still runs.
+                // The first failed insert stops the debit loop. Rows after it are not written; the
+                // credit loop still runs, but the failed transaction refuses its inserts too.
                 break;
             }
         }
@@ -419,9 +425,10 @@ public sealed class MonthlyPostingForm : XtraForm {
             }
         }
 
-        // The audit entry, the reload and the success message happen only when no insert threw.
-        // Otherwise the collected messages are shown instead.
-        if (intError == 0) {
+        // The audit entry, the reload and the success message happen only when no insert threw
+        // and the transaction is committed. Otherwise it is rolled back and the collected messages
+        // are shown instead.
+        if (intError == 0 && _dbAc.Commit() == 0) {
             EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Save, string.Empty, StringTable.GetString2(-1716741748), string.Empty, string.Empty, string.Empty, EmptyMarker.AuditSeverity.MainForm, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, OperatorNote);
             BeepPlayer.SetProgress(100);
 
@@ -432,6 +439,7 @@ public sealed class MonthlyPostingForm : XtraForm {
             MessageBox.Show(StringTable.GetString2(-1716741780), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
+        _dbAc.Rollback();
         // The state is set to Saved on failure as well, so closing the form afterwards does not
         // prompt about unsaved changes.
         viewStatus = BeepPlayer.EditMode.Saved;
