@@ -263,7 +263,7 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
     /// Returns the band limits for one part. With seconds = 30, the parts are: part 1 up to 30,
     /// part 2 from 31 to 60, part 3 from 61 to 90, part 4 from 91 to 120, and part 5 from 121.
     /// Parts 2 to 4 use (part-1)*seconds+1 as the lower limit and part*seconds as the upper one.
-    /// The spinner keeps seconds between 1 and 60, so the largest limit is 4*60+1 = 241.
+    /// The spinner keeps seconds between 1 and 60, so the largest lower limit is 4*60+1 = 241.
     /// </summary>
     private string secondRange(int seconds, int part)
     {
@@ -286,8 +286,8 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
         }
         else if (part == 5)
         {
-            // Part 5 repeats the same number on both sides of the separator, seconds*4+1.
-            temp = (seconds * 4 + 1).ToString() + StringTable.GetString2(-1716766670) + (seconds * 4 + 1).ToString();
+            // Part 5 has no upper limit of its own: it runs from seconds*4+1 to the largest int.
+            temp = (seconds * 4 + 1).ToString() + StringTable.GetString2(-1716766670) + int.MaxValue.ToString();
         }
         else
         {

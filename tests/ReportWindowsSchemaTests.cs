@@ -110,4 +110,14 @@ public class ReportWindowsSchemaTests
             Sql("delete from xpos where size_desc = 'F-SIZE'");
         }
     }
+
+    [Fact]
+    public void ReportForm26LastSecondBandHasNoUpperLimit()
+    {
+        using (ReportForm26 form = new ReportForm26("rep005"))
+        {
+            string band = (string)form.GetType().GetMethod("secondRange", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { 30, 5 });
+            Assert.Equal(new[] { "121", int.MaxValue.ToString() }, band.Split(new[] { StringTable.GetString2(-1716766670) }, StringSplitOptions.None));
+        }
+    }
 }
