@@ -117,7 +117,7 @@ public sealed class ReportForm47 : XtraForm
             gi_n = gridView.GetRowCellValue(selRow, "size_desc").ToString();
             premixId = gridView.GetRowCellValue(selRow, "premix_id").ToString();
             panel_type = gridView.GetRowCellValue(selRow, "panel_type").ToString();
-            packName = gridView.GetRowCellValue(selRow, "packName").ToString();
+            packName = gridView.GetRowCellValue(selRow, "premix_pack_id").ToString();
         }
         catch (Exception)
         {

@@ -112,6 +112,30 @@ public class ReportWindowsSchemaTests
     }
 
     [Fact]
+    public void ReportForm47AppliesTheSelectedPackRow()
+    {
+        Sql("insert into xpos (size_desc, premix_id, premix_pack_id, panel_type) values ('F-PACK', 'PM', 'PK', 'p')");
+        try
+        {
+            using (ModalCloser closer = new ModalCloser())
+            using (ReportForm47 form = new ReportForm47())
+            {
+                form.Show();
+                Application.DoEvents();
+                DataTable rows = GridRows(form, "gridControl");
+                ((DevExpress.XtraGrid.Views.Grid.GridView)Field(form, "gridView")).FocusedRowHandle = rows.Rows.IndexOf(rows.Select("size_desc = 'F-PACK'")[0]);
+                form.GetType().GetMethod("BtnApplySelected_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                // After the confirmation the row's size is put to the user, not a blank message.
+                Assert.Contains(closer.Closed, c => c.EndsWith(": F-PACK"));
+            }
+        }
+        finally
+        {
+            Sql("delete from xpos where size_desc = 'F-PACK'");
+        }
+    }
+
+    [Fact]
     public void ReportForm26LastSecondBandHasNoUpperLimit()
     {
         using (ReportForm26 form = new ReportForm26("rep005"))
