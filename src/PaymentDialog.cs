@@ -249,14 +249,14 @@ public sealed class PaymentDialog : XtraForm
 		this.remarksEdit.EditValue = string.Empty;
 	}
 
-	private void SavePayment()
+	private bool SavePayment()
 	{
 		string errorMessage = string.Empty;
 		string code = this.accountCode;
 		if (!this.IsAmountAllowed())
 		{
 			System.Windows.Forms.MessageBox.Show(string.Format(StringTable.GetString2(-1717439517), new object[0]), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
-			return;
+			return false;
 		}
 		// The record id joins the account code, the active scope and the current tick count with a
 		// separator. The ticks keep ids distinct between saves for the same account and scope.
@@ -290,9 +290,10 @@ public sealed class PaymentDialog : XtraForm
 		if (query.ExecuteBatch(out errorMessage) == 0)
 		{
 			EmptyMarker.WriteAudit(EmptyMarker.AuditAction.Insert, string.Empty, StringTable.GetString2(-1717439596), recordId, code, EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, System.DateTime.Now, AppInfo.ProgramName, System.Windows.Forms.Application.ProductVersion);
-			return;
+			return true;
 		}
 		ErrorReporter2.ShowError(string.Format(StringTable.GetString2(-1717439628), new object[0]), errorMessage);
+		return false;
 	}
 
 	private decimal GetSavedTotal()
@@ -337,8 +338,11 @@ public sealed class PaymentDialog : XtraForm
 			System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717439794), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			return;
 		}
+		if (!this.SavePayment())
+		{
+			return;
+		}
 		this.result = 1;
-		this.SavePayment();
 		base.Close();
 	}
 
@@ -391,8 +395,11 @@ public sealed class PaymentDialog : XtraForm
 				System.Windows.Forms.MessageBox.Show(StringTable.GetString2(-1717439794), AppInfo.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 				return;
 			}
+			if (!this.SavePayment())
+			{
+				return;
+			}
 			this.result = 1;
-			this.SavePayment();
 			base.Close();
 		}
 	}

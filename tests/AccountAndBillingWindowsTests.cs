@@ -10,7 +10,7 @@ using Xunit;
 using static CallJoinTests;
 
 /// <summary>
-/// The account lookup, the accounting journal, the allocation dialog and the amount dialog, each run through its own form
+/// The account lookup, the accounting journal, the allocation dialog, the amount dialog and the payment dialog, each run through its own form
 /// as the program joins it. The rows that come through hidden SQL are put in the grids here.
 /// </summary>
 public class AccountAndBillingWindowsTests
@@ -86,6 +86,24 @@ public class AccountAndBillingWindowsTests
             Assert.Equal(shown + 1, closer.Closed.Count);
             form.Close();
             Assert.Equal(BeepPlayer.SelectionResult.CANCEL, Field<BeepPlayer.SelectionResult>(form, "outcome"));
+        }
+    }
+
+    [Fact]
+    public void PaymentOverTheBalanceKeepsThePaymentDialogOpen()
+    {
+        using (ModalCloser closer = new ModalCloser())
+        using (PaymentDialog form = new PaymentDialog(100m))
+        {
+            form.Show();
+            Field<DevExpress.XtraEditors.TextEdit>(form, "amountEdit").EditValue = 200m;
+            int shown = closer.Closed.Count;
+            Field<DevExpress.XtraEditors.SimpleButton>(form, "saveButton").PerformClick();
+            // 200 against 100 left is refused: nothing is saved, so the dialog stays open and reports no payment.
+            Assert.Equal(shown + 1, closer.Closed.Count);
+            Assert.True(form.Visible);
+            form.Close();
+            Assert.NotEqual(1, form.GetResult());
         }
     }
 
