@@ -850,7 +850,7 @@ public sealed class SalePaymentForm : DevExpress.XtraEditors.XtraForm
             {
                 saveResult = returnProcessor.ApplyPayment(this, false);
             }
-            else if (!documentType.Equals(StringTable.GetString2(-1716778920)) && documentType.Equals(StringTable.GetString2(-1716570596)))
+            else if (documentType.Equals(StringTable.GetString2(-1716778920)) || documentType.Equals(StringTable.GetString2(-1716570596)))
             {
                 saveResult = transferProcessor.LoadRecord(this, false);
             }
@@ -914,7 +914,7 @@ public sealed class SalePaymentForm : DevExpress.XtraEditors.XtraForm
             {
                 saveResult = returnProcessor.ApplyPayment(this, false);
             }
-            else if (!documentType.Equals(StringTable.GetString2(-1716778920)) && documentType.Equals(StringTable.GetString2(-1716570596)))
+            else if (documentType.Equals(StringTable.GetString2(-1716778920)) || documentType.Equals(StringTable.GetString2(-1716570596)))
             {
                 saveResult = transferProcessor.LoadRecord(this, false);
             }

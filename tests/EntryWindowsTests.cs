@@ -62,6 +62,24 @@ public class EntryWindowsTests
     }
 
     [Fact]
+    public void PaymentOfTheFirstTransferTypeIsHandedToTheTransferWindow()
+    {
+        using (new ModalCloser())
+        using (EntryForm5 form = new EntryForm5(StringTable.GetString2(-1716778920)))
+        using (SalePaymentForm payment = new SalePaymentForm())
+        {
+            payment.SetDocumentType(StringTable.GetString2(-1716778920));
+            payment.SetTransferProcessor(form);
+            CallJoinTests.Field<DevExpress.XtraEditors.BaseEdit>(payment, "cashEdit").EditValue = 7m;
+            // The payment dialog hands its amounts to the transfer window to save; that save then stops at a check whose
+            // body is hidden here (and leaves its wait cursor on).
+            Record.Exception(() => CallJoinTests.Call(payment, "SaveButton_Click", null, System.EventArgs.Empty));
+            BeepPlayer.EndWait();
+            Assert.Equal(7m, CallJoinTests.Field<decimal>(form, "materialCost"));
+        }
+    }
+
+    [Fact]
     public void PriceEditRightHeldAsAFunctionRightUnlocksThePriceColumns()
     {
         // A function right is a rights row with no level.
