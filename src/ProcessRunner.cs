@@ -140,8 +140,8 @@ internal sealed partial class ProcessRunner
             lState.CurrentMessage = StringTable.GetString2(-1717101778) + lErrors;
         form.Invoke(new ProcessUpdate(lState.ShowLine));
 
-        // Cleared so the per-invoice messages start empty, but it is not cleared again between
-        // invoices, so text from one invoice carries into the next.
+        // Cleared so the per-invoice messages start empty; it is cleared again for each invoice,
+        // so one invoice's text never carries into the next.
         lErrors = string.Empty;
 
 
@@ -151,6 +151,7 @@ internal sealed partial class ProcessRunner
         foreach (DatabaseQueries.NamePair lRow1 in lState.Items)
         {
             var lInvNo = lRow1.First;
+            lErrors = string.Empty;
 
             lState.CurrentMessage = lCls.RunKeyedQueryAlt(lInvNo, out lSum);
             if (lSum > 0)
