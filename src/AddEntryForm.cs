@@ -59,8 +59,7 @@ public sealed class AddEntryForm : DevExpress.XtraEditors.XtraForm
         int ret;
         try
         {
-            comm.ExecuteNonQuery();
-            ret = 0;
+            ret = comm.ExecuteNonQuery() > 0 ? 0 : 1;
         }
         catch (Exception z)
         {

@@ -39,4 +39,22 @@ public class LocalDatabaseTests
             Assert.Equal("new-pass", new SQLiteCommand("select parGcode from tbsettingAgency where agencyCode = 'B01'", connection).ExecuteScalar());
         }
     }
+
+    [Fact]
+    public void AddEntryFormStaysOpenForAnUnknownBranch()
+    {
+        new DatabaseUpdater().CekLokasiFileConfig();
+        using (ModalCloser closer = new ModalCloser())
+        using (AddEntryForm form = new AddEntryForm())
+        {
+            form.Show();
+            Application.DoEvents();
+            form.Controls["txtAgencyCode"].Text = "NO-SUCH-BRANCH";
+            form.Controls["txtPassWord"].Text = "new-pass";
+            ((IButtonControl)form.Controls["btnOk"]).PerformClick();
+            // No branch row was changed, so the window reports the failure and stays open.
+            Assert.Single(closer.Closed);
+            Assert.True(form.Visible);
+        }
+    }
 }
