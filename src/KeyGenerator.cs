@@ -50,12 +50,11 @@ internal sealed class KeyGenerator : DeriveBytes
             catch
             {
                 KeyGenerator.useFallback = true;
+                generator = new Pbkdf2KeyGenerator(password, salt, iterations);
             }
         }
         if (result == null)
         {
-            if (!(generator is Pbkdf2KeyGenerator))
-                generator = new Pbkdf2KeyGenerator(password, salt, iterations);
             result = generator.GetBytes(count);
         }
         return result;
