@@ -163,7 +163,7 @@ public sealed partial class ItemEntryForm : XtraForm
         if (e.Column.FieldName.Equals(StringTable.GetString2(-1716606628)))
         {
             isSaving = true;
-            var a = Convert.ToDecimal(objectNean);
+            var a = BeepPlayer.ToDecimal(objectNean);
 
             if (d > 0M)
             {

@@ -585,7 +585,7 @@ public sealed partial class ItemEntryForm : XtraForm
             // writing the total cell does not rewrite the percent cell or assign a row id. Both
             // flags must be cleared at the end of their branch, or later edits stop propagating.
             isPrinting = true;
-            percent = Convert.ToDecimal(newValue);
+            percent = BeepPlayer.ToDecimal(newValue);
             if (baseAmount > 0)
             {
                 // Markup on the form's reference amount: base 200 with percent 15 gives 200 + 200
@@ -631,7 +631,7 @@ public sealed partial class ItemEntryForm : XtraForm
             // handler again, and the flag stops that nested call from writing the total back or
             // issuing a second row id, which would loop the two columns into each other.
             isSaving = true;
-            total = Convert.ToDecimal(newValue);
+            total = BeepPlayer.ToDecimal(newValue);
             if (baseAmount > 0)
             {
                 // Inverse of the markup formula: percent = total / base * 100 - 100, so base 200

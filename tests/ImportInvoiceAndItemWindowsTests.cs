@@ -84,4 +84,29 @@ public class ImportInvoiceAndItemWindowsTests
             Assert.Null(Record.Exception(() => lookup.EditValue = null));
         }
     }
+
+    [Fact]
+    public void ClearingAPriceCellOfTheItemWindowKeepsItsPairedCellUpdating()
+    {
+        string percent = StringTable.GetString2(-1716606611), total = StringTable.GetString2(-1716606628);
+        Func<string, object, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs> edit = (field, value) =>
+            new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(0, new DevExpress.XtraGrid.Columns.GridColumn { FieldName = field }, value);
+        using (new ModalCloser())
+        using (ItemEntryForm form = new ItemEntryForm())
+        {
+            form.Show();
+            CallJoinTests.Field<DevExpress.XtraEditors.TextEdit>(form, "ReferenceText").EditValue = 200m;
+            DataTable entries = CallJoinTests.Field<DataTable>(form, "entryTable");
+            entries.Rows.Add();
+            CallJoinTests.Field<DataTable>(form, "bundleTable").Rows.Add();
+            // The total of the detail grid and the percent of the entry grid are cleared.
+            Assert.Null(Record.Exception(() => CallJoinTests.Call(form, "RecalculateRatioOnCellChanged", null, edit(total, DBNull.Value))));
+            Assert.Null(Record.Exception(() => CallJoinTests.Call(form, "HandleSecondGridCellChanged", null, edit(percent, DBNull.Value))));
+            // Later edits of the entry grid still fill in the other cell: a total of 230 on 200 is 15 percent, 10 percent is 220.
+            CallJoinTests.Call(form, "HandleSecondGridCellChanged", null, edit(total, 230m));
+            Assert.Equal(15m, entries.Rows[0][percent]);
+            CallJoinTests.Call(form, "HandleSecondGridCellChanged", null, edit(percent, 10m));
+            Assert.Equal(220m, entries.Rows[0][total]);
+        }
+    }
 }
