@@ -13,6 +13,8 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ImportRows()
     {
+        // The run stops before its next row once workerThread no longer names the thread it began as.
+        System.Threading.Thread runThread = this.workerThread;
         ICell cell;
         int row;
         double failedCount = 0.0;
@@ -36,6 +38,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         }
         for (row = firstRow; row < totalRows; row++)
         {
+            if (this.workerThread != runThread) return;
             processed++;
             // The trial check runs before every row. Once the limit passes, the loop breaks
             // instead of returning, so rows already saved stay saved and the summary and audit

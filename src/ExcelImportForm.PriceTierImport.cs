@@ -27,6 +27,8 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ImportSpreadsheetRows()
     {
+        // The run stops before its next row once workerThread no longer names the thread it began as.
+        System.Threading.Thread runThread = workerThread;
         ICell cell;
         ISheet sheet;
         double processed = 0, percent, failureCount = 0;
@@ -48,6 +50,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
 
         for (int rowIndex = firstRow; rowIndex < rowCount; rowIndex++)
         {
+            if (workerThread != runThread) return;
             // processed counts rows visited, including ones later rejected. It drives the progress
             // bar and the row number written into the error for a blank item code.
             processed++;

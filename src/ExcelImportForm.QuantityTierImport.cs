@@ -6,6 +6,8 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
 {
     private void ImportRows2()
     {
+        // The run stops before its next row once workerThread no longer names the thread it began as.
+        System.Threading.Thread runThread = workerThread;
         ICell cell;
         int i;
         ISheet sheet;
@@ -39,6 +41,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
 
         for (i = iStartRows; i < dbCount; i++)
         {
+            if (workerThread != runThread) return;
             dbStt = dbStt + 1;
             // The trial limit is checked before each row. Breaking out keeps the rows already
             // saved and still writes the audit entry.

@@ -179,9 +179,8 @@ public sealed partial class ExcelImportForm : XtraForm
 		{
 			if (MessageBox.Show(StringTable.GetString2(-1716526396), AppInfo.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
 			{
-				// Thread.Abort stops the worker wherever it is, so an item row may already be
-				// saved while its unit row or ledger entry is not.
-				this.workerThread.Abort();
+				// The worker is not killed: once workerThread no longer names it, it stops before
+				// its next row, so the row it is on keeps its item, unit and ledger entries together.
 				this.workerThread = null;
 				this.isBusy = false;
 				EmptyMarker.WriteAudit(EmptyMarker.ReportKind.ItemImport, string.Empty, StringTable.GetString2(-1716993713), EmptyMarker.AuditSeverity.Info, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, this.ReportTag);
@@ -281,6 +280,8 @@ public sealed partial class ExcelImportForm : XtraForm
 
 	private void FormatReference()
 	{
+		// The run stops before its next row once workerThread no longer names the thread it began as.
+		Thread runThread = this.workerThread;
 		double rowCount = this.rowTotal;
 		double processed = 0.0;
 		double failures = 0.0;
@@ -301,6 +302,7 @@ public sealed partial class ExcelImportForm : XtraForm
 		}
 		for (int rowIndex = firstRow; rowIndex < rowCount; rowIndex++)
 		{
+			if (this.workerThread != runThread) return;
 			processed += 1.0;
 			// In trial mode the loop stops once the stored figure goes past the licence limit.
 			// Rows already saved stay saved.
