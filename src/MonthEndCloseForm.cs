@@ -434,10 +434,20 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
         }
 
         // Removes the month's stored lines first. Each row below is then inserted fresh through
-        // procedureName, so the month never holds old and new lines together.
+        // procedureName, so the month never holds old and new lines together. The delete and the
+        // inserts run in one transaction, so a failure part way leaves the month as it was.
+        dataAccess.BeginTransaction();
         dataAccess.Prepare("CALL uspAddOnSCGERFACTTRPerDel");
         dataAccess.AddParameter(StringTable.GetString2(-1716741106), billingMonth);
-        dataAccess.Execute();
+        try
+        {
+            dataAccess.Execute();
+        }
+        catch
+        {
+            dataAccess.Rollback();
+            throw;
+        }
         BeepPlayer.SetProgress(30);
         // Staff rows report progress over the first half of the bar and helper rows over the
         // second half.
@@ -489,8 +499,9 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
                 break;
             }
         }
-        // The audit entry is written only when every row in both loops succeeded.
-        if (errorCount == 0)
+        // The audit entry is written only when every row in both loops succeeded and the
+        // transaction is committed; otherwise it is rolled back.
+        if (errorCount == 0 && dataAccess.Commit() == 0)
         {
             EmptyMarker.WriteAudit(EmptyMarker.AuditAction3.Save, string.Empty, "Guardo la Información", string.Empty, string.Empty, string.Empty, EmptyMarker.AuditSeverity.Information, Bootstrapper.CurrentUser, Settings2.Remarks, BeepPlayer.GetMachineName(), Settings2.ActiveScope, DateTime.Now, AppInfo.ProgramName, Application.ProductVersion, reportedBy);
             BeepPlayer.SetProgress(100);
@@ -502,6 +513,7 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
         }
         else
         {
+            dataAccess.Rollback();
             editMode = BeepPlayer.EditMode.Saved;
             ErrorReporter2.ShowError("Guardar Información", errors);
         }
