@@ -73,7 +73,8 @@ sealed class RecordImporter2
                 }
                 else
                 {
-                    msg = tmpMsg;
+                    lastMsg = tmpMsg;
+                    count++;
                     loop = false;
                 }
             }

@@ -151,4 +151,34 @@ public class StatusAuditUploadTests
             }
         }
     }
+
+    [Fact]
+    public void UploadImportReportsAFailedSelectOfPendingRecords()
+    {
+        using (new ModalCloser())
+        {
+            MainRibbonForm main = MainWindowTests.OpenMainWindow();
+            Thread worker = null;
+            try
+            {
+                // The select of pending records is hidden SQL, which the database here refuses.
+                int failures = 0;
+                string msg = null;
+                worker = new Thread(() => { failures = RecordImporter2.ImportAll(out msg); });
+                worker.Start();
+                DateTime end = DateTime.Now.AddSeconds(10);
+                while (worker.IsAlive && DateTime.Now < end)
+                    MainWindowTests.Pump(50);
+                Assert.False(worker.IsAlive);
+                Assert.True(failures > 0);
+                Assert.NotEqual(string.Empty, msg);
+            }
+            finally
+            {
+                if (worker != null && worker.IsAlive)
+                    worker.Abort();
+                MainWindowTests.Release(main);
+            }
+        }
+    }
 }
