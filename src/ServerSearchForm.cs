@@ -25,6 +25,10 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 
 	private string databaseName = string.Empty;
 
+	private string searchServer = string.Empty;
+
+	private int searchPort;
+
 	private IContainer components;
 
 	private DevExpress.XtraEditors.LabelControl serverLabel;
@@ -192,11 +196,20 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 
 	private void StartDatabaseSearch()
 	{
-		// An empty server box is replaced by a default name before the worker thread reads it.
+		// An empty server box is replaced by a default name, and the box and the port are read here, on
+		// the UI thread, for the worker thread, which touches no control.
 		if (this.serverComboBox.Text.Trim().Equals(string.Empty))
 		{
 			this.serverComboBox.Text = StringTable.GetString2(-1716618426);
 		}
+		// When the server text contains both markers, everything from the first marker onward is
+		// cut off, and only the part before it is used as the host.
+		if (this.serverComboBox.Text.Contains(StringTable.GetString2(-1716771679)) && this.serverComboBox.Text.Contains(StringTable.GetString2(-1716771671)))
+		{
+			this.serverComboBox.Text = this.serverComboBox.Text.Substring(0, this.serverComboBox.Text.IndexOf(StringTable.GetString2(-1716771679)));
+		}
+		this.searchServer = this.serverComboBox.Text;
+		this.searchPort = Convert.ToInt32(this.portSpinEdit.Value);
 		this.searchThread = new Thread(new ThreadStart(this.SearchDatabases));
 		this.searchThread.Start();
 	}
@@ -217,16 +230,10 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 		// UI-thread call through Invoke.
 		ServerSearchForm.SearchState state = new ServerSearchForm.SearchState();
 		state.owner = this;
-		// When the server text contains both markers, everything from the first marker onward is
-		// cut off, and only the part before it is used as the host.
-		if (this.serverComboBox.Text.Contains(StringTable.GetString2(-1716771679)) && this.serverComboBox.Text.Contains(StringTable.GetString2(-1716771671)))
-		{
-			this.serverComboBox.Text = this.serverComboBox.Text.Substring(0, this.serverComboBox.Text.IndexOf(StringTable.GetString2(-1716771679)));
-		}
 		state.errorMessage = string.Empty;
 		// A null list means the lookup failed, and errorMessage is then filled through the out
 		// parameter.
-		ArrayList arrayList = DbConnectionHelper.GetTableList(this.serverComboBox.Text, Convert.ToInt32(this.portSpinEdit.Value), Settings2.DatabaseUser, Settings2.DatabasePassword, out state.errorMessage);
+		ArrayList arrayList = DbConnectionHelper.GetTableList(this.searchServer, this.searchPort, Settings2.DatabaseUser, Settings2.DatabasePassword, out state.errorMessage);
 		if (arrayList == null)
 		{
 			if (base.InvokeRequired)
