@@ -109,7 +109,7 @@ internal sealed class SerialSettings
 		if (text.Length < width)
 		{
 			result = text.Trim();
-			padding = width - text.Length;
+			padding = width - result.Length;
 			result = result + Spaces(padding);
 		}
 		else
@@ -134,7 +134,7 @@ internal sealed class SerialSettings
 		if (text.Length < width)
 		{
 			result = text.Trim();
-			result = Spaces(width - text.Length) + result;
+			result = Spaces(width - result.Length) + result;
 
 			result = result.Substring(0, width);
 		}

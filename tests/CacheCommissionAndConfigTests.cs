@@ -7,8 +7,8 @@ using System.Windows.Forms;
 using Xunit;
 
 /// <summary>
-/// The printer logo, the choice dialog, the code entry window and the rounding step, each run through the
-/// program's own classes as its callers join them.
+/// The printer logo, the customer display, the choice dialog, the code entry window and the rounding step, each run
+/// through the program's own classes as its callers join them.
 /// </summary>
 public class CacheCommissionAndConfigTests
 {
@@ -85,6 +85,43 @@ public class CacheCommissionAndConfigTests
                 form.Show();
                 Assert.Equal(1, form.GetItemCount());
             }
+        }
+    }
+
+    [Fact]
+    public void CustomerDisplayPadsTextsWithBlanksToTheLineWidth()
+    {
+        string port = Path.GetTempFileName();
+        bool preview = Settings2.IsPreviewMode;
+        string device = Settings2.ValueSlot1, target = SerialSettings.OutputTarget, portName = SerialSettings.PortName;
+        string template = SerialSettings.TemplateText, leading = SerialSettings.LeadingField, trailing = SerialSettings.TrailingField;
+        int width = SerialSettings.MaxLineLength;
+        try
+        {
+            // A touch display on a USB port, 20 characters a line, each field sent as it is.
+            Settings2.IsPreviewMode = true;
+            Settings2.ValueSlot1 = "TouchLCD";
+            SerialSettings.OutputTarget = "USB";
+            SerialSettings.PortName = port;
+            SerialSettings.TemplateText = string.Empty;
+            SerialSettings.LeadingField = "?";
+            SerialSettings.TrailingField = "?";
+            SerialSettings.MaxLineLength = 20;
+            // A name stored with a trailing blank, and an amount with a leading one.
+            SerialSettings.SendLeftAligned("Cola ", " 5.00");
+            Assert.Equal("Cola" + new string(' ', 32) + "5.00", File.ReadAllText(port));
+        }
+        finally
+        {
+            Settings2.IsPreviewMode = preview;
+            Settings2.ValueSlot1 = device;
+            SerialSettings.OutputTarget = target;
+            SerialSettings.PortName = portName;
+            SerialSettings.TemplateText = template;
+            SerialSettings.LeadingField = leading;
+            SerialSettings.TrailingField = trailing;
+            SerialSettings.MaxLineLength = width;
+            File.Delete(port);
         }
     }
 
