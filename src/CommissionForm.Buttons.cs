@@ -128,8 +128,8 @@ public sealed partial class CommissionForm : XtraForm
             nCODE = lineGridView.GetRowCellValue(selectedRow, StringTable.GetString2(-1716729436)).ToString();
             lineGridView.GetRowCellValue(selectedRow, StringTable.GetString2(-1716606064)).ToString();
             psCODE = lineGridView.GetRowCellValue(selectedRow, StringTable.GetString2(-1716729448)).ToString();
-            amt1 = Convert.ToDecimal(lineGridView.GetRowCellValue(selectedRow, StringTable.GetString2(-1716729579)));
-            dDisc = Convert.ToDecimal(lineGridView.GetRowCellValue(selectedRow, StringTable.GetString2(-1716684197)));
+            amt1 = BeepPlayer.ToDecimal(lineGridView.GetRowCellValue(selectedRow, StringTable.GetString2(-1716729579)));
+            dDisc = BeepPlayer.ToDecimal(lineGridView.GetRowCellValue(selectedRow, StringTable.GetString2(-1716684197)));
             lineGridView.GetRowCellValue(selectedRow, StringTable.GetString2(-1716776633)).ToString();
             strCond = lineGridView.GetRowCellValue(selectedRow, StringTable.GetString2(-1716606126)).ToString();
             dAmt = Convert.ToDecimal(lineGridView.GetRowCellValue(selectedRow, StringTable.GetString2(-1717043679)));

@@ -7,8 +7,8 @@ using System.Windows.Forms;
 using Xunit;
 
 /// <summary>
-/// The printer logo, the customer display, the choice dialog, the code entry window and the rounding step, each run
-/// through the program's own classes as its callers join them.
+/// The printer logo, the customer display, the choice dialog, the code entry window, the commission lines and the
+/// rounding step, each run through the program's own classes as its callers join them.
 /// </summary>
 public class CacheCommissionAndConfigTests
 {
@@ -122,6 +122,39 @@ public class CacheCommissionAndConfigTests
             SerialSettings.TrailingField = trailing;
             SerialSettings.MaxLineLength = width;
             File.Delete(port);
+        }
+    }
+
+    [Fact]
+    public void CommissionLineAlreadyPaidKeepsItsAmountLockedWithAnEmptyDiscount()
+    {
+        // The user may edit line amounts: a function right, a rights row with no level.
+        string right = "UserCode = '" + Bootstrapper.CurrentUser + "' and FormKey = '" + StringTable.GetString2(-1717548311) + "'";
+        TestDatabase.Sql("insert into SysUserRight (UserCode, FormKey) values ('" + Bootstrapper.CurrentUser + "', '" + StringTable.GetString2(-1717548311) + "')");
+        try
+        {
+            using (new ModalCloser())
+            using (CommissionForm form = new CommissionForm())
+            {
+                // A stored line with a paid amount; the user has cleared its discount cell.
+                CallJoinTests.Call(form, "BuildOrderTable");
+                DataTable lines = CallJoinTests.Field<DataTable>(form, "itemsTable");
+                DataRow line = lines.NewRow();
+                line[StringTable.GetString2(-1716729436)] = "ITEM1";
+                line[StringTable.GetString2(-1716729579)] = 10m;
+                line[StringTable.GetString2(-1717043663)] = 5m;
+                line[StringTable.GetString2(-1717043679)] = 5m;
+                lines.Rows.Add(line);
+                CallJoinTests.Field<DevExpress.XtraGrid.GridControl>(form, "itemsGrid").DataSource = lines;
+                DevExpress.XtraGrid.Views.Grid.GridView view = CallJoinTests.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "lineGridView");
+                view.FocusedRowHandle = 0;
+                CallJoinTests.Call(form, "OnSelectionChanged", view, null);
+                Assert.False(CallJoinTests.Field<DevExpress.XtraGrid.Columns.GridColumn>(form, "amountColumn").OptionsColumn.AllowEdit);
+            }
+        }
+        finally
+        {
+            TestDatabase.Sql("delete from SysUserRight where " + right + " and AccessLevel is null");
         }
     }
 
