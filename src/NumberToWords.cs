@@ -167,6 +167,9 @@ internal sealed class NumberToWords
         string sColumn = StringTable.GetString2(-1717135992);
 
         dtSource.Columns.Add(sColumn);
-        dtSource.Rows[0][sColumn] = ToWords(Convert.ToDecimal(dtSource.Rows[0][sFieldsName]));
+        foreach (DataRow row in dtSource.Rows)
+        {
+            row[sColumn] = ToWords(Convert.ToDecimal(row[sFieldsName]));
+        }
     }
 }

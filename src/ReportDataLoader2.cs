@@ -325,7 +325,8 @@ internal sealed class ReportBuilder5
         }
 
         // Both columns are added before the header table joins the DataSet, so they exist when the
-        // relations and the report read it. Each helper fills only the first row.
+        // relations and the report read it. The display text fills only the first row, the words
+        // every row.
         AddDisplayTextColumn(dataTable, StringTable.GetString2(-1716902350));
         NumberToWords.AddWordsColumn(dataTable, StringTable.GetString2(-1716916345));
         quantity = 0;

@@ -61,6 +61,36 @@ public class ReportFilterAndDataLoaderTests
     }
 
     [Fact]
+    public void AnInvoiceDetailWithNoLinesStillBuildsItsDataSet()
+    {
+        Sql("delete from dt_kpspmx where fpzlmxbh = 'RDL3-NONE'");
+        using (new ModalCloser())
+        {
+            ReportDataLoader3 loader = new ReportDataLoader3("RDL3-NONE");
+            // The extra-fields table takes its columns from hidden names, so the build stops there; the
+            // invoice's two tables before it stay.
+            Record.Exception(() => loader.BuildDataSet());
+            DataSet data = CallJoinTests.Field<DataSet>(loader, "dataSet");
+            Assert.Equal(0, data.Tables["dt_kpspmx"].Rows.Count);
+            Assert.Equal(0, data.Tables["dt_fpkplsb"].Rows.Count);
+        }
+    }
+
+    [Fact]
+    public void EveryRowGetsItsAmountInWords()
+    {
+        DataTable table = new DataTable();
+        table.Columns.Add("amount", typeof(decimal));
+        table.Rows.Add(12m);
+        table.Rows.Add(340m);
+        NumberToWords.AddWordsColumn(table, "amount");
+        string words = StringTable.GetString2(-1717135992);
+        // Each row holds what ToWords gives for its own amount (here its failure text, as its words are hidden).
+        Assert.Equal(NumberToWords.ToWords(12m), table.Rows[0][words]);
+        Assert.Equal(NumberToWords.ToWords(340m), table.Rows[1][words]);
+    }
+
+    [Fact]
     public void TheStockReportRunsToTheEndOfTheLastChosenDay()
     {
         using (new ModalCloser())
