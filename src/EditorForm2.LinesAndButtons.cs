@@ -579,8 +579,8 @@ public sealed partial class EditorForm2 : DevExpress.XtraEditors.XtraForm
 		{
 			return;
 		}
-		// A new record cannot be started while another is being edited or created.
-		if ((editMode == BeepPlayer.EditMode.Edit) || (editMode == BeepPlayer.EditMode.New))
+		// A new record cannot be started while another is being edited, copied or created.
+		if ((editMode == BeepPlayer.EditMode.Edit) || (editMode == BeepPlayer.EditMode.Copy) || (editMode == BeepPlayer.EditMode.New))
 		{
 			MessageBox.Show(string.Format("现在正在修改汇率理由 \"{0}\" ，请先保存！ ", codeEdit.EditValue), AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Question);
 
