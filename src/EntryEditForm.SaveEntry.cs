@@ -162,7 +162,7 @@ public sealed partial class EntryEditForm : XtraForm
 
             // An existing entry whose linked total is above zero cannot be changed, so amounts
             // that other records depend on stay fixed.
-            if (calculator.GetLinkedTotal(codeEdit.Text, 1) > decimal.Zero)
+            if (calculator.GetLinkedTotal(currentCode2, 1) > decimal.Zero)
             {
                 msg = StringTable.GetString2(-1717044905);
                 System.Windows.Forms.MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
