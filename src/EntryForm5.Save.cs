@@ -1310,10 +1310,20 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
             {
                 if (noteText.Equals(StringTable.GetString2(-1716777903)))
                 {
+                    string _sub = string.Empty;
+                    if (ledgerWriter.QueryFlagByCode(customerAddress))
+                    {
+                        _sub = binCode;
+                    }
                     entryCounter++;
-                    ledgerWriter.WriteAuditRecord(entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, customerAddress, sideDebit, expenseAmount, decimal.Zero, Convert.ToString(descriptionEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref _update);
+                    ledgerWriter.WriteAuditRecord(entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, customerAddress, sideDebit, expenseAmount, decimal.Zero, Convert.ToString(descriptionEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, _sub, ref _update);
+                    _sub = string.Empty;
+                    if (ledgerWriter.QueryFlagByCode(groupCode))
+                    {
+                        _sub = binCode;
+                    }
                     entryCounter++;
-                    ledgerWriter.WriteAuditRecord(entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, groupCode, sideCredit, decimal.Zero, expenseAmount, Convert.ToString(descriptionEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, string.Empty, ref _update);
+                    ledgerWriter.WriteAuditRecord(entryCounter, _docNo, ledgerType, _postDate, ledgerSource, _shipping, groupCode, sideCredit, decimal.Zero, expenseAmount, Convert.ToString(descriptionEdit.EditValue), StringTable.GetString2(-1716778105), decimal.One, LookupBinder.DefaultReportOptions, _sub, ref _update);
                 }
                 else if (noteText.Equals(StringTable.GetString2(-1716766739)))
                 {
