@@ -278,7 +278,7 @@ public sealed class ReportForm41 : DevExpress.XtraEditors.XtraForm
         // The date pickers are read again here instead of using the values from initValue, so
         // edits the user made after load are picked up.
         fromDtm = dateEditStart.DateTime;
-        toDtm = dateEditEnd.DateTime;
+        toDtm = dateEditEnd.DateTime.Date.AddDays(1).AddMilliseconds(-1);
         prevDtm = new DateTime(Settings2.StartYear, Settings2.OpeningMonth, 1);
         endDtm = new DateTime(fromDtm.AddDays(-1).Year, fromDtm.AddDays(-1).Month, fromDtm.AddDays(-1).Day, 23, 59, 59);
         // Tables are cleared on every load because preview, print and design each reload into the

@@ -39,6 +39,20 @@ public class ReportScheduleAndSearchWindowsTests
     }
 
     [Fact]
+    public void ComparisonReportRunsToTheEndOfItsLastDay()
+    {
+        using (new ModalCloser())
+        using (ReportForm41 form = new ReportForm41("R001Report"))
+        {
+            form.Show();
+            Application.DoEvents();
+            CallJoinTests.Field<DevExpress.XtraEditors.DateEdit>(form, "dateEditEnd").EditValue = new DateTime(2030, 3, 15);
+            CallJoinTests.Call(form, "loadReportData", "no such title");
+            Assert.Equal(new DateTime(2030, 3, 16).AddMilliseconds(-1), CallJoinTests.Field<DateTime>(form, "toDtm"));
+        }
+    }
+
+    [Fact]
     public void ASecondExportKeepsTheChosenDay()
     {
         using (new ModalCloser())
