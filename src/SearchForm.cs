@@ -218,8 +218,8 @@ public sealed class SearchForm : DevExpress.XtraEditors.XtraForm
         dataAccess.AddParameter("@ToDatevalue", this.cmb_todate.EditValue);
 
         dataAccess.AddParameter("@ProductTypevalue", this.cmb_type.EditValue);
-        dataAccess.AddParameter("@GroupDescriptionvalue", this.cmb_retailunit.EditValue);
-        dataAccess.AddParameter("@RetailUnitDescvalue", this.cmb_groupdescription.EditValue);
+        dataAccess.AddParameter("@GroupDescriptionvalue", this.cmb_groupdescription.EditValue);
+        dataAccess.AddParameter("@RetailUnitDescvalue", this.cmb_retailunit.EditValue);
 
         DataTable table = null;
         // A result greater than zero leaves the method early. reportData then holds no tables

@@ -68,6 +68,26 @@ public class ReportScheduleAndSearchWindowsTests
     }
 
     [Fact]
+    public void TreeDetailReportGivesEachFilterItsOwnValue()
+    {
+        using (new ModalCloser())
+        using (SearchForm form = new SearchForm())
+        {
+            form.Show();
+            Application.DoEvents();
+            CallJoinTests.Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cmb_retailunit").EditValue = "BOX";
+            CallJoinTests.Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cmb_groupdescription").EditValue = "DRINKS";
+            CallJoinTests.Call(form, "RunReport", "sp_001_rptSalePOS");
+            // The report's SQL is hidden; the values it was handed stay on its data access.
+            PostgresAccess access = CallJoinTests.Field<PostgresAccess>(form, "dataAccess");
+            System.Collections.ArrayList names = CallJoinTests.Field<System.Collections.ArrayList>(access, "parameterNameList");
+            System.Collections.ArrayList values = CallJoinTests.Field<System.Collections.ArrayList>(access, "parameterValueList");
+            Assert.Equal("BOX", values[names.IndexOf("@RetailUnitDescvalue")]);
+            Assert.Equal("DRINKS", values[names.IndexOf("@GroupDescriptionvalue")]);
+        }
+    }
+
+    [Fact]
     public void TheEndCodeButtonCopiesTheStartKey()
     {
         using (new ModalCloser())
