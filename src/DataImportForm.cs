@@ -242,9 +242,9 @@ public sealed partial class DataImportForm : DevExpress.XtraEditors.XtraForm
             result = 0;
         }
 
-        // Convert.ToInt32 throws FormatException when the count text is not numeric, and the table
-        // has no rows when countText is still empty.
-        count = Convert.ToInt32(countText);
+        // The count text is still empty when the table has no rows; empty or non-numeric text
+        // counts as 0.
+        count = BeepPlayer.ToInt(countText);
         if (!state.Equals(StringTable.GetString2(-1716619225)))
         {
             message = StringTable.GetString2(-1716619224);

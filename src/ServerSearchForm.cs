@@ -173,7 +173,7 @@ public sealed class ServerSearchForm : DevExpress.XtraEditors.XtraForm
 			syncStatus = BeepPlayer.ToText(dr[StringTable.GetString2(-1716697563)]);
 			result = 0;
 		}
-		syncValue = Convert.ToInt32(syncKey);
+		syncValue = BeepPlayer.ToInt(syncKey);
 		// A status mismatch is checked before the sync value and returns 4; if the status matches
 		// and the sync value is 1, the result is 5.
 		if (!syncStatus.Equals(StringTable.GetString2(-1716619225)))
