@@ -140,7 +140,7 @@ sealed class DataQueries
 
     /// <summary>
     /// Opens the local SQLite file and tries to read the User table. The returned flag starts false
-    /// and is never set to true, so every path returns false.
+    /// and is set to true only when the table is read.
     /// </summary>
     public static Boolean TestSqliteConnection()
     {
@@ -181,6 +181,7 @@ sealed class DataQueries
             DataReceiver = DataAccess.ExecuteReader();
             DtTable.Load(DataReceiver);
             DataReceiver.Close();
+            TableCreate = true;
         }
         catch
         {

@@ -57,4 +57,17 @@ public class LocalDatabaseTests
             Assert.True(form.Visible);
         }
     }
+
+    [Fact]
+    public void TheLocalConnectionTestPassesWhenItsUserTableReads()
+    {
+        File.Delete(Settings2.GetLocationConfigFile());
+        new DatabaseUpdater().CekLokasiFileConfig();
+        using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + Settings2.GetLocationConfigFile() + ";Version=3"))
+        {
+            connection.Open();
+            new SQLiteCommand("create table User (name text)", connection).ExecuteNonQuery();
+        }
+        Assert.True(DataQueries.TestSqliteConnection());
+    }
 }
