@@ -833,10 +833,6 @@ public sealed class SalePaymentForm : DevExpress.XtraEditors.XtraForm
                 return;
             }
 
-            // The result code is set before the save attempt, so it is already 3 even when saving
-            // fails and the dialog stays open.
-            resultCode = 3;
-
             int saveResult;
             saveResult = -1;
 
@@ -860,6 +856,8 @@ public sealed class SalePaymentForm : DevExpress.XtraEditors.XtraForm
             {
                 return;
             }
+
+            resultCode = 3;
 
             printButton.Text = StringTable.GetString2(-1717547826);
             printButton.Image = iResLib.Properties.Resources.@add;
@@ -901,8 +899,6 @@ public sealed class SalePaymentForm : DevExpress.XtraEditors.XtraForm
                 return;
             }
 
-            resultCode = 3;
-
             int saveResult;
             saveResult = -1;
 
@@ -923,6 +919,8 @@ public sealed class SalePaymentForm : DevExpress.XtraEditors.XtraForm
             {
                 return;
             }
+
+            resultCode = 3;
 
             saveButton.Text = StringTable.GetString2(-1717547826);
             saveButton.Image = iResLib.Properties.Resources.@add;

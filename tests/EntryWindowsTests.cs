@@ -80,6 +80,25 @@ public class EntryWindowsTests
     }
 
     [Fact]
+    public void PaymentClosedAfterAFailedSaveReportsNothingSaved()
+    {
+        using (new ModalCloser())
+        using (EntryForm5 form = new EntryForm5(StringTable.GetString2(-1716778920)))
+        using (SalePaymentForm payment = new SalePaymentForm())
+        {
+            payment.SetDocumentType(StringTable.GetString2(-1716778920));
+            payment.SetTransferProcessor(form);
+            CallJoinTests.Field<DevExpress.XtraEditors.BaseEdit>(payment, "cashEdit").EditValue = 7m;
+            // Print saves first; the transfer window's save stops at a check whose body is hidden here, so nothing is
+            // saved. The dialog is then closed as its close button closes it.
+            payment.Shown += (s, e) => Record.Exception(() => CallJoinTests.Call(payment, "PrintButton_Click", null, System.EventArgs.Empty));
+            int result = payment.ShowAndGetResult();
+            BeepPlayer.EndWait();
+            Assert.Equal(0, result);
+        }
+    }
+
+    [Fact]
     public void PriceEditRightHeldAsAFunctionRightUnlocksThePriceColumns()
     {
         // A function right is a rights row with no level.
