@@ -248,7 +248,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
         this.btnAdd.Size = new System.Drawing.Size(72, 24);
         this.btnAdd.TabIndex = 8;
         this.btnAdd.Text = "F11 Tambah";
-        this.btnAdd.Click += new System.EventHandler(this.btnTambah_Click);
+        this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
         // 
         // btnEdit
         // 
@@ -258,7 +258,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
         this.btnEdit.Size = new System.Drawing.Size(72, 24);
         this.btnEdit.TabIndex = 7;
         this.btnEdit.Text = "F9 Ubah";
-        this.btnEdit.Click += new System.EventHandler(this.btnAdd_Click);
+        this.btnEdit.Click += new System.EventHandler(this.btnTambah_Click);
         // 
         // simpleButton1
         // 
@@ -632,7 +632,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Wired to the F9 "Ubah" button and key. It checks Add rights and opens the dialog with no
+    /// Wired to the F11 "Tambah" button and key. It checks Add rights and opens the dialog with no
     /// code, so it creates a new entry.
     /// </summary>
     private void btnAdd_Click(object sender, EventArgs e)
@@ -653,7 +653,7 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Wired to the F11 "Tambah" button and key. It checks Edit rights and opens the dialog for the
+    /// Wired to the F9 "Ubah" button and key. It checks Edit rights and opens the dialog for the
     /// selected code.
     /// </summary>
     private void btnTambah_Click(object sender, EventArgs e)
@@ -723,14 +723,14 @@ public sealed class ItemListForm3 : DevExpress.XtraEditors.XtraForm
                 if (btnEdit.Enabled && btnEdit.Visible)
                 {
                     // F9 follows the same handler as the btnEdit click.
-                    btnAdd_Click(null, null);
+                    btnTambah_Click(null, null);
                     return;
                 }
                 break;
             case Keys.F11:
                 if (btnAdd.Enabled && btnAdd.Visible)
                 {
-                    btnTambah_Click(null, null);
+                    btnAdd_Click(null, null);
                     return;
                 }
                 break;

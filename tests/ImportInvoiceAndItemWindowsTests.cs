@@ -109,4 +109,28 @@ public class ImportInvoiceAndItemWindowsTests
             Assert.Equal(220m, entries.Rows[0][total]);
         }
     }
+
+    [Fact]
+    public void TambahOnTheAutomaticCodeListOpensANewEntry()
+    {
+        // The user may add automatic codes, not change them.
+        string right = "'" + Bootstrapper.CurrentUser + "', '" + StringTable.GetString2(-1716540295) + "', " + (int)Bootstrapper.AccessLevel.Add;
+        TestDatabase.Sql("insert into SysUserRight (UserCode, FormKey, AccessLevel) values (" + right + ") on conflict do nothing");
+        try
+        {
+            using (ModalCloser closer = new ModalCloser())
+            using (ItemListForm3 form = new ItemListForm3())
+            {
+                form.Show();
+                Application.DoEvents();
+                CallJoinTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnAdd").PerformClick();
+                Assert.Contains(closer.Closed, text => text.StartsWith("ItemEditForm"));
+                form.Close();
+            }
+        }
+        finally
+        {
+            TestDatabase.Sql("delete from SysUserRight where (UserCode, FormKey, AccessLevel) = (" + right + ")");
+        }
+    }
 }
