@@ -131,7 +131,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 				itemCode = itemGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)).ToString();
 				uomName = itemGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)).ToString();
 				qty = Math.Abs(Convert.ToDecimal(cell));
-				price = codeProvider.GetRatio(itemCode, uomName, Settings2.BaseCurrency, 1);
+				price = Math.Abs(Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579))));
 				amount = price * qty;
 				itemGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
 				itemGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), amount);
@@ -403,7 +403,7 @@ public sealed partial class ItemPriceForm : DevExpress.XtraEditors.XtraForm
 				itemCode = secondaryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)).ToString();
 				uomName = secondaryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)).ToString();
 				qty = Math.Abs(Convert.ToDecimal(cell));
-				price = codeProvider.GetRatio(itemCode, uomName, Settings2.BaseCurrency, 1);
+				price = Math.Abs(Convert.ToDecimal(secondaryGridView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579))));
 				amount = price * qty;
 				secondaryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
 				secondaryGridView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), amount);

@@ -355,7 +355,7 @@ public sealed partial class ItemPriceForm
 				itemCode = contactsView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716603617)).ToString();
 				uomName = contactsView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729448)).ToString();
 				qty = Math.Abs(Convert.ToDecimal(cell));
-				price = codeProvider.GetRatio(itemCode, uomName, Settings2.BaseCurrency, 1);
+				price = Math.Abs(Convert.ToDecimal(contactsView.GetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579))));
 				contactsView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716729579), price);
 				contactsView.SetRowCellValue(e.RowHandle, StringTable.GetString2(-1716738430), price * qty);
 				if (!rowStatus.Equals(StringTable.GetString2(-1716734726))) {

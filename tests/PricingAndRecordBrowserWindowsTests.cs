@@ -135,4 +135,31 @@ public class PricingAndRecordBrowserWindowsTests
             Sql("delete from pos_model where modelID like 'PK-M%'");
         }
     }
+
+    [Fact]
+    public void ChangingTheQuantityKeepsAPriceTypedByHand()
+    {
+        string quantity = StringTable.GetString2(-1716760397), price = StringTable.GetString2(-1716729579), amount = StringTable.GetString2(-1716738430);
+        using (new ModalCloser())
+        using (ItemPriceForm form = new ItemPriceForm())
+        {
+            form.Show();
+            Application.DoEvents();
+            foreach (int mode in new[] { -1716773106, -1716606574, -1716606568 })
+                CallJoinTests.Call(form, "BindModeTable", StringTable.GetString2(mode));
+            DataTable rows = CallJoinTests.Field<DataTable>(form, "contactTable");
+            // A line whose price of 5 was typed over the one the item brought.
+            DataRow row = rows.NewRow();
+            row[StringTable.GetString2(-1716603617)] = "IP-ITEM";
+            row[StringTable.GetString2(-1716729448)] = "PCS";
+            row[quantity] = 1m;
+            row[price] = 5m;
+            row[amount] = 5m;
+            rows.Rows.Add(row);
+            CallJoinTests.Field<GridView>(form, "itemGridView").SetRowCellValue(0, quantity, 3m);
+            Assert.Equal(5m, row[price]);
+            Assert.Equal(15m, row[amount]);
+            form.Close();
+        }
+    }
 }
