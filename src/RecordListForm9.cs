@@ -152,7 +152,7 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
         this.btTambah.Name = "btTambah";
         this.btTambah.Size = new System.Drawing.Size(88, 24);
         this.btTambah.TabIndex = 0;
-        this.btTambah.Text = "Tambah (F8)";
+        this.btTambah.Text = "Hapus (F12)";
         this.btTambah.Click += new System.EventHandler(this.kbTambahTagClick);
         // 
         // btKeluar
@@ -255,7 +255,7 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Although wired to the add button, this handler deletes the selected row, after asking for
+    /// Wired to the delete button and F12, this handler deletes the selected row, after asking for
     /// confirmation.
     /// </summary>
     private void kbTambahTagClick(object sender, EventArgs e)
@@ -401,7 +401,7 @@ public sealed class RecordListForm9 : DevExpress.XtraEditors.XtraForm
         handled = true;
         if (key != Keys.End)
         {
-            // Only F12 triggers the handler; the button caption says F8.
+            // Only F12, the key the button caption shows, triggers the handler.
             if (key == Keys.F12 && btTambah.Enabled)
             {
                 kbTambahTagClick(null, null);

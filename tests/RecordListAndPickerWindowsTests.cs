@@ -73,6 +73,37 @@ public class RecordListAndPickerWindowsTests
     }
 
     [Fact]
+    public void PackageTagButtonShowsTheDeleteAndTheKeyThatRunIt()
+    {
+        Sql("delete from pos_pkg_tag where tag_code = 'RP2'; insert into pos_pkg_tag (tag_code, tag_desc) values ('RP2', 'Tag R')");
+        try
+        {
+            using (ModalCloser closer = new ModalCloser { Answer = "No" })
+            {
+                RecordListForm9 form = new RecordListForm9();
+                form.Show();
+                Application.DoEvents();
+                GridView view = (GridView)((GridControl)form.Controls.Find("gxPackTag", true).Single()).MainView;
+                DataTable rows = (DataTable)view.GridControl.DataSource;
+                view.ClearSelection();
+                view.SelectRow(rows.Rows.IndexOf(rows.Select("tag_code = 'RP2'").Single()));
+                // The user presses the key that the button's caption shows in brackets.
+                string caption = CallJoinTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "btTambah").Text;
+                Keys key = (Keys)Enum.Parse(typeof(Keys), caption.Split('(', ')')[1]);
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { new KeyEventArgs(key) });
+                // It asks to delete the tag, which is what the caption says.
+                Assert.Contains(closer.Closed, text => text.Contains("hapuskan RP2"));
+                Assert.StartsWith("Hapus", caption);
+                form.Close();
+            }
+        }
+        finally
+        {
+            Sql("delete from pos_pkg_tag where tag_code = 'RP2'");
+        }
+    }
+
+    [Fact]
     public void ScaleBarcodeWithALetterInItsAmountLeavesTheQuantity()
     {
         bool enabled = Settings2.UseScaleBarcode;
