@@ -261,9 +261,9 @@ public sealed partial class EntryForm5 : XtraForm
 				gridView.SetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1716729209)], comment);
 				gridView.SetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1717544103)], notes);
 				gridView.SetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1717079434)], String.Empty);
-				// Existing rows get a zero tax amount here rather than the computed one. Their
+				// Existing rows get the computed tax amount as new rows do. Their
 				// unit factor and row number are left as they were.
-				gridView.SetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1716543027)], 0);
+				gridView.SetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1716543027)], taxAmount);
 				gridView.SetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1716757834)], rowKind);
 				gridView.SetRowCellValue(e.RowHandle, gridView.Columns[StringTable.GetString2(-1716606126)], city);
 			}

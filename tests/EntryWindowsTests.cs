@@ -62,6 +62,40 @@ public class EntryWindowsTests
     }
 
     [Fact]
+    public void PickingAnItemOnANumberedLineKeepsItsTax()
+    {
+        TestDatabase.Sql("insert into item_price (item_code, price) values ('EW-ITEM', 3)");
+        try
+        {
+            using (new ModalCloser())
+            using (EntryForm5 form = new EntryForm5("EW-7"))
+            {
+                form.Show();
+                Application.DoEvents();
+                CallJoinTests.Field<DevExpress.XtraEditors.BaseEdit>(form, "rateEdit").EditValue = 1m;
+                CallJoinTests.Field<DevExpress.XtraEditors.LookUpEdit>(form, "customerLookUp").EditValue = "EW-C";
+                CallJoinTests.Field<DevExpress.XtraEditors.BaseEdit>(form, "modeComboBox").EditValue = StringTable.GetString2(-1716946377);
+                CallJoinTests.Field<RecordData>(form, "lineData").SetName("EW-ITEM");
+                DataTable lines = CallJoinTests.Field<DataTable>(form, "entryRows");
+                // The totals read the line type under a second hidden name, which the form's table lacks here.
+                lines.Columns.Add(StringTable.GetString2(-1716764765));
+                // A line already numbered: picking an item on it takes the else branch.
+                DataRow line = lines.Rows.Add();
+                line[StringTable.GetString2(-1716760493)] = "1";
+                line[StringTable.GetString2(-1716760397)] = 2m;
+                CallJoinTests.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView").SetRowCellValue(0, StringTable.GetString2(-1716729436), "EW-ITEM");
+                // Price 3 at the minimum rate, as a percentage.
+                Assert.Equal(System.Math.Round(3m * Settings2.MinimumAmount / 100m, Settings2.DecimalPlaces), (decimal)line[StringTable.GetString2(-1716543027)]);
+                form.Close();
+            }
+        }
+        finally
+        {
+            TestDatabase.Sql("delete from item_price where item_code = 'EW-ITEM'");
+        }
+    }
+
+    [Fact]
     public void PaymentOfTheFirstTransferTypeIsHandedToTheTransferWindow()
     {
         using (new ModalCloser())
