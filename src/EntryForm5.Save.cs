@@ -1027,7 +1027,7 @@ public sealed partial class EntryForm5 : DevExpress.XtraEditors.XtraForm
                             else if (Settings2.CostingMode == Settings2.ConfigMode.Advanced)
                             {
                                 decimal _oldPrice = BeepPlayer.ToDecimal(_oldRow[StringTable.GetString2(-1716729579)]);
-                                decimal _oldNet = _oldPrice - calculator.ComputeDiscountAlt(_oldPrice, BeepPlayer.ToDecimal(_oldRow[StringTable.GetString2(-1716697616)]), _discCode);
+                                decimal _oldNet = _oldPrice - calculator.ComputeDiscountAlt(_oldPrice, BeepPlayer.ToDecimal(_oldRow[StringTable.GetString2(-1716697616)]), BeepPlayer.ToText(_oldRow[StringTable.GetString2(-1716606390)]));
                                 decimal _oldExtra = BeepPlayer.ToDecimal(_oldRow[StringTable.GetString2(-1716553792)]);
                                 decimal _newNet = _price - calculator.ComputeDiscountAlt(_price, _disc, _discCode);
                                 calculator.PostStock(_lineId, _docNo, _newItem, previousKey, _oldQty, _oldUnit, _oldNet, _oldExtra, paymentTypeCombo.Text, _newQty, _newUnit, _newNet, _extra, ref _update);
