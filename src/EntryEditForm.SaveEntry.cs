@@ -173,12 +173,12 @@ public sealed partial class EntryEditForm : XtraForm
         {
             // A new entry always has its category validated, with no exemption for an unchanged
             // value.
-            bool result4 = lookupService.HasMatchingRowAlt(categoryCombo.EditValue.ToString());
+            bool result4 = lookupService.HasMatchingRowAlt(Convert.ToString(categoryCombo.EditValue));
             msg = string.Empty;
 
             if (result4 == false)
             {
-                msg = StringTable.GetString2(-1717062732) + categoryCombo.EditValue.ToString() + StringTable.GetString2(-1717062794);
+                msg = StringTable.GetString2(-1717062732) + Convert.ToString(categoryCombo.EditValue) + StringTable.GetString2(-1717062794);
                 System.Windows.Forms.MessageBox.Show(msg, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
