@@ -803,13 +803,13 @@ public sealed class MonthEndCloseForm : DevExpress.XtraEditors.XtraForm
     /// SaveData runs between the wait indicator calls, so the indicator stays up for the whole
     /// write.
     /// </summary>
-    private void btnAtras_Click(object sender, EventArgs e)
+    private void btnGuardar_Click(object sender, EventArgs e)
     {
         BeepPlayer.BeginWait();
         SaveData();
         BeepPlayer.EndWait();
     }
-    private void btnGuardar_Click(object sender, EventArgs e)
+    private void btnAtras_Click(object sender, EventArgs e)
     {
         LoadData();
     }
