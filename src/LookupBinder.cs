@@ -3276,7 +3276,7 @@ internal sealed partial class LookupBinder
         }
 
         // A positive amount3 is posted on account3 and again on pairAccount, each with its own
-        // side, as the last rows of the posting.
+        // side, as the last rows of the posting. With singleSided only the account3 row is written.
         amount3 = Math.Round(amount3, Settings2.DecimalPlaces);
         if (amount3 > decimal.Zero)
         {
@@ -3337,24 +3337,6 @@ internal sealed partial class LookupBinder
                     label = secondaryLabel;
                 }
                 this.WriteAuditRecord(number, key, type, date, code, description, account3, side3, debit, credit, reference, user, value, refKey, label, ref builder);
-
-                number++;
-                if (pairSide.Equals(StringTable.GetString2(-1716767723)))
-                {
-                    debit = decimal.Zero;
-                    credit = amount3;
-                }
-                else
-                {
-                    debit = amount3;
-                    credit = decimal.Zero;
-                }
-                label = string.Empty;
-                if (IsKnownCode(pairAccount))
-                {
-                    label = secondaryLabel;
-                }
-                this.WriteAuditRecord(number, key, type, date, code, description, pairAccount, pairSide, debit, credit, reference, user, value, refKey, label, ref builder);
             }
         }
 
