@@ -316,233 +316,252 @@ public sealed partial class RecordBrowserForm : DevExpress.XtraEditors.XtraForm
         DbConnectionHelper wl = new DbConnectionHelper();
         wl.SetConnectionString(SharedState.CurrentSession.BuildConnectionString());
         wl.OpenConnection(true);
-        string cmdstr = string.Empty;
-        string cmdstrCollect = string.Empty;
-        state.RowCount = 0;
-        state.PageCount = 0;
-        string findvalue = BeepPlayer.ReadOnUi(this, () => txtFind.Text);
-        object docType = BeepPlayer.ReadOnUi(this, () => rdoDocType.EditValue);
-        bool excludeRefund = BeepPlayer.ReadOnUi(this, () => chkExcludeRefund.Checked);
-        string statusText = BeepPlayer.ReadOnUi(this, () => cboStatus.EditValue.ToString());
-        object channel = BeepPlayer.ReadOnUi(this, () => cboChannel.EditValue);
-        object debtor = BeepPlayer.ReadOnUi(this, () => cboDebtor.EditValue);
-        object creator = BeepPlayer.ReadOnUi(this, () => cboCreator.EditValue);
-        string dateRange = BeepPlayer.ReadOnUi(this, () => cboDateRange.Text);
-        bool sortAscending = BeepPlayer.ReadOnUi(this, () => chkAscending.Checked);
-        string sortBy = BeepPlayer.ReadOnUi(this, () => cboSortBy.Text);
-        PostgresAccess dbconn = new PostgresAccess(wl);
-        PostgresAccess dbconn1 = new PostgresAccess(wl);
-        if (Settings2.LookupKey7.Equals(StringTable.GetString2(-1716772351)))
-        {
-            cmdstr = StringTable.GetString2(-1716579971);
-            cmdstrCollect = StringTable.GetString2(-1716593488);
-        }
-        else if (Settings2.LookupKey7.Equals(StringTable.GetString2(-1716777903)))
-        {
-            cmdstr = StringTable.GetString2(-1716576778);
-            cmdstrCollect = StringTable.GetString2(-1716576645);
-        }
-
-        string wherestr = StringTable.GetString2(-1716593653) + StringTable.GetString2(-1716777903) + StringTable.GetString2(-1716577832) + StringTable.GetString2(-1716777903) + StringTable.GetString2(-1716593050);
-        string where_ = StringTable.GetString2(-1716578017);
-        if (!docType.ToString().Equals(StringTable.GetString2(-1716772351)))
-        {
-            where_ = where_ + StringTable.GetString2(-1716578215);
-        }
-        if (Settings2.ailg.Equals(StringTable.GetString2(-1716777903)))
-        {
-            where_ = where_ + StringTable.GetString2(-1716578267);
-        }
-        if (excludeRefund)
-        {
-            where_ = where_ + StringTable.GetString2(-1716578291);
-        }
-        if (statusText.Equals(StringTable.GetString2(-1716606064)))
-        {
-            where_ = where_ + StringTable.GetString2(-1716577323);
-        }
-        else if (statusText.Equals(StringTable.GetString2(-1716602273)))
-        {
-            where_ = where_ + StringTable.GetString2(-1716577359);
-        }
-        if (!channel.ToString().Equals(string.Empty))
-        {
-            where_ = where_ + StringTable.GetString2(-1716577383);
-        }
-        if (!debtor.ToString().Equals(string.Empty))
-        {
-            where_ = where_ + StringTable.GetString2(-1716577433);
-        }
-        if (!creator.ToString().Equals(string.Empty))
-        {
-            where_ = where_ + StringTable.GetString2(-1716577472);
-        }
-
-        cmdstrCollect = string.Format(cmdstrCollect, where_);
-        cmdstr = string.Format(cmdstr, wherestr, dateRange, where_);
-
-        dbconn1.Prepare(cmdstrCollect);
-        dbconn1.AddParameter(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn1.AddParameter(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn1.AddParameter(StringTable.GetString2(-1716584894), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn1.AddParameter(StringTable.GetString2(-1716577495), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn1.AddParameter(StringTable.GetString2(-1716577511), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn1.AddParameter(StringTable.GetString2(-1716577545), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn1.AddParameter(StringTable.GetString2(-1716724928), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-
-        if (!docType.ToString().Equals(StringTable.GetString2(-1716772351)))
-        {
-            dbconn1.AddParameter(StringTable.GetString2(-1716577562), docType);
-        }
-        if (!channel.ToString().Equals(string.Empty))
-        {
-            dbconn1.AddParameter(StringTable.GetString2(-1716584923), channel);
-        }
-        if (!debtor.ToString().Equals(string.Empty))
-        {
-            dbconn1.AddParameter(StringTable.GetString2(-1716577558), debtor);
-        }
-        if (!creator.ToString().Equals(string.Empty))
-        {
-            dbconn1.AddParameter(StringTable.GetString2(-1716577572), creator);
-        }
-        state.Table = null;
-        string error;
-        if (dbconn1.Fill(StringTable.GetString2(-1716577586), ref state.Table, out error, false) > 0)
-        {
-            if (this.InvokeRequired)
-            {
-                // The error is shown on the window's thread, not this worker's (see BackgroundRefresher).
-                this.Invoke(new UiCallback(delegate
-                {
-                    MessageBox.Show(error, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    state.OnCountFailed();
-                }));
-            }
-            return;
-        }
-        else
-        {
-            if (state.Table.Rows.Count > 0)
-            {
-                state.RowCount = Convert.ToInt64(state.Table.Rows[0][StringTable.GetString2(-1716738430)]);
-            }
-            dbconn1 = null;
-            if (state.RowCount % Settings2.PageSize == 0)
-            {
-                state.PageCount = state.RowCount / Settings2.PageSize;
-            }
-            else
-            {
-                state.PageCount = state.RowCount / Settings2.PageSize + 1;
-            }
-            maxPage = state.PageCount;
-            if ((currentPage + 1) > state.PageCount || currentPage < 0)
-            {
-                currentPage = 0;
-            }
-            if (this.InvokeRequired)
-            {
-                this.Invoke(new UiCallback(state.OnCountLoaded));
-            }
-        }
-        if (sortAscending)
-        {
-            cmdstr = cmdstr + StringTable.GetString2(-1716738519) + getorderby(sortBy) + StringTable.GetString2(-1716738536);
-        }
-        else
-        {
-            cmdstr = cmdstr + StringTable.GetString2(-1716738519) + getorderby(sortBy) + StringTable.GetString2(-1716738548);
-
-        }
-        cmdstr = cmdstr + StringTable.GetString2(-1716739585) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (currentPage * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
-        dbconn.Prepare(cmdstr);
-        dbconn.AddParameter(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn.AddParameter(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn.AddParameter(StringTable.GetString2(-1716584894), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn.AddParameter(StringTable.GetString2(-1716577495), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn.AddParameter(StringTable.GetString2(-1716577511), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn.AddParameter(StringTable.GetString2(-1716577545), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        dbconn.AddParameter(StringTable.GetString2(-1716724928), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
-        if (!docType.ToString().Equals(StringTable.GetString2(-1716772351)))
-        {
-            dbconn.AddParameter(StringTable.GetString2(-1716577562), docType);
-        }
-        if (!channel.ToString().Equals(string.Empty))
-        {
-            dbconn.AddParameter(StringTable.GetString2(-1716584923), channel);
-        }
-        if (!debtor.ToString().Equals(string.Empty))
-        {
-            dbconn.AddParameter(StringTable.GetString2(-1716577558), debtor);
-        }
-        if (!creator.ToString().Equals(string.Empty))
-        {
-            dbconn.AddParameter(StringTable.GetString2(-1716577572), creator);
-        }
-        if (dbconn.Fill(StringTable.GetString2(-1716577626), ref state.Table, true) > 0)
-        {
-            if (this.InvokeRequired)
-            {
-                this.Invoke(new UiCallback(state.OnLoadFailed));
-            }
-            return;
-        }
-        state.SelectedRow = -1;
         try
         {
-            state.SelectedRow = BeepPlayer.ReadOnUi(this, () => gridView.GetSelectedRows())[0];
-        }
-        catch (Exception)
-        {
-
-        }
-        state.Table.Columns.Add(StringTable.GetString2(-1716578793), typeof(string));
-        state.Table.Columns.Add(StringTable.GetString2(-1716726311), typeof(decimal));
-        state.Table.Columns.Add(StringTable.GetString2(-1716704870), typeof(decimal));
-        decimal val_decimal = 0;
-        foreach (DataRow row in state.Table.Rows)
-        {
-            row[StringTable.GetString2(-1716578793)] = DataValidationHelpers.MapCodeToLabelC(BeepPlayer.ToText(row[StringTable.GetString2(-1716584480)]));
-            #region codemark
-            if (BeepPlayer.ToText(row[StringTable.GetString2(-1716584458)]) == StringTable.GetString2(-1716726319) && BeepPlayer.ToText(row[StringTable.GetString2(-1716594478)]) == StringTable.GetString2(-1716767675))
+            string cmdstr = string.Empty;
+            string cmdstrCollect = string.Empty;
+            state.RowCount = 0;
+            state.PageCount = 0;
+            string findvalue = BeepPlayer.ReadOnUi(this, () => txtFind.Text);
+            object docType = BeepPlayer.ReadOnUi(this, () => rdoDocType.EditValue);
+            bool excludeRefund = BeepPlayer.ReadOnUi(this, () => chkExcludeRefund.Checked);
+            string statusText = BeepPlayer.ReadOnUi(this, () => cboStatus.EditValue.ToString());
+            object channel = BeepPlayer.ReadOnUi(this, () => cboChannel.EditValue);
+            object debtor = BeepPlayer.ReadOnUi(this, () => cboDebtor.EditValue);
+            object creator = BeepPlayer.ReadOnUi(this, () => cboCreator.EditValue);
+            string dateRange = BeepPlayer.ReadOnUi(this, () => cboDateRange.Text);
+            bool sortAscending = BeepPlayer.ReadOnUi(this, () => chkAscending.Checked);
+            string sortBy = BeepPlayer.ReadOnUi(this, () => cboSortBy.Text);
+            PostgresAccess dbconn = new PostgresAccess(wl);
+            PostgresAccess dbconn1 = new PostgresAccess(wl);
+            if (Settings2.LookupKey7.Equals(StringTable.GetString2(-1716772351)))
             {
-                row[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716594495)]);
-                row[StringTable.GetString2(-1716704870)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716594498)]);
+                cmdstr = StringTable.GetString2(-1716579971);
+                cmdstrCollect = StringTable.GetString2(-1716593488);
+            }
+            else if (Settings2.LookupKey7.Equals(StringTable.GetString2(-1716777903)))
+            {
+                cmdstr = StringTable.GetString2(-1716576778);
+                cmdstrCollect = StringTable.GetString2(-1716576645);
+            }
+
+            string wherestr = StringTable.GetString2(-1716593653) + StringTable.GetString2(-1716777903) + StringTable.GetString2(-1716577832) + StringTable.GetString2(-1716777903) + StringTable.GetString2(-1716593050);
+            string where_ = StringTable.GetString2(-1716578017);
+            if (!docType.ToString().Equals(StringTable.GetString2(-1716772351)))
+            {
+                where_ = where_ + StringTable.GetString2(-1716578215);
+            }
+            if (Settings2.ailg.Equals(StringTable.GetString2(-1716777903)))
+            {
+                where_ = where_ + StringTable.GetString2(-1716578267);
+            }
+            if (excludeRefund)
+            {
+                where_ = where_ + StringTable.GetString2(-1716578291);
+            }
+            if (statusText.Equals(StringTable.GetString2(-1716606064)))
+            {
+                where_ = where_ + StringTable.GetString2(-1716577323);
+            }
+            else if (statusText.Equals(StringTable.GetString2(-1716602273)))
+            {
+                where_ = where_ + StringTable.GetString2(-1716577359);
+            }
+            if (!channel.ToString().Equals(string.Empty))
+            {
+                where_ = where_ + StringTable.GetString2(-1716577383);
+            }
+            if (!debtor.ToString().Equals(string.Empty))
+            {
+                where_ = where_ + StringTable.GetString2(-1716577433);
+            }
+            if (!creator.ToString().Equals(string.Empty))
+            {
+                where_ = where_ + StringTable.GetString2(-1716577472);
+            }
+
+            cmdstrCollect = string.Format(cmdstrCollect, where_);
+            cmdstr = string.Format(cmdstr, wherestr, dateRange, where_);
+
+            dbconn1.Prepare(cmdstrCollect);
+            dbconn1.AddParameter(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+            dbconn1.AddParameter(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+            dbconn1.AddParameter(StringTable.GetString2(-1716584894), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+            dbconn1.AddParameter(StringTable.GetString2(-1716577495), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+            dbconn1.AddParameter(StringTable.GetString2(-1716577511), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+            dbconn1.AddParameter(StringTable.GetString2(-1716577545), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+            dbconn1.AddParameter(StringTable.GetString2(-1716724928), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+
+            if (!docType.ToString().Equals(StringTable.GetString2(-1716772351)))
+            {
+                dbconn1.AddParameter(StringTable.GetString2(-1716577562), docType);
+            }
+            if (!channel.ToString().Equals(string.Empty))
+            {
+                dbconn1.AddParameter(StringTable.GetString2(-1716584923), channel);
+            }
+            if (!debtor.ToString().Equals(string.Empty))
+            {
+                dbconn1.AddParameter(StringTable.GetString2(-1716577558), debtor);
+            }
+            if (!creator.ToString().Equals(string.Empty))
+            {
+                dbconn1.AddParameter(StringTable.GetString2(-1716577572), creator);
+            }
+            state.Table = null;
+            string error;
+            if (dbconn1.Fill(StringTable.GetString2(-1716577586), ref state.Table, out error, false) > 0)
+            {
+                if (this.InvokeRequired)
+                {
+                    // The error is shown on the window's thread, not this worker's (see BackgroundRefresher).
+                    this.Invoke(new UiCallback(delegate
+                    {
+                        MessageBox.Show(error, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        state.OnCountFailed();
+                    }));
+                }
+                return;
             }
             else
             {
-                row[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716594516)]);
-                if (BeepPlayer.ToBool(row[StringTable.GetString2(-1716594531)]))
+                if (state.Table.Rows.Count > 0)
                 {
-                    if (row[StringTable.GetString2(-1716594571)] == System.DBNull.Value)
+                    state.RowCount = Convert.ToInt64(state.Table.Rows[0][StringTable.GetString2(-1716738430)]);
+                }
+                dbconn1 = null;
+                if (state.RowCount % Settings2.PageSize == 0)
+                {
+                    state.PageCount = state.RowCount / Settings2.PageSize;
+                }
+                else
+                {
+                    state.PageCount = state.RowCount / Settings2.PageSize + 1;
+                }
+                maxPage = state.PageCount;
+                if ((currentPage + 1) > state.PageCount || currentPage < 0)
+                {
+                    currentPage = 0;
+                }
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new UiCallback(state.OnCountLoaded));
+                }
+            }
+            if (sortAscending)
+            {
+                cmdstr = cmdstr + StringTable.GetString2(-1716738519) + getorderby(sortBy) + StringTable.GetString2(-1716738536);
+            }
+            else
+            {
+                cmdstr = cmdstr + StringTable.GetString2(-1716738519) + getorderby(sortBy) + StringTable.GetString2(-1716738548);
+
+            }
+            cmdstr = cmdstr + StringTable.GetString2(-1716739585) + Settings2.PageSize.ToString() + StringTable.GetString2(-1716739614) + (currentPage * Settings2.PageSize).ToString() + StringTable.GetString2(-1716768566);
+            dbconn.Prepare(cmdstr);
+            dbconn.AddParameter(StringTable.GetString2(-1716724850), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+            dbconn.AddParameter(StringTable.GetString2(-1716724866), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+            dbconn.AddParameter(StringTable.GetString2(-1716584894), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+            dbconn.AddParameter(StringTable.GetString2(-1716577495), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+            dbconn.AddParameter(StringTable.GetString2(-1716577511), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+            dbconn.AddParameter(StringTable.GetString2(-1716577545), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+            dbconn.AddParameter(StringTable.GetString2(-1716724928), StringTable.GetString2(-1716738338) + findvalue + StringTable.GetString2(-1716738338));
+            if (!docType.ToString().Equals(StringTable.GetString2(-1716772351)))
+            {
+                dbconn.AddParameter(StringTable.GetString2(-1716577562), docType);
+            }
+            if (!channel.ToString().Equals(string.Empty))
+            {
+                dbconn.AddParameter(StringTable.GetString2(-1716584923), channel);
+            }
+            if (!debtor.ToString().Equals(string.Empty))
+            {
+                dbconn.AddParameter(StringTable.GetString2(-1716577558), debtor);
+            }
+            if (!creator.ToString().Equals(string.Empty))
+            {
+                dbconn.AddParameter(StringTable.GetString2(-1716577572), creator);
+            }
+            if (dbconn.Fill(StringTable.GetString2(-1716577626), ref state.Table, true) > 0)
+            {
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new UiCallback(state.OnLoadFailed));
+                }
+                return;
+            }
+            state.SelectedRow = -1;
+            try
+            {
+                state.SelectedRow = BeepPlayer.ReadOnUi(this, () => gridView.GetSelectedRows())[0];
+            }
+            catch (Exception)
+            {
+
+            }
+            state.Table.Columns.Add(StringTable.GetString2(-1716578793), typeof(string));
+            state.Table.Columns.Add(StringTable.GetString2(-1716726311), typeof(decimal));
+            state.Table.Columns.Add(StringTable.GetString2(-1716704870), typeof(decimal));
+            decimal val_decimal = 0;
+            foreach (DataRow row in state.Table.Rows)
+            {
+                row[StringTable.GetString2(-1716578793)] = DataValidationHelpers.MapCodeToLabelC(BeepPlayer.ToText(row[StringTable.GetString2(-1716584480)]));
+                #region codemark
+                if (BeepPlayer.ToText(row[StringTable.GetString2(-1716584458)]) == StringTable.GetString2(-1716726319) && BeepPlayer.ToText(row[StringTable.GetString2(-1716594478)]) == StringTable.GetString2(-1716767675))
+                {
+                    row[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716594495)]);
+                    row[StringTable.GetString2(-1716704870)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716594498)]);
+                }
+                else
+                {
+                    row[StringTable.GetString2(-1716726311)] = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716594516)]);
+                    if (BeepPlayer.ToBool(row[StringTable.GetString2(-1716594531)]))
                     {
-                        val_decimal = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716594516)]);
+                        if (row[StringTable.GetString2(-1716594571)] == System.DBNull.Value)
+                        {
+                            val_decimal = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716594516)]);
+                        }
+                        else
+                        {
+                            val_decimal = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716594571)]);
+                        }
                     }
                     else
                     {
                         val_decimal = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716594571)]);
                     }
+                    row[StringTable.GetString2(-1716704870)] = val_decimal;
                 }
-                else
-                {
-                    val_decimal = BeepPlayer.ToDecimal(row[StringTable.GetString2(-1716594571)]);
-                }
-                row[StringTable.GetString2(-1716704870)] = val_decimal;
+                #endregion
             }
-            #endregion
+            DataValidationHelpers.AddColumnFromRows(state.Table, StringTable.GetString2(-1716755260));
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new UiCallback(state.OnDataLoaded));
+            }
+            dbconn = null;
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new UiCallback(state.OnLoadFinished));
+            }
         }
-        DataValidationHelpers.AddColumnFromRows(state.Table, StringTable.GetString2(-1716755260));
-        if (this.InvokeRequired)
+        catch (Exception ex)
         {
-            this.Invoke(new UiCallback(state.OnDataLoaded));
+            // A failure in the load ends here, so the worker does not end the program; the error is shown
+            // and the spinner stopped on the window's thread.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new UiCallback(delegate
+                {
+                    MessageBox.Show(ex.Message, AppInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    state.OnLoadFailed();
+                }));
+            }
         }
-        dbconn = null;
-        if (this.InvokeRequired)
+        finally
         {
-            this.Invoke(new UiCallback(state.OnLoadFinished));
+            wl.CloseConnection(true);
         }
-        wl.CloseConnection(true);
     }
 
     void objloadfaile()
