@@ -195,6 +195,21 @@ public sealed class DatabaseInstallForm : XtraForm
         // This reset runs only when the tool call returns normally. If RunCommand throws, the
         // value stays set.
         System.Environment.SetEnvironmentVariable(StringTable.GetString2(-1716730357), string.Empty);
+        // A tool that did not start, or that reported an error, is a failed restore.
+        if (!string.IsNullOrEmpty(errmessage))
+        {
+            aStr = errmessage;
+            visibleSetting_(aStr);
+            defaultSqlRestore_errmessage = aStr;
+            connection.CloseConnection(true);
+            connection = null;
+            if (this.InvokeRequired)
+            {
+                VoidAction stm3 = delegate { ShowRestoreError(); };
+                this.Invoke(stm3);
+            }
+            return;
+        }
 
         aStr = StringTable.GetString2(-1717001839);
         visibleSetting_(aStr);
