@@ -365,16 +365,20 @@ internal sealed partial class ProcessRunner
                 }
             }
             var lTerminal = string.Empty;
-            // The queued statements are run together here, after the loop; the result and its
-            // output text are not checked.
-            lMemo1.ExecuteBatch(out lTerminal);
-            lMemo1 = null;
-            var lMemo = new SqliteDatabase2();
-            lMemo.OpenConnection();
-            // The database path is saved only after a clean run.
-            lMemo.UpdateValue(StringTable.GetString2(-1717082210), databasePath);
-            lMemo.CloseConnection();
-            form.Invoke(new ProcessUpdate(lState.ShowSaved));
+            // The queued statements are run together here, after the loop; a failed run is reported
+            // with its error text, and the path is not saved.
+            if (lMemo1.ExecuteBatch(out lTerminal) != 0)
+                lState.ResultMessage = StringTable.GetString2(-1717082231) + StringTable.GetString2(-1716768566) + lTerminal;
+            else
+            {
+                lMemo1 = null;
+                var lMemo = new SqliteDatabase2();
+                lMemo.OpenConnection();
+                // The database path is saved only after a clean run.
+                lMemo.UpdateValue(StringTable.GetString2(-1717082210), databasePath);
+                lMemo.CloseConnection();
+                form.Invoke(new ProcessUpdate(lState.ShowSaved));
+            }
         }
         else
         {
