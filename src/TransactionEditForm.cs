@@ -1174,12 +1174,12 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
 
     private void TransactionEditForm_FormClosing(object sender, FormClosingEventArgs e)
     {
-        // Only the No answer lets the form close. Yes and Cancel both keep it open.
+        // Only the Yes answer lets the form close. No and Cancel both keep it open.
         if (editMode == BeepPlayer.EditMode.Edit || editMode == BeepPlayer.EditMode.New)
         {
             string message = string.Format("Apakah Akan menutup [{0}] ? ", codeEdit.EditValue);
             DialogResult answer = MessageBox.Show(message, AppInfo.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-            if (answer == DialogResult.Yes)
+            if (answer == DialogResult.No)
             {
                 e.Cancel = true;
                 return;
@@ -1191,9 +1191,9 @@ public sealed class TransactionEditForm : DevExpress.XtraEditors.XtraForm
                 return;
             }
 
-            if (answer == DialogResult.No)
+            if (answer == DialogResult.Yes)
             {
-                // Closing an unsaved new record with No discards it without a further prompt.
+                // Closing an unsaved new record with Yes discards it without a further prompt.
                 if (editMode == BeepPlayer.EditMode.New)
                 {
                     DeleteRecord(false);

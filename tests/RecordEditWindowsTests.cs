@@ -109,4 +109,19 @@ public class RecordEditWindowsTests
             Sql("delete from SysUserRight where FormKey = " + right);
         }
     }
+
+    [Fact]
+    public void AnsweringYesToTheClosePromptClosesTheTransactionForm()
+    {
+        using (ModalCloser closer = new ModalCloser())
+        using (TransactionEditForm form = new TransactionEditForm("TE-1", Bootstrapper.CurrentUser))
+        {
+            form.Show();
+            MainWindowTests.Pump(1000);
+            // An opened record is in Edit mode, so closing asks whether to close it.
+            closer.Answer = "Yes";
+            form.Close();
+            Assert.True(form.IsDisposed);
+        }
+    }
 }
