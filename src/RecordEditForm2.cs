@@ -3651,25 +3651,23 @@ public sealed class RecordEditForm2 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                if (fieldName.Equals(StringTable.GetString2(-1716760397)))
-                {
-                    if (!(e.Value == null) && !this.priceCalculator.ValidateStock(this.itemData.GetName(), System.Convert.ToDecimal(e.Value), this.itemData.GetCategory(), this.operationCombo.Text, this.itemData.GetDescription(), this.editMode, originalQuantity))
-                    {
-                        System.Windows.Forms.SendKeys.Send(StringTable.GetString2(-1716734152));
-                        e.Valid = false;
+                System.Windows.Forms.SendKeys.Send(StringTable.GetString2(-1716734152));
+                System.Windows.Forms.SendKeys.Send(StringTable.GetString2(-1716734152));
 
-                        return;
-                    }
-                }
-                else
-                {
-                    System.Windows.Forms.SendKeys.Send(StringTable.GetString2(-1716734152));
-                    System.Windows.Forms.SendKeys.Send(StringTable.GetString2(-1716734152));
+                e.ErrorText = DataValidationHelpers.StringText02;
+                e.Value = null;
+                e.Valid = false;
+            }
+        }
+        // itemData is reset once the code is taken, so the quantity check reads the line's own item.
+        else if (fieldName.Equals(StringTable.GetString2(-1716760397)))
+        {
+            if (!(e.Value == null) && !this.priceCalculator.ValidateStock(BeepPlayer.ToText(this.detailView.GetRowCellValue(i, StringTable.GetString2(-1716729436))), System.Convert.ToDecimal(e.Value), BeepPlayer.ToText(this.detailView.GetRowCellValue(i, StringTable.GetString2(-1716729448))), this.operationCombo.Text, BeepPlayer.ToText(this.detailView.GetRowCellValue(i, StringTable.GetString2(-1716776633))), this.editMode, originalQuantity))
+            {
+                System.Windows.Forms.SendKeys.Send(StringTable.GetString2(-1716734152));
+                e.Valid = false;
 
-                    e.ErrorText = DataValidationHelpers.StringText02;
-                    e.Value = null;
-                    e.Valid = false;
-                }
+                return;
             }
         }
     }

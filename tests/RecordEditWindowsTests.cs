@@ -35,6 +35,37 @@ public class RecordEditWindowsTests
     }
 
     [Fact]
+    public void QuantityBeyondStockOnAnExistingLineIsRefused()
+    {
+        Sql("insert into ledger_entry (entry_kind, item_code, quantity) values ('rw', 'RW-STOCK', 5)");
+        try
+        {
+            using (new ModalCloser())
+            using (RecordEditForm2 form = new RecordEditForm2())
+            {
+                // A stored line of an item with 5 in stock; the user types 10 in its quantity cell.
+                CallJoinTests.Call(form, "CreateDetailTable");
+                DataTable lines = CallJoinTests.Field<DataTable>(form, "detailTable");
+                DataRow line = lines.NewRow();
+                line[StringTable.GetString2(-1716729436)] = "RW-STOCK";
+                line[StringTable.GetString2(-1716760397)] = 1m;
+                line[StringTable.GetString2(-1717565887)] = 1m;
+                lines.Rows.Add(line);
+                CallJoinTests.Field<DevExpress.XtraGrid.GridControl>(form, "detailGrid").DataSource = lines;
+                DevExpress.XtraGrid.Views.Grid.GridView view = CallJoinTests.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "detailView");
+                view.FocusedColumn = CallJoinTests.Field<DevExpress.XtraGrid.Columns.GridColumn>(form, "quantityColumn");
+                DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs edit = new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs(10m);
+                CallJoinTests.Call(form, "OnValidatingEditor", view, edit);
+                Assert.False(edit.Valid);
+            }
+        }
+        finally
+        {
+            Sql("delete from ledger_entry where entry_kind = 'rw'");
+        }
+    }
+
+    [Fact]
     public void ConductorNameNotInTheListLeavesNoEarlierId()
     {
         using (new ModalCloser())
