@@ -185,6 +185,7 @@ public sealed class DocumentEditForm : XtraForm
 		this.linesTable.Columns.Add(StringTable.GetString2(-1716729448));
 		this.linesTable.Columns.Add(StringTable.GetString2(-1717493778));
 		this.linesTable.Columns.Add(StringTable.GetString2(-1716729579), typeof(decimal));
+		this.linesTable.Columns.Add("OldPrice", typeof(decimal));
 		this.linesTable.Columns.Add(StringTable.GetString2(-1716738430), typeof(decimal));
 		this.linesTable.Columns.Add(StringTable.GetString2(-1717493794));
 		this.linesTable.Columns.Add(StringTable.GetString2(-1717063462), typeof(decimal));
@@ -443,9 +444,9 @@ public sealed class DocumentEditForm : XtraForm
 				}
 				else if (Settings2.PostingMethod == Settings2.ConfigMode.Average)
 				{
-					// Old and new price are read from the same column, so the average entry is
-					// updated at the current price on both sides.
-					decimal oldPrice = BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1716729579)]);
+					// The old entry is reversed at the price last saved, the new one posted at the
+					// current price.
+					decimal oldPrice = BeepPlayer.ToDecimal(dataRow2["OldPrice"]);
 					decimal oldDiscount = default(decimal);
 					decimal newPrice = BeepPlayer.ToDecimal(dataRow2[StringTable.GetString2(-1716729579)]);
 					decimal newDiscount = default(decimal);
@@ -571,7 +572,7 @@ public sealed class DocumentEditForm : XtraForm
 		return result;
 	}
 	/// <summary>
-	/// Marks every line as unchanged and copies the current warehouse, quantity, unit and
+	/// Marks every line as unchanged and copies the current warehouse, quantity, unit, price and
 	/// conversion into the old-value columns. These old values are the baseline for the next stock
 	/// move or reversal.
 	/// </summary>
@@ -585,6 +586,7 @@ public sealed class DocumentEditForm : XtraForm
 			dataRow[StringTable.GetString2(-1717494770)] = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716708561)]);
 			dataRow[StringTable.GetString2(-1717493762)] = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716760397)]);
 			dataRow[StringTable.GetString2(-1717493778)] = BeepPlayer.ToText(dataRow[StringTable.GetString2(-1716729448)]);
+			dataRow["OldPrice"] = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1716729579)]);
 			dataRow[StringTable.GetString2(-1717493934)] = BeepPlayer.ToDecimal(dataRow[StringTable.GetString2(-1717063462)]);
 		}
 	}
@@ -917,6 +919,7 @@ public sealed class DocumentEditForm : XtraForm
 				dataRow[StringTable.GetString2(-1716729448)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716729448)]);
 				dataRow[StringTable.GetString2(-1717493778)] = BeepPlayer.ToText(dataTable.Rows[i][StringTable.GetString2(-1716729448)]);
 				dataRow[StringTable.GetString2(-1716729579)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716729579)]);
+				dataRow["OldPrice"] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716729579)]);
 				dataRow[StringTable.GetString2(-1716738430)] = BeepPlayer.ToDecimal(dataTable.Rows[i][StringTable.GetString2(-1716738430)]);
 				// Conversion fallback: use the stored value if it is above zero, otherwise look it
 				// up for the item and unit, and if that is still zero or less use 1, so quantity ×
